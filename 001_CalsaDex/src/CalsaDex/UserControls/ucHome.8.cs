@@ -1,0 +1,735 @@
+using ElreTia;
+using Microsoft.Win32.TaskScheduler;
+using CalsaDex.lang;
+using CalsaDex.uiLogic;
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalsaDex.UserControls
+{
+    public partial class ucHome : UserControl
+    {
+        /// <summary>
+        /// Static property, so its value is shared by every ucHome instance. It is cleared before
+        /// each full scan and replaced with the exclusion table at the start of a custom scan.
+        /// </summary>
+        public static DataTable ExclusionListInRecentScan
+        {
+            get { return tcqjajeGMZ; }
+            set { tcqjajeGMZ = value; }
+        }
+
+
+        #region scanType
+
+        public void cBtnCompleteScan_Click(object sender, EventArgs e)
+        {
+
+            #region  ret check
+            try
+            {
+                // The registration gate runs two different rules. For the "fr" language, a
+                // one-time-email setup is blocked while OneTimeFreeCleaning is "false", and other
+                // setups are blocked once ParseDateToTimeInHours passes 24. For every other
+                // language, only a one-time-email setup with OneTimeFreeCleaning set to "true" is
+                // blocked.
+                if(cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == "fr") {
+                    if (ElreTia.cGlobal.cRegDetails.IsRegistered == false)
+                    {
+
+                        if (ElreTia.cGlobal.TmSTAetIYO3 == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                        {
+                            // OneTimeFreeCleaning is compared as a string, so any value other than
+                            // exactly "false" (for example "False" or null) lets the scan go
+                            // ahead.
+                            if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeFreeCleaning == "false")
+                            {
+                                pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
+                                // Returning here shows the upgrade prompt and skips the whole
+                                // scan, including the reset of the exclusion list further down.
+                                return;
+                            }
+                        }
+                        else if (ucScanner.ParseDateToTimeInHours() >24)
+                        {
+                            pLdjhmIuBx.showAfterFreeCleanNag();
+                            return;
+                        }
+                    }
+                }
+                else
+                {
+                    if (ElreTia.cGlobal.cRegDetails.IsRegistered == false)
+                    {
+
+                        if (ElreTia.cGlobal.TmSTAetIYO3 == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                        {
+
+                            if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeFreeCleaning == "true")
+                            {
+
+                                pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
+                                return;
+                            }
+                        }
+                     
+                    }
+
+
+                }
+
+                    // These flags reset and the previous exclusions are cleared before a new scan
+                    // starts. This only happens once the registration checks have passed without
+                    // returning.
+                    rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.eVTGQo035M5 = false;
+                    cbgjsSWe7f = false;
+                if (ExclusionListInRecentScan != null)
+                {
+                    ExclusionListInRecentScan.Clear();
+                }
+            }
+            catch (Exception ex)
+            {
+                juQj6lI5nc.WriteLog("Error In registeration check", ex.ToString());
+            }
+
+           
+
+            // The outer try is separate from the registration try. A logged failure in the gate
+            // therefore still lets the scan proceed.
+            try
+            {
+                try
+                {
+                    cMultiResButton btnSender = sender as cMultiResButton;
+                    // Automatic scans (auto-scan parameter, or first install with "RerunSilently")
+                    // and a click that comes from the button named "cBtnCompleteScan" jump the
+                    // wizard straight to the scan-area step. That makes the switch below take the
+                    // full-scan branch instead of the custom-scan branch.
+                    if (cGlobal.PARAM_LIST.Contains(cGlobal.PARAM_AUTOSCAN) || (btnSender != null && btnSender.Name == "cBtnCompleteScan") || (cGlobal.PARAM_LIST.Contains(cGlobal.PARAM_FIRSTINSTALL) && cGlobal.PARAM_LIST.Contains("RerunSilently")))
+                    {
+                        IZb8JYSpOI();
+                        RZi8CRxwJT();
+                        rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.ujfGQDPdxQ0 = false;
+                        frmMains.oCurrentStep = frmMains.enumSetps.enumSScanArea;
+                        cNBResult.Enabled = false;
+                        cNBResult.Visible = true;
+                        cNBScanning.Enabled = false;
+                        cNBScanning.Visible = true;
+                        cNBSummary.Enabled = true;
+                        cNBSummary.Visible = true;
+                        cNBWhatToSearch.Visible = false;
+                        cNBWhatToSearch.Enabled = false;
+                        lblScanIdentities.Visible = false;
+                        lblScanIdentitiesText.Visible = false;
+                        linkReadMore.Visible = false;
+                        e9tzmqwfJG.Checked = true;
+                        zhi82RYJr7();
+
+                    }
+                }
+                catch (Exception ex)
+                {
+                    juQj6lI5nc.WriteLog("Error In cBtnCompleteScan_Click while **auto cicking start scan btn " + ex.Message);
+                }
+
+                // The step read here may have just been changed to enumSScanArea by the block
+                // above. Welcome, result and finish do nothing on this button.
+                switch (frmMains.oCurrentStep)
+                {
+
+                    #region welcome
+                    case frmMains.enumSetps.enumSWelcome:
+
+                        break;
+                    #endregion
+
+                    #region scantype
+                    case frmMains.enumSetps.enumSScanType:
+
+                        try
+                        {
+                            pLdjhmIuBx.LOG__CREATE_LOG_FIRST_TIME = true;
+                            IsLastScannedDefault = false;
+                            // A custom scan goes on only if its settings are saved. Otherwise
+                            // nothing else in this branch runs.
+                            if (SaveCustomScanSettings() == true)
+                            {
+                                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.ujfGQDPdxQ0 = false;
+
+                                // The exclusion list is taken before row validation, so it is set
+                                // even when validation fails and the method returns early.
+                                ExclusionListInRecentScan = Hhczkd2ytV.excludeItemsList();
+
+
+                                if (Hhczkd2ytV.I8MiF7uSRc.Checked == true)
+                                {
+                                    bool scanSelectedItemsCheck = Hhczkd2ytV.RowsValidate();
+                                    if (scanSelectedItemsCheck == false)
+                                    {
+                                        // Returning here leaves IsAllowFromCustome_Vault
+                                        // unchanged, so the next attempt is gated on the same
+                                        // value.
+                                        return;
+                                    }
+                                }
+
+                                // When this flag is false, this click skips the scan once. It is
+                                // set back to true right after, so the following click scans.
+                                if (cGlobal.IsAllowFromCustome_Vault == true)
+                                {
+
+                                    startScanning();
+                                    pLdjhmIuBx.ShowScreen(5, 5, 0);
+
+                                    pLdjhmIuBx.IsLog_CreateLogChecked = pLdjhmIuBx.bCreateLog;
+                                    UpdateSummaryPage();
+
+                                }
+                                cGlobal.IsAllowFromCustome_Vault = true;
+                            }
+
+
+
+                        }
+                        catch (Exception ex)
+                        {
+                            juQj6lI5nc.WriteLog("Error In cBtnCompleteScan_Click while set LOG__CREATE_LOG_FIRST_TIME ", ex.Message);
+                        }
+                        break;
+                    #endregion
+
+                    #region scanArea
+                    case frmMains.enumSetps.enumSScanArea:
+                        try
+                        {
+                            if (pLdjhmIuBx == null)
+                            {
+                                // The parent form is resolved lazily here, because ShowScreen and
+                                // the log flags below need it. If the parent is not a frmMains,
+                                // the calls after the try block throw and are caught by the outer
+                                // handler.
+                                pLdjhmIuBx = this.Parent as frmMains;
+                            }
+                            pLdjhmIuBx.LOG__CREATE_LOG_FIRST_TIME = true;
+                        }
+                        catch (Exception ex)
+                        {
+                            juQj6lI5nc.WriteLog("Error In cBtnCompleteScan_Click  ", ex.Message);
+                        }
+
+
+
+                        IsLastScannedDefault = true;
+                        // Full-scan setup has to run before startScanning, and SaveUISetting runs
+                        // only after the scan screen is shown. IsLastScannedDefault marks this
+                        // scan as the default (non-custom) kind.
+                        uk3jtrovkB();
+                        startScanning();
+                        pLdjhmIuBx.ShowScreen(5, 5, 0);
+                        pLdjhmIuBx.IsLog_CreateLogChecked = pLdjhmIuBx.bCreateLog;
+                        SaveUISetting();
+                        break;
+                    #endregion
+
+                    #region scanresult
+                    case frmMains.enumSetps.enumSScanResult:
+
+                        break;
+                    #endregion
+
+                    #region finish
+                    case frmMains.enumSetps.enumSFinish:
+
+                        break;
+                        #endregion
+                }
+            }
+            catch (Exception ex)
+            {
+                juQj6lI5nc.WriteLog("Error In cBtnCompleteScan_Click ", ex.Message);
+            }
+            #endregion
+        }
+        #endregion
+        #region load events
+
+        /// <summary>
+        /// Decides whether the "fix now" button and its companion are shown, and moves yYNzjrrPGW
+        /// to Y=36 when they are visible or Y=55 when they are hidden. When bOnlyScan25Per is set
+        /// and a one-time clean date is already stored, nothing is changed, so the controls keep
+        /// their previous layout.
+        /// </summary>
+        private void hideBtnFix(bool isbtn7Fup)
+        {
+            try
+            {
+                if (cGlobal.bOnlyScan25Per)
+                {
+                    if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeCleanDateTime == null || rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeCleanDateTime == "")
+                    {
+                      
+                        // In one-time-email setups the free-clean state, not isbtn7Fup, decides
+                        // visibility. "true" hides the button and any other value shows it.
+                        if (cGlobal.TmSTAetIYO3 == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                        {
+                            if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeFreeCleaning == "true")
+                            {
+                                this.yYNzjrrPGW.Location = new System.Drawing.Point(155, 55);
+                                this.btnWelcomeFixNow.Visible = false;
+                                this.kQCGAtITZQ7.Visible = false;
+                            }
+                            else
+                            {
+                                this.yYNzjrrPGW.Location = new System.Drawing.Point(155, 36);
+                                this.btnWelcomeFixNow.Visible = true;
+                                this.kQCGAtITZQ7.Visible = true;
+                            }
+                        }
+                        else
+                        {
+                            if (isbtn7Fup)
+                            {
+                                this.yYNzjrrPGW.Location = new System.Drawing.Point(155, 36);
+                                this.btnWelcomeFixNow.Visible = true;
+                                this.kQCGAtITZQ7.Visible = true;
+                            }
+                            else
+                            {
+                                this.yYNzjrrPGW.Location = new System.Drawing.Point(155, 55);
+                                this.btnWelcomeFixNow.Visible = false;
+                                this.kQCGAtITZQ7.Visible = false;
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    if (isbtn7Fup)
+                    {
+                        this.yYNzjrrPGW.Location = new System.Drawing.Point(155, 36);
+                        this.btnWelcomeFixNow.Visible = true;
+                        this.kQCGAtITZQ7.Visible = true;
+                    }
+                    else
+                    {
+                        this.yYNzjrrPGW.Location = new System.Drawing.Point(155, 55);
+                        this.btnWelcomeFixNow.Visible = false;
+                        this.kQCGAtITZQ7.Visible = false;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                juQj6lI5nc.WriteLog("Error oninitialize ucHome User Control hideBtnFix" + ex.Message);
+            }
+
+
+        }
+        private void tooltipSetting()
+        {
+            try
+            {
+                // Balloon tooltips stay up for 5 s, appear after 0.1 s and reshow after 0.5 s.
+                // ShowAlways keeps them working when the control is not focused.
+                WiZjM2s432.AutoPopDelay = 5000;
+                WiZjM2s432.InitialDelay = 100;
+                WiZjM2s432.ReshowDelay = 500;
+                WiZjM2s432.IsBalloon = true;
+                WiZjM2s432.ShowAlways = true;
+                // Windows 10 reports major version 10, and there the Internet Explorer checkbox
+                // gets the Edge tooltip text. Earlier versions keep the Internet Explorer text.
+                if (System.Environment.OSVersion.Version.Major == 10)
+                {
+                    WiZjM2s432.SetToolTip(this.what2search_chkInternetExplorer, cResourceManager.LoadString("ucHome_what2search_chkEdge_tooltip"));
+                }
+                else
+                {
+                    WiZjM2s432.SetToolTip(this.what2search_chkInternetExplorer, cResourceManager.LoadString("ucHome_what2search_chkInternetExplorer_tooltip"));
+                }
+
+                WiZjM2s432.SetToolTip(this.what2search_chkFirefox, cResourceManager.LoadString("ucHome_what2search_chkFirefox_tooltip"));
+                WiZjM2s432.SetToolTip(this.what2search_chkChrome, cResourceManager.LoadString("ucHome_what2search_chkChrome_tooltip"));
+
+                WiZjM2s432.SetToolTip(this.what2search_chkOpera, cResourceManager.LoadString("ucHome_what2search_chkOpera_tooltip"));
+                WiZjM2s432.SetToolTip(this.what2search_chkMicrosoftOutlook, cResourceManager.LoadString("ucHome_what2search_chkOutLook_tooltip"));
+                WiZjM2s432.SetToolTip(this.what2search_chkFileSystem, cResourceManager.LoadString("ucHome_what2search_chkFileSystem_tooltip"));
+                WiZjM2s432.SetToolTip(this.what2Search_chkRegsitry, cResourceManager.LoadString("ucHome_what2Search_chkRegsitry_tooltip"));
+                WiZjM2s432.SetToolTip(this.EREzwWVITP, cResourceManager.LoadString("chk_CrtSidedMesg_tooltip"));
+                WiZjM2s432.SetToolTip(this.U1Wz4ux5tE, cResourceManager.LoadString("ucHome_EnableSummaryAfterCompleting_tooltip"));
+                WiZjM2s432.SetToolTip(this.QmmzpUdQ5c, cResourceManager.LoadString("chkExcludeCritical_tooltip"));
+                WiZjM2s432.SetToolTip(this.r0uzyvdnpc, cResourceManager.LoadString("CheckScheduleIfFound_tooltip"));
+                WiZjM2s432.SetToolTip(this.qHNzB2ScDO, cResourceManager.LoadString("ucHome_cCheck_tooltip"));
+                WiZjM2s432.SetToolTip(this.wG9z0EslBT, cResourceManager.LoadString("chk_ShredWipe_tooltip"));
+            }
+            catch (Exception ex)
+            {
+                juQj6lI5nc.WriteLog("Error oninitialize ucHome User Control", ex.Message);
+            }
+        }
+
+        public void ucHome_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                // The 30-second timer starts only when the control loads on the first tab.
+                if (cTabControl.SelectedIndex == 0)
+                {
+                    PvTimer.Interval = 30000;
+                    PvTimer.Start();
+                }
+
+                cplFooterMain.Visible = false;
+                LoadLastScanSummary();
+                // ssaj0TSyUg is read after LoadLastScanSummary, so that call must come first. A
+                // value below 1 hides the fix button.
+                if (ssaj0TSyUg < 1)
+                {
+                    hideBtnFix(false);
+                }
+                else
+                {
+                    hideBtnFix(true);
+
+                }
+                tooltipSetting();
+            }
+            catch (Exception ex)
+            {
+                juQj6lI5nc.WriteLog("Error oninitialize ucHome User Control", ex.Message);
+            }
+
+        }
+        #endregion
+
+
+
+        #region wizard menu events
+
+        private void cbtnBack_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Back moves one step earlier. Scan type goes to scan area, scan area goes to
+                // welcome, and scan result goes to scan type. Welcome and finish have no earlier
+                // step and do nothing.
+                switch (frmMains.oCurrentStep)
+                {
+                    #region welcome
+                    case frmMains.enumSetps.enumSWelcome:
+
+
+                        break;
+                    #endregion
+
+                    #region scantype
+                    case frmMains.enumSetps.enumSScanType:
+
+
+                        cNBResult.Enabled = true;
+                        cNBResult.Visible = true;
+                        cNBScanning.Enabled = false;
+                        cNBScanning.Visible = true;
+                        cNBSummary.Enabled = false;
+                        cNBSummary.Visible = true;
+                        cNBWhatToSearch.Enabled = true;
+                        cNBWhatToSearch.Visible = true;
+
+                        IZb8JYSpOI();
+                        cTabControl.SelectedIndex = 1;
+                        clujrnoCO5.SelectedIndex = 1;
+                        frmMains.oCurrentStep = frmMains.enumSetps.enumSScanArea;
+                        cNBResult.Selected = true;
+                        cbtnBack.Visible = true;
+
+                        ISbz9O9GyK.Visible = true;
+                        qVwzDWQV0s.Visible = false;
+
+
+                        break;
+                    #endregion
+
+                    #region scanArea
+                    case frmMains.enumSetps.enumSScanArea:
+
+
+                        cNBResult.Enabled = false;
+                        cNBResult.Visible = false;
+                        cNBScanning.Enabled = false;
+                        cNBScanning.Visible = false;
+                        cNBSummary.Enabled = false;
+                        cNBSummary.Visible = false;
+                        cNBWhatToSearch.Enabled = false;
+                        cNBWhatToSearch.Visible = false;
+                        lblScanIdentities.Visible = true;
+                        lblScanIdentitiesText.Visible = true;
+                        linkReadMore.Visible = true;
+
+                        MXg8WERtem();
+
+                        cTabControl.SelectedIndex = 0;
+                        clujrnoCO5.SelectedIndex = 0;
+
+                        frmMains.oCurrentStep = frmMains.enumSetps.enumSWelcome;
+                        cbtnBack.Visible = false;
+                        cbtnBack.Refresh();
+                        ISbz9O9GyK.Visible = true;
+                        qVwzDWQV0s.Visible = false;
+                        break;
+                    #endregion
+
+                    #region scanresult
+                    case frmMains.enumSetps.enumSScanResult:
+
+
+                        cNBResult.Enabled = false;
+                        cNBResult.Visible = false;
+                        cNBScanning.Enabled = false;
+                        cNBScanning.Visible = false;
+                        cNBSummary.Enabled = false;
+                        cNBSummary.Visible = false;
+                        cNBWhatToSearch.Enabled = false;
+                        cNBWhatToSearch.Visible = false;
+                        lblScanIdentities.Visible = true;
+                        lblScanIdentitiesText.Visible = true;
+                        linkReadMore.Visible = true;
+                        cTabControl.SelectedIndex = 1;
+                        clujrnoCO5.SelectedIndex = 0;
+                        frmMains.oCurrentStep = frmMains.enumSetps.enumSScanType;
+                        cNBScanning.Selected = true;
+                        cbtnBack.Visible = true;
+                        break;
+                    #endregion
+
+                    #region finish
+                    case frmMains.enumSetps.enumSFinish:
+
+
+                        break;
+                        #endregion
+                }
+            }
+            catch (Exception ex)
+            {
+                juQj6lI5nc.WriteLog("Error In Onclick cNavigateButton ", ex.Message);
+            }
+        }
+
+        #endregion
+
+        #region what to search event
+
+
+        private void what2search_chkFileSystem_CheckedChanged(Object sender, EventArgs e)
+        {
+            try
+            {
+                iYIzsCl2uB.Enabled = what2search_chkFileSystem.Checked;
+
+            }
+            catch (Exception err)
+            {
+                juQj6lI5nc.WriteLog("Error In what2search_chkFileSystem_CheckedChanged ", err.Message);
+            }
+        }
+        /// <summary>
+        /// Writes 0 or 1 into column index 4 of every row. This relies on the column order built in
+        /// dataGridViewSetting, where index 4 is the "Checkex" exclude checkbox.
+        /// </summary>
+        private void setExcludeAll(bool bExclude)
+        {
+            try
+            {
+                if (bExclude == false)
+                {
+                    foreach (DataGridViewRow row in K4azboR0jF.Rows)
+                    {
+                        row.Cells[4].Value = 0;
+                    }
+                }
+                else
+                {
+                    foreach (DataGridViewRow row in K4azboR0jF.Rows)
+                    {
+                        row.Cells[4].Value = 1;
+                    }
+                }
+
+
+            }
+            catch (Exception err)
+            {
+                juQj6lI5nc.WriteLog("Error In cRadioButton1_CheckedChanged ", err.Message);
+            }
+        }
+
+        #endregion
+
+        #region datagrid functions
+        private void dataGridViewSetting()
+        {
+            try
+            {
+                // Columns are cleared first so that calling this again does not duplicate them.
+                // The resulting order is Add(0), SensitivityLevel(1), srchPath(2), Type(3),
+                // Checkex(4), and other code indexes cells by these positions.
+                K4azboR0jF.Columns.Clear();
+                DataGridViewImageButtonAddColumn check = new DataGridViewImageButtonAddColumn();
+
+                check.Name = "Add";
+                check.HeaderText = "";
+                K4azboR0jF.Columns.Add(check);
+                check.Width = 20;
+                DataGridViewComboBoxColumn com = new DataGridViewComboBoxColumn();
+                com.Name = "SensitivityLevel";
+                com.HeaderText = "Search Sensitivity Level";
+                com.DataSource = cmbDatasource();
+                com.DisplayMember = "Text";
+                com.ValueMember = "Value";
+
+
+                K4azboR0jF.Columns.Add(com);
+                com.Width = 130;
+                com.Visible = false;
+                int c = -1;
+                c = K4azboR0jF.Columns.Add("srchPath", "srchPath");
+                K4azboR0jF.Columns[c].Visible = false;
+                c = K4azboR0jF.Columns.Add("Type", "Identity Categories");
+                K4azboR0jF.Columns[c].Width = 382;
+                DataGridViewCheckBoxColumn Chk = new DataGridViewCheckBoxColumn();
+                Chk.Name = "Checkex";
+                Chk.HeaderText = "Exclude";
+                Chk.Width = 68;
+                K4azboR0jF.Columns.Add(Chk);
+            }
+            catch (Exception e)
+            {
+
+                juQj6lI5nc.WriteLog("dataGridViewSetting", e.Message);
+            }
+        }
+        private DataTable cmbDatasource()
+        {
+            DataTable table = new DataTable();
+            try
+            {
+                // The Value column holds ints 0–5, ordered from the sslvl_5_h text down to the
+                // sslvl_0_h text. The combo column binds ValueMember to "Value", so cell values
+                // must use these ints.
+                table.Columns.Add("Value", typeof(int));
+                table.Columns.Add("Text", typeof(string));
+                DataRow r3 = table.NewRow();
+                r3["Text"] = cResourceManager.LoadString("sslvl_5_h");
+                r3["Value"] = 0;
+                table.Rows.Add(r3);
+                DataRow r = table.NewRow();
+                r["Text"] = cResourceManager.LoadString("sslvl_4_h");
+                r["Value"] = 1;
+                table.Rows.Add(r);
+                DataRow r1 = table.NewRow();
+                // Only the first two entries are loaded through cResourceManager. The rest are
+                // fixed strings.
+                r1["Text"] = "Med";
+                r1["Value"] = 2;
+                table.Rows.Add(r1);
+                DataRow r4 = table.NewRow();
+                r4["Text"] = "Low";
+                r4["Value"] = 3;
+                table.Rows.Add(r4);
+                DataRow r5 = table.NewRow();
+                r5["Text"] = "sslvl_1_h";
+                r5["Value"] = 4;
+                table.Rows.Add(r5);
+                DataRow r2 = table.NewRow();
+                r2["Text"] = "sslvl_0_h";
+                r2["Value"] = 5;
+                table.Rows.Add(r2);
+            }
+            catch (Exception e)
+            {
+
+                juQj6lI5nc.WriteLog("cmbDatasource", e.Message);
+            }
+            // If building the table fails partway, the table is still returned with whatever rows
+            // were added before the failure.
+            return table;
+        }
+        #endregion
+        #region vault event
+        private void Vaultchk()
+        {
+            try
+            {
+                ElreTia.cPersonalInformationVault objPersonalVault = new ElreTia.cPersonalInformationVault();
+                objPersonalVault.Load();
+                // The shred/wipe option starts unchecked and disabled. It is turned on only when
+                // the vault has at least one row and the scan options load, and then it takes the
+                // saved AddToVault value.
+                wG9z0EslBT.Checked = false;
+                wG9z0EslBT.Enabled = false;
+                if (objPersonalVault.VaultMasterTable != null && objPersonalVault.VaultMasterTable.Rows.Count > 0)
+                {
+                    ElreTia.cScanOptions objScanOptions = new ElreTia.cScanOptions();
+                    if (objScanOptions.Load() == true)
+                    {
+                        wG9z0EslBT.Enabled = true;
+                        wG9z0EslBT.Checked = objScanOptions.AddToVault;
+                    }
+                    objScanOptions.Dispose();
+                    objScanOptions = null;
+                }
+                objPersonalVault.Dispose();
+                objPersonalVault = null;
+            }
+            catch (Exception e)
+            {
+
+                juQj6lI5nc.WriteLog("GetLastSetting1", e.Message);
+            }
+        }
+        #endregion
+        #region thunderbird event
+        private void setMailOptionState()
+        {
+            try
+            {
+                // The mail option stays enabled while Outlook or Thunderbird is checked. When
+                // neither is checked it is disabled and also unchecked, so a hidden selection
+                // cannot carry into the scan.
+                bool flag = !(what2search_chkMicrosoftOutlook.Checked | what2search_chkThunderbird.Checked);
+                if (!flag)
+                {
+                    EREzwWVITP.Enabled = true;
+                }
+                else
+                {
+                    EREzwWVITP.Enabled = false;
+                    EREzwWVITP.Checked = false;
+                }
+            }
+            catch (Exception err)
+            {
+                juQj6lI5nc.WriteLog("Error In setMailOptionState ", err.Message);
+            }
+        }
+        #endregion
+
+        #region static ucHome
+
+
+
+        /// <summary>
+        /// Returns the static ucHomeObj field as it is. This can be null if it was never assigned.
+        /// </summary>
+        public static ucHome getInstance()
+        {
+
+            return ucHomeObj;
+        }
+        #endregion
+    }
+
+}

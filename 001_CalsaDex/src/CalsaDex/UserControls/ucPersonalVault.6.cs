@@ -1,0 +1,484 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using CalsaDex.Classes;
+using CalsaDex.lang;
+using CalsaDex.UI;
+using ElreTia;
+using ElreTia.Class.Common;
+using System.Linq;
+using CalsaDex.Properties;
+using CalsaDex.UI.UserControls;
+
+namespace CalsaDex.UserControls
+{
+    public partial class ucPersonalVault : UserControl
+    {
+        #region Main feature methods
+
+        /// <summary>
+        /// Handles the CellValidating event of the PvGvDetails control (validates the edited personal information).
+        /// </summary>
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="DataGridViewCellCancelEventArgs"/> instance containing the event data.</param>
+        private void PvGvDetails_CellValidating(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            // Validates one edited grid cell. Any exception is only logged, so a failure lets the
+            // edit through without cancelling it.
+            try
+            {
+                #region Cell Content Validating
+
+                // The flag is set to the outcome of the previous format check. A true value makes
+                // this call skip every check once and then clears it, so the next call validates
+                // again.
+                if (flag)
+                {
+                    flag = false;
+                    return;
+                }
+                else if (cancelArg != null)
+                {
+                    // A pending cancel request from elsewhere is passed on to this event once and
+                    // then reset, so it rejects exactly one validation.
+                    if (cancelArg.Cancel)
+                    {
+                        e.Cancel = true;
+                        cancelArg.Cancel = false;
+                        return;
+                    }
+                }
+
+                // Rows marked read-only are never validated or changed here.
+                if (PvGvDetails.Rows[e.RowIndex].ReadOnly)
+                    return;
+
+                String sCollectedPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+
+                if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIDetails.Name)
+                {
+                    if (String.IsNullOrEmpty(Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
+                    {
+                        // An empty detail cell offers a choice. OK keeps the user in the cell to
+                        // type a value. Any other answer schedules the row for removal.
+                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_DelBlankRow"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        if (DialogResult.OK == dConfirm)
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
+
+                        RemoveRowIndex = e.RowIndex;
+                        // The removal is posted with BeginInvoke rather than done here. Removing a
+                        // row while its cell is still being validated would act on the grid
+                        // mid-event. RemoveRowIndex must be set before posting, because the
+                        // delegate reads it.
+                        PvGvDetails.BeginInvoke(new delPvRemoveRow(BeginInvoke_PVRemoveRow));
+                        return;
+                    }
+                }
+
+                if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPassword.Name)
+                {
+                    // An empty password column gets the same choice as an empty detail cell, with
+                    // a different message.
+                    if (string.IsNullOrEmpty(Convert.ToString(sCollectedPIValue)))
+                    {
+                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_ImageRemove"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        if (DialogResult.OK == dConfirm)
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
+
+                        RemoveRowIndex = e.RowIndex;
+                        PvGvDetails.BeginInvoke(new delPvRemoveRow(BeginInvoke_PVRemoveRow));
+                        return;
+                    }
+                }
+
+                if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIType.Name)
+                {
+                    // An empty type column gets the same choice again: OK returns to editing,
+                    // anything else removes the row.
+                    if (string.IsNullOrEmpty(Convert.ToString(sCollectedPIValue)))
+                    {
+                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_DesRemove"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        if (DialogResult.OK == dConfirm)
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
+
+                        RemoveRowIndex = e.RowIndex;
+                        PvGvDetails.BeginInvoke(new delPvRemoveRow(BeginInvoke_PVRemoveRow));
+                        return;
+                    }
+                }
+
+                if ((PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIDetails.Name) ||
+                    (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIType.Name) ||
+                    (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPassword.Name))
+                {
+                    string sPIName = String.Empty;
+                    // The type name comes from the edited cell when the type column is the one
+                    // being edited. Otherwise it comes from column 2, which holds the value
+                    // already in the row.
+                    if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIType.Name)
+                    {
+                        sPIName = Convert.ToString(sCollectedPIValue);
+                    }
+                    else
+                        sPIName = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[2].Value);
+
+                    String sPIValue = String.Empty;
+                    ePersonalInformationCategory cPIType = ePersonalInformationCategory.enumOther;
+
+                    cPersonalInformationType oPIType = new cPersonalInformationType();
+                    // The type name is turned into an id, and the loaded type table is searched
+                    // for that id. The third column of the matching row gives the category. When
+                    // the table is missing or has no match, the category stays enumOther.
+                    int nPIType = oPIType.GetPersonalInformationTypeId(sPIName);
+                    oPIType.Load();
+                    if (oPIType.PersonalInformationTypeTable != null)
+                    {
+                        DataRow[] oRows = oPIType.PersonalInformationTypeTable.Select("PersonalInformationTypeId=" + nPIType);
+                        if (oRows != null)
+                        {
+                            if (oRows.Length > 0)
+                            {
+                                cPIType = (ePersonalInformationCategory)Convert.ToInt32(oRows[0].ItemArray[2]);
+                            }
+                        }
+                    }
+                    oPIType = null;
+
+
+                    if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIDetails.Name)
+                    {
+                        if (!PvGvDetails.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
+                        {
+                            // The two value columns (PvColPasswordRow and PvColPassword) are kept
+                            // equal. Whichever one is editable is copied into the other, so the
+                            // checks below read one value.
+                            sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].Value);
+                            PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value = sPIValue;
+                        }
+                        else
+                            sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value);
+                    }
+                    else if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPassword.Name)
+                    {
+                        sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value);
+                        if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].ReadOnly)
+                        {
+                            PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].Value = sPIValue;
+                        }
+                    }
+                    else if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIType.Name)
+                    {
+                        if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].ReadOnly)
+                        {
+                            #region PIDetails with Pwd
+                            // With "show password" off, the masked column holds the typed text, so
+                            // it wins. With it on, the plain column wins.
+                            if (!PvChkShowPwd.Checked)
+                            {
+                                sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].Value);
+                                PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value = sPIValue;
+                            }
+                            else
+                            {
+                                sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value);
+                                if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].ReadOnly)
+                                {
+                                    PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].Value = sPIValue;
+                                }
+                            }
+                            #endregion
+                        }
+                        else
+                            sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value);
+                    }
+
+                    // A value that is empty after trimming skips the format checks and falls
+                    // through to the prompt below.
+                    if (!string.IsNullOrEmpty(sPIValue.Trim()))
+                    {
+                        bool sSaveStatus = false;
+
+                        #region Check Type
+                        switch (cPIType)
+                        {
+                            case ePersonalInformationCategory.enumSocialSecurityNo:
+                                {
+                                    sSaveStatus = IsValidSSN(sPIValue, ref dConfirm, this.ParentForm);
+                                    // Storing the result in the flag makes a successful check
+                                    // suppress the next validation call. A repeated CellValidating
+                                    // on the same cell then does not check it again.
+                                    flag = sSaveStatus;
+                                    break;
+                                }
+                            case ePersonalInformationCategory.enumCreditCard:
+                                {
+                                    sSaveStatus = IsValidCreditCard(sPIValue, ref dConfirm, this.ParentForm);
+                                    flag = sSaveStatus;
+                                    break;
+                                }
+                            case ePersonalInformationCategory.enumTelephoneNo:
+                                {
+                                    sSaveStatus = IsValidPhoneNumber(sPIValue, ref dConfirm);
+                                    flag = sSaveStatus;
+                                    break;
+                                }
+                            case ePersonalInformationCategory.enumDate:
+                                {
+                                    // The date is passed by ref, so IsValidDate may rewrite it
+                                    // into a normalized form. The cell is cleared here, and the
+                                    // result is written back further down only when it is valid.
+                                    sSaveStatus = IsValidDate(ref sPIValue, ref dConfirm);
+                                    PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value = "";
+                                    flag = sSaveStatus;
+                                    break;
+                                }
+                            case ePersonalInformationCategory.enumOther:
+                                {
+                                    string PInfoName = sPIName;
+                                    // These names must match the type names exactly, case
+                                    // included. Any other name in the enumOther category is
+                                    // accepted without a check.
+                                    switch (PInfoName)
+                                    {
+                                        case "Passport":
+                                        case "Derive Licence":
+                                        case "ID Card":
+                                            {
+                                                if (!(cUtility.ValidateAlpNumeric(sPIValue)))
+                                                {
+                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("PV_Msg_NumAlpNumVal"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                                    sSaveStatus = false;
+                                                    flag = sSaveStatus;
+                                                }
+                                                else
+                                                {
+                                                    sSaveStatus = true;
+                                                    flag = sSaveStatus;
+                                                }
+
+                                                break;
+                                            }
+                                        case "Address":
+                                            {
+                                                // An address may also contain the extra characters
+                                                // set in address_AddtionalChar.
+                                                if (!(cUtility.ValidateAlpNumeric(sPIValue, Settings.GetInstance(null).address_AddtionalChar)))
+                                                {
+                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("PV_Msg_NumAlpNumAddVal"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                                    sSaveStatus = false;
+                                                    flag = sSaveStatus;
+                                                }
+                                                else
+                                                {
+                                                    sSaveStatus = true;
+                                                    flag = sSaveStatus;
+                                                }
+
+                                                break;
+                                            }
+                                        case "EMail ID":
+                                            {
+                                                if (!(cUtility.ValidateEmailAddress(sPIValue)))
+                                                {
+                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("_x2018_e_xxx_x2019__format"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                                    sSaveStatus = false;
+                                                    flag = sSaveStatus;
+                                                }
+                                                else
+                                                {
+                                                    // dConfirm is reset so that an answer left over from
+                                                    // an earlier prompt cannot trigger the Cancel branch
+                                                    // below.
+                                                    dConfirm = DialogResult.None;
+                                                    sSaveStatus = true;
+                                                    flag = sSaveStatus;
+                                                }
+                                                break;
+                                            }
+                                        default:
+                                            {
+                                                sSaveStatus = true;
+                                                flag = sSaveStatus;
+                                                break;
+                                            }
+                                    }
+                                    break;
+                                }
+                            case ePersonalInformationCategory.enumPassword:
+                                {
+                                    sSaveStatus = true;
+                                    flag = sSaveStatus;
+                                    break;
+                                }
+                        }
+                        #endregion
+
+                        // Cancel on any invalid-format prompt restores the old value and name into
+                        // columns 2 and 3, then reloads the whole grid from the vault. All unsaved
+                        // edits are dropped. When the value was valid, Cancel only comes from an
+                        // earlier stale answer, and the method just returns.
+                        if (dConfirm == DialogResult.Cancel)
+                        {
+                            RemoveRowIndex = e.RowIndex;
+                            if (!sSaveStatus)
+                            {
+                                PvGvDetails.Rows[e.RowIndex].Cells[2].Value = oldPIValue;
+                                PvGvDetails.Rows[e.RowIndex].Cells[3].Value = oldPIName;
+                                LoadPersonalVaultDetails(cPersonalInformationVault.Fetch());
+                                return;
+                            }
+                            else
+                                return;
+                        }
+                        else if (!sSaveStatus)
+                        {
+                            if (DialogResult.OK == dConfirm)
+                            {
+                                // OK on an invalid-format prompt clears this global switch before
+                                // the cell is returned for editing.
+                                cGlobal.IsAllowFromCustome_Vault = false;
+                            }
+                        }
+
+                        if (sSaveStatus)
+                        {
+                            #region CHECK IF ALREADY EXIST
+
+                            if (cPIType == ePersonalInformationCategory.enumDate)
+                            {
+                                // A valid date is written back in the form IsValidDate produced,
+                                // into both value columns.
+                                PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value = sPIValue;
+                                if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].ReadOnly)
+                                {
+                                    PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].Value = sPIValue;
+                                }
+                            }
+
+                            // Duplicate check. Every other row with a detail is compared to this
+                            // value, ignoring case. For each row the compared value is taken from
+                            // column 2 when its password cell is read-only, otherwise from the
+                            // password column. For example, "ABC123" matches an existing "abc123".
+                            bool isRepeat = false;
+                            //iterate loop and each time verifies if the row index is repeated twice
+                            foreach (DataGridViewRow dr in PvGvDetails.Rows)
+                            {
+                                if (dr.Cells[(int)PvCols.PvColPIDetails].Value != null)
+                                {
+                                    if ((dr.Index != e.RowIndex))
+                                    {
+                                        string status = string.Empty;
+                                        if (dr.Cells[(int)PvCols.PvColPassword].ReadOnly)
+                                        {
+                                            status = Convert.ToString(dr.Cells[2].Value);
+                                        }
+                                        else
+                                            status = Convert.ToString(dr.Cells[(int)PvCols.PvColPassword].Value);
+
+                                        if (status != null)
+                                        {
+                                            //Comparing the current edited cell(pidetails) value with the already existing values(case insensitive comparison)               
+                                            if (status.ToLower() == sPIValue.ToLower())
+                                            {
+                                                isRepeat = true;
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                            if (!isRepeat)
+                            {
+                                // Saving is enabled only for a value that passes its format check
+                                // and is not a duplicate.
+                                btnSave.Enabled = true;
+                                if ((e.RowIndex > -1) && (e.ColumnIndex > -1))
+                                {
+                                    // Cell 0 must be a DataGridViewImageButtonCell, and the delete
+                                    // column must be a DataGridViewImageButtonAddCell. Otherwise
+                                    // these casts throw, and the catch only logs the error. The
+                                    // delete icon is shown once the row holds a valid, unique
+                                    // value.
+                                    DataGridViewImageButtonCell oButtonCell = (DataGridViewImageButtonCell)PvGvDetails.Rows[e.RowIndex].Cells[0];
+                                    DataGridViewImageButtonAddCell oAddCell = (DataGridViewImageButtonAddCell)PvGvDetails.Rows[e.RowIndex].Cells[PvColDelete.Name];
+                                    if (!oAddCell.DeleteState && oButtonCell.Enabled)
+                                    {
+                                        oAddCell.LoadOtherImages(Resources.icon_delete, Resources.icon_delete, Resources.icon_delete);
+                                        PvGvDetails.Invalidate();
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                // For a duplicate, OK keeps the user editing the cell. Any other
+                                // answer removes the row through the same deferred removal as a
+                                // blank row.
+                                dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_PI") + sPIValue + lang.cResourceManager.LoadString("PV_Msg_PIExitInPV"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                if (DialogResult.OK == dConfirm)
+                                {
+                                    e.Cancel = true;
+                                    return;
+                                }
+
+                                RemoveRowIndex = e.RowIndex;
+                                PvGvDetails.BeginInvoke(new delPvRemoveRow(BeginInvoke_PVRemoveRow));
+                                return;
+                            }
+                            #endregion
+                        }
+                        else
+                        {
+                            if (PvChkShowPwd.Checked)
+                            {
+                                // An invalid value moves focus back to whichever value column is
+                                // visible and reopens it for editing. BeginEdit is posted so it
+                                // runs after this event has finished. The cancel also keeps the
+                                // grid on the cell.
+                                oUtil.SetControlPropertyValue(PvGvDetails, "CurrentCell", PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword]);
+                                PvGvDetails.BeginInvoke(new delPvBeginEdit(PvGvDetails.BeginEdit), true);
+                            }
+                            else
+                            {
+                                oUtil.SetControlPropertyValue(PvGvDetails, "CurrentCell", PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow]);
+                                PvGvDetails.BeginInvoke(new delPvBeginEdit(PvGvDetails.BeginEdit), true);
+                            }
+                            e.Cancel = true;
+                        }
+                    }
+                    else
+                    {
+                        if (!string.IsNullOrEmpty(sPIName))
+                        {
+                            // A row with a type but no value asks for the value. Cancel removes
+                            // the row, and any other answer keeps the user in the cell.
+                            dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_PIValue"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                            if (dConfirm == DialogResult.Cancel)
+                            {
+                                RemoveRowIndex = e.RowIndex;
+                                PvGvDetails.BeginInvoke(new delPvRemoveRow(BeginInvoke_PVRemoveRow));
+                                return;
+                            }
+                            else
+                                e.Cancel = true;
+                        }
+                    }
+                }
+
+                #endregion
+            }
+            catch (Exception ex)
+            {
+                oLog.WriteLog("PV_Gridview_Cell_Validation", ex.Message);
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,226 @@
+namespace CalsaDex.UserControls
+{
+    using System;
+    using System.Drawing;
+    using System.Reflection;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+    using ElreTia;
+    using cMGCcLTn6CnneXGbCHKn;
+
+    public partial class ucScanner : UserControl
+    {
+        public void EnableDisableButtons_PostScan()
+        {
+            try
+            {
+                if (RC4GMgTMo6C != null)
+                {
+                    if (RC4GMgTMo6C.InvokeRequired)
+                    {
+                        RC4GMgTMo6C.Invoke(new MethodInvoker(EnableDisableButtons_PostScan));
+                        return;
+                    }
+                }
+                else
+                {
+                    if (ScanNow.oScanNow.moDime != null)
+                    {
+                        if (ScanNow.oScanNow.moDime.InvokeRequired)
+                        {
+                            ScanNow.oScanNow.moDime.Invoke(new MethodInvoker(EnableDisableButtons_PostScan));
+                            return;
+                        }
+                    }
+                }
+
+                btnOperaResult.Enabled = btnChromeResult.Enabled = btnThunderbirdResult.Enabled = btnRegistryResult.Enabled = btnMSOutlookResult.Enabled = btnIEResult.Enabled = btnFirefoxResult.Enabled = btnFileSystemResult.Enabled = true;
+
+                R0tG0DKjQIK.Enabled = pDcG0VIijA9.Enabled = hQ6GhSFjR18.Enabled = sYVGh1YX5k0.Enabled = KfSGhFrAGE0.Enabled = RjPGhap8KUE.Enabled = ymnGhdO1DBL.Enabled = W8ZGhsWwYbs.Enabled = zUXGhgY3fFK.Enabled = Gr5GhhhvULQ.Enabled = true;
+                vSEGhL8nLL0.Enabled = X66GhDgSnZh.Enabled = true;
+                Ow1G0Fu3waH.Enabled = PJGG05PQlV8.Enabled = true;
+                if (cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer)
+                {
+                    if (Environment.OSVersion.Version.Major == 10)
+                    {
+                        btnIEResult.Enabled = true;
+                        btnIEResult.NormalIcon = (Image)Properties.Resources.microsoft_edge_icon;
+                        btnIEResult.DownIcon = (Image)Properties.Resources.microsoft_edge_icon;
+                        btnIEResult.HoverIcon = (Image)Properties.Resources.microsoft_edge_icon;
+                    }
+                    else
+                    {
+                        btnIEResult.Enabled = true;
+                        btnIEResult.NormalIcon = (Image)Properties.Resources.ie;
+                        btnIEResult.DownIcon = (Image)Properties.Resources.ie;
+                        btnIEResult.HoverIcon = (Image)Properties.Resources.ie;
+                    }
+                }
+                else if (Environment.OSVersion.Version.Major == 10)
+                {
+                    btnIEResult.NormalIcon = (Image)Properties.Resources.dis_microsoft_edge_icon;
+                    btnIEResult.DownIcon = (Image)Properties.Resources.dis_microsoft_edge_icon;
+                    btnIEResult.HoverIcon = (Image)Properties.Resources.dis_microsoft_edge_icon;
+                    DisableResultTabBtn(btnIEResult);
+                }
+                else
+                {
+                    btnIEResult.NormalIcon = (Image)Properties.Resources.dis_ie;
+                    btnIEResult.DownIcon = (Image)Properties.Resources.dis_ie;
+                    btnIEResult.HoverIcon = (Image)Properties.Resources.dis_ie;
+                    DisableResultTabBtn(btnIEResult);
+                }
+
+                var oFireFox = new cFireFox();
+                if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null)
+                {
+                    string strLanguageCode = lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
+                    oFireFox.strLanguageCode = strLanguageCode;
+                }
+
+                if (oFireFox.Installed == false)
+                {
+                    btnFirefoxResult.NormalIcon = (Image)Properties.Resources.dis_fireFox;
+                    btnFirefoxResult.DownIcon = (Image)(Properties.Resources.dis_fireFox);
+                    btnFirefoxResult.HoverIcon = (Image)Properties.Resources.dis_fireFox;
+                    DisableResultTabBtn(btnFirefoxResult);
+                }
+                else if (cGlobalOptions.oWhat2Search.ScanOptions.Firefox)
+                {
+                    btnFirefoxResult.Enabled = true;
+                    btnFirefoxResult.NormalIcon = (Image)Properties.Resources.fireFox;
+                    btnFirefoxResult.DownIcon = (Image)Properties.Resources.fireFox;
+                    btnFirefoxResult.HoverIcon = (Image)Properties.Resources.fireFox;
+                }
+                else
+                {
+                    btnFirefoxResult.NormalIcon = (Image)Properties.Resources.dis_fireFox;
+                    btnFirefoxResult.DownIcon = (Image)Properties.Resources.dis_fireFox;
+                    btnFirefoxResult.HoverIcon = (Image)Properties.Resources.dis_fireFox;
+                    DisableResultTabBtn(btnFirefoxResult);
+                }
+
+                var oG = new cGoogleChrome();
+                if (oG.Installed == false)
+                {
+                    btnChromeResult.NormalIcon = (Image)Properties.Resources.dis_Chrome_icon;
+                    btnChromeResult.DownIcon = (Image)Properties.Resources.dis_Chrome_icon;
+                    btnChromeResult.HoverIcon = (Image)Properties.Resources.dis_Chrome_icon;
+                    DisableResultTabBtn(btnChromeResult);
+                }
+                else if (cGlobalOptions.oWhat2Search.ScanOptions.Chrome)
+                {
+                    btnChromeResult.Enabled = true;
+                    btnChromeResult.NormalIcon = (Image)Properties.Resources.Chrome_icon;
+                    btnChromeResult.DownIcon = (Image)Properties.Resources.Chrome_icon;
+                    btnChromeResult.HoverIcon = (Image)Properties.Resources.Chrome_icon;
+                }
+                else
+                {
+                    btnChromeResult.NormalIcon = (Image)Properties.Resources.dis_Chrome_icon;
+                    btnChromeResult.DownIcon = (Image)Properties.Resources.dis_Chrome_icon;
+                    btnChromeResult.HoverIcon = (Image)Properties.Resources.dis_Chrome_icon;
+                    DisableResultTabBtn(btnChromeResult);
+                }
+
+                var oOpera = new VNraKUGj81yW3FBhml0D.cOpera13();
+                if (oOpera.IsOpera13Installed() == false)
+                {
+                    btnOperaResult.NormalIcon = (Image)Properties.Resources.dis_opera;
+                    btnOperaResult.DownIcon = (Image)Properties.Resources.dis_opera;
+                    btnOperaResult.HoverIcon = (Image)Properties.Resources.dis_opera;
+                    DisableResultTabBtn(btnOperaResult);
+                }
+                else if (cGlobalOptions.oWhat2Search.ScanOptions.Opera)
+                {
+                    btnOperaResult.Enabled = true;
+                    btnOperaResult.NormalIcon = (Image)Properties.Resources.opera;
+                    btnOperaResult.DownIcon = (Image)Properties.Resources.opera;
+                    btnOperaResult.HoverIcon = (Image)Properties.Resources.opera;
+                }
+                else
+                {
+                    btnOperaResult.NormalIcon = (Image)Properties.Resources.dis_opera;
+                    btnOperaResult.DownIcon = (Image)Properties.Resources.dis_opera;
+                    btnOperaResult.HoverIcon = (Image)Properties.Resources.dis_opera;
+                    DisableResultTabBtn(btnOperaResult);
+                }
+
+                if (cOutlook.IsOutlookInstalled() == false)
+                {
+                    btnMSOutlookResult.NormalIcon = (Image)Properties.Resources.dis_MSoutlook;
+                    btnMSOutlookResult.DownIcon = (Image)Properties.Resources.dis_MSoutlook;
+                    btnMSOutlookResult.HoverIcon = (Image)Properties.Resources.dis_MSoutlook;
+                    DisableResultTabBtn(btnMSOutlookResult);
+                }
+                else if (cGlobalOptions.oWhat2Search.ScanOptions.Outlook)
+                {
+                    btnMSOutlookResult.Enabled = true;
+                    btnMSOutlookResult.NormalIcon = (Image)Properties.Resources.MSoutlook;
+                    btnMSOutlookResult.DownIcon = (Image)Properties.Resources.MSoutlook;
+                    btnMSOutlookResult.HoverIcon = (Image)Properties.Resources.MSoutlook;
+                }
+                else
+                {
+                    btnMSOutlookResult.NormalIcon = (Image)Properties.Resources.dis_MSoutlook;
+                    btnMSOutlookResult.DownIcon = (Image)Properties.Resources.dis_MSoutlook;
+                    btnMSOutlookResult.HoverIcon = (Image)Properties.Resources.dis_MSoutlook;
+
+                    DisableResultTabBtn(btnMSOutlookResult);
+                }
+
+                if (cGlobalOptions.oWhat2Search.ScanOptions.FileSystem)
+                {
+                    btnFileSystemResult.Enabled = true;
+                    btnFileSystemResult.NormalIcon = (Image)Properties.Resources.fileSystem;
+                    btnFileSystemResult.DownIcon = (Image)Properties.Resources.fileSystem;
+                    btnFileSystemResult.HoverIcon = (Image)Properties.Resources.fileSystem;
+                }
+                else
+                {
+                    btnFileSystemResult.NormalIcon = (Image)Properties.Resources.dis_fileSystem;
+                    btnFileSystemResult.DownIcon = (Image)Properties.Resources.dis_fileSystem;
+                    btnFileSystemResult.HoverIcon = (Image)Properties.Resources.dis_fileSystem;
+                    DisableResultTabBtn(btnFileSystemResult);
+                }
+
+                if (cGlobalOptions.oWhat2Search.ScanOptions.Registry)
+                {
+                    btnRegistryResult.Enabled = true;
+                    btnRegistryResult.NormalIcon = (Image)Properties.Resources.registry_icon1;
+                    btnRegistryResult.DownIcon = (Image)Properties.Resources.registry_icon1;
+                    btnRegistryResult.HoverIcon = (Image)Properties.Resources.registry_icon1;
+                }
+                else
+                {
+                    btnRegistryResult.NormalIcon = (Image)Properties.Resources.dis_registry_icon1;
+                    btnRegistryResult.DownIcon = (Image)Properties.Resources.dis_registry_icon1;
+                    btnRegistryResult.HoverIcon = (Image)Properties.Resources.dis_registry_icon1;
+                    DisableResultTabBtn(btnRegistryResult);
+                }
+
+                ksqGZBfepyA();
+
+                KfSGhFrAGE0.Visible = RjPGhap8KUE.Visible = ymnGhdO1DBL.Visible = W8ZGhsWwYbs.Visible = zUXGhgY3fFK.Visible = Gr5GhhhvULQ.Visible = true;
+                R0tG0DKjQIK.Enabled = pDcG0VIijA9.Enabled = hQ6GhSFjR18.Enabled = sYVGh1YX5k0.Enabled = KfSGhFrAGE0.Enabled = RjPGhap8KUE.Enabled = ymnGhdO1DBL.Enabled = W8ZGhsWwYbs.Enabled = zUXGhgY3fFK.Enabled = Gr5GhhhvULQ.Enabled = true;
+
+                // force to refresh grids Auto size change
+                Gr5GhhhvULQ.PerformLayout();
+                zUXGhgY3fFK.PerformLayout();
+                W8ZGhsWwYbs.PerformLayout();
+                ymnGhdO1DBL.PerformLayout();
+                RjPGhap8KUE.PerformLayout();
+                KfSGhFrAGE0.PerformLayout();
+                sYVGh1YX5k0.PerformLayout();
+                hQ6GhSFjR18.PerformLayout();
+                pDcG0VIijA9.PerformLayout();
+                R0tG0DKjQIK.PerformLayout();
+                tV6G0XRmtSO.Visible = true;
+            }
+            catch ( Exception ex )
+            {
+                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(268284), ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,548 @@
+using Microsoft.Win32.TaskScheduler;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using ElreTia;
+using CalsaDex.lang;
+using Xceed.Compression;
+using Xceed.FileSystem;
+using Xceed.Zip;
+using Excel = Microsoft.Office.Interop.Excel;
+using Task = System.Threading.Tasks.Task;
+
+
+namespace CalsaDex.UserControls
+{
+    public partial class ucScanner : UserControl
+    {
+        private void SupStartScanner(int MalwareScan)
+        {
+            try
+            {
+                string sLangIden = GetLanguageIdentifier(4);
+
+                // Run mode 21 skips the selection check, the elevation check, the confirmation and
+                // the closing messages.
+                if (MalwareScan != 21)
+                {
+                    // With nothing selected the run ends before any shredder is created.
+                    if (bPTG0lj6vKb.GetSelectedItemCount() == 0)
+                    {
+                        cMessageBox.Show(lang.cResourceManager.LoadString("msgSelectOneItem"), AppGlobals.AppTitle,
+                            cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        return;
+                    }
+
+
+                    CheckElevation();
+
+                    // Cancelling here returns before any UI state is changed.
+                    if (
+                        cMessageBox.Show(lang.cResourceManager.LoadString("msgScanMsg"),
+                            AppGlobals.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) ==
+                        DialogResult.Cancel)
+                        return;
+                }
+                
+                bool bPremCred = false;
+                
+                // A new shredder is made for every run. It works on single files only, without
+                // folders or subdirectories.
+                LeKGMTnwu6D = new cShredder();
+                LeKGMTnwu6D.ShowShreddingProgress += Shredder_ShowShreddingProgress;
+                LeKGMTnwu6D.DeleteDirectory = false;
+                LeKGMTnwu6D.DeleteFolders = false;
+                LeKGMTnwu6D.ProcessSubDirectories = false;
+                LeKGMTnwu6D.CloseInstance = true;
+
+                // Clears a stop request left over from a previous run. The loop checks this flag
+                // before each row.
+                YAmGMZFbvJc = false;
+
+                this.UIThread(() =>
+                {
+                    pbScanning.Visible = true;
+                });
+
+                this.UIThread(() =>
+                {
+                    dgvStart.Visible = false;
+                });
+
+                this.UIThread(() =>
+                {
+                    dgvupdstatus.Visible = false;
+                });
+
+                Application.DoEvents();
+                DataTable dtFinalData = new DataTable();
+                // The copy takes the current view, with its filter and sort. With no data source
+                // an empty table is used and the condition updates match nothing.
+                if (ymnGhdO1DBL.DataSource != null)
+                    dtFinalData = ((DataTable)ymnGhdO1DBL.DataSource).DefaultView.ToTable();
+
+                bool GetExcel = false;
+                List<string> listExcel = new List<string>();
+                bool apply = false;
+                List<string> lstAppliedMsg = new List<string>();
+                List<string> lstdelfiles = new List<string>();
+                bool shown = false;
+
+                this.UIThread(() =>
+                {
+                    pbScanning.Visible = true;
+                });
+
+                var oLangSettings = GetLanguageSettings(4);
+                int iScannedIndex = 0;
+                int i = 0;
+
+                DataRow drStart;
+                // Rows are read by index from the live grid. Cell 0 is the check box, 1 the file
+                // name, 2 the keyword and 5 the full path.
+                while (i < ymnGhdO1DBL.Rows.Count && !YAmGMZFbvJc)
+                {
+                    Application.DoEvents();
+
+                    // Passes a stop request to the shredder so that a file already being shredded
+                    // can stop too.
+                    this.LeKGMTnwu6D.Stop = YAmGMZFbvJc;
+                    // An unset check box cell is null and counts as not selected.
+                    if (ymnGhdO1DBL.Rows[i].Cells[0].Value != null)
+                    {
+                        if ((bool)ymnGhdO1DBL.Rows[i].Cells[0].Value)
+                        {
+                            // The loop stops here and the stop flag is set, so the final message
+                            // reports a cancelled run.
+                            if (XxKGMB1FoSd)
+                            {
+                                YAmGMZFbvJc = true;
+                                break;
+                            }
+
+                            // Set once any checked row is reached. It decides which final message
+                            // is shown and whether the grid is rebuilt.
+                            bPremCred = true;
+
+                            string sFilePath = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString();
+                            LeKGMTnwu6D.FilePath = sFilePath;
+                            if (System.IO.File.Exists(LeKGMTnwu6D.FilePath))
+                            {
+                                FileInfo finfo = new FileInfo(sFilePath);
+                                // Setting Attributes replaces all flags, which clears ReadOnly so
+                                // the shredder can overwrite the file.
+                                if (finfo.IsReadOnly)
+                                {
+                                    finfo.Attributes = FileAttributes.Archive;
+                                }
+
+                                // A false result means the file can be shredded now. A true result
+                                // leaves the file alone and only warns the user.
+                                if (!ScannerFx(sFilePath))
+                                {
+                                    iScannedIndex = iScannedIndex + 1;
+                                    this.UIThread(() =>
+                                    {
+                                        pgrExtract.Value = 0;
+                                        dgvupdstatus.Rows.Clear();
+                                    });
+                                    this.UIThread(() =>
+                                    {
+                                        dgvStart.Rows.Clear();
+                                    });
+
+                                    if (cGlobalSettings.oScanSettings.CurrentLangSettings != null)
+                                    {
+                                        string LanguageIden =
+                                            cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
+                                        if (LanguageIden == "en")
+                                        {
+                                            this.UIThread(() =>
+                                            {
+                                                drStart = (DataRow)dgvStart.NewRow();
+                                                drStart[0] = "defaultScan";
+                                                drStart[1] = "Default Account";
+                                                drStart[2] = "user";
+                                                drStart[3] = Environment.MachineName;
+                                                dgvStart.Rows.Add(drStart);
+                                            });
+
+                                        }
+                                        else
+                                        {
+                                            this.UIThread(() =>
+                                            {
+                                                drStart = (DataRow)dgvStart.NewRow();
+                                                drStart[0] = "default-de";
+                                                drStart[1] = "Standardkonto";
+                                                drStart[2] = "user";
+                                                drStart[3] = Environment.MachineName;
+                                                dgvStart.Rows.Add(drStart);
+                                            });
+                                        }
+                                    }
+                                    else
+                                    {
+                                        this.UIThread(() =>
+                                        {
+                                            drStart = (DataRow)dgvStart.NewRow();
+                                            drStart[0] = "default";
+                                            drStart[1] = "Default Account";
+                                            drStart[2] = "user";
+                                            drStart[3] = Environment.MachineName;
+                                            dgvStart.Rows.Add(drStart);
+                                        });
+                                    }
+
+                                    this.UIThread(() =>
+                                    {
+                                        dgvStart.Visible = true;
+                                    });
+
+                                    string sFileName = ymnGhdO1DBL.Rows[i].Cells[1].Value.ToString();
+                                    string imgKey = ymnGhdO1DBL.Rows[i].Cells[2].Value.ToString();
+                                    var smallimg = new List<string>();
+                                    smallimg.Add(imgKey);
+                                    var bSDel = LeKGMTnwu6D.startShredder(cShredExcludeBox.bDeletePdf, smallimg);
+                                    // Only a successful shred updates the result records and
+                                    // counts; a failed shred leaves the row and the totals
+                                    // untouched.
+                                    if (bSDel)
+                                    {
+                                        string sCond = string.Empty;
+                                        // With PDF deletion enabled the whole PDF is gone, so
+                                        // every record for that file is matched by name alone.
+                                        // Otherwise only the record for this keyword is matched,
+                                        // and other findings in the same file stay.
+                                        if (Path.GetExtension(sFilePath)
+                                            .ToLower() == ".pdf" && cShredExcludeBox.bDeletePdf)                                        
+                                        {
+                                            // The shredded PDF path is kept so that later rows for
+                                            // the same file, which now find it missing, update
+                                            // their records without another prompt.
+                                            listExcel.Add(sFilePath);
+                                            // Single quotes are doubled for the DataTable filter
+                                            // syntax, e.g. C:\O'Neil.pdf becomes 'O''Neil' inside
+                                            // the LIKE pattern.
+                                            sCond = "PATTERN_FILE_NAME LIKE '%" +
+                                                    sFilePath.Replace("'", "''") +
+                                                    "%'";
+                                        }
+                                        else
+                                        {
+                                            sCond = "PATTERN_FILE_NAME LIKE '%" +
+                                                    sFilePath.Replace("'", "''") +
+                                                    "%'" + " AND PATTERN_KEYWORD = '" +
+                                                    imgKey +
+                                                    "'";
+                                        }
+
+                                        var bSucc = UpdateDataTable(dtFinalData, sCond,
+                                            "FILE_NAME LIKE '%" + sFilePath,
+                                            true);
+                                        // This running total is recomputed by UpdateScopeTotalCnt
+                                        // after the loop, so it only matters while the loop is
+                                        // running.
+                                        m_TotalItemCount = m_TotalItemCount - 1;
+                                        UpdateDeleteCount(dtFinalData, sCond, ref m_DeletedItemCount);
+                                    }
+                                }
+                                else
+                                {
+                                    apply = true;
+                                    if (!shown)
+                                    {
+                                        if (!lstAppliedMsg.Contains(sFilePath))
+                                        {
+                                            cMessageBox.Show(
+                                                lang.cResourceManager.LoadString("lblUpdViewFile") +
+                                                "\r\n\r\n" +
+                                                sFilePath + "\r\n\r\n" +
+                                                lang.cResourceManager.LoadString("lblUpdApplyWarningCaption1"),
+                                                AppGlobals.AppTitle,
+                                                cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, AppGlobals.MainForm);
+                                            // Choosing apply to all stops further prompts for
+                                            // files that cannot be shredded now. Each path is
+                                            // prompted at most once either way.
+                                            shown = cMessageBox.bApplyToAll;
+                                            lstAppliedMsg.Add(sFilePath);
+                                        }
+
+                                    }
+                                }
+
+
+                                finfo = null;
+                            }
+                            else
+                            {
+
+                                apply = true;
+                                if (!GetExcel)
+                                {
+
+                                    // The prompt is shown once per path. A path already in the
+                                    // list, either prompted before or shredded above as a PDF,
+                                    // goes to the record update instead.
+                                    if (!listExcel.Contains(sFilePath))
+                                    {
+                                        cMessageBox.Show(
+                                            lang.cResourceManager.LoadString("lblUpdViewFile") +
+                                            "\r\n\r\n" +
+                                            sFilePath + "\r\n\r\n" +
+                                            lang.cResourceManager.LoadString("lblUpdApplyWarningCaption2"),
+                                            AppGlobals.AppTitle,
+                                            cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, AppGlobals.MainForm);
+                                        // Choosing apply to all stops further prompts for missing
+                                        // files for the rest of this run.
+                                        GetExcel = cMessageBox.bApplyToAll;
+                                        listExcel.Add(sFilePath);
+                                    }
+                                    else
+                                    {
+                                        bool isExcel = Path.GetExtension(sFilePath)
+                                            .ToLower() == ".pdf"
+                                        && cShredExcludeBox.bDeletePdf;
+
+                                        // A missing PDF with PDF deletion enabled counts as
+                                        // removed, so its record for this keyword is updated like
+                                        // a shredded one.
+                                        if (isExcel)
+                                        {
+                                            string imgKey = Convert.ToString(ymnGhdO1DBL.Rows[i].Cells[2].Value);
+
+                                            string sCond = "PATTERN_FILE_NAME LIKE '%"
+                                                            + sFilePath.Replace("'", "''") + "%'" + " AND PATTERN_KEYWORD = '"
+                                                            + imgKey + "'";
+
+                                            var bSucc = UpdateDataTable(dtFinalData, sCond,
+                                                "FILE_NAME LIKE '%" + sFilePath, true);
+                                            m_TotalItemCount = m_TotalItemCount - 1;
+                                            UpdateDeleteCount(dtFinalData, sCond, ref m_DeletedItemCount);
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+
+                    Application.DoEvents();
+
+                    i = i + 1;
+                }
+
+                oLangSettings = null;
+                sLangIden = null;
+
+                this.UIThread(() =>
+                {
+                    lblAction.Text = string.Empty;
+                    lblFile.Text = string.Empty;
+                    btnStart.Enabled = true;
+                    btnStop.Enabled = false;
+                });
+
+                listExcel.Clear();
+                lstAppliedMsg.Clear();
+                lstdelfiles.Clear();
+
+                // Resets the file state used during the run before the grid is shown again.
+                ResetLealgalFiles();
+
+                this.UIThread(() =>
+                {
+                    pbScanning.Visible = false;
+                });
+
+                this.UIThread(() =>
+                {
+                    dgvStart.Visible = true;
+                });
+
+                this.UIThread(() =>
+                {
+                    dgvupdstatus.Visible = true;
+                });
+                
+                // The final message shows completion if the run was not stopped. If it was
+                // stopped, it shows the apply warning when any file was skipped, or else the
+                // cancel notice.
+                if (bPremCred)
+                {
+                    if (MalwareScan != 21)
+                    {
+                        if (!YAmGMZFbvJc)
+                        {
+                            cMessageBox.Show(lang.cResourceManager.LoadString("msgDlgUpdate"),
+                                            AppGlobals.AppTitle,
+                                            cMessageBox.CMButtons.OK,
+                                            cMessageBox.CMIcon.Information);
+                        }
+                        else
+                        {
+                            if (apply)
+                            {
+                                cMessageBox.Show(lang.cResourceManager.LoadString("lblUpdApplyWarningCaption1"),
+                                                AppGlobals.AppTitle,
+                                                cMessageBox.CMButtons.OK,
+                                                cMessageBox.CMIcon.Information);
+                            }
+                            else
+                            {
+                                cMessageBox.Show(lang.cResourceManager.LoadString("msgScanCancel"),
+                                                AppGlobals.AppTitle,
+                                                cMessageBox.CMButtons.OK,
+                                                cMessageBox.CMIcon.Information);
+                            }
+                        }
+                    }
+
+                    // The grid is rebuilt from its data source only when at least one row was
+                    // handled.
+                    gvStartInit(4, (DataTable)this.ymnGhdO1DBL.DataSource);
+                }
+                else
+                {
+                    if (MalwareScan != 21)
+                    {
+                        cMessageBox.Show(lang.cResourceManager.LoadString("msgDlgUpdate"),
+                                       AppGlobals.AppTitle,
+                                       cMessageBox.CMButtons.OK,
+                                       cMessageBox.CMIcon.Information);
+                    }
+                    
+                }
+               
+                // The totals are recomputed from the grids before the scan details and the
+                // dashboard read them.
+                UpdateScopeTotalCnt();
+                
+                fetchScanDetails(bPTG0lj6vKb);
+
+                // The dashboard is refreshed on the UI thread because it is a control owned by
+                // another view.
+                if (bPTG0lj6vKb != null)
+                {
+                    this.UIThread(() => 
+                    {
+                        bPTG0lj6vKb.RefreshDashboard(0, string.Empty);
+                    });
+                }
+                
+                Application.DoEvents();
+            }
+            catch (Exception ex)
+            {
+                // Any error ends the run silently. Only the message is logged, so the UI can be
+                // left in its in-run state.
+                A0KGMw837gq.  WriteLog("SupStartScanner", ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Sets the total item count to the sum of the rows of all the result grids.
+        /// </summary>
+        private void UpdateScopeTotalCnt()
+        {
+            try
+            {
+                // A grid that is null or has no rows adds nothing, e.g. grids holding 3, 0 and 5
+                // rows give 8.
+                int iCount = 0;
+
+                if (Gr5GhhhvULQ != null)
+                {
+                    if (Gr5GhhhvULQ.Rows.Count > 0)
+                    {
+                        iCount = iCount + Gr5GhhhvULQ.Rows.Count;
+                    }
+                }
+
+                if (W8ZGhsWwYbs != null)
+                {
+                    if (W8ZGhsWwYbs.Rows.Count > 0)
+                    {
+                        iCount = iCount + W8ZGhsWwYbs.Rows.Count;
+                    }
+                }
+
+                if (zUXGhgY3fFK != null)
+                {
+                    if (zUXGhgY3fFK.Rows.Count > 0)
+                    {
+                        iCount = iCount + zUXGhgY3fFK.Rows.Count;
+                    }
+                }
+
+
+                if (RjPGhap8KUE != null)
+                {
+                    if (RjPGhap8KUE.Rows.Count > 0)
+                    {
+                        iCount = iCount + RjPGhap8KUE.Rows.Count;
+                    }
+                }
+
+                if (ymnGhdO1DBL != null)
+                {
+                    if (ymnGhdO1DBL.Rows.Count > 0)
+                    {
+                        iCount = iCount + ymnGhdO1DBL.Rows.Count;
+                    }
+                }
+
+                if (KfSGhFrAGE0 != null)
+                {
+                    if (KfSGhFrAGE0.Rows.Count > 0)
+                    {
+                        iCount = iCount + KfSGhFrAGE0.Rows.Count;
+                    }
+                }
+
+                if (sYVGh1YX5k0 != null)
+                {
+                    if (sYVGh1YX5k0.Rows.Count > 0)
+                    {
+                        iCount = iCount + sYVGh1YX5k0.Rows.Count;
+                    }
+                }
+
+                if (hQ6GhSFjR18 != null)
+                {
+                    if (hQ6GhSFjR18.Rows.Count > 0)
+                    {
+                        iCount = iCount + hQ6GhSFjR18.Rows.Count;
+                    }
+                }
+
+                if (pDcG0VIijA9 != null)
+                {
+                    if (pDcG0VIijA9.Rows.Count > 0)
+                    {
+                        iCount = iCount + pDcG0VIijA9.Rows.Count;
+                    }
+                }
+
+                if (R0tG0DKjQIK != null)
+                {
+                    if (R0tG0DKjQIK.Rows.Count > 0)
+                    {
+                        iCount = iCount + R0tG0DKjQIK.Rows.Count;
+                    }
+                }
+
+                // This overwrites the count that the shred loop decremented.
+                m_TotalItemCount = iCount;
+            }
+            catch (Exception ex)
+            {
+                A0KGMw837gq.WriteLog("UpdateScopeTotalCnt", ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,641 @@
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Security.Cryptography;
+using System.Security.Principal;
+using System.Windows.Forms;
+using ElreTia;
+using Newtonsoft.Json;
+using CalsaDex.lang;
+namespace CalsaDex.UserControls
+{
+	public partial class ucScanner : UserControl
+	{
+
+		/// <summary>
+		/// Protects the ticked mail and attachment rows of the scan results. With callee 21 it runs
+		/// silently, with no empty-list check, no confirmation and no result message.
+		/// </summary>
+		private void EncryptOutlook(int callee)
+		{
+			bool bEncrypted = false;
+			bool bAbort = false;
+
+			try
+			{
+				string strNewPassword;
+				DataTable dTable;
+				bool bFileExt;
+				List<string> lstProcessedItems;
+				int i;
+				int nFoundCount;
+
+				bool RtnbVal = callee == 21;
+				if ((!(RtnbVal)))
+				{
+					RtnbVal = SOwG0IcAkcq.RowCount == 0;
+					if (RtnbVal)
+					{
+                        cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTVALID"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+						return;
+					}
+
+                    RtnbVal = cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOUTLOOK"), cApplication.sAppTitie, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel;
+					if (RtnbVal)
+					{
+						return;
+					}
+				}
+
+				strNewPassword = string.Empty;
+				WrkGh7K3Rfd.Value = 0;
+				YAmGMZFbvJc = false;
+				bFileExt = false;
+
+				q94GhltSqq7.Visible = false;
+                RxwGhOvFHTr.Text = lang.cResourceManager.LoadString("sSTATUS") + @":";
+				AmTGhIxnQ0t.Text = string.Empty;
+
+				cEJGhNyKl6r.Text = (lang.cResourceManager.LoadString("sSEARCH"));
+				Application.DoEvents();
+
+				// The instance is created on demand and disposed and cleared at the end, so each
+				// run subscribes its progress handler to a fresh object.
+				RtnbVal = KRiG0qgxg2E == null;
+				if (RtnbVal)
+				{
+					KRiG0qgxg2E = new ElreTia.cOutlook();
+				}
+
+				KRiG0qgxg2E.EncryptProgress += EncryptOutlook_Progress;
+                KRiG0qgxg2E.What2Search = cGlobalOptions.oWhat2Search;
+
+
+                dTable = new DataTable();
+				RtnbVal = RjPGhap8KUE.DataSource != null;
+				if (RtnbVal)
+				{
+					// DefaultView.ToTable copies the rows in the grid's current sort and filter
+					// order. Removals go to this copy, which is bound back only after the loop, so
+					// the grid rows indexed by i do not shift while the loop runs.
+					dTable = ((DataTable)RjPGhap8KUE.DataSource).DefaultView.ToTable();
+				}
+
+				bEncrypted = false;
+
+				lstProcessedItems = new List<string>();
+				i = 0;
+				nFoundCount = 0;
+
+                // The loop walks the grid rows, not dTable, so removing rows from the copy never
+                // changes which row index i points at.
+                while (i < RjPGhap8KUE.Rows.Count)
+				{
+					// The cancel flag is set from outside this loop. It is checked once per row,
+					// so the item in progress always finishes first.
+					RtnbVal = YAmGMZFbvJc;
+					if (RtnbVal)
+					{
+						break;
+					}
+
+					RtnbVal = RjPGhap8KUE.Rows[i].Cells[0].Value != null;
+					if (RtnbVal)
+					{
+						RtnbVal = Conversions.ToBoolean(RjPGhap8KUE.Rows[i].Cells[0].Value);
+						if (RtnbVal)
+						{
+							bEncrypted = true;
+
+                            RtnbVal = RjPGhap8KUE.Rows[i].Cells[14].Value != null;
+							if (RtnbVal)
+							{
+								string strFolderPath;
+								string strStoreID;
+								string sEntryID;
+                                // These cells are read before any null check. A null in column 15,
+                                // 16, 2, 5, 6 or 7 throws, and the catch below ends the whole run
+                                // with only a log entry.
+                                string strAttachmentFilePath = RjPGhap8KUE.Rows[i].Cells[15].Value.ToString();
+                                int nAttachmentIndex = Convert.ToInt32(RjPGhap8KUE.Rows[i].Cells[16].Value.ToString());
+
+                                string[] strItemPath = new string[] { RjPGhap8KUE.Rows[i].Cells[2].Value.ToString() };
+
+								strFolderPath = RjPGhap8KUE.Rows[i].Cells[5].Value.ToString();
+								strStoreID = RjPGhap8KUE.Rows[i].Cells[6].Value.ToString();
+								sEntryID = RjPGhap8KUE.Rows[i].Cells[7].Value.ToString();
+
+                                // Duplicate check key made of folder, store, entry ID and
+                                // attachment index. Two rows for the same mail and the same index
+                                // share a key, so the second one is skipped once the first
+                                // succeeds.
+                                string sDummy = strFolderPath + Microsoft.VisualBasic.Strings.ChrW(5) + strStoreID + Microsoft.VisualBasic.Strings.ChrW(5) + sEntryID + "~" + nAttachmentIndex;
+
+								// Second key form, used to find and remove the row in dTable and
+								// to recount protected items. It is built apart from the duplicate
+								// check key and is not interchangeable with it.
+								string sDummy1 = Microsoft.VisualBasic.Strings.ChrW(5) + strFolderPath.Replace(Path.DirectorySeparatorChar, '﫤') + Microsoft.VisualBasic.Strings.ChrW(5) + strStoreID.Replace('Ə', '﷩') + Microsoft.VisualBasic.Strings.ChrW(5) + sEntryID.Replace('叴', Microsoft.VisualBasic.Strings.ChrW(5)) + "~" + nAttachmentIndex + Microsoft.VisualBasic.Strings.ChrW(5);
+
+								// Duplicate rows are passed over without raising the found
+								// counter.
+								RtnbVal = lstProcessedItems.Contains(sDummy);
+                                if (!RtnbVal)
+                                {
+                                    nFoundCount += 1;
+
+                                    cEJGhNyKl6r.Text = lang.cResourceManager.LoadString("sFOUND") + @":" + Microsoft.VisualBasic.Strings.ChrW(32) + lang.cResourceManager.LoadString("sITEMS") + @" - " + Conversions.ToString(nFoundCount);
+                                    AmTGhIxnQ0t.Text = RjPGhap8KUE.Rows[i].Cells[11].Value.ToString() + ": ";
+
+									// The password dialog appears only until the user ticks
+									// apply-to-all. After that the stored password is reused for
+									// the remaining rows and for later calls, since both fields
+									// outlive this method.
+									RtnbVal = !(FKrGMSG68Tw);
+									if (RtnbVal)
+									{
+										var fPassword = new frmPassword(Location, Size);
+										fPassword.ShowApplyForAll = true;
+										RC4GMgTMo6C.ShowExternalForm(fPassword, true);
+
+										// Abort stops the loop at once. Items already protected
+										// stay protected and are not rolled back.
+										RtnbVal = fPassword.DialogResult == DialogResult.Abort;
+										if (RtnbVal)
+										{
+											bAbort = true;
+											break;
+										}
+
+										FKrGMSG68Tw = fPassword.ApplyForAll;
+										b2gGMR2da2h = fPassword.Password;
+
+										fPassword.Dispose();
+										fPassword = null;
+									}
+
+									KRiG0qgxg2E.UsePassword = true;
+                                    KRiG0qgxg2E.EncryptionPassword = strNewPassword;
+
+									string strItemID = RjPGhap8KUE.Rows[i].Cells[1].Value.ToString();
+									string strItemPathOld = RjPGhap8KUE.Rows[i].Cells[2].Value.ToString();
+									string strItemPathNew = RjPGhap8KUE.Rows[i].Cells[13].Value.ToString();
+
+									bool bSuccess = false;
+
+									// A false value in column 14 means the whole mail item, true
+									// means a single attachment addressed by the index in column
+									// 16.
+									RtnbVal = !(Conversions.ToBoolean(RjPGhap8KUE.Rows[i].Cells[14].Value));
+									if (RtnbVal)
+									{
+										bSuccess = KRiG0qgxg2E.EncryptEmail(strFolderPath, strStoreID, sEntryID, b2gGMR2da2h);
+									}
+									else
+									{
+										bSuccess = KRiG0qgxg2E.EncryptAttachment(strFolderPath, strStoreID, sEntryID, strAttachmentFilePath, nAttachmentIndex, b2gGMR2da2h);
+									}
+
+									// Only on success is the row removed, the counters updated and
+									// the key recorded. A failed item keeps its row, and a later
+									// row with the same key is tried again.
+									RtnbVal = bSuccess;
+									if (RtnbVal)
+									{
+                                        bool bDeleteSuccess = dTable_RemoveItems_SysUI(dTable, sDummy1, "ItemName = '" + strItemPathNew, true);
+
+                                        // The total drops by one per protected item. The protected
+                                        // count is recomputed from dTable rather than adjusted.
+                                        m_TotalItemCount -= 1;
+										GetEncryptedItemsCount_SysUI(dTable, sDummy1, ref m_EncryptedItemCount);
+
+										lstProcessedItems.Add(sDummy);
+									}
+
+                                }
+							}
+						}
+					}
+
+					i += 1;
+				}
+
+				// The edited copy replaces the grid source only after the loop has finished.
+				RjPGhap8KUE.DataSource = dTable;
+
+				lstProcessedItems.Clear();
+				lstProcessedItems = null;
+
+				OutlookLoginCancel();
+
+                // Log off before Dispose, then clear the field so the next run creates a new
+                // instance.
+                KRiG0qgxg2E.Logoff();
+                KRiG0qgxg2E.Dispose();
+                KRiG0qgxg2E = null;
+
+				GC.Collect();
+
+				q94GhltSqq7.Visible = false;
+				RxwGhOvFHTr.Text = string.Empty;
+				cEJGhNyKl6r.Text = string.Empty;
+				AmTGhIxnQ0t.Text = string.Empty;
+				WrkGh7K3Rfd.Value = 0;
+				// This is true when any row was ticked, even if every item failed.
+				RtnbVal = bEncrypted;
+				if (RtnbVal)
+				{
+					RtnbVal = callee == 21;
+					if ((!(RtnbVal)))
+					{
+						RtnbVal = bAbort;
+						if (RtnbVal)
+						{
+                            cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOPRABORT"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+						}
+						else
+						{
+							RtnbVal = !YAmGMZFbvJc;
+							if (RtnbVal)
+							{
+								RtnbVal = bFileExt;
+								if (RtnbVal)
+								{
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTFILESKIPPED"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+								}
+								else
+								{
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOPRSUCCESS"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+								}
+							}
+							else
+							{
+                                cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOPRCANCELLED"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+							}
+						}
+					}
+
+					// Refresh mode 3 belongs to the protected-mail list; the restore path uses 4.
+					DataGridView_Refresh(3, (DataTable)RjPGhap8KUE.DataSource);
+				}
+				else
+				{
+					RtnbVal = callee == 21;
+					if ((!(RtnbVal)))
+					{
+                        cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTNONE"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+					}
+				}
+
+                // The action button is disabled after each run until something enables it again.
+                CheckObject(SOwG0IcAkcq);
+				RtnbVal = SOwG0IcAkcq != null;
+				if (RtnbVal)
+				{
+					SOwG0IcAkcq.Enabled = false;
+				}
+
+				Application.DoEvents();
+			}
+			catch (Exception ex)
+			{
+                // Only the message text is logged. The status labels and progress bar keep
+                // whatever they showed when the exception was thrown.
+                A0KGMw837gq.WriteLog("EncryptOutlook", ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// Restores protected mail files listed in the grid, then shreds the protected source.
+		/// Callee 21 skips the empty check, the elevation check, the confirmation and the result
+		/// messages.
+		/// </summary>
+		private void DecryptOutlook(int callee)
+		{
+			bool RtnbVal = false;
+			bool bPasswordAbort = false;
+
+            try
+            {
+                if (!(callee == 21))
+                {
+                    if (bPTG0lj6vKb.RowCount == 0)
+                    {
+                        cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTVALID"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+						return;
+					}
+
+					// Elevation is checked only on the interactive path.
+					CheckElevation();
+
+                    if (cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOUTLOOK"), cApplication.sAppTitie, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel)
+					{
+						return;
+					}
+				}
+
+				// One object serves every row; its names, password and attributes are overwritten
+				// per file.
+				ElreTia.cEncryptionType eType = new ElreTia.cEncryptionType();
+				eType.EncryptionType = cGlobalOptions.oWhat2Search.ScanOptions.EncryptionType;
+				YAmGMZFbvJc = false;
+                RxwGhOvFHTr.Text = lang.cResourceManager.LoadString("sSTATUS") + ":";
+				AmTGhIxnQ0t.Text = string.Empty;
+                cEJGhNyKl6r.Text = lang.cResourceManager.LoadString("sFOUND");
+                WrkGh7K3Rfd.Value = 0;
+                Application.DoEvents();
+
+                bool bCancel = false;
+                bool bApplyToAllItems = false;
+                DialogResult dr = DialogResult.Yes;
+
+                DataTable dTable = new DataTable();
+                RtnbVal = ymnGhdO1DBL.DataSource != null;
+                if (RtnbVal)
+                {
+                    dTable = ((DataTable)ymnGhdO1DBL.DataSource).DefaultView.ToTable();
+                }
+
+                bool bAbort = false;
+
+                List<string> lstAlreadyProcessedFiles = new List<string>();
+
+                bool bExtAbort = false;
+                bool bFileExtSkipped = false;
+                List<string> extNotSupportedMessage = new List<string>();
+                List<string> extNotSupportedList = new List<string>();
+
+                q94GhltSqq7.Visible = false;
+
+                int i = 0;
+                int m_DecryptedCount = 0;
+                // Unlike the protect loop, cancellation is tested in the loop condition, so it
+                // also stops before the first row.
+                while (i < ymnGhdO1DBL.Rows.Count && !YAmGMZFbvJc)
+                {
+                    Application.DoEvents();
+
+                    if (ymnGhdO1DBL.Rows[i].Cells[0].Value != null)
+                    {
+                        if (Conversions.ToBoolean(ymnGhdO1DBL.Rows[i].Cells[0].Value))
+                        {
+                            bool bSuccess = false;
+                            bCancel = true;
+                            eType.SourceFileName = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString();
+
+                            string sDecryptedFile = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString();
+
+                            bool bSkipped = false;
+                            // The target name uses the configured archive extension in the source
+                            // file's folder.
+                            sDecryptedFile = GetConvertedOutlookItemName(Path.GetDirectoryName(sDecryptedFile), Path.GetFileNameWithoutExtension(sDecryptedFile), @"." + cGlobalOptions.oWhat2Search.ScanOptions.ArchiveExtension, bSkipped);
+                            if (bSkipped)
+                            {
+                                // When apply-to-all was ticked, the last answer is reused for
+                                // every later row. No skips the row, and Cancel ends the loop.
+                                if (bApplyToAllItems == false)
+                                {
+                                    dr = cMessageBox.Show(eType.SourceFileName + Microsoft.VisualBasic.Constants.vbCrLf + Microsoft.VisualBasic.Constants.vbCrLf + @"Do you want to decrypt  """ + sDecryptedFile + @""" ?", cApplication.sAppTitie, cMessageBox.CMButtons.YesNoCancel, cMessageBox.CMIcon.Question, null, true, "");
+                                    bApplyToAllItems = cMessageBox.bApplyToAll;
+                                }
+
+                                if (dr == DialogResult.No)
+                                {
+                                    i += 1;
+                                    continue;
+                                }
+                                else if (dr != DialogResult.Yes)
+                                {
+                                    break;
+                                }
+                            }
+
+                            eType.EncryptFileName = sDecryptedFile;
+
+                            string sFileName = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString();
+                            // Removal key for dTable, built apart from the plain file name, which
+                            // is used only in the filter text.
+                            string sFileNameKey = 'ꓼ' + sFileName.Replace(Microsoft.VisualBasic.Strings.ChrW(92), '໊') + @".itm.enc";
+
+                            // Each file name is handled at most once per run; later rows with the
+                            // same name are skipped.
+                            if (extNotSupportedMessage.Contains(sFileName) == false)
+                            {
+                                extNotSupportedMessage.Add(sFileName);
+
+                                // For a missing source file the skipped flag is set and a notice
+                                // shows once per name, until apply-to-all silences the rest.
+                                if (System.IO.File.Exists(eType.SourceFileName))
+                                {
+
+                                    // An unsupported extension gives one notice per name.
+                                    // Apply-to-all on that notice silences the rest of the run.
+                                    RtnbVal = IsFileExtNotSupported(sFileName);
+                                    if (RtnbVal)
+                                    {
+                                        bFileExtSkipped = true;
+
+                                        RtnbVal = !(bExtAbort);
+                                        if ((RtnbVal))
+                                        {
+                                            RtnbVal = extNotSupportedList.Contains(sFileName);
+
+                                            if ((!(RtnbVal)))
+                                            {
+                                                cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTEDFILEEXTNOTFOUND1") + sFileName + lang.cResourceManager.LoadString("sENCRYPTEDFILEEXTNOTFOUND2"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, cApplication.MainForm);
+                                                bExtAbort = cMessageBox.bApplyToAll;
+                                                extNotSupportedList.Add(sFileName);
+
+                                            }
+                                        }
+                                    }
+                                    else
+                                    {
+                                        m_DecryptedCount += 1;
+                                        cEJGhNyKl6r.Text = lang.cResourceManager.LoadString("sFOUND") + Microsoft.VisualBasic.Constants.vbTab + lang.cResourceManager.LoadString("sITEMS") + @" - " + m_DecryptedCount;
+                                        AmTGhIxnQ0t.Text = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString() + ": ";
+
+                                        RtnbVal = !(FKrGMSG68Tw);
+                                        if (RtnbVal)
+                                        {
+                                            var fPassword = new frmPassword(Location, Size);
+                                            fPassword.ShowApplyForAll = true;
+                                            RC4GMgTMo6C.ShowExternalForm(fPassword, true);
+
+                                            RtnbVal = fPassword.DialogResult == DialogResult.Abort;
+                                            if (RtnbVal)
+                                            {
+                                                bPasswordAbort = true;
+                                                break;
+                                            }
+
+                                            FKrGMSG68Tw = fPassword.ApplyForAll;
+                                            b2gGMR2da2h = fPassword.Password;
+                                            fPassword.Dispose();
+                                            fPassword = null;
+                                        }
+
+                                        // Same shared password field as the protect path, so an
+                                        // apply-to-all choice made there carries over here.
+                                        eType.Password = b2gGMR2da2h;
+
+                                        var fFileInfo = new FileInfo(sFileName);
+                                        eType.ZippedFileAttributes = fFileInfo.Attributes;
+
+                                        // On success the source is shredded and its row removed.
+                                        // On failure only the skipped flag is set and the file
+                                        // stays.
+                                        RtnbVal = eType.Encrypt();
+                                        if (RtnbVal)
+                                        {
+                                            YAmGMZFbvJc = false;
+                                            Application.DoEvents();
+                                            // A read-only file has its attributes replaced wholly
+                                            // by Archive so the shredder can overwrite it.
+                                            RtnbVal = fFileInfo.IsReadOnly;
+                                            if (RtnbVal)
+                                            {
+                                                fFileInfo.Attributes = System.IO.FileAttributes.Archive;
+                                            }
+
+                                            // A new shredder for each file, limited to that one
+                                            // path, with no folder removal and no subfolder walk.
+                                            LeKGMTnwu6D = new cShredder();
+                                            LeKGMTnwu6D.ShowShreddingProgress += Shredder_ShowShreddingProgress;
+                                            LeKGMTnwu6D.DeleteDirectory = false;
+                                            LeKGMTnwu6D.DeleteFolders = false;
+                                            LeKGMTnwu6D.ProcessSubDirectories = false;
+                                            LeKGMTnwu6D.CloseInstance = true;
+                                            LeKGMTnwu6D.FilePath = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString();
+
+                                            Application.DoEvents();
+
+                                            // The cancel flag is copied once before shredding
+                                            // starts; a later cancel does not reach this shredder.
+                                            LeKGMTnwu6D.Stop = YAmGMZFbvJc;
+                                            LeKGMTnwu6D.startShredder(cShredExcludeBox.bDeletePdf, null);
+
+                                            bSuccess = dTable_RemoveItems_SysUI(dTable, sFileNameKey, "ItemName = '" + sFileName, true);
+
+                                            m_TotalItemCount -= 1;
+                                            GetEncryptedItemsCount_SysUI(dTable, sFileNameKey, ref m_EncryptedItemCount);
+                                        }
+                                        else
+                                        {
+                                            bFileExtSkipped = true;
+                                        }
+
+                                        fFileInfo = null;
+                                    }
+                                }
+                                else
+                                {
+                                    bFileExtSkipped = true;
+
+                                    RtnbVal = bAbort;
+                                    if ((!(RtnbVal)))
+                                    {
+                                        RtnbVal = lstAlreadyProcessedFiles.Contains(sFileName);
+                                        if ((!(RtnbVal)))
+                                        {
+                                            cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOUTLOOKFILENOTFOUND0") + sFileName + lang.cResourceManager.LoadString("sDECRYPTOUTLOOKFILENOTFOUND1"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, null, true, lang.cResourceManager.LoadString("sOK"));
+                                            bAbort = cMessageBox.bApplyToAll;
+                                            lstAlreadyProcessedFiles.Add(sFileName);
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+
+                    Application.DoEvents();
+                    // The bar jumps to its maximum after every row, so it shows activity, not a
+                    // fraction done.
+                    WrkGh7K3Rfd.Value = WrkGh7K3Rfd.Maximum;
+                    i += 1;
+                }
+
+                // The edited copy is bound back only after the loop, as in the protect path.
+                ymnGhdO1DBL.DataSource = dTable;
+                ClearFileExtTypes();
+
+                extNotSupportedMessage.Clear();
+                lstAlreadyProcessedFiles.Clear();
+                extNotSupportedList.Clear();
+
+
+                q94GhltSqq7.Visible = false;
+                RxwGhOvFHTr.Text = string.Empty;
+                cEJGhNyKl6r.Text = string.Empty;
+                AmTGhIxnQ0t.Text = string.Empty;
+                if (bCancel)
+                {
+
+                    RtnbVal = callee == 21;
+                    if ((!(RtnbVal)))
+                    {
+                        RtnbVal = bPasswordAbort;
+                        if ((RtnbVal))
+                        {
+                            cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOPRABORT"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        }
+                        else
+                        {
+                            RtnbVal = YAmGMZFbvJc;
+                            if (RtnbVal)
+                            {
+                                cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOPRCANCELLED"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            }
+                            else
+                            {
+                                RtnbVal = bFileExtSkipped;
+                                if ((RtnbVal))
+                                {
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTEDFILESSKIPPED"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                }
+                                else
+                                {
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOPRSUCCESS"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                }
+                            }
+                        }
+                    }
+
+                    // Refresh mode 4 belongs to the restore list.
+                    DataGridView_Refresh(4, (DataTable)ymnGhdO1DBL.DataSource);
+                }
+                else
+                {
+                    RtnbVal = callee == 21;
+
+                    if ((!(RtnbVal)))
+                    {
+                        cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTNONE"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                    }
+                }
+
+                CheckObject(bPTG0lj6vKb);
+                RtnbVal = bPTG0lj6vKb != null;
+                if ((RtnbVal))
+                {
+                    bPTG0lj6vKb.Enabled = false;
+                }
+
+                Application.DoEvents();
+
+            }
+            catch (Exception ex)
+            {
+                // Only the message is logged; labels and the grid source may stay as they were
+                // mid-loop.
+                A0KGMw837gq.WriteLog("DecryptOutlook", ex.Message);
+            }
+        }
+
+    }
+}

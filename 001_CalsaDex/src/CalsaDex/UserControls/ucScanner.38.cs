@@ -1,0 +1,673 @@
+namespace CalsaDex.UserControls
+{
+    using ElreTia;
+    using Microsoft.Win32;
+    using CalsaDex;
+    using CalsaDex.cResolveMessageManager;
+    using CalsaDex.DataManager;
+    using CalsaDex.Global;
+    using System;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Drawing.Drawing2D;
+    using System.Drawing.Text;
+    using System.IO;
+    using System.Security.Principal;
+    using System.Text.RegularExpressions;
+    using System.Web;
+    using System.Windows.Forms;
+
+    public partial class ucScanner : UserControl
+    {
+        /// <summary>
+        /// New rows come in ticked. Every row in the added range, from RowIndex to RowIndex plus
+        /// RowCount minus 1, gets true in the tick column.
+        /// </summary>
+        private void NpQGpICeAUO(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            try
+            {
+                for (int num = 0; num < e.RowCount; num++)
+                {
+                    this.sYVGh1YX5k0.Rows[e.RowIndex + num].Cells[0].Value = true;
+                }
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1099961586), exception.Message);
+            }
+        }
+
+        /// <summary>
+        /// The state is set to false around the call and back to true after it. This pairing must
+        /// be kept, or the state is left false if the order changes. An exception inside the call
+        /// is caught below, and then the state is not set back.
+        /// </summary>
+        private void RI8Gpl4Dbfo(object sender, EventArgs e)
+        {
+            try
+            {
+                if (this.JUDG0JWpTtQ != null)
+                {
+                    this.JUDG0JWpTtQ.yjLozWvOWG(false);
+                    this.nylGZ6xQyLR(this.sYVGh1YX5k0, this.JUDG0JWpTtQ, 0, -1);
+                    this.JUDG0JWpTtQ.yjLozWvOWG(true);
+                    this.sYVGh1YX5k0.Refresh();
+                }
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-317918245 - -1739461530) ^ 1421823759), exception.Message);
+            }
+        }
+
+        /// <summary>
+        /// With both grids filled, or both empty, the first view is shown. Only when the first grid
+        /// is empty and the second has rows does the second view open.
+        /// </summary>
+        private void QwgGpUYheAd(object sender, EventArgs e)
+        {
+            try
+            {
+                if ((this.sYVGh1YX5k0.RowCount > 0) && (this.hQ6GhSFjR18.RowCount > 0))
+                {
+                    this.gcjGpCDKfxk(sender, e);
+                }
+                else if (this.hQ6GhSFjR18.RowCount > 0)
+                {
+                    this.W0vGpvDvnJE(sender, e);
+                }
+                else
+                {
+                    this.gcjGpCDKfxk(sender, e);
+                }
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1829977322), exception.Message);
+            }
+        }
+
+        /// <summary>
+        /// Only the tick column, or a row header with index -1 or less, updates the tick state.
+        /// </summary>
+        private void pdVGpEReIpi(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                if (e.ColumnIndex <= 0)
+                {
+                    this.nylGZ6xQyLR((DataGridView)sender, this.DO7G0OR9D7S, e.ColumnIndex, e.RowIndex);
+                    this.HaXGpVUYK2a();
+                }
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291757321), exception.Message);
+            }
+        }
+
+        /// <summary>
+        /// Header cells get the custom header painter and go no further. In body cells, column 3
+        /// gets its own painting. Column 8 draws a fixed localized string. Column 1 draws a
+        /// card-type image with a tooltip. Every other column paints by default.
+        /// </summary>
+        private void W94GpWSs2lW(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            try
+            {
+                if (e.RowIndex == -1)
+                {
+                    DataGridViewCustomHeaderPainter.HeaderImage = global::CalsaDex.Properties.Resources.header_Grid_BG;
+                    DataGridViewCustomHeaderPainter.Paint(e, this.DO7G0OR9D7S.p4MojoRXdO(), false);
+                }
+                if (e.RowIndex == -1)
+                {
+                    return;
+                }
+                e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+                if (e.ColumnIndex == 3)
+                {
+                    // There is no return after this call, so column 3 still falls through to the
+                    // checks below. It ends at the column 1 test and never sets Handled here.
+                    this.YJ9GB1MMBr7(ref sender, ref e);
+                }
+                if (e.ColumnIndex == 8)
+                {
+                    // The background is painted first and then the text drawn on top. Handled
+                    // stops the grid from painting the cell value over it.
+                    e.PaintBackground(e.ClipBounds, true);
+                    // A new Font is made each time this cell is painted, and it is never disposed.
+                    Font font = new Font(e.CellStyle.Font, FontStyle.Regular);
+                    e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637019363)), font, Brushes.Black, new System.Drawing.Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
+                    e.Handled = true;
+                    return;
+                }
+                if (e.ColumnIndex != 1)
+                {
+                    return;
+                }
+                e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ErrorIcon | DataGridViewPaintParts.Focus | DataGridViewPaintParts.SelectionBackground);
+                // The card type is taken from column 2 of the second grid, whichever grid raised
+                // this event. The row index must therefore exist in that grid too.
+                string collection = Convert.ToString(this.hQ6GhSFjR18.Rows[e.RowIndex].Cells[2].Value);
+                string oldValue = Regex.Replace(collection, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103359812), string.Empty);
+                // The image is disposed once it has been drawn, so this call must hand back an
+                // image that is not shared elsewhere.
+                Image image = this.GetCreditCardType(oldValue);
+                if (e.ColumnIndex == 1)
+                {
+                    DataGridViewCell cell = this.hQ6GhSFjR18.Rows[e.RowIndex].Cells[1];
+                    DataGridViewCell cell2 = this.hQ6GhSFjR18.Rows[e.RowIndex].Cells[9];
+                    // The tooltip is built from column 9. A null value converts to 0, and a value
+                    // that is not a number throws and is logged.
+                    cell.ToolTipText = this.LmCGbsHtS1c(Convert.ToInt32(cell2.Value));
+                }
+                e.Graphics.DrawImage(image, new Rectangle(e.CellBounds.X + 5, e.CellBounds.Y + 5, image.Width, image.Height));
+                e.Handled = true;
+                image.Dispose();
+                image = null;
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(479398716 ^ -517060739 ^ -38206141), exception.Message);
+            }
+        }
+
+        private void LrBGpJQluRE(object sender, EventArgs e)
+        {
+            try
+            {
+                if (this.hQ6GhSFjR18.ColumnCount > 0)
+                {
+                    this.MY8Gcj3uf1X();
+                }
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1028179166 ^ -1028427238), exception.Message);
+            }
+        }
+
+        private void KW9GpOi5NXs(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            try
+            {
+                for (int num = 0; num < e.RowCount; num++)
+                {
+                    this.hQ6GhSFjR18.Rows[e.RowIndex + num].Cells[0].Value = true;
+                }
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1150225980), exception.Message);
+            }
+        }
+
+        private void g3MGpxUDfPn(object sender, EventArgs e)
+        {
+            try
+            {
+                if (this.DO7G0OR9D7S != null)
+                {
+                    this.DO7G0OR9D7S.yjLozWvOWG(false);
+                    this.nylGZ6xQyLR(this.hQ6GhSFjR18, this.DO7G0OR9D7S, 0, -1);
+                    this.DO7G0OR9D7S.yjLozWvOWG(true);
+                    this.hQ6GhSFjR18.Refresh();
+                }
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364628992), exception.Message);
+            }
+        }
+
+        private void gcjGpCDKfxk(object sender, EventArgs e)
+        {
+            try
+            {
+                this.hQ6GhSFjR18.Visible = false;
+                this.X66GhDgSnZh.Checked = true;
+                this.SetScanResultBtnPos(7);
+                this.setClearShredToolTip();
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103096138), exception.Message);
+            }
+        }
+
+        private void W0vGpvDvnJE(object sender, EventArgs e)
+        {
+            try
+            {
+                this.hQ6GhSFjR18.Visible = true;
+                this.vSEGhL8nLL0.Checked = true;
+                this.SetScanResultBtnPos(7);
+                this.setClearShredToolTip();
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 521826343), exception.Message);
+            }
+        }
+
+        /// <summary>
+        /// This can be raised off the UI thread, so each update is handed to the UI thread.
+        /// DoEvents then lets pending paint messages run during the scan.
+        /// </summary>
+        private void kgpGp7Xd8pY(cProgressEventArg e)
+        {
+            try
+            {
+                ControlExtensions.UIThread(this, new Action(this.LYXG6LAHvsP));
+                ControlExtensions.UIThread(this, new Action(this.CDpG6Dn205W));
+                ControlExtensions.UIThread(this, new Action(this.gBpG6VSEDAp));
+                Application.DoEvents();
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-(1253318777) ^ -1253075535), exception.Message);
+            }
+        }
+
+        private void PT5GpidK23W(object sender, EventArgs e)
+        {
+            try
+            {
+                this.SetScanResultBtnPos(8);
+                this.setClearShredToolTip();
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957631471), exception.Message);
+            }
+        }
+
+        /// <summary>
+        /// Only a right-click on the header cell of the tick column gets past these checks. The
+        /// source whose state is passed on is picked by the selected tab index. An index with no
+        /// branch below passes false.
+        /// </summary>
+        private void j7WGpHd3GUr(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DataGridView view = null;
+            bool allChecked = false;
+            int selectedIndex = this.dDVGhmSOYyE.SelectedIndex;
+            if (e.Button != MouseButtons.Right)
+            {
+                return;
+            }
+            view = (DataGridView)sender;
+            if (e.ColumnIndex != view.Columns[0].Index)
+            {
+                return;
+            }
+            if (e.RowIndex >= 0)
+            {
+                return;
+            }
+            if (selectedIndex == 0)
+            {
+                allChecked = this.tihG0R55uNs.p4MojoRXdO();
+            }
+            if (selectedIndex == 1)
+            {
+                allChecked = this.EwLG0SDHIcN.p4MojoRXdO();
+            }
+            if (selectedIndex == 2)
+            {
+                allChecked = this.yByG01U51Fu.p4MojoRXdO();
+            }
+            if (selectedIndex == 3)
+            {
+                allChecked = this.SOwG0IcAkcq.p4MojoRXdO();
+            }
+            if (selectedIndex == 4)
+            {
+                allChecked = this.bPTG0lj6vKb.p4MojoRXdO();
+            }
+            if (selectedIndex == 5)
+            {
+                allChecked = this.uPHG0Uj5iYR.p4MojoRXdO();
+            }
+            if (selectedIndex == 6)
+            {
+                allChecked = this.cG6G0Wm2XLa.p4MojoRXdO();
+            }
+            // Tab 7 holds two grids, and the option control picks which source's state applies.
+            if (selectedIndex == 7)
+            {
+                if (!this.vSEGhL8nLL0.Checked)
+                {
+                    allChecked = this.JUDG0JWpTtQ.p4MojoRXdO();
+                }
+                else
+                {
+                    allChecked = this.DO7G0OR9D7S.p4MojoRXdO();
+                }
+            }
+            if (selectedIndex == 8)
+            {
+                allChecked = this.qltG0Nwkwev.p4MojoRXdO();
+            }
+            this.Ob3GBzo8Sic(allChecked, selectedIndex);
+        }
+
+        /// <summary>
+        /// Returns true when every row is ticked, and true for an empty grid. If the loop stops
+        /// early because the flag is set, the count falls short, and the method returns false
+        /// unless the grid is empty.
+        /// </summary>
+        private bool ve9GpqYwHak(cDataGridView grid)
+        {
+            int num = 0;
+            for (int i = 0; (i < grid.Rows.Count) && !this.YAmGMZFbvJc; i++)
+            {
+                if ((grid.Rows[i].Cells[0].Value != null) && ((bool)grid.Rows[i].Cells[0].Value))
+                {
+                    num++;
+                }
+            }
+            // Rows whose tick cell is null count as unticked, so they also make this false.
+            if (num == grid.Rows.Count)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        private void owSGp2v59fI(object sender, PaintEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The button is disabled while the message box is shown and the two calls around it run.
+        /// It is not enabled again if one of them throws, because there is no try block here.
+        /// </summary>
+        private void LU2GprADGVH(object sender, EventArgs e)
+        {
+            if (this.YrEGMpYhS8j)
+            {
+                if (this.IdVG0t4U84S.Visible)
+                {
+                    this.diJG0BmCQ6f.Enabled = false;
+                    this.oa3GZD42Ct0();
+                    cMessageBox.Show(this.odnGMb3KU8u, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                    this.AHvGZVLBi44();
+                    this.diJG0BmCQ6f.Enabled = true;
+                }
+            }
+        }
+
+        private void VhHGpQHKdlS(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void FC7Gpf9GYhw()
+        {
+        }
+
+        private void hecGp38FcP9(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The message is shown only once. The flag is cleared straight after.
+        /// </summary>
+        private void BgQGp8DOJxj()
+        {
+            if (this.JKQGMmRENCv)
+            {
+                cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964455675)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK);
+                this.JKQGMmRENCv = false;
+            }
+        }
+
+        private void hgyGpji9EKj()
+        {
+            try
+            {
+                // The delays are in milliseconds: the tooltip waits 0.1 s before it appears, stays
+                // 5 s, and takes 0.5 s to reappear.
+                this.VFCGMsiF6qC.AutoPopDelay = 5000;
+                this.VFCGMsiF6qC.InitialDelay = 100;
+                this.VFCGMsiF6qC.ReshowDelay = 500;
+                this.VFCGMsiF6qC.IsBalloon = true;
+                this.VFCGMsiF6qC.ShowAlways = true;
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187622392), exception.Message);
+            }
+        }
+
+        private void xIfGpzCCZTX(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Returns one hit count per result area, in a fixed order that callers index by position.
+        /// Every area always adds exactly one entry, 0 when its grid is empty or its source object
+        /// is null, so the list keeps the same length and order. On an exception the list holds
+        /// only the entries added so far.
+        /// </summary>
+        private List<int> wGTGbAFRHHx()
+        {
+            List<int> list = null;
+            try
+            {
+                list = new List<int>();
+                // Whichever browser options are set, each branch adds one entry from the same
+                // source. The list length does not depend on the OS version.
+                if (Environment.OSVersion.Version.Major >= 10)
+                {
+                    if (!cGlobalOptions.oWhat2Search.ScanOptions.MicrosftEdge && cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer)
+                    {
+                        if ((this.Gr5GhhhvULQ.RowCount > 0) && (this.tihG0R55uNs != null))
+                        {
+                            list.Add((this.tihG0R55uNs.sA7XGV3jxt() > 0) ? this.tihG0R55uNs.sA7XGV3jxt() : 0);
+                        }
+                        else
+                        {
+                            list.Add(0);
+                        }
+                    }
+                    else if ((this.Gr5GhhhvULQ.RowCount > 0) && (this.tihG0R55uNs != null))
+                    {
+                        list.Add((this.tihG0R55uNs.sA7XGV3jxt() > 0) ? this.tihG0R55uNs.sA7XGV3jxt() : 0);
+                    }
+                    else
+                    {
+                        list.Add(0);
+                    }
+                }
+                else if ((this.Gr5GhhhvULQ.RowCount > 0) && (this.tihG0R55uNs != null))
+                {
+                    list.Add((this.tihG0R55uNs.sA7XGV3jxt() > 0) ? this.tihG0R55uNs.sA7XGV3jxt() : 0);
+                }
+                else
+                {
+                    list.Add(0);
+                }
+                if ((this.W8ZGhsWwYbs.RowCount > 0) && (this.EwLG0SDHIcN != null))
+                {
+                    list.Add((this.EwLG0SDHIcN.sA7XGV3jxt() > 0) ? this.EwLG0SDHIcN.sA7XGV3jxt() : 0);
+                }
+                else
+                {
+                    list.Add(0);
+                }
+                if ((this.sYVGh1YX5k0.RowCount > 0) && (this.JUDG0JWpTtQ != null))
+                {
+                    list.Add((this.JUDG0JWpTtQ.sA7XGV3jxt() > 0) ? this.JUDG0JWpTtQ.sA7XGV3jxt() : 0);
+                }
+                else
+                {
+                    list.Add(0);
+                }
+                // This area has two grids. When the second one has hits, slot 2 is replaced by the
+                // sum of both sources, e.g. 3 from the first plus 2 from the second gives 5. This
+                // must run after slot 2 is added and before slot 3 is added, or the index would
+                // point at the wrong area.
+                if ((this.hQ6GhSFjR18.RowCount > 0) && (this.DO7G0OR9D7S != null) && (this.DO7G0OR9D7S.sA7XGV3jxt() > 0))
+                {
+                    // This line reads the first source without a null check. It depends on the
+                    // first source being set whenever the second one has hits.
+                    list[2] = this.JUDG0JWpTtQ.sA7XGV3jxt() + this.DO7G0OR9D7S.sA7XGV3jxt();
+                }
+                if ((this.pDcG0VIijA9.RowCount > 0) && (this.O8HG0xtdShY != null))
+                {
+                    list.Add((this.O8HG0xtdShY.sA7XGV3jxt() > 0) ? this.O8HG0xtdShY.sA7XGV3jxt() : 0);
+                }
+                else
+                {
+                    list.Add(0);
+                }
+                // This is the same merge for slot 3. It must come after slot 3 is added and before
+                // slot 4.
+                if ((this.R0tG0DKjQIK.RowCount > 0) && (this.P7dG0CAGZkX != null) && (this.P7dG0CAGZkX.sA7XGV3jxt() > 0))
+                {
+                    list[3] = this.O8HG0xtdShY.sA7XGV3jxt() + this.P7dG0CAGZkX.sA7XGV3jxt();
+                }
+                if ((this.RjPGhap8KUE.RowCount > 0) && (this.SOwG0IcAkcq != null))
+                {
+                    list.Add((this.SOwG0IcAkcq.sA7XGV3jxt() > 0) ? this.SOwG0IcAkcq.sA7XGV3jxt() : 0);
+                }
+                else
+                {
+                    list.Add(0);
+                }
+                if ((this.ymnGhdO1DBL.RowCount > 0) && (this.bPTG0lj6vKb != null))
+                {
+                    list.Add((this.bPTG0lj6vKb.sA7XGV3jxt() > 0) ? this.bPTG0lj6vKb.sA7XGV3jxt() : 0);
+                }
+                else
+                {
+                    list.Add(0);
+                }
+                if ((this.KfSGhFrAGE0.RowCount > 0) && (this.uPHG0Uj5iYR != null))
+                {
+                    list.Add((this.uPHG0Uj5iYR.sA7XGV3jxt() > 0) ? this.uPHG0Uj5iYR.sA7XGV3jxt() : 0);
+                }
+                else
+                {
+                    list.Add(0);
+                }
+            }
+            catch (Exception exception)
+            {
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2120053880), exception.Message);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Counts ticked rows that point at PDFs across two result areas. The result is true only
+        /// when the count is above zero. An exception in one row is logged and skipped, so the
+        /// other rows are still counted. An exception outside the row loops resets the count to 0
+        /// and returns false.
+        /// </summary>
+        public bool isPdfFileSelected(out int nPdfCount)
+        {
+            try
+            {
+                nPdfCount = 0;
+                if ((this.ymnGhdO1DBL.RowCount > 0) && (this.bPTG0lj6vKb != null) && (this.bPTG0lj6vKb.sA7XGV3jxt() > 0))
+                {
+                    for (int num = 0; num < this.ymnGhdO1DBL.Rows.Count; num++)
+                    {
+                        try
+                        {
+                            if ((this.ymnGhdO1DBL.Rows[num].Cells[0].Value != null) && Convert.ToBoolean(this.ymnGhdO1DBL.Rows[num].Cells[0].Value))
+                            {
+                                string path = Convert.ToString(this.ymnGhdO1DBL.Rows[num].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910009971)].Value);
+                                if (!string.IsNullOrEmpty(path))
+                                {
+                                    // This area is checked against the file system: the file must
+                                    // still exist and carry the extension. A deleted file is not
+                                    // counted.
+                                    FileInfo info = new FileInfo(path);
+                                    // The extension comparison is case-sensitive.
+                                    if (info.Exists && (info.Extension == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-511828394 - 1222267166) ^ -1734189998)))
+                                    {
+                                        nPdfCount++;
+                                    }
+                                }
+                            }
+                        }
+                        catch (Exception exception)
+                        {
+                            this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1278171822), exception.Message);
+                        }
+                    }
+                }
+                if ((this.RjPGhap8KUE.RowCount > 0) && (this.SOwG0IcAkcq != null) && (this.SOwG0IcAkcq.sA7XGV3jxt() > 0))
+                {
+                    for (int num = 0; num < this.RjPGhap8KUE.Rows.Count; num++)
+                    {
+                        try
+                        {
+                            if ((this.RjPGhap8KUE.Rows[num].Cells[0].Value != null) && Convert.ToBoolean(this.RjPGhap8KUE.Rows[num].Cells[0].Value))
+                            {
+                                string str2 = Convert.ToString(this.RjPGhap8KUE.Rows[num].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143380036)].Value);
+                                // This area stores a text value rather than a file path, so it is
+                                // matched with Contains and the file system is not checked.
+                                if (!string.IsNullOrEmpty(str2) && str2.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253421331)))
+                                {
+                                    nPdfCount++;
+                                }
+                            }
+                        }
+                        catch (Exception exception)
+                        {
+                            this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540213364), exception.Message);
+                        }
+                    }
+                }
+                if (nPdfCount <= 0)
+                {
+                    return false;
+                }
+                return true;
+            }
+            catch (Exception exception)
+            {
+                nPdfCount = 0;
+                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136711079), exception.Message);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The rescan button is disabled at the start and enabled again on both paths. An exception
+        /// in the click call leaves it disabled, because nothing here catches it.
+        /// </summary>
+        private void r9QGbGRX0lo(object sender, EventArgs e)
+        {
+            this.btnReScan.Enabled = false;
+            if (this.RC4GMgTMo6C == null)
+            {
+                this.RC4GMgTMo6C = new frmMains();
+            }
+            // After a default scan, a named button is passed so the home view can tell where the
+            // click came from. Otherwise the flow steps back to choosing the scan type.
+            if (ucHome.IsLastScannedDefault)
+            {
+                cMultiResButton button = new cMultiResButton();
+                button.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561662035);
+                frmMains.oCurrentStep = frmMains.enumSetps.enumSScanArea;
+                this.RC4GMgTMo6C.oHomeUI.cBtnCompleteScan_Click(button, null);
+                this.btnReScan.Enabled = true;
+            }
+            else
+            {
+                frmMains.oCurrentStep = frmMains.enumSetps.enumSScanType;
+                this.RC4GMgTMo6C.oHomeUI.cBtnCompleteScan_Click(null, null);
+                this.btnReScan.Enabled = true;
+            }
+            // The grids are cleared only after the rescan call has returned.
+            this.clearAllDataGrids(true);
+        }
+    }
+}

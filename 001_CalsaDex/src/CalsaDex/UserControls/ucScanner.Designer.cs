@@ -1,0 +1,218 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using ElreTia;
+
+namespace CalsaDex.UserControls
+{
+	public partial class ucScanner : UserControl
+	{
+		private IContainer components;
+		private cDataGridView dataGridView1;
+		private TabPage tabPage1;
+		private TabPage tabPage2;
+		private cDataGridView dataGridView2;
+		private cDataGridView dataGridView3;
+		private TabPage tabPage3;
+		private cDataGridView dataGridView4;
+		private TabPage tabPage4;
+		private cTab tabResults;
+		private TabPage tabPage5;
+		private cDataGridView dataGridView5;
+		private TabPage tabPage6;
+		private cDataGridView dataGridView6;
+		private TabPage tabPage7;
+		private TabPage tabPage8;
+		private cResultTabButton resultTabButton1;
+		private cResultTabButton resultTabButton2;
+		private CustomPanel customPanel1;
+		private PictureBox pictureBox1;
+		private cDataGridView dataGridView7;
+		private cDataGridView dataGridView8;
+		private cLabel cLabel1;
+		private cLabel cLabel2;
+		private Panel panel1;
+		private cLabel cLabel3;
+		private System.Windows.Forms.cButton cButton1;
+		private cLabel cLabel4;
+		private cLabel cLabel5;
+		private cLabel cLabel6;
+		private System.Windows.Forms.cButton cButton2;
+		private cMultiResButton multiResButton1;
+		private CustomPanel customPanel4;
+		private ProgressBar progressBar1;
+		private FlowLayoutPanel flowLayoutPanel1;
+		private cLabel cLabel7;
+		private CustomPanel customPanel5;
+		private PictureBox pictureBox2;
+		private cLabel cLabel8;
+		private CustomPanel customPanel6;
+		private PictureBox pictureBox3;
+		private PictureBox pictureBox4;
+		private PictureBox pictureBox5;
+		private PictureBox pictureBox6;
+		private PictureBox pictureBox7;
+		private PictureBox pictureBox8;
+		private PictureBox pictureBox9;
+		private ErrorProvider errorProvider1;
+		private CustomPanel customPanel7;
+		private CustomPanel customPanel8;
+		private PictureBox pictureBox10;
+		private cLabel cLabel9;
+		private PictureBox pictureBox11;
+		private ElreTia.cButton.ColorProgressBar colorProgressBar1;
+		private ContextMenuStrip contextMenuStrip1;
+		private ToolStripMenuItem toolStripMenuItem1;
+		private ToolStripMenuItem toolStripMenuItem2;
+		private BackgroundWorker backgroundWorker1;
+		private PictureBox pictureBox12;
+		private System.Windows.Forms.cButton cButton3;
+		public cResultTabButtonPb btnChromeResult;
+		public cResultTabButtonPb btnIEResult;
+		public cResultTabButtonPb btnFirefoxResult;
+		public cResultTabButtonPb btnThunderbirdResult;
+		public cResultTabButtonPb btnFileSystemResult;
+		public cResultTabButtonPb btnMSOutlookResult;
+		public cResultTabButtonPb btnRegistryResult;
+		private PictureBox pictureBox13;
+		public cResultTabButtonPb btnOEWinMailResult;
+		public CustomPanel cpScanResItemCount;
+		private System.Windows.Forms.cButton cButton4;
+		private CustomPanel customPanel9;
+		private System.Windows.Forms.cButton cButton5;
+		private System.Windows.Forms.cButton cButton6;
+		private System.Windows.Forms.cButton cButton7;
+		private System.Windows.Forms.cButton cButton8;
+		private System.Windows.Forms.cButton cButton9;
+		private BackgroundWorker backgroundWorker2;
+		private BackgroundWorker backgroundWorker3;
+		public Label SelectedCountLbl;
+		private Label label1;
+		public System.Windows.Forms.cButton btnReScan;
+		private cMultiResButton multiResButton2;
+		private cLabel cLabel10;
+		public CustomPanel customPanel3;
+		public CustomPanel customPanel2;
+		public cCheckBox chkShowInformation;
+		public PictureBox pbIcon;
+		public CustomPanel cplScanningBottom;
+		public System.Windows.Forms.cButton Scan_Result_btnGo;
+		private cLabel cLabel11;
+		private PictureBox pictureBox14;
+		public cResultTabButtonPb btnOperaResult;
+		private cResultTabButton resultTabButton3;
+		private cResultTabButton resultTabButton4;
+		private CustomPanel customPanel10;
+		private PictureBox pictureBox15;
+		private cDataGridView dataGridView9;
+		private cDataGridView dataGridView10;
+		private ResultGridHeader gridHeader1;
+		private ResultGridHeader gridHeader2;
+		private ResultGridHeader gridHeader3;
+		private ResultGridHeader gridHeader4;
+		private ResultGridHeader gridHeader5;
+		private ResultGridHeader gridHeader6;
+		private ResultGridHeader gridHeader7;
+		private ResultGridHeader gridHeader8;
+		private ResultGridHeader gridHeader9;
+		private ResultGridHeader gridHeader10;
+		private ResultGridHeader gridHeader11;
+		private ResultGridHeader gridHeader12;
+		private ResultGridHeader gridHeader13;
+		private Hashtable hashtable1;
+		private cPersonalInformationVault personalInformationVault;
+		private frmShowTransDialog transDialog;
+		private cInternetExplorer internetExplorer;
+		private cOutlook outlook;
+		private cThunderbird thunderbird;
+		private cFireFox fireFox;
+		private cOutlookExpress outlookExpress;
+		private cWindowsMail windowsMail;
+		private cFileSystem fileSystem;
+		private cRegistry registry;
+		private cGoogleChrome googleChrome;
+		private cScanning scanning;
+		private ScanHelper scanHelper;
+		private cContentUpdater contentUpdater;
+		private cShredder shredder;
+		private cRar rar;
+		private cUnrar unrar;
+		private Hashtable hashtable2;
+		private bool flag1;
+		private bool flag2;
+		private bool flag3;
+		private string text1;
+		public DateTime dtScanDateTime;
+		private bool flag4;
+		private bool flag5;
+		private bool flag6;
+		private int count1;
+		private int count2;
+		private int count3;
+		public int m_DeletedItemCount;
+		public int m_RedactedItemCount;
+		public int m_EncryptedItemCount;
+		public int m_ExclusionItemCount;
+		public Thread WorkerThread;
+		private bool flag7;
+		private ContextMenu contextMenu1;
+		public bool m_ScanSilently;
+		public DataTable oIETable;
+		public DataTable oFFTable;
+		public DataTable oOETable;
+		public DataTable oMSTable;
+		public DataTable oTBTable;
+		public DataTable oFSTable;
+		public DataTable oRGTable;
+		public DataTable oChromeTable;
+		public DataTable oChromeCCTable;
+		public DataTable oOperaTable;
+		public DataTable oOperaCCTable;
+		private bool flag8;
+		private bool flag9;
+		private int count4;
+		private ToolTip toolTip1;
+		private cUtility utility;
+		private cLogger logger;
+		private frmMains mainForm;
+		private int count5;
+		private bool flag10;
+		private int count6;
+		private int count7;
+		private Stopwatch stopwatch;
+		private int count8;
+		private bool flag11;
+		private bool flag12;
+		private bool flag13;
+		private bool flag14;
+		private bool flag15;
+		private string text2;
+		private bool flag16;
+		public static AIPAction eAIPAction;
+		public static bool bAddToVault;
+		private bool flag17;
+
+		[DllImport("User32.dll", EntryPoint = "SendMessage")]
+		public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+
+		[DllImport("User32.dll", EntryPoint = "ReleaseCapture")]
+		public static extern bool ReleaseCapture();
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		[DllImport("User32.dll", EntryPoint = "EnableMenuItem")]
+		private static extern int EnableMenuItem(IntPtr hMenu, int uIDEnableItem, int uEnable);
+	}
+}

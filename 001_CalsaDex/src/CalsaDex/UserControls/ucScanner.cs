@@ -1,0 +1,458 @@
+using System.Diagnostics;
+using System.ServiceModel;
+using CalsaDex.lang;
+using CalsaDex.SvcIdSecure;
+using System.Windows.Forms;
+using ElreTia;
+using System.Xml.Serialization;
+using CalsaDex.UIControl;
+using Microsoft.Win32.TaskScheduler;
+using System.Collections;
+using System;
+using VNraKUGj81yW3FBhml0D;
+using CalsaDex.Properties;
+using System.Security.Cryptography;
+using System.Diagnostics.Contracts;
+
+namespace CalsaDex.UserControls
+{
+    public partial class ucScanner : UserControl
+    {
+        /// <summary>
+        /// No range check: any value, including a negative one, is stored as given.
+        /// </summary>
+        public int m_TotalItemCount
+        {
+            get
+            {
+                return totalItemCount;
+            }
+            set
+            {
+                totalItemCount = value;
+            }
+        }
+
+        private void CreateDrawingObjects()
+        {
+        }
+
+        public void InitControl()
+        {
+            if (mainWindow == null)
+            {
+                // Parent must be a frmMains or this cast throws, and it sits outside the try
+                // below. If Parent is still null, mainWindow stays null and the next call tries
+                // again.
+                mainWindow = (frmMains)this.Parent;
+            }
+
+            try
+            {
+
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        private void InitializeLogger()
+        {
+            logger.Logging = cGlobal.Logging;
+            logger.Area = cGlobal.Area;
+            logger.ClassName = "ucScanner";
+        }
+
+        /// <summary>
+        /// Every field is reset before InitializeComponent, so the designer code and the setup
+        /// calls below run with known starting values.
+        /// </summary>
+        public ucScanner()
+        {
+            activeRowTracker = null;
+            RowTracker1 = null;
+            RowTracker2 = null;
+            RowTracker3 = null;
+            RowTracker4 = null;
+            RowTracker5 = null;
+            RowTracker6 = null;
+            RowTracker7 = null;
+            RowTracker8 = null;
+            RowTracker9 = null;
+            RowTracker10 = null;
+            RowTracker11 = null;
+            RowTracker12 = null;
+            RowTracker13 = null;
+            resultItems = new System.Collections.Hashtable();
+            transDialog = new frmShowTransDialog();
+            scanComponent1 = null;
+            scanComponent2 = null;
+            scanComponent3 = null;
+            scanComponent4 = null;
+            scanComponent5 = null;
+            scanComponent6 = null;
+            scanComponent7 = null;
+            scanComponent8 = null;
+            scanComponent9 = null;
+            scanComponent10 = null;
+            scanComponent11 = null;
+            scanComponent12 = null;
+            scanComponent13 = null;
+            scanComponent14 = null;
+            scanComponent15 = null;
+            itemLookup = new System.Collections.Hashtable();
+            stateFlag1 = false;
+            stateFlag2 = false;
+            statusText = String.Empty;
+            stateFlag3 = false;
+            isCountSuspended = false;
+            stateFlag4 = false;
+            // -2 is below every index a DataGridView reports, including -1 for header cells, so no
+            // real cell can match it before the first one is recorded.
+            lastRowIndex = -2;
+            lastColumnIndex = -2;
+            totalItemCount = 0;
+            m_DeletedItemCount = 0;
+            m_RedactedItemCount = 0;
+            m_EncryptedItemCount = 0;
+            m_ExclusionItemCount = 0;
+            stateFlag5 = false;
+            gridContextMenu = new ContextMenu();
+            m_ScanSilently = false;
+            oIETable = null;
+            oFFTable = null;
+            oOETable = null;
+            oMSTable = null;
+            oTBTable = null;
+            oFSTable = null;
+            oRGTable = null;
+            oChromeTable = null;
+            oChromeCCTable = null;
+            oOperaTable = null;
+            oOperaCCTable = null;
+            stateFlag6 = false;
+            stateFlag7 = true;
+            // Pages are counted from 1.
+            currentPage = 1;
+            toolTip = new ToolTip();
+            utility = null;
+            // The logger is created before the try so the catch at the end can always write. Its
+            // Logging, Area and ClassName are only set by InitializeLogger near the end, so
+            // failures before that are logged without them.
+            logger = new ElreTia.cLogger();
+            mainWindow = null;
+
+            // 255 is the maximum byte value, so the fade starts fully opaque. It then moves by
+            // animationStep (1), with animationLimit set to 10.
+            alphaLevel = byte.MaxValue;
+            stateFlag8 = true;
+            animationStep = 1;
+            animationLimit = 10;
+            scanStopwatch = new Stopwatch();
+            tickCount = 0;
+            stateFlag9 = false;
+            stateFlag10 = false;
+            stateFlag11 = false;
+            stateFlag12 = false;
+            stateFlag13 = false;
+            lastMessage = string.Empty;
+            stateFlag14 = false;
+
+            // Any exception from here on is logged and swallowed. The control is then still
+            // created, but setup stops at the failing step and later steps never run.
+            try
+            {
+                InitializeComponent();
+                setFonts();
+                btnColor();
+                // The format string takes the count as {0}, shown as 0 until a scan reports items.
+                lblScanningThreat.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString("txtScanningThreat"), 0);
+
+                lblProductName.Text = LoggingHub.AppState.ProductName;
+                lblVendorDetected.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString("txtsiVendorDetected"), 0);
+
+                this.Text = LoggingHub.AppState.ProductName;
+
+                btnReScan.Text = CalsaDex.lang.cResourceManager.LoadString("cmdScanAgain");
+                btnReport.Text = CalsaDex.lang.cResourceManager.LoadString("report_cmd");
+
+                SetupResultTabs();
+
+                /*
+                 * initialize the datagrid views so that auto generate colum settings is removed upon initialization.
+                 */
+                ResultsGrid1.AutoGenerateColumns = false;
+                ResultsGrid2.AutoGenerateColumns = false;
+                ResultsGrid9.AutoGenerateColumns = false;
+                ResultsGrid10.AutoGenerateColumns = false;
+                ResultsGrid3.AutoGenerateColumns = false;
+                ResultsGrid4.AutoGenerateColumns = false;
+                ResultsGrid5.AutoGenerateColumns = false;
+                ResultsGrid6.AutoGenerateColumns = false;
+                ResultsGrid7.AutoGenerateColumns = false;
+                ResultsGrid8.AutoGenerateColumns = false;
+
+                InitializeScanSettings();
+                InitializeResultViews();
+                InitializeStatusPanel();
+
+                bool result = true;
+
+                // The mail result button and panel are hidden here, and UpdateResultTabs never
+                // shows them again.
+                this.btnOEWinMailResult.Visible = false;
+                this.pnlOEWinMailResult.Visible = false;
+
+                // Environment.OSVersion reports the Windows version the process is manifested for.
+                // Only then does Major == 10 pick the version-10 text and icon; otherwise the
+                // older set is used.
+                result = (System.Environment.OSVersion.Version.Major == 10);
+
+                if (result)
+                {
+                    btnIEResult.Text = CalsaDex.lang.cResourceManager.LoadString("btn_edge");
+                    btnIEResult.NormalIcon = btnIEResult.HoverIcon = btnIEResult.DownIcon = CalsaDex.Properties.Resources.microsoft_edge_icon;
+                }
+                else
+                {
+                    btnIEResult.Text = CalsaDex.lang.cResourceManager.LoadString("iesettings1");
+                    btnIEResult.NormalIcon = btnIEResult.HoverIcon = btnIEResult.DownIcon = CalsaDex.Properties.Resources.ie;
+                }
+
+                InitializeMailOptions();
+                InitializeBrowserOptions();
+
+                // Hidden by default before its options are set up; UpdateResultTabs only changes
+                // Enabled and icons, not Visible.
+                btnThunderbirdResult.Visible = false;
+                pnlThunderbirdResult.Visible = false;
+                InitializeThunderbirdOptions();
+
+                InitializeContextMenu();
+                InitializeToolTips();
+                InitializeTimers();
+
+                // The handler is called directly with a null sender and null args, so it must not
+                // use either one.
+                OnScanOptionsChanged(null, null);
+
+                Control co = this;
+                // cUtility is handed this control itself, not the main window.
+                utility = new cUtility(co);
+
+                InitializeLogger();
+                FinishInitialization();
+            }
+            catch (Exception ex)
+            {
+                logger.WriteLog("Error  ctor(): " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Marshals onto the UI thread of mainWindow, or of AppState.MainForm when mainWindow is
+        /// null, then returns. If both are null, the body runs on the calling thread. Invoke is
+        /// synchronous, so the caller waits for the tabs to be updated.
+        /// </summary>
+        private void UpdateResultTabs()
+        {
+            try
+            {
+                if (mainWindow != null)
+                {
+                    if (mainWindow.InvokeRequired)
+                    {
+                        mainWindow.Invoke(new MethodInvoker(UpdateResultTabs));
+                        return;
+                    }
+                }
+                else
+                {
+                    if (LoggingHub.AppState.MainForm != null)
+                    {
+                        if (LoggingHub.AppState.MainForm.InvokeRequired)
+                        {
+                            LoggingHub.AppState.MainForm.Invoke(new MethodInvoker(UpdateResultTabs));
+                            return;
+                        }
+                    }
+                }
+
+
+                // Every source button is enabled first, and each source below then disables its
+                // own. Keep this line before those blocks, or it would undo their decisions.
+                this.btnFileSystemResult.Enabled = this.btnFirefoxResult.Enabled = this.btnIEResult.Enabled = this.btnMSOutlookResult.Enabled = this.btnRegistryResult.Enabled = this.btnThunderbirdResult.Enabled = this.btnChromeResult.Enabled = this.btnOperaResult.Enabled = true;
+
+                // Result grids start disabled whatever the scan options are; only the tab buttons
+                // are decided here.
+                this.ResultsGrid1.Enabled = this.ResultsGrid3.Enabled = this.ResultsGrid2.Enabled = this.ResultsGrid5.Enabled = this.ResultsGrid4.Enabled = this.ResultsGrid6.Enabled = this.ResultsGrid9.Enabled = this.ResultsGrid10.Enabled = this.ResultsGrid7.Enabled = this.ResultsGrid8.Enabled = false;
+                this.TabButtonThree.Enabled = this.TabButtonOne.Enabled = true;
+                this.TabButtonFour.Enabled = this.TabButtonTwo.Enabled = true;
+                // This tab depends only on the scan option. Unlike the other browsers, no
+                // installed check is made.
+                if (cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer)
+                {
+                    if (System.Environment.OSVersion.Version.Major == 10)
+                    {
+                        btnIEResult.Enabled = true;
+                        btnIEResult.NormalIcon = btnIEResult.HoverIcon = btnIEResult.DownIcon = CalsaDex.Properties.Resources.microsoft_edge_icon;
+                    }
+                    else
+                    {
+                        btnIEResult.Enabled = true;
+                        btnIEResult.NormalIcon = btnIEResult.HoverIcon = btnIEResult.DownIcon = CalsaDex.Properties.Resources.ie;
+                    }
+                }
+                else
+                {
+                    if (System.Environment.OSVersion.Version.Major == 10)
+                    {
+                        btnIEResult.NormalIcon = btnIEResult.HoverIcon = btnIEResult.DownIcon = CalsaDex.Properties.Resources.dis_microsoft_edge_icon;
+                        DisableResultTabBtn(btnIEResult);
+                    }
+                    else
+                    {
+                        btnIEResult.NormalIcon = btnIEResult.HoverIcon = btnIEResult.DownIcon = CalsaDex.Properties.Resources.dis_ie;
+                        DisableResultTabBtn(btnIEResult);
+                    }
+                }
+
+                // A new detector is built on each call, so the installed state is read fresh every
+                // time. The language code must be set before Installed is read. When
+                // CurrentLangSettings is null, the code keeps the detector's default.
+                cFireFox FForiginal = new cFireFox();
+
+                string langCode;
+                if (cGlobalSettings.oScanSettings.CurrentLangSettings != null)
+                {
+                    langCode = cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
+                    FForiginal.strLanguageCode = langCode;
+                }
+
+
+                if (!FForiginal.Installed)
+                {
+                    this.btnFirefoxResult.NormalIcon = this.btnFirefoxResult.HoverIcon = this.btnFirefoxResult.DownIcon = CalsaDex.Properties.Resources.dis_fireFox;
+                    DisableResultTabBtn(btnFirefoxResult);
+                }
+                else
+                {
+                    if (cGlobalOptions.oWhat2Search.ScanOptions.Firefox)
+                    {
+                        btnFirefoxResult.Enabled = true;
+                        btnFirefoxResult.NormalIcon = btnFirefoxResult.HoverIcon = btnFirefoxResult.DownIcon = CalsaDex.Properties.Resources.fireFox;
+                    }
+                    else
+                    {
+                        this.btnFirefoxResult.NormalIcon = this.btnFirefoxResult.HoverIcon = this.btnFirefoxResult.DownIcon = CalsaDex.Properties.Resources.dis_fireFox;
+                        DisableResultTabBtn(btnFirefoxResult);
+                    }
+                }
+
+                var cGoogleChromeO = new ElreTia.cGoogleChrome();
+                if (!cGoogleChromeO.Installed)
+                {
+                    this.btnChromeResult.NormalIcon = this.btnChromeResult.HoverIcon = this.btnChromeResult.DownIcon = CalsaDex.Properties.Resources.dis_Chrome_icon;
+                    DisableResultTabBtn(btnChromeResult);
+                }
+                else
+                {
+                    if (cGlobalOptions.oWhat2Search.ScanOptions.Chrome)
+                    {
+                        btnChromeResult.Enabled = true;
+                        btnChromeResult.NormalIcon = btnChromeResult.HoverIcon = btnChromeResult.DownIcon = CalsaDex.Properties.Resources.Chrome_icon;
+                    }
+                    else
+                    {
+                        btnChromeResult.Enabled = false;
+                        this.btnChromeResult.NormalIcon = this.btnChromeResult.HoverIcon = this.btnChromeResult.DownIcon = CalsaDex.Properties.Resources.dis_Chrome_icon;
+                        DisableResultTabBtn(btnChromeResult);
+                    }
+                }
+
+                var cOperaDetectionO = new VNraKUGj81yW3FBhml0D.OperaDetector();
+                if (!cOperaDetectionO.IsInstalled())
+                {
+                    this.btnOperaResult.NormalIcon = this.btnOperaResult.HoverIcon = this.btnOperaResult.DownIcon = CalsaDex.Properties.Resources.dis_opera;
+                    DisableResultTabBtn(btnOperaResult);
+
+                    // Forces a repaint so the swapped icon shows at once instead of at the next
+                    // paint.
+                    this.btnOperaResult.Invalidate();
+                }
+                else
+                {
+                    if (cGlobalOptions.oWhat2Search.ScanOptions.Opera)
+                    {
+                        btnOperaResult.Enabled = true;
+                        btnOperaResult.NormalIcon = btnOperaResult.HoverIcon = btnOperaResult.DownIcon = CalsaDex.Properties.Resources.opera;
+                        this.btnOperaResult.Invalidate();
+                    }
+                    else
+                    {
+                        btnOperaResult.Enabled = false;
+                        this.btnOperaResult.NormalIcon = this.btnOperaResult.HoverIcon = this.btnOperaResult.DownIcon = CalsaDex.Properties.Resources.dis_opera;
+                        DisableResultTabBtn(btnOperaResult);
+
+                        this.btnOperaResult.Invalidate();
+                    }
+                }
+
+                // Installed state is checked first: a source that is not installed shows the
+                // disabled icon whatever its scan option says.
+                if (!cOutlook.IsOutlookInstalled())
+                {
+                    this.btnMSOutlookResult.NormalIcon = this.btnMSOutlookResult.HoverIcon = this.btnMSOutlookResult.DownIcon = CalsaDex.Properties.Resources.dis_MSoutlook;
+                    DisableResultTabBtn(btnMSOutlookResult);
+                }
+                else
+                {
+                    if (cGlobalOptions.oWhat2Search.ScanOptions.Outlook)
+                    {
+                        btnMSOutlookResult.Enabled = true;
+                        btnMSOutlookResult.NormalIcon = btnMSOutlookResult.HoverIcon = btnMSOutlookResult.DownIcon = CalsaDex.Properties.Resources.MSoutlook;
+                    }
+                    else
+                    {
+                        this.btnMSOutlookResult.NormalIcon = this.btnMSOutlookResult.HoverIcon = this.btnMSOutlookResult.DownIcon = CalsaDex.Properties.Resources.dis_MSoutlook;
+                        DisableResultTabBtn(btnMSOutlookResult);
+
+                        this.btnMSOutlookResult.Invalidate();
+                    }
+                }
+
+                // File system and registry have no installed check, so only the scan option
+                // decides their tabs.
+                if (cGlobalOptions.oWhat2Search.ScanOptions.FileSystem)
+                {
+                    btnFileSystemResult.Enabled = true;
+                    btnFileSystemResult.NormalIcon = btnFileSystemResult.HoverIcon = btnFileSystemResult.DownIcon = CalsaDex.Properties.Resources.fileSystem;
+                }
+                else
+                {
+                    this.btnFileSystemResult.NormalIcon = this.btnFileSystemResult.HoverIcon = this.btnFileSystemResult.DownIcon = CalsaDex.Properties.Resources.dis_fileSystem;
+                    DisableResultTabBtn(btnFileSystemResult);
+                }
+                if (cGlobalOptions.oWhat2Search.ScanOptions.Registry)
+                {
+                    btnRegistryResult.Enabled = true;
+                    btnRegistryResult.NormalIcon = btnRegistryResult.HoverIcon = btnRegistryResult.DownIcon = CalsaDex.Properties.Resources.registry_icon1;
+                }
+                else
+                {
+                    this.btnRegistryResult.NormalIcon = this.btnRegistryResult.HoverIcon = this.btnRegistryResult.DownIcon = CalsaDex.Properties.Resources.dis_registry_icon1;
+                    DisableResultTabBtn(btnRegistryResult);
+                }
+
+            }
+            catch (Exception ex)
+            {
+                // An exception here leaves the buttons set so far in their new state and the rest
+                // enabled by the line at the top.
+                logger.WriteLog("Error SetResultButtonsState()", ex.Message);
+            }
+
+
+        }
+    }
+}

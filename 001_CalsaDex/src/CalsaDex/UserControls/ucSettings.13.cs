@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.InteropServices;
+using System.Security.Permissions;
+using System.Security.Principal;
+using System.ServiceProcess;
+using System.Windows.Forms;
+using Microsoft.Win32.TaskScheduler;
+
+using ElreTia;
+using ElreTia.DTO;
+using CalsaDex.Dialogs;
+
+using Task = Microsoft.Win32.TaskScheduler.Task;
+
+namespace CalsaDex.UserControls
+{
+    [ComVisible(true)]
+    [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
+    public partial class ucSettings : UserControl
+    {
+        #region DELEGATE
+
+        public delegate void delExclusionlist_gvExclusionRemoveRow();
+        private delegate bool delBoolCallback(bool val);
+
+        #endregion DELEGATE
+
+        #region Radio option
+
+        /// <summary>
+        /// Handler for the first schedule option. When it is checked, only the date picker stays
+        /// enabled, all seven day boxes are cleared and the picker is reset to now.
+        /// </summary>
+        private void radioSelectionForSchedule(object sender, EventArgs e)
+        {
+            try
+            {
+                if (cYHkTNKpP2.Checked == true)
+                {
+                    LsLTiRxS8D.Enabled = false;
+                    Dc7kybnHOF.Enabled = false;
+                    pClk4LKXak.Enabled = true;
+
+                    q45TQfJxfW.Checked = false;
+                    iQGTqc315T.Checked = false;
+                    erYTfseanJ.Checked = false;
+                    kW9THnRTkk.Checked = false;
+                    YBOT2P7Kh1.Checked = false;
+                    V9hT3dkqWy.Checked = false;
+                    DgITrQZJ3V.Checked = false;
+
+                    pClk4LKXak.Value = DateTime.Now;
+                }
+
+                // These two controls are enabled whatever the checked state, so they stay on after
+                // this option is unchecked. The weekly handler is the only one that turns them
+                // off.
+                aCckBxqCDG.Enabled = true;
+                c3XkZFwe9c.Enabled = true;
+
+                // Called even when the option was just unchecked, because unchecking one radio
+                // raises this event as well as checking another.
+                timeForAutoScan(true);
+            }
+            catch (Exception ex)
+            {
+                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Daily option: the picker and LsLTiRxS8D are enabled and Dc7kybnHOF is disabled, so only
+        /// the time matters and the seven day boxes are cleared.
+        /// </summary>
+        private void scheduleOptionDaily(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Cu9kA1UX2W.Checked == true)
+                {
+                    pClk4LKXak.Enabled = true;
+                    LsLTiRxS8D.Enabled = true;
+                    Dc7kybnHOF.Enabled = false;
+
+                    pClk4LKXak.Value = DateTime.Now;
+
+                    q45TQfJxfW.Checked = false;
+                    iQGTqc315T.Checked = false;
+                    erYTfseanJ.Checked = false;
+                    kW9THnRTkk.Checked = false;
+                    YBOT2P7Kh1.Checked = false;
+                    V9hT3dkqWy.Checked = false;
+                    DgITrQZJ3V.Checked = false;
+
+                    pClk4LKXak.Value = DateTime.Now;
+                }
+
+                aCckBxqCDG.Enabled = true;
+                c3XkZFwe9c.Enabled = true;
+
+                timeForAutoScan(true);
+            }
+            catch (Exception ex)
+            {
+                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Weekly option: the picker and both other schedule controls are disabled, and the day
+        /// boxes are cleared so the user picks the days again.
+        /// </summary>
+        private void scheduleOptionWeekly(object sender, EventArgs e)
+        {
+            try
+            {
+                if (pAkTjvNsAn.Checked == true)
+                {
+                    pClk4LKXak.Enabled = false;
+                    Dc7kybnHOF.Enabled = false;
+                    LsLTiRxS8D.Enabled = false;
+
+                    q45TQfJxfW.Checked = false;
+                    iQGTqc315T.Checked = false;
+                    erYTfseanJ.Checked = false;
+                    kW9THnRTkk.Checked = false;
+                    YBOT2P7Kh1.Checked = false;
+                    V9hT3dkqWy.Checked = false;
+                    DgITrQZJ3V.Checked = false;
+
+                    pClk4LKXak.Value = DateTime.Now;
+                }
+
+                // Runs on both check and uncheck. If weekly is unchecked, these stay off until
+                // another option's handler enables them again.
+                aCckBxqCDG.Enabled = false;
+                c3XkZFwe9c.Enabled = false;
+
+                timeForAutoScan(true);
+            }
+            catch (Exception ex)
+            {
+                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
+            }
+        }
+
+        private void autoskedTime(object sender, EventArgs e)
+        {
+            timeForAutoScan(true);
+        }
+
+        private void autoScanDayCB(object sender, EventArgs e)
+        {
+            timeForAutoScan(true);
+        }
+
+        #endregion Radio option
+
+        #region Exclusion list grid
+
+        private void excludeFolders_gvExclusion_ItemClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                // Only a click in column index 2 turns the exclusion buttons on. Clicks in other
+                // columns leave them in their current state.
+                if (mMsT4dMRhJ.CurrentCell.ColumnIndex == 2)
+                {
+                    enableDisableExcludedListBtn(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                eiJkIRXMfl.WriteLog("Exclusion List Grid", ex.Message);
+            }
+        }
+
+        private void btnRemoveFromList_Click(object sender, EventArgs e)
+        {
+            // Passes null event args, so the remove handler must not read them.
+            excludeFolders_gvExclusionRemoveRow(sender, null);
+        }
+
+        #endregion Exclusion list grid
+
+        #region Miscellaneous
+
+        /// <summary>
+        /// A row counts as protected when its path type is nonzero. Only rows with path type 0 pass
+        /// this check.
+        /// </summary>
+        private static bool IsProtectedRow(DataRow row) => row.Field<long>(SettingsDTO.LNG_PATHTYPE) != 0;
+
+        #endregion Miscellaneous
+    }
+}

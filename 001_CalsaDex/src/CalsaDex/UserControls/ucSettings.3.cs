@@ -1,0 +1,606 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SQLite;
+using System.Drawing;
+using System.Drawing.Design;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using ElreTia;
+using Microsoft.Win32.TaskScheduler;
+using CalsaDex;
+using System.Security.Permissions;
+using System.Resources;
+using System.Security.Principal;
+using System.ServiceModel;
+using CalsaDex.ServiceHelper;
+using CalsaDex.Nags;
+using System.ServiceProcess;
+
+namespace CalsaDex.UserControls
+{
+    public partial class ucSettings : UserControl
+    {
+        #region Form Level Operations
+        private void LoadGeneralSettings()
+        {
+      // Disabled at load. Each CheckChanged handler below enables it again.
+      RyrkdaE1f0.Enabled = false;
+      // These defaults stay in place when the database, table or field is missing, or when a query
+      // fails.
+      bO2ksGQ8fN.Checked = true;
+      QVOkhOHDnN.Checked = true;
+      nHgkwjpDJi.Checked = true;
+      sdckSVGNbj.Checked = true;
+
+      // Only a stored "0" checks this box. A missing value falls back to 1, which leaves it
+      // unchecked.
+      if (Convert.ToString(SystemIdSecure.Helpers.ConfigHelper.getValue(SystemIdSecure.Definitions.cGlobal.SCAN_PERMISSION_IS_CHECKED_AT_USER_LEVEL, 1)) == "0")
+      {
+        uF2kNonfYp.Checked = true;
+      }
+      else
+      {
+        uF2kNonfYp.Checked = false;
+      }
+
+      bool IsScheduleShouldEnabled = GetScheduleShouldEnabled();
+
+      // When the config flag is set, it inverts the result of GetScheduleShouldEnabled.
+      if (SystemIdSecure.Helpers.ConfigHelper.SchedulerShouldBeEnabled)
+      {
+        IsScheduleShouldEnabled = !IsScheduleShouldEnabled;
+      }
+
+      kUVk0WYgnF.Checked = IsScheduleShouldEnabled;
+
+      ElreTia.cData oData = new ElreTia.cData();
+      string SQL = string.Empty;
+
+      try
+      {
+        if (oData.IsDatabaseExists())
+        {
+          bool status = oData.OpenDatabase();
+
+          if (status)
+          {
+            if (oData.IsTableExists(ElreTia.cGlobal.RE_SYS_SETTINGS_TABLENAME))
+            {
+              // Only the first row's value is used. A null result keeps the default set above.
+              SQL = "SELECT [intLogException] FROM [" + ElreTia.cGlobal.RE_SYS_SETTINGS_TABLENAME + "]";
+              oData.oSQLitecommand.CommandText = SQL;
+
+              object oValue = oData.oSQLitecommand.ExecuteScalar();
+
+              if (oValue != null)
+              {
+                bO2ksGQ8fN.Checked = Convert.ToBoolean(oValue);
+              }
+            }
+            if (oData.IsTableExists(ElreTia.cGlobal.APP_SETTINGS_TABLENAME))
+            {
+              if (oData.IsFieldExists(ElreTia.cGlobal.APP_SETTINGS_TABLENAME, ElreTia.cGlobal.APP_SETTINGS_COLUMNNAME_SHOW_SCAN_COMPLETION_NOTIFICATION))
+              {
+                SQL = "SELECT [intScanCompletionNotification] FROM [" + ElreTia.cGlobal.APP_SETTINGS_TABLENAME + "]";
+                oData.oSQLitecommand.CommandText = SQL;
+
+                SQLiteDataAdapter da = new SQLiteDataAdapter(oData.oSQLitecommand);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                da.Dispose();
+                da = null;
+
+                if (dt != null)
+                {
+                  if (dt.Rows.Count > 0)
+                  {
+                    // The first row's values are compared with 1, so any other value unchecks the
+                    // box. A DBNull value throws, and the exception is logged by the outer catch.
+                    QVOkhOHDnN.Checked =  (Convert.ToInt32(dt.Rows[0].ItemArray[0]) == 1);
+                    nHgkwjpDJi.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[1]) == 1);
+                    sdckSVGNbj.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[2]) == 1);
+                  }
+                  dt.Dispose();
+                  dt = null;
+                }
+              }
+            }
+          }
+        }
+      }
+      catch (Exception ex)
+      {
+        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+      }
+      finally
+      {
+        if (oData.oSQLiteConnection != null)
+        {
+          if (oData.oSQLiteConnection.State == ConnectionState.Open)
+          {
+            oData.oSQLiteConnection.Close();
+            oData.Dispose();
+            oData = null;
+          }
+        }
+      }
+    }
+
+    /// <summary>
+    /// Any change to an option enables the control, repaints it and gives it focus.
+    /// </summary>
+    protected void chkAutoStart_CheckChanged(object sender, System.EventArgs e)
+    {
+      RyrkdaE1f0.Enabled = true;
+      RyrkdaE1f0.Invalidate();
+      RyrkdaE1f0.Focus();
+    }
+
+    protected void chkAutoUpdater_CheckChanged(object sender, System.EventArgs e)
+    {
+      RyrkdaE1f0.Enabled = true;
+      RyrkdaE1f0.Invalidate();
+      RyrkdaE1f0.Focus();
+    }
+
+    protected void Log_CreateLog_CheckChanged(object sender, System.EventArgs e)
+    {
+      RyrkdaE1f0.Enabled = true;
+      RyrkdaE1f0.Invalidate();
+      RyrkdaE1f0.Focus();
+    }
+
+		protected void chkMinimizeToTray_CheckChanged(object sender, System.EventArgs e)
+		{
+      RyrkdaE1f0.Enabled = true;
+      RyrkdaE1f0.Invalidate();
+      RyrkdaE1f0.Focus();
+		}
+
+		protected void chkProductNotifications_CheckChanged(object sender, System.EventArgs e)
+		{
+      RyrkdaE1f0.Enabled = true;
+      RyrkdaE1f0.Invalidate();
+      RyrkdaE1f0.Focus();
+		}
+
+    private void ScheduleLoad()
+		{ 
+		  int ScheduleType = 0;
+			pAkTjvNsAn.Checked = true;
+      aCckBxqCDG.Checked = true;
+
+      ElreTia.cData oSystem = new ElreTia.cData();
+			try
+			{
+				aCckBxqCDG.Enabled = true;
+				c3XkZFwe9c.Enabled = true;
+				
+				if (oSystem.IsDatabaseExists())
+				{
+					bool status = oSystem.OpenDatabase();
+
+          if (status)
+          {
+            if (oSystem.IsTableExists(ElreTia.cGlobal.SYSTEM_TABLENAME))
+            {
+              string SQL = "SELECT chvMode, intEnabled, intType, intDays, StartTime FROM System";
+              oSystem.oSQLitecommand.CommandText = SQL;
+
+              SQLiteDataReader reader = oSystem.oSQLitecommand.ExecuteReader();
+
+              while (reader.Read())
+              {
+                if (reader[1] != null)
+                {
+                  ScheduleType = Convert.ToInt32(reader[1]);
+                  // Any type above 0 sets this flag, even a type that falls to the default case of
+                  // the switch.
+                  if (ScheduleType > 0)
+                  {
+                    DmqkJjYeo9 = true;
+                  }
+                  switch (ScheduleType)
+                  {
+                    case 1:
+                      DkhkGhCFse.Checked = true;
+                      break;
+                    case 2:
+                      cYHkTNKpP2.Checked = true;
+                      break;
+                    case 3:
+                      Cu9kA1UX2W.Checked = true;
+                      break;
+                    default:
+                      CfaTzYMy0J.Checked = true;
+                      break;
+                  }
+                }
+                int Days = 0;
+                if (Cu9kA1UX2W.Checked == true)
+                {
+                  if (reader[2] != null)
+                  {
+                    DgITrQZJ3V.Checked = (Convert.ToInt32(reader[2]) == 1);
+                  }
+                  if (reader[3] != null)
+                  {
+                    V9hT3dkqWy.Checked = (Convert.ToInt32(reader[3]) == 1);
+                  }
+                  if (reader[4] != null)
+                  {
+                    YBOT2P7Kh1.Checked = (Convert.ToInt32(reader[4]) == 1);
+                  }
+                  if (reader[5] != null)
+                  {
+                    kW9THnRTkk.Checked = (Convert.ToInt32(reader[5]) == 1);
+                  }
+                  if (reader[6] != null)
+                  {
+                    erYTfseanJ.Checked = (Convert.ToInt32(reader[6]) == 1);
+                  }
+                  if (reader[7] != null)
+                  {
+                    iQGTqc315T.Checked = (Convert.ToInt32(reader[7]) == 1);
+                  }
+                  if (reader[8] != null)
+                  {
+                    q45TQfJxfW.Checked = (Convert.ToInt32(reader[8]) == 1);
+                  }
+                  Days = Convert.ToInt32(reader[9]);
+                }
+                if (reader[10] != null)
+                {
+                  // A stored 1 leaves this box unchecked, and any other value checks it.
+                  c3XkZFwe9c.Checked = (Convert.ToInt32(reader[10]) != 1);
+                }
+                DateTime dtScheduleTime = DateTime.Now;
+                try
+                {
+                  if (reader[11] != null)
+                  {
+                    dtScheduleTime = Convert.ToDateTime(reader[11]);
+                    Dc7kybnHOF.Value = dtScheduleTime;
+                    pClk4LKXak.Value = dtScheduleTime;
+                  }
+                }
+                catch (Exception ex)
+                {
+                  eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_ERROR, ex.Message);
+                  // If the stored time cannot be read for a one-time schedule, the pickers default
+                  // to five minutes from now. For example, 10:00 becomes 10:05. Other types keep
+                  // the current time.
+                  if (ScheduleType == 1)
+                  {
+                    DateTime dtInit = System.DateTime.Now;
+                    dtScheduleTime = dtInit.AddMinutes(5);
+                    Dc7kybnHOF.Value = dtScheduleTime;
+                    pClk4LKXak.Value = dtScheduleTime;
+                  }
+                }
+                c1AkpcntD5.Text = GetScheduleMessageByState(ScheduleType, Days, dtScheduleTime) + " " + ElreTia.cGlobal.iTPALanzador + " " + ElreTia.cGlobal.iTDP;
+
+                if (ScheduleType == 1)
+                {
+                  // A one-time schedule (type 1) whose time has already passed has its task
+                  // deleted. The screen is then reset as if no schedule existed.
+                  if (System.DateTime.Compare(System.DateTime.Now, dtScheduleTime) > 0)
+                  {
+                    ElreTia.cTaskScheduler oScheduler = new ElreTia.cTaskScheduler();
+                    string SchedulerName = ElreTia.cGlobal.GetSchedulerName();
+                    oScheduler.DeleteSchedule(SchedulerName);
+
+                    DmqkJjYeo9 = false;
+                    pAkTjvNsAn.Checked = true;
+                    // Setting the type back to 0 makes the check after the loop show the
+                    // not-available message and disable the schedule controls.
+                    ScheduleType = 0;
+                    aCckBxqCDG.Checked = true;
+
+                    oScheduler = null;
+                    SchedulerName = null;
+                  }
+                }
+              }
+            }
+					}
+				}
+				// The type is still 0 here when there is no database, no table or no row, or when
+				// an expired one-time task was removed.
+				if (ScheduleType == 0)
+				{
+          c1AkpcntD5.Text = CalsaDex.lang.cResourceManager.LoadString("SCHEDULE_NOT_AVAILABLE");
+          aCckBxqCDG.Enabled = false;
+          c3XkZFwe9c.Enabled = false;
+				}
+				// Schedule components start hidden, whatever was loaded.
+				ShowHideScheduleComponents(false);
+			}
+			catch (Exception ex)
+			{
+				eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+			}
+			finally
+			{
+				if (oSystem != null)
+				{
+					if (oSystem.oSQLiteConnection != null)
+					{
+						if (oSystem.oSQLiteConnection.State == ConnectionState.Open)
+						{
+							oSystem.oSQLiteConnection.Close();
+						}
+					}
+					// The data object is disposed whether or not the connection was open.
+					oSystem.Dispose();
+					oSystem = null;
+				}
+			}
+		}
+
+		private void LoadInitialSettings(object sender, System.EventArgs e)
+		{
+			try 
+			{
+        SetLocation();
+
+        // On tab 0, this only focuses the masking button. Otherwise the grid and schedule view are
+        // rebuilt, and both tab controls go back to index 0.
+        if (EbaTcEHCh3.SelectedIndex == 0)
+        {
+          lA2kDCTWuU.Select();
+        }
+        else
+        {
+          try
+          {
+            SetTheDataGridView();
+            LoadExclusionTable();
+          }
+          catch (Exception ex)
+          {
+            eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+          }
+
+          showScheduledSettings();
+
+          // The masking controls are enabled only when the exclusion grid has rows.
+          if (mMsT4dMRhJ.Rows.Count > 0)
+          {
+            qqAkVCQFIP.Enabled = true;
+            lA2kDCTWuU.Text = CalsaDex.lang.cResourceManager.LoadString("btnMasking");
+            qNPTbdswMy.Enabled = true;
+
+            enableDisableExcludedListBtn(false);
+          }
+          else
+          {
+            qNPTbdswMy.Enabled = false;
+            lA2kDCTWuU.Enabled = false;
+          }
+
+          K4VTYSA99m.SelectedIndex = 0;
+          EbaTcEHCh3.SelectedIndex = 0;
+        }
+			}
+      catch (Exception ex)
+      {
+        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+      }
+    }
+		
+    private void LoadExclusionTable()
+    {
+      try
+      {
+        // The grid is filled first, so the masking step sets visibility on columns that already
+        // hold data.
+        LoadDataGridView();
+        ApplyExclusionMasking();
+      }
+      catch (Exception ex)
+      {
+        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+      }
+    }
+
+      private bool LoadDataGridView()
+      {
+        mMsT4dMRhJ.RowCount = 0;
+        bool status = false;
+
+        try
+        {
+          ElreTia.cExclusionList oExclusionList = new ElreTia.cExclusionList();
+
+          if (oExclusionList.Load())
+          {
+            if (oExclusionList.ExclusionTable != null)
+            {
+              if (oExclusionList.ExclusionTable.Rows.Count > 0)
+              {
+                DataTable dt  = oExclusionList.ExclusionTable;
+                    
+                foreach (DataRow dr in dt.Rows)
+                {
+                  // Growing RowCount by one appends a row, so RowCount - 1 is always the index of
+                  // the row being filled.
+                  mMsT4dMRhJ.RowCount = mMsT4dMRhJ.RowCount + 1;
+                  string chvData = Convert.ToString(dr[1]);
+                  // Column 2 holds the raw value and column 3 holds its masked form. Only one of
+                  // the two is visible at a time.
+                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[2].Value = chvData;
+
+                  // Column 4 is read as the information category and must hold an integer. A
+                  // non-numeric value throws, and the exception is logged by the catch below.
+                  ElreTia.ePersonalInformationCategory InformationCategory = (ElreTia.ePersonalInformationCategory)Convert.ToInt32(dr[4]);
+
+                  string chvMaskedValue;
+
+                  chvMaskedValue = ElreTia.cGlobal.returnMaskedValue(chvData);
+                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].Value = chvMaskedValue;
+
+                  chvData = null;
+                  chvMaskedValue = null;
+                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].ReadOnly = true;
+                  // The row id from column 0 of the table is kept in the masked cell's Tag.
+                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].Tag = Convert.ToInt32(dr[0]);
+
+                  if (CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null)
+                  {
+                    string CountryCode = CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
+
+                    // The per-category text columns 5 to 12 are used only for English. Other
+                    // languages, and a missing language setting, use column 3. A category not
+                    // listed in the switch leaves cell 1 empty.
+                    if (CountryCode == "en")
+                    {
+                      switch (InformationCategory)
+                      {
+                          case ElreTia.ePersonalInformationCategory.Aba:
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[5]);
+                          break;
+
+                          case ElreTia.ePersonalInformationCategory.CreditCardNum:
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[6]);
+                          break;
+                          case ElreTia.ePersonalInformationCategory.DateofBirth:
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[7]);
+                          break;
+                          case ElreTia.ePersonalInformationCategory.Email:
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[8]);
+                          break;
+                          case ElreTia.ePersonalInformationCategory.Iban:
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[9]);
+                          break;
+                          case ElreTia.ePersonalInformationCategory.NationalIDs:
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[10]);
+                          break;
+                          case ElreTia.ePersonalInformationCategory.Phone:
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[11]);
+                          break;
+                          case ElreTia.ePersonalInformationCategory.Swift:
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[12]);
+                          break;
+                      }
+                    }
+                    else
+                    {
+                      mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = dr[3].ToString();
+                    }
+                  }
+                  else
+                  {
+                    mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = dr[3].ToString();
+                  }
+                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].ReadOnly = true;
+                }
+              }
+            }
+          }
+          status = true;
+        }
+        catch (Exception ex)
+        {
+          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        }
+        
+        return status;
+      }
+    
+    private void ApplyExclusionMasking()
+    {
+      try
+      {
+        if (qNPTbdswMy.Checked == true)
+        {
+          AlertOnShowPass oAlert = new AlertOnShowPass();
+          DialogResult DlgRes = DialogResult.No;
+          TThkCnxXVZ.ShowExternalForm(oAlert, true);
+          DlgRes = oAlert.DialogResult;
+
+          if (DlgRes == DialogResult.Yes)
+          {
+            // Clear values are shown only after the user answers Yes. The masked column 3 is
+            // hidden and the raw column 2 is shown in its place.
+            mMsT4dMRhJ.Columns[3].Visible = false;
+            mMsT4dMRhJ.Columns[2].Visible = true;
+          }
+          else
+          {
+            // Any answer other than Yes unchecks the box, so the checkbox matches the grid, which
+            // stays masked.
+            qNPTbdswMy.Checked = false;
+          }
+        }
+        else
+        {
+          // This is the default view: masked values are visible and raw values are hidden.
+          mMsT4dMRhJ.Columns[3].Visible = true;
+          mMsT4dMRhJ.Columns[2].Visible = false;
+        }
+      }
+      catch (Exception ex)
+      {
+        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+      }
+    }
+		#endregion
+
+    #region Data Grid Operations
+      private void SetTheDataGridView()
+      {
+        try
+        {
+          // The image column is added first so that it is column 0. The text columns then take
+          // indexes 1 to 4.
+          mMsT4dMRhJ.Columns.Clear();
+          AddImageButtonColumn();
+
+          mMsT4dMRhJ.Columns.Add("colLine", CalsaDex.lang.cResourceManager.LoadString("colLine"));
+          mMsT4dMRhJ.Columns.Add("colSysAppFormat", CalsaDex.lang.cResourceManager.LoadString("colSysAppFormat"));
+          mMsT4dMRhJ.Columns.Add("colMask", CalsaDex.lang.cResourceManager.LoadString("colMask"));
+          mMsT4dMRhJ.Columns.Add("colCountry", CalsaDex.lang.cResourceManager.LoadString("colCountry"));
+
+          mMsT4dMRhJ.Columns[0].Width = 20;
+          mMsT4dMRhJ.Columns[1].Width = 153;
+          mMsT4dMRhJ.Columns[1].DefaultCellStyle.BackColor = Color.White;
+          mMsT4dMRhJ.Columns[1].ReadOnly = true;
+          // Column 4 is kept hidden.
+          mMsT4dMRhJ.Columns[4].Width = 10;
+          mMsT4dMRhJ.Columns[4].Visible = false;
+
+          // Raw values start hidden until masking is applied.
+          mMsT4dMRhJ.Columns[2].Visible = false;
+          // Column 2 takes the width left after columns 0 and 1, minus one pixel per column for
+          // borders. For example, a 600-pixel grid with 5 columns gives 600 - 20 - 153 - 5 = 422,
+          // and column 3 then gets 424.
+          mMsT4dMRhJ.Columns[2].Width = mMsT4dMRhJ.Width - mMsT4dMRhJ.Columns[0].Width - mMsT4dMRhJ.Columns[1].Width - mMsT4dMRhJ.ColumnCount;
+
+          mMsT4dMRhJ.Columns[3].Width = mMsT4dMRhJ.Columns[2].Width + 2;
+        }
+        catch (Exception ex)
+        {
+          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        }
+      }
+
+      private void AddImageButtonColumn()
+      {
+        try
+        {
+          DataGridViewImageButtonAddColumn oColumn = new DataGridViewImageButtonAddColumn();
+          oColumn.Name = "RemoveLine";
+          oColumn.HeaderText = "";
+
+          mMsT4dMRhJ.Columns.Add(oColumn);
+        }
+        catch (Exception ex)
+        {
+          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        }
+      }
+    #endregion
+  }
+}

@@ -1,0 +1,560 @@
+using ElreTia;
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.Drawing;
+using System.Reflection;
+using System.ServiceProcess;
+using System.Windows.Forms;
+using CalsaDex.Nags;
+using CalsaDex.UserControls;
+
+namespace CalsaDex
+{
+	public partial class frmMains : Form
+    {
+        #region Nag - Normal Full price
+        /// <summary>
+        /// Close the open nag window, update its display count and reschedule it
+        /// </summary>
+        public void closeNagsFromTray()
+        {
+            try
+            {
+                if (nqQGUy0Nj67 != null)
+                {
+                    nqQGUy0Nj67.Close();
+                    nqQGUy0Nj67.Dispose();
+                    nqQGUy0Nj67 = null;
+                    // Only one nag is handled per call: the first non-null of nqQGUy0Nj67,
+                    // KMCGUYQkpCk, dDfGUKBxhkX, checked in that order, is closed and the rest are
+                    // left open.
+                    int intNLNagCount = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_ProtectNowNagCount();
+                    intNLNagCount = intNLNagCount + 1;
+                    rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Set_NL_ProtectNowNagCount(intNLNagCount);
+                    DeleteScheduleNLTask(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(210146271 + -1038393200 ^ -828032981));
+                    DeleteScheduleNLTask(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(853225846 ^ 853540830));
+                    // The date is stamped only on the second close, so from then on the reschedule
+                    // below is skipped for the rest of that day. Counts 1 and 3 reschedule when
+                    // the stored date differs from today; count 4 and above never reschedule.
+                    if (intNLNagCount == 2)
+                    {
+                        rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Set_NL_Date(DateTime.Now.ToShortDateString());
+                    }
+                    // Both dates come from ToShortDateString, so this check depends on the current
+                    // culture's short date format staying the same between runs.
+                    if (intNLNagCount != 2 && intNLNagCount < 4 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_Date() != DateTime.Now.ToShortDateString())
+                    {
+                        cppGNFKUuJW(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604803088));
+                    }
+                }
+                else
+                {
+                    if (KMCGUYQkpCk != null)
+                    {
+                        KMCGUYQkpCk.Close();
+                        KMCGUYQkpCk.Dispose();
+                        KMCGUYQkpCk = null;
+                        this.DeleteScheduleNLTask(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712563738));
+                    }
+                    else
+                    {
+                        if (dDfGUKBxhkX != null)
+                        {
+                            dDfGUKBxhkX.Close();
+                            dDfGUKBxhkX.Dispose();
+                            dDfGUKBxhkX = null;
+                            // This mirrors the block above but uses the separate 50Per counter and
+                            // date, so the two nags advance on independent schedules.
+                            int intNLNagCount2 = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_50PerNagCount();
+                            intNLNagCount2 = intNLNagCount2 + 1;
+                            rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Set_NL_50PerNagCount(intNLNagCount2);
+                            DeleteScheduleNLTask(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561493347));
+                            DeleteScheduleNLTask(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1956843996));
+                            if (intNLNagCount2 == 2)
+                            {
+                                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Set_50PerNL_Date(DateTime.Now.ToShortDateString());
+                            }
+                            if (intNLNagCount2 != 2 && intNLNagCount2 < 4 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_50PerNL_Date() != DateTime.Now.ToShortDateString())
+                            {
+                                vv2GN5lXlEN(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1460491776 >> 1 ^ 729966012));
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any failure, including one in the settings store, is only logged. The counter
+                // may already have been raised even though the task was not rescheduled.
+                this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1612843881 - -396432345 ^ 2009584018), ex.Message);
+            }
+        }
+
+
+        /// <summary>
+        /// Show and restore the main form
+        /// </summary>
+        private void DoToggleIsVisible()
+		{
+			try
+			{
+				if (this.oResultPopup != null)
+				{
+					this.oResultPopup.closeDialog();
+				}
+				if (this.oResultPopupExpired != null)
+				{
+					this.oResultPopupExpired.closeDialog();
+				}
+				if (this.uITGUo9Lk4y != null)
+				{
+					this.uITGUo9Lk4y.closeDialog();
+				}
+				if (this.L8xGUPM4T0Y != null)
+				{
+					this.L8xGUPM4T0Y.closeDialog();
+				}
+				// The window may have been hidden, taken out of the taskbar or made fully
+				// transparent elsewhere, so all three states are reset before it is shown.
+				base.ShowInTaskbar = true;
+				base.Opacity = 1.0;
+				if (base.WindowState == FormWindowState.Minimized)
+				{
+					base.WindowState = FormWindowState.Normal;
+				}
+				if (!this.Visible)
+				{
+					this.Visible = true;
+				}
+				// Setting TopMost on and then back to its saved value brings the window to the
+				// front without leaving it pinned above other windows.
+				bool topMost = base.TopMost;
+				base.TopMost = true;
+				base.TopMost = topMost;
+                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rpCGQLouh1y = false;
+                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.I2tGQlpLBbJ = false;
+                // The screen is not switched while the background worker is busy, a scheduled scan
+                // is running, or RL2GQ98OZA7 is set, so switching views cannot interrupt that
+                // work.
+                if (!this.N2fGUF13jKp.IsBusy && !cGlobal.bScheduleStarted && !rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RL2GQ98OZA7)
+				{
+					// zDPGQRZSNGn is a one-shot request: it is cleared once screen (6, 6, 3) has
+					// been shown, and later restores then fall through to the other branches.
+					if (this.m_TotalItemCount > 0 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.zDPGQRZSNGn)
+					{
+						this.ShowScreen(6, 6, 3);
+						rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.zDPGQRZSNGn = false;
+					}
+					else if (oCurrentStep == frmMains.enumSetps.enumSWelcome || oCurrentStep == frmMains.enumSetps.enumSScanArea)
+					{
+						if (this.oHomeUI != null)
+						{
+							// On the welcome and scan-area steps the home view is raised as it is
+							// rather than rebuilt, and the finish step keeps whatever screen is
+							// current.
+							this.oHomeUI.lblScanIdentities.SendToBack();
+							this.oHomeUI.BringToFront();
+						}
+					}
+					else if (oCurrentStep != frmMains.enumSetps.enumSFinish)
+					{
+						this.ShowScreen(1, 1, 0);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575345889), ex.Message);
+			}
+		}
+
+
+        /// <summary>
+        /// Show and restore the main form in case of expired
+        /// </summary>
+        private void DoToggleIsVisibleExpire()
+		{
+			try
+			{
+				if (this.oResultPopup != null)
+				{
+					this.oResultPopup.closeDialog();
+				}
+				if (this.oResultPopupExpired != null)
+				{
+					this.oResultPopupExpired.closeDialog();
+				}
+				base.ShowInTaskbar = true;
+				base.Opacity = 1.0;
+				if (base.WindowState == FormWindowState.Minimized)
+				{
+					base.WindowState = FormWindowState.Normal;
+				}
+				if (!this.Visible)
+				{
+					this.Visible = true;
+				}
+				bool topMost = base.TopMost;
+				base.TopMost = true;
+				base.TopMost = topMost;
+                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rpCGQLouh1y = false;
+                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.I2tGQlpLBbJ = false;
+                if (!this.N2fGUF13jKp.IsBusy && !cGlobal.bScheduleStarted && !rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RL2GQ98OZA7)
+				{
+					if (this.m_TotalItemCount > 0 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.zDPGQRZSNGn)
+					{
+						this.ShowScreen(1, 1, 0);
+						rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.zDPGQRZSNGn = false;
+					}
+					else
+					{
+						this.ShowScreen(1, 1, 0);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1627715613 ^ -1627404007), ex.Message);
+			}
+		}
+
+
+        /// <summary>
+        /// Minimize the main form
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnMinimize_Click(object sender, EventArgs e)
+		{
+            try
+			{
+				base.WindowState = FormWindowState.Minimized;
+                // Clearing RL2GQ98OZA7 lets the next restore switch screens again and lets the
+                // close button apply the trial-user check.
+                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RL2GQ98OZA7 = false;
+			}
+			catch (Exception ex)
+			{
+				this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712563492), ex.Message);
+			}
+		}
+
+
+        /// <summary>
+        /// Close button action: hides the form for trial users, otherwise closes it
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnClose_Click(object sender, EventArgs e)
+		{
+			try
+			{
+                this.HideLiveSupportNag();
+                // When RL2GQ98OZA7 is set, the trial check is skipped and the close goes straight
+                // to the normal path below.
+                if (!rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RL2GQ98OZA7)
+				{
+					bool trialUser = this.IsTrialUser();
+					if (trialUser)
+					{
+                        // Trial users get a hidden window instead of exiting. rpCGQLouh1y records
+                        // that the hide was intentional, and DoToggleIsVisible clears it when the
+                        // window is restored.
+                        rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rpCGQLouh1y = true;
+						this.Hide();
+						return;
+					}
+				}
+				// While Id4GlqM67Qs is set, a message is shown and the form stays open. Otherwise
+				// a2EGUt6dxkm is set first so the closing logic can tell that this exit was
+				// requested.
+				if (this.Id4GlqM67Qs)
+				{
+					cMessageBox.Show(this.QrnGl28WJ8Z, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+				}
+				else
+				{
+					this.a2EGUt6dxkm = true;
+					base.Close();
+				}
+			}
+			catch (Exception ex)
+			{
+				this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121527758), ex.Message);
+			}
+		}
+
+
+        /// <summary>
+        /// This defaults to true, so a missing database, table or field, an empty result, or any
+        /// exception all count as trial. Only a first-row first-column value of exactly 1 also
+        /// gives true; any other value gives false.
+        /// </summary>
+        private bool IsTrialUser()
+		{
+            bool result = true;
+            try
+            {
+                cData oData = new ElreTia.cData();
+                string strQry = string.Empty;
+                if (oData.IsDatabaseExists())
+                {
+                    if (oData.OpenDatabase() && oData.IsTableExists(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1798506936 + 1416528240 ^ -381986022)) && oData.IsFieldExists(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623816495), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166781328)))
+                    {
+                        strQry = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772617732);
+                        oData.oSQLitecommand.CommandText = strQry;
+                        SQLiteDataAdapter oDataAdaptor = new SQLiteDataAdapter(oData.oSQLitecommand);
+                        DataTable oDTab = new DataTable();
+                        oDataAdaptor.Fill(oDTab);
+                        oDataAdaptor.Dispose();
+                        oDataAdaptor = null;
+                        if (oDTab != null)
+                        {
+                            if (oDTab.Rows.Count > 0)
+                            {
+                                // Only the first column of the first row is read. Convert.ToInt32
+                                // throws on a non-numeric value, which the catch turns into a
+                                // result of true.
+                                result = Convert.ToInt32(oDTab.Rows[0].ItemArray[0]) == 1;
+                            }
+                            oDTab.Dispose();
+                            oDTab = null;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416879876) + ex.Message);
+            }
+            return result;
+        }
+
+		private void btnHelp_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				// The help window is reused unless it was never created or has been disposed,
+				// which happens for example when the user closed it.
+				bool flag = this.kl8GUB4F2MU != null && !this.kl8GUB4F2MU.IsDisposed;
+				if (!flag)
+				{
+					this.kl8GUB4F2MU = new frmHelp();
+				}
+				Point location = this.Location;
+				int x = location.X;
+				location = this.Location;
+				int y = location.Y;
+				// The help window is placed 640 px right and 30 px down from the main form's
+				// top-left corner. For a form at (100, 50) that gives (740, 80).
+				this.kl8GUB4F2MU.Location = new Point(x + 580 + 60, y + 30);
+				Application.DoEvents();
+				this.kl8GUB4F2MU.Show();
+			}
+			catch (Exception ex)
+			{
+				rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291722755) + ex.Message);
+			}
+		}
+
+
+		internal void NavigationItemChanged(object sender, EventArgs e)
+		{
+
+			try
+			{
+				// Navigation is ignored while the QSNGURppHZD worker is busy.
+				bool flag = this.QSNGURppHZD.IsBusy;
+				if (!flag)
+				{
+                    this.q8vGUDBrXVx.NormalForeColor = System.Drawing.Color.White;
+                    this.cSecureValut.NormalForeColor = System.Drawing.Color.White;
+                    this.cSetting.NormalForeColor = System.Drawing.Color.White;
+                    // A null sender means the call came from code rather than a click. In that
+                    // case the welcome item keeps black text only if it is already checked.
+                    flag = (sender == null);
+					if (flag)
+					{
+						flag = this.cNBWelcome.Checked;
+						if (flag)
+						{
+							this.cNBWelcome.NormalForeColor = System.Drawing.Color.Black;
+						}
+						else
+						{
+							this.cNBWelcome.NormalForeColor = System.Drawing.Color.White;
+						}
+					}
+					else
+					{
+						this.cNBWelcome.NormalForeColor = System.Drawing.Color.White;
+					}
+					flag = this.Id4GlqM67Qs;
+					// When Id4GlqM67Qs is false, every navigation click opens registration and
+					// marks YfuGUeHDHlO as the active item.
+					if (!flag)
+					{
+						DialogResult dialogResult = DialogResult.None;
+						this.YfuGUeHDHlO.Checked = true;
+						this.cNBWelcome.NormalForeColor = System.Drawing.Color.White;
+						this.q8vGUDBrXVx.NormalForeColor = System.Drawing.Color.White;
+						this.cSecureValut.NormalForeColor = System.Drawing.Color.White;
+						this.cSetting.NormalForeColor = System.Drawing.Color.White;
+						this.YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.Black;
+						frmRegistration frmRegistration = new frmRegistration();
+						this.ShowExternalForm(frmRegistration, true);
+						dialogResult = frmRegistration.DialogResult;
+						// On Abort the check mark is moved back to the item that matches the
+						// current screen, so the highlight does not stay on registration.
+						flag = (dialogResult == System.Windows.Forms.DialogResult.Abort);
+						if (flag)
+						{
+							this.cNBWelcome.NormalForeColor = System.Drawing.Color.White;
+							this.YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.Black;
+							this.q8vGUDBrXVx.Invalidate();
+							this.cSecureValut.Invalidate();
+							this.cSetting.Invalidate();
+							this.cNBWelcome.Invalidate();
+							this.YfuGUeHDHlO.Invalidate();
+							switch (this.oCurrentScreen)
+							{
+								case frmMains.eScreenName.enumSMainScreen:
+									this.cNBWelcome.Checked = true;
+									break;
+								case frmMains.eScreenName.enumSScanScreen:
+									this.cSecureValut.Checked = true;
+									break;
+								case frmMains.eScreenName.enumSFileFolderSelectionScreen:
+									this.cSetting.Checked = true;
+									break;
+								case frmMains.eScreenName.enumSScanResultScreen:
+									this.q8vGUDBrXVx.Checked = true;
+									break;
+								case frmMains.eScreenName.enumSActivityLogScreen:
+									this.j1xGUluSvOQ.Checked = true;
+									break;
+								default:
+									this.cNBWelcome.Checked = true;
+									break;
+                            }
+
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-220746479 ^ -221027603) + ex.Message);
+			}
+        }
+
+		/// <summary>
+		///  Show External Forms in center of the main form
+		/// </summary>
+		/// <param name="frmObject"></param>
+		/// <param name="ShowAsDialog"></param>
+		public void ShowExternalForm(Form frmObject, bool ShowAsDialog)
+		{
+			try
+			{
+				// Switching TopMost on and off brings the main form to the front before the dialog
+				// is shown over it.
+				this.TopMost = true;
+				base.Show();
+				this.TopMost = false;
+				Form form = frmObject;
+				form.ShowInTaskbar = false;
+				form.StartPosition = FormStartPosition.CenterParent;
+				frmShowTransDialog frmShowTransDialog = new frmShowTransDialog();
+				frmShowTransDialog.Owner = this;
+				bool flag = !this.Visible;
+				if (flag)
+				{
+					this.Visible = true;
+				}
+				// This passes the form by reference and is expected to block until the user closes
+				// it. The close and dispose steps below rely on that.
+				frmShowTransDialog.Show(this, ref form, true);
+				flag = !this.IsDisposed;
+				if (flag)
+				{
+					base.Activate();
+				}
+				// The caller's form is closed here, although its DialogResult can still be read
+				// afterwards, as NavigationItemChanged does.
+				form.Close();
+				flag = !frmShowTransDialog.IsDisposed;
+				if (flag)
+				{
+					frmShowTransDialog.Hide();
+					frmShowTransDialog.Dispose();
+				}
+				frmShowTransDialog = null;
+			}
+			catch (Exception ex)
+			{
+				this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1063958894 ^ -1063919934), ex.Message);
+			}
+		}
+
+
+		internal void HomeNavigationItemChanged(object sender, EventArgs e)
+		{
+			MethodInvoker method = null;
+			try
+			{
+				bool invokeRequired = base.InvokeRequired;
+				// Calls from other threads are marshalled onto the UI thread, because the controls
+				// below may only be touched there.
+				if (invokeRequired)
+				{
+					bool flag = method == null;
+					if (flag)
+					{
+						method = delegate
+						{
+							this.HomeNavigationItemChanged(sender, e);
+						};
+					}
+					this.Invoke(method);
+				}
+				else
+				{
+					bool flag = this.QSNGURppHZD.IsBusy;
+					if (!flag)
+					{
+						this.cNBWelcome.Checked = true;
+						this.ShowScreen(1, 1, 0);
+						// Resetting the tabs and hiding the result, scanning, summary and search
+						// items returns the home view to its state before a scan, and it matches
+						// the enumSWelcome step set below.
+						this.oHomeUI.cTabControl.SelectedIndex = 0;
+						this.oHomeUI.ScanChildTab.SelectedIndex = 0;
+						this.oHomeUI.cplFooterMain.Visible = false;
+						this.oHomeUI.cNBResult.Enabled = false;
+						this.oHomeUI.cNBResult.Visible = false;
+						this.oHomeUI.cNBScanning.Enabled = false;
+						this.oHomeUI.cNBScanning.Visible = false;
+						this.oHomeUI.cNBSummary.Enabled = false;
+						this.oHomeUI.cNBSummary.Visible = false;
+						this.oHomeUI.cNBWhatToSearch.Visible = false;
+						this.oHomeUI.cNBWhatToSearch.Enabled = false;
+						this.oHomeUI.linkReadMore.Visible = true;
+						this.oHomeUI.lblScanIdentities.Visible = true;
+						this.oHomeUI.lblScanIdentitiesText.Visible = true;
+						this.oHomeUI.clblIdentityTracesHeading.Visible = false;
+						this.oHomeUI.pbOkalert.Visible = false;
+						frmMains.oCurrentStep = frmMains.enumSetps.enumSWelcome;
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 977038058) + ex.Message);
+			}
+		}
+
+		#endregion Common Methods
+    }
+}

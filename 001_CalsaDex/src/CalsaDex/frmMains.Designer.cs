@@ -1,0 +1,725 @@
+using System.Drawing;
+using System.Windows.Forms;
+using CalsaDex.Helpers;
+using CalsaDex.UserControls;
+using System;
+using System.Data;
+using ElreTia;
+using System.ServiceModel;
+using CalsaDex.lang;
+
+namespace CalsaDex
+{
+	public partial class frmMains : Form
+	{
+        public void ScanSilently(bool bComplete,bool isSilent=true)
+        {
+
+            notifyIconForSystray.Visible = false;
+            
+            
+            dtScanDateTime = DateTime.Now;
+            int flag = 0;
+          
+            if (bComplete)
+            {
+                SetNextFullScanDateTime();
+                flag = 0;
+            }
+            else
+            {
+                SetNextQuickScanDateTime();
+                flag = 1;
+            }
+            if (oHomeUI != null)
+                oHomeUI.SaveUISetting_Custom(flag);
+
+            try
+            {
+
+                DataTable ieTable = new DataTable();
+                DataTable ffTable = new DataTable();
+                DataTable oeTable = new DataTable();
+                DataTable msTable = new DataTable();
+                DataTable chromeTable = new DataTable();
+                DataTable fsTable = new DataTable();
+                DataTable rgTable = new DataTable();
+                DataTable chromeccTable = new DataTable();
+                DataTable operaTable = new DataTable();
+                DataTable operaccTable = new DataTable();
+                DataTable edgeTable = new DataTable();
+                //Internet Explorer
+                q7tGlrAgeYd = new ElreTia.cInternetExplorer();
+                q7tGlrAgeYd.What2Search = cGlobalOptions.oWhat2Search;
+                if (!(cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                {
+                    q7tGlrAgeYd.Scan();
+
+                }
+
+                if (q7tGlrAgeYd.ScanResult != null)
+                {
+                    ieTable = q7tGlrAgeYd.ScanResult.Copy();
+                }
+                q7tGlrAgeYd = null;
+
+                if ((Environment.OSVersion.Version.Major == 10))
+                {
+                    q7tGlrAgeYd = new ElreTia.cInternetExplorer();
+                    q7tGlrAgeYd.What2Search = cGlobalOptions.oWhat2Search;
+                    if (!(cGlobalOptions.oWhat2Search.ScanOptions.MicrosftEdge == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                    {
+                        q7tGlrAgeYd.Scan();
+
+                    }
+                    if (q7tGlrAgeYd.ScanResult != null)
+                    {
+                        edgeTable = q7tGlrAgeYd.ScanResult.Copy();
+                    }
+                    q7tGlrAgeYd = null;
+
+                }
+
+
+                GrKGl39XHuQ = new ElreTia.cFireFox();
+                GrKGl39XHuQ.What2Search = cGlobalOptions.oWhat2Search;
+                if (!(rD3GUkub01e == true || cGlobalOptions.oWhat2Search.ScanOptions.Firefox == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                {
+                    if (GrKGl39XHuQ.Installed)
+                    {
+                        GrKGl39XHuQ.Scan();
+                    }
+
+                }
+
+
+                if (GrKGl39XHuQ.ScanResult != null)
+                {
+                    ffTable = GrKGl39XHuQ.ScanResult.Copy();
+                }
+
+                GrKGl39XHuQ.Dispose();
+                GrKGl39XHuQ = null;
+
+
+
+                DwXGUGoU7U0 = new ElreTia.cGoogleChrome();
+                DwXGUGoU7U0.What2Search = cGlobalOptions.oWhat2Search;
+                if (!(rD3GUkub01e == true || cGlobalOptions.oWhat2Search.ScanOptions.Chrome == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                {
+                    if (DwXGUGoU7U0.Installed)
+                    {
+                        DwXGUGoU7U0.Scan();
+                    }
+                }
+
+
+
+                if (DwXGUGoU7U0.ScanResult != null)
+                {
+                    chromeTable = DwXGUGoU7U0.ScanResult.Copy();
+                }
+
+
+                if (DwXGUGoU7U0.ScanResultCC != null)
+                {
+                    chromeccTable = DwXGUGoU7U0.ScanResultCC.Copy();
+                }
+                DwXGUGoU7U0.Dispose();
+                DwXGUGoU7U0 = null;
+
+                K6uGUTnci8D = new Opera();
+                K6uGUTnci8D.What2Search = cGlobalOptions.oWhat2Search;
+
+                if (!(rD3GUkub01e == true || cGlobalOptions.oWhat2Search.ScanOptions.Opera == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                {
+                    if (K6uGUTnci8D.IsInstalled())
+                    {
+                        K6uGUTnci8D.Scan();
+                    }
+                }
+
+
+                if (K6uGUTnci8D.ScanResult != null)
+                {
+                    operaTable = K6uGUTnci8D.ScanResult.Copy();
+                }
+
+
+
+                if (K6uGUTnci8D.GetScanResultCC() != null)
+                {
+                    operaccTable = K6uGUTnci8D.GetScanResultCC().Copy();
+                }
+                K6uGUTnci8D.Dispose();
+                K6uGUTnci8D = null;
+
+
+                YQ9GlzKxH02 = new ElreTia.cFileSystem();
+                YQ9GlzKxH02.What2Search = cGlobalOptions.oWhat2Search;
+                if (!(rD3GUkub01e == true || cGlobalOptions.oWhat2Search.ScanOptions.FileSystem == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                {
+                    YQ9GlzKxH02.Scan(null);
+
+                }
+
+                if (YQ9GlzKxH02.ScanResult != null)
+                {
+                    fsTable = YQ9GlzKxH02.ScanResult.Copy();
+                }
+
+                YQ9GlzKxH02.Dispose();
+                YQ9GlzKxH02 = null;
+
+
+                ineGUAobuXP = new ElreTia.cRegistry();
+                ineGUAobuXP.What2Search = cGlobalOptions.oWhat2Search;
+
+                if (!(rD3GUkub01e == true || cGlobalOptions.oWhat2Search.ScanOptions.Registry == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                {
+                    ineGUAobuXP.Scan(ucHome.ExclusionListInRecentScan);
+
+                }
+                if (ineGUAobuXP.ScanResult != null)
+                {
+                    rgTable = ineGUAobuXP.ScanResult.Copy();
+                }
+
+
+                ineGUAobuXP.Dispose();
+                ineGUAobuXP = null;
+
+                m_TotalItemCount = ieTable.Rows.Count + ffTable.Rows.Count + oeTable.Rows.Count + msTable.Rows.Count + fsTable.Rows.Count + rgTable.Rows.Count + chromeTable.Rows.Count + chromeccTable.Rows.Count;
+
+                if (oScannerUI == null || oScannerUI.IsDisposed)
+                {
+                    oScannerUI = new CalsaDex.UserControls.ucScanner();
+
+                    oScannerUI.showReScanButton(true);
+                }
+                oScannerUI.m_ScanSilently = isSilent;
+                oScannerUI.oIETable = ieTable;
+                oScannerUI.oFFTable = ffTable;
+                oScannerUI.oFSTable = fsTable;
+                oScannerUI.oMSTable = msTable;
+                oScannerUI.oOETable = oeTable;
+                oScannerUI.oRGTable = rgTable;
+                oScannerUI.oChromeTable = chromeTable;
+                oScannerUI.oChromeCCTable = chromeccTable;
+                oScannerUI.oOperaTable = operaTable;
+                oScannerUI.oOperaCCTable = operaccTable;
+                oScannerUI.dtScanDateTime = dtScanDateTime;
+                approve();
+
+                IsLog_CreateLogChecked = bCreateLog;
+
+                oScannerUI.LoadData();
+                oHomeUI.LoadLastScanSummary();
+                oHomeUI.FillSummaryDetails();
+                notifyIconForSystray.Visible = true;
+                notifyIconForSystray.Icon = this.Icon;
+                notifyIconForSystray.ContextMenuStrip = contextMenuForSystray;
+            }
+            catch (Exception ex)
+            {
+                NKcGlHGClTi.WriteLog("9000", ex.Message);
+            }
+        }
+        public void ShowResultRoaster(int nItemsCnt, bool bComplete)
+        {
+
+            try
+            {
+                int total = 0;
+                int count = 0;
+                int bad = 0;
+                int passwords = 0;
+                dtScanDateTime = DateTime.Now;
+                int flag = 0;
+                bool bIsCustomScan = false;
+                if (oHomeUI != null)
+                {
+                    bIsCustomScan = oHomeUI.IsLastScanCustomScan();
+                }
+                if (bIsCustomScan)
+                {
+                    SetNextQuickScanDateTime();
+                    flag = 1;
+
+                }
+                else
+                {
+                    SetNextFullScanDateTime();
+                    flag = 0;
+                }
+
+                if (oScannerUI == null || oScannerUI.IsDisposed)
+                {
+                    oScannerUI = new CalsaDex.UserControls.ucScanner();
+                    oScannerUI.showReScanButton(true);
+                }
+                if (oHomeUI != null)
+                    oHomeUI.SaveUISetting_Custom(flag);
+
+
+                DataTable scanResult = new DataTable();
+                DataTable iedt = new DataTable();
+                DataTable ffdt = new DataTable();
+                DataTable etdt = new DataTable();
+                DataTable msdt = new DataTable();
+                DataTable rgdt = new DataTable();
+                DataTable chromedt = new DataTable();
+                DataTable fsdt = new DataTable();
+                DataTable chromeccdt = new DataTable();
+                DataTable operadt = new DataTable();
+                DataTable operaccdt = new DataTable();
+                DataTable edgedt = new DataTable();
+
+
+                scanResult = oScannerUI.LoadScanResultTable((int)ucScanner.GridType.IETBL);
+                iedt = oScannerUI.oIETable;
+                ffdt = oScannerUI.LoadScanResultTable((int)ucScanner.GridType.FFTBL);
+                chromedt = oScannerUI.LoadScanResultTable((int)ucScanner.GridType.CHROMETBL);
+                chromeccdt = oScannerUI.LoadScanResultTable((int)ucScanner.GridType.CHROMECCTBL);
+                operadt = oScannerUI.LoadScanResultTable((int)ucScanner.GridType.OPERATBL);
+                operaccdt = oScannerUI.LoadScanResultTable((int)ucScanner.GridType.OPERACCTBL);
+                etdt = oScannerUI.LoadScanResultTable((int)ucScanner.GridType.EDGETBL);
+                msdt = oScannerUI.LoadScanResultTable((int)ucScanner.GridType.MSTBL);
+                fsdt = oScannerUI.LoadScanResultTable((int)ucScanner.GridType.FSTBL);
+                rgdt = oScannerUI.LoadScanResultTable((int)ucScanner.GridType.RGTBL);
+
+                try
+                {
+                    m_TotalItemCount = scanResult.Rows.Count + ffdt.Rows.Count + msdt.Rows.Count + rgdt.Rows.Count+fsdt.Rows.Count + chromedt.Rows.Count + chromeccdt.Rows.Count + operadt.Rows.Count + operaccdt.Rows.Count;
+
+                    if (scanResult != null)
+                    {
+                        total = total + scanResult.Rows.Count;
+                    }
+                    if (chromedt != null)
+                    {
+                        total = total + chromedt.Rows.Count;
+                    }
+
+                    if (operadt != null)
+                    {
+                        total = total + operadt.Rows.Count;
+                    }
+
+                    if (operaccdt != null)
+                    {
+                        count = count + operaccdt.Rows.Count;
+                    }
+
+
+                    if (ffdt != null)
+                    {
+                        total = total + ffdt.Rows.Count;
+                    }
+
+
+
+                    if (chromeccdt != null)
+                    {
+                        count = count + chromeccdt.Rows.Count;
+                    }
+
+
+                    if (!(msdt == null) ? msdt.Rows.Count > 0 : false)
+                    {
+                        DataView dv = new DataView(msdt);
+                        dv.RowFilter = "badrow = 'true'";
+                        bad = bad + dv.Count;
+
+                        DataView dv_count = new DataView(msdt);
+                        dv_count.RowFilter = "badrow = 'false'";
+                        count = count + dv_count.Count;
+
+                        DataView dv_passw = new DataView(msdt);
+                        dv_passw.RowFilter = "type like 'enc_%assw%'";
+                        passwords = passwords + dv_passw.Count;
+
+                        DataView dv_non_passw = new DataView(msdt);
+                        dv_non_passw.RowFilter = "type not like 'enc_%assw%'";
+                        total = total + dv_non_passw.Count;
+                    }
+                    if (!(fsdt == null))
+                    {
+
+                        DataView dvrg = new DataView(fsdt);
+                        dvrg.RowFilter = "badrow = 'true'";
+                        bad = bad + dvrg.Count;
+
+                        DataView dv_count = new DataView(fsdt);
+                        dv_count.RowFilter = "badrow = 'false'";
+                        count = count + dv_count.Count;
+
+                        DataView dv_passw = new DataView(fsdt);
+                        dv_passw.RowFilter = "type like 'enc_%assw%'";
+                        passwords = passwords + dv_passw.Count;
+
+                        DataView dv_non_passw = new DataView(fsdt);
+                        dv_non_passw.RowFilter = "type not like 'enc_%assw%'";
+                        total = total + dv_non_passw.Count;
+
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                oScannerUI.m_ScanSilently = true;
+                oScannerUI.oIETable = scanResult;
+                oScannerUI.oFFTable = ffdt;
+                oScannerUI.oFSTable = fsdt;
+                oScannerUI.oMSTable = msdt;
+                oScannerUI.oOETable = etdt;
+                oScannerUI.oRGTable = rgdt;
+                oScannerUI.oChromeTable = chromedt;
+                oScannerUI.oChromeCCTable = chromeccdt;
+                oScannerUI.oOperaTable = operadt;
+                oScannerUI.oOperaCCTable = operaccdt;
+                oScannerUI.dtScanDateTime = dtScanDateTime;
+                approve();
+                IsLog_CreateLogChecked = bCreateLog;
+
+                if (!ElreTia.cGlobal.IsstartupStatus)
+                {
+                    if (!Global.bPreview)
+                    {
+                        oScannerUI.LoadData();
+                    }
+                }
+                 
+                oHomeUI.LoadLastScanSummary();
+                if (!Global.m_LoadGlaseCleanerOptions && !Global.bCleanerOptionsOnly)
+                {
+                    oHomeUI.FillSummaryDetails();
+                }
+                
+                                                                                                           
+                if (cGlobal.SetupSTA != cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER && cGlobal.cRegDetails.IsExpired == true )
+                {
+
+                    oResultPopupExpired = new frmResultRoasterExpired();
+                    oResultPopupExpired.IdentityCount = m_TotalItemCount;
+                    System.Windows.Forms.DialogResult dr = oResultPopupExpired.ShowDialog();
+                    if (dr != DialogResult.OK)
+                    {
+                        Global.m_ExitCleaner = true;
+                        Application.Exit();
+                    }
+                    else
+                    {
+                        ShowPrvFree();
+                        Application.Run(this);
+                    }
+                }
+                else if (cGlobal.SetupSTA == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER && (!cGlobal.cRegDetails.IsRegistered || cGlobal.cRegDetails.IsExpired))
+                {
+                    if (Convert.ToBoolean(Global.GetSetting(Global_Ctrl_oDAScanner.iHLY5u390Y6(8685621516947216724UL, 3071120154113365449UL), 1)))
+                    {
+                        try
+                        {
+                            NKcGlHGClTi.WriteLog("Free Privacy cleaner Window pop up status");
+
+                            frmBeforeFreeClean freePC = new frmBeforeFreeClean();
+                            freePC.StartFreeClean = false;
+                            freePC.ShowRegistration = false;
+                            freePC.ShowInTaskbar = false;
+                            freePC.StartPosition = FormStartPosition.CenterScreen;
+                            freePC.Activate();
+                            freePC.TopLevel = false;
+                            freePC.TopLevel = true;
+                            freePC.Focus();
+                            freePC.BringToFront();
+                            freePC.Activate();
+                            freePC.ShowDialog();
+                            if (freePC.ShowRegistration)
+                            {
+                                ShowRegistrationScreen();
+                                Global.frmMains.bShowPrivacyWindow(null, null);
+                            }
+                            else
+                            {
+                                Application.Exit();
+                                Environment.Exit(0);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            NKcGlHGClTi.WriteLog("Free Privacy cleaner Window pop up Error:", ex.Message);
+                        }
+                    }
+                }
+                else if (Convert.ToBoolean(Global.GetSetting(Global_Ctrl_oDAScanner.iHLY5u390Y6(13162011246840555415UL, 13162011591804619057UL), 1)))
+                {
+                    if (ElreTia.cGlobal.bOnlyScan25Per)
+                    {
+                        try
+                        {
+                            NKcGlHGClTi.WriteLog("Free Privacy cleaner Window pop up status");
+
+                            frmBeforeFreeClean freePC = new frmBeforeFreeClean();
+                            freePC.StartFreeClean = false;
+                            freePC.ShowRegistration = false;
+                            freePC.ShowInTaskbar = false;
+                            freePC.StartPosition = FormStartPosition.CenterScreen;
+                            freePC.BringToFront();
+                            freePC.TopLevel = true;
+                            freePC.Focus();
+                            freePC.Activate();
+                            freePC.ShowDialog();
+                            if (freePC.ShowRegistration)
+                            {
+                                ShowRegistrationScreen();
+                                Global.frmMains.bShowPrivacyWindow(null, null);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            NKcGlHGClTi.WriteLog("Free Privacy cleaner Window pop up Error:", ex.Message);
+                        }
+                    }
+
+                    else
+                    {
+
+                        Global.oLogger.WriteLog("Showing result roaster");
+                        if (oResultPopup == null)
+                        {
+                            oResultPopup = new frmResultRoaster();
+                        }
+
+                        CRaGUdBF4hi.Text = string.Format(lang.cResourceManager.LoadString("Issues_Found"), Global.m_GlobalRegName);
+                        oResultPopup.IdentityCount = m_TotalItemCount;
+                        DialogResult result = oResultPopup.ShowDialog();
+                        switch (result)
+                        {
+                            case DialogResult.Cancel://not interested now later button
+                                Application.Exit();
+                                Environment.Exit(0);
+                                break;
+
+
+                            case DialogResult.Abort://cancel option
+                                if (!oScannerUI.IsDisposed)
+                                {
+                                    oHomeUI.timer1.Enabled = true;
+                                }
+                                ShowScreen(1, 1, 0);
+                                Application.Run(this);
+
+                                break;
+
+
+                            case DialogResult.Retry:
+                                Global.bSilent = false;
+                                this.Visible = true;
+                                this.Opacity = 1;
+                                this.ShowInTaskbar = true;
+                                startScanFromschdeule();
+
+                                break;
+
+                            default:
+                                if (!oScannerUI.IsDisposed)
+                                {
+                                    oHomeUI.timer1.Enabled = true;
+                                }
+                                if (!ElreTia.cGlobal.cRegDetails.IsRegistered)
+                                {
+                                    ShowRegistrationScreen();
+                                }
+                                else
+                                {
+                                    //Proceed for upgrad purchase if Registered
+                                    ShowPrvFree();
+                                }
+
+
+                                if ((nItemsCnt > 0))
+                                {
+                                    if (!(ucScanner.ParseDateToTimeInHours() > 24))
+                                    {
+                                        ElreTia.cGlobal.isStartExpiredNag = true;
+                                        ElreTia.cGlobal.IsstartupStatus = true;
+                                    }
+                                    else
+                                    {
+                                        Application.Run(this);
+                                    }
+                                }
+                                else
+                                {
+                                    ElreTia.cGlobal.isStartExpiredNag = true;
+                                    ElreTia.cGlobal.IsstartupStatus = true;
+                                }
+
+                                break;
+
+                        }
+                    }
+                }
+                else
+                {
+                    Global.m_ShowIconInSystemTray = false;
+                    Global.m_MinimizeToTray = false;
+                    this.Visible = true;
+                    this.Opacity = 1;
+                    this.ShowInTaskbar = true;
+                    Application.Run(this);
+                }
+            }
+            catch (Exception ex)
+            {
+                NKcGlHGClTi.WriteLog("Show result roaster error:", ex.StackTrace);
+            }
+        }
+
+        public void ShowStartupNag()
+        {
+            try
+            {
+                if (!(ElreTia.cGlobal.ReadRegistryValue(Global_Ctrl_oDAScanner.iHLY5u390Y6(17267120530080074957UL, 1786462120388877481UL), Global_Ctrl_oDAScanner.iHLY5u390Y6(17267120530080074957UL, 1786462120388877481UL)).ToString() == Global_Ctrl_oDAScanner.iHLY5u390Y6(3322011402002552713UL, 11499821567437703132UL)))
+                {
+                    if (Convert.ToBoolean(Global.GetSetting(Global_Ctrl_oDAScanner.iHLY5u390Y6(3778219527108957546UL, 3778205720305352506UL), 1))) //checkbox status
+                    {
+                        if (oResultPopup == null)
+                        {
+                            oResultPopup = new frmResultRoaster();
+                        }
+                        CRaGUdBF4hi.Text = string.Format(lang.cResourceManager.LoadString("Issues_Found"), Global.m_GlobalRegName);
+                        oResultPopup.IdentityCount = m_TotalItemCount;
+                        DialogResult result = oResultPopup.ShowDialog();
+
+                        DeleteScheduleSTARTUPTask("");
+                        switch (result)
+                        {
+                            case DialogResult.Cancel://not interested now later button
+                                Application.Exit();
+                                Environment.Exit(0);
+                                break;
+
+
+                            case DialogResult.Abort://cancel option
+
+                                break;
+
+
+                            case DialogResult.Retry:
+                                Global.bSilent = false;
+                              
+                                this.Visible = true;
+                                this.Opacity = 1;
+                                this.ShowInTaskbar = true;
+                                startScanFromschdeule();
+                                break;
+
+                            default:
+                                if (!ElreTia.cGlobal.cRegDetails.IsRegistered)
+                                {
+                                    if (oResultPopup != null)
+                                    {
+                                        oResultPopup.closeDialog();
+                                    }
+
+                                    if (oResultPopupExpired != null)
+                                    {
+                                        oResultPopupExpired.closeDialog();
+                                    }
+                                    this.ShowInTaskbar = true;
+                                    this.Opacity = 1;
+                                    if (this.WindowState == FormWindowState.Minimized)
+                                        this.WindowState = FormWindowState.Normal;
+                                    if (!this.Visible)//from system tray
+                                        this.Visible = true;
+                                    bool curValue = this.TopMost;
+                                    this.TopMost = true;
+                                    this.TopMost = curValue;
+                                    Global.m_blnCleanerWinPopup = false;
+                                    Global.bShowPrvOrOpt = false;
+                                    if (!N2fGUF13jKp.IsBusy && !ElreTia.cGlobal.bScheduleStarted && !Global.bCleanInProgress)
+                                    {
+                                        {
+                                            if (m_TotalItemCount > 0)
+                                            {
+                                                if (Global.bShowResultPopup)
+                                                {
+                                                    ShowScreen(1, 1, 0);
+                                                    Global.bShowResultPopup = false;
+                                                    Global.frmMains.bShowPrivacyWindow(null, null);
+                                                }
+                                                else {
+                                                    ShowScreen(1, 1, 0);
+                                                    Global.frmMains.bShowPrivacyWindow(null, null);
+                                                }
+                                            }
+                                            else
+                                            {
+                                                ShowScreen(1, 1, 0);
+                                                Global.frmMains.bShowPrivacyWindow(null, null);
+                                            }
+                                        }
+                                    
+                                    }
+
+                                }
+                                else
+                                {
+                                    //Proceed for upgrad purchase if Registered
+                                    ShowPrvFree();
+                                }
+                                break;
+
+                        }
+                    }
+                    else
+                    {
+                        DeleteScheduleSTARTUPTask("");
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void showBNag(CalsaDex.Nags.StartUpBrowserNag objBrowserNag)
+        {
+            try
+            {
+                if (objBrowserNag != null)
+                {
+                    WindowState = FormWindowState.Minimized;
+                    DialogResult drBN = objBrowserNag.ShowDialog();
+
+                    if (drBN == DialogResult.Abort)
+                    {
+                        Global.m_ExitCleaner = true;
+                        Application.Exit();
+                        Environment.Exit(0);
+                    }
+                    else if (objBrowserNag.ShowRegistration)
+                    {
+                        ShowPrvFree();
+                        Global.frmMains.bShowPrivacyWindow(null, null);
+                    }
+                    else
+                    {
+                        if (drBN == DialogResult.OK)
+                        {
+                            ShowPrvFree();
+                            Application.Run(this);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                NKcGlHGClTi.WriteLog("Start up nag: ", ex.Message);
+            }
+        }
+
+	}
+}

@@ -1,0 +1,514 @@
+using FormsProjectMenu;
+using ElreTia;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
+
+namespace CalsaDex
+{
+	public partial class frmPersonalInformationWizard : Form
+	{
+		private void dgvPersonalInfo_CellContentClick(object sender, DataGridViewCellEventArgs e)
+		{
+			try
+			{
+				bool flag = this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "Column1";
+				if (flag)
+				{
+					flag = (this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null);
+					if (flag)
+					{
+                        ((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).Enabled = false;
+						((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).ButtonState = PushButtonState.Disabled;
+					}
+					else
+					{
+                        ((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).Enabled = true;
+						((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).ButtonState = PushButtonState.Normal;
+					}
+					this.v1eGe3sDWLa.Invalidate();
+				}
+			}
+			catch (Exception ex)
+			{
+                this.C6xGesre4F4.WriteLog("v1e_CellContentClick - ", ex.Message);
+			}
+		}
+
+		private void dgvPersonalInfo_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+		{
+			this.UpdateCellState(this.v1eGe3sDWLa, e.RowIndex, e.ColumnIndex, PushButtonState.Pressed);
+		}
+
+		private void dgvPersonalInfo_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
+		{
+			this.UpdateCellState(this.v1eGe3sDWLa, e.RowIndex, e.ColumnIndex, PushButtonState.Hot);
+		}
+
+		private void dgvPersonalInfo_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
+		{
+			this.UpdateCellState(this.v1eGe3sDWLa, e.RowIndex, e.ColumnIndex, PushButtonState.Normal);
+		}
+
+		private void dgvPersonalInfo_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
+		{
+			this.UpdateCellState(this.v1eGe3sDWLa, e.RowIndex, e.ColumnIndex, PushButtonState.Normal);
+		}
+
+		private void UpdateCellState(DataGridView sender, int iRow, int iColumn, PushButtonState newState)
+		{
+			try
+			{
+				bool flag = iRow > -1 && iColumn > -1;
+				if (flag)
+				{
+					flag = this.v1eGe3sDWLa.Columns[iColumn].GetType().Equals(typeof(DataGridViewImageButtonAddColumn));
+					if (flag)
+					{
+						DataGridViewImageButtonCell dataGridViewImageButtonCell = (DataGridViewImageButtonCell)this.v1eGe3sDWLa.Rows[iRow].Cells[iColumn];
+						flag = dataGridViewImageButtonCell.Enabled;
+						if (flag)
+						{
+							dataGridViewImageButtonCell.ButtonState = newState;
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				this.C6xGesre4F4.WriteLog("UpdateCellState: ", ex.Message);
+			}
+		}
+
+		private void dgvPersonalInfo_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		{
+			try
+			{
+				bool flag = e.RowIndex > -1 && e.ColumnIndex > -1;
+				if (flag)
+				{
+					flag = this.v1eGe3sDWLa.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn));
+					if (flag)
+					{
+						DataGridViewImageButtonCell dataGridViewImageButtonCell = (DataGridViewImageButtonCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                        flag = ((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).DeleteState;
+						if (flag)
+						{
+							flag = (cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strDeleteDataQuestion"), mf.sApplication, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this) == DialogResult.Yes);
+							if (flag)
+							{
+								ElreTia.cData cData = new cData();
+								try
+								{
+									flag = !cData.OpenDatabase();
+									if (!flag)
+									{
+										flag = cData.IsTableExists("tblPersonalInformation");
+										if (flag)
+										{
+											flag = (this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Tag != null);
+											if (flag)
+											{
+												flag = !string.IsNullOrEmpty(Convert.ToString(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Tag));
+												if (flag)
+												{
+													int num = Convert.ToInt32(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Tag);
+													string commandText = "DELETE FROM tblPersonalInformation WHERE DataID=" + num;
+													cData.oSQLitecommand.CommandText = commandText;
+													cData.oSQLitecommand.ExecuteNonQuery();
+												}
+											}
+										}
+									}
+								}
+								catch (Exception ex)
+								{
+									this.C6xGesre4F4.WriteLog("v1e_CellValueChanged", ex.Message);
+								}
+								finally
+								{
+									flag = (cData != null);
+									if (flag)
+									{
+										flag = (cData.oSQLiteConnection != null);
+										if (flag)
+										{
+											flag = (cData.oSQLiteConnection.State == ConnectionState.Open);
+											if (flag)
+											{
+												cData.oSQLiteConnection.Close();
+											}
+										}
+										cData.Dispose();
+										cData = null;
+									}
+								}
+								this.v1eGe3sDWLa.Rows.RemoveAt(e.RowIndex);
+								flag = (this.v1eGe3sDWLa.RowCount == 0);
+								if (flag)
+								{
+                                    this.gYlGeH5nqyG.Enabled = false;
+                                    this.gYlGeH5nqyG.LeftImage = CalsaDex.Properties.Resources.back_main_left;
+                                    this.gYlGeH5nqyG.RightImage = CalsaDex.Properties.Resources.back_main_right;
+                                    this.gYlGeH5nqyG.MiddleImage = CalsaDex.Properties.Resources.back_main_middle;
+                                    this.gYlGeH5nqyG.Refresh();
+									this.gYlGeH5nqyG.Invalidate();
+								}
+							}
+						}
+					}
+				}
+			}
+			catch (Exception ex2)
+			{
+				this.C6xGesre4F4.WriteLog("v1e_CellValueChanged", ex2.Message);
+			}
+		}
+
+		private void dgvPersonalInfo_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+		{
+			try
+			{
+                this.gYlGeH5nqyG.Enabled = true;
+                this.gYlGeH5nqyG.LeftImage = CalsaDex.Properties.Resources.button_main_left;
+                this.gYlGeH5nqyG.RightImage = CalsaDex.Properties.Resources.button_main_right;
+                this.gYlGeH5nqyG.MiddleImage = CalsaDex.Properties.Resources.button_main_middle;
+                this.gYlGeH5nqyG.Refresh();
+			}
+			catch
+			{
+			}
+			try
+			{
+				bool flag = this.v1eGe3sDWLa.Rows[e.RowIndex].Cells.Count == 4;
+				if (flag)
+				{
+					flag = !this.v1eGe3sDWLa.Rows[e.RowIndex].IsNewRow;
+					if (flag)
+					{
+                        ((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).LoadOtherImages(CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete);
+					}
+					else
+					{
+						this.v1eGe3sDWLa[1, e.RowIndex].Value = CalsaDex.lang.cResourceManager.LoadString("strEnterValueHint");
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				this.C6xGesre4F4.WriteLog("v1e_RowsAdded", ex.Message);
+			}
+		}
+
+		public void CallPvGvbeginEdit()
+		{
+			try
+			{
+				this.v1eGe3sDWLa.BeginEdit(true);
+			}
+			catch (Exception ex)
+			{
+				this.C6xGesre4F4.WriteLog("CallPvGvbeginEdit", ex.Message);
+			}
+		}
+
+		private void RemoveRow(int Index)
+		{
+			try
+			{
+				this.v1eGe3sDWLa.Rows.RemoveAt(Index);
+			}
+			catch (Exception ex)
+			{
+				this.C6xGesre4F4.WriteLog("RemoveRow", ex.Message);
+			}
+		}
+
+		private void RemovePendingRow()
+		{
+			try
+			{
+				bool flag = this.mstGeaweBoi != DialogResult.Cancel;
+				if (!flag)
+				{
+					flag = (this.JQbGewXOXgN >= 0);
+					if (flag)
+					{
+						flag = !this.eT0GemKo3YJ;
+						if (flag)
+						{
+							this.eT0GemKo3YJ = true;
+							this.v1eGe3sDWLa.Rows.RemoveAt(this.JQbGewXOXgN);
+						}
+						this.JQbGewXOXgN = -1;
+						this.eT0GemKo3YJ = false;
+					}
+					this.mstGeaweBoi = DialogResult.None;
+				}
+			}
+			catch (Exception ex)
+			{
+				this.C6xGesre4F4.WriteLog("frmPersonalInformationWizard_FormClosed", ex.Message);
+			}
+		}
+
+		private void txtBirthDate_Validating(object sender, CancelEventArgs e)
+		{
+			this.IsTextEntered((TextBox)sender, CalsaDex.lang.cResourceManager.LoadString("strEnterBirthDate"));
+		}
+
+		private void txtPlaceOfBirth_Validating(object sender, CancelEventArgs e)
+		{
+			bool flag = !this.IsTextEntered((TextBox)sender, CalsaDex.lang.cResourceManager.LoadString("strEnterPlaceofBirth"));
+			if (!flag)
+			{
+				this.OnPlaceOfBirthValidated();
+			}
+		}
+
+		private void m_flowlayoutpanel_Paint(object sender, PaintEventArgs e)
+		{
+			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(226, 227, 234))), 0, 0, 0, this.eIsGe8LD5fJ.Height);
+			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(171, 173, 179))), 0, 0, this.eIsGe8LD5fJ.Width, 0);
+			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(219, 223, 230))), this.eIsGe8LD5fJ.Width - 1, 0, this.eIsGe8LD5fJ.Width - 1, this.eIsGe8LD5fJ.Height);
+			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(227, 233, 239))), 0, this.eIsGe8LD5fJ.Height - 1, this.eIsGe8LD5fJ.Width, this.eIsGe8LD5fJ.Height - 1);
+		}
+
+		private void txtValue_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			bool flag = mf.IsSpecialCharacter(e.KeyChar);
+			if (flag)
+			{
+				e.Handled = true;
+			}
+		}
+
+		private void cboText_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			try
+			{
+				bool flag = e.KeyChar == '\b' || e.KeyChar == (char)3 || e.KeyChar == (char)22;
+				if (!flag)
+				{
+					flag = (this.ejlGefu5JIX.Text != null);
+					if (flag)
+					{
+						string itemKey = ((DataRowView)this.ejlGefu5JIX.Items[this.ejlGefu5JIX.SelectedIndex]).Row.ItemArray[0].ToString();
+						switch (itemKey)
+						{
+						case "strCountry":
+							this.vA6GezCXZUe.MaxLength = 20;
+							break;
+						case "strHomeCity":
+							this.vA6GezCXZUe.MaxLength = 100;
+							break;
+						case "strUSCity":
+							this.vA6GezCXZUe.MaxLength = 20;
+							break;
+						case "strUStreet":
+							this.vA6GezCXZUe.MaxLength = 50;
+							flag = mf.IsSpecialCharacter(e.KeyChar);
+							if (flag)
+							{
+								e.Handled = true;
+							}
+							break;
+						case "strForeignStreet":
+							this.vA6GezCXZUe.MaxLength = 100;
+							flag = mf.IsSpecialCharacter(e.KeyChar);
+							if (flag)
+							{
+								e.Handled = true;
+							}
+							break;
+						case "strForeignCity":
+						case "strRegion":
+							this.vA6GezCXZUe.MaxLength = 50;
+							flag = mf.IsAllowedCharacter(e.KeyChar);
+							if (!flag)
+							{
+								e.Handled = true;
+							}
+							break;
+						case "strZip":
+							this.vA6GezCXZUe.MaxLength = 20;
+							flag = mf.IsAllowedCharacter(e.KeyChar);
+							if (!flag)
+							{
+								e.Handled = true;
+							}
+							break;
+						case "strPhone":
+							this.vA6GezCXZUe.MaxLength = 12;
+							break;
+						case "strPassportNumber":
+						case "strPassportPlace":
+							this.vA6GezCXZUe.MaxLength = 50;
+							break;
+						case "strTravelDocumentNumber":
+							this.vA6GezCXZUe.MaxLength = 75;
+							break;
+						case "strPermitNumber":
+						case "strPermitDocumentPlace":
+							this.vA6GezCXZUe.MaxLength = 100;
+							break;
+						default:
+							this.vA6GezCXZUe.MaxLength = 200;
+							break;
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				this.C6xGesre4F4.WriteLog("cbo_KeyPress", ex.Message);
+			}
+		}
+
+		private void m_tabcontrol_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				int selectedIndex = this.FtEGeL9X5lk.SelectedIndex;
+				switch (selectedIndex)
+				{
+				case 0:
+					this.cycGd02RXDL.Enabled = true;
+					this.cycGd02RXDL.Selected = true;
+					this.POfGdsFkyD1.Enabled = false;
+					this.U5BGdM9rQoi.Enabled = false;
+					break;
+				case 1:
+					this.cycGd02RXDL.Enabled = false;
+					this.POfGdsFkyD1.Enabled = true;
+					this.POfGdsFkyD1.Selected = true;
+					this.U5BGdM9rQoi.Enabled = false;
+					break;
+				case 2:
+					this.cycGd02RXDL.Enabled = false;
+					this.POfGdsFkyD1.Enabled = false;
+					this.U5BGdM9rQoi.Enabled = true;
+					this.U5BGdM9rQoi.Selected = true;
+					break;
+				default:
+					this.cycGd02RXDL.Enabled = true;
+					this.cycGd02RXDL.Selected = true;
+					this.POfGdsFkyD1.Enabled = false;
+					this.U5BGdM9rQoi.Enabled = false;
+					break;
+				}
+			}
+			catch (Exception ex)
+			{
+				this.C6xGesre4F4.WriteLog("m_tabcontrol_SelectedIndexChanged", ex.Message);
+			}
+		}
+
+		private void txtFirstName_Validating(object sender, CancelEventArgs e)
+		{
+			bool flag = mf.ContainsInvalidCharacters(this.tt2GeRkEEfi.Text);
+			if (flag)
+			{
+				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strCheckfirstname"), mf.sApplication, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+				e.Cancel = true;
+			}
+		}
+
+		private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Process.Start("https://www.powerpointninja.com/Privacy/PrivacyPolicy.html");
+		}
+
+		private void frmPersonalInformationWizard_FormClosing(object sender, CancelEventArgs e)
+		{
+		}
+
+		private void navigationButton1_Load(object sender, EventArgs e)
+		{
+		}
+
+		private void m_tabcontrol_Load(object sender, EventArgs e)
+		{
+		}
+
+		private void navigationButton2_Load(object sender, EventArgs e)
+		{
+		}
+
+		private void panel1_Paint(object sender, PaintEventArgs e)
+		{
+		}
+
+		private void m_bckgpnl_Load(object sender, EventArgs e)
+		{
+		}
+
+		private void navigationButton1_Load_1(object sender, EventArgs e)
+		{
+		}
+
+		private void panel2_Paint(object sender, PaintEventArgs e)
+		{
+		}
+
+		private void btncontinue_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				bool flag = this.IsTextEntered(this.FIIGeOb8Um3, CalsaDex.lang.cResourceManager.LoadString("strEnterValueHint")) && this.IsTextEntered(this.uQCGe7oxGAX, CalsaDex.lang.cResourceManager.LoadString("strEnterConfirmValueHint"));
+				bool flag2 = flag;
+				if (flag2)
+				{
+					flag2 = (this.FIIGeOb8Um3.Text != this.uQCGe7oxGAX.Text);
+					if (flag2)
+					{
+						cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strConfirmErrorMessage"), mf.sApplication, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+						return;
+					}
+					else
+					{
+						this.FtEGeL9X5lk.SelectedIndex = 2;
+					}
+				}
+				this.gYlGeH5nqyG.Text = CalsaDex.lang.cResourceManager.LoadString("strButtonFinish");
+			}
+			catch (Exception ex)
+			{
+				this.C6xGesre4F4.WriteLog("btncontinue_Click: " + ex.Message);
+			}
+		}
+
+		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			this.DialogResult = DialogResult.Yes;
+			base.Close();
+		}
+
+		private void label8_Click(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			this.FtEGeL9X5lk.SelectedIndex = 0;
+		}
+
+		private void label12_Click(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			this.FtEGeL9X5lk.SelectedIndex = 1;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.DXjGeePEq7P != null)
+			{
+				this.DXjGeePEq7P.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

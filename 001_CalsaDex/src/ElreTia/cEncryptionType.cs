@@ -1,0 +1,259 @@
+namespace ElreTia
+{
+    using System;
+    using System.IO;
+
+    public class cEncryptionType : IDisposable
+    {
+        private cLogger cls_log = new cLogger();
+        private eEncryptionType mvarEncryptionType = eEncryptionType.enumXceed;
+        private string mvarSourceFileName = null;
+        private string mvarEncryptFileName = null;
+        private string mvarPassword = null;
+        private bool bStop = false;
+        private FileAttributes mvarZippedFileAttributes;
+
+        public event delEncryptionProgress EncryptionProgress;
+        public delegate void delEncryptionProgress(object sender, cProgressEventArg oProgressEventArg);
+
+        public cEncryptionType()
+        {
+            cLicense.TurnistOnLicense();
+            EncryptInit();
+        }
+
+        public eEncryptionType EncryptionType
+        {
+            get
+            {
+                eEncryptionType EncryptionTypeRet = this.mvarEncryptionType;
+                return EncryptionTypeRet;
+            }
+
+            set
+            {
+                this.mvarEncryptionType = value;
+            }
+        }
+
+        public string SourceFileName
+        {
+            get
+            {
+                string SourceFileNameRet = this.mvarSourceFileName;
+                return SourceFileNameRet;
+            }
+
+            set
+            {
+                this.mvarSourceFileName = value;
+            }
+        }
+
+        public string EncryptFileName
+        {
+            get
+            {
+                string EncryptFileNameRet = this.mvarEncryptFileName;
+                return EncryptFileNameRet;
+            }
+
+            set
+            {
+                this.mvarEncryptFileName = value;
+            }
+        }
+
+        public string Password
+        {
+            get
+            {
+                string PasswordRet = this.mvarPassword;
+                return PasswordRet;
+            }
+
+            set
+            {
+                this.mvarPassword = value;
+            }
+        }
+
+        public bool Stop
+        {
+            get
+            {
+                bool StopRet = this.bStop;
+                return StopRet;
+            }
+
+            set
+            {
+                this.bStop = value;
+            }
+        }
+
+        public FileAttributes ZippedFileAttributes
+        {
+            get
+            {
+                FileAttributes ZippedFileAttributesRet = this.mvarZippedFileAttributes;
+                return ZippedFileAttributesRet;
+            }
+
+            set
+            {
+                this.mvarZippedFileAttributes = value;
+            }
+        }
+
+        private void EncryptInit()
+        {
+            cls_log.Logging = cGlobal.Logging;
+            cls_log.Area = cGlobal.Area;
+            cls_log.ClassName = "cEncryptionType";
+        }
+
+        /// <summary>
+        /// publc function that encrypts a given file
+        /// </summary>
+        public bool Encrypt()
+        {
+            bool ret = false;
+
+            try
+            {
+                switch(mvarEncryptionType)
+                {
+                    case eEncryptionType.enumXceed:
+                        {
+                            // use Xceed compression library for encryption
+                            cXceedZip clsXceed = new cXceedZip();
+                            clsXceed.SourceFileName = mvarSourceFileName;
+                            clsXceed.ArchiveFileName = mvarEncryptFileName;
+                            clsXceed.Password = mvarPassword;
+                            clsXceed.Compressionlevel = Xceed.Compression.CompressionLevel.Normal;
+                            clsXceed.ZipProgress += new cXceedZip.delZipProgress(clsXceed_ZipProgress);
+                            clsXceed.ZippedFileAttributes = mvarZippedFileAttributes;
+                            ret = clsXceed.CreateArchive();
+                            clsXceed = null;
+                            break;
+                        }
+                    case eEncryptionType.enumRar:
+                        {
+                            // use RAR compression library for encryption
+                            cRar clsRar = new cRar();
+                            clsRar.ArchiveName = Path.GetFileName(mvarEncryptFileName);
+                            clsRar.ArchivePath = Path.GetDirectoryName(mvarEncryptFileName);
+                            clsRar.Password = mvarPassword;
+                            clsRar.UsePassword = true;
+                            clsRar.SourcePath = mvarSourceFileName;
+                            ret = clsRar.CreateArchive("*.*");
+                            clsRar = null;
+                            break;
+                        }
+                    case eEncryptionType.enumFile:
+                        {
+                            // use custom written File Encryption routine
+                            cFileEncrypt clsFileEnc = new cFileEncrypt();
+                            clsFileEnc.Password = mvarPassword;
+                            clsFileEnc.ShowEncryptionProgress += new cFileEncrypt.delShowEncryptionProgress(clsFileEnc_ShowEncryptionProgress);
+                            clsFileEnc.SrcFileName = Path.GetFileName(mvarSourceFileName);
+                            clsFileEnc.SrcFilePath = Path.GetDirectoryName(mvarSourceFileName);
+                            ret = clsFileEnc.Encrypt();
+                            clsFileEnc = null;
+                            break;
+                        }
+                }
+            }
+            catch(Exception ex)
+            {
+                cls_log.WriteLog("Encrypt", ex.Message);
+            }
+            return ret;
+        }
+        /// <summary>
+        /// public method to decrypt a given file
+        /// </summary>
+        public bool Decrypt()
+        {
+            bool ret = false;
+
+            try
+            {
+                switch(mvarEncryptionType)
+                {
+                    case eEncryptionType.enumXceed:
+                        {
+                            // use Xceed compression library for decryption
+                            cXceedZip clsXceed = new cXceedZip();
+                            clsXceed.SourceFileName = mvarSourceFileName;
+                            clsXceed.ArchiveFileName = mvarEncryptFileName;
+                            clsXceed.Password = mvarPassword;
+                            clsXceed.Compressionlevel = Xceed.Compression.CompressionLevel.Normal;
+                            clsXceed.ZipProgress += new cXceedZip.delZipProgress(clsXceed_ZipProgress);
+                            ret = clsXceed.ExtractArchive();
+                            clsXceed = null;
+                            break;
+                        }
+                }
+            }
+            catch(Exception ex)
+            {
+                cls_log.WriteLog("Decrypt", ex.Message);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// function is called when progress is to be updated while encrypting the file
+        /// </summary>
+        private void clsFileEnc_ShowEncryptionProgress(object sender, cProgressEventArg oProgressEventArg)
+        {
+            if(EncryptionProgress != null)
+            {
+                EncryptionProgress(this, oProgressEventArg);
+
+                if(bStop)
+                {
+                    if(sender != null)
+                    {
+                        // stop the file backup
+                        cFileEncrypt cls = (cFileEncrypt)sender;
+                        cls.Stop = true;
+                        cls = null;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// function is called when progress is to be updated while zipping the file
+        /// </summary>
+        private void clsXceed_ZipProgress(object sender, cProgressEventArg oProgressEventArg)
+        {
+            if(EncryptionProgress != null)
+            {
+                EncryptionProgress(this, oProgressEventArg);
+
+                if(bStop)
+                {
+                    if(sender != null)
+                    {
+                        cXceedZip cls = (cXceedZip)sender;
+                        cls = null;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// deconstructor
+        /// </summary>
+        public void Dispose()
+        {
+            if(cls_log != null)
+                cls_log = null;
+
+        }
+    }
+}
