@@ -141,7 +141,7 @@ namespace ElreTia
                     case eEncryptionType.enumRar:
                         {
                             // use RAR compression library for encryption
-                            cRar clsRar = new cRar();
+                            WinRarArchiver clsRar = new WinRarArchiver();
                             clsRar.ArchiveName = Path.GetFileName(mvarEncryptFileName);
                             clsRar.ArchivePath = Path.GetDirectoryName(mvarEncryptFileName);
                             clsRar.Password = mvarPassword;

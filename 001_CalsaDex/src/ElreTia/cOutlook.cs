@@ -544,19 +544,19 @@ namespace ElreTia
                 {
                     InitializeDataTable();
 
-                    // The fixed extension list is appended on every scan. It carries leading dots,
-                    // while attachment extensions are compared without one.
+                    // The fixed extension list is appended on every scan, without dots, as attachment
+                    // extensions are compared.
                     switch (mWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileTypeScanOptions)
                     {
                         case AttachmentSearchInFilters.OnlyScanSpecificFileTypes:
                         case AttachmentSearchInFilters.OnlyScanSpecificFileTypes_Limit:
-                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".doc");
-                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".docx");
-                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".pdf");
-                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".xls");
-                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".xlsx");
-                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".txt");
-                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".csv");
+                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add("doc");
+                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add("docx");
+                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add("pdf");
+                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add("xls");
+                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add("xlsx");
+                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add("txt");
+                            mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add("csv");
                             break;
                         case AttachmentSearchInFilters.EmitScanSpecificFileTypes:
                         case AttachmentSearchInFilters.EmitScanSpecificFileTypes_Limit:

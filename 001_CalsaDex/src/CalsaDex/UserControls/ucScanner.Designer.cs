@@ -140,8 +140,8 @@ namespace CalsaDex.UserControls
 		private ScanHelper scanHelper;
 		private cContentUpdater contentUpdater;
 		private cShredder shredder;
-		private cRar rar;
-		private cUnrar unrar;
+		private WinRarArchiver rar;
+		private WinRarArchiver unrar;
 		private Hashtable hashtable2;
 		private bool flag1;
 		private bool flag2;
