@@ -75,7 +75,7 @@ namespace CalsaDex
             {
                 // The message text is kept in the encrypted string store and decoded only when the
                 // log line is written.
-                Common.Logger.WriteLog(EncryptedStrings.Store.Decrypt(-658146605 << 3 ^ -970379648) + ee.Message);
+                Common.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-658146605 << 3 ^ -970379648) + ee.Message);
             }
         }
 
@@ -92,11 +92,11 @@ namespace CalsaDex
             {
                 // Convert.ToInt16 throws on text that is not a number or on a value outside
                 // -32768..32767. The catch below turns either case into 0, which means Normal.
-                type = Convert.ToInt16(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(unchecked(-(-853225846)) ^ 853133584), 0));
+                type = Convert.ToInt16(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-853225846)) ^ 853133584), 0));
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(EncryptedStrings.Store.Decrypt(unchecked(-1798506936 + 1416528240) ^ -382103610) + ee.Message);
+                Common.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -382103610) + ee.Message);
                 type = 0;
             }
             return type;
@@ -109,7 +109,7 @@ namespace CalsaDex
         {
             // This is written as a DWORD, so a later read returns a number that
             // GetSetupTypeRegistry can convert.
-            cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(1353485956 ^ 1353610978), nValue, Microsoft.Win32.RegistryValueKind.DWord);
+            cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1353485956 ^ 1353610978), nValue, Microsoft.Win32.RegistryValueKind.DWord);
         }
 
         /// <summary>
@@ -121,13 +121,13 @@ namespace CalsaDex
             {
                 // A missing value reads as an empty string, never as null, so callers can test for
                 // empty alone.
-                string strReturn = Convert.ToString(cGlobal.ReadRegistryValue(EncryptedStrings.Store.Decrypt(unchecked(-(735545536)) ^ -735408228)));
+                string strReturn = Convert.ToString(cGlobal.ReadRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(735545536)) ^ -735408228)));
                 return string.IsNullOrEmpty(strReturn) ? string.Empty : strReturn;
 
             }
             set
             {
-                cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(-1166794170 ^ -1166615910), value, Microsoft.Win32.RegistryValueKind.String);
+                cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166615910), value, Microsoft.Win32.RegistryValueKind.String);
             }
         }
 
@@ -138,7 +138,7 @@ namespace CalsaDex
         {
             get
             {
-                string strReturn = Convert.ToString(cGlobal.ReadRegistryValue(EncryptedStrings.Store.Decrypt(2129268986 ^ 2129192964)));
+                string strReturn = Convert.ToString(cGlobal.ReadRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129192964)));
                 // A missing value reads as 1, meaning the server counts as informed. Stored text
                 // that is not a whole number from 0 to 255 makes Convert.ToByte throw, and there
                 // is no catch here, so the exception reaches the caller.
@@ -147,7 +147,7 @@ namespace CalsaDex
             }
             set
             {
-                cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(186869657 ^ 186752871), value, Microsoft.Win32.RegistryValueKind.DWord);
+                cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(186869657 ^ 186752871), value, Microsoft.Win32.RegistryValueKind.DWord);
             }
         }
 
@@ -159,7 +159,7 @@ namespace CalsaDex
         {
             get
             {
-                string strReturn = Convert.ToString(cGlobal.ReadRegistryValue(EncryptedStrings.Store.Decrypt(2129268986 ^ 2129193402)));
+                string strReturn = Convert.ToString(cGlobal.ReadRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129193402)));
                 // Unlike IsServerInformedForFreeCleaning, a missing value here reads as 0, not
                 // done. Values outside 0..255 throw to the caller in the same way.
                 return Convert.ToByte(string.IsNullOrEmpty(strReturn) ? 0 : Convert.ToByte(strReturn));
@@ -167,7 +167,7 @@ namespace CalsaDex
             }
             set
             {
-                cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(1291513819 ^ 1291327131), value, Microsoft.Win32.RegistryValueKind.DWord);
+                cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291327131), value, Microsoft.Win32.RegistryValueKind.DWord);
             }
         }
 
@@ -176,7 +176,7 @@ namespace CalsaDex
         /// </summary>
         public void SetEmailAddress(string nValue)
         {
-            cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(unchecked(-(714187461)) ^ -714302913), nValue, Microsoft.Win32.RegistryValueKind.String);
+            cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(714187461)) ^ -714302913), nValue, Microsoft.Win32.RegistryValueKind.String);
         }
 
 
@@ -188,8 +188,8 @@ namespace CalsaDex
             // The free e-mail address is written to two places. The first is the per-application
             // value and the second is the common value. GetFreeEmailAddress reads them in that
             // order.
-            cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(-38344860 >> 6 ^ -777473), nValue, Microsoft.Win32.RegistryValueKind.String);
-            cGlobal.SetCommonRegistryValue(EncryptedStrings.Store.Decrypt(unchecked(-(735545536)) ^ -735408606), nValue, Microsoft.Win32.RegistryValueKind.String);
+            cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -777473), nValue, Microsoft.Win32.RegistryValueKind.String);
+            cGlobal.SetCommonRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(735545536)) ^ -735408606), nValue, Microsoft.Win32.RegistryValueKind.String);
         }
 
         /// <summary>
@@ -201,13 +201,13 @@ namespace CalsaDex
             try
             {
 
-                strReturn = Convert.ToString(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(-941877648 ^ -941691118), ""));
+                strReturn = Convert.ToString(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941691118), ""));
 
                 // The common value is consulted only when the application value is missing or
                 // empty. An empty string in both places returns an empty string.
                 if (string.IsNullOrEmpty(strReturn))
                 {
-                    strReturn = Convert.ToString(cGlobal.GetCommonRegistryValue(EncryptedStrings.Store.Decrypt(~-549009375 ^ 549179068), ""));
+                    strReturn = Convert.ToString(cGlobal.GetCommonRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549179068), ""));
                 }
 
                 return strReturn;
@@ -216,7 +216,7 @@ namespace CalsaDex
             {
                 // On a read error this method logs and returns whatever was read before the
                 // failure, at worst an empty string.
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(955206465 ^ 955101753), this, ee.Message));
+                Common.Logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955101753), this, ee.Message));
             }
 
             return strReturn;
@@ -232,14 +232,14 @@ namespace CalsaDex
             {
 
                 // There is no fallback to the common value here, unlike GetFreeEmailAddress.
-                strReturn = Convert.ToString(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(1312652279 ^ 1312799987), ""));
+                strReturn = Convert.ToString(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312799987), ""));
 
               
                 return strReturn;
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(1248857304 ^ 537532375 ^ 1786307191), this, ee.Message));
+                Common.Logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786307191), this, ee.Message));
             }
 
             return strReturn;
@@ -252,7 +252,7 @@ namespace CalsaDex
         {
             // The short is stored as a DWORD. GetFreeAppRegistered reads it back with
             // Convert.ToInt16.
-            cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(-236566192 ^ -236670826), nValue, Microsoft.Win32.RegistryValueKind.DWord);
+            cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236670826), nValue, Microsoft.Win32.RegistryValueKind.DWord);
         }
 
         /// <summary>
@@ -265,11 +265,11 @@ namespace CalsaDex
             {
                 // The default is an empty string, and Convert.ToInt16 throws on it. A missing
                 // value therefore reaches the catch, is logged, and yields 0.
-                nReturn = Convert.ToInt16(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(1964317727 ^ 1964500441), ""));
+                nReturn = Convert.ToInt16(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964500441), ""));
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(1312652279 ^ 1312785039), this, ee.Message));
+                Common.Logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312785039), this, ee.Message));
                 nReturn = 0;
             }
             return nReturn;
@@ -281,7 +281,7 @@ namespace CalsaDex
         /// </summary>
         public void SetNLItemCleaned(int nValue)
         {
-            cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(1301399820 >> 3 ^ 162578627), nValue, Microsoft.Win32.RegistryValueKind.DWord);
+            cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162578627), nValue, Microsoft.Win32.RegistryValueKind.DWord);
         }
 
         /// <summary>
@@ -294,11 +294,11 @@ namespace CalsaDex
             {
                 // Stored counts above 32767 fail in Convert.ToInt16 and come back as 0, even
                 // though the setter accepts any int.
-                nReturn = Convert.ToInt16(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(1017350596 ^ 1017212966), 0));
+                nReturn = Convert.ToInt16(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017212966), 0));
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(unchecked(1328104876 - -775271754) ^ 2103182222), this, ee.Message));
+                Common.Logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103182222), this, ee.Message));
                 nReturn = 0;
             }
             return nReturn;
@@ -315,11 +315,11 @@ namespace CalsaDex
             {
                 // The same Int16 limit applies. A stored count above 32767 is logged and read as
                 // 0.
-                iReturn = Convert.ToInt16(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(-163666758 ^ -163815760), 0));
+                iReturn = Convert.ToInt16(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163815760), 0));
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1909992297 ^ -1910166033), this, ee.Message));
+                Common.Logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910166033), this, ee.Message));
                 iReturn = 0;
             }
             return iReturn;
@@ -330,7 +330,7 @@ namespace CalsaDex
         /// </summary>
         public void Set_NL_ProtectNowNagCount(int nValue)
         {
-            cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(-364872302 ^ -364738664), nValue, Microsoft.Win32.RegistryValueKind.DWord);
+            cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364738664), nValue, Microsoft.Win32.RegistryValueKind.DWord);
         }
 
         /// <summary>
@@ -345,11 +345,11 @@ namespace CalsaDex
             {
                 // The date is stored as text in the current culture's short format. Readers must
                 // parse it with the same culture.
-                strValue = Convert.ToString(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(-697374464 << 1 ^ -1394661326), 1));
+                strValue = Convert.ToString(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394661326), 1));
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1658193960 << 2 ^ 1956980248), this, ee.Message));
+                Common.Logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1956980248), this, ee.Message));
             }
 
             return strValue;
@@ -360,7 +360,7 @@ namespace CalsaDex
         /// </summary>
         public void Set_NL_Date(string nValue)
         {
-            cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(1977929982 ^ 1978018508), nValue, Microsoft.Win32.RegistryValueKind.String);
+            cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1978018508), nValue, Microsoft.Win32.RegistryValueKind.String);
         }
 
         /// <summary>
@@ -373,11 +373,11 @@ namespace CalsaDex
             {
                 // The same Int16 limit applies as for the other nag counters. Out-of-range values
                 // read as 0.
-                iReturn = Convert.ToInt16(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(75597977 ^ 75723483), 0));
+                iReturn = Convert.ToInt16(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75723483), 0));
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1623807013 ^ -1623960925), this, ee.Message));
+                Common.Logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623960925), this, ee.Message));
                 iReturn = 0;
             }
             return iReturn;
@@ -388,7 +388,7 @@ namespace CalsaDex
         /// </summary>
         public void Set_NL_50PerNagCount(int nValue)
         {
-            cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(-1830253642 ^ -1830129164), nValue, Microsoft.Win32.RegistryValueKind.DWord);
+            cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830129164), nValue, Microsoft.Win32.RegistryValueKind.DWord);
         }
 
         /// <summary>
@@ -401,11 +401,11 @@ namespace CalsaDex
             string strValue = DateTime.Now.ToShortDateString();
             try
             {
-                strValue = Convert.ToString(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(654532069 >> 4 ^ 41078718), 1));
+                strValue = Convert.ToString(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 41078718), 1));
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(1993276312 ^ 1993081568), this, ee.Message));
+                Common.Logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993081568), this, ee.Message));
             }
 
             return strValue;
@@ -417,7 +417,7 @@ namespace CalsaDex
         /// </summary>
         public void Set_50PerNL_Date(string nValue)
         {
-            cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(479398716 ^ -517060739 ^ -37767647), nValue, Microsoft.Win32.RegistryValueKind.String);
+            cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(479398716 ^ -517060739 ^ -37767647), nValue, Microsoft.Win32.RegistryValueKind.String);
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace CalsaDex
         public void Set_ShowNag30Mnts(int nValue)
         {
 
-            cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(-1623807013 ^ -1623961183), nValue, Microsoft.Win32.RegistryValueKind.DWord);
+            cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623961183), nValue, Microsoft.Win32.RegistryValueKind.DWord);
         }
 
         /// <summary>
@@ -439,11 +439,11 @@ namespace CalsaDex
             {
                 // Convert.ToInt32 is used here, so any DWORD written by Set_ShowNag30Mnts reads
                 // back without the Int16 limit.
-                iReturn = Convert.ToInt32(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(-471369783 ^ -471495245), 0));
+                iReturn = Convert.ToInt32(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471495245), 0));
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1627715613 ^ -1627783525), this, ee.Message));
+                Common.Logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1627715613 ^ -1627783525), this, ee.Message));
             }
             return iReturn;
         }
@@ -458,11 +458,11 @@ namespace CalsaDex
             {
                 // The default false converts to 0, so a missing value means cleaning is not
                 // allowed in trial. A failed conversion also returns 0 after logging.
-                iReturn = Convert.ToInt32(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(186869657 ^ 186752315), false));
+                iReturn = Convert.ToInt32(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(186869657 ^ 186752315), false));
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(2136986629 ^ 2136812925), this, ee.Message));
+                Common.Logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136812925), this, ee.Message));
             
             }
 
@@ -480,12 +480,12 @@ namespace CalsaDex
             {
                 // This value and the next two live in the machine-wide registry store, not the
                 // per-application one, so they are shared by all users of the computer.
-                string onetimecleandatetime = Convert.ToString(cGlobal.GetMachineRegistryValue(EncryptedStrings.Store.Decrypt(1498761216 >> 3 ^ 187192274), ""));
+                string onetimecleandatetime = Convert.ToString(cGlobal.GetMachineRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187192274), ""));
                 return onetimecleandatetime == null ? "" : onetimecleandatetime;
             }
             set
             {
-                cGlobal.SetMachineRegistryValue(EncryptedStrings.Store.Decrypt(955208391 ^ 955099157), value, Microsoft.Win32.RegistryValueKind.String);
+                cGlobal.SetMachineRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955099157), value, Microsoft.Win32.RegistryValueKind.String);
             }
         }
 
@@ -498,12 +498,12 @@ namespace CalsaDex
             {
                 // Unlike the neighbouring properties, there is no null check here, but
                 // Convert.ToString still gives an empty string for a missing value.
-                string PerCleanDone = Convert.ToString(cGlobal.GetMachineRegistryValue(EncryptedStrings.Store.Decrypt(-38344860 >> 6 ^ -777861), ""));
+                string PerCleanDone = Convert.ToString(cGlobal.GetMachineRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -777861), ""));
                 return PerCleanDone;
             }
             set
             {
-                cGlobal.SetMachineRegistryValue(EncryptedStrings.Store.Decrypt(399719476 >> 5 ^ 12346119), value, Microsoft.Win32.RegistryValueKind.String);
+                cGlobal.SetMachineRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12346119), value, Microsoft.Win32.RegistryValueKind.String);
             }
         }
 
@@ -515,12 +515,12 @@ namespace CalsaDex
         {
             get
             {
-                string OneTimeFreeClean = Convert.ToString(cGlobal.GetMachineRegistryValue(EncryptedStrings.Store.Decrypt(-1554577347 ^ -141230355 ^ 1421937704), ""));
+                string OneTimeFreeClean = Convert.ToString(cGlobal.GetMachineRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1421937704), ""));
                 return OneTimeFreeClean == null ? "" : OneTimeFreeClean;
             }
             set
             {
-                cGlobal.SetMachineRegistryValue(EncryptedStrings.Store.Decrypt(-827431190 ^ -827548654), value, Microsoft.Win32.RegistryValueKind.String);
+                cGlobal.SetMachineRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827548654), value, Microsoft.Win32.RegistryValueKind.String);
             }        }
         /// <summary>
         /// Gets / Sets if value of AFTINSTS int the register
@@ -531,7 +531,7 @@ namespace CalsaDex
             {
                 // This is read from the per-application store. A missing value returns an empty
                 // string.
-                string UpAFTINSTS = Convert.ToString(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(1413506705 ^ 1413651865), ""));
+                string UpAFTINSTS = Convert.ToString(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413651865), ""));
                 return UpAFTINSTS == null ? "" : UpAFTINSTS;
             }
             set
@@ -549,7 +549,7 @@ namespace CalsaDex
             {
                 // Missing values return an empty string, and the value is passed back as stored
                 // text with no parsing.
-                string UpDOWNGrade = Convert.ToString(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(1299001000 ^ 1299174836), ""));
+                string UpDOWNGrade = Convert.ToString(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1299001000 ^ 1299174836), ""));
                 return UpDOWNGrade == null ? "" : UpDOWNGrade;
             }
             set
@@ -567,7 +567,7 @@ namespace CalsaDex
             {
                 // The offer type is returned as raw text. Callers must interpret or convert it
                 // themselves.
-                string UpType = Convert.ToString(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(unchecked(-(2035691302)) ^ -2035602442), ""));
+                string UpType = Convert.ToString(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(2035691302)) ^ -2035602442), ""));
                 return UpType == null ? "" : UpType;
             }
             set

@@ -47,72 +47,72 @@ namespace CalsaDex
             this.btnClose.BeginInit();
             base.SuspendLayout();
             this.lblCallUs.BackColor = Color.White;
-            this.lblCallUs.Font = new Font(StringDecryptor.Instance.Decrypt(1116), 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.lblCallUs.Font = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1116), 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblCallUs.Location = new Point(2, 0xf1);
-            this.lblCallUs.Name = StringDecryptor.Instance.Decrypt(41266);
+            this.lblCallUs.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41266);
             this.lblCallUs.Size = new Size(0xce, 0x17);
             this.lblCallUs.TabIndex = 0;
-            this.lblCallUs.Text = StringDecryptor.Instance.Decrypt(41288);
+            this.lblCallUs.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41288);
             this.lblCallUs.TextAlign = ContentAlignment.BottomCenter;
             this.lblPhoneNumber.BackColor = Color.White;
-            this.lblPhoneNumber.Font = new Font(StringDecryptor.Instance.Decrypt(1116), 18f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.lblPhoneNumber.Font = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1116), 18f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblPhoneNumber.ForeColor = Color.FromArgb(0xb6, 0x52, 6);
             this.lblPhoneNumber.Location = new Point(2, 0x10f);
-            this.lblPhoneNumber.Name = StringDecryptor.Instance.Decrypt(41304);
+            this.lblPhoneNumber.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41304);
             this.lblPhoneNumber.Size = new Size(220, 0x1e);
             this.lblPhoneNumber.TabIndex = 1;
-            this.lblPhoneNumber.Text = StringDecryptor.Instance.Decrypt(41288);
+            this.lblPhoneNumber.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41288);
             this.lblPhoneNumber.TextAlign = ContentAlignment.TopCenter;
             this.lblDescription.BackColor = Color.White;
-            this.lblDescription.Font = new Font(StringDecryptor.Instance.Decrypt(1116), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblDescription.Font = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1116), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblDescription.Location = new Point(2, 0x13b);
-            this.lblDescription.Name = StringDecryptor.Instance.Decrypt(41328);
+            this.lblDescription.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41328);
             this.lblDescription.Size = new Size(220, 0x35);
             this.lblDescription.TabIndex = 2;
-            this.lblDescription.Text = StringDecryptor.Instance.Decrypt(41288);
+            this.lblDescription.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41288);
             this.lblDescription.TextAlign = ContentAlignment.TopCenter;
             this.lblSupportInfo.BackColor = Color.White;
-            this.lblSupportInfo.Font = new Font(StringDecryptor.Instance.Decrypt(1116), 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.lblSupportInfo.Font = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1116), 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblSupportInfo.Location = new Point(2, 0x173);
-            this.lblSupportInfo.Name = StringDecryptor.Instance.Decrypt(41346);
+            this.lblSupportInfo.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41346);
             this.lblSupportInfo.Size = new Size(220, 0x17);
             this.lblSupportInfo.TabIndex = 3;
-            this.lblSupportInfo.Text = StringDecryptor.Instance.Decrypt(41288);
+            this.lblSupportInfo.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41288);
             this.lblSupportInfo.TextAlign = ContentAlignment.MiddleCenter;
             this.lblPhoneNumberBottom.BackColor = Color.FromArgb(0xed, 0xed, 0xed);
-            this.lblPhoneNumberBottom.Font = new Font(StringDecryptor.Instance.Decrypt(1116), 18f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.lblPhoneNumberBottom.Font = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1116), 18f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblPhoneNumberBottom.ForeColor = Color.FromArgb(0xb6, 0x52, 6);
             this.lblPhoneNumberBottom.Location = new Point(2, 0x1bf);
-            this.lblPhoneNumberBottom.Name = StringDecryptor.Instance.Decrypt(41364);
+            this.lblPhoneNumberBottom.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41364);
             this.lblPhoneNumberBottom.Size = new Size(220, 0x24);
             this.lblPhoneNumberBottom.TabIndex = 4;
-            this.lblPhoneNumberBottom.Text = StringDecryptor.Instance.Decrypt(41288);
+            this.lblPhoneNumberBottom.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41288);
             this.lblPhoneNumberBottom.TextAlign = ContentAlignment.MiddleCenter;
             this.lblSubHeading.BackColor = Color.FromArgb(0xed, 0xed, 0xed);
-            this.lblSubHeading.Font = new Font(StringDecryptor.Instance.Decrypt(1116), 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.lblSubHeading.Font = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1116), 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblSubHeading.ForeColor = Color.FromArgb(0x74, 0x74, 0x74);
             this.lblSubHeading.Location = new Point(2, 0x1e8);
-            this.lblSubHeading.Name = StringDecryptor.Instance.Decrypt(41390);
+            this.lblSubHeading.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41390);
             this.lblSubHeading.Size = new Size(220, 0x17);
             this.lblSubHeading.TabIndex = 5;
-            this.lblSubHeading.Text = StringDecryptor.Instance.Decrypt(41288);
+            this.lblSubHeading.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41288);
             this.lblSubHeading.TextAlign = ContentAlignment.MiddleCenter;
             this.lblNote.BackColor = Color.FromArgb(0xed, 0xed, 0xed);
-            this.lblNote.Font = new Font(StringDecryptor.Instance.Decrypt(1116), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblNote.Font = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1116), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblNote.Location = new Point(2, 0x209);
-            this.lblNote.Name = StringDecryptor.Instance.Decrypt(41416);
+            this.lblNote.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41416);
             this.lblNote.Size = new Size(220, 0x10);
             this.lblNote.TabIndex = 6;
-            this.lblNote.Text = StringDecryptor.Instance.Decrypt(41288);
+            this.lblNote.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41288);
             this.lblNote.TextAlign = ContentAlignment.MiddleCenter;
             this.lblTitle.BackColor = Color.Transparent;
-            this.lblTitle.Font = new Font(StringDecryptor.Instance.Decrypt(1116), 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.lblTitle.Font = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1116), 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblTitle.ForeColor = Color.White;
             this.lblTitle.Location = new Point(0x37, 9);
-            this.lblTitle.Name = StringDecryptor.Instance.Decrypt(41456);
+            this.lblTitle.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41456);
             this.lblTitle.Size = new Size(0xa8, 0x1f);
             this.lblTitle.TabIndex = 7;
-            this.lblTitle.Text = StringDecryptor.Instance.Decrypt(41288);
+            this.lblTitle.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41288);
             this.lblTitle.TextAlign = ContentAlignment.MiddleLeft;
             this.btnClose.DecreaseFontSizeAccordingToContent = true;
             this.btnClose.DialogResult = DialogResult.None;
@@ -134,10 +134,10 @@ namespace CalsaDex
             this.btnClose.Location = new Point(6, 0x10);
             this.btnClose.MiddleImage = null;
             this.btnClose.MinimumFontSize = 7f;
-            this.btnClose.Name = StringDecryptor.Instance.Decrypt(41488);
+            this.btnClose.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41488);
             this.btnClose.NormalFont = null;
             this.btnClose.NormalForeColor = Color.Empty;
-            this.btnClose.NormalIcon = (Image) manager.GetObject(StringDecryptor.Instance.Decrypt(41518));
+            this.btnClose.NormalIcon = (Image) manager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41518));
             this.btnClose.RightImage = null;
             this.btnClose.Size = new Size(0x12, 15);
             this.btnClose.TabIndex = 8;
@@ -151,7 +151,7 @@ namespace CalsaDex
             this.btnClose.UseTextTop = false;
             this.btnClose.Click += new EventHandler(this.btnClose_Click);
             this.AutoScaleMode = AutoScaleMode.None;
-            this.BackgroundImage = (Image) manager.GetObject(StringDecryptor.Instance.Decrypt(41570));
+            this.BackgroundImage = (Image) manager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41570));
             this.ClientSize = new Size(0xe4, 0x227);
             base.Controls.Add(this.btnClose);
             base.Controls.Add(this.lblTitle);
@@ -164,11 +164,11 @@ namespace CalsaDex
             base.Controls.Add(this.lblCallUs);
             this.DoubleBuffered = true;
             base.FormBorderStyle = FormBorderStyle.None;
-            this.Icon = (Icon) manager.GetObject(StringDecryptor.Instance.Decrypt(41616));
-            base.Name = StringDecryptor.Instance.Decrypt(41640);
+            this.Icon = (Icon) manager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41616));
+            base.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41640);
             base.ShowIcon = false;
             base.ShowInTaskbar = false;
-            this.Text = StringDecryptor.Instance.Decrypt(41672);
+            this.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41672);
             this.btnClose.EndInit();
             base.ResumeLayout(false);
         }
@@ -183,7 +183,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(string.Format(StringDecryptor.Instance.Decrypt(41712), this.Name, exception.ToString()));
+                cLogWriter.Instance.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41712), this.Name, exception.ToString()));
             }
         }
 
@@ -208,7 +208,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(41804) + exception.Message);
+                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41804) + exception.Message);
             }
         }
 
@@ -219,7 +219,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(41866) + exception.Message);
+                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41866) + exception.Message);
             }
         }
 
@@ -229,18 +229,18 @@ namespace CalsaDex
             {
                 // Each label is set in turn, so an exception leaves every later label with the
                 // text set in InitializeComponent.
-                this.lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Instance.Decrypt(41926));
-                this.lblCallUs.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Instance.Decrypt(41962));
+                this.lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41926));
+                this.lblCallUs.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41962));
                 this.lblPhoneNumber.Text = frmMains.getPhoneNo();
-                this.lblDescription.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Instance.Decrypt(41980));
-                this.lblSupportInfo.Text = Convert.ToString(cGlobal.GetSettingValue(StringDecryptor.Instance.Decrypt(41998), StringDecryptor.Instance.Decrypt(42028)));
+                this.lblDescription.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41980));
+                this.lblSupportInfo.Text = Convert.ToString(cGlobal.GetSettingValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41998), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42028)));
                 this.lblPhoneNumberBottom.Text = frmMains.getPhoneNo();
-                this.lblSubHeading.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Instance.Decrypt(42072));
-                this.lblNote.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Instance.Decrypt(42090));
+                this.lblSubHeading.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42072));
+                this.lblNote.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42090));
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(42108) + exception.Message);
+                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42108) + exception.Message);
             }
         }
 
@@ -259,7 +259,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(42162) + exception.Message);
+                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42162) + exception.Message);
             }
         }
 
@@ -274,14 +274,14 @@ namespace CalsaDex
         {
             try
             {
-                string key = StringDecryptor.Instance.Decrypt(42230);
+                string key = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42230);
                 int width = Application.OpenForms[key].Width;
                 int height = Application.OpenForms[key].Height;
                 base.Location = new Point(Application.OpenForms[key].Location.X + width, Application.OpenForms[key].Location.Y + Convert.ToInt32((height - base.Height) / 2));
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(42250) + exception.Message);
+                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42250) + exception.Message);
             }
         }
 
@@ -303,7 +303,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(42344) + exception.Message);
+                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42344) + exception.Message);
             }
         }
 
@@ -327,7 +327,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(42452) + exception.Message);
+                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42452) + exception.Message);
             }
         }
 

@@ -45,7 +45,7 @@ namespace CalsaDex
                 }
                 catch (Exception ex)
                 {
-                    NKcGlHGClTi.WriteLog(StringTable.Decrypt(unchecked(-554371741 - 1098864669) ^ -1653516330), ex.Message);
+                    NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653516330), ex.Message);
                 }
                 finally
                 {
@@ -114,7 +114,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(string.Format(StringTable.Decrypt(unchecked(-(2035691302)) ^ -2035475914), Name, ex.Message));
+                NKcGlHGClTi.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(2035691302)) ^ -2035475914), Name, ex.Message));
             }
 
         }
@@ -149,7 +149,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cGlobal.cLogForInfo.WriteLog(StringTable.Decrypt(-163666758 ^ -163942442) + ex.Message);
+                cGlobal.cLogForInfo.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163942442) + ex.Message);
             }
         }
 
@@ -367,7 +367,7 @@ namespace CalsaDex
                 {
                     if (ElreTia.cGlobal.PARAM_LIST != null &&
                         ElreTia.cGlobal.PARAM_LIST.Contains(ElreTia.cGlobal.PARAM_FIRSTINSTALL) &&
-                        ElreTia.cGlobal.PARAM_LIST.Contains(StringTable.Decrypt(1301399820 >> 3 ^ 162633905))
+                        ElreTia.cGlobal.PARAM_LIST.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162633905))
                         && ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER && cGlobal.oSQLiteDB.IsFreeCleanDone == 0
                         && ElreTia.cGlobal.PARAM_LIST.Contains(ElreTia.cGlobal.PARAM_AUTOSCAN))
                     {
@@ -570,7 +570,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(StringTable.Decrypt(unchecked(-(78445278)) ^ -78133100), ex.Message);
+                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78133100), ex.Message);
             }
         }
 
@@ -652,7 +652,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(StringTable.Decrypt(~-90160644 ^ 89879547), ex.Message);
+                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 89879547), ex.Message);
             }
         }
     }

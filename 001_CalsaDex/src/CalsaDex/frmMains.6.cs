@@ -512,7 +512,7 @@ namespace CalsaDex
                         {
                             // This file only once download
 
-                            string p_AEUtilityKit = Path.Combine(cGlobal.GetAppdataApplicationPath(), cStringResources.Default.Get(-471369783 ^ -471619691));
+                            string p_AEUtilityKit = Path.Combine(cGlobal.GetAppdataApplicationPath(), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471619691));
                             // The utility kit file is fetched only when it is missing from the app
                             // data folder, so after one download it is not fetched again.
                             if (!(File.Exists(p_AEUtilityKit)))
@@ -539,7 +539,7 @@ namespace CalsaDex
                         }
                         else
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(cStringResources.Default.Get(-701457607 ^ -701312241)), cAppState.Current.sMessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701312241)), cAppState.Current.sMessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             
                             j1xGUluSvOQ.Checked = false;
                             
@@ -555,7 +555,7 @@ namespace CalsaDex
             {
                  // Only the message is logged. Steps done before the exception stay applied, so a
                  // screen can be left half switched.
-                 cAppState.Current.oLogger.WriteLog(cStringResources.Default.Get(-1627715613 ^ -1627400291), ex.Message);
+                 cAppState.Current.oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1627715613 ^ -1627400291), ex.Message);
             }
         }
 
@@ -587,7 +587,7 @@ namespace CalsaDex
             }
             catch(Exception ex)
             {
-                cAppState.Current.oLogger.WriteLog(cStringResources.Default.Get(unchecked(-216817929 + -1891324788) ^ -2107859971), ex.Message);
+                cAppState.Current.oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-216817929 + -1891324788) ^ -2107859971), ex.Message);
             }
         }
         #endregion
@@ -830,7 +830,7 @@ namespace CalsaDex
             {
                 // An exception leaves c.Cancel as it was at that moment. The form then closes
                 // unless an earlier step had already cancelled.
-                NKcGlHGClTi.WriteLog(cStringResources.Default.Get(-38344860 >> 6 ^ -914681), ex.Message);
+                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -914681), ex.Message);
             }
         }
 
@@ -847,8 +847,8 @@ namespace CalsaDex
             {
 
                 //11/29/2018 #191 Dialouge for OnboardingDiag and connectivity error satuts
-                string strRequiredOption = cGlobal.GetSettingValue(cStringResources.Default.Get(-1166794170 ^ -1166768796), cStringResources.Default.Get(~1539932433 ^ -1539834722)).ToString();
-                if (strRequiredOption.Equals(cStringResources.Default.Get(unchecked(-(-853225846)) ^ 853220842)))
+                string strRequiredOption = cGlobal.GetSettingValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166768796), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1539834722)).ToString();
+                if (strRequiredOption.Equals(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-853225846)) ^ 853220842)))
                 {
                     return;
                 }
@@ -863,7 +863,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cAppState.Current.oLogger.WriteLog(cStringResources.Default.Get(unchecked(-(546419382)) ^ -546660990) + ex.Message);
+                cAppState.Current.oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546660990) + ex.Message);
             }
         }
 
@@ -874,8 +874,8 @@ namespace CalsaDex
         private void notifyIcon_Open(Object b, EventArgs c)
         {
             //11/29/2018 #191 Dialouge for OnboardingDiag and connectivity error satuts
-            string strRequiredOption = cGlobal.GetSettingValue(cStringResources.Default.Get(-1554577347 ^ -141230355 ^ 1422086642), cStringResources.Default.Get(-521799284 ^ -521896964)).ToString();
-            if (strRequiredOption.Equals(cStringResources.Default.Get(-1266023599 ^ -1266012211)))
+            string strRequiredOption = cGlobal.GetSettingValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1422086642), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521896964)).ToString();
+            if (strRequiredOption.Equals(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266012211)))
             {
                 return;
             }

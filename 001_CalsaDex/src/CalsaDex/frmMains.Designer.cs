@@ -417,7 +417,7 @@ namespace CalsaDex
                 }
                 else if (cGlobal.SetupSTA == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER && (!cGlobal.cRegDetails.IsRegistered || cGlobal.cRegDetails.IsExpired))
                 {
-                    if (Convert.ToBoolean(Global.GetSetting(Global_Ctrl_oDAScanner.iHLY5u390Y6(8685621516947216724UL, 3071120154113365449UL), 1)))
+                    if (Convert.ToBoolean(Global.GetSetting(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(8685621516947216724UL, 3071120154113365449UL), 1)))
                     {
                         try
                         {
@@ -452,7 +452,7 @@ namespace CalsaDex
                         }
                     }
                 }
-                else if (Convert.ToBoolean(Global.GetSetting(Global_Ctrl_oDAScanner.iHLY5u390Y6(13162011246840555415UL, 13162011591804619057UL), 1)))
+                else if (Convert.ToBoolean(Global.GetSetting(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(13162011246840555415UL, 13162011591804619057UL), 1)))
                 {
                     if (ElreTia.cGlobal.bOnlyScan25Per)
                     {
@@ -581,9 +581,9 @@ namespace CalsaDex
         {
             try
             {
-                if (!(ElreTia.cGlobal.ReadRegistryValue(Global_Ctrl_oDAScanner.iHLY5u390Y6(17267120530080074957UL, 1786462120388877481UL), Global_Ctrl_oDAScanner.iHLY5u390Y6(17267120530080074957UL, 1786462120388877481UL)).ToString() == Global_Ctrl_oDAScanner.iHLY5u390Y6(3322011402002552713UL, 11499821567437703132UL)))
+                if (!(ElreTia.cGlobal.ReadRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(17267120530080074957UL, 1786462120388877481UL), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(17267120530080074957UL, 1786462120388877481UL)).ToString() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(3322011402002552713UL, 11499821567437703132UL)))
                 {
-                    if (Convert.ToBoolean(Global.GetSetting(Global_Ctrl_oDAScanner.iHLY5u390Y6(3778219527108957546UL, 3778205720305352506UL), 1))) //checkbox status
+                    if (Convert.ToBoolean(Global.GetSetting(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(3778219527108957546UL, 3778205720305352506UL), 1))) //checkbox status
                     {
                         if (oResultPopup == null)
                         {

@@ -84,8 +84,8 @@ namespace CalsaDex
                 LoadLanguageStrings();
                 setFonts();
                 lblProductName.Text = cUIGlobal.ProductName;
-                lblTitle.Text = lang.cResourceManager.LoadString(StringTable.Get(unchecked(-757797282 + 639079221) ^ -118748979));
-                lblCopyright.Text = string.Concat(ElreTia.cGlobal.GetCopyrightInformation(), StringTable.Get(-658146605 << 3 ^ -970196792), string.Format(lang.cResourceManager.LoadString(StringTable.Get(unchecked(-1219968201 - 531767198) ^ -1751859315)), cUIGlobal.ProductName));
+                lblTitle.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118748979));
+                lblCopyright.Text = string.Concat(ElreTia.cGlobal.GetCopyrightInformation(), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-658146605 << 3 ^ -970196792), string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751859315)), cUIGlobal.ProductName));
                 showVault = PromptForVault();
                 if (cUIGlobal.SkipVaultPrompt)
                 {
@@ -103,7 +103,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-1266023599 ^ -1265739397), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265739397), ex.Message);
             }
         }
 
@@ -117,7 +117,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(546419382)) ^ -546695328), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546695328), ex.Message);
             }
         }
 
@@ -125,23 +125,23 @@ namespace CalsaDex
         {
             try
             {
-                lnkResetPassword.Text = lang.cResourceManager.LoadString(StringTable.Get(75597977 ^ 75879107));
-                lblPassword.Text = lang.cResourceManager.LoadString(StringTable.Get(-364872302 ^ -364747898));
-                btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(unchecked(188250615 + -337073321) ^ -148671592));
-                btnCancel.Text = lang.cResourceManager.LoadString(StringTable.Get(1223712506 ^ 1223758276));
-                lblPasswordHint.Text = lang.cResourceManager.LoadString(StringTable.Get(198953907 ^ 198850739));
-                lblNewPassword.Text = lang.cResourceManager.LoadString(StringTable.Get(1248857304 ^ 537532375 ^ 1786301159));
-                lblConfirmPassword.Text = lang.cResourceManager.LoadString(StringTable.Get(unchecked(-1337640119 - -1833067740) ^ 495188563));
-                btnDelete.Text = lang.cResourceManager.LoadString(StringTable.Get(1017350596 ^ 1017162296));
-                chkMask.Text = lang.cResourceManager.LoadString(StringTable.Get(-1156917186 ^ -1156676972));
-                lblVaultName.Text = lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(735545536)) ^ -735302258));
-                lblMask.Text = lang.cResourceManager.LoadString(StringTable.Get(-697374464 << 1 ^ -1395029752));
-                lblVaultInfo.Text = lang.cResourceManager.LoadString(StringTable.Get(543797298 << 2 ^ -2120049666));
-                lblDescription.Text = lang.cResourceManager.LoadString(StringTable.Get(unchecked(-1337640119 - -1833067740) ^ 495342373));
+                lnkResetPassword.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75879107));
+                lblPassword.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364747898));
+                btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(188250615 + -337073321) ^ -148671592));
+                btnCancel.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223758276));
+                lblPasswordHint.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 198850739));
+                lblNewPassword.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786301159));
+                lblConfirmPassword.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495188563));
+                btnDelete.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017162296));
+                chkMask.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1156676972));
+                lblVaultName.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(735545536)) ^ -735302258));
+                lblMask.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1395029752));
+                lblVaultInfo.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2120049666));
+                lblDescription.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495342373));
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(2103097069 ^ 2103373241), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2103373241), ex.Message);
             }
         }
 
@@ -194,7 +194,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(-853225846)) ^ 853502672), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-853225846)) ^ 853502672), ex.Message);
             }
         }
 
@@ -208,24 +208,24 @@ namespace CalsaDex
                 masterPwd.ValidatePassword(txtPassword.Text.Trim(), out isValid, out isRecovered);
                 if (!isValid && !isRecovered)
                 {
-                    DialogResult answer = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-854932576 << 6 ^ 1119005528)), cUIGlobal.ProductName, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this);
+                    DialogResult answer = cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1119005528)), cUIGlobal.ProductName, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this);
                     if (answer == DialogResult.Yes)
                     {
-                        lblPassword.Text = lang.cResourceManager.LoadString(StringTable.Get(~-90160644 ^ 90014327));
-                        lblPasswordHint.Text = lang.cResourceManager.LoadString(StringTable.Get(1248857304 ^ 537532375 ^ 1786505685));
+                        lblPassword.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90014327));
+                        lblPasswordHint.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786505685));
                         lnkResetPassword.Enabled = false;
                         lnkResetPassword.Visible = false;
                         btnCancel.Enabled = false;
                         btnCancel.Visible = false;
                         txtPassword.UseSystemPasswordChar = false;
                         txtPassword.Text = "";
-                        btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(-2002478019 ^ -2002345867));
+                        btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002345867));
                         if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null)
                         {
                             string language = lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
-                            if (language != StringTable.Get(1964317727 ^ 1964324155))
+                            if (language != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964324155))
                             {
-                                if (language == StringTable.Get(522074585 ^ 522064013))
+                                if (language == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 522064013))
                                 {
                                     btnOk.Size = new Size(381, 35);
                                     btnOk.Location = new Point(150, 17);
@@ -242,7 +242,7 @@ namespace CalsaDex
                 }
                 else
                 {
-                    cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(1190788766 ^ 1190895630)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190895630)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     displayType = eFormDislpayType.ResetNewPassword;
                     ArrangeLayout();
                     SetFormRegion();
@@ -251,7 +251,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(198953907 ^ 199200875), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 199200875), ex.Message);
             }
             return result;
         }
@@ -263,13 +263,13 @@ namespace CalsaDex
             {
                 displayType = eFormDislpayType.ForgotPassword;
                 string email = string.Empty;
-                lblPassword.Text = lang.cResourceManager.LoadString(StringTable.Get(2129268986 ^ 2129144974));
+                lblPassword.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129144974));
                 lnkResetPassword.Enabled = false;
                 lnkResetPassword.Visible = false;
                 btnCancel.Enabled = false;
                 btnCancel.Visible = false;
                 txtPassword.UseSystemPasswordChar = false;
-                btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(198953907 ^ 198834171));
+                btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 198834171));
                 email = txtPassword.Text.ToString();
                 int storedId;
                 string storedEmail;
@@ -290,8 +290,8 @@ namespace CalsaDex
                             user.Email = vaultEmail;
                             StringBuilder device = new StringBuilder(string.Empty);
                             device.AppendLine(JCS.cOSVersionInfo.Name);
-                            device.AppendLine(StringTable.Get(-1660295928 << 5 ^ -1589866672) + JCS.cOSVersionInfo.Edition);
-                            device.AppendLine(StringTable.Get(~-90160644 ^ 90148947) + JCS.cOSVersionInfo.VersionString);
+                            device.AppendLine(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1589866672) + JCS.cOSVersionInfo.Edition);
+                            device.AppendLine(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90148947) + JCS.cOSVersionInfo.VersionString);
                             user.Device = device.ToString();
                             callService.BeginInvoke(user, null, null);
                             Thread.Sleep(1000);
@@ -301,7 +301,7 @@ namespace CalsaDex
                             AIPRegistration.AIPClient client = new AIPRegistration.AIPClient();
                             client.ForgotPassword(details);
                             result = true;
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-163666758 ^ -163802370)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163802370)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                         else
                         {
@@ -311,26 +311,26 @@ namespace CalsaDex
                             AIPRegistration.AIPClient client = new AIPRegistration.AIPClient();
                             client.ForgotPassword(details);
                             result = true;
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-854932576 << 6 ^ 1119018564)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1119018564)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                     }
                     else
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1056174645 ^ -1056029187)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056029187)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     }
                 }
                 else if (email == string.Empty)
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1291513819 ^ 1291375099)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291375099)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1688066277 << 1 ^ 918947436)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918947436)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1915166476 ^ 1914913566), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1914913566), ex.Message);
             }
             return result;
         }
@@ -344,7 +344,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1569664117 >> 6 ^ 24273129), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24273129), ex.Message);
             }
         }
 
@@ -357,7 +357,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-1301403935 - -1158032033) ^ -143651572), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143651572), ex.Message);
             }
         }
 
@@ -366,15 +366,15 @@ namespace CalsaDex
             try
             {
                 int offset = 30;
-                lblPassword.Text = lang.cResourceManager.LoadString(StringTable.Get(-1627715613 ^ -1627842057));
-                lblPasswordHint.Text = lang.cResourceManager.LoadString(StringTable.Get(2103097069 ^ 2103133677));
+                lblPassword.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1627715613 ^ -1627842057));
+                lblPasswordHint.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2103133677));
                 if (displayType == eFormDislpayType.NormalPassoword)
                 {
-                    lblPassword.Text = lang.cResourceManager.LoadString(StringTable.Get(2121744118 ^ 2121605284));
-                    lblPasswordHint.Text = lang.cResourceManager.LoadString(StringTable.Get(75597977 ^ 75529375));
+                    lblPassword.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121605284));
+                    lblPasswordHint.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75529375));
                     pnlPassword.Visible = true;
                     pnlNewPassword.Visible = false;
-                    btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(~-140622897 ^ 140768722));
+                    btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-140622897 ^ 140768722));
                     offset = 70;
                     Size = new Size(Width, Height);
                     pnlVault.Location = new Point(pnlVault.Location.X, pnlVault.Location.Y - offset);
@@ -387,15 +387,15 @@ namespace CalsaDex
                     pnlPassword.Visible = false;
                     pnlNewPassword.Visible = true;
                     pnlNewPassword.Location = pnlPassword.Location;
-                    btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(~-357990614 ^ 357999891));
+                    btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-357990614 ^ 357999891));
                     layoutState = 1;
                 }
                 else if (displayType == eFormDislpayType.ResetNewPassword)
                 {
-                    lblTitle.Text = lang.cResourceManager.LoadString(StringTable.Get(1964317727 ^ 1964348737));
+                    lblTitle.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964348737));
                     pnlPassword.Visible = true;
                     pnlNewPassword.Visible = true;
-                    btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(-1509369002 << 1 ^ 1276371066));
+                    btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276371066));
                     lnkResetPassword.Visible = false;
                     if (layoutState == 3)
                     {
@@ -435,7 +435,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-1266023599 ^ -1265737831), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265737831), ex.Message);
             }
         }
 
@@ -453,7 +453,7 @@ namespace CalsaDex
                 }
                 if (displayType == eFormDislpayType.NormalPassoword)
                 {
-                    if (ValidateTextBox(txtPassword, lang.cResourceManager.LoadString(StringTable.Get(unchecked(579152714 + 221733856) ^ 801041244))))
+                    if (ValidateTextBox(txtPassword, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(579152714 + 221733856) ^ 801041244))))
                     {
                         if (ValidateMasterPassword())
                         {
@@ -463,12 +463,12 @@ namespace CalsaDex
                 }
                 else if (displayType == eFormDislpayType.SetNewPassword)
                 {
-                    if (ValidateTextBox(txtNewPassword, lang.cResourceManager.LoadString(StringTable.Get(unchecked(1328104876 - -775271754) ^ 2103221806)))
-                        && ValidateTextBox(txtConfirmPassword, lang.cResourceManager.LoadString(StringTable.Get(unchecked(-554371741 - 1098864669) ^ -1653080390))))
+                    if (ValidateTextBox(txtNewPassword, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103221806)))
+                        && ValidateTextBox(txtConfirmPassword, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653080390))))
                     {
                         if (txtNewPassword.Text != txtConfirmPassword.Text)
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-2113434697 ^ 2113555550)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2113434697 ^ 2113555550)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             return;
                         }
                         if (masterPwd.SetPassword(txtNewPassword.Text.Trim()))
@@ -477,7 +477,7 @@ namespace CalsaDex
                         }
                         else
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(654532069 >> 4 ^ 41046068)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 41046068)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             cGlobalOptions.isTrialVersion = true;
                             DialogResult = DialogResult.OK;
                             Close();
@@ -486,13 +486,13 @@ namespace CalsaDex
                 }
                 else if (displayType == eFormDislpayType.ResetNewPassword)
                 {
-                    if (ValidateTextBox(txtNewPassword, lang.cResourceManager.LoadString(StringTable.Get(-1658193960 << 2 ^ 1957018146)))
-                        && ValidateTextBox(txtConfirmPassword, lang.cResourceManager.LoadString(StringTable.Get(-521799284 ^ -521691820)))
-                        && ValidateTextBox(txtPassword, lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(714187461)) ^ -714326329))))
+                    if (ValidateTextBox(txtNewPassword, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1957018146)))
+                        && ValidateTextBox(txtConfirmPassword, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521691820)))
+                        && ValidateTextBox(txtPassword, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(714187461)) ^ -714326329))))
                     {
                         if (txtConfirmPassword.Text != txtPassword.Text)
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-2126566356 ^ 2126703557)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, Owner);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126703557)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, Owner);
                             return;
                         }
                         bool isValid = false;
@@ -500,7 +500,7 @@ namespace CalsaDex
                         masterPwd.ValidatePassword(txtNewPassword.Text.Trim(), out isValid, out isRecovered);
                         if (!isValid && !isRecovered)
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(399719476 >> 5 ^ 12375309)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12375309)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                         else if (masterPwd.SetPassword(txtConfirmPassword.Text.Trim()))
                         {
@@ -508,7 +508,7 @@ namespace CalsaDex
                         }
                         else
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-364872302 ^ -364756456)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364756456)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             cGlobalOptions.isTrialVersion = true;
                             Close();
                         }
@@ -517,7 +517,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(294737121 ^ 294979601), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294979601), ex.Message);
             }
         }
 
@@ -529,7 +529,7 @@ namespace CalsaDex
                 {
                     if (skipVault)
                     {
-                        if (cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1575030811 ^ -1575174927)), cUIGlobal.ProductName, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this) != DialogResult.No)
+                        if (cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575174927)), cUIGlobal.ProductName, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this) != DialogResult.No)
                         {
                             return;
                         }
@@ -537,19 +537,19 @@ namespace CalsaDex
                         cGlobalOptions.isTrialVersion = false;
                         if (ShowPwdMessage)
                         {
-                            cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(1204842984)) ^ -1204955880)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1204842984)) ^ -1204955880)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                         DialogResult = DialogResult.OK;
                         Close();
                     }
-                    else if (ValidateComboBox(cmbVault, lang.cResourceManager.LoadString(StringTable.Get(-1561768763 ^ -1561646985))))
+                    else if (ValidateComboBox(cmbVault, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561646985))))
                     {
                         SaveVaultInfo();
                         cGlobalOptions.sMasterPassword = txtPassword.Text.Trim();
                         cGlobalOptions.isTrialVersion = false;
                         if (ShowPwdMessage)
                         {
-                            cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(-1516982424 ^ 505195726 ^ -1148561242)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1516982424 ^ 505195726 ^ -1148561242)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                         DialogResult = DialogResult.OK;
                         Close();
@@ -561,11 +561,11 @@ namespace CalsaDex
                     cGlobalOptions.isTrialVersion = false;
                     if (ShowPwdMessage)
                     {
-                        cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(~710865720 ^ -710715449)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710715449)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     }
                     if (displayType == eFormDislpayType.ResetNewPassword)
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1827286080 ^ 1827390282)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827390282)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     }
                     DialogResult = DialogResult.OK;
                     Close();
@@ -573,7 +573,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-1063958894 ^ -1064232050), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1063958894 ^ -1064232050), ex.Message);
             }
         }
 
@@ -581,7 +581,7 @@ namespace CalsaDex
         {
             if (string.IsNullOrEmpty(cmbVault.Text))
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(unchecked(-511828394 - 1222267166) ^ -1734244944)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-511828394 - 1222267166) ^ -1734244944)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 cmbVault.Focus();
                 return;
             }
@@ -596,18 +596,18 @@ namespace CalsaDex
             }
             if (SaveVault())
             {
-                if (btnOk.Text == lang.cResourceManager.LoadString(StringTable.Get(-1166794170 ^ -1166797622)))
+                if (btnOk.Text == lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166797622)))
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(976796356 ^ 976942492)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976942492)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 }
                 else
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(488881377 ^ 488764391)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488764391)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 }
             }
             else
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-213651550 ^ 213800763)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213800763)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
             }
         }
 
@@ -633,7 +633,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1498761216 >> 3 ^ 187626564), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187626564), ex.Message);
             }
             return valid;
         }
@@ -656,7 +656,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(~1539932433 ^ -1540217942), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540217942), ex.Message);
             }
             return valid;
         }
@@ -676,7 +676,7 @@ namespace CalsaDex
             {
                 if (!txtPassword.Text.Trim().Equals(txtConfirmPassword.Text.Trim()))
                 {
-                    errorProvider.SetError(txtConfirmPassword, lang.cResourceManager.LoadString(StringTable.Get(-1712810542 ^ -1712661508)));
+                    errorProvider.SetError(txtConfirmPassword, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712661508)));
                     match = false;
                 }
                 else
@@ -686,7 +686,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(1253318777)) ^ -1253080331), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253080331), ex.Message);
             }
             return match;
         }
@@ -699,7 +699,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-1830253642 ^ -1829972454), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1829972454), ex.Message);
             }
         }
 
@@ -711,7 +711,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1190788766 ^ 1191027524), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1191027524), ex.Message);
             }
         }
 
@@ -730,7 +730,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(1328104876 - -775271754) ^ 2103092466), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103092466), ex.Message);
             }
         }
 
@@ -742,7 +742,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1223712506 ^ 1223950530), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223950530), ex.Message);
             }
         }
 
@@ -752,7 +752,7 @@ namespace CalsaDex
             LoadVaults();
             if (cmbVault.Items.Count > 0)
             {
-                btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(-1266023599 ^ -1266129469));
+                btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266129469));
                 btnDelete.Enabled = true;
                 cmbVault.SelectedIndex = 0;
                 string vaultName = string.Empty;
@@ -768,15 +768,15 @@ namespace CalsaDex
             }
             else
             {
-                btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(unchecked(-1219968201 - 531767198) ^ -1751845661));
+                btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751845661));
             }
         }
 
         private void AddTypeColumn()
         {
             DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-            column.Name = StringTable.Get(1498761216 >> 3 ^ 187341928);
-            column.HeaderText = StringTable.Get(-941877648 ^ -941874420);
+            column.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187341928);
+            column.HeaderText = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941874420);
             dgvVault.Columns.Add(column);
         }
 
@@ -785,8 +785,8 @@ namespace CalsaDex
             dgvVault.Columns.Clear();
             AddButtonColumn();
             AddTypeColumn();
-            dgvVault.Columns.Add(StringTable.Get(1964317727 ^ 1964390805), StringTable.Get(198953907 ^ 198891981));
-            dgvVault.Columns.Add(StringTable.Get(-1166794170 ^ -1166604308), StringTable.Get(-220746479 ^ -220807313));
+            dgvVault.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964390805), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 198891981));
+            dgvVault.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166604308), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-220746479 ^ -220807313));
             dgvVault.Columns[1].Width = 120;
             dgvVault.Columns[1].DefaultCellStyle.BackColor = Color.White;
             dgvVault.Columns[2].Visible = false;
@@ -797,9 +797,9 @@ namespace CalsaDex
             {
                 DataGridViewImageButtonAddCell addCell = new DataGridViewImageButtonAddCell();
                 addCell.DeleteState = false;
-                dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(StringTable.Get(-1575030811 ^ -1575177351)), string.Empty, string.Empty);
-                dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(StringTable.Get(-38344860 >> 6 ^ -728287)), string.Empty, string.Empty);
-                dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(StringTable.Get(~2060574589 ^ -2060708832)), string.Empty, string.Empty);
+                dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575177351)), string.Empty, string.Empty);
+                dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -728287)), string.Empty, string.Empty);
+                dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060708832)), string.Empty, string.Empty);
                 dgvVault.Rows[0].Cells[1].ReadOnly = true;
                 dgvVault.Rows[1].Cells[1].ReadOnly = true;
                 dgvVault.Rows[2].Cells[1].ReadOnly = true;
@@ -810,7 +810,7 @@ namespace CalsaDex
         private void AddButtonColumn()
         {
             DataGridViewImageButtonAddColumn column = new DataGridViewImageButtonAddColumn();
-            column.Name = StringTable.Get(unchecked(-1798506936 + 1416528240) ^ -381991292);
+            column.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381991292);
             column.HeaderText = "";
             dgvVault.Columns.Add(column);
         }
@@ -828,7 +828,7 @@ namespace CalsaDex
                 vault.Name = cmbVault.Text.Trim();
                 if (vault.Load())
                 {
-                    DataRow[] detailRows = vault.VaultDetailTable.Select(StringTable.Get(-521799284 ^ -521871828) + masterId);
+                    DataRow[] detailRows = vault.VaultDetailTable.Select(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521871828) + masterId);
                     if (detailRows != null && detailRows.Length > 0)
                     {
                         foreach (DataRow detailRow in detailRows)
@@ -844,7 +844,7 @@ namespace CalsaDex
                 }
                 foreach (DataGridViewRow row in dgvVault.Rows)
                 {
-                    if (!((DataGridViewImageButtonAddCell)row.Cells[StringTable.Get(1505074975 ^ 1505078819)]).DeleteState)
+                    if (!((DataGridViewImageButtonAddCell)row.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1505074975 ^ 1505078819)]).DeleteState)
                     {
                         continue;
                     }
@@ -874,7 +874,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                logger.WriteLog(StringTable.Get(-1056174645 ^ -1055970703), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1055970703), ex.Message);
             }
             return saved;
         }
@@ -889,14 +889,14 @@ namespace CalsaDex
                 if (vault.Load() && vault.VaultMasterTable != null)
                 {
                     cmbVault.DataSource = vault.VaultMasterTable;
-                    cmbVault.DisplayMember = StringTable.Get(2121744118 ^ 2121732430);
-                    cmbVault.ValueMember = StringTable.Get(-1414015566 ^ -1414033596);
+                    cmbVault.DisplayMember = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121732430);
+                    cmbVault.ValueMember = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414033596);
                 }
                 loaded = true;
             }
             catch (Exception ex)
             {
-                logger.WriteLog(StringTable.Get(unchecked(-(1434762828)) ^ -1434949200), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434949200), ex.Message);
             }
             return loaded;
         }
@@ -910,7 +910,7 @@ namespace CalsaDex
                 int masterId = vault.GetMasterIdFromName(vaultName);
                 if (masterId != -1)
                 {
-                    btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(955206465 ^ 955067859));
+                    btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955067859));
                     btnDelete.Enabled = true;
                     if (vault != null && vault.VaultDetailTable != null)
                     {
@@ -922,9 +922,9 @@ namespace CalsaDex
                 {
                     DataGridViewImageButtonAddCell addCell = new DataGridViewImageButtonAddCell();
                     addCell.DeleteState = false;
-                    dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(StringTable.Get(-1830253642 ^ -1830103254)), string.Empty, string.Empty);
-                    dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(StringTable.Get(unchecked(-1219968201 - 531767198) ^ -1751868635)), string.Empty, string.Empty);
-                    dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(StringTable.Get(1190788766 ^ 1190906428)), string.Empty, string.Empty);
+                    dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830103254)), string.Empty, string.Empty);
+                    dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751868635)), string.Empty, string.Empty);
+                    dgvVault.Rows.Add(addCell, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190906428)), string.Empty, string.Empty);
                     dgvVault.Rows[0].Cells[1].ReadOnly = true;
                     dgvVault.Rows[1].Cells[1].ReadOnly = true;
                     dgvVault.Rows[2].Cells[1].ReadOnly = true;
@@ -934,7 +934,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                logger.WriteLog(StringTable.Get(-135938264 << 1 ^ -272083098), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -272083098), ex.Message);
             }
             return loaded;
         }
@@ -943,7 +943,7 @@ namespace CalsaDex
         {
             try
             {
-                DataRow[] rows = table.Select(StringTable.Get(2103097069 ^ 2103152973) + masterId + StringTable.Get(~-213651550 ^ 213405225) + (int)category);
+                DataRow[] rows = table.Select(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2103152973) + masterId + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213405225) + (int)category);
                 foreach (DataRow row in rows)
                 {
                     dgvVault.RowCount = dgvVault.RowCount + 1;
@@ -951,7 +951,7 @@ namespace CalsaDex
                     gridRow.Cells[2].Value = row[1].ToString();
                     if (category == ElreTia.ePersonalInformationCategory.enumPassword)
                     {
-                        gridRow.Cells[3].Value = StringTable.Get(1312652279 ^ 1312707139);
+                        gridRow.Cells[3].Value = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312707139);
                         gridRow.Cells[3].ReadOnly = true;
                     }
                     else
@@ -963,7 +963,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                logger.WriteLog(StringTable.Get(1223712506 ^ 1223950400), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223950400), ex.Message);
             }
         }
 
@@ -980,7 +980,7 @@ namespace CalsaDex
                 dgvVault.Rows.Clear();
             }
             btnDelete.Enabled = false;
-            btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(2121744118 ^ 2121623948));
+            btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121623948));
             return true;
         }
 
@@ -988,28 +988,28 @@ namespace CalsaDex
         {
             if (string.IsNullOrEmpty(cmbVault.Text))
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1625875047 ^ -1625991919)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625991919)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 cmbVault.Focus();
                 return;
             }
             if (!SaveVault())
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1521633968 ^ 1521487318)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521487318)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 return;
             }
             string vaultName = cmbVault.Text;
             LoadVaults();
-            if (btnOk.Text == lang.cResourceManager.LoadString(StringTable.Get(-1056174645 ^ -1056019623)))
+            if (btnOk.Text == lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056019623)))
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-2002478019 ^ -2002463169)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002463169)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
             }
             else
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-38344860 >> 6 ^ -616449)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -616449)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
             }
             if (cmbVault.Items.Count > 0)
             {
-                btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(~-90160644 ^ 90036369));
+                btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90036369));
                 btnDelete.Enabled = true;
                 LoadVaultDetails(vaultName);
                 int index = cmbVault.Items.IndexOf(vaultName);
@@ -1021,7 +1021,7 @@ namespace CalsaDex
             else
             {
                 btnDelete.Enabled = false;
-                btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(~-357990614 ^ 357881775));
+                btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-357990614 ^ 357881775));
             }
         }
 
@@ -1031,15 +1031,15 @@ namespace CalsaDex
             bool valid = false;
             try
             {
-                string pattern = StringTable.Get(-658146605 << 3 ^ -970266688);
+                string pattern = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-658146605 << 3 ^ -970266688);
                 Match match = Regex.Match(value, pattern, RegexOptions.IgnoreCase);
                 if (string.IsNullOrEmpty(match.Value))
                 {
-                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1623807013 ^ -1623727259)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623727259)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else if (match.Length != value.Length)
                 {
-                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(957350187 ^ 957434261)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957434261)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else
                 {
@@ -1050,13 +1050,13 @@ namespace CalsaDex
                     }
                     if (!valid)
                     {
-                        result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-236566192 ^ -236518930)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                        result = cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236518930)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                     }
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(StringTable.Get(1223712506 ^ 1223759372), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223759372), ex.Message);
             }
             return valid;
         }
@@ -1066,11 +1066,11 @@ namespace CalsaDex
             bool valid = false;
             try
             {
-                string separator = StringTable.Get(-236566192 ^ -236558592);
+                string separator = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236558592);
                 int position = value.IndexOf(separator);
                 if (position == -1)
                 {
-                    separator = StringTable.Get(~-357990614 ^ 357979601);
+                    separator = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-357990614 ^ 357979601);
                     position = value.IndexOf(separator);
                 }
                 if (position != -1)
@@ -1098,7 +1098,7 @@ namespace CalsaDex
                 }
                 else
                 {
-                    string stripped = Regex.Replace(value, StringTable.Get(294737121 ^ 294721363), string.Empty);
+                    string stripped = Regex.Replace(value, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294721363), string.Empty);
                     if (stripped == value)
                     {
                         valid = true;
@@ -1107,7 +1107,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                logger.WriteLog(StringTable.Get(-236566192 ^ -236489136), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236489136), ex.Message);
             }
             return valid;
         }
@@ -1126,17 +1126,17 @@ namespace CalsaDex
                     }
                     else
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-140622897 ^ 140571912)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-140622897 ^ 140571912)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     }
                 }
                 else
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1291513819 ^ 1291560613)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291560613)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(StringTable.Get(955206465 ^ 955122431), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955122431), ex.Message);
             }
             return valid;
         }
@@ -1146,35 +1146,35 @@ namespace CalsaDex
             bool valid = false;
             result = DialogResult.OK;
             ArrayList invalidNumbers = new ArrayList();
-            invalidNumbers.Add(StringTable.Get(-135938264 << 1 ^ -271855912));
-            invalidNumbers.Add(StringTable.Get(-1414015566 ^ -1414076956));
-            invalidNumbers.Add(StringTable.Get(2121744118 ^ 2121666202));
-            invalidNumbers.Add(StringTable.Get(2103097069 ^ 2103150191));
-            invalidNumbers.Add(StringTable.Get(-701457607 ^ -701387871));
-            invalidNumbers.Add(StringTable.Get(1593894189 ^ 1593955715));
-            invalidNumbers.Add(StringTable.Get(976796356 ^ 976849408));
-            invalidNumbers.Add(StringTable.Get(1291513819 ^ 1291575041));
-            invalidNumbers.Add(StringTable.Get(-220746479 ^ -220815903));
-            invalidNumbers.Add(StringTable.Get(unchecked(-(651425791)) ^ -651347705));
-            invalidNumbers.Add(StringTable.Get(unchecked(451935042 - -1982775110) ^ -1860203628));
+            invalidNumbers.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271855912));
+            invalidNumbers.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414076956));
+            invalidNumbers.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121666202));
+            invalidNumbers.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2103150191));
+            invalidNumbers.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701387871));
+            invalidNumbers.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1593894189 ^ 1593955715));
+            invalidNumbers.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976849408));
+            invalidNumbers.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291575041));
+            invalidNumbers.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-220746479 ^ -220815903));
+            invalidNumbers.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(651425791)) ^ -651347705));
+            invalidNumbers.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860203628));
             try
             {
-                string pattern = StringTable.Get(unchecked(-554371741 - 1098864669) ^ -1653298060);
+                string pattern = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653298060);
                 Match match = Regex.Match(value, pattern, RegexOptions.IgnoreCase);
                 if (string.IsNullOrEmpty(match.Value))
                 {
-                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1712810542 ^ -1712726062)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712726062)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else if (match.Length != value.Length)
                 {
-                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(2121744118 ^ 2121692406)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121692406)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else
                 {
-                    string digits = match.Value.Replace(StringTable.Get(-616432229 ^ -616486753), "");
+                    string digits = match.Value.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616486753), "");
                     if (invalidNumbers.IndexOf(digits) != -1)
                     {
-                        result = cMessageBox.Show(value + StringTable.Get(-1575030811 ^ -1575042635) + lang.cResourceManager.LoadString(StringTable.Get(-236566192 ^ -236715548)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                        result = cMessageBox.Show(value + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575042635) + lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236715548)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                     }
                     else
                     {
@@ -1185,14 +1185,14 @@ namespace CalsaDex
                         }
                         else
                         {
-                            result = cMessageBox.Show(value + StringTable.Get(unchecked(-757797282 + 639079221) ^ -118706237) + lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(546419382)) ^ -546568706)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                            result = cMessageBox.Show(value + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118706237) + lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546568706)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(StringTable.Get(-1266023599 ^ -1265940117), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265940117), ex.Message);
             }
             return valid;
         }
@@ -1206,18 +1206,18 @@ namespace CalsaDex
                 DateTime date;
                 if (DateTime.TryParse(value, out date))
                 {
-                    value = date.ToString(StringTable.Get(unchecked(-2119952576 - 1272256115) ^ 902708201));
+                    value = date.ToString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-2119952576 - 1272256115) ^ 902708201));
                     valid = true;
                 }
                 else
                 {
-                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-1929702896 ^ 1929750377)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-1929702896 ^ 1929750377)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                     valid = false;
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(StringTable.Get(772405592 ^ 772322200), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772322200), ex.Message);
             }
             return valid;
         }
@@ -1228,11 +1228,11 @@ namespace CalsaDex
             bool valid = false;
             try
             {
-                string pattern = StringTable.Get(1838654964 ^ 1838587324);
+                string pattern = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838587324);
                 Match match = Regex.Match(value, pattern, RegexOptions.IgnoreCase);
                 if (string.IsNullOrEmpty(match.Value))
                 {
-                    result = cMessageBox.Show(value + StringTable.Get(1223712506 ^ 1223717034) + lang.cResourceManager.LoadString(StringTable.Get(-1166794170 ^ -1166710632)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(value + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223717034) + lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166710632)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else if (match.Length == value.Length)
                 {
@@ -1240,12 +1240,12 @@ namespace CalsaDex
                 }
                 else
                 {
-                    result = cMessageBox.Show(value + StringTable.Get(unchecked(-757797282 + 639079221) ^ -118706237) + lang.cResourceManager.LoadString(StringTable.Get(-1604555944 ^ -1604509306)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(value + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118706237) + lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604509306)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(StringTable.Get(unchecked(-(1434762828)) ^ -1434949542), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434949542), ex.Message);
             }
             return valid;
         }
@@ -1272,7 +1272,7 @@ namespace CalsaDex
                     ClearVaultGrid();
                     cmbVault.Text = string.Empty;
                 }
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(198953907 ^ 198934551)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 198934551)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
             }
         }
 
@@ -1286,18 +1286,18 @@ namespace CalsaDex
 
         private void dgvVault_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvVault.Columns[e.ColumnIndex].Name == StringTable.Get(1827286080 ^ 1827281192))
+            if (dgvVault.Columns[e.ColumnIndex].Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827281192))
             {
                 DataGridViewRow row = dgvVault.Rows[e.RowIndex];
                 if (row.Cells[e.ColumnIndex].Value == null)
                 {
-                    ((DataGridViewImageButtonAddCell)row.Cells[StringTable.Get(-1166794170 ^ -1166797958)]).Enabled = false;
-                    ((DataGridViewImageButtonAddCell)row.Cells[StringTable.Get(654532069 >> 4 ^ 40895714)]).ButtonState = PushButtonState.Disabled;
+                    ((DataGridViewImageButtonAddCell)row.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166797958)]).Enabled = false;
+                    ((DataGridViewImageButtonAddCell)row.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 40895714)]).ButtonState = PushButtonState.Disabled;
                 }
                 else
                 {
-                    ((DataGridViewImageButtonAddCell)row.Cells[StringTable.Get(957350187 ^ 957362199)]).Enabled = true;
-                    ((DataGridViewImageButtonAddCell)row.Cells[StringTable.Get(unchecked(-511828394 - 1222267166) ^ -1734083580)]).ButtonState = PushButtonState.Normal;
+                    ((DataGridViewImageButtonAddCell)row.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957362199)]).Enabled = true;
+                    ((DataGridViewImageButtonAddCell)row.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-511828394 - 1222267166) ^ -1734083580)]).ButtonState = PushButtonState.Normal;
                 }
                 dgvVault.Invalidate();
             }
@@ -1347,7 +1347,7 @@ namespace CalsaDex
             }
             if (dgvVault.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
             {
-                if (((DataGridViewImageButtonAddCell)dgvVault.Rows[e.RowIndex].Cells[StringTable.Get(1838654964 ^ 1838650568)]).DeleteState)
+                if (((DataGridViewImageButtonAddCell)dgvVault.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838650568)]).DeleteState)
                 {
                     dgvVault.Rows.RemoveAt(e.RowIndex);
                 }
@@ -1360,11 +1360,11 @@ namespace CalsaDex
             {
                 if (!dgvVault.Rows[e.RowIndex].IsNewRow)
                 {
-                    ((DataGridViewImageButtonAddCell)dgvVault.Rows[e.RowIndex].Cells[StringTable.Get(unchecked(1612843881 - -396432345) ^ 2009280126)]).LoadOtherImages(Properties.Resources.icon_delete, Properties.Resources.icon_delete, Properties.Resources.icon_delete);
+                    ((DataGridViewImageButtonAddCell)dgvVault.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009280126)]).LoadOtherImages(Properties.Resources.icon_delete, Properties.Resources.icon_delete, Properties.Resources.icon_delete);
                 }
                 else
                 {
-                    dgvVault[1, e.RowIndex].Value = lang.cResourceManager.LoadString(StringTable.Get(772405592 ^ 772515268));
+                    dgvVault[1, e.RowIndex].Value = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772515268));
                 }
             }
         }
@@ -1404,7 +1404,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                logger.WriteLog(StringTable.Get(-1660295928 << 5 ^ -1589670566), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1589670566), ex.Message);
             }
         }
 
@@ -1419,9 +1419,9 @@ namespace CalsaDex
             {
                 return;
             }
-            if (!(dgvVault.Columns[e.ColumnIndex].Name == StringTable.Get(1149978462 ^ 1149788916))
-                && !(dgvVault.Columns[e.ColumnIndex].Name == StringTable.Get(-658146605 << 3 ^ -970394862))
-                && !(dgvVault.Columns[e.ColumnIndex].Name == StringTable.Get(unchecked(-1798506936 + 1416528240) ^ -381992240)))
+            if (!(dgvVault.Columns[e.ColumnIndex].Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1149788916))
+                && !(dgvVault.Columns[e.ColumnIndex].Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-658146605 << 3 ^ -970394862))
+                && !(dgvVault.Columns[e.ColumnIndex].Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381992240)))
             {
                 return;
             }
@@ -1434,13 +1434,13 @@ namespace CalsaDex
             infoType.Load();
             if (infoType.PersonalInformationTypeTable != null)
             {
-                DataRow[] typeRows = infoType.PersonalInformationTypeTable.Select(StringTable.Get(unchecked(1255159509 + 2039823160) ^ -999994245) + typeId);
+                DataRow[] typeRows = infoType.PersonalInformationTypeTable.Select(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1255159509 + 2039823160) ^ -999994245) + typeId);
                 if (typeRows != null && typeRows.Length > 0)
                 {
                     category = (ElreTia.ePersonalInformationCategory)Convert.ToInt32(typeRows[0].ItemArray[2]);
                 }
             }
-            if (dgvVault.Columns[e.ColumnIndex].Name == StringTable.Get(unchecked(-(1253318777)) ^ -1253508563))
+            if (dgvVault.Columns[e.ColumnIndex].Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253508563))
             {
                 if (!currentRow.Cells[e.ColumnIndex].ReadOnly)
                 {
@@ -1452,7 +1452,7 @@ namespace CalsaDex
                     value = Convert.ToString(currentRow.Cells[2].Value);
                 }
             }
-            else if (dgvVault.Columns[e.ColumnIndex].Name == StringTable.Get(1827286080 ^ 1827211722))
+            else if (dgvVault.Columns[e.ColumnIndex].Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827211722))
             {
                 value = Convert.ToString(currentRow.Cells[2].Value);
                 if (!currentRow.Cells[3].ReadOnly)
@@ -1460,7 +1460,7 @@ namespace CalsaDex
                     currentRow.Cells[3].Value = value;
                 }
             }
-            else if (dgvVault.Columns[e.ColumnIndex].Name == StringTable.Get(unchecked(-(2035691302)) ^ -2035685966))
+            else if (dgvVault.Columns[e.ColumnIndex].Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(2035691302)) ^ -2035685966))
             {
                 if (!currentRow.Cells[3].ReadOnly)
                 {
@@ -1531,16 +1531,16 @@ namespace CalsaDex
                 if (e.RowIndex > -1 && e.ColumnIndex > -1)
                 {
                     DataGridViewImageButtonCell buttonCell = (DataGridViewImageButtonCell)currentRow.Cells[0];
-                    if (!((DataGridViewImageButtonAddCell)currentRow.Cells[StringTable.Get(unchecked(-1444905710 - -316521794) ^ -1128395928)]).DeleteState && buttonCell.Enabled)
+                    if (!((DataGridViewImageButtonAddCell)currentRow.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128395928)]).DeleteState && buttonCell.Enabled)
                     {
-                        ((DataGridViewImageButtonAddCell)currentRow.Cells[StringTable.Get(1190788766 ^ 1190776738)]).LoadOtherImages(Properties.Resources.icon_delete, Properties.Resources.icon_delete, Properties.Resources.icon_delete);
+                        ((DataGridViewImageButtonAddCell)currentRow.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190776738)]).LoadOtherImages(Properties.Resources.icon_delete, Properties.Resources.icon_delete, Properties.Resources.icon_delete);
                         dgvVault.Invalidate();
                     }
                 }
             }
             else
             {
-                cMessageBox.Show(typeName + StringTable.Get(-1561768763 ^ -1561784571) + value + lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(651425791)) ^ -651408431)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(typeName + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561784571) + value + lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(651425791)) ^ -651408431)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 e.Cancel = true;
             }
         }
@@ -1556,7 +1556,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(1253318777)) ^ -1253080731), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253080731), ex.Message);
             }
         }
 
@@ -1568,7 +1568,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-757797282 + 639079221) ^ -118956367), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118956367), ex.Message);
             }
         }
 
@@ -1580,7 +1580,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-236566192 ^ -236841458), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236841458), ex.Message);
             }
         }
 
@@ -1595,7 +1595,7 @@ namespace CalsaDex
                         e.Handled = true;
                         return;
                     }
-                    if (sender.GetType().Name == StringTable.Get(-63998390 << 3 ^ -512188740))
+                    if (sender.GetType().Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -512188740))
                     {
                         DataGridViewTextBoxEditingControl editingControl = (DataGridViewTextBoxEditingControl)sender;
                         editingControl.MaxLength = 50;
@@ -1604,7 +1604,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-2052031651 ^ -2051791629), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2051791629), ex.Message);
             }
         }
 
@@ -1623,7 +1623,7 @@ namespace CalsaDex
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (ValidateTextBox(txtPassword, lang.cResourceManager.LoadString(StringTable.Get(-1688390443 ^ -1688252177))))
+                    if (ValidateTextBox(txtPassword, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688252177))))
                     {
                         btnOk_Click(sender, e);
                     }
@@ -1631,7 +1631,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1964317727 ^ 1964065731), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964065731), ex.Message);
             }
         }
 
@@ -1641,12 +1641,12 @@ namespace CalsaDex
             {
                 if (!skipVault)
                 {
-                    ValidateComboBox((ComboBox)sender, lang.cResourceManager.LoadString(StringTable.Get(-236566192 ^ -236704286)));
+                    ValidateComboBox((ComboBox)sender, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236704286)));
                 }
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(~-1929702896 ^ 1929416163), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-1929702896 ^ 1929416163), ex.Message);
             }
         }
 
@@ -1661,7 +1661,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1498761216 >> 3 ^ 187615554), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187615554), ex.Message);
             }
         }
 
@@ -1671,7 +1671,7 @@ namespace CalsaDex
             {
                 if (cmbVault.SelectedIndex != -1)
                 {
-                    btnOk.Text = lang.cResourceManager.LoadString(StringTable.Get(294737121 ^ 294859379));
+                    btnOk.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294859379));
                     dgvVault.Enabled = true;
                     DataRowView selected = (DataRowView)cmbVault.Items[cmbVault.SelectedIndex];
                     LoadVaultDetails(selected[1].ToString());
@@ -1683,7 +1683,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(-853225846)) ^ 853496298), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-853225846)) ^ 853496298), ex.Message);
             }
         }
 
@@ -1696,28 +1696,28 @@ namespace CalsaDex
                 toolTip.ReshowDelay = 500;
                 toolTip.IsBalloon = true;
                 toolTip.ShowAlways = true;
-                toolTip.SetToolTip(btnCancel, lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(78445278)) ^ -78411632)));
+                toolTip.SetToolTip(btnCancel, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78411632)));
                 string buttonText = Convert.ToString(btnOk.Text);
                 if (!string.IsNullOrEmpty(buttonText))
                 {
                     buttonText = buttonText.Trim();
                 }
-                if (buttonText.Equals(lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(714187461)) ^ -714327127))))
+                if (buttonText.Equals(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(714187461)) ^ -714327127))))
                 {
-                    toolTip.SetToolTip(btnOk, lang.cResourceManager.LoadString(StringTable.Get(unchecked(1612843881 - -396432345) ^ 2009155808)));
+                    toolTip.SetToolTip(btnOk, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009155808)));
                 }
-                else if (buttonText.Equals(lang.cResourceManager.LoadString(StringTable.Get(294737121 ^ 294847387))))
+                else if (buttonText.Equals(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294847387))))
                 {
-                    toolTip.SetToolTip(btnOk, lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(651425791)) ^ -651272285)));
+                    toolTip.SetToolTip(btnOk, lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(651425791)) ^ -651272285)));
                 }
-                else if (buttonText.Equals(lang.cResourceManager.LoadString(StringTable.Get(unchecked(1328104876 - -775271754) ^ 2103089680))))
+                else if (buttonText.Equals(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103089680))))
                 {
-                    toolTip.SetToolTip(btnOk, string.Format(lang.cResourceManager.LoadString(StringTable.Get(~-672579841 ^ 672309332))));
+                    toolTip.SetToolTip(btnOk, string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672309332))));
                 }
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-986148490 ^ -985861950), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -985861950), ex.Message);
             }
         }
 
@@ -1732,7 +1732,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(654532069 >> 4 ^ 41178164), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 41178164), ex.Message);
             }
         }
 
@@ -1747,7 +1747,7 @@ namespace CalsaDex
                 pnlPassword.BringToFront();
                 lblPassword.Location = new Point(20, 11);
                 lblPassword.Size = new Size(180, 40);
-                lblPassword.Font = new Font(StringTable.Get(2129268986 ^ 2129269408), 13f, FontStyle.Bold, GraphicsUnit.Pixel);
+                lblPassword.Font = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129269408), 13f, FontStyle.Bold, GraphicsUnit.Pixel);
                 txtPassword.Location = new Point(220, 7);
                 txtPassword.Size = new Size(290, 26);
                 pnlNewPassword.Location = new Point(6, 80);
@@ -1762,20 +1762,20 @@ namespace CalsaDex
                 if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null)
                 {
                     string language = lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
-                    if (language != StringTable.Get(-159559624 ^ 127583255 ^ -236471029))
+                    if (language != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236471029))
                     {
-                        if (language != StringTable.Get(1460491776 >> 1 ^ 730235444))
+                        if (language != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1460491776 >> 1 ^ 730235444))
                         {
                             lblPassword.Font = ElreTia.cGlobal.AppFont10pxRegular;
                             lblConfirmPassword.Font = ElreTia.cGlobal.AppFont10pxRegular;
                             lblNewPassword.Font = ElreTia.cGlobal.AppFont10pxRegular;
                         }
-                        if (language == StringTable.Get(957350187 ^ 957361701))
+                        if (language == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957361701))
                         {
                             lblConfirmPassword.Font = ElreTia.cGlobal.AppFont9pxRegular;
                             lblNewPassword.Font = ElreTia.cGlobal.AppFont9pxRegular;
                         }
-                        if (language == StringTable.Get(-1909992297 ^ -1909981697))
+                        if (language == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1909981697))
                         {
                             lblPassword.Font = ElreTia.cGlobal.AppFontSmallRegular;
                             lblConfirmPassword.Font = ElreTia.cGlobal.AppFontSmallRegular;
@@ -1783,11 +1783,11 @@ namespace CalsaDex
                             lblConfirmPassword.Location = new Point(lblConfirmPassword.Location.X, lblConfirmPassword.Location.Y + 6);
                             lblNewPassword.Location = new Point(lblNewPassword.Location.X, lblNewPassword.Location.Y + 10);
                         }
-                        if (language == StringTable.Get(unchecked(788179915 + 964235362) ^ 1752404795)
-                            || language == StringTable.Get(unchecked(-(1253318777)) ^ -1253312837)
-                            || language == StringTable.Get(~-672579841 ^ 672591398)
-                            || language == StringTable.Get(-364872302 ^ -364882730)
-                            || language == StringTable.Get(unchecked(-757797282 + 639079221) ^ -118706547))
+                        if (language == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(788179915 + 964235362) ^ 1752404795)
+                            || language == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253312837)
+                            || language == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672591398)
+                            || language == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364882730)
+                            || language == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118706547))
                         {
                             lblPassword.Font = ElreTia.cGlobal.AppFontBigBold;
                             lblConfirmPassword.Font = ElreTia.cGlobal.AppFontBigBold;
@@ -1802,7 +1802,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1277891020 ^ 1278178256), ex.Message);
+                cUIGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1278178256), ex.Message);
             }
         }
 
@@ -1885,15 +1885,15 @@ namespace CalsaDex
             // picBorderLeft
             // 
             picBorderLeft.BackColor = Color.Black;
-            resources.ApplyResources(picBorderLeft, StringTable.Get(-1166794170 ^ -1167048668));
-            picBorderLeft.Name = StringTable.Get(unchecked(-1798506936 + 1416528240) ^ -381741606);
+            resources.ApplyResources(picBorderLeft, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1167048668));
+            picBorderLeft.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381741606);
             picBorderLeft.TabStop = false;
             // 
             // picBorderRight
             // 
             picBorderRight.BackColor = Color.Black;
-            resources.ApplyResources(picBorderRight, StringTable.Get(unchecked(188250615 + -337073321) ^ -148551732));
-            picBorderRight.Name = StringTable.Get(unchecked(-(-1200797821)) ^ 1201068799);
+            resources.ApplyResources(picBorderRight, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(188250615 + -337073321) ^ -148551732));
+            picBorderRight.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-1200797821)) ^ 1201068799);
             picBorderRight.TabStop = false;
             // 
             // errorProvider
@@ -1905,30 +1905,30 @@ namespace CalsaDex
             pnlTitle.BackColor = Color.FromArgb(20, 28, 38);
             pnlTitle.Controls.Add(lblTitle);
             pnlTitle.Controls.Add(picIcon);
-            resources.ApplyResources(pnlTitle, StringTable.Get(unchecked(-1798506936 + 1416528240) ^ -381943856));
-            pnlTitle.Name = StringTable.Get(~-2126566356 ^ 2126535611);
+            resources.ApplyResources(pnlTitle, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381943856));
+            pnlTitle.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126535611);
             pnlTitle.MouseDown += new MouseEventHandler(pnlTitle_MouseDown);
             // 
             // lblTitle
             // 
-            resources.ApplyResources(lblTitle, StringTable.Get(unchecked(1255159509 + 2039823160) ^ -999949599));
+            resources.ApplyResources(lblTitle, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1255159509 + 2039823160) ^ -999949599));
             lblTitle.BackColor = Color.Transparent;
             lblTitle.ForeColor = Color.White;
-            lblTitle.Name = StringTable.Get(-1658193960 << 2 ^ 1957123980);
+            lblTitle.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1957123980);
             // 
             // picIcon
             // 
             picIcon.BackColor = Color.Transparent;
-            resources.ApplyResources(picIcon, StringTable.Get(1299001000 ^ 1299031978));
+            resources.ApplyResources(picIcon, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1299001000 ^ 1299031978));
             picIcon.Image = Properties.Resources.aip_icon_small;
-            picIcon.Name = StringTable.Get(unchecked(-(1986875927)) ^ -1986910997);
+            picIcon.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1986910997);
             picIcon.TabStop = false;
             // 
             // picBorderBottom
             // 
             picBorderBottom.BackColor = Color.FromArgb(191, 191, 191);
-            resources.ApplyResources(picBorderBottom, StringTable.Get(1498761216 >> 3 ^ 187310546));
-            picBorderBottom.Name = StringTable.Get(-1909992297 ^ -1910023099);
+            resources.ApplyResources(picBorderBottom, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187310546));
+            picBorderBottom.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910023099);
             picBorderBottom.TabStop = false;
             // 
             // btnClose
@@ -1951,9 +1951,9 @@ namespace CalsaDex
             btnClose.HoverImage = Properties.Resources.btn_CloseWithMin_h;
             btnClose.IconLeft = 0f;
             btnClose.IconTop = 0f;
-            resources.ApplyResources(btnClose, StringTable.Get(-220746479 ^ -220778959));
+            resources.ApplyResources(btnClose, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-220746479 ^ -220778959));
             btnClose.MinimumFontSize = 7f;
-            btnClose.Name = StringTable.Get(-827431190 ^ -827398710);
+            btnClose.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827398710);
             btnClose.NormalFont = null;
             btnClose.NormalForeColor = Color.Empty;
             btnClose.NormalIcon = null;
@@ -1971,36 +1971,36 @@ namespace CalsaDex
             // 
             pnlMain.BackColor = Color.White;
             pnlMain.BackColor2 = Color.White;
-            resources.ApplyResources(pnlMain, StringTable.Get(955206465 ^ 955211219));
+            resources.ApplyResources(pnlMain, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955211219));
             pnlMain.Controls.Add(pnlPassword);
             pnlMain.Controls.Add(lblProductName);
             pnlMain.Controls.Add(lblDescription);
             pnlMain.Controls.Add(pnlNewPassword);
-            pnlMain.Name = StringTable.Get(-135938264 << 1 ^ -271882046);
+            pnlMain.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271882046);
             // 
             // pnlPassword
             // 
             pnlPassword.Controls.Add(lblPassword);
             pnlPassword.Controls.Add(txtPassword);
             pnlPassword.Controls.Add(lblPasswordHint);
-            resources.ApplyResources(pnlPassword, StringTable.Get(479398716 ^ -517060739 ^ -38195487));
-            pnlPassword.Name = StringTable.Get(-1028179166 ^ -1028433534);
+            resources.ApplyResources(pnlPassword, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(479398716 ^ -517060739 ^ -38195487));
+            pnlPassword.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1028179166 ^ -1028433534);
             // 
             // lblPassword
             // 
             lblPassword.AlternateFont = null;
             lblPassword.AutoEllipsis = true;
-            resources.ApplyResources(lblPassword, StringTable.Get(957350187 ^ 957637525));
+            resources.ApplyResources(lblPassword, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957637525));
             lblPassword.ForeColor = Color.FromArgb(25, 28, 32);
             lblPassword.MainFont = null;
-            lblPassword.Name = StringTable.Get(unchecked(210146271 + -1038393200) ^ -828008751);
+            lblPassword.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(210146271 + -1038393200) ^ -828008751);
             lblPassword.UseCompatibleTextRendering = true;
             // 
             // txtPassword
             // 
             txtPassword.BackColor = Color.White;
-            resources.ApplyResources(txtPassword, StringTable.Get(-220746479 ^ -220999729));
-            txtPassword.Name = StringTable.Get(-827431190 ^ -827718604);
+            resources.ApplyResources(txtPassword, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-220746479 ^ -220999729));
+            txtPassword.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827718604);
             txtPassword.UseSystemPasswordChar = true;
             txtPassword.WatermarkBanner = Properties.Resources.str2;
             txtPassword.KeyDown += new KeyEventHandler(txtPassword_KeyDown);
@@ -2009,28 +2009,28 @@ namespace CalsaDex
             // lblPasswordHint
             // 
             lblPasswordHint.AutoEllipsis = true;
-            resources.ApplyResources(lblPasswordHint, StringTable.Get(unchecked(-1337640119 - -1833067740) ^ 495218399));
+            resources.ApplyResources(lblPasswordHint, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495218399));
             lblPasswordHint.ForeColor = Color.FromArgb(84, 84, 84);
-            lblPasswordHint.Name = StringTable.Get(unchecked(-(78445278)) ^ -78591016);
+            lblPasswordHint.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78591016);
             lblPasswordHint.UseCompatibleTextRendering = true;
             // 
             // lblProductName
             // 
             lblProductName.AlternateFont = null;
-            resources.ApplyResources(lblProductName, StringTable.Get(unchecked(-1301403935 - -1158032033) ^ -143228262));
+            resources.ApplyResources(lblProductName, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143228262));
             lblProductName.BackColor = Color.Transparent;
             lblProductName.ForeColor = Color.Black;
             lblProductName.MainFont = null;
-            lblProductName.Name = StringTable.Get(unchecked(1255159509 + 2039823160) ^ -999841515);
+            lblProductName.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1255159509 + 2039823160) ^ -999841515);
             // 
             // lblDescription
             // 
             lblDescription.AlternateFont = null;
             lblDescription.AutoEllipsis = true;
-            resources.ApplyResources(lblDescription, StringTable.Get(1413506705 ^ 1413545201));
+            resources.ApplyResources(lblDescription, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413545201));
             lblDescription.ForeColor = Color.FromArgb(84, 84, 84);
             lblDescription.MainFont = null;
-            lblDescription.Name = StringTable.Get(955206465 ^ 955240737);
+            lblDescription.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955240737);
             lblDescription.UseCompatibleTextRendering = true;
             // 
             // pnlNewPassword
@@ -2039,35 +2039,35 @@ namespace CalsaDex
             pnlNewPassword.Controls.Add(lblNewPassword);
             pnlNewPassword.Controls.Add(txtNewPassword);
             pnlNewPassword.Controls.Add(txtConfirmPassword);
-            resources.ApplyResources(pnlNewPassword, StringTable.Get(294737121 ^ 294881229));
-            pnlNewPassword.Name = StringTable.Get(-38344860 >> 6 ^ -784207);
+            resources.ApplyResources(pnlNewPassword, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294881229));
+            pnlNewPassword.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -784207);
             // 
             // lblConfirmPassword
             // 
             lblConfirmPassword.AlternateFont = null;
             lblConfirmPassword.AutoEllipsis = true;
-            resources.ApplyResources(lblConfirmPassword, StringTable.Get(-1712810542 ^ -1712699752));
+            resources.ApplyResources(lblConfirmPassword, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712699752));
             lblConfirmPassword.ForeColor = Color.FromArgb(25, 28, 32);
             lblConfirmPassword.MainFont = null;
-            lblConfirmPassword.Name = StringTable.Get(418996495 ^ 419148357);
+            lblConfirmPassword.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 419148357);
             lblConfirmPassword.UseCompatibleTextRendering = true;
             // 
             // lblNewPassword
             // 
             lblNewPassword.AlternateFont = null;
             lblNewPassword.AutoEllipsis = true;
-            resources.ApplyResources(lblNewPassword, StringTable.Get(unchecked(-(714187461)) ^ -714305967));
+            resources.ApplyResources(lblNewPassword, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(714187461)) ^ -714305967));
             lblNewPassword.ForeColor = Color.FromArgb(25, 28, 32);
             lblNewPassword.MainFont = null;
-            lblNewPassword.Name = StringTable.Get(~-357990614 ^ 357847999);
+            lblNewPassword.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-357990614 ^ 357847999);
             lblNewPassword.UseCompatibleTextRendering = true;
             // 
             // txtNewPassword
             // 
             txtNewPassword.BackColor = Color.White;
-            resources.ApplyResources(txtNewPassword, StringTable.Get(186869657 ^ 187106659));
+            resources.ApplyResources(txtNewPassword, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(186869657 ^ 187106659));
             txtNewPassword.ForeColor = Color.FromArgb(70, 70, 70);
-            txtNewPassword.Name = StringTable.Get(~-90160644 ^ 89906425);
+            txtNewPassword.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 89906425);
             txtNewPassword.UseSystemPasswordChar = true;
             txtNewPassword.WatermarkBanner = Properties.Resources.str2;
             txtNewPassword.Validating += new CancelEventHandler(txtNewPassword_Validating);
@@ -2075,9 +2075,9 @@ namespace CalsaDex
             // txtConfirmPassword
             // 
             txtConfirmPassword.BackColor = Color.White;
-            resources.ApplyResources(txtConfirmPassword, StringTable.Get(-1942031073 ^ -1942317553));
+            resources.ApplyResources(txtConfirmPassword, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942317553));
             txtConfirmPassword.ForeColor = Color.FromArgb(70, 70, 70);
-            txtConfirmPassword.Name = StringTable.Get(unchecked(-(1253318777)) ^ -1253065577);
+            txtConfirmPassword.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253065577);
             txtConfirmPassword.UseSystemPasswordChar = true;
             txtConfirmPassword.WatermarkBanner = Properties.Resources.str2;
             txtConfirmPassword.KeyDown += new KeyEventHandler(txtConfirmPassword_KeyDown);
@@ -2089,16 +2089,16 @@ namespace CalsaDex
             pnlBottom.BackColor2 = Color.White;
             pnlBottom.Controls.Add(lblCopyright);
             pnlBottom.Controls.Add(pnlButtons);
-            resources.ApplyResources(pnlBottom, StringTable.Get(unchecked(1485880184 + 911366613) ^ -1897689857));
-            pnlBottom.Name = StringTable.Get(-1627715613 ^ -1627677103);
+            resources.ApplyResources(pnlBottom, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897689857));
+            pnlBottom.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1627715613 ^ -1627677103);
             // 
             // lblCopyright
             // 
             lblCopyright.AlternateFont = null;
-            resources.ApplyResources(lblCopyright, StringTable.Get(1827286080 ^ 1827208708));
+            resources.ApplyResources(lblCopyright, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827208708));
             lblCopyright.ForeColor = Color.FromArgb(72, 81, 90);
             lblCopyright.MainFont = null;
-            lblCopyright.Name = StringTable.Get(2136986629 ^ 2136802881);
+            lblCopyright.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136802881);
             // 
             // pnlButtons
             // 
@@ -2111,20 +2111,20 @@ namespace CalsaDex
             pnlButtons.Controls.Add(btnCancel);
             pnlButtons.Controls.Add(picSeparator);
             pnlButtons.Controls.Add(btnOk);
-            resources.ApplyResources(pnlButtons, StringTable.Get(unchecked(1485880184 + 911366613) ^ -1897806039));
-            pnlButtons.Name = StringTable.Get(1838654964 ^ 1838512016);
+            resources.ApplyResources(pnlButtons, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897806039));
+            pnlButtons.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838512016);
             // 
             // lnkResetPassword
             // 
             lnkResetPassword.ActiveLinkColor = Color.Black;
             lnkResetPassword.AutoEllipsis = true;
-            resources.ApplyResources(lnkResetPassword, StringTable.Get(unchecked(579152714 + 221733856) ^ 800648192));
+            resources.ApplyResources(lnkResetPassword, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(579152714 + 221733856) ^ 800648192));
             lnkResetPassword.Cursor = Cursors.Hand;
             lnkResetPassword.DecreaseFontSizeAccordingToContent = true;
             lnkResetPassword.DisabledLinkColor = Color.Black;
             lnkResetPassword.LinkColor = Color.Black;
             lnkResetPassword.MinimumFontSize = 7f;
-            lnkResetPassword.Name = StringTable.Get(75597977 ^ 75885491);
+            lnkResetPassword.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75885491);
             ((Label)lnkResetPassword).TabStop = true;
             lnkResetPassword.VisitedLinkColor = Color.Black;
             lnkResetPassword.LinkClicked += new LinkLabelLinkClickedEventHandler(lnkResetPassword_LinkClicked);
@@ -2135,17 +2135,17 @@ namespace CalsaDex
             btnCancel.Cursor = Cursors.Hand;
             btnCancel.DecreaseFontSizeAccordingToContent = true;
             btnCancel.DialogResult = DialogResult.None;
-            btnCancel.DisabledFont = new Font(StringTable.Get(unchecked(-1798506936 + 1416528240) ^ -381979166), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
+            btnCancel.DisabledFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381979166), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
             btnCancel.DisabledForeColor = Color.White;
             btnCancel.DisabledIcon = null;
-            btnCancel.DownFont = new Font(StringTable.Get(~-672579841 ^ 672580442), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
+            btnCancel.DownFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672580442), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
             btnCancel.DownForeColor = Color.White;
             btnCancel.DownIcon = null;
             btnCancel.DownShiftToBottom = 0;
             btnCancel.DownShiftToRight = 0;
-            resources.ApplyResources(btnCancel, StringTable.Get(1569664117 >> 6 ^ 24440369));
+            resources.ApplyResources(btnCancel, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24440369));
             btnCancel.ForeColor = Color.White;
-            btnCancel.HoverFont = new Font(StringTable.Get(1977929982 ^ 1977930404), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
+            btnCancel.HoverFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977930404), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
             btnCancel.HoverForeColor = Color.White;
             btnCancel.HoverIcon = null;
             btnCancel.IconLeft = 0f;
@@ -2154,8 +2154,8 @@ namespace CalsaDex
             btnCancel.LeftImage = Properties.Resources.back_main_left;
             btnCancel.MiddleImage = Properties.Resources.back_main_middle;
             btnCancel.MinimumFontSize = 7f;
-            btnCancel.Name = StringTable.Get(unchecked(1612843881 - -396432345) ^ 2009189826);
-            btnCancel.NormalFont = new Font(StringTable.Get(488881377 ^ 488881851), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
+            btnCancel.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009189826);
+            btnCancel.NormalFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488881851), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
             btnCancel.NormalForeColor = Color.White;
             btnCancel.NormalIcon = null;
             btnCancel.RightImage = Properties.Resources.back_main_right;
@@ -2172,8 +2172,8 @@ namespace CalsaDex
             // picSeparator
             // 
             picSeparator.BackColor = Color.Black;
-            resources.ApplyResources(picSeparator, StringTable.Get(~2060574589 ^ -2060539770));
-            picSeparator.Name = StringTable.Get(1638456244 ^ 1638421424);
+            resources.ApplyResources(picSeparator, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060539770));
+            picSeparator.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1638456244 ^ 1638421424);
             picSeparator.TabStop = false;
             // 
             // btnOk
@@ -2182,17 +2182,17 @@ namespace CalsaDex
             btnOk.Cursor = Cursors.Hand;
             btnOk.DecreaseFontSizeAccordingToContent = true;
             btnOk.DialogResult = DialogResult.None;
-            btnOk.DisabledFont = new Font(StringTable.Get(1638456244 ^ 1638455790), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
+            btnOk.DisabledFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1638456244 ^ 1638455790), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
             btnOk.DisabledForeColor = Color.FromArgb(160, 160, 160);
             btnOk.DisabledIcon = null;
-            btnOk.DownFont = new Font(StringTable.Get(1353485956 ^ 1353485534), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
+            btnOk.DownFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1353485956 ^ 1353485534), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
             btnOk.DownForeColor = Color.White;
             btnOk.DownIcon = null;
             btnOk.DownShiftToBottom = 0;
             btnOk.DownShiftToRight = 0;
-            resources.ApplyResources(btnOk, StringTable.Get(1301399820 >> 3 ^ 162945647));
+            resources.ApplyResources(btnOk, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162945647));
             btnOk.ForeColor = Color.White;
-            btnOk.HoverFont = new Font(StringTable.Get(unchecked(1255159509 + 2039823160) ^ -999985065), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
+            btnOk.HoverFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1255159509 + 2039823160) ^ -999985065), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
             btnOk.HoverForeColor = Color.White;
             btnOk.HoverIcon = null;
             btnOk.IconLeft = 0f;
@@ -2201,8 +2201,8 @@ namespace CalsaDex
             btnOk.LeftImage = Properties.Resources.button_main_left;
             btnOk.MiddleImage = Properties.Resources.button_main_middle;
             btnOk.MinimumFontSize = 7f;
-            btnOk.Name = StringTable.Get(543797298 << 2 ^ -2120047738);
-            btnOk.NormalFont = new Font(StringTable.Get(~-672579841 ^ 672580442), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
+            btnOk.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2120047738);
+            btnOk.NormalFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672580442), 17f, FontStyle.Bold, GraphicsUnit.Pixel);
             btnOk.NormalForeColor = Color.White;
             btnOk.NormalIcon = null;
             btnOk.RightImage = Properties.Resources.button_main_right;
@@ -2235,32 +2235,32 @@ namespace CalsaDex
             pnlVault.Controls.Add(dgvVault);
             pnlVault.Curvature = 5;
             pnlVault.GradientMode = LinearGradientMode.Horizontal;
-            resources.ApplyResources(pnlVault, StringTable.Get(75597977 ^ 75676827));
-            pnlVault.Name = StringTable.Get(~-140622897 ^ 140675122);
+            resources.ApplyResources(pnlVault, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75676827));
+            pnlVault.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-140622897 ^ 140675122);
             // 
             // btnDelete
             // 
             btnDelete.DecreaseFontSizeAccordingToContent = true;
             btnDelete.DialogResult = DialogResult.None;
-            btnDelete.DisabledFont = new Font(StringTable.Get(1569664117 >> 6 ^ 24525037), 8.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            btnDelete.DisabledFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24525037), 8.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             btnDelete.DisabledForeColor = Color.White;
             btnDelete.DisabledIcon = null;
             btnDelete.DisabledImage = null;
-            btnDelete.DownFont = new Font(StringTable.Get(-1623807013 ^ -1623806073), 8.25f, FontStyle.Bold);
+            btnDelete.DownFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623806073), 8.25f, FontStyle.Bold);
             btnDelete.DownForeColor = Color.White;
             btnDelete.DownIcon = null;
             btnDelete.DownImage = null;
-            resources.ApplyResources(btnDelete, StringTable.Get(-697374464 << 1 ^ -1394678774));
+            resources.ApplyResources(btnDelete, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394678774));
             btnDelete.ForeColor = Color.Black;
-            btnDelete.HoverFont = new Font(StringTable.Get(unchecked(-(-853225846)) ^ 853226794), 9f, FontStyle.Bold);
+            btnDelete.HoverFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-853225846)) ^ 853226794), 9f, FontStyle.Bold);
             btnDelete.HoverForeColor = Color.Black;
             btnDelete.HoverIcon = null;
             btnDelete.HoverImage = null;
             btnDelete.IconLeft = 0f;
             btnDelete.IconTop = 0f;
             btnDelete.MinimumFontSize = 7f;
-            btnDelete.Name = StringTable.Get(-616432229 ^ -616379503);
-            btnDelete.NormalFont = new Font(StringTable.Get(1964317727 ^ 1964316739), 9f, FontStyle.Bold);
+            btnDelete.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616379503);
+            btnDelete.NormalFont = new Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964316739), 9f, FontStyle.Bold);
             btnDelete.NormalForeColor = Color.Black;
             btnDelete.NormalIcon = null;
             btnDelete.NormalImage = null;
@@ -2275,15 +2275,15 @@ namespace CalsaDex
             // 
             // picVaultIcon
             // 
-            resources.ApplyResources(picVaultIcon, StringTable.Get(772405592 ^ 772460294));
-            picVaultIcon.Name = StringTable.Get(-2002478019 ^ -2002277789);
+            resources.ApplyResources(picVaultIcon, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772460294));
+            picVaultIcon.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002277789);
             picVaultIcon.TabStop = false;
             // 
             // cmbVault
             // 
             cmbVault.FormattingEnabled = true;
-            resources.ApplyResources(cmbVault, StringTable.Get(488881377 ^ 488671777));
-            cmbVault.Name = StringTable.Get(unchecked(-1122589943 + 22347831) ^ -1100442240);
+            resources.ApplyResources(cmbVault, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488671777));
+            cmbVault.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1100442240);
             cmbVault.SelectedIndexChanged += new EventHandler(cmbVault_SelectedIndexChanged);
             cmbVault.KeyDown += new KeyEventHandler(cmbVault_KeyDown);
             cmbVault.KeyPress += new KeyPressEventHandler(cmbVault_KeyPress);
@@ -2292,49 +2292,49 @@ namespace CalsaDex
             // lblVaultName
             // 
             lblVaultName.AlternateFont = null;
-            resources.ApplyResources(lblVaultName, StringTable.Get(-236566192 ^ -236618172));
+            resources.ApplyResources(lblVaultName, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236618172));
             lblVaultName.MainFont = null;
-            lblVaultName.Name = StringTable.Get(976796356 ^ 976981456);
+            lblVaultName.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976981456);
             // 
             // chkSkipVault
             // 
-            resources.ApplyResources(chkSkipVault, StringTable.Get(-1942031073 ^ -1942317445));
-            chkSkipVault.Name = StringTable.Get(488881377 ^ 489152389);
+            resources.ApplyResources(chkSkipVault, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942317445));
+            chkSkipVault.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 489152389);
             chkSkipVault.UseVisualStyleBackColor = true;
             chkSkipVault.CheckedChanged += new EventHandler(chkSkipVault_CheckedChanged);
             // 
             // picVaultSeparator
             // 
             picVaultSeparator.BackColor = Color.FromArgb(238, 238, 238);
-            resources.ApplyResources(picVaultSeparator, StringTable.Get(unchecked(-(1204842984)) ^ -1205080690));
-            picVaultSeparator.Name = StringTable.Get(unchecked(-216817929 + -1891324788) ^ -2107889643);
+            resources.ApplyResources(picVaultSeparator, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1204842984)) ^ -1205080690));
+            picVaultSeparator.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-216817929 + -1891324788) ^ -2107889643);
             picVaultSeparator.TabStop = false;
             // 
             // lblVaultInfo
             // 
             lblVaultInfo.AlternateFont = null;
-            resources.ApplyResources(lblVaultInfo, StringTable.Get(-780992779 ^ -202104031 ^ 579201834));
+            resources.ApplyResources(lblVaultInfo, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579201834));
             lblVaultInfo.ForeColor = Color.Black;
             lblVaultInfo.MainFont = null;
-            lblVaultInfo.Name = StringTable.Get(405668878 ^ 405615344);
+            lblVaultInfo.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(405668878 ^ 405615344);
             // 
             // chkMask
             // 
-            resources.ApplyResources(chkMask, StringTable.Get(unchecked(-554371741 - 1098864669) ^ -1653168080));
-            chkMask.Name = StringTable.Get(543797298 << 2 ^ -2119830082);
+            resources.ApplyResources(chkMask, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653168080));
+            chkMask.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119830082);
             chkMask.UseVisualStyleBackColor = true;
             // 
             // lblMask
             // 
             lblMask.AlternateFont = null;
-            resources.ApplyResources(lblMask, StringTable.Get(1299001000 ^ 1299061656));
+            resources.ApplyResources(lblMask, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1299001000 ^ 1299061656));
             lblMask.MainFont = null;
-            lblMask.Name = StringTable.Get(-565063451 ^ -564992555);
+            lblMask.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-565063451 ^ -564992555);
             // 
             // picVault
             // 
-            resources.ApplyResources(picVault, StringTable.Get(957350187 ^ 957393217));
-            picVault.Name = StringTable.Get(unchecked(-216817929 + -1891324788) ^ -2108103703);
+            resources.ApplyResources(picVault, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957393217));
+            picVault.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-216817929 + -1891324788) ^ -2108103703);
             picVault.TabStop = false;
             // 
             // dgvVault
@@ -2350,8 +2350,8 @@ namespace CalsaDex
             dgvVault.ColumnHeadersVisible = false;
             dgvVault.EditMode = DataGridViewEditMode.EditOnKeystroke;
             dgvVault.GridColor = Color.FromArgb(213, 213, 213);
-            resources.ApplyResources(dgvVault, StringTable.Get(-697374464 << 1 ^ -1394677870));
-            dgvVault.Name = StringTable.Get(1223712506 ^ 1223912296);
+            resources.ApplyResources(dgvVault, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394677870));
+            dgvVault.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223912296);
             dgvVault.RowHeadersVisible = false;
             dgvVault.RowTemplate.Resizable = DataGridViewTriState.False;
             dgvVault.CellBeginEdit += new DataGridViewCellCancelEventHandler(dgvVault_CellBeginEdit);
@@ -2371,7 +2371,7 @@ namespace CalsaDex
             // 
             AutoScaleMode = AutoScaleMode.None;
             BackColor = Color.White;
-            resources.ApplyResources(this, StringTable.Get(-135938264 << 1 ^ -271845520));
+            resources.ApplyResources(this, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271845520));
             Controls.Add(picBorderBottom);
             Controls.Add(pnlMain);
             Controls.Add(pnlBottom);
@@ -2382,7 +2382,7 @@ namespace CalsaDex
             Controls.Add(pnlTitle);
             DoubleBuffered = true;
             FormBorderStyle = FormBorderStyle.None;
-            Name = StringTable.Get(976796356 ^ 977066344);
+            Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 977066344);
             ShowInTaskbar = false;
             Load += new EventHandler(frmResetMasterPwd_Load);
             Paint += new PaintEventHandler(frmResetMasterPwd_Paint);

@@ -3,8 +3,6 @@ using AppShared;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using StringProtection;
-using RuntimeProtection;
 using Microsoft.Win32;
 
 namespace CalsaDex
@@ -33,7 +31,7 @@ namespace CalsaDex
         /// </summary>
         public frmResultRoaster()
 		{
-            ProtectionInitializer.Initialize();
+            TwZcDvTeptn5qH3Tjxaw.iGbp2iTeBD3QcQNq4oyG.KcaTdrT2pFd();
             identityCount = 0;
 			logger = new cLogger();
 			tmrClose = new Timer();
@@ -45,7 +43,7 @@ namespace CalsaDex
 				setFonts();
 				// Runs after InitializeComponent so the localized text replaces the text the
 				// designer assigned.
-				chkDontAskAgain.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(~1539932433 ^ -1540050372));
+				chkDontAskAgain.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540050372));
 				FillLoggingDetails();
 				// Places the form flush with the bottom-right of the primary working area, less
 				// one pixel. For example, with a 1920x1040 area at origin and a 437x265 form, Top
@@ -59,7 +57,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				logger.WriteLog(StringDecryptor.Decrypt(~710865720 ^ -710886187), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710886187), ex.Message);
 			}
 		}
 
@@ -80,7 +78,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				logger.WriteLog(StringDecryptor.Decrypt(1964317727 ^ 1964495085), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964495085), ex.Message);
 			}
 		}
 
@@ -97,7 +95,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				logger.WriteLog(StringDecryptor.Decrypt(unchecked(-(1204842984)) ^ -1204928990), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1204842984)) ^ -1204928990), ex.Message);
 			}
 		}
 
@@ -117,15 +115,15 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				logger.WriteLog(StringDecryptor.Decrypt(-1166794170 ^ -1166610562), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166610562), ex.Message);
 			}
 		}
 
 		public void FillLoggingDetails()
 		{
 			logger.Logging = cGlobal.Logging;
-			logger.Area = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(~-2113434697 ^ 2113469888));
-			logger.ClassName = StringDecryptor.Decrypt(unchecked(-(735545536)) ^ -735459756);
+			logger.Area = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2113434697 ^ 2113469888));
+			logger.ClassName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(735545536)) ^ -735459756);
 		}
 
 		/// <summary>
@@ -169,9 +167,9 @@ namespace CalsaDex
 			{
 				// Written on every load, together with the current date string. btnClose_Click and
 				// btnAction_Click reset the DWord flags they write to 0.
-				cGlobal.SetRegistryValue(StringDecryptor.Decrypt(1301399820 >> 3 ^ 162700803), 1, RegistryValueKind.DWord);
-				cGlobal.SetRegistryValue(StringDecryptor.Decrypt(unchecked(-1337640119 - -1833067740) ^ 495283533), cGlobal.GetCurrentDateString(), RegistryValueKind.String);
-				bool flag = CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == StringDecryptor.Decrypt(-780992779 ^ -202104031 ^ 579269872);
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162700803), 1, RegistryValueKind.DWord);
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495283533), cGlobal.GetCurrentDateString(), RegistryValueKind.String);
+				bool flag = CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579269872);
 				if (flag)
 				{
 					flag = cGlobal.cRegDetails.IsRegistered;
@@ -180,14 +178,14 @@ namespace CalsaDex
 						flag = (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER);
 						if (flag)
 						{
-							flag = (cAppState.Settings.OneTimeFreeCleaning == StringDecryptor.Decrypt(unchecked(-317918245 - -1739461530) ^ 1421552617));
+							flag = (cAppState.Settings.OneTimeFreeCleaning == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-317918245 - -1739461530) ^ 1421552617));
 							if (flag)
 							{
-								lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(~-140622897 ^ 140734898));
+								lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-140622897 ^ 140734898));
 							}
 							else
 							{
-								lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(unchecked(-511828394 - 1222267166) ^ -1734278934));
+								lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-511828394 - 1222267166) ^ -1734278934));
 							}
 						}
 						else
@@ -197,11 +195,11 @@ namespace CalsaDex
 							flag = (UserControls.ucScanner.ParseDateToTimeInHours() > 24.0);
 							if (flag)
 							{
-								lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(~1539932433 ^ -1540050742));
+								lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540050742));
 							}
 							else
 							{
-								lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(unchecked(-757797282 + 639079221) ^ -118599743));
+								lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118599743));
 							}
 						}
 						// Custom colours and button sizes set here override the designer values.
@@ -209,8 +207,8 @@ namespace CalsaDex
 						// icon.
 						lblTitle.ForeColor = System.Drawing.Color.FromArgb(235, 81, 0);
 						lblHighlight.Visible = false;
-						lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(unchecked(-1301403935 - -1158032033) ^ -143220986));
-						btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(-854932576 << 6 ^ 1118861226));
+						lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143220986));
+						btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118861226));
 						btnAction.NormalIcon = CalsaDex.Properties.Resources.startup_start_scan_icon;
 						btnAction.TextLeft = 35f;
 						btnAction.Width = 160;
@@ -227,16 +225,16 @@ namespace CalsaDex
 							flag = (identityCount == 1);
 							if (flag)
 							{
-								lblTitle.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(-1266023599 ^ -1266134687)), Convert.ToString(identityCount));
+								lblTitle.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266134687)), Convert.ToString(identityCount));
 							}
 							else
 							{
-								lblTitle.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(654532069 >> 4 ^ 41052122)), Convert.ToString(identityCount));
+								lblTitle.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 41052122)), Convert.ToString(identityCount));
 							}
 							lblTitle.ForeColor = System.Drawing.Color.Red;
 							lblHighlight.Visible = false;
-							lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(1916543070 ^ 1916695102));
-							btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(488881377 ^ 488842059));
+							lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916695102));
+							btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488842059));
 							btnAction.NormalIcon = CalsaDex.Properties.Resources.startup_right_mark;
 							btnAction.Width = 160;
 							btnAction.TextLeft = 35f;
@@ -244,10 +242,10 @@ namespace CalsaDex
 						}
 						else
 						{
-							lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(unchecked(1612843881 - -396432345) ^ 2009190910));
-							lblHighlight.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(1993276312 ^ 1993094496));
-							lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(-521799284 ^ -521718088));
-							btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(405668878 ^ 405588862)).ToUpper();
+							lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009190910));
+							lblHighlight.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993094496));
+							lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521718088));
+							btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(405668878 ^ 405588862)).ToUpper();
 							lblTitle.ForeColor = System.Drawing.Color.Black;
 							lblHighlight.Visible = true;
 							lblHighlight.ForeColor = System.Drawing.Color.FromArgb(255, 78, 0);
@@ -271,19 +269,19 @@ namespace CalsaDex
 					flag = (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER);
 					if (flag)
 					{
-						flag = (cAppState.Settings.OneTimeFreeCleaning == StringDecryptor.Decrypt(-1056174645 ^ -1056169641));
+						flag = (cAppState.Settings.OneTimeFreeCleaning == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056169641));
 						if (flag)
 						{
-							lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(~-2126566356 ^ 2126650961));
+							lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126650961));
 						}
 						else
 						{
-							lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(-697374464 << 1 ^ -1394663470));
+							lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394663470));
 						}
 						lblTitle.ForeColor = System.Drawing.Color.FromArgb(235, 81, 0);
 						lblHighlight.Visible = false;
-						lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(~2060574589 ^ -2060482972));
-						btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(2110721050 ^ -699931832 ^ -1417121544));
+						lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060482972));
+						btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417121544));
 						btnAction.NormalIcon = CalsaDex.Properties.Resources.startup_start_scan_icon;
 						btnAction.Invalidate();
 					}
@@ -295,16 +293,16 @@ namespace CalsaDex
 							flag = (identityCount == 1);
 							if (flag)
 							{
-								lblTitle.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(198953907 ^ 198809987)), Convert.ToString(identityCount));
+								lblTitle.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 198809987)), Convert.ToString(identityCount));
 							}
 							else
 							{
-								lblTitle.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(-616432229 ^ -616321121)), Convert.ToString(identityCount));
+								lblTitle.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616321121)), Convert.ToString(identityCount));
 							}
 							lblTitle.ForeColor = System.Drawing.Color.Red;
 							lblHighlight.Visible = false;
-							lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(unchecked(-(714187461)) ^ -714338469));
-							btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(unchecked(-1301403935 - -1158032033) ^ -143339992));
+							lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(714187461)) ^ -714338469));
+							btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143339992));
 							btnAction.NormalIcon = CalsaDex.Properties.Resources.startup_right_mark;
 							btnAction.Width = 160;
 							btnAction.TextLeft = 35f;
@@ -312,10 +310,10 @@ namespace CalsaDex
 						}
 						else
 						{
-							lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(~-2126566356 ^ 2126650735));
-							lblHighlight.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(unchecked(1328104876 - -775271754) ^ 2103194638));
-							lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(unchecked(-1444905710 - -316521794) ^ -1128467104));
-							btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(976796356 ^ 976909748)).ToUpper();
+							lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126650735));
+							lblHighlight.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103194638));
+							lblMessage.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128467104));
+							btnAction.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976909748)).ToUpper();
 							lblTitle.ForeColor = System.Drawing.Color.Black;
 							lblHighlight.Visible = true;
 							lblHighlight.ForeColor = System.Drawing.Color.FromArgb(255, 78, 0);
@@ -334,10 +332,10 @@ namespace CalsaDex
 							if (flag)
 							{
 								string text = CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
-								flag = (text != StringDecryptor.Decrypt(2110721050 ^ -699931832 ^ -1417099658));
+								flag = (text != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417099658));
 								if (flag)
 								{
-									flag = (text == StringDecryptor.Decrypt(unchecked(-(546419382)) ^ -546413450));
+									flag = (text == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546413450));
 									if (flag)
 									{
 										flag = cAppState.IsDefaultLayout();
@@ -360,10 +358,10 @@ namespace CalsaDex
 				if (flag)
 				{
 					string text2 = CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
-					flag = (text2 != StringDecryptor.Decrypt(~710865720 ^ -710859293));
+					flag = (text2 != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710859293));
 					if (flag)
 					{
-						flag = (text2 == StringDecryptor.Decrypt(unchecked(1485880184 + 911366613) ^ -1897710495));
+						flag = (text2 == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897710495));
 						if (flag)
 						{
 							flag = (IdentityCount > 1000);
@@ -377,7 +375,7 @@ namespace CalsaDex
 							}
 							lblHighlight.Font = cGlobal.AppFontBigBold;
 						}
-						flag = (text2 == StringDecryptor.Decrypt(1299001000 ^ 1298991100));
+						flag = (text2 == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1299001000 ^ 1298991100));
 						if (flag)
 						{
 							flag = (IdentityCount > 1000);
@@ -396,7 +394,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				logger.WriteLog(StringDecryptor.Decrypt(unchecked(1612843881 - -396432345) ^ 2009247368), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009247368), ex.Message);
 			}
 		}
 
@@ -423,13 +421,13 @@ namespace CalsaDex
 				StartHideTimer();
 				cAppState.MainForm.BrowserStartupCountNag();
 				// Resets the same two DWord flags that btnAction_Click resets.
-				cGlobal.SetRegistryValue(StringDecryptor.Decrypt(1505074975 ^ 1505048637), 0, RegistryValueKind.DWord);
-				cGlobal.SetRegistryValue(StringDecryptor.Decrypt(-986148490 ^ -986030358), 0, RegistryValueKind.DWord);
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1505074975 ^ 1505048637), 0, RegistryValueKind.DWord);
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986030358), 0, RegistryValueKind.DWord);
 				Close();
 			}
 			catch (Exception ex)
 			{
-				logger.WriteLog(StringDecryptor.Decrypt(-159559624 ^ 127583255 ^ -236575273), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236575273), ex.Message);
 			}
 		}
 
@@ -450,7 +448,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				logger.WriteLog(StringDecryptor.Decrypt(186869657 ^ 186755163), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(186869657 ^ 186755163), ex.Message);
 			}
 		}
 
@@ -466,7 +464,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				logger.WriteLog(StringDecryptor.Decrypt(-1909992297 ^ -1910170757), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910170757), ex.Message);
 			}
 		}
 
@@ -479,7 +477,7 @@ namespace CalsaDex
 			try
 			{
 				neverShowDialog = chkDontAskAgain.Checked;
-				string text = StringDecryptor.Decrypt(1964317727 ^ 1964322915);
+				string text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964322915);
 				int value;
 				if (!NeverShowDialog)
 				{
@@ -493,7 +491,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				logger.WriteLog(StringDecryptor.Decrypt(-38344860 >> 6 ^ -783465), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -783465), ex.Message);
 			}
 		}
 
@@ -510,7 +508,7 @@ namespace CalsaDex
 				bool flag = cGlobal.cRegDetails.IsRegistered;
 				if (!flag)
 				{
-					System.Diagnostics.Process.Start(cAppState.BuildUrl(AppLinks.cLinks.UpgradeUrl, StringDecryptor.Decrypt(-521799284 ^ -521721424)));
+					System.Diagnostics.Process.Start(cAppState.BuildUrl(AppLinks.cLinks.UpgradeUrl, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521721424)));
 					cGlobal.isStartupUpgradeNow = true;
 					// Both branches return OK, so for unregistered users the caller cannot tell
 					// whether items were found.
@@ -544,12 +542,12 @@ namespace CalsaDex
 				}
 				// Runs after Close, so these registry writes happen while the form is closing.
 				cAppState.MainForm.BrowserStartupCountNag();
-				cGlobal.SetRegistryValue(StringDecryptor.Decrypt(unchecked(-(546419382)) ^ -546379160), 0, RegistryValueKind.DWord);
-				cGlobal.SetRegistryValue(StringDecryptor.Decrypt(917828700 ^ 917912512), 0, RegistryValueKind.DWord);
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546379160), 0, RegistryValueKind.DWord);
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917912512), 0, RegistryValueKind.DWord);
 			}
 			catch (Exception ex)
 			{
-				logger.WriteLog(StringDecryptor.Decrypt(1593894189 ^ 1593980279), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1593894189 ^ 1593980279), ex.Message);
 			}
 		}
 
@@ -587,12 +585,12 @@ namespace CalsaDex
 			((System.ComponentModel.ISupportInitialize)btnClose).BeginInit();
 			SuspendLayout();
 			chkDontAskAgain.BackColor = System.Drawing.Color.Transparent;
-			chkDontAskAgain.Font = new System.Drawing.Font(StringDecryptor.Decrypt(unchecked(-(1434762828)) ^ -1434761752), 11f, FontStyle.Regular, GraphicsUnit.Pixel);
+			chkDontAskAgain.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434761752), 11f, FontStyle.Regular, GraphicsUnit.Pixel);
 			chkDontAskAgain.Location = new Point(14, 236);
-			chkDontAskAgain.Name = StringDecryptor.Decrypt(-159559624 ^ 127583255 ^ -236515589);
+			chkDontAskAgain.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236515589);
 			chkDontAskAgain.Size = new System.Drawing.Size(363, 23);
 			chkDontAskAgain.TabIndex = 8;
-			chkDontAskAgain.Text = StringDecryptor.Decrypt(-1813913119 ^ -1813827261);
+			chkDontAskAgain.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813827261);
 			chkDontAskAgain.UseCompatibleTextRendering = true;
 			chkDontAskAgain.UseVisualStyleBackColor = false;
 			chkDontAskAgain.Visible = false;
@@ -608,21 +606,21 @@ namespace CalsaDex
 			btnLogo.DownFont = null;
 			btnLogo.DownForeColor = System.Drawing.Color.Empty;
 			btnLogo.DownIcon = null;
-			btnLogo.DownImage = ((Image)(componentResourceManager.GetObject(StringDecryptor.Decrypt(-1813913119 ^ -1813945361))));
+			btnLogo.DownImage = ((Image)(componentResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813945361))));
 			btnLogo.HoverFont = null;
 			btnLogo.HoverForeColor = System.Drawing.Color.Empty;
 			btnLogo.HoverIcon = null;
-			btnLogo.HoverImage = ((Image)(componentResourceManager.GetObject(StringDecryptor.Decrypt(-1266023599 ^ -1265991321))));
+			btnLogo.HoverImage = ((Image)(componentResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265991321))));
 			btnLogo.IconLeft = 0f;
 			btnLogo.IconTop = 0f;
-			btnLogo.InitialImage = ((Image)(componentResourceManager.GetObject(StringDecryptor.Decrypt(917828700 ^ 917796412))));
+			btnLogo.InitialImage = ((Image)(componentResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917796412))));
 			btnLogo.Location = new Point(9, 10);
 			btnLogo.MinimumFontSize = 7f;
-			btnLogo.Name = StringDecryptor.Decrypt(unchecked(-1639440134 + 1692548677) ^ 53140913);
+			btnLogo.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1639440134 + 1692548677) ^ 53140913);
 			btnLogo.NormalFont = null;
 			btnLogo.NormalForeColor = System.Drawing.Color.Empty;
 			btnLogo.NormalIcon = null;
-			btnLogo.NormalImage = ((Image)(componentResourceManager.GetObject(StringDecryptor.Decrypt(-1909992297 ^ -1910024651))));
+			btnLogo.NormalImage = ((Image)(componentResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910024651))));
 			btnLogo.Size = new System.Drawing.Size(19, 19);
 			btnLogo.TabIndex = 15;
 			btnLogo.TabStop = false;
@@ -642,47 +640,47 @@ namespace CalsaDex
 			pnlMain.Controls.Add(btnAction);
 			pnlMain.Curvature = 1;
 			pnlMain.Location = new Point(1, 36);
-			pnlMain.Name = StringDecryptor.Decrypt(unchecked(1328104876 - -775271754) ^ 2103372900);
+			pnlMain.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103372900);
 			pnlMain.Size = new System.Drawing.Size(435, 193);
 			pnlMain.TabIndex = 0;
 			picAlert.Image = CalsaDex.Properties.Resources.startup_alert_icon;
 			picAlert.Location = new Point(17, 12);
-			picAlert.Name = StringDecryptor.Decrypt(unchecked(-(651425791)) ^ -651398075);
+			picAlert.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(651425791)) ^ -651398075);
 			picAlert.Size = new System.Drawing.Size(23, 20);
 			picAlert.TabIndex = 77;
 			picAlert.TabStop = false;
 			lblTitle.AlternateFont = null;
 			lblTitle.AutoSize = true;
-			lblTitle.Font = new System.Drawing.Font(StringDecryptor.Decrypt(772405592 ^ 772406532), 11f, FontStyle.Bold, GraphicsUnit.Pixel);
+			lblTitle.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772406532), 11f, FontStyle.Bold, GraphicsUnit.Pixel);
 			lblTitle.ForeColor = System.Drawing.Color.Black;
 			lblTitle.Location = new Point(47, 13);
 			lblTitle.MainFont = null;
 			lblTitle.Margin = new Padding(1, 0, 1, 0);
-			lblTitle.Name = StringDecryptor.Decrypt(-1509369002 << 1 ^ 1276339814);
+			lblTitle.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276339814);
 			lblTitle.Size = new System.Drawing.Size(10, 17);
 			lblTitle.TabIndex = 0;
-			lblTitle.Text = StringDecryptor.Decrypt(717686496 ^ -978654582 ^ -278019850);
+			lblTitle.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(717686496 ^ -978654582 ^ -278019850);
 			lblTitle.UseCompatibleTextRendering = true;
 			lblHighlight.AlternateFont = null;
 			lblHighlight.AutoEllipsis = true;
-			lblHighlight.Font = new System.Drawing.Font(StringDecryptor.Decrypt(-941877648 ^ -941878740), 11f, FontStyle.Bold, GraphicsUnit.Pixel);
+			lblHighlight.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941878740), 11f, FontStyle.Bold, GraphicsUnit.Pixel);
 			lblHighlight.ForeColor = System.Drawing.Color.FromArgb(199, 43, 43);
 			lblHighlight.Location = new Point(109, 13);
 			lblHighlight.MainFont = null;
 			lblHighlight.Margin = new Padding(1, 0, 1, 0);
-			lblHighlight.Name = StringDecryptor.Decrypt(1593894189 ^ 1593980365);
+			lblHighlight.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1593894189 ^ 1593980365);
 			lblHighlight.Size = new System.Drawing.Size(318, 24);
 			lblHighlight.TabIndex = 1;
-			lblHighlight.Text = StringDecryptor.Decrypt(unchecked(-(-853225846)) ^ 853220842);
+			lblHighlight.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-853225846)) ^ 853220842);
 			lblHighlight.UseCompatibleTextRendering = true;
 			lblMessage.AlternateFont = null;
 			lblMessage.AutoEllipsis = true;
-			lblMessage.Font = new System.Drawing.Font(StringDecryptor.Decrypt(-2052031651 ^ -2052030719), 11f, FontStyle.Bold, GraphicsUnit.Pixel);
+			lblMessage.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052030719), 11f, FontStyle.Bold, GraphicsUnit.Pixel);
 			lblMessage.ForeColor = System.Drawing.Color.Black;
 			lblMessage.Location = new Point(17, 45);
 			lblMessage.MainFont = null;
 			lblMessage.Margin = new Padding(1, 0, 1, 0);
-			lblMessage.Name = StringDecryptor.Decrypt(2121744118 ^ 2121657856);
+			lblMessage.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121657856);
 			lblMessage.Size = new System.Drawing.Size(410, 91);
 			lblMessage.TabIndex = 2;
 			lblMessage.UseCompatibleTextRendering = true;
@@ -691,17 +689,17 @@ namespace CalsaDex
 			btnAction.Cursor = Cursors.Hand;
 			btnAction.DecreaseFontSizeAccordingToContent = true;
 			btnAction.DialogResult = DialogResult.None;
-			btnAction.DisabledFont = new System.Drawing.Font(StringDecryptor.Decrypt(unchecked(-(78445278)) ^ -78444680), 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			btnAction.DisabledFont = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78444680), 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			btnAction.DisabledForeColor = System.Drawing.Color.FromArgb(160, 160, 160);
 			btnAction.DisabledIcon = null;
-			btnAction.DownFont = new System.Drawing.Font(StringDecryptor.Decrypt(-925508573 ^ -925507975), 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			btnAction.DownFont = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925507975), 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			btnAction.DownForeColor = System.Drawing.Color.White;
 			btnAction.DownIcon = null;
 			btnAction.DownShiftToBottom = 0;
 			btnAction.DownShiftToRight = 0;
-			btnAction.Font = new System.Drawing.Font(StringDecryptor.Decrypt(unchecked(579152714 + 221733856) ^ 800886128), 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			btnAction.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(579152714 + 221733856) ^ 800886128), 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			btnAction.ForeColor = System.Drawing.Color.White;
-			btnAction.HoverFont = new System.Drawing.Font(StringDecryptor.Decrypt(1916543070 ^ 1916543492), 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			btnAction.HoverFont = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916543492), 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			btnAction.HoverForeColor = System.Drawing.Color.White;
 			btnAction.HoverIcon = null;
 			btnAction.IconLeft = 15f;
@@ -712,15 +710,15 @@ namespace CalsaDex
 			btnAction.Location = new Point(17, 146);
 			btnAction.MiddleImage = CalsaDex.Properties.Resources.startup_button_main_middle;
 			btnAction.MinimumFontSize = 7f;
-			btnAction.Name = StringDecryptor.Decrypt(-159559624 ^ 127583255 ^ -236632797);
-			btnAction.NormalFont = new System.Drawing.Font(StringDecryptor.Decrypt(unchecked(-2119952576 - 1272256115) ^ 902759063), 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			btnAction.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236632797);
+			btnAction.NormalFont = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-2119952576 - 1272256115) ^ 902759063), 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			btnAction.NormalForeColor = System.Drawing.Color.White;
 			btnAction.NormalIcon = CalsaDex.Properties.Resources.startup_right_mark;
 			btnAction.RightImage = CalsaDex.Properties.Resources.startup_button_main_right;
 			btnAction.Size = new System.Drawing.Size(202, 39);
 			btnAction.TabIndex = 76;
 			btnAction.TabStop = false;
-			btnAction.Text = StringDecryptor.Decrypt(1460491776 >> 1 ^ 730216130);
+			btnAction.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1460491776 >> 1 ^ 730216130);
 			btnAction.TextLeft = 35f;
 			btnAction.TextTop = 2f;
 			btnAction.ThreePartImage = true;
@@ -740,22 +738,22 @@ namespace CalsaDex
 			btnClose.DownFont = null;
 			btnClose.DownForeColor = System.Drawing.Color.Empty;
 			btnClose.DownIcon = null;
-			btnClose.DownImage = ((Image)(componentResourceManager.GetObject(StringDecryptor.Decrypt(~-672579841 ^ 672403498))));
+			btnClose.DownImage = ((Image)(componentResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672403498))));
 			btnClose.DownShiftToBottom = 0;
 			btnClose.DownShiftToRight = 0;
 			btnClose.HoverFont = null;
 			btnClose.HoverForeColor = System.Drawing.Color.Empty;
 			btnClose.HoverIcon = null;
-			btnClose.HoverImage = ((Image)(componentResourceManager.GetObject(StringDecryptor.Decrypt(955206465 ^ 955095573))));
+			btnClose.HoverImage = ((Image)(componentResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955095573))));
 			btnClose.IconLeft = 0f;
 			btnClose.IconTop = 0f;
 			btnClose.Location = new Point(415, 12);
 			btnClose.MinimumFontSize = 7f;
-			btnClose.Name = StringDecryptor.Decrypt(~-1929702896 ^ 1929788527);
+			btnClose.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-1929702896 ^ 1929788527);
 			btnClose.NormalFont = null;
 			btnClose.NormalForeColor = System.Drawing.Color.Empty;
 			btnClose.NormalIcon = null;
-			btnClose.NormalImage = ((Image)(componentResourceManager.GetObject(StringDecryptor.Decrypt(unchecked(-1444905710 - -316521794) ^ -1128469566))));
+			btnClose.NormalImage = ((Image)(componentResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128469566))));
 			btnClose.Size = new System.Drawing.Size(13, 13);
 			btnClose.TabIndex = 14;
 			btnClose.TabStop = false;
@@ -768,15 +766,15 @@ namespace CalsaDex
 			btnClose.Click += new EventHandler(btnClose_Click);
 			lblCaption.AlternateFont = null;
 			lblCaption.BackColor = System.Drawing.Color.Transparent;
-			lblCaption.Font = new System.Drawing.Font(StringDecryptor.Decrypt(unchecked(579152714 + 221733856) ^ 800923654), 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			lblCaption.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(579152714 + 221733856) ^ 800923654), 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			lblCaption.ForeColor = System.Drawing.Color.White;
 			lblCaption.ImageAlign = ContentAlignment.TopCenter;
 			lblCaption.Location = new Point(33, 7);
 			lblCaption.MainFont = null;
-			lblCaption.Name = StringDecryptor.Decrypt(unchecked(-1639440134 + 1692548677) ^ 53211255);
+			lblCaption.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1639440134 + 1692548677) ^ 53211255);
 			lblCaption.Size = new System.Drawing.Size(246, 22);
 			lblCaption.TabIndex = 5;
-			lblCaption.Text = StringDecryptor.Decrypt(2136986629 ^ 2136954595);
+			lblCaption.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136954595);
 			lblCaption.UseCompatibleTextRendering = true;
 			AutoScaleMode = AutoScaleMode.None;
 			BackColor = System.Drawing.Color.White;
@@ -789,13 +787,13 @@ namespace CalsaDex
 			Controls.Add(btnClose);
 			Controls.Add(lblCaption);
 			DoubleBuffered = true;
-			Font = new System.Drawing.Font(StringDecryptor.Decrypt(772405592 ^ 772406532), 11f, FontStyle.Regular, GraphicsUnit.Pixel);
+			Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772406532), 11f, FontStyle.Regular, GraphicsUnit.Pixel);
 			FormBorderStyle = FormBorderStyle.None;
-			Name = StringDecryptor.Decrypt(~-2113434697 ^ 2113578380);
+			Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2113434697 ^ 2113578380);
 			ShowIcon = false;
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.Manual;
-			Text = StringDecryptor.Decrypt(955208391 ^ 955186445);
+			Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955186445);
 			TopMost = true;
 			Load += new EventHandler(frmResultRoaster_Load);
 			((System.ComponentModel.ISupportInitialize)btnLogo).EndInit();

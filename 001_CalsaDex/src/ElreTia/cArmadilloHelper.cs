@@ -209,7 +209,7 @@ namespace ElreTia
         /// </summary>
         public cArmadilloHelper()
         {
-            cMGCcLTn6CnneXGbCHKn.TwZcDvTeptn5qH3Tjxaw.iGbp2iTeBD3QcQNq4oyG.KcaTdrT2pFd();
+            TwZcDvTeptn5qH3Tjxaw.iGbp2iTeBD3QcQNq4oyG.KcaTdrT2pFd();
             iLog = new cLogger();
         }
         private void InitLogger()

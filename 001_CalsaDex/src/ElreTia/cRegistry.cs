@@ -124,7 +124,7 @@ namespace ElreTia
         {
             objLogger.Logging = cGlobal.Logging;
             objLogger.Area = cGlobal.Area;
-            objLogger.ClassName = cLocalization.GetString(1232);//"cRegistry"
+            objLogger.ClassName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1232);//"cRegistry"
         }
 
         private Int64 GetProgressMaximum(RegistryKey key)
@@ -162,11 +162,11 @@ namespace ElreTia
                             // the counted maximum and the actual progress increments drift apart.
                             // The last group applies only on Windows Vista and later, where the OS
                             // major version is 6 or higher.
-                            if (subKey.Name.ToLower() != cLocalization.GetString(1210).ToLower() &
-                                s.ToLower() != cLocalization.GetString(1234).ToLower() &
-                                subKey.Name.ToLower() != cLocalization.GetString(1239).ToLower() &
+                            if (subKey.Name.ToLower() != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1210).ToLower() &
+                                s.ToLower() != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1234).ToLower() &
+                                subKey.Name.ToLower() != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1239).ToLower() &
                                 !(System.Environment.OSVersion.Version.Major >= 6 &
-                                    (subKey.Name.ToLower() == cLocalization.GetString(1241).ToLower() | subKey.Name.ToLower() == cLocalization.GetString(1246).ToLower() | subKey.Name.ToLower() == cLocalization.GetString(1249).ToLower())))
+                                    (subKey.Name.ToLower() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1241).ToLower() | subKey.Name.ToLower() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1246).ToLower() | subKey.Name.ToLower() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1249).ToLower())))
                             {
                                 nMaximum = nMaximum + GetProgressMaximum(subKey);
                             }
@@ -184,7 +184,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                objLogger.WriteLog(cLocalization.GetString(1253), ex.Message);
+                objLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1253), ex.Message);
             }
             return nMaximum;
         }
@@ -231,11 +231,11 @@ namespace ElreTia
                             // Each subkey adds to Progress before this filter is applied, matching
                             // GetProgressMaximum, which counts every subkey but recurses only into
                             // keys that pass the same filter.
-                            if (subKey.Name.ToLower() != cLocalization.GetString(1210).ToLower() &
-                                s.ToLower() != cLocalization.GetString(1234).ToLower() &
-                                subKey.Name.ToLower() != cLocalization.GetString(1239).ToLower() &
+                            if (subKey.Name.ToLower() != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1210).ToLower() &
+                                s.ToLower() != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1234).ToLower() &
+                                subKey.Name.ToLower() != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1239).ToLower() &
                                 !(System.Environment.OSVersion.Version.Major >= 6 &
-                                    (subKey.Name.ToLower() == cLocalization.GetString(1241).ToLower() | subKey.Name.ToLower() == cLocalization.GetString(1246).ToLower() | subKey.Name.ToLower() == cLocalization.GetString(1249).ToLower())))
+                                    (subKey.Name.ToLower() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1241).ToLower() | subKey.Name.ToLower() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1246).ToLower() | subKey.Name.ToLower() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1249).ToLower())))
                             {
                                 ScanKey(subKey, dtExclusionList);
                             }
@@ -259,7 +259,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                objLogger.WriteLog(cLocalization.GetString(1255), ex.Message);
+                objLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1255), ex.Message);
             }
             return bScanKey;
         }
@@ -336,7 +336,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                objLogger.WriteLog(cLocalization.GetString(1248), ex.Message);
+                objLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248), ex.Message);
             }
             return bScanKeyValues;
         }
@@ -372,7 +372,7 @@ namespace ElreTia
                         // passed to RedactValue or DeleteValue.
                         if (string.IsNullOrEmpty(sSubKey))
                         {
-                            sValue = cLocalization.GetString(1224);
+                            sValue = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1224);
                         }
                         newRow[4] = sValue;
                         newRow[5] = sSubKey;
@@ -405,7 +405,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                objLogger.WriteLog(cLocalization.GetString(1243), ex.Message);
+                objLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1243), ex.Message);
             }
             return bAddFileInfo2ResultTable;
         }
@@ -422,15 +422,15 @@ namespace ElreTia
                 // ScanResult held by a caller stay valid across scans.
                 if (dtScanResult == null)
                 {
-                    dtScanResult = new DataTable(cLocalization.GetString(1142));//"Result"
-                    dtScanResult.Columns.Add(cLocalization.GetString(1258));//"Chk"
-                    dtScanResult.Columns.Add(cLocalization.GetString(1262));//"Value"
-                    dtScanResult.Columns.Add(cLocalization.GetString(1263));//"IdentityType"
-                    dtScanResult.Columns.Add(cLocalization.GetString(1254));//"Key"
-                    dtScanResult.Columns.Add(cLocalization.GetString(1341));//"ValueName"
-                    dtScanResult.Columns.Add(cLocalization.GetString(1256));//"Data"
-                    dtScanResult.Columns.Add(cLocalization.GetString(1026));//"start"
-                    dtScanResult.Columns.Add(cLocalization.GetString(1976));//"Tag"
+                    dtScanResult = new DataTable(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1142));//"Result"
+                    dtScanResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1258));//"Chk"
+                    dtScanResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1262));//"Value"
+                    dtScanResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1263));//"IdentityType"
+                    dtScanResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1254));//"Key"
+                    dtScanResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1341));//"ValueName"
+                    dtScanResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1256));//"Data"
+                    dtScanResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1026));//"start"
+                    dtScanResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1976));//"Tag"
                 }
 
                 // Clear all rows first
@@ -439,7 +439,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                objLogger.WriteLog(cLocalization.GetString(1344), ex.Message);
+                objLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1344), ex.Message);
             }
         }
 
@@ -482,11 +482,11 @@ namespace ElreTia
                     {
                         // A stopped scan keeps its partial Progress. Only a finished scan is
                         // forced to MaxLimit.
-                        fileProgress.CustomStatus = cLocalization.GetString(1338);//"completed"
+                        fileProgress.CustomStatus = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1338);//"completed"
                     }
                     else
                     {
-                        fileProgress.CustomStatus = cLocalization.GetString(1203);//"scanning completed"
+                        fileProgress.CustomStatus = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1203);//"scanning completed"
                         fileProgress.Progress = fileProgress.MaxLimit;//to make progress bar value to max once scan completes
                     }
 
@@ -500,7 +500,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                objLogger.WriteLog(cLocalization.GetString(1218), ex.Message);
+                objLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1218), ex.Message);
             }
             return bScan;
         }
@@ -533,7 +533,7 @@ namespace ElreTia
                 objRedactInfo.MaxLimit = nItemCount;
                 objRedactInfo.Progress = 0;
                 objRedactInfo.StartTime = DateTime.Now;
-                objRedactInfo.CustomStatus = cLocalization.GetString(1244);
+                objRedactInfo.CustomStatus = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1244);
                 if (RedactProgress != null)
                 {
                     RedactProgress(this, objRedactInfo);
@@ -611,7 +611,7 @@ namespace ElreTia
                         subKey = null;
                     }
 
-                    objRedactInfo.CustomStatus=cLocalization.GetString(1245);//redaction completed"
+                    objRedactInfo.CustomStatus=cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1245);//redaction completed"
                     if (RedactProgress != null)
                     {
                         RedactProgress(this, objRedactInfo);
@@ -625,7 +625,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                objLogger.WriteLog(cLocalization.GetString(1332), ex.Message);
+                objLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1332), ex.Message);
             }
 
             return bRedactValue;
@@ -700,7 +700,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                objLogger.WriteLog(cLocalization.GetString(1350), ex.Message);
+                objLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1350), ex.Message);
             }
             return sRedactText;
         }
@@ -765,7 +765,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                objLogger.WriteLog(cLocalization.GetString(1803), ex.Message);
+                objLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1803), ex.Message);
             }
 
             return bIsValid;
@@ -783,7 +783,7 @@ namespace ElreTia
             oProgress.MaxLimit = 1;
             oProgress.Progress = 0;
             oProgress.StartTime = DateTime.Now;
-            oProgress.CustomStatus = cLocalization.GetString(1339);
+            oProgress.CustomStatus = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1339);
 
             RegistryKey subKey;
             RegistryValueKind oRegValueKind;
@@ -845,7 +845,7 @@ namespace ElreTia
 
                     //progress update
                     oProgress.Progress = oProgress.Progress + 1;
-                    oProgress.CustomStatus = cLocalization.GetString(1208);//"delete action completed"
+                    oProgress.CustomStatus = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1208);//"delete action completed"
                     if (DeleteProgress != null)
                     {
                         DeleteProgress(this, oProgress);
@@ -857,7 +857,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                objLogger.WriteLog(cLocalization.GetString(1209), ex.Message);
+                objLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1209), ex.Message);
             }
 
             oProgress = null;

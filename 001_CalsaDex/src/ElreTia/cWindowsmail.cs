@@ -168,7 +168,7 @@ namespace ElreTia
         {
             this.oLogs.Logging = cGlobal.Logging;
             this.oLogs.Area = cGlobal.Area;
-            this.oLogs.ClassName = cStrings.Decrypt(-701457607 ^ -701127849);
+            this.oLogs.ClassName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701127849);
         }
         /// <summary>
         /// Obtain the store paths of the Windows mail identities from the registry.
@@ -178,23 +178,23 @@ namespace ElreTia
             try
             {
                 this.m_StorePaths = new List<string>();
-                RegistryKey oRegistryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(cStrings.Decrypt(-1156917186 ^ -1156587340));
+                RegistryKey oRegistryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1156587340));
                 if (oRegistryKey != null)
                 {
-                    object value = oRegistryKey.GetValue(cStrings.Decrypt(~-672579841 ^ 672386944));
+                    object value = oRegistryKey.GetValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672386944));
                     if (value != null)
                     {
                         string str = value.ToString();
                         str = Environment.ExpandEnvironmentVariables(str);
 
-                        if (!str.EndsWith(cStrings.Decrypt(unchecked(-1639440134 + 1692548677) ^ 53088529)))
-                            str += cStrings.Decrypt(1312652279 ^ 1312634329);
+                        if (!str.EndsWith(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1639440134 + 1692548677) ^ 53088529)))
+                            str += cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312634329);
 
                         int nExists = this.m_StorePaths.IndexOf(str);
                         if (nExists == -1)
                         {
                             this.oWindowsMailDeleteFromDB.DBFilePath = str;
-                            this.oWindowsMailDeleteFromDB.DBFileName = cStrings.Decrypt(-159559624 ^ 127583255 ^ -236802823);
+                            this.oWindowsMailDeleteFromDB.DBFileName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236802823);
                             this.m_StorePaths.Add(str);
                         }
                     }
@@ -204,7 +204,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(853225846 ^ 853426158), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(853225846 ^ 853426158), Ex.Message);
             }
         }
 
@@ -219,17 +219,17 @@ namespace ElreTia
                 if (this.dataTableResult == null)
                 {
                     this.dataTableResult = new DataTable();
-                    this.dataTableResult.Columns.Add(cStrings.Decrypt(-1554577347 ^ -141230355 ^ 1422110160));
-                    this.dataTableResult.Columns.Add(cStrings.Decrypt(1827286080 ^ 1827305292));
-                    this.dataTableResult.Columns.Add(cStrings.Decrypt(2129268986 ^ 2129280834));
-                    this.dataTableResult.Columns.Add(cStrings.Decrypt(1637274717 ^ 1637256169));
-                    this.dataTableResult.Columns.Add(cStrings.Decrypt(1637274717 ^ 1637256089));
-                    this.dataTableResult.Columns.Add(cStrings.Decrypt(-1546213016 >> 6 ^ -24181437));
-                    this.dataTableResult.Columns.Add(cStrings.Decrypt(1637274717 ^ 1637256073));
-                    this.dataTableResult.Columns.Add(cStrings.Decrypt(-236566192 ^ -236579158));
-                    this.dataTableResult.Columns.Add(cStrings.Decrypt(654532069 >> 4 ^ 40916424));
-                    this.dataTableResult.Columns.Add(cStrings.Decrypt(unchecked(-1444905710 - -316521794) ^ -1128375694));
-                    this.dataTableResult.Columns.Add(cStrings.Decrypt(-1712810542 ^ -1712785940));
+                    this.dataTableResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1422110160));
+                    this.dataTableResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827305292));
+                    this.dataTableResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129280834));
+                    this.dataTableResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637256169));
+                    this.dataTableResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637256089));
+                    this.dataTableResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24181437));
+                    this.dataTableResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637256073));
+                    this.dataTableResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236579158));
+                    this.dataTableResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 40916424));
+                    this.dataTableResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128375694));
+                    this.dataTableResult.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712785940));
                 
                 }
 
@@ -237,7 +237,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(955206465 ^ 955172947), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955172947), Ex.Message);
             }
         }
 
@@ -262,13 +262,13 @@ namespace ElreTia
                     {
                         case AttachmentSearchInFilters.OTHER_TYPES_DOCUMENTS:
                         case AttachmentSearchInFilters.NON_COMPRESSED_DOCUMENTS:
-                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(-780992779 ^ -202104031 ^ 579296798));
-                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(1223712506 ^ 1223810350));
-                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(1299001000 ^ 1298967926));
-                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(unchecked(-554371741 - 1098864669) ^ -1653334356));
-                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(unchecked(188250615 + -337073321) ^ -148855110));
-                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(418996495 ^ 418964751));
-                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(-1625875047 ^ -1625908845));
+                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579296798));
+                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223810350));
+                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1299001000 ^ 1298967926));
+                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653334356));
+                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(188250615 + -337073321) ^ -148855110));
+                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 418964751));
+                            this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625908845));
                             break;
                         case AttachmentSearchInFilters.ALL_TYPES_EXCEPT_IMAGES:
                         case AttachmentSearchInFilters.ALL_TYPES_EXCEPT_ARCHIVE:
@@ -280,7 +280,7 @@ namespace ElreTia
 
                     if (this.ScanProgress != null)
                     {
-                        this.m_oProgressEvent.CustomStatus = cStrings.Decrypt(-1688390443 ^ -1688728101);
+                        this.m_oProgressEvent.CustomStatus = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688728101);
                         this.ScanProgress(this, this.m_oProgressEvent);
                     }
 
@@ -298,7 +298,7 @@ namespace ElreTia
                     {
                         if (this.ScanProgress != null)
                         {
-                            this.m_oProgressEvent.CustomStatus = cStrings.Decrypt(-546419382 ^ -546322082);
+                            this.m_oProgressEvent.CustomStatus = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-546419382 ^ -546322082);
                             this.m_oProgressEvent.FileName = string.Empty;
                             this.m_oProgressEvent.Path = string.Empty;
                             this.ScanProgress(this, this.m_oProgressEvent);
@@ -310,7 +310,7 @@ namespace ElreTia
                     {
                         if (this.ScanProgress != null)
                         {
-                            this.m_oProgressEvent.CustomStatus = cStrings.Decrypt(1638456244 ^ 1638489992);
+                            this.m_oProgressEvent.CustomStatus = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1638456244 ^ 1638489992);
                             this.m_oProgressEvent.FileName = string.Empty;
                             this.m_oProgressEvent.Path = string.Empty;
                             this.ScanProgress(this, this.m_oProgressEvent);
@@ -322,7 +322,7 @@ namespace ElreTia
             catch (Exception Ex)
             {
                 bFlag = false;
-                this.oLogs.WriteLog(cStrings.Decrypt(-38344860 >> 6 ^ -565259), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -565259), Ex.Message);
             }
 
             return bFlag;
@@ -358,8 +358,8 @@ namespace ElreTia
                             foreach (DirectoryInfo oDirectoryInfo in arrDirectory)
                             {
                                 sFolder = oDirectoryInfo.FullName;
-                                if (!sFolder.EndsWith(cStrings.Decrypt(-1253318777 ^ -1253338711)))
-                                    sFolder = sFolder + cStrings.Decrypt(-78445278 ^ -78427380);
+                                if (!sFolder.EndsWith(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1253318777 ^ -1253338711)))
+                                    sFolder = sFolder + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-78445278 ^ -78427380);
 
                                 nTotalFiles += this.f_GetFilesCount(sFolder, sFolder);
                             }
@@ -370,7 +370,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(1413506705 ^ 1413604849), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413604849), Ex.Message);
             }
 
             return nTotalFiles;
@@ -392,7 +392,7 @@ namespace ElreTia
             {
                 if (this.ScanProgress != null)
                 {
-                    this.m_oProgressEvent.CustomStatus = cStrings.Decrypt(-2052031651 ^ -2051911573);
+                    this.m_oProgressEvent.CustomStatus = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2051911573);
                     this.m_oProgressEvent.Path = sPathName;
                     this.ScanProgress(this, this.m_oProgressEvent);
                 }
@@ -402,13 +402,13 @@ namespace ElreTia
 
                 if (!string.IsNullOrEmpty(sPathName))
                 {
-                    if (sPathName.ToLower().EndsWith(cStrings.Decrypt(-135938264 << 1 ^ -271693958)))
+                    if (sPathName.ToLower().EndsWith(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271693958)))
                     {
-                        if (sRootPath.ToLower() + cStrings.Decrypt(-1625875047 ^ -1626200909) == sPathName.ToLower())
+                        if (sRootPath.ToLower() + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1626200909) == sPathName.ToLower())
                             return nFileCount;
                     }
                 }
-                files = Directory.GetFiles(sPathName, cStrings.Decrypt(1413506705 ^ 1413609909));
+                files = Directory.GetFiles(sPathName, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413609909));
                 if (files != null)
                     nFileCount += (long)files.LongLength;
 
@@ -418,7 +418,7 @@ namespace ElreTia
                     if (this.m_Stop)
                         return nFileCount;
 
-                    string sFolder = sItem + cStrings.Decrypt(-1056174645 ^ -1056160795);
+                    string sFolder = sItem + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056160795);
                     if (sFolder.ToLower() != sPathName.ToLower())
                     {
                         nFileCount += this.f_GetFilesCount(sFolder, sRootPath);
@@ -427,7 +427,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(-1314820536 ^ -1314629886), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314629886), Ex.Message);
             }
 
             return nFileCount;
@@ -465,8 +465,8 @@ namespace ElreTia
                                 foreach (DirectoryInfo oDirectoryInfo in arrDirectory)
                                 {
                                     string sFolder = oDirectoryInfo.FullName;
-                                    if (!sFolder.EndsWith(cStrings.Decrypt(-1986875927 ^ -1986862137)))
-                                        sFolder = sFolder + cStrings.Decrypt(-1830253642 ^ -1830238824);
+                                    if (!sFolder.EndsWith(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1986875927 ^ -1986862137)))
+                                        sFolder = sFolder + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830238824);
 
                                     // Each identity folder is passed as both the start path and
                                     // the root, so the skip rule compares against that identity's
@@ -494,7 +494,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(-1575030811 ^ -1575296767), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575296767), Ex.Message);
             }
 
             return bFlag;
@@ -523,7 +523,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(-854932576 << 6 ^ 1118924256), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118924256), Ex.Message);
             }
 
         }
@@ -542,7 +542,7 @@ namespace ElreTia
             {
                 if (this.ScanProgress != null)
                 {
-                    this.m_oProgressEvent.CustomStatus = cStrings.Decrypt(1149978462 ^ 1149856872);
+                    this.m_oProgressEvent.CustomStatus = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1149856872);
                     this.m_oProgressEvent.Path = sPathName;
                     this.ScanProgress(this, this.m_oProgressEvent);
                 }
@@ -557,9 +557,9 @@ namespace ElreTia
                     // compared suffix. That is, only the folder directly under the identity root
                     // with that name is skipped. Folders with the same name deeper down are
                     // scanned.
-                    if (sPathName.ToLower().EndsWith(cStrings.Decrypt(-1253318777 ^ -1253120339)))
+                    if (sPathName.ToLower().EndsWith(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1253318777 ^ -1253120339)))
                     {
-                        if (sRootPath.ToLower() + cStrings.Decrypt(1223712506 ^ 1224042448) == sPathName.ToLower())
+                        if (sRootPath.ToLower() + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1224042448) == sPathName.ToLower())
                             return bFlag;
                     }
                 }
@@ -575,7 +575,7 @@ namespace ElreTia
                     // Each child path gets the separator appended before recursing, which matches
                     // the trailing separator on the root. A child that compares equal to the
                     // current path is not entered again.
-                    string sFolder = sItem + cStrings.Decrypt(-1509369002 << 1 ^ 1276246146);
+                    string sFolder = sItem + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276246146);
                     if (sFolder.ToLower() != sPathName.ToLower())
                     {
                         this.MailMailPathMailFolder(sFolder, sRootPath);
@@ -587,7 +587,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(~-140622897 ^ 140805454), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-140622897 ^ 140805454), Ex.Message);
             }
 
             return bFlag;
@@ -608,7 +608,7 @@ namespace ElreTia
                 oEmlParser = new cEmlParser();
                 oEmlParser.AutoLoadEmlList = false;
                 oEmlParser.EmlFilePath = sPathName;
-                string[] arrEmlFile = Directory.GetFiles(sPathName, cStrings.Decrypt(-1830253642 ^ -1830218606));
+                string[] arrEmlFile = Directory.GetFiles(sPathName, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830218606));
                 if (arrEmlFile != null)
                 {
                     foreach (string sItem in arrEmlFile)
@@ -683,13 +683,13 @@ namespace ElreTia
                                 if (oEml.SentDate != null)
                                 {
                                     
-                                    string sPattern = cStrings.Decrypt(-1434762828 ^ -1434794676);
+                                    string sPattern = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1434762828 ^ -1434794676);
                                     string s8601DateFormat = oEml.SentDate;
                                     MatchCollection matches8601Format = Regex.Matches(oEml.SentDate, sPattern, RegexOptions.IgnoreCase);
                                     if (matches8601Format.Count > 0)
                                         s8601DateFormat = matches8601Format[0].Value;
 
-                                    bool bParsable = DateTime.TryParseExact(s8601DateFormat, cStrings.Decrypt(~-2113434697 ^ 2113532162), null, System.Globalization.DateTimeStyles.None, out dateTimeMessageSent);
+                                    bool bParsable = DateTime.TryParseExact(s8601DateFormat, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2113434697 ^ 2113532162), null, System.Globalization.DateTimeStyles.None, out dateTimeMessageSent);
                                     if (bParsable)
                                     {
                                         switch (this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.OnlyCheckNewerMails)
@@ -741,7 +741,7 @@ namespace ElreTia
                                             // Recipients are joined with the separator placed only
                                             // between entries. A single recipient has no
                                             // separator, and none gives an empty string.
-                                            sMailTo = sMailTo + cStrings.Decrypt(-1625875047 ^ -1625909217) + sTo;
+                                            sMailTo = sMailTo + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625909217) + sTo;
                                         }
                                         else
                                         {
@@ -800,7 +800,7 @@ namespace ElreTia
                                                 // applies to the character count. Content that fails
                                                 // the check is never written, so the File.Exists
                                                 // check below skips it.
-                                                if (oAttachment.ContentTransferEncoding == cStrings.Decrypt(unchecked(451935042 - -1982775110) ^ -1860223208))
+                                                if (oAttachment.ContentTransferEncoding == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860223208))
                                                 {
                                                     byte[] buffer = Convert.FromBase64String(oAttachment.Content.ToString());//make sure it is in byte format
                                                     if (this.f_IsMailFileSizeInAcceptableRange(buffer.Length))
@@ -868,8 +868,8 @@ namespace ElreTia
                         }
                         catch (Exception Exc)
                         {
-                            this.oLogs.WriteLog(cStrings.Decrypt(-1688390443 ^ -1688728203), Exc.Message);
-                            this.oLogs.WriteLog(cStrings.Decrypt(1291513819 ^ 1291834913) + sItem);
+                            this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688728203), Exc.Message);
+                            this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291834913) + sItem);
                         } //end for Eml list
                     }
                 }
@@ -879,8 +879,8 @@ namespace ElreTia
             }
             catch (Exception Exc)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(~-140622897 ^ 140805672), Exc.Message);
-                this.oLogs.WriteLog(cStrings.Decrypt(-521799284 ^ -521901730) + sPathName);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-140622897 ^ 140805672), Exc.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521901730) + sPathName);
             }
             finally
             {
@@ -923,13 +923,13 @@ namespace ElreTia
                     sCharSet = string.Empty;
                 }
 
-                if (sContentTransferEncoding.Contains(cStrings.Decrypt(1993276312 ^ 1993309704)))
+                if (sContentTransferEncoding.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993309704)))
                 {
                     byte[] encodedBytes = Convert.FromBase64String(sTextBody);
                     string sDecodedString = Encoding.Default.GetString(encodedBytes);
                     sTextBody = sDecodedString;
                 }
-                else if (sContentTransferEncoding.Contains(cStrings.Decrypt(-714187461 ^ -714135565)))
+                else if (sContentTransferEncoding.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-714187461 ^ -714135565)))
                 {
                     sTextBody = this.DecodeHex(sTextBody, sCharSet);
                 }
@@ -938,7 +938,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(unchecked(579152714 + 221733856) ^ 800917810), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(579152714 + 221733856) ^ 800917810), Ex.Message);
             }
 
             return sBody;
@@ -957,7 +957,7 @@ namespace ElreTia
             {
                 string sDecodedHex = string.Empty;
                 this.m_sCharSet = sCharSet;
-                string sPattern = cStrings.Decrypt(1964317727 ^ 1963992655) + Environment.NewLine + cStrings.Decrypt(-2002478019 ^ -2002672047) + Environment.NewLine + cStrings.Decrypt(-1253318777 ^ -1253333073);
+                string sPattern = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1963992655) + Environment.NewLine + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002672047) + Environment.NewLine + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1253318777 ^ -1253333073);
 
                 //Match the pattern.
                 Regex patternRegex = new Regex(sPattern, RegexOptions.IgnoreCase);
@@ -967,7 +967,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(488881377 ^ 489064013), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 489064013), Ex.Message);
             }
 
             return sDecoded;
@@ -1000,7 +1000,7 @@ namespace ElreTia
                     }
                     else
                     {
-                        sText = sText + string.Format(cStrings.Decrypt(-38344860 >> 6 ^ -568525), charCode.ToString(cStrings.Decrypt(1569664117 >> 6 ^ 24596069)));
+                        sText = sText + string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -568525), charCode.ToString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24596069)));
                     }
 
                     nIndex++;
@@ -1016,7 +1016,7 @@ namespace ElreTia
                     while (sText.Length > 72)
                     {
                         string sLine = sText.Substring(0, 73);
-                        int nSpace = sLine.LastIndexOf(cStrings.Decrypt(unchecked(-1219968201 - 531767198) ^ -1751740983));
+                        int nSpace = sLine.LastIndexOf(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751740983));
                         int nLength = 73;
                         // For example, with the last match at index 40, the piece is 41 characters
                         // and the rest starts at index 41. Any non-negative index from LastIndexOf
@@ -1024,7 +1024,7 @@ namespace ElreTia
                         if (nSpace >= 0 && nSpace < 73)
                             nLength = nSpace + 1;
 
-                        sWrapped = sWrapped + sText.Substring(0, nLength) + cStrings.Decrypt(-1063958894 ^ -1063913120) + Environment.NewLine;
+                        sWrapped = sWrapped + sText.Substring(0, nLength) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1063958894 ^ -1063913120) + Environment.NewLine;
                         sText = sText.Substring(nLength);
                     }
 
@@ -1035,17 +1035,17 @@ namespace ElreTia
                 // When the text ends with the compared value, its last character is replaced by
                 // the formatted code 32. A trailing character of that kind is then not left bare
                 // at the end of the line.
-                if (sText.EndsWith(cStrings.Decrypt(1413506705 ^ 1413499073)))
+                if (sText.EndsWith(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413499073)))
                 {
                     int nSpaceCode = 32;
-                    sText = sText.Substring(0, sText.Length - 1) + cStrings.Decrypt(unchecked(-1798506936 + 1416528240) ^ -381958070) + nSpaceCode.ToString(cStrings.Decrypt(-1166794170 ^ -1166716782));
+                    sText = sText.Substring(0, sText.Length - 1) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381958070) + nSpaceCode.ToString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166716782));
                 }
 
                 sEncoded = sText;
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(-1414015566 ^ -1414336702), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414336702), Ex.Message);
             }
 
             return sEncoded;
@@ -1062,7 +1062,7 @@ namespace ElreTia
 
             try
             {
-                string sPattern = cStrings.Decrypt(-1712810542 ^ -1712778696);
+                string sPattern = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712778696);
                 Match oMatch = Regex.Match(sSubject, sPattern, RegexOptions.IgnoreCase);
                 string sEncodedText = string.Empty;
                 string sText = sSubject;
@@ -1081,15 +1081,15 @@ namespace ElreTia
                             // The Base64 form is decoded with the charset named in the subject
                             // itself. An unknown charset throws, is logged, and leaves the subject
                             // undecoded.
-                            if (this.m_sEncoding.ToLower() == cStrings.Decrypt(-986148490 ^ -986113706))
+                            if (this.m_sEncoding.ToLower() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986113706))
                             {
                                 byte[] encodedBytes = Convert.FromBase64String(sEncodedText);
                                 Encoding oEncoding = Encoding.GetEncoding(this.m_sCharSet);
                                 sText = oEncoding.GetString(encodedBytes);
                             }
-                            else if (this.m_sEncoding.ToLower() == cStrings.Decrypt(~-213651550 ^ 213751931))
+                            else if (this.m_sEncoding.ToLower() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213751931))
                             {
-                                Regex patternRegex = new Regex(cStrings.Decrypt(1977929982 ^ 1977964754), RegexOptions.IgnoreCase);
+                                Regex patternRegex = new Regex(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977964754), RegexOptions.IgnoreCase);
                                 sDecodedHex = sDecodedHex + patternRegex.Replace(sEncodedText, new MatchEvaluator(this.f_DecodeHexMatchEvaluator));
                                 // In this form an underscore stands for a space. It is swapped
                                 // after hex decoding, so an escaped underscore also turns into a
@@ -1105,7 +1105,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(-1516982424 ^ 505195726 ^ -1148613638), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1516982424 ^ 505195726 ^ -1148613638), Ex.Message);
             }
 
             return sDecoded;
@@ -1121,7 +1121,7 @@ namespace ElreTia
             try
             {
                 //Converts hex to characters.
-                string value = m.Groups[cStrings.Decrypt(1413506705 ^ 1413832097)].Value;
+                string value = m.Groups[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413832097)].Value;
                 if (!string.IsNullOrEmpty(value))
                 {
                     int num = Convert.ToInt32(value, 16);
@@ -1132,7 +1132,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(-1813913119 ^ -1814009503), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1814009503), Ex.Message);
                 return string.Empty;
             }
         }
@@ -1161,17 +1161,17 @@ namespace ElreTia
                     }
                     else
                     {
-                        sDecoded = sDecoded + string.Format(cStrings.Decrypt(-714187461 ^ -714091115), ((int)charCode).ToString(cStrings.Decrypt(-1561768763 ^ -1561838063)));
+                        sDecoded = sDecoded + string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-714187461 ^ -714091115), ((int)charCode).ToString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561838063)));
                     }
 
                     nIndex++;
                 }
 
-                sDecoded = cStrings.Decrypt(unchecked(-511828394 - 1222267166) ^ -1734195838) + this.m_sCharSet + cStrings.Decrypt(917828700 ^ 917866326) + this.m_sEncoding + cStrings.Decrypt(~-2126566356 ^ 2126618841) + sDecoded + cStrings.Decrypt(~2060574589 ^ -2060474304);
+                sDecoded = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-511828394 - 1222267166) ^ -1734195838) + this.m_sCharSet + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917866326) + this.m_sEncoding + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126618841) + sDecoded + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060474304);
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(1299001000 ^ 1298966114), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1299001000 ^ 1298966114), Ex.Message);
             }
 
             return sDecoded;
@@ -1190,11 +1190,11 @@ namespace ElreTia
                 byte[] bToEncode = secodingType.GetBytes(value);
                 sDecoded = Convert.ToBase64String(bToEncode, Base64FormattingOptions.InsertLineBreaks);
 
-                sDecoded = cStrings.Decrypt(unchecked(-1219968201 - 531767198) ^ -1751700701) + this.m_sCharSet + cStrings.Decrypt(1977929982 ^ 1977983988) + this.m_sEncoding + cStrings.Decrypt(1149978462 ^ 1149908052) + sDecoded + cStrings.Decrypt(-827431190 ^ -827331032);
+                sDecoded = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751700701) + this.m_sCharSet + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977983988) + this.m_sEncoding + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1149908052) + sDecoded + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827331032);
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(-854932576 << 6 ^ 1118920960), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118920960), Ex.Message);
             }
 
             return sDecoded;
@@ -1209,14 +1209,14 @@ namespace ElreTia
 
             try
             {
-                if (this.m_sEncoding.ToLower() == cStrings.Decrypt(~692158463 ^ -692123616))
+                if (this.m_sEncoding.ToLower() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~692158463 ^ -692123616))
                     sDecoded = this.DoEncodeBase64(value);
-                else if (this.m_sEncoding.ToLower() == cStrings.Decrypt(955206465 ^ 955171687))
+                else if (this.m_sEncoding.ToLower() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955171687))
                     sDecoded = this.DoEncode(value);
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(198953907 ^ 198853271), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 198853271), Ex.Message);
             }
 
             return sDecoded;
@@ -1244,7 +1244,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(-163666758 ^ -163634548), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163634548), Ex.Message);
             }
 
             return bFlag;
@@ -1273,7 +1273,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(1964317727 ^ 1964284491), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964284491), Ex.Message);
             }
 
         }
@@ -1325,7 +1325,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(1291513819 ^ 1291544925), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291544925), Ex.Message);
             }
 
             return bFlag;
@@ -1385,7 +1385,7 @@ namespace ElreTia
                         {
                             foreach (cEmlPart oEmlPart in oEml.Parts)
                             {
-                                if (oEmlPart.ContentType == cStrings.Decrypt(-220746479 ^ -220802213))
+                                if (oEmlPart.ContentType == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-220746479 ^ -220802213))
                                 {
                                     sTextContentTransferEncoding = oEmlPart.ContentTransferEncoding;
                                     sTextCharSet = oEmlPart.CharSet;
@@ -1436,21 +1436,21 @@ namespace ElreTia
                     // Base64 bodies are decoded with Encoding.Default, which is the system ANSI
                     // code page, and re-encoded with the same encoding below. The round trip is
                     // symmetric whatever charset the mail declares.
-                    if (sContentTransferEncoding.Contains(cStrings.Decrypt(1964317727 ^ 1964284303)))
+                    if (sContentTransferEncoding.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964284303)))
                     {
                         //Convert base64 to its string representation.
                         byte[] encodedBytes = Convert.FromBase64String(msgTextBody);
                         string sDecodedString = Encoding.Default.GetString(encodedBytes);
                         msgTextBody = sDecodedString;
                     }
-                    else if (sContentTransferEncoding.Contains(cStrings.Decrypt(479398716 ^ -517060739 ^ -37996919)))
+                    else if (sContentTransferEncoding.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(479398716 ^ -517060739 ^ -37996919)))
                     {
                         // DecodeHex also overwrites m_sCharSet, the field that doEncodeReverse
                         // later reads for the subject.
                         msgTextBody = this.DecodeHex(msgTextBody, sCharSet);
                     }
 
-                    if (sTextContentTransferEncoding.Contains(cStrings.Decrypt(unchecked(-511828394 - 1222267166) ^ -1734195032)))
+                    if (sTextContentTransferEncoding.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-511828394 - 1222267166) ^ -1734195032)))
                     {
                         if (!string.IsNullOrEmpty(msgHTMLBody))
                         {
@@ -1460,7 +1460,7 @@ namespace ElreTia
                             msgHTMLBody = sDecodedString;
                         }
                     }
-                    else if (sTextContentTransferEncoding.Contains(cStrings.Decrypt(~710865720 ^ -710904305)))
+                    else if (sTextContentTransferEncoding.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710904305)))
                     {
                         if (!string.IsNullOrEmpty(msgHTMLBody))
                         {
@@ -1607,13 +1607,13 @@ namespace ElreTia
                         msgSubject = this.doEncodeReverse(msgSubject);
                     }
 
-                    if (sContentTransferEncoding.Contains(cStrings.Decrypt(-471369783 ^ -471403943)))
+                    if (sContentTransferEncoding.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471403943)))
                     {
                         // Base64 output is split into lines with InsertLineBreaks, so the spliced
                         // body uses wrapped lines rather than one long line.
                         sReplacedTextBody = Convert.ToBase64String(Encoding.Default.GetBytes(msgTextBody), Base64FormattingOptions.InsertLineBreaks);
                     }
-                    else if (sContentTransferEncoding.Contains(cStrings.Decrypt(2136986629 ^ 2136911565)))
+                    else if (sContentTransferEncoding.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136911565)))
                     {
                         // The body is encoded one line at a time, and the lines are rejoined with
                         // Environment.NewLine. Each line's own wrapping comes from
@@ -1637,7 +1637,7 @@ namespace ElreTia
                         sReplacedTextBody = msgTextBody;
                     }
 
-                    if (sTextContentTransferEncoding.Contains(cStrings.Decrypt(-1414015566 ^ -1414115294)))
+                    if (sTextContentTransferEncoding.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414115294)))
                     {
                         if (!string.IsNullOrEmpty(msgHTMLBody))
                         {
@@ -1645,7 +1645,7 @@ namespace ElreTia
                             sReplaceHTMLBody = Convert.ToBase64String(buffer, Base64FormattingOptions.InsertLineBreaks);
                         }
                     }
-                    else if (sTextContentTransferEncoding.Contains(cStrings.Decrypt(1521633968 ^ 1521692792)))
+                    else if (sTextContentTransferEncoding.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521692792)))
                     {
                         if (!string.IsNullOrEmpty(msgHTMLBody))
                         {
@@ -1676,7 +1676,7 @@ namespace ElreTia
                     // 0, so the whole file is searched.
                     int n1 = -1;
                     int nArrangedMsgIdPos = 0;
-                    nArrangedMsgIdPos = sBody.IndexOf(cStrings.Decrypt(~-1929702896 ^ 1929734877), StringComparison.CurrentCultureIgnoreCase);
+                    nArrangedMsgIdPos = sBody.IndexOf(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-1929702896 ^ 1929734877), StringComparison.CurrentCultureIgnoreCase);
                     nArrangedMsgIdPos = nArrangedMsgIdPos + 1;
 
                     if (!string.IsNullOrEmpty(oEml.TextBody))
@@ -1726,7 +1726,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(~-672579841 ^ 672397882), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672397882), Ex.Message);
             }
 
             return bDone;
@@ -1778,7 +1778,7 @@ namespace ElreTia
             }
             catch (Exception Ex)
             {
-                this.oLogs.WriteLog(cStrings.Decrypt(1353485956 ^ 1353560104), Ex.Message);
+                this.oLogs.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1353485956 ^ 1353560104), Ex.Message);
             }
 
             return bFalg;

@@ -191,7 +191,7 @@ namespace FormulaCompilation
                     int num = -63998390;
                     num <<= 3;
                     num ^= -512094496;
-                    string id = StringLookup.LocalizedStrings.i1RTn12l1QK(num);
+                    string id = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(num);
                     throw new ArgumentException(id);
                 }
                 this.tokens[this.position] = token;
@@ -207,13 +207,13 @@ namespace FormulaCompilation
                     int first = -1314820536;
                     int num = -1314860376;
                     int num2 = first ^ num;
-                    string id = StringLookup.LocalizedStrings.i1RTn12l1QK(num2);
+                    string id = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(num2);
                     int num3 = -2119952576;
                     num = 1272256115;
                     int num4 = num3 - num;
                     num = 902789349;
                     num2 = (num4 ^ num);
-                    string id2 = StringLookup.LocalizedStrings.i1RTn12l1QK(num2);
+                    string id2 = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(num2);
                     throw new InvalidOperationException(id + index + id2);
                 }
                 this.tokens[index] = token;

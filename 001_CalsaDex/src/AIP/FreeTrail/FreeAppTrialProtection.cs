@@ -26,18 +26,18 @@ namespace AIP.FreeTrail
                 switch (action)
                 {
                     case FreeKeyAction.RequestKey:
-                        format = StringLookup.LocalizedStrings.GetString(-38344860 >> 6 ^ -553387);
-                        str2 = StringLookup.LocalizedStrings.GetString(1291513819 ^ 1291565329);
+                        format = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -553387);
+                        str2 = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291565329);
                         break;
 
                     case FreeKeyAction.VerifyKey:
-                        format = StringLookup.LocalizedStrings.GetString(1977929982 ^ 1977976348);
-                        str2 = StringLookup.LocalizedStrings.GetString(-63998390 << 3 ^ -512039516);
+                        format = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977976348);
+                        str2 = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -512039516);
                         break;
 
                     case FreeKeyAction.UpdateCleanStatus:
-                        format = StringLookup.LocalizedStrings.GetString(-565063451 ^ -565147409);
-                        str2 = StringLookup.LocalizedStrings.GetString(1149978462 ^ 1149902436);
+                        format = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-565063451 ^ -565147409);
+                        str2 = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1149902436);
                         break;
 
                     default:
@@ -60,7 +60,7 @@ namespace AIP.FreeTrail
             }
             catch (System.Exception exception)
             {
-                LoggingHub.AppState.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(unchecked(-1219968201 - 531767198) ^ -1751647495) + exception.ToString());
+                LoggingHub.AppState.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751647495) + exception.ToString());
             }
             finally
             {
@@ -84,12 +84,12 @@ namespace AIP.FreeTrail
                 switch (status)
                 {
                     case FreeTrialKeyStatus.ERROR:
-                        message = CalsaDex.lang.cResourceManager.LoadString(StringLookup.LocalizedStrings.GetString(unchecked(1255159509 + 2039823160) ^ -1000068097));
+                        message = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1255159509 + 2039823160) ^ -1000068097));
                         flag = false;
                         break;
 
                     case FreeTrialKeyStatus.KEY_ALREADY_USED:
-                        message = CalsaDex.lang.cResourceManager.LoadString(StringLookup.LocalizedStrings.GetString(2129268986 ^ 2129348930));
+                        message = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129348930));
                         nIspurchase = true;
                         flag = false;
                         break;
@@ -98,7 +98,7 @@ namespace AIP.FreeTrail
                     // returns false.
                     case FreeTrialKeyStatus.EMAIL_ALREADY_SEND:
                         LoggingHub.AppState.Settings.SetFreeEmailAddress(email);
-                        message = CalsaDex.lang.cResourceManager.LoadString(StringLookup.LocalizedStrings.GetString(-1625875047 ^ -1625930735));
+                        message = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625930735));
                         flag = false;
                         break;
 
@@ -110,7 +110,7 @@ namespace AIP.FreeTrail
             }
             catch (System.Exception exception)
             {
-                LoggingHub.AppState.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(-616432229 ^ -616519805) + exception.ToString());
+                LoggingHub.AppState.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616519805) + exception.ToString());
             }
             return flag;
         }
@@ -133,7 +133,7 @@ namespace AIP.FreeTrail
             }
             catch (System.Exception exception)
             {
-                LoggingHub.AppState.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(unchecked(451935042 - -1982775110) ^ -1860181616) + exception.ToString());
+                LoggingHub.AppState.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860181616) + exception.ToString());
             }
             return flag;
         }
@@ -162,7 +162,7 @@ namespace AIP.FreeTrail
                         if (!LoggingHub.AppState.Settings.IsServerInformedForFreeCleaning)
                         {
                             LoggingHub.AppState.Settings.IsServerInformedForFreeCleaning = true;
-                            message = CalsaDex.lang.cResourceManager.LoadString(StringLookup.LocalizedStrings.GetString(2136986629 ^ 2136903287));
+                            message = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136903287));
                         }
                         else
                         {
@@ -176,12 +176,12 @@ namespace AIP.FreeTrail
                 else
                 {
                     LoggingHub.AppState.Settings.IsFreeCleanDone = true;
-                    message = CalsaDex.lang.cResourceManager.LoadString(StringLookup.LocalizedStrings.GetString(1301399820 >> 3 ^ 162751315));
+                    message = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162751315));
                 }
             }
             catch (System.Exception exception)
             {
-                LoggingHub.AppState.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(-925508573 ^ -925595795) + exception.ToString());
+                LoggingHub.AppState.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925595795) + exception.ToString());
             }
             return flag;
         }
@@ -196,7 +196,7 @@ namespace AIP.FreeTrail
             try
             {
                 FreeTrialKeyStatus status = PeformAction(FreeKeyAction.VerifyKey, email, key, 0);
-                message = CalsaDex.lang.cResourceManager.LoadString(StringLookup.LocalizedStrings.GetString(unchecked(-(546419382)) ^ -546367734) + status.ToString());
+                message = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546367734) + status.ToString());
                 switch (status)
                 {
                     // On ERROR a second address is probed. If it opens, the status message stays;
@@ -206,7 +206,7 @@ namespace AIP.FreeTrail
                         {
                             using (System.Net.WebClient client = new System.Net.WebClient())
                             {
-                                using (client.OpenRead(StringLookup.LocalizedStrings.GetString(unchecked(1255159509 + 2039823160) ^ -1000068919)))
+                                using (client.OpenRead(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1255159509 + 2039823160) ^ -1000068919)))
                                 {
                                 }
                                 // Leaves the switch after the stream and client are disposed.
@@ -215,13 +215,13 @@ namespace AIP.FreeTrail
                         }
                         catch
                         {
-                            message = CalsaDex.lang.cResourceManager.LoadString(StringLookup.LocalizedStrings.GetString(1353485956 ^ 1353570166));
+                            message = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1353485956 ^ 1353570166));
                         }
                         break;
 
                     case FreeTrialKeyStatus.KEY_ALREADY_USED:
                         flag = false;
-                        message = CalsaDex.lang.cResourceManager.LoadString(StringLookup.LocalizedStrings.GetString(2129268986 ^ 2129349256));
+                        message = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129349256));
                         break;
 
                     case FreeTrialKeyStatus.SUCCESS:
@@ -232,7 +232,7 @@ namespace AIP.FreeTrail
             }
             catch (System.Exception exception)
             {
-                LoggingHub.AppState.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(-2002478019 ^ -2002401585) + exception.ToString());
+                LoggingHub.AppState.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002401585) + exception.ToString());
             }
             return flag;
         }
@@ -248,7 +248,7 @@ namespace AIP.FreeTrail
             System.Text.RegularExpressions.Match match = null;
             try
             {
-                regex = new System.Text.RegularExpressions.Regex(StringLookup.LocalizedStrings.GetString(955208391 ^ 955124039));
+                regex = new System.Text.RegularExpressions.Regex(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955124039));
                 match = regex.Match(sKey);
                 if (match.Success)
                 {

@@ -6,7 +6,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap flags_strip {
             get {
-                object obj = ResourceManager.GetObject("flags_strip", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("flags_strip", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -16,7 +16,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Free24CleanNag {
             get {
-                return ResourceManager.GetString("Free24CleanNag", Va8dDSHfbk);
+                return ResourceManager.GetString("Free24CleanNag", resourceCulture);
             }
         }
         
@@ -25,7 +25,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap french_flag {
             get {
-                object obj = ResourceManager.GetObject("french_flag", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("french_flag", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -35,7 +35,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string frmResetMasterPassword_PasswordResetSuccessfully {
             get {
-                return ResourceManager.GetString("frmResetMasterPassword_PasswordResetSuccessfully", Va8dDSHfbk);
+                return ResourceManager.GetString("frmResetMasterPassword_PasswordResetSuccessfully", resourceCulture);
             }
         }
         
@@ -44,7 +44,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap german_flag {
             get {
-                object obj = ResourceManager.GetObject("german_flag", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("german_flag", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -54,7 +54,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap gray_btn_left {
             get {
-                object obj = ResourceManager.GetObject("gray_btn_left", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("gray_btn_left", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -64,7 +64,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap gray_btn_middle {
             get {
-                object obj = ResourceManager.GetObject("gray_btn_middle", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("gray_btn_middle", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -74,7 +74,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap gray_btn_right {
             get {
-                object obj = ResourceManager.GetObject("gray_btn_right", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("gray_btn_right", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -84,7 +84,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap green_btn_135x35_d {
             get {
-                object obj = ResourceManager.GetObject("green_btn_135x35_d", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("green_btn_135x35_d", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -94,7 +94,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap green_btn_135x35_h {
             get {
-                object obj = ResourceManager.GetObject("green_btn_135x35_h", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("green_btn_135x35_h", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -104,7 +104,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap green_btn_135x35_n {
             get {
-                object obj = ResourceManager.GetObject("green_btn_135x35_n", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("green_btn_135x35_n", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -114,7 +114,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Green_down {
             get {
-                object obj = ResourceManager.GetObject("Green_down", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("Green_down", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -124,7 +124,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Green_hover {
             get {
-                object obj = ResourceManager.GetObject("Green_hover", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("Green_hover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -134,7 +134,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap greenTick_small {
             get {
-                object obj = ResourceManager.GetObject("greenTick_small", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("greenTick_small", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -144,7 +144,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap header_Grid_BG {
             get {
-                object obj = ResourceManager.GetObject("header_Grid_BG", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("header_Grid_BG", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -154,7 +154,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap heading_bg {
             get {
-                object obj = ResourceManager.GetObject("heading_bg", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("heading_bg", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -164,7 +164,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap help {
             get {
-                object obj = ResourceManager.GetObject("help", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("help", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -174,7 +174,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Help_hover {
             get {
-                object obj = ResourceManager.GetObject("Help_hover", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("Help_hover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -184,7 +184,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Help_icon {
             get {
-                object obj = ResourceManager.GetObject("Help_icon", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("Help_icon", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -194,7 +194,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap hlp_about_icon {
             get {
-                object obj = ResourceManager.GetObject("hlp_about_icon", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("hlp_about_icon", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -204,7 +204,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap hlp_registerNow_icon {
             get {
-                object obj = ResourceManager.GetObject("hlp_registerNow_icon", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("hlp_registerNow_icon", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -214,7 +214,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap hlp_update_icon {
             get {
-                object obj = ResourceManager.GetObject("hlp_update_icon", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("hlp_update_icon", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -224,7 +224,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_1 {
             get {
-                object obj = ResourceManager.GetObject("icon_1", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("icon_1", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -234,7 +234,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_2 {
             get {
-                object obj = ResourceManager.GetObject("icon_2", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("icon_2", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -244,7 +244,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_3 {
             get {
-                object obj = ResourceManager.GetObject("icon_3", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("icon_3", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -254,7 +254,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_add {
             get {
-                object obj = ResourceManager.GetObject("icon_add", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("icon_add", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -264,7 +264,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_add_dis {
             get {
-                object obj = ResourceManager.GetObject("icon_add_dis", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("icon_add_dis", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -274,7 +274,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_delete {
             get {
-                object obj = ResourceManager.GetObject("icon_delete", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("icon_delete", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -284,7 +284,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_delete_dis {
             get {
-                object obj = ResourceManager.GetObject("icon_delete_dis", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("icon_delete_dis", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -294,7 +294,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_lock_key {
             get {
-                object obj = ResourceManager.GetObject("icon_lock_key", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("icon_lock_key", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -304,7 +304,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Icon Icon_myComputer {
             get {
-                object obj = ResourceManager.GetObject("Icon_myComputer", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("Icon_myComputer", resourceCulture);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -314,7 +314,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_trust {
             get {
-                object obj = ResourceManager.GetObject("icon_trust", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("icon_trust", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -324,7 +324,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap id_IconWithShadow {
             get {
-                object obj = ResourceManager.GetObject("id_IconWithShadow", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("id_IconWithShadow", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -334,7 +334,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap id_IconWithShadow_32 {
             get {
-                object obj = ResourceManager.GetObject("id_IconWithShadow_32", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("id_IconWithShadow_32", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -344,7 +344,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string IDS_ENTER_EMAILID {
             get {
-                return ResourceManager.GetString("IDS_ENTER_EMAILID", Va8dDSHfbk);
+                return ResourceManager.GetString("IDS_ENTER_EMAILID", resourceCulture);
             }
         }
         
@@ -353,7 +353,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string IDS_ENTER_Password {
             get {
-                return ResourceManager.GetString("IDS_ENTER_Password", Va8dDSHfbk);
+                return ResourceManager.GetString("IDS_ENTER_Password", resourceCulture);
             }
         }
         
@@ -362,7 +362,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string IDS_LIVE_SUPPORT {
             get {
-                return ResourceManager.GetString("IDS_LIVE_SUPPORT", Va8dDSHfbk);
+                return ResourceManager.GetString("IDS_LIVE_SUPPORT", resourceCulture);
             }
         }
         
@@ -371,7 +371,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap ie {
             get {
-                object obj = ResourceManager.GetObject("ie", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("ie", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -381,7 +381,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap ie_disable {
             get {
-                object obj = ResourceManager.GetObject("ie_disable", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("ie_disable", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -391,7 +391,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap ie_lineart {
             get {
-                object obj = ResourceManager.GetObject("ie_lineart", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("ie_lineart", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -401,7 +401,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap ie_Nag {
             get {
-                object obj = ResourceManager.GetObject("ie_Nag", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("ie_Nag", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -411,7 +411,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap info {
             get {
-                object obj = ResourceManager.GetObject("info", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("info", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -421,7 +421,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap info1 {
             get {
-                object obj = ResourceManager.GetObject("info1", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("info1", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -431,7 +431,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap information {
             get {
-                object obj = ResourceManager.GetObject("information", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("information", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -441,7 +441,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap italian_flag {
             get {
-                object obj = ResourceManager.GetObject("italian_flag", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("italian_flag", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -451,7 +451,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap japanese_flag {
             get {
-                object obj = ResourceManager.GetObject("japanese_flag", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("japanese_flag", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -461,7 +461,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap jcb {
             get {
-                object obj = ResourceManager.GetObject("jcb", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("jcb", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -471,7 +471,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string KEY_Valid_REG {
             get {
-                return ResourceManager.GetString("KEY_Valid_REG", Va8dDSHfbk);
+                return ResourceManager.GetString("KEY_Valid_REG", resourceCulture);
             }
         }
         
@@ -480,7 +480,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string LblLoginVaultDetail {
             get {
-                return ResourceManager.GetString("LblLoginVaultDetail", Va8dDSHfbk);
+                return ResourceManager.GetString("LblLoginVaultDetail", resourceCulture);
             }
         }
         
@@ -489,7 +489,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap left_bg_btn {
             get {
-                object obj = ResourceManager.GetObject("left_bg_btn", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("left_bg_btn", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -499,7 +499,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap left_bg_btn_orange {
             get {
-                object obj = ResourceManager.GetObject("left_bg_btn_orange", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("left_bg_btn_orange", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -509,7 +509,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap left_panel {
             get {
-                object obj = ResourceManager.GetObject("left_panel", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("left_panel", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -519,7 +519,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap leftdown_Button {
             get {
-                object obj = ResourceManager.GetObject("leftdown_Button", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("leftdown_Button", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -529,7 +529,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap leftNav_bg {
             get {
-                object obj = ResourceManager.GetObject("leftNav_bg", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("leftNav_bg", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -539,7 +539,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap leftNav_hover_btn {
             get {
-                object obj = ResourceManager.GetObject("leftNav_hover_btn", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("leftNav_hover_btn", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -549,7 +549,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap leftNav_select_btn {
             get {
-                object obj = ResourceManager.GetObject("leftNav_select_btn", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("leftNav_select_btn", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -559,7 +559,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap legend_scanning {
             get {
-                object obj = ResourceManager.GetObject("legend_scanning", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("legend_scanning", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -569,7 +569,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string LimitReminder_lblDescription1 {
             get {
-                return ResourceManager.GetString("LimitReminder_lblDescription1", Va8dDSHfbk);
+                return ResourceManager.GetString("LimitReminder_lblDescription1", resourceCulture);
             }
         }
         
@@ -578,7 +578,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string LimitReminder_lblDescriptionOne {
             get {
-                return ResourceManager.GetString("LimitReminder_lblDescriptionOne", Va8dDSHfbk);
+                return ResourceManager.GetString("LimitReminder_lblDescriptionOne", resourceCulture);
             }
         }
         
@@ -587,7 +587,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string LimitReminder_lblHeadingText {
             get {
-                return ResourceManager.GetString("LimitReminder_lblHeadingText", Va8dDSHfbk);
+                return ResourceManager.GetString("LimitReminder_lblHeadingText", resourceCulture);
             }
         }
         
@@ -596,7 +596,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string LimitReminder_lblHeadingText_one {
             get {
-                return ResourceManager.GetString("LimitReminder_lblHeadingText_one", Va8dDSHfbk);
+                return ResourceManager.GetString("LimitReminder_lblHeadingText_one", resourceCulture);
             }
         }
         
@@ -605,7 +605,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string LimitReminder_lblTracesRemaining {
             get {
-                return ResourceManager.GetString("LimitReminder_lblTracesRemaining", Va8dDSHfbk);
+                return ResourceManager.GetString("LimitReminder_lblTracesRemaining", resourceCulture);
             }
         }
         
@@ -614,7 +614,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string LimitReminder_lblTracesRemainingOne {
             get {
-                return ResourceManager.GetString("LimitReminder_lblTracesRemainingOne", Va8dDSHfbk);
+                return ResourceManager.GetString("LimitReminder_lblTracesRemainingOne", resourceCulture);
             }
         }
         
@@ -623,7 +623,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap list_hover {
             get {
-                object obj = ResourceManager.GetObject("list_hover", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("list_hover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -633,7 +633,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap loading_image {
             get {
-                object obj = ResourceManager.GetObject("loading_image", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("loading_image", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -643,7 +643,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Log_CreateLogText {
             get {
-                return ResourceManager.GetString("Log_CreateLogText", Va8dDSHfbk);
+                return ResourceManager.GetString("Log_CreateLogText", resourceCulture);
             }
         }
         
@@ -652,7 +652,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Logo {
             get {
-                object obj = ResourceManager.GetObject("Logo", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("Logo", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -662,7 +662,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap maestro {
             get {
-                object obj = ResourceManager.GetObject("maestro", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("maestro", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -672,7 +672,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap main_bg {
             get {
-                object obj = ResourceManager.GetObject("main_bg", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("main_bg", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -682,7 +682,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnAddExcludeFolders {
             get {
-                return ResourceManager.GetString("Main_btnAddExcludeFolders", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnAddExcludeFolders", resourceCulture);
             }
         }
         
@@ -691,7 +691,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnAddLocation {
             get {
-                return ResourceManager.GetString("Main_btnAddLocation", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnAddLocation", resourceCulture);
             }
         }
         
@@ -700,7 +700,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnAddNewItem {
             get {
-                return ResourceManager.GetString("Main_btnAddNewItem", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnAddNewItem", resourceCulture);
             }
         }
         
@@ -709,7 +709,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnCreateLog {
             get {
-                return ResourceManager.GetString("Main_btnCreateLog", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnCreateLog", resourceCulture);
             }
         }
         
@@ -718,7 +718,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnDelete {
             get {
-                return ResourceManager.GetString("Main_btnDelete", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnDelete", resourceCulture);
             }
         }
         
@@ -727,7 +727,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnExportLog {
             get {
-                return ResourceManager.GetString("Main_btnExportLog", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnExportLog", resourceCulture);
             }
         }
         
@@ -736,7 +736,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnNewProfile {
             get {
-                return ResourceManager.GetString("Main_btnNewProfile", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnNewProfile", resourceCulture);
             }
         }
         
@@ -745,7 +745,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnNext {
             get {
-                return ResourceManager.GetString("Main_btnNext", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnNext", resourceCulture);
             }
         }
         
@@ -754,7 +754,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnNext1 {
             get {
-                return ResourceManager.GetString("Main_btnNext1", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnNext1", resourceCulture);
             }
         }
         
@@ -763,7 +763,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnRemove {
             get {
-                return ResourceManager.GetString("Main_btnRemove", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnRemove", resourceCulture);
             }
         }
         
@@ -772,7 +772,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnSave {
             get {
-                return ResourceManager.GetString("Main_btnSave", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnSave", resourceCulture);
             }
         }
         
@@ -781,7 +781,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnScanResult {
             get {
-                return ResourceManager.GetString("Main_btnScanResult", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnScanResult", resourceCulture);
             }
         }
         
@@ -790,7 +790,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnSchedule {
             get {
-                return ResourceManager.GetString("Main_btnSchedule", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnSchedule", resourceCulture);
             }
         }
         
@@ -799,7 +799,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_btnStopScanning {
             get {
-                return ResourceManager.GetString("Main_btnStopScanning", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_btnStopScanning", resourceCulture);
             }
         }
         
@@ -808,7 +808,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_chkChrome {
             get {
-                return ResourceManager.GetString("Main_chkChrome", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_chkChrome", resourceCulture);
             }
         }
         
@@ -817,7 +817,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_FileSystemTraces {
             get {
-                return ResourceManager.GetString("Main_FileSystemTraces", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_FileSystemTraces", resourceCulture);
             }
         }
         
@@ -826,7 +826,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Main_FirefoxTraces {
             get {
-                return ResourceManager.GetString("Main_FirefoxTraces", Va8dDSHfbk);
+                return ResourceManager.GetString("Main_FirefoxTraces", resourceCulture);
             }
         }
     }

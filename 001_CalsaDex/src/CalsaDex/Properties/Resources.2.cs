@@ -5,8 +5,8 @@ namespace CalsaDex.Properties
 		/// <summary>
 		/// Every property in this class follows one pattern. The resource key is not written as a
 		/// literal. It is produced at run time by passing an integer expression to
-		/// ProtectedStrings.Decoder.Decode, and the result is looked up in ResourceManager under
-		/// the culture held in Va8dDSHfbk. The property name and the key are therefore linked only
+		/// the hidden-string call, and the result is looked up in ResourceManager under
+		/// the culture held in resourceCulture. The property name and the key are therefore linked only
 		/// through that integer. Renaming a property leaves the lookup unchanged, and editing the
 		/// integer moves the lookup to whatever key the new value decodes to.
 		/// </summary>
@@ -17,7 +17,7 @@ namespace CalsaDex.Properties
 				// ResourceManager.GetString returns null when the decoded key has no entry in the
 				// neutral or satellite resources. Callers receive that null unchanged, because
 				// nothing here substitutes a default text.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1266023599 ^ -1266139521), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266139521), Resources.resourceCulture);
 			}
 		}
 
@@ -25,7 +25,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-236566192 ^ -236686328), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236686328), Resources.resourceCulture);
 			}
 		}
 
@@ -37,7 +37,7 @@ namespace CalsaDex.Properties
 				// because in C# shift binds tighter than XOR. Both operators work on 32-bit int,
 				// so bits shifted out are lost. Adding parentheses or changing the operand types
 				// would change the value handed to the decoder.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1301399820 >> 3 ^ 162530479), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162530479), Resources.resourceCulture);
 			}
 		}
 
@@ -45,7 +45,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(488881377 ^ 488735071), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488735071), Resources.resourceCulture);
 			}
 		}
 
@@ -53,7 +53,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-471369783 ^ -471512537), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471512537), Resources.resourceCulture);
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1575030811 ^ -1575169595), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575169595), Resources.resourceCulture);
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1993276312 ^ 1993131474), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993131474), Resources.resourceCulture);
 			}
 		}
 
@@ -77,7 +77,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1830253642 ^ -1830242888), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830242888), Resources.resourceCulture);
 			}
 		}
 
@@ -85,7 +85,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(75597977 ^ 75615363), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75615363), Resources.resourceCulture);
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1521633968 ^ 1521513678), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521513678), Resources.resourceCulture);
 			}
 		}
 
@@ -101,7 +101,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(2136986629 ^ 2136861365), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136861365), Resources.resourceCulture);
 			}
 		}
 
@@ -109,7 +109,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1625875047 ^ -1626004615), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1626004615), Resources.resourceCulture);
 			}
 		}
 
@@ -117,7 +117,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(522074585 ^ 521930439), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 521930439), Resources.resourceCulture);
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(75597977 ^ 75570361), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75570361), Resources.resourceCulture);
 			}
 		}
 
@@ -133,7 +133,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1277891020 ^ 1277920546), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1277920546), Resources.resourceCulture);
 			}
 		}
 
@@ -141,7 +141,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-925508573 ^ -925375617), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925375617), Resources.resourceCulture);
 			}
 		}
 
@@ -149,7 +149,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1190788766 ^ 1190904084), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190904084), Resources.resourceCulture);
 			}
 		}
 
@@ -157,7 +157,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(2121744118 ^ 2121597184), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121597184), Resources.resourceCulture);
 			}
 		}
 
@@ -165,7 +165,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1149978462 ^ 1149830978), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1149830978), Resources.resourceCulture);
 			}
 		}
 
@@ -177,7 +177,7 @@ namespace CalsaDex.Properties
 				// difference falls below int.MinValue and wraps around in unchecked int arithmetic
 				// before the XOR is applied. Building this file in a checked context would stop it
 				// from compiling.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1219968201 - 531767198 ^ -1751850039), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1219968201 - 531767198 ^ -1751850039), Resources.resourceCulture);
 			}
 		}
 
@@ -185,7 +185,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(522074585 ^ 521959767), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 521959767), Resources.resourceCulture);
 			}
 		}
 
@@ -193,7 +193,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(418996495 ^ 419111407), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 419111407), Resources.resourceCulture);
 			}
 		}
 
@@ -201,7 +201,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(957350187 ^ 957497405), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957497405), Resources.resourceCulture);
 			}
 		}
 
@@ -209,7 +209,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(543797298 << 2 ^ -2119925372), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119925372), Resources.resourceCulture);
 			}
 		}
 
@@ -217,7 +217,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-471369783 ^ -471517515), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471517515), Resources.resourceCulture);
 			}
 		}
 
@@ -225,7 +225,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1688390443 ^ -1688242841), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688242841), Resources.resourceCulture);
 			}
 		}
 
@@ -235,7 +235,7 @@ namespace CalsaDex.Properties
 			{
 				// The sum goes past int.MaxValue and wraps around in unchecked int arithmetic
 				// before the XOR. The decoder receives that wrapped value.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(788179915 + 964235362 ^ 1752301045), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(788179915 + 964235362 ^ 1752301045), Resources.resourceCulture);
 			}
 		}
 
@@ -245,7 +245,7 @@ namespace CalsaDex.Properties
 			{
 				// The bitwise complement (~) applies to the first literal alone, before the XOR.
 				// Moving the operator changes the decoded key.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(~1539932433 ^ -1540079850), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540079850), Resources.resourceCulture);
 			}
 		}
 
@@ -253,7 +253,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(186869657 ^ 186843405), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(186869657 ^ 186843405), Resources.resourceCulture);
 			}
 		}
 
@@ -261,7 +261,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(957350187 ^ 957498137), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957498137), Resources.resourceCulture);
 			}
 		}
 
@@ -271,7 +271,7 @@ namespace CalsaDex.Properties
 			{
 				// Subtracting a negative literal is an addition here. The sum is formed first and
 				// only then combined with the XOR.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1337640119 - -1833067740 ^ 495313489), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1337640119 - -1833067740 ^ 495313489), Resources.resourceCulture);
 			}
 		}
 
@@ -279,7 +279,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1827286080 ^ 1827172090), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827172090), Resources.resourceCulture);
 			}
 		}
 
@@ -287,7 +287,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1813913119 ^ -1813798121), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813798121), Resources.resourceCulture);
 			}
 		}
 
@@ -295,7 +295,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-701457607 ^ -701310975), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701310975), Resources.resourceCulture);
 			}
 		}
 
@@ -303,7 +303,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-38344860 >> 6 ^ -747323), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -747323), Resources.resourceCulture);
 			}
 		}
 
@@ -311,7 +311,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1604555944 ^ -1604441920), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604441920), Resources.resourceCulture);
 			}
 		}
 
@@ -319,7 +319,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1156917186 ^ -1157063712), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1157063712), Resources.resourceCulture);
 			}
 		}
 
@@ -327,7 +327,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-565063451 ^ -565070133), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-565063451 ^ -565070133), Resources.resourceCulture);
 			}
 		}
 
@@ -335,7 +335,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1028179166 ^ -1028292826), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1028179166 ^ -1028292826), Resources.resourceCulture);
 			}
 		}
 
@@ -343,7 +343,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1219968201 - 531767198 ^ -1751849047), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1219968201 - 531767198 ^ -1751849047), Resources.resourceCulture);
 			}
 		}
 
@@ -351,7 +351,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1964317727 ^ 1964464247), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964464247), Resources.resourceCulture);
 			}
 		}
 
@@ -361,7 +361,7 @@ namespace CalsaDex.Properties
 			{
 				// XOR is associative and commutative. The three literals can be regrouped without
 				// changing the result, but altering any single one of them changes the key.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-159559624 ^ 127583255 ^ -236597099), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236597099), Resources.resourceCulture);
 			}
 		}
 
@@ -369,7 +369,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1915166476 ^ 1915050506), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915050506), Resources.resourceCulture);
 			}
 		}
 
@@ -379,7 +379,7 @@ namespace CalsaDex.Properties
 			{
 				// This is the same three-way XOR as above. Only the combined result reaches the
 				// decoder.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1248857304 ^ 537532375 ^ 1786465159), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786465159), Resources.resourceCulture);
 			}
 		}
 
@@ -390,7 +390,7 @@ namespace CalsaDex.Properties
 				// This property reads a separate key from STR_MSG_IDENTITY_TRACE_FOUND. The two
 				// texts are translated and maintained independently, and neither is derived from
 				// the other.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(2121744118 ^ 2121628588), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121628588), Resources.resourceCulture);
 			}
 		}
 
@@ -398,7 +398,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1156917186 ^ -1157063264), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1157063264), Resources.resourceCulture);
 			}
 		}
 
@@ -406,7 +406,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-317918245 - -1739461530 ^ 1421427333), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-317918245 - -1739461530 ^ 1421427333), Resources.resourceCulture);
 			}
 		}
 
@@ -414,7 +414,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1156917186 ^ -1156950736), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1156950736), Resources.resourceCulture);
 			}
 		}
 
@@ -422,7 +422,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1637274717 ^ 1637126773), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637126773), Resources.resourceCulture);
 			}
 		}
 
@@ -430,7 +430,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(955208391 ^ 955061385), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955061385), Resources.resourceCulture);
 			}
 		}
 
@@ -438,7 +438,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(294737121 ^ 294851141), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294851141), Resources.resourceCulture);
 			}
 		}
 
@@ -446,7 +446,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1604555944 ^ -1604440676), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604440676), Resources.resourceCulture);
 			}
 		}
 
@@ -454,7 +454,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1328104876 - -775271754 ^ 2103229926), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1328104876 - -775271754 ^ 2103229926), Resources.resourceCulture);
 			}
 		}
 
@@ -462,7 +462,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-941877648 ^ -941731562), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941731562), Resources.resourceCulture);
 			}
 		}
 
@@ -470,7 +470,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(917828700 ^ 917815288), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917815288), Resources.resourceCulture);
 			}
 		}
 
@@ -478,7 +478,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(188250615 + -337073321 ^ -148805332), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(188250615 + -337073321 ^ -148805332), Resources.resourceCulture);
 			}
 		}
 
@@ -486,7 +486,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1993276312 ^ 1993257312), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993257312), Resources.resourceCulture);
 			}
 		}
 
@@ -494,7 +494,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(2136986629 ^ 2136972807), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136972807), Resources.resourceCulture);
 			}
 		}
 
@@ -502,7 +502,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(~-140622897 ^ 140770194), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-140622897 ^ 140770194), Resources.resourceCulture);
 			}
 		}
 
@@ -510,7 +510,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-986148490 ^ -985999708), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -985999708), Resources.resourceCulture);
 			}
 		}
 
@@ -518,7 +518,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1266023599 ^ -1266136233), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266136233), Resources.resourceCulture);
 			}
 		}
 
@@ -526,7 +526,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1798506936 + 1416528240 ^ -382124146), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1798506936 + 1416528240 ^ -382124146), Resources.resourceCulture);
 			}
 		}
 
@@ -534,7 +534,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(717686496 ^ -978654582 ^ -278007516), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(717686496 ^ -978654582 ^ -278007516), Resources.resourceCulture);
 			}
 		}
 
@@ -542,7 +542,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-714187461 ^ -714140283), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-714187461 ^ -714140283), Resources.resourceCulture);
 			}
 		}
 
@@ -550,7 +550,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-216817929 + -1891324788 ^ -2108096251), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-216817929 + -1891324788 ^ -2108096251), Resources.resourceCulture);
 			}
 		}
 
@@ -560,7 +560,7 @@ namespace CalsaDex.Properties
 			{
 				// An arithmetic right shift of a positive int keeps the sign bit clear, so the
 				// shifted operand is non-negative before the XOR.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1569664117 >> 6 ^ 24409323), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24409323), Resources.resourceCulture);
 			}
 		}
 
@@ -568,7 +568,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1798506936 + 1416528240 ^ -382124240), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1798506936 + 1416528240 ^ -382124240), Resources.resourceCulture);
 			}
 		}
 
@@ -576,7 +576,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(188250615 + -337073321 ^ -148870026), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(188250615 + -337073321 ^ -148870026), Resources.resourceCulture);
 			}
 		}
 
@@ -584,7 +584,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1505074975 ^ 1505023585), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1505074975 ^ 1505023585), Resources.resourceCulture);
 			}
 		}
 
@@ -592,7 +592,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1942031073 ^ -1942176341), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942176341), Resources.resourceCulture);
 			}
 		}
 
@@ -600,7 +600,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-2035691302 ^ -2035770876), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2035691302 ^ -2035770876), Resources.resourceCulture);
 			}
 		}
 
@@ -608,7 +608,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(955208391 ^ 955062819), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955062819), Resources.resourceCulture);
 			}
 		}
 
@@ -619,7 +619,7 @@ namespace CalsaDex.Properties
 				// STR_MSG_ITEMS_FOUND, STR_MSG_ITEMS_FOUND_ONE and STR_MSG_LOADING share the same
 				// left-hand sum and differ only in the XOR operand. Changing that shared sum in
 				// one place without the others separates their keys.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(579152714 + 221733856 ^ 801031710), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(579152714 + 221733856 ^ 801031710), Resources.resourceCulture);
 			}
 		}
 
@@ -629,7 +629,7 @@ namespace CalsaDex.Properties
 			{
 				// This is a separate resource entry from STR_MSG_ITEMS_FOUND. Each is looked up on
 				// its own, and either one can be missing while the other is present.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(579152714 + 221733856 ^ 801031796), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(579152714 + 221733856 ^ 801031796), Resources.resourceCulture);
 			}
 		}
 
@@ -637,7 +637,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(~-2113434697 ^ 2113551832), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2113434697 ^ 2113551832), Resources.resourceCulture);
 			}
 		}
 
@@ -645,7 +645,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(579152714 + 221733856 ^ 800968638), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(579152714 + 221733856 ^ 800968638), Resources.resourceCulture);
 			}
 		}
 
@@ -653,7 +653,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-163666758 ^ -163645774), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163645774), Resources.resourceCulture);
 			}
 		}
 
@@ -663,7 +663,7 @@ namespace CalsaDex.Properties
 			{
 				// A left shift by 5 of a negative int discards the high bits and can flip the
 				// sign. The value passed on is the truncated 32-bit result.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1660295928 << 5 ^ -1589841012), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1589841012), Resources.resourceCulture);
 			}
 		}
 
@@ -671,7 +671,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(2129268986 ^ 2129295338), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129295338), Resources.resourceCulture);
 			}
 		}
 
@@ -679,7 +679,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(~-672579841 ^ 672567984), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672567984), Resources.resourceCulture);
 			}
 		}
 
@@ -687,7 +687,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1712810542 ^ -1712661404), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712661404), Resources.resourceCulture);
 			}
 		}
 
@@ -695,7 +695,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1056174645 ^ -1056029655), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056029655), Resources.resourceCulture);
 			}
 		}
 
@@ -703,7 +703,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1625875047 ^ -1625991279), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625991279), Resources.resourceCulture);
 			}
 		}
 
@@ -713,7 +713,7 @@ namespace CalsaDex.Properties
 			{
 				// A left shift by 1 doubles the value within 32 bits. Any bit pushed past bit 31
 				// is dropped before the XOR.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-697374464 << 1 ^ -1394632640), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394632640), Resources.resourceCulture);
 			}
 		}
 
@@ -723,7 +723,7 @@ namespace CalsaDex.Properties
 			{
 				// This line and STR_MSG_NO_SELECTEDROW start from the same pair of XORed literals.
 				// Only the final operand distinguishes their keys.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1554577347 ^ -141230355 ^ 1421982894), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1421982894), Resources.resourceCulture);
 			}
 		}
 
@@ -731,7 +731,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(2129268986 ^ 2129156674), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129156674), Resources.resourceCulture);
 			}
 		}
 
@@ -739,7 +739,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1413506705 ^ 1413541657), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413541657), Resources.resourceCulture);
 			}
 		}
 
@@ -747,7 +747,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1414015566 ^ -1414160570), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414160570), Resources.resourceCulture);
 			}
 		}
 
@@ -757,7 +757,7 @@ namespace CalsaDex.Properties
 			{
 				// The right shift by 4 runs before the XOR, so the XOR operand is matched against
 				// the shifted value, not the original literal.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(654532069 >> 4 ^ 41058036), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 41058036), Resources.resourceCulture);
 			}
 		}
 
@@ -765,7 +765,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-511828394 - 1222267166 ^ -1734244784), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-511828394 - 1222267166 ^ -1734244784), Resources.resourceCulture);
 			}
 		}
 
@@ -773,7 +773,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1337640119 - -1833067740 ^ 495315883), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1337640119 - -1833067740 ^ 495315883), Resources.resourceCulture);
 			}
 		}
 
@@ -781,7 +781,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(2103097069 ^ 2102983981), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2102983981), Resources.resourceCulture);
 			}
 		}
 
@@ -791,7 +791,7 @@ namespace CalsaDex.Properties
 			{
 				// The complement of a positive literal is negative. The XOR operand is negative as
 				// well, which brings the combined result back to a positive value.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(~710865720 ^ -710719697), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710719697), Resources.resourceCulture);
 			}
 		}
 
@@ -801,7 +801,7 @@ namespace CalsaDex.Properties
 			{
 				// The shift by 3 is applied before the XOR. Both operands stay within the positive
 				// int range.
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1498761216 >> 3 ^ 187229462), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187229462), Resources.resourceCulture);
 			}
 		}
 
@@ -809,7 +809,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1017350596 ^ 1017234832), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017234832), Resources.resourceCulture);
 			}
 		}
 
@@ -817,7 +817,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(-1554577347 ^ -141230355 ^ 1421982374), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1421982374), Resources.resourceCulture);
 			}
 		}
 
@@ -825,7 +825,7 @@ namespace CalsaDex.Properties
 		{
 			get
 			{
-				return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Decode(1190788766 ^ 1190900280), Resources.Va8dDSHfbk);
+				return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190900280), Resources.resourceCulture);
 			}
 		}
 	}

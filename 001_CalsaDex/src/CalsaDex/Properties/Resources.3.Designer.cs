@@ -6,7 +6,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((unchecked(-317918245 - -1739461530) ^ 1421541231)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((unchecked(-317918245 - -1739461530) ^ 1421541231)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -15,7 +15,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-471369783 ^ -471429125)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-471369783 ^ -471429125)), resourceCulture);
             }
         }
 
@@ -23,7 +23,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((~-140622897 ^ 140526702)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((~-140622897 ^ 140526702)), resourceCulture);
             }
         }
         
@@ -31,7 +31,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1827286080 ^ 1827394770)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1827286080 ^ 1827394770)), resourceCulture);
             }
         }
         
@@ -39,7 +39,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((unchecked(-(735545536)) ^ -735473778)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((unchecked(-(735545536)) ^ -735473778)), resourceCulture);
             }
         }
         
@@ -47,7 +47,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1964317727 ^ 1964303603)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1964317727 ^ 1964303603)), resourceCulture);
             }
         }
         
@@ -55,7 +55,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1688066277 << 1 ^ 918927136)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1688066277 << 1 ^ 918927136)), resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1291523829 ^ 1291513819)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1291523829 ^ 1291513819)), resourceCulture);
             }
         }
         
@@ -71,7 +71,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-827431190 ^ -827351134)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-827431190 ^ -827351134)), resourceCulture);
             }
         }
         
@@ -79,7 +79,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-978654582 ^ -278129398 ^ 717686496)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-978654582 ^ -278129398 ^ 717686496)), resourceCulture);
             }
         }
         
@@ -87,7 +87,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1942053651 ^ -1942031073)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1942053651 ^ -1942031073)), resourceCulture);
             }
         }
         
@@ -95,7 +95,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1277891020 ^ 1277910070)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1277891020 ^ 1277910070)), resourceCulture);
             }
         }
         
@@ -103,7 +103,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((399719476 >> 5 ^ 12542059)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((399719476 >> 5 ^ 12542059)), resourceCulture);
             }
         }
         
@@ -111,7 +111,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-2002478019 ^ -2002455217)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-2002478019 ^ -2002455217)), resourceCulture);
             }
         }
         
@@ -119,7 +119,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1301403935 - -1158032033 ^ -143284154)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1301403935 - -1158032033 ^ -143284154)), resourceCulture);
             }
         }
         
@@ -127,7 +127,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1798506936 + 1416528240 ^ -382038600)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1798506936 + 1416528240 ^ -382038600)), resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-141230355 ^ 1422106524 ^ -1554577347)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-141230355 ^ 1422106524 ^ -1554577347)), resourceCulture);
             }
         }
         
@@ -143,7 +143,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1248857304 ^ 537532375 ^ 1786503487)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1248857304 ^ 537532375 ^ 1786503487)), resourceCulture);
             }
         }
         
@@ -151,7 +151,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1575030811 ^ -1574982171)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1575030811 ^ -1574982171)), resourceCulture);
             }
         }
         
@@ -159,7 +159,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1056174645 ^ -1056049263)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1056174645 ^ -1056049263)), resourceCulture);
             }
         }
         
@@ -167,7 +167,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1897730101 ^ unchecked(1485880184 + 911366613))), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1897730101 ^ unchecked(1485880184 + 911366613))), resourceCulture);
             }
         }
         
@@ -175,7 +175,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1546213016 >> 6 ^ -24207345)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1546213016 >> 6 ^ -24207345)), resourceCulture);
             }
         }
         
@@ -183,7 +183,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((976796356 ^ 976808102)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((976796356 ^ 976808102)), resourceCulture);
             }
         }
         
@@ -191,7 +191,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((~-549009375 ^ 548982024)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((~-549009375 ^ 548982024)), resourceCulture);
             }
         }
         
@@ -199,7 +199,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1638456244 ^ 1638438180)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1638456244 ^ 1638438180)), resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((unchecked(-2119952576 - 1272256115) ^ 902756917)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((unchecked(-2119952576 - 1272256115) ^ 902756917)), resourceCulture);
             }
         }
         
@@ -215,7 +215,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((unchecked(-1337640119 - -1833067740) ^ 495344399)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((unchecked(-1337640119 - -1833067740) ^ 495344399)), resourceCulture);
             }
         }
         
@@ -223,7 +223,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1638456244 ^ 1638504844)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1638456244 ^ 1638504844)), resourceCulture);
             }
         }
         
@@ -231,7 +231,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((2121744118 ^ 2121713082)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((2121744118 ^ 2121713082)), resourceCulture);
             }
         }
         
@@ -239,7 +239,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1575021411 ^ -1575030811)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1575021411 ^ -1575030811)), resourceCulture);
             }
         }
         
@@ -247,7 +247,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((unchecked(188250615 + -337073321) ^ -148840728)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((unchecked(188250615 + -337073321) ^ -148840728)), resourceCulture);
             }
         }
         
@@ -255,7 +255,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1569664117 >> 6 ^ 24627045)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1569664117 >> 6 ^ 24627045)), resourceCulture);
             }
         }
         
@@ -263,7 +263,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-(714187461) ^ -714104549)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-(714187461) ^ -714104549)), resourceCulture);
             }
         }
         
@@ -271,7 +271,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((~-549009375 ^ 548981640)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((~-549009375 ^ 548981640)), resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1248857304 ^ 537532375 ^ 1786505111)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1248857304 ^ 537532375 ^ 1786505111)), resourceCulture);
             }
         }
         
@@ -287,7 +287,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1798506936 + 1416528240 ^ -381996430)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1798506936 + 1416528240 ^ -381996430)), resourceCulture);
             }
         }
         
@@ -295,7 +295,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1660295928 << 5 ^ -1589851964)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1660295928 << 5 ^ -1589851964)), resourceCulture);
             }
         }
         
@@ -303,7 +303,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-565063451 ^ -565171193)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-565063451 ^ -565171193)), resourceCulture);
             }
         }
         
@@ -311,7 +311,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((955206465 ^ 955168335)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((955206465 ^ 955168335)), resourceCulture);
             }
         }
         
@@ -319,7 +319,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1301399820 >> 3 ^ 162776083)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1301399820 >> 3 ^ 162776083)), resourceCulture);
             }
         }
         
@@ -327,7 +327,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-(714187461) ^ -714184315)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-(714187461) ^ -714184315)), resourceCulture);
             }
         }
         
@@ -335,7 +335,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((unchecked(788179915 + 964235362) ^ 1752402121)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((unchecked(788179915 + 964235362) ^ 1752402121)), resourceCulture);
             }
         }
         
@@ -343,7 +343,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1813913119 ^ -1813916437)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1813913119 ^ -1813916437)), resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1248857304 ^ 537532375 ^ 1786396197)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1248857304 ^ 537532375 ^ 1786396197)), resourceCulture);
             }
         }
         
@@ -359,7 +359,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-220835717 ^ -220746479)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-220835717 ^ -220746479)), resourceCulture);
             }
         }
         
@@ -367,7 +367,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((418996495 ^ 418915591)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((418996495 ^ 418915591)), resourceCulture);
             }
         }
         
@@ -375,7 +375,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-521927638 ^ -521799284)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-521927638 ^ -521799284)), resourceCulture);
             }
         }
         
@@ -383,7 +383,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1460491776 >> 1 ^ 730289892)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1460491776 >> 1 ^ 730289892)), resourceCulture);
             }
         }
         
@@ -391,7 +391,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1712810542 ^ -1712755774)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1712810542 ^ -1712755774)), resourceCulture);
             }
         }
         
@@ -399,7 +399,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1604555944 ^ -1604479648)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1604555944 ^ -1604479648)), resourceCulture);
             }
         }
         
@@ -407,7 +407,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-364892322 ^ -364872302)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-364892322 ^ -364872302)), resourceCulture);
             }
         }
         
@@ -415,7 +415,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1964302917 ^ 1964317727)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1964302917 ^ 1964317727)), resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((~-2126566356 ^ 2126551573)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((~-2126566356 ^ 2126551573)), resourceCulture);
             }
         }
         
@@ -431,7 +431,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((~-140622897 ^ 140636188)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((~-140622897 ^ 140636188)), resourceCulture);
             }
         }
         
@@ -439,7 +439,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1909992297 ^ -1910005761)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1909992297 ^ -1910005761)), resourceCulture);
             }
         }
         
@@ -447,7 +447,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1627715613 ^ -1627698491)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1627715613 ^ -1627698491)), resourceCulture);
             }
         }
         
@@ -455,7 +455,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((~-2113434697 ^ 2113419562)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((~-2113434697 ^ 2113419562)), resourceCulture);
             }
         }
         
@@ -463,7 +463,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((917818896 ^ 917828700)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((917818896 ^ 917828700)), resourceCulture);
             }
         }
         
@@ -471,7 +471,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((75597977 ^ 75527705)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((75597977 ^ 75527705)), resourceCulture);
             }
         }
         
@@ -479,7 +479,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((479398716 ^ -517060739 ^ -37965071)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((479398716 ^ -517060739 ^ -37965071)), resourceCulture);
             }
         }
         
@@ -487,7 +487,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-(735545536) ^ -735475298)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-(735545536) ^ -735475298)), resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1028209616 ^ -1028179166)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1028209616 ^ -1028179166)), resourceCulture);
             }
         }
         
@@ -503,7 +503,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1827394308 ^ 1827286080)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1827394308 ^ 1827286080)), resourceCulture);
             }
         }
         
@@ -511,7 +511,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-2119745632 ^ 543797298 << 2)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-2119745632 ^ 543797298 << 2)), resourceCulture);
             }
         }
         
@@ -519,7 +519,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-471369783 ^ -471431075)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-471369783 ^ -471431075)), resourceCulture);
             }
         }
         
@@ -527,7 +527,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1118902194 ^ -854932576 << 6)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1118902194 ^ -854932576 << 6)), resourceCulture);
             }
         }
         
@@ -535,7 +535,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-521927088 ^ -521799284)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-521927088 ^ -521799284)), resourceCulture);
             }
         }
         
@@ -543,7 +543,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-(651425791) ^ -651294719)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-(651425791) ^ -651294719)), resourceCulture);
             }
         }
         
@@ -551,7 +551,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((1498761216 >> 3 ^ 187214128)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1498761216 >> 3 ^ 187214128)), resourceCulture);
             }
         }
         
@@ -559,7 +559,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((-(-1200797821) ^ 1200666675)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-(-1200797821) ^ 1200666675)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -568,7 +568,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((1353485956 ^ 1353617122)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1353485956 ^ 1353617122)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -577,7 +577,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((-1626006045 ^ -1625875047)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1626006045 ^ -1625875047)), resourceCulture);
             }
         }
         
@@ -585,7 +585,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((1291513819 ^ 1291382641)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1291513819 ^ 1291382641)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -594,7 +594,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((-1156917186 ^ -1157048068)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1156917186 ^ -1157048068)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -603,7 +603,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                return ResourceManager.GetString(ProtectedStrings.Decoder.Decode((unchecked(-317918245 - -1739461530) ^ 1421412263)), Va8dDSHfbk);
+                return ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((unchecked(-317918245 - -1739461530) ^ 1421412263)), resourceCulture);
             }
         }
         
@@ -611,7 +611,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((955208391 ^ 955077581)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((955208391 ^ 955077581)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -620,7 +620,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((1569664117 >> 6 ^ 24395141)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1569664117 >> 6 ^ 24395141)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -629,7 +629,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((-(-1200797821) ^ 1200666911)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-(-1200797821) ^ 1200666911)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -638,7 +638,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((-521536508 ^ unchecked(-977836672 + 456431644))), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-521536508 ^ unchecked(-977836672 + 456431644))), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -647,7 +647,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((~-90160644 ^ 90030017)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((~-90160644 ^ 90030017)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -656,7 +656,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((~710865720 ^ -710734539)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((~710865720 ^ -710734539)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -665,7 +665,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((-1266023599 ^ -1266155199)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1266023599 ^ -1266155199)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -674,7 +674,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((917828700 ^ 917960288)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((917828700 ^ 917960288)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -683,7 +683,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((-1626005563 ^ -1625875047)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1626005563 ^ -1625875047)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -692,7 +692,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((~1539932433 ^ -1540064148)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((~1539932433 ^ -1540064148)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -701,7 +701,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((-220876889 ^ -220746479)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-220876889 ^ -220746479)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -710,7 +710,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((479398716 ^ -517060739 ^ -37794131)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((479398716 ^ -517060739 ^ -37794131)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -719,7 +719,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((-925376709 ^ -925508573)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-925376709 ^ -925508573)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -728,7 +728,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((-1712679266 ^ -1712810542)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1712679266 ^ -1712810542)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -737,7 +737,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((unchecked(788179915 + 964235362) ^ 1752285103)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((unchecked(788179915 + 964235362) ^ 1752285103)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -746,7 +746,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((~-1929702896 ^ 1929834069)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((~-1929702896 ^ 1929834069)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -755,7 +755,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((1277891020 ^ 1277760042)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1277891020 ^ 1277760042)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -764,7 +764,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((1569664117 >> 6 ^ 24393903)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1569664117 >> 6 ^ 24393903)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -773,7 +773,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((-(651425791) ^ -651293615)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-(651425791) ^ -651293615)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -782,7 +782,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject(ProtectedStrings.Decoder.Decode((522074585 ^ 521944415)), Va8dDSHfbk);
+                object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((522074585 ^ 521944415)), resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }

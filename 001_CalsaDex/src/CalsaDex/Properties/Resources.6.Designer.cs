@@ -6,7 +6,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string Settings_PleaseWaitWhileApplyingSettings {
 			get {
-				return ResourceManager.GetString("Settings_PleaseWaitWhileApplyingSettings", Va8dDSHfbk);
+				return ResourceManager.GetString("Settings_PleaseWaitWhileApplyingSettings", resourceCulture);
 			}
 		}
 
@@ -15,7 +15,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap SeverityBack {
 			get {
-				object obj = ResourceManager.GetObject("SeverityBack", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("SeverityBack", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -25,7 +25,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap show_personal_information {
 			get {
-				object obj = ResourceManager.GetObject("show_personal_information", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("show_personal_information", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -35,7 +35,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap show_personal_information_active {
 			get {
-				object obj = ResourceManager.GetObject("show_personal_information_active", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("show_personal_information_active", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -45,7 +45,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap Skip_icon {
 			get {
-				object obj = ResourceManager.GetObject("Skip_icon", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("Skip_icon", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -55,7 +55,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap solo {
 			get {
-				object obj = ResourceManager.GetObject("solo", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("solo", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -65,7 +65,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap spanish_flag {
 			get {
-				object obj = ResourceManager.GetObject("spanish_flag", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("spanish_flag", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -75,7 +75,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap Splash {
 			get {
-				object obj = ResourceManager.GetObject("Splash", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("Splash", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -85,7 +85,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string Srt_Traces_Marked {
 			get {
-				return ResourceManager.GetString("Srt_Traces_Marked", Va8dDSHfbk);
+				return ResourceManager.GetString("Srt_Traces_Marked", resourceCulture);
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap StartScanNow_d {
 			get {
-				object obj = ResourceManager.GetObject("StartScanNow_d", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("StartScanNow_d", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -104,7 +104,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap StartScanNow_h {
 			get {
-				object obj = ResourceManager.GetObject("StartScanNow_h", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("StartScanNow_h", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -114,7 +114,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap StartScanNow_n {
 			get {
-				object obj = ResourceManager.GetObject("StartScanNow_n", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("StartScanNow_n", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -124,7 +124,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap startup_alert_icon {
 			get {
-				object obj = ResourceManager.GetObject("startup_alert_icon", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("startup_alert_icon", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -134,7 +134,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap startup_BackgroundImage {
 			get {
-				object obj = ResourceManager.GetObject("startup_BackgroundImage", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("startup_BackgroundImage", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -144,7 +144,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap startup_button_main_left {
 			get {
-				object obj = ResourceManager.GetObject("startup_button_main_left", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("startup_button_main_left", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -154,7 +154,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap startup_button_main_middle {
 			get {
-				object obj = ResourceManager.GetObject("startup_button_main_middle", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("startup_button_main_middle", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -164,7 +164,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap startup_button_main_right {
 			get {
-				object obj = ResourceManager.GetObject("startup_button_main_right", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("startup_button_main_right", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -174,7 +174,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap startup_right_mark {
 			get {
-				object obj = ResourceManager.GetObject("startup_right_mark", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("startup_right_mark", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -184,7 +184,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap startup_start_scan_icon {
 			get {
-				object obj = ResourceManager.GetObject("startup_start_scan_icon", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("startup_start_scan_icon", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -194,7 +194,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap step_5_normal {
 			get {
-				object obj = ResourceManager.GetObject("step_5_normal", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("step_5_normal", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -204,7 +204,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap step1_disable {
 			get {
-				object obj = ResourceManager.GetObject("step1_disable", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("step1_disable", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -214,7 +214,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap step1_enable {
 			get {
-				object obj = ResourceManager.GetObject("step1_enable", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("step1_enable", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -224,7 +224,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap step2_disable {
 			get {
-				object obj = ResourceManager.GetObject("step2_disable", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("step2_disable", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -234,7 +234,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap step2_enable {
 			get {
-				object obj = ResourceManager.GetObject("step2_enable", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("step2_enable", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -244,7 +244,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap step3_disable {
 			get {
-				object obj = ResourceManager.GetObject("step3_disable", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("step3_disable", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -254,7 +254,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static System.Drawing.Bitmap step3_enable {
 			get {
-				object obj = ResourceManager.GetObject("step3_enable", Va8dDSHfbk);
+				object obj = ResourceManager.GetObject("step3_enable", resourceCulture);
 				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -264,7 +264,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_ALL_IDENTITY_EXCLUDED {
 			get {
-				return ResourceManager.GetString("STR_ALL_IDENTITY_EXCLUDED", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_ALL_IDENTITY_EXCLUDED", resourceCulture);
 			}
 		}
 
@@ -273,7 +273,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_ALL_IDENTITY_FIXED {
 			get {
-				return ResourceManager.GetString("STR_ALL_IDENTITY_FIXED", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_ALL_IDENTITY_FIXED", resourceCulture);
 			}
 		}
 
@@ -282,7 +282,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_BTN_APPLY {
 			get {
-				return ResourceManager.GetString("STR_BTN_APPLY", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_BTN_APPLY", resourceCulture);
 			}
 		}
 
@@ -291,7 +291,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string Str_Btn_Continue {
 			get {
-				return ResourceManager.GetString("Str_Btn_Continue", Va8dDSHfbk);
+				return ResourceManager.GetString("Str_Btn_Continue", resourceCulture);
 			}
 		}
 
@@ -300,7 +300,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_DAYS_LEFT {
 			get {
-				return ResourceManager.GetString("STR_DAYS_LEFT", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_DAYS_LEFT", resourceCulture);
 			}
 		}
 
@@ -309,7 +309,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_DELETE_TOOLTIP {
 			get {
-				return ResourceManager.GetString("STR_DELETE_TOOLTIP", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_DELETE_TOOLTIP", resourceCulture);
 			}
 		}
 
@@ -318,7 +318,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_EXCLUDE_TOOLTIP {
 			get {
-				return ResourceManager.GetString("STR_EXCLUDE_TOOLTIP", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_EXCLUDE_TOOLTIP", resourceCulture);
 			}
 		}
 
@@ -327,7 +327,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_FEATURE_REGISTERED_VERIOSN {
 			get {
-				return ResourceManager.GetString("STR_FEATURE_REGISTERED_VERIOSN", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_FEATURE_REGISTERED_VERIOSN", resourceCulture);
 			}
 		}
 
@@ -336,7 +336,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_FIX_IDENTITY_TRACES {
 			get {
-				return ResourceManager.GetString("STR_FIX_IDENTITY_TRACES", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_FIX_IDENTITY_TRACES", resourceCulture);
 			}
 		}
 
@@ -345,7 +345,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_Free_scan {
 			get {
-				return ResourceManager.GetString("STR_Free_scan", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_Free_scan", resourceCulture);
 			}
 		}
 
@@ -354,7 +354,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_HeaderTitleVault {
 			get {
-				return ResourceManager.GetString("STR_HeaderTitleVault", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_HeaderTitleVault", resourceCulture);
 			}
 		}
 
@@ -363,7 +363,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_LBL_ADD_NEW_KEYWORD_EXCLUSION {
 			get {
-				return ResourceManager.GetString("STR_LBL_ADD_NEW_KEYWORD_EXCLUSION", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_LBL_ADD_NEW_KEYWORD_EXCLUSION", resourceCulture);
 			}
 		}
 
@@ -372,7 +372,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_LBL_ADD_NEW_KEYWORD_VAULT {
 			get {
-				return ResourceManager.GetString("STR_LBL_ADD_NEW_KEYWORD_VAULT", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_LBL_ADD_NEW_KEYWORD_VAULT", resourceCulture);
 			}
 		}
 
@@ -381,7 +381,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG__INVALID_SSN_FORMAT {
 			get {
-				return ResourceManager.GetString("STR_MSG__INVALID_SSN_FORMAT", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG__INVALID_SSN_FORMAT", resourceCulture);
 			}
 		}
 
@@ -390,7 +390,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_ADD_NEW_EXCLUSION_DETAILS_BUTTON {
 			get {
-				return ResourceManager.GetString("STR_MSG_ADD_NEW_EXCLUSION_DETAILS_BUTTON", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_ADD_NEW_EXCLUSION_DETAILS_BUTTON", resourceCulture);
 			}
 		}
 
@@ -399,7 +399,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_ADD_NEW_PROFILE_BUTTON {
 			get {
-				return ResourceManager.GetString("STR_MSG_ADD_NEW_PROFILE_BUTTON", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_ADD_NEW_PROFILE_BUTTON", resourceCulture);
 			}
 		}
 
@@ -408,7 +408,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_AddedManually {
 			get {
-				return ResourceManager.GetString("STR_MSG_AddedManually", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_AddedManually", resourceCulture);
 			}
 		}
 
@@ -417,7 +417,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_ALL_PASSWORD_WILL_DELETED {
 			get {
-				return ResourceManager.GetString("STR_MSG_ALL_PASSWORD_WILL_DELETED", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_ALL_PASSWORD_WILL_DELETED", resourceCulture);
 			}
 		}
 
@@ -426,7 +426,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_ALREADY_EXISTS {
 			get {
-				return ResourceManager.GetString("STR_MSG_ALREADY_EXISTS", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_ALREADY_EXISTS", resourceCulture);
 			}
 		}
 
@@ -435,7 +435,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_ATTACHMENT {
 			get {
-				return ResourceManager.GetString("STR_MSG_ATTACHMENT", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_ATTACHMENT", resourceCulture);
 			}
 		}
 
@@ -444,7 +444,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_BANK_ACCOUNT {
 			get {
-				return ResourceManager.GetString("STR_MSG_BANK_ACCOUNT", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_BANK_ACCOUNT", resourceCulture);
 			}
 		}
 
@@ -453,7 +453,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_BLANK_PASSWORD {
 			get {
-				return ResourceManager.GetString("STR_MSG_BLANK_PASSWORD", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_BLANK_PASSWORD", resourceCulture);
 			}
 		}
 
@@ -462,7 +462,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_BLANK_PASSWORD_NOT_EXCLUSION {
 			get {
-				return ResourceManager.GetString("STR_MSG_BLANK_PASSWORD_NOT_EXCLUSION", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_BLANK_PASSWORD_NOT_EXCLUSION", resourceCulture);
 			}
 		}
 
@@ -471,7 +471,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_BLANK_TYPE {
 			get {
-				return ResourceManager.GetString("STR_MSG_BLANK_TYPE", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_BLANK_TYPE", resourceCulture);
 			}
 		}
 
@@ -480,7 +480,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CANCEL_BUTTON {
 			get {
-				return ResourceManager.GetString("STR_MSG_CANCEL_BUTTON", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CANCEL_BUTTON", resourceCulture);
 			}
 		}
 
@@ -489,7 +489,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CANCEL_BUTTON1 {
 			get {
-				return ResourceManager.GetString("STR_MSG_CANCEL_BUTTON1", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CANCEL_BUTTON1", resourceCulture);
 			}
 		}
 
@@ -498,7 +498,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CANCEL_BUTTON2 {
 			get {
-				return ResourceManager.GetString("STR_MSG_CANCEL_BUTTON2", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CANCEL_BUTTON2", resourceCulture);
 			}
 		}
 
@@ -507,7 +507,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CATEGORY_NOT_BLANK {
 			get {
-				return ResourceManager.GetString("STR_MSG_CATEGORY_NOT_BLANK", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CATEGORY_NOT_BLANK", resourceCulture);
 			}
 		}
 
@@ -516,7 +516,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CC_NUMBER_BUTTON {
 			get {
-				return ResourceManager.GetString("STR_MSG_CC_NUMBER_BUTTON", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CC_NUMBER_BUTTON", resourceCulture);
 			}
 		}
 
@@ -525,7 +525,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_Check_Email {
 			get {
-				return ResourceManager.GetString("STR_MSG_Check_Email", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_Check_Email", resourceCulture);
 			}
 		}
 
@@ -534,7 +534,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CLEAN_BUTTON {
 			get {
-				return ResourceManager.GetString("STR_MSG_CLEAN_BUTTON", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CLEAN_BUTTON", resourceCulture);
 			}
 		}
 
@@ -543,7 +543,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CLEANING_MAILS {
 			get {
-				return ResourceManager.GetString("STR_MSG_CLEANING_MAILS", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CLEANING_MAILS", resourceCulture);
 			}
 		}
 
@@ -552,7 +552,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CLEANING_STOP {
 			get {
-				return ResourceManager.GetString("STR_MSG_CLEANING_STOP", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CLEANING_STOP", resourceCulture);
 			}
 		}
 
@@ -561,7 +561,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CLEANING_SUCCESS {
 			get {
-				return ResourceManager.GetString("STR_MSG_CLEANING_SUCCESS", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CLEANING_SUCCESS", resourceCulture);
 			}
 		}
 
@@ -570,7 +570,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CLICK_HERE {
 			get {
-				return ResourceManager.GetString("STR_MSG_CLICK_HERE", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CLICK_HERE", resourceCulture);
 			}
 		}
 
@@ -579,7 +579,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CLOSE {
 			get {
-				return ResourceManager.GetString("STR_MSG_CLOSE", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CLOSE", resourceCulture);
 			}
 		}
 
@@ -588,7 +588,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CLOSE_WINDOWS_BOFORE_REDACTING {
 			get {
-				return ResourceManager.GetString("STR_MSG_CLOSE_WINDOWS_BOFORE_REDACTING", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CLOSE_WINDOWS_BOFORE_REDACTING", resourceCulture);
 			}
 		}
 
@@ -597,7 +597,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CLOSE_WINDOWSMAIL {
 			get {
-				return ResourceManager.GetString("STR_MSG_CLOSE_WINDOWSMAIL", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CLOSE_WINDOWSMAIL", resourceCulture);
 			}
 		}
 
@@ -606,7 +606,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_COMPLETE_SCAN_BUTTON {
 			get {
-				return ResourceManager.GetString("STR_MSG_COMPLETE_SCAN_BUTTON", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_COMPLETE_SCAN_BUTTON", resourceCulture);
 			}
 		}
 
@@ -615,7 +615,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CONFIRM_PASSWORD_NOT_MATCH {
 			get {
-				return ResourceManager.GetString("STR_MSG_CONFIRM_PASSWORD_NOT_MATCH", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CONFIRM_PASSWORD_NOT_MATCH", resourceCulture);
 			}
 		}
 
@@ -624,7 +624,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CONTINUE_BUTTON {
 			get {
-				return ResourceManager.GetString("STR_MSG_CONTINUE_BUTTON", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CONTINUE_BUTTON", resourceCulture);
 			}
 		}
 
@@ -633,7 +633,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CREATE_VAULT {
 			get {
-				return ResourceManager.GetString("STR_MSG_CREATE_VAULT", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CREATE_VAULT", resourceCulture);
 			}
 		}
 
@@ -642,7 +642,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CREDIT_CARD {
 			get {
-				return ResourceManager.GetString("STR_MSG_CREDIT_CARD", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CREDIT_CARD", resourceCulture);
 			}
 		}
 
@@ -651,7 +651,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CUSTOM_SCAN_BUTTON {
 			get {
-				return ResourceManager.GetString("STR_MSG_CUSTOM_SCAN_BUTTON", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CUSTOM_SCAN_BUTTON", resourceCulture);
 			}
 		}
 
@@ -660,7 +660,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_CustomFolder {
 			get {
-				return ResourceManager.GetString("STR_MSG_CustomFolder", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_CustomFolder", resourceCulture);
 			}
 		}
 
@@ -669,7 +669,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DAYS_LEFT_LBL {
 			get {
-				return ResourceManager.GetString("STR_MSG_DAYS_LEFT_LBL", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DAYS_LEFT_LBL", resourceCulture);
 			}
 		}
 
@@ -678,7 +678,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DECRYP_NOT_SUCCESS {
 			get {
-				return ResourceManager.GetString("STR_MSG_DECRYP_NOT_SUCCESS", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DECRYP_NOT_SUCCESS", resourceCulture);
 			}
 		}
 
@@ -687,7 +687,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DECRYP_SUCCESS {
 			get {
-				return ResourceManager.GetString("STR_MSG_DECRYP_SUCCESS", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DECRYP_SUCCESS", resourceCulture);
 			}
 		}
 
@@ -696,7 +696,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DELETE_BUTTON {
 			get {
-				return ResourceManager.GetString("STR_MSG_DELETE_BUTTON", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DELETE_BUTTON", resourceCulture);
 			}
 		}
 
@@ -705,7 +705,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DELETE_BUTTON1 {
 			get {
-				return ResourceManager.GetString("STR_MSG_DELETE_BUTTON1", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DELETE_BUTTON1", resourceCulture);
 			}
 		}
 
@@ -714,7 +714,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DELETE_ROWS_IN_VAULT {
 			get {
-				return ResourceManager.GetString("STR_MSG_DELETE_ROWS_IN_VAULT", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DELETE_ROWS_IN_VAULT", resourceCulture);
 			}
 		}
 
@@ -723,7 +723,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DISABLED {
 			get {
-				return ResourceManager.GetString("STR_MSG_DISABLED", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DISABLED", resourceCulture);
 			}
 		}
 
@@ -732,7 +732,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DOWNLOAD_BUTTON {
 			get {
-				return ResourceManager.GetString("STR_MSG_DOWNLOAD_BUTTON", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DOWNLOAD_BUTTON", resourceCulture);
 			}
 		}
 
@@ -741,7 +741,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DOWNLOAD_ERROR_UPDATE_COMPLETE {
 			get {
-				return ResourceManager.GetString("STR_MSG_DOWNLOAD_ERROR_UPDATE_COMPLETE", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DOWNLOAD_ERROR_UPDATE_COMPLETE", resourceCulture);
 			}
 		}
 
@@ -750,7 +750,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DOWNLOAD_FAILED {
 			get {
-				return ResourceManager.GetString("STR_MSG_DOWNLOAD_FAILED", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DOWNLOAD_FAILED", resourceCulture);
 			}
 		}
 
@@ -759,7 +759,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DOWNLOAD_INTRRUPED {
 			get {
-				return ResourceManager.GetString("STR_MSG_DOWNLOAD_INTRRUPED", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DOWNLOAD_INTRRUPED", resourceCulture);
 			}
 		}
 
@@ -768,7 +768,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DOWNLOAD_UPDATE_AND_SUCCESS {
 			get {
-				return ResourceManager.GetString("STR_MSG_DOWNLOAD_UPDATE_AND_SUCCESS", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DOWNLOAD_UPDATE_AND_SUCCESS", resourceCulture);
 			}
 		}
 
@@ -777,7 +777,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_DOWNLODING_PERCENT_LOG {
 			get {
-				return ResourceManager.GetString("STR_MSG_DOWNLODING_PERCENT_LOG", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_DOWNLODING_PERCENT_LOG", resourceCulture);
 			}
 		}
 
@@ -786,7 +786,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_EDGE {
 			get {
-				return ResourceManager.GetString("STR_MSG_EDGE", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_EDGE", resourceCulture);
 			}
 		}
 
@@ -795,7 +795,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_EDGE_BUTTON {
 			get {
-				return ResourceManager.GetString("STR_MSG_EDGE_BUTTON", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_EDGE_BUTTON", resourceCulture);
 			}
 		}
 
@@ -804,7 +804,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_EDGE_LOG {
 			get {
-				return ResourceManager.GetString("STR_MSG_EDGE_LOG", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_EDGE_LOG", resourceCulture);
 			}
 		}
 
@@ -813,7 +813,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_EDGE_PASSWORD_RENMOVED_SUCCESS {
 			get {
-				return ResourceManager.GetString("STR_MSG_EDGE_PASSWORD_RENMOVED_SUCCESS", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_EDGE_PASSWORD_RENMOVED_SUCCESS", resourceCulture);
 			}
 		}
 
@@ -822,7 +822,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_Email_Button {
 			get {
-				return ResourceManager.GetString("STR_MSG_Email_Button", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_Email_Button", resourceCulture);
 			}
 		}
 
@@ -831,7 +831,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_Email_Text {
 			get {
-				return ResourceManager.GetString("STR_MSG_Email_Text", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_Email_Text", resourceCulture);
 			}
 		}
 
@@ -840,7 +840,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_ENABLED {
 			get {
-				return ResourceManager.GetString("STR_MSG_ENABLED", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_ENABLED", resourceCulture);
 			}
 		}
 
@@ -849,7 +849,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_ENCRYP_ABORT {
 			get {
-				return ResourceManager.GetString("STR_MSG_ENCRYP_ABORT", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_ENCRYP_ABORT", resourceCulture);
 			}
 		}
 
@@ -858,7 +858,7 @@ namespace CalsaDex.Properties {
 		/// </summary>
 		internal static string STR_MSG_ENCRYP_COMP_SKIP_FEWMAIL {
 			get {
-				return ResourceManager.GetString("STR_MSG_ENCRYP_COMP_SKIP_FEWMAIL", Va8dDSHfbk);
+				return ResourceManager.GetString("STR_MSG_ENCRYP_COMP_SKIP_FEWMAIL", resourceCulture);
 			}
 		}
 	}

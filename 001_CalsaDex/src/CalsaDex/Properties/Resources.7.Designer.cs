@@ -6,7 +6,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((579152714 + 221733856) ^ 801031110), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((579152714 + 221733856) ^ 801031110), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -15,7 +15,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1353485956 ^ 1353630632), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1353485956 ^ 1353630632), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -24,7 +24,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1639440134 + 1692548677) ^ 52957791), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1639440134 + 1692548677) ^ 52957791), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -33,7 +33,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1986875927 ^ -1986994059), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1986875927 ^ -1986994059), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -42,7 +42,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827168762), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827168762), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -51,7 +51,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772519092), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772519092), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -60,7 +60,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-757797282 + 639079221) ^ -118566979), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-757797282 + 639079221) ^ -118566979), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -69,7 +69,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1200797821 ^ 1200682521), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1200797821 ^ 1200682521), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -78,7 +78,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1328104876 - -775271754) ^ 2103227500), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1328104876 - -775271754) ^ 2103227500), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -87,7 +87,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2102982695), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2102982695), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -96,7 +96,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291500699), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291500699), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -105,7 +105,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838541554), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838541554), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -114,7 +114,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1688066277 << 1) ^ 918946158), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1688066277 << 1) ^ 918946158), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -123,7 +123,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786270881), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786270881), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -132,7 +132,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1660295928 << 5) ^ -1589711128), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1660295928 << 5) ^ -1589711128), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -141,7 +141,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266134169), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266134169), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -150,7 +150,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1421977170), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1421977170), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -159,7 +159,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1028179166 ^ -1028297750), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1028179166 ^ -1028297750), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -168,7 +168,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-317918245 - -1739461530) ^ 1421432435), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-317918245 - -1739461530) ^ 1421432435), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -177,7 +177,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561649771), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561649771), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -186,7 +186,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1028179166 ^ -1028298058), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1028179166 ^ -1028298058), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -195,7 +195,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1301399820 >> 3) ^ 162556153), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1301399820 >> 3) ^ 162556153), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -204,7 +204,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((188250615 + -337073321) ^ -148670646), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((188250615 + -337073321) ^ -148670646), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -213,7 +213,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((210146271 + -1038393200) ^ -828135841), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((210146271 + -1038393200) ^ -828135841), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -222,7 +222,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925397437), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925397437), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -231,7 +231,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291478661), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291478661), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -240,7 +240,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056022713), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056022713), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -249,7 +249,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561846517), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561846517), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -258,7 +258,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~692158463 ^ -692181340), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~692158463 ^ -692181340), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -267,7 +267,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970883402), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970883402), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -276,7 +276,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1157068056), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1157068056), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -285,7 +285,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1328104876 - -775271754) ^ 2103424292), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1328104876 - -775271754) ^ 2103424292), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -294,7 +294,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414101590), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414101590), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -303,7 +303,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126676167), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126676167), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -312,7 +312,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1658193960 << 2) ^ 1957006382), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1658193960 << 2) ^ 1957006382), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -321,7 +321,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540084334), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540084334), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -330,7 +330,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786267821), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786267821), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -339,7 +339,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827575034), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827575034), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -348,7 +348,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986004176), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986004176), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -357,7 +357,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910145011), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910145011), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -366,7 +366,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-216817929 + -1891324788) ^ -2108022929), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-216817929 + -1891324788) ^ -2108022929), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -375,7 +375,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((188250615 + -337073321) ^ -148672404), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((188250615 + -337073321) ^ -148672404), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -384,7 +384,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1122589943 + 22347831) ^ -1100344122), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1122589943 + 22347831) ^ -1100344122), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -393,7 +393,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190898634), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190898634), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -402,7 +402,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1353485956 ^ 1353636630), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1353485956 ^ 1353636630), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -411,7 +411,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986004292), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986004292), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -420,7 +420,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(186869657 ^ 186724975), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(186869657 ^ 186724975), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -429,7 +429,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993125332), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993125332), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -438,7 +438,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 198811083), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 198811083), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -447,7 +447,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521490970), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521490970), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -456,7 +456,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1516982424 ^ 505195726 ^ -1148562064), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1516982424 ^ 505195726 ^ -1148562064), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -465,7 +465,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827576298), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827576298), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -474,7 +474,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002470405), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002470405), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -483,7 +483,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1421976052), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1421976052), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -492,7 +492,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971042912), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971042912), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -501,7 +501,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236600491), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236600491), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -510,7 +510,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-357990614 ^ 357881719), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-357990614 ^ 357881719), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -519,7 +519,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471523323), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471523323), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -528,7 +528,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(405668878 ^ 405560328), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(405668878 ^ 405560328), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -537,7 +537,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-216817929 + -1891324788) ^ -2108025943), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-216817929 + -1891324788) ^ -2108025943), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -546,7 +546,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-2119952576 - 1272256115) ^ 902650015), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-2119952576 - 1272256115) ^ 902650015), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -555,7 +555,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1627715613 ^ -1627824277), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1627715613 ^ -1627824277), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -564,7 +564,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266131987), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266131987), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -573,7 +573,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166640470), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166640470), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -582,7 +582,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-38344860 >> 6) ^ -752961), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-38344860 >> 6) ^ -752961), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -591,7 +591,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986003432), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986003432), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -600,7 +600,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060682946), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060682946), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -609,7 +609,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827572478), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827572478), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -618,7 +618,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1986875927 ^ -1986988033), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1986875927 ^ -1986988033), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -627,7 +627,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190896856), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190896856), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -636,7 +636,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1509369002 << 1) ^ 1276222648), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1509369002 << 1) ^ 1276222648), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -645,7 +645,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604566580), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604566580), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -654,7 +654,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-977836672 + 456431644) ^ -521558264), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-977836672 + 456431644) ^ -521558264), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -663,7 +663,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294850097), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294850097), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -672,7 +672,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540086290), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540086290), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -681,7 +681,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1301399820 >> 3) ^ 162554395), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1301399820 >> 3) ^ 162554395), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -690,7 +690,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838546582), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838546582), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -699,7 +699,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(405668878 ^ 405561230), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(405668878 ^ 405561230), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -708,7 +708,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314703900), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314703900), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -717,7 +717,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1569664117 >> 6) ^ 24405861), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((1569664117 >> 6) ^ 24405861), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -726,7 +726,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2051922093), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2051922093), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -735,7 +735,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(405668878 ^ 405559354), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(405668878 ^ 405559354), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -744,7 +744,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827573626), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827573626), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -753,7 +753,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 521954629), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 521954629), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -762,7 +762,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772515212), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772515212), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -771,7 +771,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942181405), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942181405), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -780,7 +780,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1277775084), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1277775084), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -789,7 +789,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 419118161), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 419118161), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -798,7 +798,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~692158463 ^ -692265586), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~692158463 ^ -692265586), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -807,7 +807,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-658146605 << 3) ^ -970355936), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-658146605 << 3) ^ -970355936), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -816,7 +816,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710717151), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710717151), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -825,7 +825,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579229278), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579229278), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -834,7 +834,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236583068), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236583068), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -843,7 +843,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-78445278 ^ -78421408), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-78445278 ^ -78421408), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -852,7 +852,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925400575), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925400575), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -861,7 +861,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1337640119 - -1833067740) ^ 495320681), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-1337640119 - -1833067740) ^ 495320681), resourceCulture);
                 return ((string)(obj));
             }
         }
@@ -870,7 +870,7 @@ namespace CalsaDex.Properties
         {
             get
             {
-                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-697374464 << 1) ^ -1394635632), Va8dDSHfbk);
+                object obj = ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK((-697374464 << 1) ^ -1394635632), resourceCulture);
                 return ((string)(obj));
             }
         }

@@ -19,7 +19,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_THUNDERBIRD_LOG {
             get {
-                return ResourceManager.GetString("STR_MSG_THUNDERBIRD_LOG", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_THUNDERBIRD_LOG", resourceCulture);
             }
         }
 
@@ -28,7 +28,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_THUNDERBRD {
             get {
-                return ResourceManager.GetString("STR_MSG_THUNDERBRD", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_THUNDERBRD", resourceCulture);
             }
         }
 
@@ -37,7 +37,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TODAY {
             get {
-                return ResourceManager.GetString("STR_MSG_TODAY", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TODAY", resourceCulture);
             }
         }
 
@@ -46,7 +46,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TOTAL_RECORD_FOUND {
             get {
-                return ResourceManager.GetString("STR_MSG_TOTAL_RECORD_FOUND", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TOTAL_RECORD_FOUND", resourceCulture);
             }
         }
 
@@ -60,7 +60,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACE_FIXED_EXCLUDED_STILL_REMAIN {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACE_FIXED_EXCLUDED_STILL_REMAIN", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACE_FIXED_EXCLUDED_STILL_REMAIN", resourceCulture);
             }
         }
 
@@ -75,7 +75,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACE_FIXED_EXCLUDED_STILL_REMAIN_ONE {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACE_FIXED_EXCLUDED_STILL_REMAIN_ONE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACE_FIXED_EXCLUDED_STILL_REMAIN_ONE", resourceCulture);
             }
         }
 
@@ -85,7 +85,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACE_FIXED_STILL_REMAIN {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACE_FIXED_STILL_REMAIN", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACE_FIXED_STILL_REMAIN", resourceCulture);
             }
         }
 
@@ -96,7 +96,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACE_FIXED_STILL_REMAIN_NEW {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACE_FIXED_STILL_REMAIN_NEW", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACE_FIXED_STILL_REMAIN_NEW", resourceCulture);
             }
         }
 
@@ -107,7 +107,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACE_FIXED_STILL_REMAIN_ONE {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACE_FIXED_STILL_REMAIN_ONE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACE_FIXED_STILL_REMAIN_ONE", resourceCulture);
             }
         }
 
@@ -116,7 +116,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_DELETED {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_DELETED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_DELETED", resourceCulture);
             }
         }
 
@@ -125,7 +125,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_DELETED_ONE {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_DELETED_ONE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_DELETED_ONE", resourceCulture);
             }
         }
 
@@ -134,7 +134,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_ENCRYPTED {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_ENCRYPTED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_ENCRYPTED", resourceCulture);
             }
         }
 
@@ -143,7 +143,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_ENCRYPTED_ONE {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_ENCRYPTED_ONE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_ENCRYPTED_ONE", resourceCulture);
             }
         }
 
@@ -152,7 +152,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_EXCLUDED {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_EXCLUDED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_EXCLUDED", resourceCulture);
             }
         }
 
@@ -161,7 +161,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_EXCLUDED_ONE {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_EXCLUDED_ONE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_EXCLUDED_ONE", resourceCulture);
             }
         }
 
@@ -170,7 +170,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_FOUND {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_FOUND", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_FOUND", resourceCulture);
             }
         }
 
@@ -179,7 +179,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_FOUND_ONE {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_FOUND_ONE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_FOUND_ONE", resourceCulture);
             }
         }
 
@@ -188,7 +188,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_REDACTED {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_REDACTED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_REDACTED", resourceCulture);
             }
         }
 
@@ -197,7 +197,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_REDACTED_ONE {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_REDACTED_ONE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_REDACTED_ONE", resourceCulture);
             }
         }
 
@@ -206,7 +206,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_REMAINING {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_REMAINING", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_REMAINING", resourceCulture);
             }
         }
 
@@ -215,7 +215,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_REMAINING_ONE {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_REMAINING_ONE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_REMAINING_ONE", resourceCulture);
             }
         }
 
@@ -224,7 +224,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_SECURED {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_SECURED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_SECURED", resourceCulture);
             }
         }
 
@@ -233,7 +233,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TRACES_SECURED_ONE {
             get {
-                return ResourceManager.GetString("STR_MSG_TRACES_SECURED_ONE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TRACES_SECURED_ONE", resourceCulture);
             }
         }
 
@@ -242,7 +242,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TYPE_CONFIRM_PASSWORD {
             get {
-                return ResourceManager.GetString("STR_MSG_TYPE_CONFIRM_PASSWORD", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TYPE_CONFIRM_PASSWORD", resourceCulture);
             }
         }
 
@@ -253,7 +253,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TYPE_EXISTS_PASSWORD {
             get {
-                return ResourceManager.GetString("STR_MSG_TYPE_EXISTS_PASSWORD", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TYPE_EXISTS_PASSWORD", resourceCulture);
             }
         }
 
@@ -262,7 +262,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TYPE_MASTER_PASSWORD {
             get {
-                return ResourceManager.GetString("STR_MSG_TYPE_MASTER_PASSWORD", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TYPE_MASTER_PASSWORD", resourceCulture);
             }
         }
 
@@ -271,7 +271,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TYPE_NAME {
             get {
-                return ResourceManager.GetString("STR_MSG_TYPE_NAME", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TYPE_NAME", resourceCulture);
             }
         }
 
@@ -280,7 +280,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TYPE_NEW_PASSWORD {
             get {
-                return ResourceManager.GetString("STR_MSG_TYPE_NEW_PASSWORD", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TYPE_NEW_PASSWORD", resourceCulture);
             }
         }
 
@@ -289,7 +289,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TYPE_NOT_DELETED {
             get {
-                return ResourceManager.GetString("STR_MSG_TYPE_NOT_DELETED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TYPE_NOT_DELETED", resourceCulture);
             }
         }
 
@@ -298,7 +298,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TYPE_OLD_PASSWORD {
             get {
-                return ResourceManager.GetString("STR_MSG_TYPE_OLD_PASSWORD", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TYPE_OLD_PASSWORD", resourceCulture);
             }
         }
 
@@ -308,7 +308,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TYPE_WANT_TO_REMOVE {
             get {
-                return ResourceManager.GetString("STR_MSG_TYPE_WANT_TO_REMOVE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TYPE_WANT_TO_REMOVE", resourceCulture);
             }
         }
 
@@ -317,7 +317,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_TYPE_YOUR_PASSWORD {
             get {
-                return ResourceManager.GetString("STR_MSG_TYPE_YOUR_PASSWORD", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_TYPE_YOUR_PASSWORD", resourceCulture);
             }
         }
 
@@ -326,7 +326,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_UNABLE_SETPASSWORD_REINSTALL_APP {
             get {
-                return ResourceManager.GetString("STR_MSG_UNABLE_SETPASSWORD_REINSTALL_APP", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_UNABLE_SETPASSWORD_REINSTALL_APP", resourceCulture);
             }
         }
 
@@ -335,7 +335,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_UNABLEOPENDATABASE_SAVINGRESULTS {
             get {
-                return ResourceManager.GetString("STR_MSG_UNABLEOPENDATABASE_SAVINGRESULTS", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_UNABLEOPENDATABASE_SAVINGRESULTS", resourceCulture);
             }
         }
 
@@ -344,7 +344,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_UNSELECTALL_CONTEXTMENU {
             get {
-                return ResourceManager.GetString("STR_MSG_UNSELECTALL_CONTEXTMENU", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_UNSELECTALL_CONTEXTMENU", resourceCulture);
             }
         }
 
@@ -353,7 +353,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_UNSELECTALL_EXCEPT_SELE_ROW_CONTEXTMENU {
             get {
-                return ResourceManager.GetString("STR_MSG_UNSELECTALL_EXCEPT_SELE_ROW_CONTEXTMENU", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_UNSELECTALL_EXCEPT_SELE_ROW_CONTEXTMENU", resourceCulture);
             }
         }
 
@@ -362,7 +362,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_UPDATE {
             get {
-                return ResourceManager.GetString("STR_MSG_UPDATE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_UPDATE", resourceCulture);
             }
         }
 
@@ -371,7 +371,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_UPDATE_LOGIN {
             get {
-                return ResourceManager.GetString("STR_MSG_UPDATE_LOGIN", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_UPDATE_LOGIN", resourceCulture);
             }
         }
 
@@ -380,7 +380,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_UPDATES {
             get {
-                return ResourceManager.GetString("STR_MSG_UPDATES", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_UPDATES", resourceCulture);
             }
         }
 
@@ -389,7 +389,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_USER_NAME_LBL {
             get {
-                return ResourceManager.GetString("STR_MSG_USER_NAME_LBL", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_USER_NAME_LBL", resourceCulture);
             }
         }
 
@@ -398,7 +398,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_VERIFYSCREEN_TITLE {
             get {
-                return ResourceManager.GetString("STR_MSG_VERIFYSCREEN_TITLE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_VERIFYSCREEN_TITLE", resourceCulture);
             }
         }
 
@@ -407,7 +407,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_WAIT_REMOVING_SOURCEFILE {
             get {
-                return ResourceManager.GetString("STR_MSG_WAIT_REMOVING_SOURCEFILE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_WAIT_REMOVING_SOURCEFILE", resourceCulture);
             }
         }
 
@@ -416,7 +416,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_WELCOME_CNB {
             get {
-                return ResourceManager.GetString("STR_MSG_WELCOME_CNB", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_WELCOME_CNB", resourceCulture);
             }
         }
 
@@ -426,7 +426,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_WHAT2SEARCH_SELECT_ATLEAST_ONE_OPTIONS {
             get {
-                return ResourceManager.GetString("STR_MSG_WHAT2SEARCH_SELECT_ATLEAST_ONE_OPTIONS", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_WHAT2SEARCH_SELECT_ATLEAST_ONE_OPTIONS", resourceCulture);
             }
         }
 
@@ -435,7 +435,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_WINDOWS_REGISTRY {
             get {
-                return ResourceManager.GetString("STR_MSG_WINDOWS_REGISTRY", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_WINDOWS_REGISTRY", resourceCulture);
             }
         }
 
@@ -444,7 +444,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_WINDOWS_REGISTRY_BUTTON {
             get {
-                return ResourceManager.GetString("STR_MSG_WINDOWS_REGISTRY_BUTTON", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_WINDOWS_REGISTRY_BUTTON", resourceCulture);
             }
         }
 
@@ -453,7 +453,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_WM_BUTTON {
             get {
-                return ResourceManager.GetString("STR_MSG_WM_BUTTON", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_WM_BUTTON", resourceCulture);
             }
         }
 
@@ -462,7 +462,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_YESTERDAY {
             get {
-                return ResourceManager.GetString("STR_MSG_YESTERDAY", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_YESTERDAY", resourceCulture);
             }
         }
 
@@ -471,7 +471,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_MSG_YOUR_ATTACTSUCCESS_COMPRESSED {
             get {
-                return ResourceManager.GetString("STR_MSG_YOUR_ATTACTSUCCESS_COMPRESSED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_MSG_YOUR_ATTACTSUCCESS_COMPRESSED", resourceCulture);
             }
         }
 
@@ -480,7 +480,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_PC_DIAGNOSIS {
             get {
-                return ResourceManager.GetString("STR_PC_DIAGNOSIS", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_PC_DIAGNOSIS", resourceCulture);
             }
         }
 
@@ -489,7 +489,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_PDF_CHECK_TO_DELETE {
             get {
-                return ResourceManager.GetString("STR_PDF_CHECK_TO_DELETE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_PDF_CHECK_TO_DELETE", resourceCulture);
             }
         }
 
@@ -498,7 +498,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_REGISTER_NOW {
             get {
-                return ResourceManager.GetString("STR_REGISTER_NOW", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_REGISTER_NOW", resourceCulture);
             }
         }
 
@@ -507,7 +507,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string Str_Rescan {
             get {
-                return ResourceManager.GetString("Str_Rescan", Va8dDSHfbk);
+                return ResourceManager.GetString("Str_Rescan", resourceCulture);
             }
         }
 
@@ -516,7 +516,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string Str_Show_Personal_Details {
             get {
-                return ResourceManager.GetString("Str_Show_Personal_Details", Va8dDSHfbk);
+                return ResourceManager.GetString("Str_Show_Personal_Details", resourceCulture);
             }
         }
 
@@ -525,7 +525,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_SHRED_TOOLTIP {
             get {
-                return ResourceManager.GetString("STR_SHRED_TOOLTIP", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_SHRED_TOOLTIP", resourceCulture);
             }
         }
 
@@ -534,7 +534,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string Str_ShredExcludeBox_Heading {
             get {
-                return ResourceManager.GetString("Str_ShredExcludeBox_Heading", Va8dDSHfbk);
+                return ResourceManager.GetString("Str_ShredExcludeBox_Heading", resourceCulture);
             }
         }
 
@@ -543,7 +543,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string Str_ShredExcludeBox_Traces {
             get {
-                return ResourceManager.GetString("Str_ShredExcludeBox_Traces", Va8dDSHfbk);
+                return ResourceManager.GetString("Str_ShredExcludeBox_Traces", resourceCulture);
             }
         }
 
@@ -552,7 +552,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string Str_ShredExcludeBox_Traces_One {
             get {
-                return ResourceManager.GetString("Str_ShredExcludeBox_Traces_One", Va8dDSHfbk);
+                return ResourceManager.GetString("Str_ShredExcludeBox_Traces_One", resourceCulture);
             }
         }
 
@@ -561,7 +561,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string Str_SureToDeleteAllLogs {
             get {
-                return ResourceManager.GetString("Str_SureToDeleteAllLogs", Va8dDSHfbk);
+                return ResourceManager.GetString("Str_SureToDeleteAllLogs", resourceCulture);
             }
         }
 
@@ -570,7 +570,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_THANKYOU_REGISTERED {
             get {
-                return ResourceManager.GetString("STR_THANKYOU_REGISTERED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_THANKYOU_REGISTERED", resourceCulture);
             }
         }
 
@@ -579,7 +579,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_TRACE_CLEANED {
             get {
-                return ResourceManager.GetString("STR_TRACE_CLEANED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_TRACE_CLEANED", resourceCulture);
             }
         }
 
@@ -594,7 +594,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_TRACE_EXCLUDED {
             get {
-                return ResourceManager.GetString("STR_TRACE_EXCLUDED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_TRACE_EXCLUDED", resourceCulture);
             }
         }
 
@@ -605,7 +605,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_TRACE_FIXED_STILL_REMAIN_ONE_NEW {
             get {
-                return ResourceManager.GetString("STR_TRACE_FIXED_STILL_REMAIN_ONE_NEW", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_TRACE_FIXED_STILL_REMAIN_ONE_NEW", resourceCulture);
             }
         }
 
@@ -614,7 +614,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_TRACES_SHREDED {
             get {
-                return ResourceManager.GetString("STR_TRACES_SHREDED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_TRACES_SHREDED", resourceCulture);
             }
         }
 
@@ -623,7 +623,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_TRACES_SHREDED_ONE {
             get {
-                return ResourceManager.GetString("STR_TRACES_SHREDED_ONE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_TRACES_SHREDED_ONE", resourceCulture);
             }
         }
 
@@ -632,7 +632,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_TRACES_SKIPPED {
             get {
-                return ResourceManager.GetString("STR_TRACES_SKIPPED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_TRACES_SKIPPED", resourceCulture);
             }
         }
 
@@ -641,7 +641,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_TRACES_SKIPPED_ONE {
             get {
-                return ResourceManager.GetString("STR_TRACES_SKIPPED_ONE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_TRACES_SKIPPED_ONE", resourceCulture);
             }
         }
 
@@ -650,7 +650,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string Str_Vault_Add_Details {
             get {
-                return ResourceManager.GetString("Str_Vault_Add_Details", Va8dDSHfbk);
+                return ResourceManager.GetString("Str_Vault_Add_Details", resourceCulture);
             }
         }
 
@@ -659,7 +659,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_VERIFY_EXCLUDE {
             get {
-                return ResourceManager.GetString("STR_VERIFY_EXCLUDE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_VERIFY_EXCLUDE", resourceCulture);
             }
         }
 
@@ -668,7 +668,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_VERIFY_SHRED {
             get {
-                return ResourceManager.GetString("STR_VERIFY_SHRED", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_VERIFY_SHRED", resourceCulture);
             }
         }
 
@@ -677,7 +677,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string STR_VERIFY_SHRED_NOPROFILE {
             get {
-                return ResourceManager.GetString("STR_VERIFY_SHRED_NOPROFILE", Va8dDSHfbk);
+                return ResourceManager.GetString("STR_VERIFY_SHRED_NOPROFILE", resourceCulture);
             }
         }
 
@@ -689,7 +689,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string str2 {
             get {
-                return ResourceManager.GetString("str2", Va8dDSHfbk);
+                return ResourceManager.GetString("str2", resourceCulture);
             }
         }
 
@@ -698,7 +698,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string Subs_Exp_Error {
             get {
-                return ResourceManager.GetString("Subs_Exp_Error", Va8dDSHfbk);
+                return ResourceManager.GetString("Subs_Exp_Error", resourceCulture);
             }
         }
 
@@ -707,7 +707,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap summary_panel_bg {
             get {
-                object obj = ResourceManager.GetObject("summary_panel_bg", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("summary_panel_bg", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -717,7 +717,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap swedish_flag {
             get {
-                object obj = ResourceManager.GetObject("swedish_flag", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("swedish_flag", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -727,7 +727,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap system_status_bg {
             get {
-                object obj = ResourceManager.GetObject("system_status_bg", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("system_status_bg", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -737,7 +737,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap system_status_icon {
             get {
-                object obj = ResourceManager.GetObject("system_status_icon", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("system_status_icon", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -747,7 +747,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string SystemTray_ShowMeText {
             get {
-                return ResourceManager.GetString("SystemTray_ShowMeText", Va8dDSHfbk);
+                return ResourceManager.GetString("SystemTray_ShowMeText", resourceCulture);
             }
         }
 
@@ -756,7 +756,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string SystemTray_Text {
             get {
-                return ResourceManager.GetString("SystemTray_Text", Va8dDSHfbk);
+                return ResourceManager.GetString("SystemTray_Text", resourceCulture);
             }
         }
 
@@ -765,7 +765,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap tab_1 {
             get {
-                object obj = ResourceManager.GetObject("tab_1", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("tab_1", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -775,7 +775,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap TAB_2 {
             get {
-                object obj = ResourceManager.GetObject("TAB_2", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("TAB_2", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -785,7 +785,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap tab_d {
             get {
-                object obj = ResourceManager.GetObject("tab_d", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("tab_d", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -795,7 +795,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap tab_h {
             get {
-                object obj = ResourceManager.GetObject("tab_h", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("tab_h", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -805,7 +805,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap tab_inner1_d {
             get {
-                object obj = ResourceManager.GetObject("tab_inner1_d", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("tab_inner1_d", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -815,7 +815,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap tab_inner1_dis {
             get {
-                object obj = ResourceManager.GetObject("tab_inner1_dis", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("tab_inner1_dis", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -825,7 +825,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap tab_n {
             get {
-                object obj = ResourceManager.GetObject("tab_n", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("tab_n", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -835,7 +835,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap tab_normal {
             get {
-                object obj = ResourceManager.GetObject("tab_normal", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("tab_normal", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -845,7 +845,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap tab3_h {
             get {
-                object obj = ResourceManager.GetObject("tab3_h", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("tab3_h", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -855,7 +855,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap tab3_n {
             get {
-                object obj = ResourceManager.GetObject("tab3_n", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("tab3_n", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -865,7 +865,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap tab4_s {
             get {
-                object obj = ResourceManager.GetObject("tab4_s", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("tab4_s", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -875,7 +875,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap thankyou_upgrading_bg {
             get {
-                object obj = ResourceManager.GetObject("thankyou_upgrading_bg", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("thankyou_upgrading_bg", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -885,7 +885,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap thunderbird_icon {
             get {
-                object obj = ResourceManager.GetObject("thunderbird_icon", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("thunderbird_icon", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -895,7 +895,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static System.Drawing.Bitmap Tick_gray {
             get {
-                object obj = ResourceManager.GetObject("Tick_gray", Va8dDSHfbk);
+                object obj = ResourceManager.GetObject("Tick_gray", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -905,7 +905,7 @@ namespace CalsaDex.Properties
         /// </summary>
         internal static string ToolTipHelp {
             get {
-                return ResourceManager.GetString("ToolTipHelp", Va8dDSHfbk);
+                return ResourceManager.GetString("ToolTipHelp", resourceCulture);
             }
         }
     }

@@ -15,7 +15,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ToolTipPrivacyProtector {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(788179915 + 964235362) ^ 1752290031), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(788179915 + 964235362) ^ 1752290031), Resources.resourceCulture);
             }
         }
         
@@ -24,7 +24,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ToolTipSetting {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701303347), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701303347), Resources.resourceCulture);
             }
         }
 
@@ -33,7 +33,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ToolTipVault {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162551349), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162551349), Resources.resourceCulture);
             }
         }
         
@@ -42,7 +42,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Top_middle {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416986526), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416986526), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -52,7 +52,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ucPersonalVault_AddNewProfile {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136849229), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136849229), Resources.resourceCulture);
             }
         }
         
@@ -61,7 +61,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ucPersonalVault_AddPersonalDetails {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12383847), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12383847), Resources.resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ucPersonalVault_EnterOnlyLastFourDigitsOfCCN {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236517592), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236517592), Resources.resourceCulture);
             }
         }
         
@@ -79,7 +79,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ucPersonalVault_EnterOnlyLastFourDigitsOfSSN {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653083512), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653083512), Resources.resourceCulture);
             }
         }
         
@@ -88,7 +88,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ucPersonalVault_InvalidCreditCardNumber {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253404255), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253404255), Resources.resourceCulture);
             }
         }
         
@@ -97,7 +97,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ucPersonalVault_InvalidSocialSecurityNumber {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521498778), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521498778), Resources.resourceCulture);
             }
         }
         
@@ -106,7 +106,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ucPersonalVault_SaveClose {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236591957), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236591957), Resources.resourceCulture);
             }
         }
         
@@ -115,7 +115,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ucPersonalVault_ScanSpecialKeywords {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916686564), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916686564), Resources.resourceCulture);
             }
         }
         
@@ -124,7 +124,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string ucW2SLocation_SelectedFolderDoesNotExist {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416978858), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416978858), Resources.resourceCulture);
             }
         }
         
@@ -133,7 +133,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_btnDownLoad {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314784880), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314784880), Resources.resourceCulture);
             }
         }
         
@@ -142,7 +142,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_btnStop {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993237400), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993237400), Resources.resourceCulture);
             }
         }
         
@@ -151,7 +151,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_btnStopDownload {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143343258), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143343258), Resources.resourceCulture);
             }
         }
         
@@ -160,7 +160,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_ClickToCloseThisWindow {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916579308), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916579308), Resources.resourceCulture);
             }
         }
         
@@ -169,7 +169,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_ErrorInstallingUpdates {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-357990614 ^ 357962839), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-357990614 ^ 357962839), Resources.resourceCulture);
             }
         }
         
@@ -178,7 +178,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblDownloadStatus {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-977836672 + 456431644) ^ -521440512), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-977836672 + 456431644) ^ -521440512), Resources.resourceCulture);
             }
         }
         
@@ -187,7 +187,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblDownloadStatus_one {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223831458), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223831458), Resources.resourceCulture);
             }
         }
         
@@ -196,7 +196,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblDownloadStatus1 {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136950649), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136950649), Resources.resourceCulture);
             }
         }
         
@@ -205,7 +205,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblInvalidFile {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417118830), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417118830), Resources.resourceCulture);
             }
         }
         
@@ -214,7 +214,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblNowRestart {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129158510), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129158510), Resources.resourceCulture);
             }
         }
         
@@ -223,7 +223,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUnableFindApplication {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786416397), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786416397), Resources.resourceCulture);
             }
         }
         
@@ -232,7 +232,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUnableInstallUpdate {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786416131), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786416131), Resources.resourceCulture);
             }
         }
         
@@ -241,7 +241,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdate {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009306266), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009306266), Resources.resourceCulture);
             }
         }
         
@@ -250,7 +250,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdate1 {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977900680), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977900680), Resources.resourceCulture);
             }
         }
         
@@ -259,7 +259,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdateFailed {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312683475), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312683475), Resources.resourceCulture);
             }
         }
         
@@ -268,7 +268,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdateInstalled {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187317834), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187317834), Resources.resourceCulture);
             }
         }
         
@@ -277,7 +277,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdateStatus {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561731461), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561731461), Resources.resourceCulture);
             }
         }
         
@@ -286,7 +286,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdateStatus1 {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136950525), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136950525), Resources.resourceCulture);
             }
         }
         
@@ -295,7 +295,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdateStatus2 {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1100271510), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1100271510), Resources.resourceCulture);
             }
         }
         
@@ -304,7 +304,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdateStatus3 {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-511828394 - 1222267166) ^ -1734125426), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-511828394 - 1222267166) ^ -1734125426), Resources.resourceCulture);
             }
         }
         
@@ -313,7 +313,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdateStatus4 {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1156952426), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1156952426), Resources.resourceCulture);
             }
         }
         
@@ -322,7 +322,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdateStatus5 {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143341736), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143341736), Resources.resourceCulture);
             }
         }
         
@@ -331,7 +331,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdateTimeOut {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 522106235), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 522106235), Resources.resourceCulture);
             }
         }
         
@@ -340,7 +340,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_lblUpdateTitle {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190891358), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190891358), Resources.resourceCulture);
             }
         }
         
@@ -349,7 +349,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_SelectAUpdate {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118746837), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118746837), Resources.resourceCulture);
             }
         }
         
@@ -358,7 +358,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Update_StopBtnOkText {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2103065451), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2103065451), Resources.resourceCulture);
             }
         }
         
@@ -367,7 +367,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Updates_AbortedByUser {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546389602), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546389602), Resources.resourceCulture);
             }
         }
         
@@ -376,7 +376,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap updates_download {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860383898), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860383898), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -386,7 +386,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static byte[] updator {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838536678), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838536678), Resources.resourceCulture);
                 return ((byte[])(obj));
             }
         }
@@ -396,7 +396,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap UpgradeNow_d {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604445828), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604445828), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -406,7 +406,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap UpgradeNow_h {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -985996490), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -985996490), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -416,7 +416,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap UpgradeNow_n {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017248664), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017248664), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -426,7 +426,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap utility_down {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918961230), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918961230), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -436,7 +436,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap utility_hover {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312754019), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312754019), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -446,7 +446,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap utility_kit_down {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223830600), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223830600), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -456,7 +456,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap utility_kit_hover {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1978049064), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1978049064), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -466,7 +466,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap utility_kit_normal {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827167932), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827167932), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -476,7 +476,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap utility_normal {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253462877), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253462877), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -486,7 +486,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string Vault_lblIntoTitle {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1505074975 ^ 1505225819), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1505074975 ^ 1505225819), Resources.resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap visa {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827583098), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827583098), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -505,7 +505,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap visaelectron {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-853225846)) ^ 853099022), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-853225846)) ^ 853099022), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -515,7 +515,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wallet {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162548405), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162548405), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -525,7 +525,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wallet_icon {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(717686496 ^ -978654582 ^ -277897266), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(717686496 ^ -978654582 ^ -277897266), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -535,7 +535,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap warning_icon {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2102969683), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2102969683), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -545,7 +545,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap warning_icon_FreeClean {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364769720), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364769720), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -555,7 +555,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static string What2SearchLocation_lblIntoTitle {
             get {
-                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918960700), Resources.Va8dDSHfbk);
+                return Resources.ResourceManager.GetString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918960700), Resources.resourceCulture);
             }
         }
         
@@ -564,7 +564,7 @@ namespace CalsaDex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap WindowsMail {
             get {
-                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1593894189 ^ 1594003811), Resources.Va8dDSHfbk);
+                object obj = Resources.ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1593894189 ^ 1594003811), Resources.resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -27,19 +27,19 @@ namespace CalsaDex.UserControls
 					// columns. The grid columns below are bound to it only through their
 					// DataPropertyName values.
 					DataTable table = new DataTable();
-					table.Columns.Add(StringTable.Get(unchecked(788179915 + 964235362) ^ 1752404885), typeof(string));
-					table.Columns.Add(StringTable.Get(unchecked(210146271 + -1038393200) ^ -828190235), typeof(string));
-					table.Columns.Add(StringTable.Get(2136986629 ^ 2136797615), typeof(string));
-					table.Columns.Add(StringTable.Get(-1942031073 ^ -1942048791), typeof(string));
-					table.Columns.Add(StringTable.Get(1977929982 ^ 1978135846), typeof(string));
-					table.Columns.Add(StringTable.Get(488881377 ^ 488675597), typeof(string));
+					table.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(788179915 + 964235362) ^ 1752404885), typeof(string));
+					table.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(210146271 + -1038393200) ^ -828190235), typeof(string));
+					table.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136797615), typeof(string));
+					table.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942048791), typeof(string));
+					table.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1978135846), typeof(string));
+					table.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488675597), typeof(string));
 					this.PvGvDetails.DataSource = table;
 				}
 				// Columns are inserted at fixed positions 0 to 8. SaveVault and excludeItemsList
 				// read cells by these positions, so changing the order means changing those
 				// methods too.
 				this.PvGvDetails.Columns.Insert(0, new DataGridViewImageButtonAddColumn());
-				((DataGridViewColumn)this.PvGvDetails.Columns[0]).Name = StringTable.Get(unchecked(-1301403935 - -1158032033) ^ -143368002);
+				((DataGridViewColumn)this.PvGvDetails.Columns[0]).Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143368002);
 				((DataGridViewColumn)this.PvGvDetails.Columns[0]).HeaderText = "";
 				((DataGridViewColumn)this.PvGvDetails.Columns[0]).Resizable = DataGridViewTriState.False;
 				((DataGridViewColumn)this.PvGvDetails.Columns[0]).Width = 20;
@@ -54,59 +54,59 @@ namespace CalsaDex.UserControls
 				((DataGridViewColumn)this.PvGvDetails.Columns[1]).DefaultCellStyle.BackColor = Color.White;
 				((DataGridViewColumn)this.PvGvDetails.Columns[1]).DefaultCellStyle.SelectionBackColor = Color.White;
 				this.PvGvDetails.Columns.Insert(2, new DataGridViewTextBoxColumn());
-				((DataGridViewColumn)this.PvGvDetails.Columns[2]).Name = StringTable.Get(unchecked(-(2035691302)) ^ -2035679390);
+				((DataGridViewColumn)this.PvGvDetails.Columns[2]).Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(2035691302)) ^ -2035679390);
 				flag = (cGlobalSettings.oScanSettings.CurrentLangSettings != null);
 				if (flag)
 				{
 					flag = (string.Compare(cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower(), "jp") == 0);
 					if (flag)
 					{
-						((DataGridViewColumn)this.PvGvDetails.Columns[2]).HeaderText = cResourceManager.LoadString(StringTable.Get(1223712506 ^ 1223916294));
+						((DataGridViewColumn)this.PvGvDetails.Columns[2]).HeaderText = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223916294));
 					}
 					else
 					{
-						((DataGridViewColumn)this.PvGvDetails.Columns[2]).HeaderText = cResourceManager.LoadString(StringTable.Get(-1575030811 ^ -1575106101));
+						((DataGridViewColumn)this.PvGvDetails.Columns[2]).HeaderText = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575106101));
 					}
 				}
 				else
 				{
-					((DataGridViewColumn)this.PvGvDetails.Columns[2]).HeaderText = cResourceManager.LoadString(StringTable.Get(-1688390443 ^ -1688333573));
+					((DataGridViewColumn)this.PvGvDetails.Columns[2]).HeaderText = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688333573));
 				}
-				((DataGridViewColumn)this.PvGvDetails.Columns[2]).DataPropertyName = StringTable.Get(186869657 ^ 186861601);
+				((DataGridViewColumn)this.PvGvDetails.Columns[2]).DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(186869657 ^ 186861601);
 				((DataGridViewColumn)this.PvGvDetails.Columns[2]).DefaultCellStyle.BackColor = Color.White;
 				((DataGridViewColumn)this.PvGvDetails.Columns[2]).ReadOnly = true;
 				this.PvGvDetails.Columns.Insert(3, new DataGridViewTextBoxColumn());
-				((DataGridViewColumn)this.PvGvDetails.Columns[3]).Name = StringTable.Get(unchecked(-1122589943 + 22347831) ^ -1100446006);
-				((DataGridViewColumn)this.PvGvDetails.Columns[3]).HeaderText = cResourceManager.LoadString(StringTable.Get(-697374464 << 1 ^ -1394744822));
-				((DataGridViewColumn)this.PvGvDetails.Columns[3]).DataPropertyName = StringTable.Get(-1554577347 ^ -141230355 ^ 1421923162);
+				((DataGridViewColumn)this.PvGvDetails.Columns[3]).Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1100446006);
+				((DataGridViewColumn)this.PvGvDetails.Columns[3]).HeaderText = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394744822));
+				((DataGridViewColumn)this.PvGvDetails.Columns[3]).DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1421923162);
 				((DataGridViewColumn)this.PvGvDetails.Columns[3]).Visible = false;
 				this.PvGvDetails.Columns.Insert(4, new DataGridViewTextBoxColumn());
-				((DataGridViewColumn)this.PvGvDetails.Columns[4]).Name = StringTable.Get(~-140622897 ^ 140679578);
-				((DataGridViewColumn)this.PvGvDetails.Columns[4]).HeaderText = cResourceManager.LoadString(StringTable.Get(-163666758 ^ -163670820));
-				((DataGridViewColumn)this.PvGvDetails.Columns[4]).DataPropertyName = StringTable.Get(~692158463 ^ -692214358);
+				((DataGridViewColumn)this.PvGvDetails.Columns[4]).Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-140622897 ^ 140679578);
+				((DataGridViewColumn)this.PvGvDetails.Columns[4]).HeaderText = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163670820));
+				((DataGridViewColumn)this.PvGvDetails.Columns[4]).DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~692158463 ^ -692214358);
 				((DataGridViewColumn)this.PvGvDetails.Columns[4]).ReadOnly = true;
 				this.PvGvDetails.Columns.Insert(5, new DataGridViewTextBoxColumn());
-				((DataGridViewColumn)this.PvGvDetails.Columns[5]).Name = StringTable.Get(-1266023599 ^ -1266001497);
-				((DataGridViewColumn)this.PvGvDetails.Columns[5]).HeaderText = cResourceManager.LoadString(StringTable.Get(unchecked(-1122589943 + 22347831) ^ -1100446420));
-				((DataGridViewColumn)this.PvGvDetails.Columns[5]).DataPropertyName = StringTable.Get(-163666758 ^ -163643828);
+				((DataGridViewColumn)this.PvGvDetails.Columns[5]).Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266001497);
+				((DataGridViewColumn)this.PvGvDetails.Columns[5]).HeaderText = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1100446420));
+				((DataGridViewColumn)this.PvGvDetails.Columns[5]).DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163643828);
 				((DataGridViewColumn)this.PvGvDetails.Columns[5]).Visible = false;
 				((DataGridViewColumn)this.PvGvDetails.Columns[5]).Width = 0;
 				this.PvGvDetails.Columns.Insert(6, new DataGridViewTextBoxColumn());
-				((DataGridViewColumn)this.PvGvDetails.Columns[6]).Name = StringTable.Get(unchecked(-511828394 - 1222267166) ^ -1734285088);
-				((DataGridViewColumn)this.PvGvDetails.Columns[6]).HeaderText = cResourceManager.LoadString(StringTable.Get(418996495 ^ 419055527));
-				((DataGridViewColumn)this.PvGvDetails.Columns[6]).DataPropertyName = StringTable.Get(186869657 ^ 186663489);
+				((DataGridViewColumn)this.PvGvDetails.Columns[6]).Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-511828394 - 1222267166) ^ -1734285088);
+				((DataGridViewColumn)this.PvGvDetails.Columns[6]).HeaderText = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 419055527));
+				((DataGridViewColumn)this.PvGvDetails.Columns[6]).DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(186869657 ^ 186663489);
 				((DataGridViewColumn)this.PvGvDetails.Columns[6]).ReadOnly = true;
 				this.PvGvDetails.Columns.Insert(7, new DataGridViewTextBoxColumn());
-				((DataGridViewColumn)this.PvGvDetails.Columns[7]).Name = StringTable.Get(-1604555944 ^ -1604366668);
-				((DataGridViewColumn)this.PvGvDetails.Columns[7]).HeaderText = cResourceManager.LoadString(StringTable.Get(~-213651550 ^ 213857971));
-				((DataGridViewColumn)this.PvGvDetails.Columns[7]).DataPropertyName = StringTable.Get(unchecked(1612843881 - -396432345) ^ 2009086638);
+				((DataGridViewColumn)this.PvGvDetails.Columns[7]).Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604366668);
+				((DataGridViewColumn)this.PvGvDetails.Columns[7]).HeaderText = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213857971));
+				((DataGridViewColumn)this.PvGvDetails.Columns[7]).DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009086638);
 				((DataGridViewColumn)this.PvGvDetails.Columns[7]).ReadOnly = true;
 				((DataGridViewColumn)this.PvGvDetails.Columns[7]).Visible = false;
 				((DataGridViewColumn)this.PvGvDetails.Columns[7]).Width = 0;
 				this.PvGvDetails.Columns.Insert(8, new DataGridViewTextBoxColumn());
-				((DataGridViewColumn)this.PvGvDetails.Columns[8]).Name = StringTable.Get(-697374464 << 1 ^ -1394674384);
-				((DataGridViewColumn)this.PvGvDetails.Columns[8]).HeaderText = cResourceManager.LoadString(StringTable.Get(-135938264 << 1 ^ -272082884));
-				((DataGridViewColumn)this.PvGvDetails.Columns[8]).DataPropertyName = StringTable.Get(1521633968 ^ 1521577344);
+				((DataGridViewColumn)this.PvGvDetails.Columns[8]).Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394674384);
+				((DataGridViewColumn)this.PvGvDetails.Columns[8]).HeaderText = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -272082884));
+				((DataGridViewColumn)this.PvGvDetails.Columns[8]).DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521577344);
 				((DataGridViewColumn)this.PvGvDetails.Columns[8]).Visible = false;
 				((DataGridViewColumn)this.PvGvDetails.Columns[8]).Width = 0;
 				// The two display modes show different columns, so each mode sizes them
@@ -182,7 +182,7 @@ namespace CalsaDex.UserControls
 			catch (Exception ex)
 			{
 				// Any failure is only logged, so the grid can be left partly built.
-				this.CFmiZV4mI8.WriteLog(StringTable.Get(-1509369002 << 1 ^ 1276285328), ex.Message);
+				this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276285328), ex.Message);
 			}
 		}
 
@@ -195,13 +195,13 @@ namespace CalsaDex.UserControls
 			try
 			{
 				DataGridViewImageButtonAddColumn dataGridViewImageButtonAddColumn = new DataGridViewImageButtonAddColumn();
-				dataGridViewImageButtonAddColumn.Name = StringTable.Get(1827286080 ^ 1827282300);
+				dataGridViewImageButtonAddColumn.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827282300);
 				dataGridViewImageButtonAddColumn.HeaderText = "";
 				this.PvGvDetails.Columns.Add(dataGridViewImageButtonAddColumn);
 			}
 			catch (Exception ex)
 			{
-				this.CFmiZV4mI8.WriteLog(StringTable.Get(-1658193960 << 2 ^ 1956968674), ex.Message);
+				this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1956968674), ex.Message);
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace CalsaDex.UserControls
 					{
 						DataGridViewRow dataGridViewRow = (DataGridViewRow)((IEnumerator)enumerator).Current;
 						// Only rows whose button cell has DeleteState set are added to the vault.
-						bool flag2 = ((DataGridViewImageButtonAddCell)(object)dataGridViewRow.Cells[StringTable.Get(955208391 ^ 955212795)]).DeleteState;
+						bool flag2 = ((DataGridViewImageButtonAddCell)(object)dataGridViewRow.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955212795)]).DeleteState;
 						if (flag2)
 						{
 							flag2 = (dataGridViewRow.Cells[1].Value != null && dataGridViewRow.Cells[3].Value != null);
@@ -248,7 +248,7 @@ namespace CalsaDex.UserControls
 								// A row with an empty value whose button is still enabled sets
 								// flag to false. The save still goes ahead, and a message is shown
 								// afterwards.
-								flag2 = ((DataGridViewImageButtonAddCell)(object)dataGridViewRow.Cells[StringTable.Get(-2052031651 ^ -2052044191)]).Enabled;
+								flag2 = ((DataGridViewImageButtonAddCell)(object)dataGridViewRow.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052044191)]).Enabled;
 								if (flag2)
 								{
 									flag = false;
@@ -281,12 +281,12 @@ namespace CalsaDex.UserControls
 				bool flag4 = !flag;
 				if (flag4)
 				{
-					cMessageBox.Show(cResourceManager.LoadString(StringTable.Get(1964317727 ^ 1964332775)), AppStrings.MessageBoxTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, base.ParentForm);
+					cMessageBox.Show(cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964332775)), AppStrings.MessageBoxTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, base.ParentForm);
 				}
 			}
 			catch (Exception ex)
 			{
-				this.CFmiZV4mI8.WriteLog(StringTable.Get(unchecked(-(546419382)) ^ -546477328), ex.Message);
+				this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546477328), ex.Message);
 			}
 			result = value;
 			return result;
@@ -302,13 +302,13 @@ namespace CalsaDex.UserControls
 			// If nothing is left out, this empty table with no columns is returned.
 			DataTable excludedTable = new DataTable();
 			table.Clear();
-			table.Columns.Add(StringTable.Get(-2052031651 ^ -2051970743), typeof(string));
-			table.Columns.Add(StringTable.Get(unchecked(-216817929 + -1891324788) ^ -2108157809), typeof(string));
+			table.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2051970743), typeof(string));
+			table.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-216817929 + -1891324788) ^ -2108157809), typeof(string));
 			try
 			{
 				DataTable gridTable = new DataTable();
-				gridTable.Columns.Add(StringTable.Get(~-672579841 ^ 672650004), typeof(string));
-				gridTable.Columns.Add(StringTable.Get(2121744118 ^ 2121754106), typeof(string));
+				gridTable.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672650004), typeof(string));
+				gridTable.Columns.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121754106), typeof(string));
 				foreach (DataGridViewRow dataGridViewRow in this.PvGvDetails.Rows)
 				{
 					// Only grid rows with both a name (cell 2) and a value (cell 3) take part in
@@ -327,8 +327,8 @@ namespace CalsaDex.UserControls
 				{
 					foreach (DataRow dataRow in this.bm3i6jkggo.VaultDetailTable.Rows)
 					{
-						string name = dataRow[StringTable.Get(unchecked(859449496 + 1464592982) ^ -1970863878)].ToString();
-						string value = dataRow[StringTable.Get(~-2126566356 ^ 2126547167)].ToString();
+						string name = dataRow[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970863878)].ToString();
+						string value = dataRow[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126547167)].ToString();
 						table.Rows.Add(name, value);
 					}
 				}
@@ -347,7 +347,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.CFmiZV4mI8.WriteLog(StringTable.Get(~1539932433 ^ -1540007666), ex.Message);
+				this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540007666), ex.Message);
 				return null;
 			}
 			return excludedTable;
@@ -377,15 +377,15 @@ namespace CalsaDex.UserControls
 						// The data source is assigned before DisplayMember and ValueMember are
 						// set.
 						this.PvCboName.DataSource = this.bm3i6jkggo.VaultMasterTable;
-						this.PvCboName.DisplayMember = StringTable.Get(-236566192 ^ -236558616);
-						this.PvCboName.ValueMember = StringTable.Get(unchecked(1485880184 + 911366613) ^ -1897705541);
+						this.PvCboName.DisplayMember = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236558616);
+						this.PvCboName.ValueMember = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897705541);
 					}
 				}
 				value = true;
 			}
 			catch (Exception ex)
 			{
-				this.CFmiZV4mI8.WriteLog(StringTable.Get(976796356 ^ 976982720), ex.Message);
+				this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976982720), ex.Message);
 			}
 			result = value;
 			return result;

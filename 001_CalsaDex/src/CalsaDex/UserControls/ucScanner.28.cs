@@ -25,11 +25,11 @@ namespace CalsaDex.UserControls
 			List<int> handledRows = new List<int>();
 			// The confirmation text is built before the try block; the extra paragraph is included
 			// only while the additional-info panel is visible.
-			string prompt = lang.cResourceManager.LoadString(EncodedStrings.Get(unchecked(859449496 + 1464592982) ^ -1971183338)) + Environment.NewLine;
-			string extraPrompt = lang.cResourceManager.LoadString(EncodedStrings.Get(-1623807013 ^ -1623918537));
+			string prompt = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971183338)) + Environment.NewLine;
+			string extraPrompt = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623918537));
 			prompt = pnlAdditionalInfo.Visible ? prompt + extraPrompt : prompt;
-			prompt += lang.cResourceManager.LoadString(EncodedStrings.Get(-1942031073 ^ -1942181823));
-			prompt += EncodedStrings.Get(-236566192 ^ -236504486);
+			prompt += lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942181823));
+			prompt += cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236504486);
 			try
 			{
 				if (callerId != 21)
@@ -38,7 +38,7 @@ namespace CalsaDex.UserControls
 					// created or any progress handler is attached.
 					if (scanner.GetSelectedCount() == 0)
 					{
-						cMessageBox.Show(lang.cResourceManager.LoadString(EncodedStrings.Get(717686496 ^ -978654582 ^ -277897188)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+						cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(717686496 ^ -978654582 ^ -277897188)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						return;
 					}
 					if (cMessageBox.Show(prompt, AppCaptions.Redact, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.No)
@@ -61,9 +61,9 @@ namespace CalsaDex.UserControls
 				pbRedact.Value = 0;
 				pbRedact.Maximum = 100;
 				pnlRedactInfo.Visible = false;
-				lblRedactTitle.Text = lang.cResourceManager.LoadString(EncodedStrings.Get(488881377 ^ 488763293)) + EncodedStrings.Get(unchecked(-554371741 - 1098864669) ^ -1653272664);
+				lblRedactTitle.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488763293)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653272664);
 				lblCurrentItem.Text = string.Empty;
-				lblStatus.Text = lang.cResourceManager.LoadString(EncodedStrings.Get(-697374464 << 1 ^ -1394638468));
+				lblStatus.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394638468));
 				// Pumps the message loop so the reset labels and progress bar paint before the
 				// long loop starts; the same pumping lets a cancel click set cancelRequested,
 				// which the loop condition checks.
@@ -96,8 +96,8 @@ namespace CalsaDex.UserControls
 					if (!Convert.ToBoolean(row.Cells[14].Value))
 					{
 						itemNumber++;
-						lblStatus.Text = lang.cResourceManager.LoadString(EncodedStrings.Get(~1539932433 ^ -1540084334)) + EncodedStrings.Get(-1063958894 ^ -1063950142) + lang.cResourceManager.LoadString(EncodedStrings.Get(unchecked(1612843881 - -396432345) ^ 2009154422)) + EncodedStrings.Get(~-357990614 ^ 358002309) + itemNumber + EncodedStrings.Get(479398716 ^ -517060739 ^ -37854815);
-						lblCurrentItem.Text = row.Cells[11].Value.ToString() + EncodedStrings.Get(-2002478019 ^ -2002472339);
+						lblStatus.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540084334)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1063958894 ^ -1063950142) + lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009154422)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-357990614 ^ 358002309) + itemNumber + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(479398716 ^ -517060739 ^ -37854815);
+						lblCurrentItem.Text = row.Cells[11].Value.ToString() + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002472339);
 						// Rows already grouped under an earlier row's identity are skipped here.
 						// The label update above still ran, so itemNumber also counts skipped
 						// rows.
@@ -128,15 +128,15 @@ namespace CalsaDex.UserControls
 						// Every value placed in the Select expression goes through Replace first,
 						// so the quoting in the filter string stays intact whatever the cell
 						// holds.
-						DataRow[] matches = results.Select(EncodedStrings.Get(-1813913119 ^ -1813655859)
-							+ identityType1.Replace(EncodedStrings.Get(~-2113434697 ^ 2113425066), EncodedStrings.Get(unchecked(-511828394 - 1222267166) ^ -1734084656))
-							+ EncodedStrings.Get(522074585 ^ 521803411)
-							+ identityValue.Replace(EncodedStrings.Get(1498761216 >> 3 ^ 187339746), EncodedStrings.Get(917828700 ^ 917819060))
-							+ EncodedStrings.Get(488881377 ^ 489132941)
-							+ identityType2.Replace(EncodedStrings.Get(1301399820 >> 3 ^ 162661315), EncodedStrings.Get(unchecked(-1798506936 + 1416528240) ^ -381989552))
-							+ EncodedStrings.Get(unchecked(210146271 + -1038393200) ^ -827996359)
-							+ address.Replace(EncodedStrings.Get(-236566192 ^ -236555342), EncodedStrings.Get(~1539932433 ^ -1539947514))
-							+ EncodedStrings.Get(-236566192 ^ -236820740));
+						DataRow[] matches = results.Select(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813655859)
+							+ identityType1.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2113434697 ^ 2113425066), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-511828394 - 1222267166) ^ -1734084656))
+							+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 521803411)
+							+ identityValue.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187339746), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917819060))
+							+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 489132941)
+							+ identityType2.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162661315), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381989552))
+							+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(210146271 + -1038393200) ^ -827996359)
+							+ address.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236555342), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1539947514))
+							+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236820740));
 						if (matches != null)
 						{
 							// identityCount totals the matching result rows over all grouped
@@ -144,7 +144,7 @@ namespace CalsaDex.UserControls
 							// uses to scale its progress.
 							identityCount += matches.Length;
 						}
-						matchList = EncodedStrings.Get(unchecked(-1122589943 + 22347831) ^ -1100244574) + Convert.ToString(row.Cells[2].Value) + EncodedStrings.Get(-159559624 ^ 127583255 ^ -236474675);
+						matchList = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1100244574) + Convert.ToString(row.Cells[2].Value) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236474675);
 						// Only the selected rows are scanned for partners. Rows whose column 14
 						// value differs from the current row's are skipped, so a group never mixes
 						// the two kinds.
@@ -178,17 +178,17 @@ namespace CalsaDex.UserControls
 								if (!recipients.Contains(otherKey))
 								{
 									recipients.Add(otherKey);
-									matchList = matchList + EncodedStrings.Get(~-90160644 ^ 90165507) + otherAddress + EncodedStrings.Get(-1625875047 ^ -1625872517);
+									matchList = matchList + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90165507) + otherAddress + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625872517);
 									items.Add(otherAddress, Convert.ToString(otherRow.Cells[1].Value));
-									matches = results.Select(EncodedStrings.Get(-364872302 ^ -364621122)
-										+ identityType1.Replace(EncodedStrings.Get(unchecked(1328104876 - -775271754) ^ 2103361556), EncodedStrings.Get(1017350596 ^ 1017361196))
-										+ EncodedStrings.Get(unchecked(-(2035691302)) ^ -2035417200)
-										+ identityValue.Replace(EncodedStrings.Get(-1712810542 ^ -1712804048), EncodedStrings.Get(~-90160644 ^ 90146027))
-										+ EncodedStrings.Get(unchecked(-977836672 + 456431644) ^ -521153808)
-										+ identityType2.Replace(EncodedStrings.Get(418996495 ^ 418995181), EncodedStrings.Get(~-2126566356 ^ 2126571835))
-										+ EncodedStrings.Get(unchecked(1328104876 - -775271754) ^ 2103101856)
-										+ otherAddress.Replace(EncodedStrings.Get(1301399820 >> 3 ^ 162661315), EncodedStrings.Get(unchecked(-(1986875927)) ^ -1986881791))
-										+ EncodedStrings.Get(unchecked(-(-1200797821)) ^ 1201051601));
+									matches = results.Select(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364621122)
+										+ identityType1.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103361556), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017361196))
+										+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(2035691302)) ^ -2035417200)
+										+ identityValue.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712804048), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90146027))
+										+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-977836672 + 456431644) ^ -521153808)
+										+ identityType2.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 418995181), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126571835))
+										+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103101856)
+										+ otherAddress.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162661315), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1986881791))
+										+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-1200797821)) ^ 1201051601));
 									if (matches != null)
 									{
 										identityCount += matches.Length;
@@ -201,15 +201,15 @@ namespace CalsaDex.UserControls
 						// failure the row is not counted and nothing is saved.
 						if (outlook.ReplaceText(identityType1, identityValue, identityType2, recipients, extraValue))
 						{
-							string filter = EncodedStrings.Get(-1063958894 ^ -1064212034)
-								+ identityType1.Replace(EncodedStrings.Get(488881377 ^ 488867331), EncodedStrings.Get(unchecked(-(78445278)) ^ -78430262))
-								+ EncodedStrings.Get(-1604555944 ^ -1604828142)
-								+ identityValue.Replace(EncodedStrings.Get(unchecked(-(78445278)) ^ -78430272), EncodedStrings.Get(unchecked(-1444905710 - -316521794) ^ -1128398660))
-								+ EncodedStrings.Get(unchecked(-1798506936 + 1416528240) ^ -381724460)
-								+ identityType2.Replace(EncodedStrings.Get(~-357990614 ^ 358005303), EncodedStrings.Get(1291513819 ^ 1291506995))
-								+ EncodedStrings.Get(1964317727 ^ 1964060523)
+							string filter = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1063958894 ^ -1064212034)
+								+ identityType1.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488867331), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78430262))
+								+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604828142)
+								+ identityValue.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78430272), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128398660))
+								+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381724460)
+								+ identityType2.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-357990614 ^ 358005303), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291506995))
+								+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964060523)
 								+ matchList
-								+ EncodedStrings.Get(1312652279 ^ 1312376943);
+								+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312376943);
 							// One group counts as one item, however many recipients it covers:
 							// with three grouped rows, m_TotalItemCount drops by 1 and not 3.
 							m_TotalItemCount = m_TotalItemCount - 1;
@@ -224,8 +224,8 @@ namespace CalsaDex.UserControls
 					else
 					{
 						itemNumber++;
-						lblStatus.Text = lang.cResourceManager.LoadString(EncodedStrings.Get(~-2113434697 ^ 2113546036)) + EncodedStrings.Get(294737121 ^ 294746801) + lang.cResourceManager.LoadString(EncodedStrings.Get(-1623807013 ^ -1623918609)) + EncodedStrings.Get(-1314820536 ^ -1314832360) + itemNumber + EncodedStrings.Get(543797298 << 2 ^ -2119832280);
-						lblCurrentItem.Text = row.Cells[11].Value.ToString() + EncodedStrings.Get(~2060574589 ^ -2060579118);
+						lblStatus.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2113434697 ^ 2113546036)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294746801) + lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623918609)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314832360) + itemNumber + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119832280);
+						lblCurrentItem.Text = row.Cells[11].Value.ToString() + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060579118);
 						string matchList = string.Empty;
 						int identityCount = 0;
 						Dictionary<string, string> items = new Dictionary<string, string>();
@@ -242,20 +242,20 @@ namespace CalsaDex.UserControls
 						}
 						recipients.Add(addressKey);
 						items.Add(address, itemId);
-						DataRow[] matches = results.Select(EncodedStrings.Get(~-357990614 ^ 357740537)
-							+ identityType1.Replace(EncodedStrings.Get(-1414015566 ^ -1414009008), EncodedStrings.Get(955208391 ^ 955213871))
-							+ EncodedStrings.Get(1505074975 ^ 1504817237)
-							+ identityValue.Replace(EncodedStrings.Get(-521799284 ^ -521813138), EncodedStrings.Get(-1813913119 ^ -1813914871))
-							+ EncodedStrings.Get(-236566192 ^ -236820932)
-							+ identityType2.Replace(EncodedStrings.Get(-986148490 ^ -986141804), EncodedStrings.Get(2121744118 ^ 2121729054))
-							+ EncodedStrings.Get(unchecked(579152714 + 221733856) ^ 800636028)
-							+ address.Replace(EncodedStrings.Get(unchecked(-(-1200797821)) ^ 1200784031), EncodedStrings.Get(-941877648 ^ -941871976))
-							+ EncodedStrings.Get(unchecked(-1444905710 - -316521794) ^ -1128655480));
+						DataRow[] matches = results.Select(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-357990614 ^ 357740537)
+							+ identityType1.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414009008), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955213871))
+							+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1505074975 ^ 1504817237)
+							+ identityValue.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521813138), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813914871))
+							+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236820932)
+							+ identityType2.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986141804), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121729054))
+							+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(579152714 + 221733856) ^ 800636028)
+							+ address.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-1200797821)) ^ 1200784031), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941871976))
+							+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128655480));
 						if (matches != null)
 						{
 							identityCount += matches.Length;
 						}
-						matchList = EncodedStrings.Get(~-672579841 ^ 672594914) + Convert.ToString(row.Cells[2].Value) + EncodedStrings.Get(1569664117 >> 6 ^ 24512083);
+						matchList = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672594914) + Convert.ToString(row.Cells[2].Value) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24512083);
 						foreach (DictionaryEntry entry in scanner.GetSelectedRows())
 						{
 							int otherIndex = Convert.ToInt32(entry.Key);
@@ -285,17 +285,17 @@ namespace CalsaDex.UserControls
 								if (!recipients.Contains(otherKey))
 								{
 									recipients.Add(otherKey);
-									matchList = matchList + EncodedStrings.Get(1915166476 ^ 1915187212) + otherAddress + EncodedStrings.Get(1916543070 ^ 1916541628);
+									matchList = matchList + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915187212) + otherAddress + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916541628);
 									items.Add(otherAddress, Convert.ToString(otherRow.Cells[1].Value));
-									matches = results.Select(EncodedStrings.Get(2121744118 ^ 2121470426)
-										+ identityType1.Replace(EncodedStrings.Get(-2052031651 ^ -2052046401), EncodedStrings.Get(-827431190 ^ -827433982))
-										+ EncodedStrings.Get(unchecked(859449496 + 1464592982) ^ -1971176028)
-										+ identityValue.Replace(EncodedStrings.Get(957350187 ^ 957365193), EncodedStrings.Get(1916543070 ^ 1916541622))
-										+ EncodedStrings.Get(1498761216 >> 3 ^ 187598444)
-										+ identityType2.Replace(EncodedStrings.Get(unchecked(1612843881 - -396432345) ^ 2009277856), EncodedStrings.Get(unchecked(-977836672 + 456431644) ^ -521418892))
-										+ EncodedStrings.Get(405668878 ^ 405419864)
-										+ otherAddress.Replace(EncodedStrings.Get(-159559624 ^ 127583255 ^ -236474675), EncodedStrings.Get(unchecked(-1639440134 + 1692548677) ^ 53110231))
-										+ EncodedStrings.Get(-1688390443 ^ -1688659191));
+									matches = results.Select(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121470426)
+										+ identityType1.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052046401), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827433982))
+										+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971176028)
+										+ identityValue.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957365193), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916541622))
+										+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187598444)
+										+ identityType2.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009277856), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-977836672 + 456431644) ^ -521418892))
+										+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(405668878 ^ 405419864)
+										+ otherAddress.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236474675), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1639440134 + 1692548677) ^ 53110231))
+										+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688659191));
 									if (matches != null)
 									{
 										identityCount += matches.Length;
@@ -312,29 +312,29 @@ namespace CalsaDex.UserControls
 							// alone.
 							if (string.IsNullOrEmpty(extraValue))
 							{
-								filter = EncodedStrings.Get(955208391 ^ 954957291)
-									+ identityType1.Replace(EncodedStrings.Get(unchecked(-977836672 + 456431644) ^ -521418882), EncodedStrings.Get(-1266023599 ^ -1266009671))
-									+ EncodedStrings.Get(654532069 >> 4 ^ 41163412)
-									+ identityValue.Replace(EncodedStrings.Get(~692158463 ^ -692143390), EncodedStrings.Get(unchecked(-1798506936 + 1416528240) ^ -381989552))
-									+ EncodedStrings.Get(1593894189 ^ 1594149441)
-									+ identityType2.Replace(EncodedStrings.Get(-236566192 ^ -236555342), EncodedStrings.Get(unchecked(451935042 - -1982775110) ^ -1860272032))
-									+ EncodedStrings.Get(-1813913119 ^ -1813654891)
+								filter = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 954957291)
+									+ identityType1.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-977836672 + 456431644) ^ -521418882), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266009671))
+									+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 41163412)
+									+ identityValue.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~692158463 ^ -692143390), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381989552))
+									+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1593894189 ^ 1594149441)
+									+ identityType2.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236555342), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860272032))
+									+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813654891)
 									+ matchList
-									+ EncodedStrings.Get(-1414015566 ^ -1414274574);
+									+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414274574);
 							}
 							else
 							{
-								filter = EncodedStrings.Get(-1056174645 ^ -1056431385)
-									+ identityType1.Replace(EncodedStrings.Get(-2052031651 ^ -2052046401), EncodedStrings.Get(~-1929702896 ^ 1929697031))
-									+ EncodedStrings.Get(1916543070 ^ 1916276500)
-									+ identityValue.Replace(EncodedStrings.Get(-780992779 ^ -202104031 ^ 579266358), EncodedStrings.Get(955206465 ^ 955216297))
-									+ EncodedStrings.Get(-1660295928 << 5 ^ -1590129044)
-									+ identityType2.Replace(EncodedStrings.Get(unchecked(-(546419382)) ^ -546408536), EncodedStrings.Get(~-2126566356 ^ 2126571835))
-									+ EncodedStrings.Get(-163666758 ^ -163932210)
+								filter = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056431385)
+									+ identityType1.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052046401), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-1929702896 ^ 1929697031))
+									+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916276500)
+									+ identityValue.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579266358), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955216297))
+									+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1590129044)
+									+ identityType2.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546408536), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126571835))
+									+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163932210)
 									+ matchList
-									+ EncodedStrings.Get(1017350596 ^ 1017626026)
-									+ extraValue.Replace(EncodedStrings.Get(-827431190 ^ -827433976), EncodedStrings.Get(unchecked(-(1253318777)) ^ -1253317265))
-									+ EncodedStrings.Get(1916543070 ^ 1916541628);
+									+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017626026)
+									+ extraValue.Replace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827433976), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253317265))
+									+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916541628);
 							}
 							m_TotalItemCount = m_TotalItemCount - 1;
 							MarkRowsRedacted(results, filter, ref m_RedactedItemCount);
@@ -358,11 +358,11 @@ namespace CalsaDex.UserControls
 					{
 						if (!cancelRequested)
 						{
-							cMessageBox.Show(lang.cResourceManager.LoadString(EncodedStrings.Get(-2002478019 ^ -2002335535)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+							cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002335535)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						}
 						else
 						{
-							cMessageBox.Show(lang.cResourceManager.LoadString(EncodedStrings.Get(1915166476 ^ 1915049330)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+							cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915049330)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						}
 					}
 					// Results are saved even after a cancel, so the rows redacted before the
@@ -371,7 +371,7 @@ namespace CalsaDex.UserControls
 				}
 				else if (callerId != 21)
 				{
-					cMessageBox.Show(lang.cResourceManager.LoadString(EncodedStrings.Get(unchecked(1612843881 - -396432345) ^ 2009158452)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+					cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009158452)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 				}
 				// Scanner state is restored and browsing re-enabled only on the normal path. After
 				// an exception the catch only writes the message to the event log, so this step is
@@ -385,7 +385,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				cEventLog.WriteLog(EncodedStrings.Get(unchecked(-1219968201 - 531767198) ^ -1752000673), ex.Message);
+				cEventLog.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1752000673), ex.Message);
 			}
 		}
 	}

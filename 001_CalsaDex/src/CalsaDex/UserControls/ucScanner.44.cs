@@ -1,7 +1,6 @@
 using System.Web.Security;
 using System.Windows.Forms;
 using CalsaDex.Controls;
-using CalsaDex.Protection;
 
 namespace CalsaDex.UserControls
 {
@@ -150,7 +149,7 @@ namespace CalsaDex.UserControls
 		{
 			// The key for the localized text is computed from an integer expression at run time.
 			// Edit the whole expression, not one operand, or a different table entry is looked up.
-			RxwGhOvFHTr.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(-159559624 ^ 127583255 ^ -236606503));
+			RxwGhOvFHTr.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236606503));
 		}
 
 		private void ClearNumber1()
@@ -182,7 +181,7 @@ namespace CalsaDex.UserControls
 		{
 			// The status label text is localized through the resource manager. The table key is
 			// the computed value of the whole expression.
-			FRiG0eT789N.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(~-672579841 ^ 672307540));
+			FRiG0eT789N.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672307540));
 		}
 
 		private void HideSelfProtectPanel2()
@@ -624,7 +623,7 @@ namespace CalsaDex.UserControls
 
 		private void SetStatusLabelText2()
 		{
-			FRiG0eT789N.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(-135938264 << 1 ^ -271636780));
+			FRiG0eT789N.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271636780));
 		}
 
 		private void HideSelfProtectPanel5()
@@ -661,7 +660,7 @@ namespace CalsaDex.UserControls
 		{
 			// Only the first part goes through the resource manager. The appended suffix comes
 			// straight from the string table and is not localized.
-			RxwGhOvFHTr.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(-521799284 ^ -521689726)) + StringTable.Get(unchecked(-511828394 - 1222267166) ^ -1734123562);
+			RxwGhOvFHTr.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521689726)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-511828394 - 1222267166) ^ -1734123562);
 		}
 
 		private void ClearNumber2()
@@ -671,7 +670,7 @@ namespace CalsaDex.UserControls
 
 		private void SetCurrentTaskText1()
 		{
-			cEJGhNyKl6r.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(1638456244 ^ 1638565818));
+			cEJGhNyKl6r.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1638456244 ^ 1638565818));
 		}
 
 		private void HideSelfProtectPanel6()
@@ -686,7 +685,7 @@ namespace CalsaDex.UserControls
 
 		private void SetStatusLabelText3()
 		{
-			FRiG0eT789N.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(unchecked(-757797282 + 639079221) ^ -118957801));
+			FRiG0eT789N.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118957801));
 		}
 
 		private void DecrementGridBCount()
@@ -730,7 +729,7 @@ namespace CalsaDex.UserControls
 		{
 			// The whole sum is wrapped in unchecked, so the integer additions in the keys wrap on
 			// overflow instead of throwing. The key is the wrapped result.
-			RxwGhOvFHTr.Text = unchecked(CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(-1122589943 + 22347831 ^ -1100349618)) + StringTable.Get(451935042 - -1982775110 ^ -1860294554));
+			RxwGhOvFHTr.Text = unchecked(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1122589943 + 22347831 ^ -1100349618)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(451935042 - -1982775110 ^ -1860294554));
 		}
 
 		private void ClearNumber3()
@@ -740,7 +739,7 @@ namespace CalsaDex.UserControls
 
 		private void SetCurrentTaskText2()
 		{
-			cEJGhNyKl6r.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(1149978462 ^ 1149836112));
+			cEJGhNyKl6r.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1149836112));
 		}
 
 		private void HideSelfProtectPanel8()
@@ -755,7 +754,7 @@ namespace CalsaDex.UserControls
 
 		private void SetStatusLabelText4()
 		{
-			FRiG0eT789N.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(-1509369002 << 1 ^ 1276505640));
+			FRiG0eT789N.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276505640));
 		}
 
 		private void HideSelfProtectPanel9()
@@ -792,7 +791,7 @@ namespace CalsaDex.UserControls
 		{
 			// The suffix key uses an unchecked subtraction that exceeds Int32 range before the
 			// XOR. Wrapping is required to reach the intended key.
-			RxwGhOvFHTr.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(-1166794170 ^ -1166639544)) + StringTable.Get(unchecked(1328104876 - -775271754) ^ 2103339032);
+			RxwGhOvFHTr.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166639544)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103339032);
 		}
 
 		private void ClearNumber4()
@@ -802,7 +801,7 @@ namespace CalsaDex.UserControls
 
 		private void SetCurrentTaskText3()
 		{
-			cEJGhNyKl6r.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(1521633968 ^ 1521489628));
+			cEJGhNyKl6r.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521489628));
 		}
 
 		private void HideSelfProtectPanel10()
@@ -817,7 +816,7 @@ namespace CalsaDex.UserControls
 
 		private void SetStatusLabelText5()
 		{
-			FRiG0eT789N.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(917828700 ^ 917548248));
+			FRiG0eT789N.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917548248));
 		}
 
 		private void DecrementGridJCount()
@@ -861,7 +860,7 @@ namespace CalsaDex.UserControls
 		{
 			// This follows the same pattern as the other last-run texts: a localized prefix
 			// followed by a raw string-table suffix.
-			RxwGhOvFHTr.Text = CalsaDex.lang.cResourceManager.LoadString(StringTable.Get(1190788766 ^ 1190896272)) + StringTable.Get(-1414015566 ^ -1414052004);
+			RxwGhOvFHTr.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190896272)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414052004);
 		}
 	}
 }

@@ -8,7 +8,6 @@ using CalsaDex.ExecOptions;
 using CalsaDex.lang;
 using GridHeaderCheckBox;
 using OperaSupport;
-using StringProtection;
 
 
 
@@ -66,36 +65,36 @@ namespace CalsaDex.UserControls
                         datagrdviewItemFound.Columns[0].Resizable = DataGridViewTriState.False;
 
                         datagrdviewItemFound.Columns.Insert(1, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[1].Name = EncodedStrings.Get(1916543070 ^ 1916566366);
-                        datagrdviewItemFound.Columns[1].HeaderText = lang.cResourceManager.LoadString(EncodedStrings.Get(~-213651550 ^ 213386109));
-                        datagrdviewItemFound.Columns[1].DataPropertyName = EncodedStrings.Get(unchecked(-(735545536)) ^ -735564736);
+                        datagrdviewItemFound.Columns[1].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916566366);
+                        datagrdviewItemFound.Columns[1].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213386109));
+                        datagrdviewItemFound.Columns[1].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(735545536)) ^ -735564736);
 
                         datagrdviewItemFound.Columns.Insert(2, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[2].Name = EncodedStrings.Get(-1575030811 ^ -1575045911);
-                        datagrdviewItemFound.Columns[2].HeaderText = lang.cResourceManager.LoadString(EncodedStrings.Get(-827431190 ^ -827689538));
-                        datagrdviewItemFound.Columns[2].DataPropertyName = EncodedStrings.Get(1521633968 ^ 1521619388);
+                        datagrdviewItemFound.Columns[2].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575045911);
+                        datagrdviewItemFound.Columns[2].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827689538));
+                        datagrdviewItemFound.Columns[2].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521619388);
                         datagrdviewItemFound.Columns[2].Visible = true;
 
                         datagrdviewItemFound.Columns.Insert(3, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[3].Name = EncodedStrings.Get(unchecked(210146271 + -1038393200) ^ -828264659);
-                        datagrdviewItemFound.Columns[3].HeaderText = lang.cResourceManager.LoadString(EncodedStrings.Get(1017350596 ^ 1017616974));
-                        datagrdviewItemFound.Columns[3].DataPropertyName = EncodedStrings.Get(-159559624 ^ 127583255 ^ -236466323);
+                        datagrdviewItemFound.Columns[3].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(210146271 + -1038393200) ^ -828264659);
+                        datagrdviewItemFound.Columns[3].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017616974));
+                        datagrdviewItemFound.Columns[3].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236466323);
                         datagrdviewItemFound.Columns[3].Visible = false;
 
                         datagrdviewItemFound.Columns.Insert(4, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[4].Name = EncodedStrings.Get(522074585 ^ 522065505);
-                        datagrdviewItemFound.Columns[4].HeaderText = lang.cResourceManager.LoadString(EncodedStrings.Get(unchecked(-977836672 + 456431644) ^ -521146796));
-                        datagrdviewItemFound.Columns[4].DataPropertyName = EncodedStrings.Get(-163666758 ^ -163673342);
+                        datagrdviewItemFound.Columns[4].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 522065505);
+                        datagrdviewItemFound.Columns[4].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-977836672 + 456431644) ^ -521146796));
+                        datagrdviewItemFound.Columns[4].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163673342);
 
                         datagrdviewItemFound.Columns.Insert(5, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[5].Name = EncodedStrings.Get(1413506705 ^ 1413496203);
-                        datagrdviewItemFound.Columns[5].HeaderText = lang.cResourceManager.LoadString(EncodedStrings.Get(unchecked(-1337640119 - -1833067740) ^ 495170521));
-                        datagrdviewItemFound.Columns[5].DataPropertyName = EncodedStrings.Get(-1546213016 >> 6 ^ -24182337);
+                        datagrdviewItemFound.Columns[5].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413496203);
+                        datagrdviewItemFound.Columns[5].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495170521));
+                        datagrdviewItemFound.Columns[5].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24182337);
 
                         datagrdviewItemFound.Columns.Insert(6, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[6].Name = EncodedStrings.Get(1149978462 ^ 1149967472);
-                        datagrdviewItemFound.Columns[6].HeaderText = lang.cResourceManager.LoadString(EncodedStrings.Get(-1166794170 ^ -1167051138));
-                        datagrdviewItemFound.Columns[6].DataPropertyName = EncodedStrings.Get(unchecked(-(1434762828)) ^ -1434772838);
+                        datagrdviewItemFound.Columns[6].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1149967472);
+                        datagrdviewItemFound.Columns[6].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1167051138));
+                        datagrdviewItemFound.Columns[6].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434772838);
                         // Only one of columns 5 and 6 is shown at a time. Column 5 appears when
                         // the registration is active and not expired; otherwise column 6 appears
                         // in its place.
@@ -113,13 +112,13 @@ namespace CalsaDex.UserControls
                         // Column 7 has no DataPropertyName, so it is not filled from the bound
                         // table. Its width is fixed at 80 and it cannot be resized.
                         datagrdviewItemFound.Columns.Insert(7, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[7].HeaderText = lang.cResourceManager.LoadString(EncodedStrings.Get(1291513819 ^ 1291775051));
+                        datagrdviewItemFound.Columns[7].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291775051));
                         datagrdviewItemFound.Columns[7].Width = 80;
                         datagrdviewItemFound.Columns[7].Resizable = DataGridViewTriState.False;
 
                         datagrdviewItemFound.Columns.Insert(8, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[8].Name = EncodedStrings.Get(unchecked(-2119952576 - 1272256115) ^ 902781845);
-                        datagrdviewItemFound.Columns[8].DataPropertyName = EncodedStrings.Get(~-549009375 ^ 549022854);
+                        datagrdviewItemFound.Columns[8].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-2119952576 - 1272256115) ^ 902781845);
+                        datagrdviewItemFound.Columns[8].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549022854);
                         datagrdviewItemFound.Columns[8].Visible = false;
                     }
                     // This block runs on every call, not only the first. Widths and the hidden
@@ -145,7 +144,7 @@ namespace CalsaDex.UserControls
             {
                 // Any failure while building the grid is logged and not passed on. The grid can
                 // then be left with only some of its columns.
-                appDiagnostics.WriteLog(EncodedStrings.Get(1498761216 >> 3 ^ 187612510), ex.Message);
+                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187612510), ex.Message);
             }
         }
 
@@ -187,7 +186,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(EncodedStrings.Get(unchecked(-1219968201 - 531767198) ^ -1751992523), ex.Message);
+                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751992523), ex.Message);
             }
         }
 
@@ -213,7 +212,7 @@ namespace CalsaDex.UserControls
                         table.Rows.Add(data);
                     UpdateScanSummary();
                     // The subheading shows the running hit count in the localized format.
-                    btnFileSystemResult.SubHeading = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(unchecked(188250615 + -337073321) ^ -148699934)), icnt);
+                    btnFileSystemResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(188250615 + -337073321) ^ -148699934)), icnt);
                     UpdateFileSystemHitCount(icnt);
 
                     try
@@ -231,7 +230,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception ex)
                 {
-                    appDiagnostics.WriteLog(EncodedStrings.Get(unchecked(-1219968201 - 531767198) ^ -1751992523), ex.Message);
+                    appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751992523), ex.Message);
                 }
             }
         }
@@ -242,7 +241,7 @@ namespace CalsaDex.UserControls
             {
                 // This status check throttles the DoEvents calls. The UI is pumped only on every
                 // 100th matching event, which keeps the message loop from running for each file.
-                if (e.CustomStatus.ToLower().Contains(EncodedStrings.Get(1301399820 >> 3 ^ 162934223)))
+                if (e.CustomStatus.ToLower().Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162934223)))
                 {
                     m_RefreshCounter = m_RefreshCounter + 1;
                     if ((m_RefreshCounter % 100) == 0)
@@ -261,13 +260,13 @@ namespace CalsaDex.UserControls
                 {
                     // SetControlPropertyValue sets the label by property name, so it can be called
                     // from the scanner's thread.
-                    controlHelper.SetControlPropertyValue(lblCurrentFile, EncodedStrings.Get(-854932576 << 6 ^ 1118856450), Path.Combine(e.Path, Convert.ToString(e.FileName)));
+                    controlHelper.SetControlPropertyValue(lblCurrentFile, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118856450), Path.Combine(e.Path, Convert.ToString(e.FileName)));
                 }
 
                 // The maximum is set before the value on every event, so the value is never
                 // applied against an older, smaller maximum. Both are cast to int.
-                controlHelper.SetControlPropertyValue(pbScanProgress, EncodedStrings.Get(-1909992297 ^ -1910253943), (int)e.MaxLimit);
-                controlHelper.SetControlPropertyValue(pbScanProgress, EncodedStrings.Get(654532069 >> 4 ^ 40922834), (int)e.Progress);
+                controlHelper.SetControlPropertyValue(pbScanProgress, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910253943), (int)e.MaxLimit);
+                controlHelper.SetControlPropertyValue(pbScanProgress, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 40922834), (int)e.Progress);
 
                 // A stop request is passed to the scanner that raised the event by setting its
                 // Stop flag. The scan ends on its own side and is not aborted from here.
@@ -280,7 +279,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(EncodedStrings.Get(1190788766 ^ 1191046042), ex.Message);
+                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1191046042), ex.Message);
             }
         }
 
@@ -309,7 +308,7 @@ namespace CalsaDex.UserControls
                 // The tooltip text depends on the current caption of the radio button. The
                 // comparison ignores case, and any caption that does not match gets the other
                 // text.
-                csrToolTipText = (CSMode.Equals(cResourceManager.LoadString(EncodedStrings.Get(unchecked(210146271 + -1038393200) ^ -828133619)), StringComparison.OrdinalIgnoreCase) ? cResourceManager.LoadString(EncodedStrings.Get(-1942031073 ^ -1942180193)) : cResourceManager.LoadString(EncodedStrings.Get(917828700 ^ 917946930)));
+                csrToolTipText = (CSMode.Equals(cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(210146271 + -1038393200) ^ -828133619)), StringComparison.OrdinalIgnoreCase) ? cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942180193)) : cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917946930)));
                 ttClearShred.SetToolTip(rbClearShred, csrToolTipText);
             }
         }
@@ -328,64 +327,64 @@ namespace CalsaDex.UserControls
 
 
                 //IE
-                controlHelper.SetControlPropertyValue(dgvIE, EncodedStrings.Get(-1554577347 ^ -141230355 ^ 1422385984), oIETable);
-                btnIEResult.SubHeading = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(1312652279 ^ 1312774747)), dgvIE.RowCount);
+                controlHelper.SetControlPropertyValue(dgvIE, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1422385984), oIETable);
+                btnIEResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312774747)), dgvIE.RowCount);
                 m_TotalItemCount += dgvIE.RowCount;
 
                 //Firefox
-                controlHelper.SetControlPropertyValue(dgvFirefox, EncodedStrings.Get(1838654964 ^ 1838395492), oFFTable);
-                btnFirefoxResult.SubHeading = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(unchecked(1485880184 + 911366613) ^ -1897843487)), dgvFirefox.RowCount);
+                controlHelper.SetControlPropertyValue(dgvFirefox, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838395492), oFFTable);
+                btnFirefoxResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897843487)), dgvFirefox.RowCount);
                 m_TotalItemCount += dgvFirefox.RowCount;
 
                 //Chrome
-                controlHelper.SetControlPropertyValue(dgvChrome, EncodedStrings.Get(955206465 ^ 954949329), oChromeTable);
+                controlHelper.SetControlPropertyValue(dgvChrome, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 954949329), oChromeTable);
                 // This subheading is written again after the saved-card grid loads, showing the
                 // two Chrome counts added together.
-                btnChromeResult.SubHeading = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(unchecked(-1337640119 - -1833067740) ^ 495288713)), dgvChrome.RowCount);
-                lblChromeCount.Text = string.Format(EncodedStrings.Get(1312652279 ^ 1312386655), dgvChrome.RowCount);
+                btnChromeResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495288713)), dgvChrome.RowCount);
+                lblChromeCount.Text = string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312386655), dgvChrome.RowCount);
                 m_TotalItemCount += dgvChrome.RowCount;
 
-                controlHelper.SetControlPropertyValue(dgvChromeCC, EncodedStrings.Get(unchecked(-(546419382)) ^ -546678566), oChromeCCTable);
+                controlHelper.SetControlPropertyValue(dgvChromeCC, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546678566), oChromeCCTable);
                 // The Chrome subheading shows history rows plus saved-card rows. For example, 4
                 // rows in dgvChrome and 2 in dgvChromeCC give 6.
-                btnChromeResult.SubHeading = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(-1813913119 ^ -1813790643)), dgvChrome.RowCount + dgvChromeCC.RowCount);
-                lblChromeCCCount.Text = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(-163666758 ^ -163805558)), dgvChromeCC.RowCount);
+                btnChromeResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813790643)), dgvChrome.RowCount + dgvChromeCC.RowCount);
+                lblChromeCCCount.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163805558)), dgvChromeCC.RowCount);
                 m_TotalItemCount += dgvChromeCC.RowCount;
 
 
                 //Opera
-                controlHelper.SetControlPropertyValue(dgvOpera, EncodedStrings.Get(1291513819 ^ 1291778635), oOperaTable);
-                btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(unchecked(-1301403935 - -1158032033) ^ -143232978)), dgvOpera.RowCount);
-                lblOperaCount.Text = string.Format(EncodedStrings.Get(~2060574589 ^ -2060831446), dgvOpera.RowCount);
+                controlHelper.SetControlPropertyValue(dgvOpera, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291778635), oOperaTable);
+                btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143232978)), dgvOpera.RowCount);
+                lblOperaCount.Text = string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060831446), dgvOpera.RowCount);
 
                 m_TotalItemCount += dgvOpera.RowCount;
 
 
                 //OperaCached
 
-                controlHelper.SetControlPropertyValue(dgvOperaCC, EncodedStrings.Get(2110721050 ^ -699931832 ^ -1416824126), oOperaCCTable);
+                controlHelper.SetControlPropertyValue(dgvOperaCC, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416824126), oOperaCCTable);
                 // The Opera subheading likewise shows both Opera grids added together and replaces
                 // the text set above.
-                btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(-1414015566 ^ -1414138850)), dgvOpera.RowCount + dgvOperaCC.RowCount);
-                lblOperaCCCount.Text = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(-1830253642 ^ -1830114938)), dgvOperaCC.RowCount);
+                btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414138850)), dgvOpera.RowCount + dgvOperaCC.RowCount);
+                lblOperaCCCount.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830114938)), dgvOperaCC.RowCount);
                 m_TotalItemCount += dgvOperaCC.RowCount;
 
 
                 //Outlook
-                controlHelper.SetControlPropertyValue(dgvOutlook, EncodedStrings.Get(unchecked(-757797282 + 639079221) ^ -118975485), oMSTable);
-                btnMSOutlookResult.SubHeading = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(unchecked(-(546419382)) ^ -546542362)), dgvOutlook.RowCount);
+                controlHelper.SetControlPropertyValue(dgvOutlook, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118975485), oMSTable);
+                btnMSOutlookResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546542362)), dgvOutlook.RowCount);
                 m_TotalItemCount += dgvOutlook.RowCount;
 
 
                 //FileSystem
-                controlHelper.SetControlPropertyValue(datagrdviewItemFound, EncodedStrings.Get(-38344860 >> 6 ^ -864755), oFSTable);
-                btnFileSystemResult.SubHeading = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(75597977 ^ 75737397)), datagrdviewItemFound.RowCount);
+                controlHelper.SetControlPropertyValue(datagrdviewItemFound, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -864755), oFSTable);
+                btnFileSystemResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75737397)), datagrdviewItemFound.RowCount);
                 m_TotalItemCount += datagrdviewItemFound.RowCount;
 
 
                 //Registry
-                controlHelper.SetControlPropertyValue(dgvRegistry, EncodedStrings.Get(-159559624 ^ 127583255 ^ -236748353), oRGTable);
-                btnRegistryResult.SubHeading = string.Format(lang.cResourceManager.LoadString(EncodedStrings.Get(unchecked(-(1986875927)) ^ -1987015611)), dgvRegistry.RowCount);
+                controlHelper.SetControlPropertyValue(dgvRegistry, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236748353), oRGTable);
+                btnRegistryResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1987015611)), dgvRegistry.RowCount);
 
 
                 // Outlook Express and Windows Mail rows are not part of this total, even though
@@ -425,7 +424,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(EncodedStrings.Get(-616432229 ^ -616175533), ex.Message);
+                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616175533), ex.Message);
             }
         }
 
@@ -520,7 +519,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(EncodedStrings.Get(-854932576 << 6 ^ 1119157728), ex.Message);
+                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1119157728), ex.Message);
             }
         }
 
@@ -549,7 +548,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(EncodedStrings.Get(-1712810542 ^ -1712553000), ex.Message);
+                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712553000), ex.Message);
             }
         }
 
@@ -574,7 +573,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(EncodedStrings.Get(-1509369002 << 1 ^ 1276485784), ex.Message);
+                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276485784), ex.Message);
             }
         }
 
@@ -599,7 +598,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(EncodedStrings.Get(unchecked(-(1986875927)) ^ -1986610249), ex.Message);
+                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1986610249), ex.Message);
             }
         }
 

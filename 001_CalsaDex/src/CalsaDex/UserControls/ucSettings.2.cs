@@ -95,26 +95,26 @@ namespace CalsaDex.UserControls
                     // NameAbbv is lower-cased so the comparisons below do not depend on case.
                     var strLang = CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
 
-                    if (strLang != SecureStrings.cStringTable.GetString(-986148490 ^ -986138542))
+                    if (strLang != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986138542))
                     {
                         // Every language except the one tested at 95 starts from the smaller font
                         // for this check box. Later blocks may set it back to the big font.
                         chkScanInfoIconCheckUpdate.Font = ElreTia.cGlobal.AppFontNormalRegular;
 
-                        if (strLang == SecureStrings.cStringTable.GetString(-471369783 ^ -471376131) || strLang == SecureStrings.cStringTable.GetString(1413506705 ^ 1413500845) || strLang == SecureStrings.cStringTable.GetString(unchecked(-1301403935 - -1158032033) ^ -143361850))
+                        if (strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471376131) || strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413500845) || strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143361850))
                         {
                             UiHelpers.cControlStyle.SetLinkFont(lbResultUpdate, ElreTia.cGlobal.AppFontNormalBold);
                             lblScanner.Font = ElreTia.cGlobal.AppFontNormalRegular;
                         }
 
-                        if (strLang == SecureStrings.cStringTable.GetString(-780992779 ^ -202104031 ^ 579269864) || strLang == SecureStrings.cStringTable.GetString(543797298 << 2 ^ -2119767668))
+                        if (strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579269864) || strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119767668))
                         {
                             // setLanguageFonts is called only for these two languages. It repeats
                             // the null check and the lower-casing on its own.
                             setLanguageFonts();
                         }
 
-                        if (strLang == SecureStrings.cStringTable.GetString(2121744118 ^ 2121734074) || strLang == SecureStrings.cStringTable.GetString(1277891020 ^ 1277901048))
+                        if (strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121734074) || strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1277901048))
                         {
                             chkUpdateProgramm.Font = ElreTia.cGlobal.AppFontNormalRegular;
 
@@ -129,7 +129,7 @@ namespace CalsaDex.UserControls
                             btnViewLogs.Font = ElreTia.cGlobal.AppFontNormalRegular;
                         }
 
-                        if (strLang == SecureStrings.cStringTable.GetString(1593894189 ^ 1593887769))
+                        if (strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1593894189 ^ 1593887769))
                         {
                             chkUpdateFileInfoIcon.Location = new System.Drawing.Point(155, 20);
                             chkUpdateFilesOfProducts.Location = new System.Drawing.Point(300, 20);
@@ -137,14 +137,14 @@ namespace CalsaDex.UserControls
 
                         }
 
-                        if (strLang == SecureStrings.cStringTable.GetString(unchecked(1255159509 + 2039823160) ^ -999990439))
+                        if (strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1255159509 + 2039823160) ^ -999990439))
                         {
                             chkUpdateFileInfoIcon.Location = new System.Drawing.Point(155, 20);
 
                             btnViewLogs.Font = ElreTia.cGlobal.AppFontNormalRegular;
                         }
 
-                        if (strLang == SecureStrings.cStringTable.GetString(1569664117 >> 6 ^ 24516077) || strLang == SecureStrings.cStringTable.GetString(unchecked(-(1986875927)) ^ -1986886527))
+                        if (strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24516077) || strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1986886527))
                         {
                             chkScanInfoIconCheckUpdate.Font = ElreTia.cGlobal.AppFontBigRegular;
                             chkUpdateProgramm.Location = new System.Drawing.Point(595, 20);
@@ -152,7 +152,7 @@ namespace CalsaDex.UserControls
                             // This test is nested, so it can only match a language already
                             // accepted at 136. It moves the check box 10 pixels further right than
                             // 139 does.
-                            if (strLang == SecureStrings.cStringTable.GetString(~-672579841 ^ 672589928))
+                            if (strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672589928))
                             {
                                 chkUpdateProgramm.Location = new System.Drawing.Point(605, 20);
                             }
@@ -315,7 +315,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(SecureStrings.cStringTable.GetString(-63998390 << 3 ^ -511993056), ex.Message);
+                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511993056), ex.Message);
             }
         }
 
@@ -331,7 +331,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(SecureStrings.cStringTable.GetString(-2052031651 ^ -2052042081), ex.Message);
+                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052042081), ex.Message);
             }
         }
 
@@ -343,7 +343,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(SecureStrings.cStringTable.GetString(-780992779 ^ -202104031 ^ 579269704), ex.Message);
+                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579269704), ex.Message);
             }
         }
 
@@ -355,7 +355,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(SecureStrings.cStringTable.GetString(unchecked(-1337640119 - -1833067740) ^ 495421897), ex.Message);
+                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495421897), ex.Message);
             }
         }
 
@@ -370,10 +370,10 @@ namespace CalsaDex.UserControls
             {
                 // MenuItems.Add appends to the menu, so running Load a second time would add a
                 // second set of four items.
-                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(-1444905756 ^ -1444900762)), new EventHandler(_SelectCurrentDGVMenuItemClick));
-                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(-316520960 ^ -316513720)), new EventHandler(_SelectAllDGVMenuItemClick));
-                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(unchecked(-1758407022 - -1170571554) ^ -588100239)), new EventHandler(_UnselectCurrentDGVMenuItemClick));
-                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(-38344845 >> 6 ^ -599449)), new EventHandler(_UnselectAllDGVMenuItemClick));
+                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1444905756 ^ -1444900762)), new EventHandler(_SelectCurrentDGVMenuItemClick));
+                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-316520960 ^ -316513720)), new EventHandler(_SelectAllDGVMenuItemClick));
+                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1758407022 - -1170571554) ^ -588100239)), new EventHandler(_UnselectCurrentDGVMenuItemClick));
+                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344845 >> 6 ^ -599449)), new EventHandler(_UnselectAllDGVMenuItemClick));
 
                 if (CalsaDex.cGlobalsSysIdSecure.ShowTestCodes == true)
                 {
@@ -392,7 +392,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(SecureStrings.cStringTable.GetString(unchecked(-1444905710 - -316521794) ^ -1128394496), ex.Message);
+                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128394496), ex.Message);
             }
         }
 
@@ -452,7 +452,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(SecureStrings.cStringTable.GetString(unchecked(859449496 + 1464592982) ^ -1970914924), ex.Message);
+                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970914924), ex.Message);
             }
         }
 
@@ -473,7 +473,7 @@ namespace CalsaDex.UserControls
                 // Index 3 must exist in cmbLanguages. Otherwise the setter throws and the rest of
                 // this handler is skipped, though the error is logged.
                 cmbLanguages.SelectedIndex = 3;
-                lblSchedulerStatus.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(488881377 ^ 488872997)), UiHelpers.cControlStyle.ProductName);
+                lblSchedulerStatus.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488872997)), UiHelpers.cControlStyle.ProductName);
                 // The log-days box is enabled only while chkScanInfoIconCheckUpdate is checked.
                 txtLogDays.Enabled = chkScanInfoIconCheckUpdate.Checked;
                 dateTimePickerChanges.Value = DateTime.Now;
@@ -488,7 +488,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(SecureStrings.cStringTable.GetString(~-672579841 ^ 672590534), ex.Message);
+                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672590534), ex.Message);
             }
         }
 
@@ -504,18 +504,18 @@ namespace CalsaDex.UserControls
                 {
                     var strLang = CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
 
-                    if (strLang != SecureStrings.cStringTable.GetString(1593894189 ^ 1593887753))
+                    if (strLang != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1593894189 ^ 1593887753))
                     {
-                        if (strLang == SecureStrings.cStringTable.GetString(unchecked(-1301403935 - -1158032033) ^ -143361858) || strLang == SecureStrings.cStringTable.GetString(1248857304 ^ 537532375 ^ 1786393163))
+                        if (strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143361858) || strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786393163))
                         {
                             // The 10px bold button font is used only when large-font mode is off,
                             // so the enlarged font is kept in that mode.
-                            if (strLang == SecureStrings.cStringTable.GetString(-1942031073 ^ -1942037413) && !UiHelpers.cControlStyle.IsLargeFontMode())
+                            if (strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942037413) && !UiHelpers.cControlStyle.IsLargeFontMode())
                             {
                                 btnViewLogs.Font = ElreTia.cGlobal.AppFont10pxBold;
                             }
 
-                            if (strLang == SecureStrings.cStringTable.GetString(1637274717 ^ 1637285145))
+                            if (strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637285145))
                             {
                                 chkScanInfoIconCheckUpdate.Font = ElreTia.cGlobal.AppFontBigRegular;
                                 UiHelpers.cControlStyle.SetLinkFont(lblBrowserPhishDesc, ElreTia.cGlobal.AppFontNormalBold);
@@ -525,7 +525,7 @@ namespace CalsaDex.UserControls
                                 UiHelpers.cControlStyle.SetLinkFont(lnkSCDefenceStatus, ElreTia.cGlobal.AppFontNormalBold);
                             }
 
-                            if (strLang == SecureStrings.cStringTable.GetString(unchecked(-1444905710 - -316521794) ^ -1128393880))
+                            if (strLang == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128393880))
                             {
                                 UiHelpers.cControlStyle.SetLinkFont(lblBrowserPhishDesc, ElreTia.cGlobal.AppFont10pxBold);
                                 UiHelpers.cControlStyle.SetLinkFont(chkWebGuardStatus, ElreTia.cGlobal.AppFont10pxBold);
@@ -558,13 +558,13 @@ namespace CalsaDex.UserControls
             {
                 setLanguageFonts();
                 LoadListings();
-                lnkProxyLanguage.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(unchecked(-1122589943 + 22347831) ^ -1100248912)), UiHelpers.cControlStyle.ProductName);
-                btnFirewallLanguage.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(-38344860 >> 6 ^ -590467)), UiHelpers.cControlStyle.ProductName);
+                lnkProxyLanguage.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1100248912)), UiHelpers.cControlStyle.ProductName);
+                btnFirewallLanguage.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -590467)), UiHelpers.cControlStyle.ProductName);
                 cmbLanguages.SelectedIndex = 4;
             }
             catch (Exception ex)
             {
-                oError.WriteLog(SecureStrings.cStringTable.GetString(-1625875047 ^ -1625869937), ex.Message);
+                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625869937), ex.Message);
             }
         }
                 
@@ -584,7 +584,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(SecureStrings.cStringTable.GetString(unchecked(-1301403935 - -1158032033) ^ -143360568), ex.Message);
+                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143360568), ex.Message);
             }
             finally
             {

@@ -74,37 +74,37 @@ namespace CalsaDex.UserControls
 			this.pnlHeader.Controls.Add(this.lblHeading);
 			this.pnlHeader.Controls.Add(this.picLogo);
 			this.pnlHeader.Location = new System.Drawing.Point(40, 7);
-			this.pnlHeader.Name = cStrings.Get(unchecked(-1639440134 + 1692548677) ^ 53103021);
+			this.pnlHeader.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1639440134 + 1692548677) ^ 53103021);
 			this.pnlHeader.Size = new System.Drawing.Size(746, 61);
 			this.pnlHeader.TabIndex = 0;
 			this.lblPoweredBy.AutoSize = true;
-			this.lblPoweredBy.Font = new System.Drawing.Font(cStrings.Get(75597977 ^ 75625455), 22f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+			this.lblPoweredBy.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75625455), 22f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
 			this.lblPoweredBy.ForeColor = Color.Black;
 			this.lblPoweredBy.Location = new System.Drawing.Point(422, 18);
-			this.lblPoweredBy.Name = cStrings.Get(-2002478019 ^ -2002458721);
+			this.lblPoweredBy.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002458721);
 			this.lblPoweredBy.Size = new System.Drawing.Size(159, 26);
 			this.lblPoweredBy.TabIndex = 2;
-			this.lblPoweredBy.Text = cStrings.Get(2103097069 ^ 2103102807);
+			this.lblPoweredBy.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2103102807);
 			this.lblHeading.AlternateFont = null;
 			this.lblHeading.AutoSize = true;
-			this.lblHeading.Font = new System.Drawing.Font(cStrings.Get(unchecked(-1122589943 + 22347831) ^ -1100228554), 22f, FontStyle.Bold, GraphicsUnit.Pixel);
+			this.lblHeading.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1100228554), 22f, FontStyle.Bold, GraphicsUnit.Pixel);
 			this.lblHeading.ForeColor = Color.FromArgb(77, 77, 77);
 			this.lblHeading.Location = new System.Drawing.Point(53, 17);
 			this.lblHeading.MainFont = null;
-			this.lblHeading.Name = cStrings.Get(-236566192 ^ -236572026);
+			this.lblHeading.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236572026);
 			this.lblHeading.Size = new System.Drawing.Size(404, 31);
 			this.lblHeading.TabIndex = 1;
-			this.lblHeading.Text = cStrings.Get(unchecked(-554371741 - 1098864669) ^ -1653217612);
+			this.lblHeading.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653217612);
 			this.lblHeading.UseCompatibleTextRendering = true;
 			this.picLogo.Location = new System.Drawing.Point(12, 6);
-			this.picLogo.Name = cStrings.Get(-1056174645 ^ -1056149105);
+			this.picLogo.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056149105);
 			this.picLogo.Size = new System.Drawing.Size(45, 50);
 			this.picLogo.TabIndex = 0;
 			this.picLogo.TabStop = false;
 			base.AutoScaleMode = AutoScaleMode.None;
 			this.BackColor = Color.FromArgb(246, 246, 246);
 			base.Controls.Add(this.pnlHeader);
-			base.Name = cStrings.Get(-565063451 ^ -565072709);
+			base.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-565063451 ^ -565072709);
 			base.Size = new System.Drawing.Size(803, 511);
 			this.pnlHeader.ResumeLayout(false);
 			this.pnlHeader.PerformLayout();
@@ -177,30 +177,30 @@ namespace CalsaDex.UserControls
 		{
 			// The localized title is inserted into a format string, so that format must contain a
 			// {0} placeholder.
-			this.lblHeading.Text = string.Format(cStrings.Get(~-672579841 ^ 672579010), cResourceManager.LoadString(IdSecureUI.CalsaDex_frmMains_UtilityKit_Title));
+			this.lblHeading.Text = string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672579010), cResourceManager.LoadString(IdSecureUI.CalsaDex_frmMains_UtilityKit_Title));
 			this.lblPoweredBy.Text = cResourceManager.LoadString(IdSecureUI.CalsaDex_ucUtilityKit_Powered_By);
 			int num = 0;
-			if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(unchecked(1328104876 - -775271754) ^ 2103366594) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(1916543070 ^ 1916537098))
+			if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103366594) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916537098))
 			{
-				this.lblHeading.Font = new System.Drawing.Font(cStrings.Get(488881377 ^ 488884119), 16f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
-				this.lblPoweredBy.Font = new System.Drawing.Font(cStrings.Get(unchecked(-554371741 - 1098864669) ^ -1653217744), 16f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+				this.lblHeading.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488884119), 16f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+				this.lblPoweredBy.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653217744), 16f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
 				// num holds the heading's right edge, computed from its width before the
 				// MeasureText resize below. PoweredBy starts at that X.
 				num = this.lblHeading.Width + this.lblHeading.Location.X;
 			}
-			else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-1625875047 ^ -1625869147))
+			else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625869147))
 			{
-				this.lblHeading.Font = new System.Drawing.Font(cStrings.Get(-616432229 ^ -616462611), 14.75f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
-				this.lblPoweredBy.Font = new System.Drawing.Font(cStrings.Get(~692158463 ^ -692126858), 14.75f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+				this.lblHeading.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616462611), 14.75f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+				this.lblPoweredBy.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~692158463 ^ -692126858), 14.75f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
 				num = this.lblHeading.Width + this.lblHeading.Location.X;
 			}
-			else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-1660295928 << 5 ^ -1589868440) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-63998390 << 3 ^ -511993068) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(unchecked(451935042 - -1982775110) ^ -1860267052) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(1299001000 ^ 1298989454) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-1156917186 ^ -1156909272))
+			else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1589868440) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511993068) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860267052) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1299001000 ^ 1298989454) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1156909272))
 			{
-				this.lblHeading.Font = new System.Drawing.Font(cStrings.Get(unchecked(-1798506936 + 1416528240) ^ -382006066), 18f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
-				this.lblPoweredBy.Font = new System.Drawing.Font(cStrings.Get(-701457607 ^ -701439921), 18f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+				this.lblHeading.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -382006066), 18f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+				this.lblPoweredBy.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701439921), 18f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
 				num = this.lblHeading.Width + this.lblHeading.Location.X;
 			}
-			else if (cGlobalSettings.oScanSettings.LanguageCode != cStrings.Get(543797298 << 2 ^ -2119767572))
+			else if (cGlobalSettings.oScanSettings.LanguageCode != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119767572))
 			{
 				num = this.lblHeading.Width + this.lblHeading.Location.X;
 			}
@@ -208,8 +208,8 @@ namespace CalsaDex.UserControls
 			{
 				// This language also moves the heading left to X=35.
 				this.lblHeading.Location = new System.Drawing.Point(35, this.lblHeading.Location.Y);
-				this.lblHeading.Font = new System.Drawing.Font(cStrings.Get(654532069 >> 4 ^ 40914600), 22f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
-				this.lblPoweredBy.Font = new System.Drawing.Font(cStrings.Get(-1546213016 >> 6 ^ -24174125), 16f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+				this.lblHeading.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 40914600), 22f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+				this.lblPoweredBy.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24174125), 16f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
 				num = this.lblHeading.Width + this.lblHeading.Location.X;
 			}
 			cLabel _cLabel = this.lblHeading;
@@ -218,7 +218,7 @@ namespace CalsaDex.UserControls
 			_cLabel.Width = size.Width;
 			int y = this.lblHeading.Location.Y;
 			// Only one language drops the PoweredBy label 4 px below the heading's Y.
-			if (cGlobalSettings.oScanSettings.LanguageCode != cStrings.Get(unchecked(-1301403935 - -1158032033) ^ -143361882))
+			if (cGlobalSettings.oScanSettings.LanguageCode != cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143361882))
 			{
 				this.lblPoweredBy.Location = new System.Drawing.Point(num, y);
 				return;
@@ -265,12 +265,12 @@ namespace CalsaDex.UserControls
 						this.products[num1].Size = new System.Drawing.Size(366, 178);
 						this.products[num1].pnlKeybenifit.Visible = false;
 						this.products[num1].lblTitle.MaximumSize = new System.Drawing.Size(225, 0);
-						this.products[num1].lblname.Font = new System.Drawing.Font(cStrings.Get(917828700 ^ 917828708), 15f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+						this.products[num1].lblname.Font = new System.Drawing.Font(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917828708), 15f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
 						this.products[num1].lblname.Location = new System.Drawing.Point(126, 12);
 						this.products[num1].lblKeybenefits.Visible = false;
 						this.products[num1].lblTitle.Location = new System.Drawing.Point(127, 40);
 						this.products[num1].imgProduct.Size = new System.Drawing.Size(90, 90);
-						if (this.languageName == cStrings.Get(1223712506 ^ 1223697378))
+						if (this.languageName == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223697378))
 						{
 							this.products[num1].cBtnInstall.Location = new System.Drawing.Point(150, 82);
 						}
@@ -291,7 +291,7 @@ namespace CalsaDex.UserControls
 						// Only for this language are the privacy link and its joining label shown,
 						// and only while the product is not installed. Other languages always hide
 						// both.
-						if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(1413506705 ^ 1413500853))
+						if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413500853))
 						{
 							if (this.products[num1].nIsInstalled)
 							{
@@ -317,19 +317,19 @@ namespace CalsaDex.UserControls
 						if (num1 == 2)
 						{
 							this.products[num1].Location = new System.Drawing.Point(415, 249);
-							if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(479398716 ^ -517060739 ^ -37919913))
+							if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(479398716 ^ -517060739 ^ -37919913))
 							{
 								this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 							}
-							else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-236566192 ^ -236560260) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(955206465 ^ 955212413))
+							else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236560260) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955212413))
 							{
 								this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 							}
-							else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-1056174645 ^ -1056168825) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-471369783 ^ -471377705) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-1414015566 ^ -1414005530))
+							else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056168825) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471377705) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414005530))
 							{
 								this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 							}
-							else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-1561768763 ^ -1561762869))
+							else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561762869))
 							{
 								if (this.logger.IsWindowsXP())
 								{
@@ -340,11 +340,11 @@ namespace CalsaDex.UserControls
 									this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 								}
 							}
-							else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-1554577347 ^ -141230355 ^ 1422122936))
+							else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1422122936))
 							{
 								this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 							}
-							else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(unchecked(-977836672 + 456431644) ^ -521416006) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(unchecked(1255159509 + 2039823160) ^ -999990447))
+							else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-977836672 + 456431644) ^ -521416006) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1255159509 + 2039823160) ^ -999990447))
 							{
 								this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 								this.products[num1].lblPrivacyPolicy.Location = new System.Drawing.Point(this.products[num1].lblPrivacyPolicy.Location.X, this.products[num1].lblPrivacyPolicy.Location.Y - 2);
@@ -354,13 +354,13 @@ namespace CalsaDex.UserControls
 						{
 							// Index 1 uses the running Y, which is 249 after the first card.
 							this.products[num1].Location = new System.Drawing.Point(20, num);
-							if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(772405592 ^ 772396622))
+							if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772396622))
 							{
 								this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 							}
-							else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-1156917186 ^ -1156910830) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(1637274717 ^ 1637285217))
+							else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1156910830) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637285217))
 							{
-								if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(198953907 ^ 198959759))
+								if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 198959759))
 								{
 									this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 								}
@@ -369,11 +369,11 @@ namespace CalsaDex.UserControls
 									this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 								}
 							}
-							else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-63998390 << 3 ^ -511993060) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(198953907 ^ 198960301) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(917828700 ^ 917822728))
+							else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511993060) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 198960301) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917822728))
 							{
 								this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 							}
-							else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-1414015566 ^ -1414006084))
+							else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414006084))
 							{
 								if (this.logger.IsWindowsXP())
 								{
@@ -384,17 +384,17 @@ namespace CalsaDex.UserControls
 									this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 								}
 							}
-							else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(1637274717 ^ 1637285173))
+							else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637285173))
 							{
 								this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 							}
-							else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(543797298 << 2 ^ -2119766034) || cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(-135938264 << 1 ^ -271886580))
+							else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119766034) || cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271886580))
 							{
 								this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 								this.products[num1].lblPrivacyPolicy.Location = new System.Drawing.Point(this.products[num1].lblPrivacyPolicy.Location.X, this.products[num1].lblPrivacyPolicy.Location.Y - 2);
 							}
 						}
-						if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(955208391 ^ 955218915))
+						if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955218915))
 						{
 							this.products[num1].pnlPrivacyPolicy.Location = new System.Drawing.Point(128, this.products[num1].pnlPrivacyPolicy.Location.Y - 4);
 							this.products[num1].linkEULA.Location = new System.Drawing.Point(this.products[num1].linkEULA.Location.X, this.products[num1].linkEULA.Location.Y - 3);
@@ -410,7 +410,7 @@ namespace CalsaDex.UserControls
 							this.products[num1].lnkPrivacy.Location = new System.Drawing.Point(num5, num6);
 							this.products[num1].lblPrivacyPolicy.Location = new System.Drawing.Point(this.products[num1].lblPrivacyPolicy.Location.X, this.products[num1].lblPrivacyPolicy.Location.Y + 2);
 						}
-						else if (cGlobalSettings.oScanSettings.LanguageCode == cStrings.Get(~1539932433 ^ -1539943944))
+						else if (cGlobalSettings.oScanSettings.LanguageCode == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1539943944))
 						{
 							// The privacy panel grows by 4 px here so that the EULA link, pushed
 							// 11 px down, stays inside it.
@@ -452,7 +452,7 @@ namespace CalsaDex.UserControls
 			catch (Exception exception)
 			{
 				// Any exception here only gets logged, and cards already added stay on screen.
-				this.logger.WriteLog(string.Format(cStrings.Get(~-90160644 ^ 90161953), this, exception.Message));
+				this.logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90161953), this, exception.Message));
 			}
 		}
 

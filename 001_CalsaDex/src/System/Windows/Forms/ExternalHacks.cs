@@ -63,7 +63,7 @@ namespace System.Windows.Forms
         #region Constructor, Destructor
         public cLinkLabel()
         {
-            KaizenPluginWrapper.KaizenPluginWrapper.InitializePlugins();
+            TwZcDvTeptn5qH3Tjxaw.iGbp2iTeBD3QcQNq4oyG.KcaTdrT2pFd();
 
             mFont = 0;
             mTempFont = 0;
@@ -204,7 +204,7 @@ namespace System.Windows.Forms
         #region Constructor, Destructor
         public cComboBox()
         {
-            KaizenPluginWrapper.KaizenPluginWrapper.InitializePlugins();
+            TwZcDvTeptn5qH3Tjxaw.iGbp2iTeBD3QcQNq4oyG.KcaTdrT2pFd();
 
             this.DoubleBuffered = true; 
             // Paints off-screen in a single pass to reduce flicker.

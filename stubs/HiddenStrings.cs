@@ -1,0 +1,17 @@
+// Stand-in for the obfuscator's string table and its init call: decodes nothing, holds no table; a key gives the token "S" + key (two-part keys "S" + a + "_" + b).
+namespace cMGCcLTn6CnneXGbCHKn
+{
+    public static class rp2ypFTnXnVci03d146l
+    {
+        public static string i1RTn12l1QK(int key) => "S" + key;
+        public static string i1RTn12l1QK(ulong a, ulong b) => "S" + a + "_" + b;
+    }
+}
+
+namespace TwZcDvTeptn5qH3Tjxaw
+{
+    public static class iGbp2iTeBD3QcQNq4oyG
+    {
+        public static void KcaTdrT2pFd() { }
+    }
+}
