@@ -39,6 +39,13 @@ namespace CalsaDex.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap G_ic_AIP_SelectedBg {
+            get {
+                object obj = ResourceManager.GetObject("G_ic_AIP_SelectedBg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         /// <summary>
         /// Returns the cached german_flag resource.
         /// </summary>
@@ -472,6 +479,30 @@ namespace CalsaDex.Properties {
         internal static string KEY_Valid_REG {
             get {
                 return ResourceManager.GetString("KEY_Valid_REG", resourceCulture);
+            }
+        }
+        
+        internal static string LANG_EN_INI {
+            get {
+                return ResourceManager.GetString("LANG_EN_INI", resourceCulture);
+            }
+        }
+        
+        internal static string LANGUAGE_GENRAL {
+            get {
+                return ResourceManager.GetString("LANGUAGE_GENRAL", resourceCulture);
+            }
+        }
+        
+        internal static string LANGUAGE_PACKAGE {
+            get {
+                return ResourceManager.GetString("LANGUAGE_PACKAGE", resourceCulture);
+            }
+        }
+        
+        internal static string LANGUAGE_USERDETAILS {
+            get {
+                return ResourceManager.GetString("LANGUAGE_USERDETAILS", resourceCulture);
             }
         }
         

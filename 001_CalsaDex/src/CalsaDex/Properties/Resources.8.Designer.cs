@@ -870,6 +870,18 @@ namespace CalsaDex.Properties
             }
         }
 
+        internal static string TAG_FILTER_REMOVE_FIRST {
+            get {
+                return ResourceManager.GetString("TAG_FILTER_REMOVE_FIRST", resourceCulture);
+            }
+        }
+        
+        internal static string TAG_FILTER_REMOVE_SECOND {
+            get {
+                return ResourceManager.GetString("TAG_FILTER_REMOVE_SECOND", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>

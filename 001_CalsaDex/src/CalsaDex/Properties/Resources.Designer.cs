@@ -280,6 +280,18 @@ namespace CalsaDex.Properties {
             }
         }
         
+        internal static string CURLY_BRACKET_CLOSE {
+            get {
+                return ResourceManager.GetString("CURLY_BRACKET_CLOSE", resourceCulture);
+            }
+        }
+        
+        internal static string CURLY_BRACKET_OPEN {
+            get {
+                return ResourceManager.GetString("CURLY_BRACKET_OPEN", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Søger efter en lokaliseret ressource af typen System.Drawing.Bitmap.
         /// </summary>
@@ -721,6 +733,18 @@ namespace CalsaDex.Properties {
             get {
                 object obj = ResourceManager.GetObject(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128278124), resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static string FILTER_INI {
+            get {
+                return ResourceManager.GetString("FILTER_INI", resourceCulture);
+            }
+        }
+        
+        internal static string FILTER_NAME_LANGUAGE {
+            get {
+                return ResourceManager.GetString("FILTER_NAME_LANGUAGE", resourceCulture);
             }
         }
         

@@ -236,6 +236,24 @@ namespace CalsaDex.Properties {
             }
         }
         
+        internal static string PATH_LANGUAGE_DIR {
+            get {
+                return ResourceManager.GetString("PATH_LANGUAGE_DIR", resourceCulture);
+            }
+        }
+        
+        internal static string PATH_SEARCH_TO_INI_FROM_LANGUAGE_DIR {
+            get {
+                return ResourceManager.GetString("PATH_SEARCH_TO_INI_FROM_LANGUAGE_DIR", resourceCulture);
+            }
+        }
+        
+        internal static string PATTERN_TWO_UNDERSCORE {
+            get {
+                return ResourceManager.GetString("PATTERN_TWO_UNDERSCORE", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
@@ -755,6 +773,12 @@ namespace CalsaDex.Properties {
                 // RCP is looked up under that exact name, and the result is whatever string the
                 // resource holds.
                 return ResourceManager.GetString("RCP", resourceCulture);
+            }
+        }
+        
+        internal static string RCP_INI {
+            get {
+                return ResourceManager.GetString("RCP_INI", resourceCulture);
             }
         }
         
