@@ -179,7 +179,7 @@ namespace CalsaDex
                 lblTermsAndCond.Font = cGlobal.AppFontNormalRegular;
                 lblTitle.Font = cGlobal.AppFontMoreBigRegular;
 
-                cUIGlobal.SetButtonFont(btnOKNew, cGlobal.AppFontBoldBig);
+                btnOKNew.SetButtonFont(cGlobal.AppFontBoldBig);
 
                 if (!cUIGlobal.IsDefaultLanguage())
                 {

@@ -138,8 +138,8 @@ namespace CalsaDex
                 lblMainTitle.Font = cGlobal.AppFontUKTitleBold;
                 lblMainLimitsAvailablePn0.Font = cGlobal.AppFontNormalRegular;
                 cLabel3.Font = cGlobal.AppFontBiggestBold;
-                cUIHelper.SetButtonFont(cButton1, cGlobal.AppFontBigRegular);
-                cUIHelper.SetButtonFont(btnClose, cGlobal.AppFontBigBold);
+                cButton1.SetButtonFont(cGlobal.AppFontBigRegular);
+                btnClose.SetButtonFont(cGlobal.AppFontBigBold);
                 lblLimitBreachDetails.Font = cGlobal.AppFontMoreBigRegular;
                 lblLastScanSession.Font = cGlobal.AppFontNormalRegular;
 

@@ -154,7 +154,7 @@ namespace CalsaDex
     {
       if( cGlobal.bCanShowFreeEditionPrompt == true )
       {
-        MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_FreeTrialKeyReuest" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+        cMessageBox.Show( cResourceManager.LoadString( "Messege_FreeTrialKeyReuest" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
       }
     }
 
@@ -292,14 +292,14 @@ namespace CalsaDex
         // Email address is not empty
         if( string.IsNullOrEmpty( sEmailAddress ) )
         {
-          MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_PleaseEnterEmailAddress" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+          cMessageBox.Show( cResourceManager.LoadString( "Messege_PleaseEnterEmailAddress" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
           return;
         }
 
         // Email form is valid
         if( !IsEmailAddressValid( sEmailAddress ) )
         {
-          MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_FreeEmailIdNotValid" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+          cMessageBox.Show( cResourceManager.LoadString( "Messege_FreeEmailIdNotValid" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
           return;
         }
 
@@ -307,7 +307,7 @@ namespace CalsaDex
         if( xGlobalSettings.InstallDB.IsServerInformedForFreeCleaning == 1 && string.Compare( xGlobalSettings.InstallDB.GetFreeEmailAddress().Trim(), sEmailAddress, true ) == 0 )
         {
 
-          MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_AlreadyRequestedForFreeKey" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+          cMessageBox.Show( cResourceManager.LoadString( "Messege_AlreadyRequestedForFreeKey" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
           return;
         }
 
@@ -317,7 +317,7 @@ namespace CalsaDex
         if( IsRequestSuccessful )
         {
 
-          MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_FreeKeyRequestSuccessfulSendMail" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+          cMessageBox.Show( cResourceManager.LoadString( "Messege_FreeKeyRequestSuccessfulSendMail" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
 
           WebBrowserOneTimeReg.Document.InvokeScript( "SetAttribute", new string[] { "txtRequestEmail" } );
         }
@@ -325,14 +325,14 @@ namespace CalsaDex
         {
           if( bSendWithMailMessage )
           {
-            if( MessageBoxEx.Show( this, sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes )
+            if( cMessageBox.Show( sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this ) == DialogResult.Yes )
             {
               Process.Start( xGlobalSettings.GetLinkWithParameter( pLinkAdresses.szWeblinkLocalizedEmail_to_Address, cSecureEnums.cDefineString.PARAMETER_MSG_SUBJECT_WHICH_LIKE_SUPPORT_REQUEST ) ); // Goto Mail program
             }
           }
           else
           {
-            MessageBoxEx.Show( this, sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+            cMessageBox.Show( sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
           }
         }
       }
@@ -400,7 +400,7 @@ namespace CalsaDex
             DisableEnableFrom( false ); //Enable From
             this.UIThread( new Action( () =>
             {
-              MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_KeyIsEmpty" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information ); //Show messge
+              cMessageBox.Show( cResourceManager.LoadString( "Messege_KeyIsEmpty" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this ); //Show messge
             } ) );
 
             return; // Exit
@@ -426,7 +426,7 @@ namespace CalsaDex
                 DisableEnableFrom( false ); //Enable From
                 this.UIThread( new Action( () =>
                 {
-                  MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_FreeEditionAppliedSuccessfully" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information ); //Show messge
+                  cMessageBox.Show( cResourceManager.LoadString( "Messege_FreeEditionAppliedSuccessfully" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this ); //Show messge
                 } ) );
 
                 // We should remember that trail has been cleaned
@@ -442,7 +442,7 @@ namespace CalsaDex
               {
                 this.UIThread( new Action( () =>
                 {
-                  MessageBoxEx.Show( this, sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+                  cMessageBox.Show( sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
                 } ) );
 
                 // We should remember that trail has not been cleaned
@@ -457,7 +457,7 @@ namespace CalsaDex
               DisableEnableFrom( false ); //Enable From
               this.UIThread( new Action( () =>
               {
-                MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_FreeLicenceCodeEntationFailed" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+                cMessageBox.Show( cResourceManager.LoadString( "Messege_FreeLicenceCodeEntationFailed" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
               } ) );
             }
 
@@ -491,7 +491,7 @@ namespace CalsaDex
                 {
                   this.UIThread( new Action( () =>
                   {
-                    MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+                    cMessageBox.Show( cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
                   } ) );
                 }
               }
@@ -501,7 +501,7 @@ namespace CalsaDex
                 {
                   ACTIVATION_MESSAGES eMsgOuter = (ACTIVATION_MESSAGES)Enum.Parse( typeof( ACTIVATION_MESSAGES ), ( (int)iActionToTake ).ToString() );
                   string sLocalMsg = GetActivationMessege( eMsgOuter );
-                  MessageBoxEx.Show( this, sLocalMsg, cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+                  cMessageBox.Show( sLocalMsg, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
                 } );
               }
 
@@ -525,7 +525,7 @@ namespace CalsaDex
                 {
                   this.UIThread( new Action( () =>
                   {
-                    MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information ); //Show message
+                    cMessageBox.Show( cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this ); //Show message
                   } ) );
 
                 }

@@ -84,8 +84,8 @@ namespace CalsaDex {
 
         public void setFonts() {
             try {
-                Common.cUIHelper.SetButtonFont(btnDone, global::ElreTia.cGlobal.AppFontBoldBig);
-                Common.cUIHelper.SetButtonFont(btnCancel, global::ElreTia.cGlobal.AppFontBoldBig);
+                btnDone.SetButtonFont(global::ElreTia.cGlobal.AppFontBoldBig);
+                btnCancel.SetButtonFont(global::ElreTia.cGlobal.AppFontBoldBig);
                 chkApplyForAll.Font = global::ElreTia.cGlobal.AppFontBigRegular;
                 lblConfirmPassword.Font = global::ElreTia.cGlobal.AppFontBigBold;
                 lblCopyright.Font = global::ElreTia.cGlobal.AppFontNormalRegular;

@@ -1,5 +1,6 @@
 #region Namespace Inclusions
 using System;
+using ElreTia;
 using System.Windows.Forms;
 using CalsaDex.lang;
 using System.Text;

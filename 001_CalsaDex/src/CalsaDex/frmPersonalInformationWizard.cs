@@ -42,7 +42,7 @@ namespace CalsaDex
         #region Controls
         private System.ComponentModel.IContainer components = null;
         private PictureBox picLogo;
-        private cButton btnClose;
+        private cNavigateButton btnClose;
         private ErrorProvider errorProvider;
         private Panel pnlMain;
         private cLabel lblPersInfo;

@@ -1,4 +1,5 @@
 using System;
+using ElreTia;
 using System.Windows.Forms;
 using System.ComponentModel;
 using CalsaDex.lang;
@@ -615,11 +616,11 @@ namespace CalsaDex
                 this.lblFullPaymentGurrantyText.Font = ElreTia.cGlobal.gfntSegoeUI11;
                 this.lblTopPanelInfo.Font = ElreTia.cGlobal.AppFontNormalBold;
                 this.txtRegKey.Font = ElreTia.cGlobal.AppFontMoreBiggerRegular;
-                this.btnSubmit.ForceToSetFont(ElreTia.cGlobal.AppFont13pxSemibold);
+                this.btnSubmit.SetButtonFont(ElreTia.cGlobal.AppFont13pxSemibold);
                 this.lnkPaste.Font = ElreTia.cGlobal.AppFontSmallRegular;
                 this.lblOneTimePayment.Font = ElreTia.cGlobal.AppFontMainBorderTitleBold;
                 this.lblHaveAKey.Font = ElreTia.cGlobal.AppFontSmallRegular;
-                this.btnPurchase.ForceToSetFont(ElreTia.cGlobal.AppFontMoreBiggerBold);
+                this.btnPurchase.SetButtonFont(ElreTia.cGlobal.AppFontMoreBiggerBold);
                 this.lnkHaveAKey.Font = ElreTia.cGlobal.AppFontSmallRegular;
                 this.lblProduceDescription.Font = ElreTia.cGlobal.AppFontSmallRegular;
                 this.lblFormTitle.Font = ElreTia.cGlobal.AppFontUKTitleSemiBold;

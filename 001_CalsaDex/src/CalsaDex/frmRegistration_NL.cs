@@ -150,7 +150,7 @@ namespace CalsaDex
                 txtEmail.Font = cGlobal.AppFontMoreBiggerRegular;
                 lnkPasteEmail.Font = cGlobal.AppFontSmallRegular;
                 lblTitle.Font = cGlobal.AppFontUKTitleSemiBold;
-                cUIGlobal.SetButtonFont(btnActivate, cGlobal.AppFontMoreBiggerBold);
+                btnActivate.SetButtonFont(cGlobal.AppFontMoreBiggerBold);
                 lnkPasteKey.Font = cGlobal.AppFontSmallRegular;
                 lblMoneyBack.Font = cGlobal.AppFontSmallRegular;
                 # region localization string
@@ -297,7 +297,7 @@ namespace CalsaDex
                 string strRegdKey = System.Convert.ToString(txtKey.Text).Trim();
                 if (string.IsNullOrEmpty(strRegdName))
                 {
-                    System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("NL_VALIDATE_YOUR_NAME"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("NL_VALIDATE_YOUR_NAME"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
                 }
                 else
@@ -307,7 +307,7 @@ namespace CalsaDex
                         
                         if (string.IsNullOrEmpty(strRegdKey))
                         {
-                            System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("NL_VALIDATE_YOUR_KEY_4TRIAL"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("NL_VALIDATE_YOUR_KEY_4TRIAL"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                         else
                         {
@@ -322,7 +322,7 @@ namespace CalsaDex
                                 // could start a new trial.
                                 if (cGlobal.cRegDetails.IsExpired == true && cGlobal.cRegDetails.Key.ToLower() == strRegdKey.ToLower())
                                 {
-                                    System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("NL_IS_ALREADY_UTILIZED_REGKEY"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("NL_IS_ALREADY_UTILIZED_REGKEY"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 }
                                 else
                                 {
@@ -353,14 +353,14 @@ namespace CalsaDex
                                             // set.
                                             this.UIThread(delegate
                                             {
-                                                System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("NL_FREE_TRAIL_ACTIVATED"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                                                cMessageBox.Show(lang.cResourceManager.LoadString("NL_FREE_TRAIL_ACTIVATED"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 cGlobal.bRegistrationChanged = true;
                                             });
                                             RestartApplication = true;
                                         }
                                         else
                                         {
-                                            System.Windows.Forms.MessageBoxEx.Show(this, sMsg, cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                                            cMessageBox.Show(sMsg, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                         }
                                     }
                                     // The free-app flag is stored before Close, so the flag is
@@ -382,7 +382,7 @@ namespace CalsaDex
                     }
                     else
                     {
-                        System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("NL_REGISTRATION_EMAIL_VALIDATE"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("NL_REGISTRATION_EMAIL_VALIDATE"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     }
                 }
             }
@@ -614,7 +614,7 @@ namespace CalsaDex
                             {
                                 this.UIThread(delegate
                                 {
-                                    System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("ERR_REGD_KEY_NOT_VALID"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("ERR_REGD_KEY_NOT_VALID"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
                                 });
                             }
@@ -631,7 +631,7 @@ namespace CalsaDex
 
                             this.UIThread(delegate
                             {
-                                System.Windows.Forms.MessageBoxEx.Show(this, sActivationMsg, cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                                cMessageBox.Show(sActivationMsg, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             });
                             DisableEnableFrom(false);
                         }

@@ -1,4 +1,5 @@
 using System;
+using ElreTia;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
@@ -149,8 +150,8 @@ namespace CalsaDex
         {
             try
             {
-                cUIGlobal.SetButtonFont(btnCancel, ElreTia.cGlobal.AppFontBoldBig);
-                cUIGlobal.SetButtonFont(btnOk, ElreTia.cGlobal.AppFontBoldBig);
+                btnCancel.SetButtonFont(ElreTia.cGlobal.AppFontBoldBig);
+                btnOk.SetButtonFont(ElreTia.cGlobal.AppFontBoldBig);
                 lblNewPassword.Font = ElreTia.cGlobal.AppFontBigBold;
                 lblCopyright.Font = ElreTia.cGlobal.AppFontNormalRegular;
                 lblPasswordHint.Font = ElreTia.cGlobal.AppFontBigRegular;
@@ -2234,7 +2235,7 @@ namespace CalsaDex
             pnlVault.Controls.Add(picVault);
             pnlVault.Controls.Add(dgvVault);
             pnlVault.Curvature = 5;
-            pnlVault.GradientMode = LinearGradientMode.Horizontal;
+            pnlVault.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
             resources.ApplyResources(pnlVault, StringTable.Get(75597977 ^ 75676827));
             pnlVault.Name = StringTable.Get(~-140622897 ^ 140675122);
             // 

@@ -88,7 +88,7 @@ namespace CalsaDex
 		{
 			try
 			{
-				cAppState.SetButtonFont(btnAction, cGlobal.AppFont14pxSemibold);
+				btnAction.SetButtonFont(cGlobal.AppFont14pxSemibold);
                 chkDontAskAgain.Font = cGlobal.AppFontSmallRegular;
                 lblTitle.Font = cGlobal.AppFontBigBold;
 				lblHighlight.Font = cGlobal.AppFontBigBold;
@@ -343,7 +343,7 @@ namespace CalsaDex
 										flag = cAppState.IsDefaultLayout();
 										if (!flag)
 										{
-											cAppState.SetButtonFont(btnAction, cGlobal.AppFont14pxSemibold);
+											btnAction.SetButtonFont(cGlobal.AppFont14pxSemibold);
 											btnAction.TextLeft = 40f;
 											btnAction.Width = 230;
 											btnAction.Invalidate();

@@ -134,7 +134,7 @@ namespace CalsaDex
         private void btnClose_Click(object sender, EventArgs e)
         {
             // Close is sent through UIThread so it runs on the form's own thread.
-            global::ControlExtensions.UIThread(this, new Action(CloseForm));
+            ControlExtensions.UIThread(this, new Action(CloseForm));
         }
 
         private void CloseForm()

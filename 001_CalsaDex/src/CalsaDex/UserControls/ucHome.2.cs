@@ -50,14 +50,14 @@ namespace CalsaDex.UserControls
 
                 // Buttons and navigation items get their font through FontHelper, not through a
                 // direct Font assignment. Changes to these controls should keep using the helper.
-                RegistryUtils.FontHelper.SetButtonFont(cBtnStartScan, cGlobal.AppFontBiggestBold);
-                RegistryUtils.FontHelper.SetButtonFont(cbtnBack, cGlobal.AppFontBoldBig);
-                RegistryUtils.FontHelper.SetButtonFont(cBtnRestartScan, cGlobal.AppFontBoldBig);
+                cBtnStartScan.SetButtonFont(cGlobal.AppFontBiggestBold);
+                cbtnBack.SetButtonFont(cGlobal.AppFontBoldBig);
+                cBtnRestartScan.SetButtonFont(cGlobal.AppFontBoldBig);
                 lblCurrentLocation.Font = cGlobal.AppFontMoreBiggerBold;
                 lblCurrentLocationHeading.Font = cGlobal.AppFontRegular;
                 lblScanCountHeading.Font = cGlobal.AppFontRegular;
-                RegistryUtils.FontHelper.SetButtonFont(cBtnCancelScan, cGlobal.AppFontBoldBig);
-                RegistryUtils.FontHelper.SetButtonFont(cBtnPauseScan, cGlobal.AppFontBoldBig);
+                cBtnCancelScan.SetButtonFont(cGlobal.AppFontBoldBig);
+                cBtnPauseScan.SetButtonFont(cGlobal.AppFontBoldBig);
 
                 lblNoGadsIsSurfing.Font = cGlobal.AppFont16pxSemibold;
                 linkDisableLink.Font = cGlobal.AppFontBigRegular;
@@ -73,9 +73,9 @@ namespace CalsaDex.UserControls
                 cNBLiveUpdate.Font = cGlobal.AppFontUKTitleSmallReg;
                 cNBTools.Font = cGlobal.AppFontUKTitleSmallReg;
                 lblComputerStatus.Font = cGlobal.AppFontMoreBigRegular;
-                RegistryUtils.FontHelper.SetNavigationFont(cNBResult, cGlobal.AppFontUKTitleSmallBold);
-                RegistryUtils.FontHelper.SetNavigationFont(cNBScanning, cGlobal.AppFontUKTitleSmallBold);
-                RegistryUtils.FontHelper.SetNavigationFont(cNBSummary, cGlobal.AppFontUKTitleSmallBold);
+                cNBResult.Font = cNBResult.SelectedFont = cGlobal.AppFontUKTitleSmallBold;
+                cNBScanning.Font = cNBScanning.SelectedFont = cGlobal.AppFontUKTitleSmallBold;
+                cNBSummary.Font = cNBSummary.SelectedFont = cGlobal.AppFontUKTitleSmallBold;
                 linkThings2Search.Font = cGlobal.AppFontMoreBiggerBold;
                 lblScanningResults.Font = cGlobal.AppFontMoreBigBold;
                 linkTotIdReported.Font = cGlobal.AppFont13pxSemibold;
@@ -368,8 +368,8 @@ namespace CalsaDex.UserControls
                                 cBtnRestartScan.Size = new System.Drawing.Size(150, 35);
                                 cbtnBack.Location = new System.Drawing.Point(460, 22);
                                 cbtnBack.Size = new System.Drawing.Size(150, 35);
-                                RegistryUtils.FontHelper.SetButtonFont(cBtnRestartScan, cGlobal.AppFontUKTitleSmallBold);
-                                RegistryUtils.FontHelper.SetButtonFont(cbtnBack, cGlobal.AppFontUKTitleSmallBold);
+                                cBtnRestartScan.SetButtonFont(cGlobal.AppFontUKTitleSmallBold);
+                                cbtnBack.SetButtonFont(cGlobal.AppFontUKTitleSmallBold);
                                 cBtnRestartScan.TextTop = 8;
                             }
 
@@ -392,9 +392,9 @@ namespace CalsaDex.UserControls
                                 // The navigation tabs go through FontHelper, like at lines 70-72,
                                 // not through a plain Font assignment. Any change to their font
                                 // should use the same call.
-                                RegistryUtils.FontHelper.SetNavigationFont(cNBResult, cGlobal.AppFont12pxSemibold);
-                                RegistryUtils.FontHelper.SetNavigationFont(cNBScanning, cGlobal.AppFont12pxSemibold);
-                                RegistryUtils.FontHelper.SetNavigationFont(cNBSummary, cGlobal.AppFont12pxSemibold);
+                                cNBResult.Font = cNBResult.SelectedFont = cGlobal.AppFont12pxSemibold;
+                                cNBScanning.Font = cNBScanning.SelectedFont = cGlobal.AppFont12pxSemibold;
+                                cNBSummary.Font = cNBSummary.SelectedFont = cGlobal.AppFont12pxSemibold;
                                 cNBIdentityProtectorBenefits.Font = cGlobal.AppFontNormalRegular;
                                 cNBIdentityProtectorSettings.Font = cGlobal.AppFontNormalRegular;
                                 cNBIdentityProtectorKeepUpdated.Font = cGlobal.AppFontNormalRegular;

@@ -1,4 +1,5 @@
 using System;
+using ElreTia;
 using System.Data;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;

@@ -422,7 +422,7 @@ namespace CalsaDex.UserControls
                 if (e.RowIndex == -1 && AQni4exCYu != null && AQni4exCYu.Visible)
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, AQni4exCYu.GetBackColor(), true);
+                    DataGridViewCustomHeaderPainter.Paint(e, AQni4exCYu.p4MojoRXdO(), true);
                 }    
                 
             }
@@ -728,7 +728,7 @@ namespace CalsaDex.UserControls
                         kkXiRAaAIO.Invalidate();
                     }
 
-                    AQni4exCYu.CancelEdit(false);
+                    AQni4exCYu.yjLozWvOWG(false);
                     cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ProfileDeleted"), cAppGlobals.AppTitle,
                         cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 

@@ -38,7 +38,7 @@ namespace CalsaDex.UserControls
         /// toggles every row; any other row toggles just that row and keeps the header state and
         /// the ticked count in step with it.
         /// </summary>
-        private void PvGvDetails_CellContentClick(DataGridView d, GridCheckState e, int col, int row)
+        private void PvGvDetails_CellContentClick(DataGridView d, u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp e, int col, int row)
         {
             try
             {
@@ -56,15 +56,15 @@ namespace CalsaDex.UserControls
                             // Every row gets the opposite of the current all-checked state, so a
                             // header click ticks all rows when not all were ticked and clears them
                             // all otherwise.
-                            d.Rows[i].Cells[1].Value = e.IsAllChecked() == true ? false : true;
+                            d.Rows[i].Cells[1].Value = e.p4MojoRXdO() == true ? false : true;
                             try
                             {
                                 // Each index is added before the all-checked test below; if every
                                 // row ends up unticked, that branch clears the dictionary again.
                                 // The ContainsKey test keeps indexes that were already ticked from
                                 // being added twice.
-                                if (!e.CheckedRows().ContainsKey(i))
-                                    e.CheckedRows().Add(i, string.Empty);
+                                if (!e.sGkofT7mgO().ContainsKey(i))
+                                    e.sGkofT7mgO().Add(i, string.Empty);
                             }
                             catch
                             {
@@ -73,15 +73,15 @@ namespace CalsaDex.UserControls
                         }
                         // The all-checked flag is not changed here, so after an untick-all it
                         // still reads true until a later single-row click sets it.
-                        if (e.IsAllChecked() == true)
+                        if (e.p4MojoRXdO() == true)
                         {
-                            e.CheckedRows().Clear();
-                            e.SetCountRows(0);
+                            e.sGkofT7mgO().Clear();
+                            e.Q1RXTitkQZ(0);
                            
                         }
                         else
                         {
-                            e.SetCountRows(d.Rows.Count);
+                            e.Q1RXTitkQZ(d.Rows.Count);
 
                         }
                     }
@@ -117,21 +117,21 @@ namespace CalsaDex.UserControls
                                 }
                             }
                         }
-                        e.SetAllChecked(checkAll);
+                        e.yjLozWvOWG(checkAll);
 
                         if (Convert.ToBoolean(d.Rows[row].Cells[1].Value))
                         {
                             // The count moves by one per single click. It only stays equal to the
-                            // size of CheckedRows because rows that are already present are not
+                            // size of the checked-row map because rows that are already present are not
                             // counted twice in the normal click flow.
-                            e.SetCountRows(e.GetCountRows() + 1);
-                            if (!e.CheckedRows().ContainsKey(row))
-                                e.CheckedRows().Add(row, string.Empty);
+                            e.Q1RXTitkQZ(e.sA7XGV3jxt() + 1);
+                            if (!e.sGkofT7mgO().ContainsKey(row))
+                                e.sGkofT7mgO().Add(row, string.Empty);
                         }
                         else
                         {
-                            e.SetCountRows(e.GetCountRows() - 1);
-                            e.CheckedRows().Remove(row);
+                            e.Q1RXTitkQZ(e.sA7XGV3jxt() - 1);
+                            e.sGkofT7mgO().Remove(row);
                         }
                     }
                 }
@@ -141,7 +141,7 @@ namespace CalsaDex.UserControls
                 FSXiYOgZoI = false;
 
                 // The action control is enabled only while at least one row is counted as ticked.
-                if (e.GetCountRows() > 0)
+                if (e.sA7XGV3jxt() > 0)
                 {
                     RuliWtEwND.Enabled = true;
                 }
@@ -154,7 +154,7 @@ namespace CalsaDex.UserControls
                 // unticks instead of ticking rows that do not exist.
                 if (d.Rows.Count <= 0)
                 {
-                    e.SetAllChecked(true);
+                    e.yjLozWvOWG(true);
                 }
                 RuliWtEwND.Invalidate();
                 d.Refresh();

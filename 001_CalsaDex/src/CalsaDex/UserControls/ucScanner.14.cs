@@ -15,7 +15,7 @@ namespace CalsaDex.UserControls
         /// Afterwards the shared count label and the button state follow the change. Any exception
         /// is logged and never leaves this method.
         /// </summary>
-        private void HandleCheckBoxCellClick(DataGridView dataGridView1, RightClickEventArgs ActiveDGV, int SelectColumnIndex, int SelectRowIndex)
+        private void HandleCheckBoxCellClick(DataGridView dataGridView1, u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp ActiveDGV, int SelectColumnIndex, int SelectRowIndex)
         {
             // The values are copied into this object so the delegates later queued through
             // ControlExtensions.UIThread can read them.

@@ -130,8 +130,8 @@ namespace CalsaDex.UserControls
 
                 if (this.m_oSelectAllIECheckBoxCell == null)
                 {
-                    this.m_oSelectAllIECheckBoxCell = new cDataGridViewCheckBoxHeaderCell();
-                    this.m_oSelectAllIECheckBoxCell.Checked = false;
+                    this.m_oSelectAllIECheckBoxCell = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
+                    this.m_oSelectAllIECheckBoxCell.yjLozWvOWG(false);
                 }
 
                 bool isGridHeaderSet = false;

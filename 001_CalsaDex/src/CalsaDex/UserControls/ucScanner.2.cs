@@ -148,7 +148,7 @@ namespace CalsaDex.UserControls
 				this.btnGoSecondary.HoverFont = cGlobal.AppFontMoreBiggerBold;
 				this.btnGoSecondary.Cursor = Cursors.Hand;
 				lblDescription5.Font = cGlobal.AppFontNormalRegular;
-				ControlFontHelper.ApplyFont(lblScanResultsTitle, cGlobal.AppFontUKTitleSemiBold);
+				lblScanResultsTitle.Font = cGlobal.AppFontUKTitleSemiBold;
 				lblScanSummary.Font = cGlobal.AppFontBigRegular;
 				SelectedCountLbl.Font = cGlobal.AppFontMoreBigBold;
 				// With no current language settings, nothing below runs and every control keeps

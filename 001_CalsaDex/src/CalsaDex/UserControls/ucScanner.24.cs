@@ -45,7 +45,7 @@ namespace CalsaDex.UserControls
                 // UI state has to be restored.
                 if (CallerID != 21)
                 {
-                    if (SOwG0IcAkcq.ShowSelectedCounter() == 0)
+                    if (SOwG0IcAkcq.sA7XGV3jxt() == 0)
                     {
                         cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1475153100)),
                             cProductInfo.Title, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);

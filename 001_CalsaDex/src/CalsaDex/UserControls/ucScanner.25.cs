@@ -31,7 +31,7 @@ namespace CalsaDex.UserControls
                 if (MalwareScan != 21)
                 {
                     // With nothing selected the run ends before any shredder is created.
-                    if (bPTG0lj6vKb.GetSelectedItemCount() == 0)
+                    if (bPTG0lj6vKb.sA7XGV3jxt() == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("msgSelectOneItem"), AppGlobals.AppTitle,
                             cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);

@@ -1,4 +1,5 @@
 using System;
+using ElreTia;
 
 namespace CalsaDex.UserControls
 {

@@ -106,8 +106,8 @@ namespace CalsaDex.UserControls
                 // marks the grid as already set up.
                 if (this.m_oSelectAllFireFoxCheckBoxCell == null)
                 {
-                    this.m_oSelectAllFireFoxCheckBoxCell = new cDataGridViewCheckBoxHeaderCell();
-                    this.m_oSelectAllFireFoxCheckBoxCell.Checked = false;
+                    this.m_oSelectAllFireFoxCheckBoxCell = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
+                    this.m_oSelectAllFireFoxCheckBoxCell.yjLozWvOWG(false);
                 }
 
                 if (this.firefoxResultDataGridView.ColumnCount > 0)

@@ -16,99 +16,99 @@ namespace CalsaDex.UserControls
 		{
 			// This only turns the list inactive. It does not clear its items or reset its count;
 			// those are separate calls.
-			P7dG0CAGZkX.SetActive(false);
+			P7dG0CAGZkX.yjLozWvOWG(false);
 		}
 
 		private void ClearGridC()
 		{
 			// This empties the list's items but leaves its stored count as it was.
 			// ResetGridCCount1 sets that count to 0 separately.
-			yByG01U51Fu.GetItems().Clear();
+			yByG01U51Fu.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridCCount1()
 		{
-			yByG01U51Fu.SetCount(0);
+			yByG01U51Fu.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridC1()
 		{
-			yByG01U51Fu.SetActive(false);
+			yByG01U51Fu.yjLozWvOWG(false);
 		}
 
 		private void ClearGridE()
 		{
-			SOwG0IcAkcq.GetItems().Clear();
+			SOwG0IcAkcq.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridECount1()
 		{
-			SOwG0IcAkcq.SetCount(0);
+			SOwG0IcAkcq.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridE1()
 		{
-			SOwG0IcAkcq.SetActive(false);
+			SOwG0IcAkcq.yjLozWvOWG(false);
 		}
 
 		private void ClearGridF()
 		{
-			bPTG0lj6vKb.GetItems().Clear();
+			bPTG0lj6vKb.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridFCount1()
 		{
-			bPTG0lj6vKb.SetCount(0);
+			bPTG0lj6vKb.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridF1()
 		{
-			bPTG0lj6vKb.SetActive(false);
+			bPTG0lj6vKb.yjLozWvOWG(false);
 		}
 
 		private void ClearGridG()
 		{
-			uPHG0Uj5iYR.GetItems().Clear();
+			uPHG0Uj5iYR.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridGCount1()
 		{
-			uPHG0Uj5iYR.SetCount(0);
+			uPHG0Uj5iYR.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridG1()
 		{
-			uPHG0Uj5iYR.SetActive(false);
+			uPHG0Uj5iYR.yjLozWvOWG(false);
 		}
 
 		private void ClearGridH()
 		{
-			cG6G0Wm2XLa.GetItems().Clear();
+			cG6G0Wm2XLa.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridHCount1()
 		{
-			cG6G0Wm2XLa.SetCount(0);
+			cG6G0Wm2XLa.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridH1()
 		{
-			cG6G0Wm2XLa.SetActive(false);
+			cG6G0Wm2XLa.yjLozWvOWG(false);
 		}
 
 		private void ClearGridD()
 		{
-			qltG0Nwkwev.GetItems().Clear();
+			qltG0Nwkwev.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridDCount1()
 		{
-			qltG0Nwkwev.SetCount(0);
+			qltG0Nwkwev.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridD1()
 		{
-			qltG0Nwkwev.SetActive(false);
+			qltG0Nwkwev.yjLozWvOWG(false);
 		}
 
 		private void HideSelfProtectMask()
@@ -204,202 +204,202 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridB1()
 		{
-			EwLG0SDHIcN.SetActive(false);
+			EwLG0SDHIcN.yjLozWvOWG(false);
 		}
 
 		private void ResetGridBCount1()
 		{
-			EwLG0SDHIcN.SetCount(0);
+			EwLG0SDHIcN.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridI1()
 		{
-			JUDG0JWpTtQ.SetActive(false);
+			JUDG0JWpTtQ.yjLozWvOWG(false);
 		}
 
 		private void ResetGridICount1()
 		{
-			JUDG0JWpTtQ.SetCount(0);
+			JUDG0JWpTtQ.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridJ1()
 		{
-			DO7G0OR9D7S.SetActive(false);
+			DO7G0OR9D7S.yjLozWvOWG(false);
 		}
 
 		private void ResetGridJCount1()
 		{
-			DO7G0OR9D7S.SetCount(0);
+			DO7G0OR9D7S.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridK1()
 		{
-			O8HG0xtdShY.SetActive(false);
+			O8HG0xtdShY.yjLozWvOWG(false);
 		}
 
 		private void ResetGridKCount1()
 		{
-			O8HG0xtdShY.SetCount(0);
+			O8HG0xtdShY.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridL2()
 		{
-			P7dG0CAGZkX.SetActive(false);
+			P7dG0CAGZkX.yjLozWvOWG(false);
 		}
 
 		private void ResetGridLCount1()
 		{
-			P7dG0CAGZkX.SetCount(0);
+			P7dG0CAGZkX.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridF2()
 		{
-			bPTG0lj6vKb.SetActive(false);
+			bPTG0lj6vKb.yjLozWvOWG(false);
 		}
 
 		private void ResetGridFCount2()
 		{
-			bPTG0lj6vKb.SetCount(0);
+			bPTG0lj6vKb.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA1()
 		{
-			tihG0R55uNs.SetActive(false);
+			tihG0R55uNs.yjLozWvOWG(false);
 		}
 
 		private void ResetGridACount1()
 		{
-			tihG0R55uNs.SetCount(0);
+			tihG0R55uNs.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridE2()
 		{
-			SOwG0IcAkcq.SetActive(false);
+			SOwG0IcAkcq.yjLozWvOWG(false);
 		}
 
 		private void ResetGridECount2()
 		{
-			SOwG0IcAkcq.SetCount(0);
+			SOwG0IcAkcq.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridC2()
 		{
-			yByG01U51Fu.SetActive(false);
+			yByG01U51Fu.yjLozWvOWG(false);
 		}
 
 		private void ResetGridCCount2()
 		{
-			yByG01U51Fu.SetCount(0);
+			yByG01U51Fu.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridG2()
 		{
-			uPHG0Uj5iYR.SetActive(false);
+			uPHG0Uj5iYR.yjLozWvOWG(false);
 		}
 
 		private void ResetGridGCount2()
 		{
-			uPHG0Uj5iYR.SetCount(0);
+			uPHG0Uj5iYR.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridH2()
 		{
-			cG6G0Wm2XLa.SetActive(false);
+			cG6G0Wm2XLa.yjLozWvOWG(false);
 		}
 
 		private void ResetGridHCount2()
 		{
-			cG6G0Wm2XLa.SetCount(0);
+			cG6G0Wm2XLa.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridD2()
 		{
-			qltG0Nwkwev.SetActive(false);
+			qltG0Nwkwev.yjLozWvOWG(false);
 		}
 
 		private void ResetGridDCount2()
 		{
-			qltG0Nwkwev.SetCount(0);
+			qltG0Nwkwev.Q1RXTitkQZ(0);
 		}
 
 		private void ResetGridJCount2()
 		{
-			DO7G0OR9D7S.SetCount(0);
+			DO7G0OR9D7S.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridJ2()
 		{
-			DO7G0OR9D7S.SetActive(false);
+			DO7G0OR9D7S.yjLozWvOWG(false);
 		}
 
 		private void DeactivateGridI2()
 		{
-			JUDG0JWpTtQ.SetActive(false);
+			JUDG0JWpTtQ.yjLozWvOWG(false);
 		}
 
 		private void ResetGridICount2()
 		{
-			JUDG0JWpTtQ.SetCount(0);
+			JUDG0JWpTtQ.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridI3()
 		{
-			JUDG0JWpTtQ.SetActive(false);
+			JUDG0JWpTtQ.yjLozWvOWG(false);
 		}
 
 		private void ResetGridICount3()
 		{
-			JUDG0JWpTtQ.SetCount(0);
+			JUDG0JWpTtQ.Q1RXTitkQZ(0);
 		}
 
 		private void ResetGridLCount2()
 		{
-			P7dG0CAGZkX.SetCount(0);
+			P7dG0CAGZkX.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridL3()
 		{
-			P7dG0CAGZkX.SetActive(false);
+			P7dG0CAGZkX.yjLozWvOWG(false);
 		}
 
 		private void DeactivateGridK2()
 		{
-			O8HG0xtdShY.SetActive(false);
+			O8HG0xtdShY.yjLozWvOWG(false);
 		}
 
 		private void ResetGridKCount2()
 		{
-			O8HG0xtdShY.SetCount(0);
+			O8HG0xtdShY.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridK3()
 		{
-			O8HG0xtdShY.SetActive(false);
+			O8HG0xtdShY.yjLozWvOWG(false);
 		}
 
 		private void ResetGridKCount3()
 		{
-			O8HG0xtdShY.SetCount(0);
+			O8HG0xtdShY.Q1RXTitkQZ(0);
 		}
 
 		private void ResetGridBCount2()
 		{
-			EwLG0SDHIcN.SetCount(0);
+			EwLG0SDHIcN.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridB2()
 		{
-			EwLG0SDHIcN.SetActive(false);
+			EwLG0SDHIcN.yjLozWvOWG(false);
 		}
 
 		private void ResetGridCCount3()
 		{
-			yByG01U51Fu.SetCount(0);
+			yByG01U51Fu.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridC3()
 		{
-			yByG01U51Fu.SetActive(false);
+			yByG01U51Fu.yjLozWvOWG(false);
 		}
 
 		private void DisableCancel()
@@ -559,52 +559,52 @@ namespace CalsaDex.UserControls
 
 		private void ResetGridACount2()
 		{
-			tihG0R55uNs.SetCount(0);
+			tihG0R55uNs.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA2()
 		{
-			tihG0R55uNs.SetActive(false);
+			tihG0R55uNs.yjLozWvOWG(false);
 		}
 
 		private void ResetGridACount3()
 		{
-			tihG0R55uNs.SetCount(0);
+			tihG0R55uNs.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA3()
 		{
-			tihG0R55uNs.SetActive(false);
+			tihG0R55uNs.yjLozWvOWG(false);
 		}
 
 		private void ResetGridACount4()
 		{
-			tihG0R55uNs.SetCount(0);
+			tihG0R55uNs.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA4()
 		{
-			tihG0R55uNs.SetActive(false);
+			tihG0R55uNs.yjLozWvOWG(false);
 		}
 
 		private void ResetGridACount5()
 		{
-			tihG0R55uNs.SetCount(0);
+			tihG0R55uNs.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA5()
 		{
-			tihG0R55uNs.SetActive(false);
+			tihG0R55uNs.yjLozWvOWG(false);
 		}
 
 		private void ResetGridACount6()
 		{
-			tihG0R55uNs.SetCount(0);
+			tihG0R55uNs.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA6()
 		{
-			tihG0R55uNs.SetActive(false);
+			tihG0R55uNs.yjLozWvOWG(false);
 		}
 
 		private void ResetTaskProgress3()
@@ -649,7 +649,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridA7()
 		{
-			tihG0R55uNs.SetActive(false);
+			tihG0R55uNs.yjLozWvOWG(false);
 		}
 
 		private void ResetTaskProgress5()
@@ -693,7 +693,7 @@ namespace CalsaDex.UserControls
 		{
 			// This reads the current count and writes back one less. No floor is applied here, so
 			// a count of 0 is passed on as -1. Callers decrement once per removed entry.
-			EwLG0SDHIcN.SetCount(EwLG0SDHIcN.GetCount() - 1);
+			EwLG0SDHIcN.Q1RXTitkQZ(EwLG0SDHIcN.sA7XGV3jxt() - 1);
 		}
 
 		private void HideSelfProtectPanel7()
@@ -718,7 +718,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridB3()
 		{
-			EwLG0SDHIcN.SetActive(false);
+			EwLG0SDHIcN.yjLozWvOWG(false);
 		}
 
 		private void ResetTaskProgress7()
@@ -780,7 +780,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridI4()
 		{
-			JUDG0JWpTtQ.SetActive(false);
+			JUDG0JWpTtQ.yjLozWvOWG(false);
 		}
 
 		private void ResetTaskProgress9()
@@ -824,7 +824,7 @@ namespace CalsaDex.UserControls
 		{
 			// This works like the other decrement: one less than the current count, with no lower
 			// bound applied here.
-			DO7G0OR9D7S.SetCount(DO7G0OR9D7S.GetCount() - 1);
+			DO7G0OR9D7S.Q1RXTitkQZ(DO7G0OR9D7S.sA7XGV3jxt() - 1);
 		}
 
 		private void HideSelfProtectPanel11()
@@ -849,7 +849,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridJ3()
 		{
-			DO7G0OR9D7S.SetActive(false);
+			DO7G0OR9D7S.yjLozWvOWG(false);
 		}
 
 		private void ResetTaskProgress11()

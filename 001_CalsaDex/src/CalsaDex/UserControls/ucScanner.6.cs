@@ -27,8 +27,8 @@ namespace CalsaDex.UserControls
                     // check below depends on it being the same object on every call.
                     if (zGridViewSelectAllFilesHeader == null)
                     {
-                        zGridViewSelectAllFilesHeader = new SelectAllColumnGridViewHeader();
-                        zGridViewSelectAllFilesHeader.SelectAllAll(false);
+                        zGridViewSelectAllFilesHeader = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
+                        zGridViewSelectAllFilesHeader.yjLozWvOWG(false);
                     }
 
                     bool columnIsNew = false;

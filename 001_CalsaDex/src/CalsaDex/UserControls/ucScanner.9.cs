@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ElreTia;
 using CalsaDex.ExecOptions;
 using CalsaDex.lang;
-using GridHeaderCheckBox;
+using u9ZJQ2oQTfAA1eAo9w6;
 using OperaSupport;
 using StringProtection;
 
@@ -36,8 +36,8 @@ namespace CalsaDex.UserControls
                     // set to unchecked before it is attached to the first column.
                     if ((m_headerCheckBox == null))
                     {
-                        m_headerCheckBox = new colHdrCheckBoxDataGridView();
-                        m_headerCheckBox.OnCheckBoxClicked(false);
+                        m_headerCheckBox = new hN68QnorjdpIK73RBlp();
+                        m_headerCheckBox.yjLozWvOWG(false);
                     }
 
                     bool foundHdrChecBox = false;

@@ -92,7 +92,7 @@ namespace CalsaDex.UserControls
                         // user on this page.
                         DialogResult msgResult = DialogResult.None;
 
-                        msgResult = cMessageBox.ShowRegisterMessage(cResourceManager.LoadString("IDS_DATAEXPORTNOREGISTER"), cGlobal.oResManager,
+                        msgResult = cMessageBox.Show(cResourceManager.LoadString("IDS_DATAEXPORTNOREGISTER"), cGlobal.oResManager,
                                                   cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 
                         // Any result other than Cancel sends the user to the licence registration

@@ -315,7 +315,7 @@ namespace CalsaDex.UserControls
 			{
 				// Label
 				this.lblCustomScanLocation.Font = cGlobal.AppFontUKTitleSmallBold;
-				this.btnScan.SetFont(cGlobal.AppFontBoldBig);
+				this.btnScan.SetButtonFont(cGlobal.AppFontBoldBig);
 				this.chkIncludeSubFolders.Font = cGlobal.AppFontBigRegular;
 				this.lblIn.Font = cGlobal.AppFontUKTitleSmallBold;
 
@@ -330,15 +330,15 @@ namespace CalsaDex.UserControls
 
 					if (sLCIDShortName != @"en")
 					{
-						this.btnAdd.SetFont(cGlobal.AppFontMainBorderTitleBold);
-						this.btnRemove.SetFont(cGlobal.AppFontMainBorderTitleBold);
+						this.btnAdd.SetButtonFont(cGlobal.AppFontMainBorderTitleBold);
+						this.btnRemove.SetButtonFont(cGlobal.AppFontMainBorderTitleBold);
 
 						if (sLCIDShortName == @"fr" ||
 							sLCIDShortName == @"ge" ||
 							sLCIDShortName == @"nl")
 						{
 							this.btnAdd.TextTop = 6.0f;
-							this.btnRemove.SetFont(cGlobal.AppFontUKTitleSmallBold);
+							this.btnRemove.SetButtonFont(cGlobal.AppFontUKTitleSmallBold);
 						}
 					}
 				}
@@ -761,7 +761,7 @@ namespace CalsaDex.UserControls
 				}
 				else
 				{
-					System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("GroupPolicy_SelectOneLocationToRemove"), cGlobal.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					cMessageBox.Show(lang.cResourceManager.LoadString("GroupPolicy_SelectOneLocationToRemove"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 				}
 			}
 			catch (Exception oException)
@@ -1000,7 +1000,7 @@ namespace CalsaDex.UserControls
 			this.pnlFileTypes.Controls.Add(this.optScanFileTypes_Default);
 			this.pnlFileTypes.Controls.Add(this.lblIn);
 			this.pnlFileTypes.Curvature = 3;
-			this.pnlFileTypes.GradientMode = LinearGradientMode.Horizontal;
+			this.pnlFileTypes.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
 			resources.ApplyResources(this.pnlFileTypes, "pnlFileTypes");
 			this.pnlFileTypes.Name = "pnlFileTypes";
 			// 

@@ -993,6 +993,31 @@ namespace System.Windows.Forms
             base.OnClick(EventArgs.Empty);
         }
 
+        public void SetButtonStatus(bool status)
+        {
+            Enabled = status;
+        }
+
+        /// <summary>
+        /// Uses the font in every state; clearing the last fitted size makes the next paint fit
+        /// from this font's size.
+        /// </summary>
+        public void SetButtonFont(Font font)
+        {
+            lastFittedFontSize = 0f;
+            NormalFont = DownFont = HoverFont = DisabledFont = font;
+        }
+
+        public void BeginInit()
+        {
+            ((ISupportInitialize)this).BeginInit();
+        }
+
+        public void EndInit()
+        {
+            ((ISupportInitialize)this).EndInit();
+        }
+
 
         #region PRIVATE MEMBERS
         #region PICTUREBOX EQUIVALENT MEMBERS

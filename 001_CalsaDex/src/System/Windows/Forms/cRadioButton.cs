@@ -629,6 +629,11 @@ namespace System.Windows.Forms
 			base.OnClick(EventArgs.Empty);
 		}
 
+		public void ApplyResources()
+		{
+			Refresh();
+		}
+
 		#endregion
 		#endregion
 		#endregion
@@ -872,12 +877,12 @@ namespace System.Windows.Forms
 				{
 					// Space completes the press begun on key-down: restore the look, then click.
 					// m_ifKeyDown is not cleared on this path.
-					if (msg.WParam == (System.IntPtr)VirtualKeys.VK_SPACE)
+					if (msg.WParam == (System.IntPtr)Keys.Space)
 					{
 						OnMouseUp(null);
 						PerformClick();
 					}
-					else if (msg.WParam == (System.IntPtr)VirtualKeys.VK_ESCAPE || msg.WParam == (System.IntPtr)VirtualKeys.VK_TAB)
+					else if (msg.WParam == (System.IntPtr)Keys.Escape || msg.WParam == (System.IntPtr)Keys.Tab)
 					{
 						m_ifKeyDown = false;
 						OnMouseUp(null);
@@ -889,13 +894,13 @@ namespace System.Windows.Forms
 			//if keydown
 			else if (msg.Msg == 0x100)
 			{
-				if (msg.WParam == (System.IntPtr)VirtualKeys.VK_SPACE)
+				if (msg.WParam == (System.IntPtr)Keys.Space)
 				{
 					m_ifKeyDown = true;
 					// Space shows the pressed look now. The click itself happens on key-up.
 					OnMouseDown(null);
 				}
-				else if (msg.WParam == (System.IntPtr)VirtualKeys.VK_RETURN)
+				else if (msg.WParam == (System.IntPtr)Keys.Return)
 				{
 					// Enter clicks at once, with no pressed look.
 					PerformClick();

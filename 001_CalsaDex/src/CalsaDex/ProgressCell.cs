@@ -1,0 +1,8 @@
+namespace CalsaDex
+{
+    using System.Windows.Forms;
+
+    public class ProgressCell : DataGridViewImageCell
+    {
+    }
+}

@@ -1,0 +1,79 @@
+using System.Linq;
+using System.Windows.Forms;
+using ElreTia;
+using u9ZJQ2oQTfAA1eAo9w6;
+using Xunit;
+
+namespace CalsaDex.Tests
+{
+    public class ControlsTests
+    {
+        [Fact]
+        public void TextBoxShowsItsWatermarkOnlyWhileEmpty()
+        {
+            using (Form form = new Form())
+            {
+                cTextBox box = new cTextBox { WatermarkBanner = "Enter a word or phrase" };
+                form.Controls.Add(box);
+                form.Show();
+                Label mark = box.Controls.OfType<Label>().Single();
+                Assert.True(mark.Visible);
+                box.SelectedText = "a";
+                Assert.False(mark.Visible);
+                box.Clear();
+                Assert.True(mark.Visible);
+            }
+        }
+
+        [Fact]
+        public void HeaderCheckCellKeepsTheSelectionOfItsGrid()
+        {
+            hN68QnorjdpIK73RBlp header = new hN68QnorjdpIK73RBlp();
+            DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+            grid.Columns.Add(new DataGridViewCheckBoxColumn { HeaderCell = header });
+            grid.Rows.Add(3);
+            // The grids find their check column by this very instance, and tick-all fills its map
+            // with every row index and sets the count to the row count.
+            Assert.Same(header, grid.Columns[0].HeaderCell);
+            for (int i = 0; i < grid.Rows.Count; i++)
+                header.sGkofT7mgO().Add(i, string.Empty);
+            header.Q1RXTitkQZ(grid.Rows.Count);
+            header.yjLozWvOWG(true);
+            Assert.True(header.p4MojoRXdO());
+            Assert.Equal(3, header.sA7XGV3jxt());
+            Assert.Equal(new[] { 0, 1, 2 }, header.sGkofT7mgO().Keys.Cast<int>().OrderBy(k => k));
+
+            cResultDataGridView result = new cResultDataGridView();
+            result.GetSelectedRows().Add(4, string.Empty);
+            result.SetSelectedCount(result.GetSelectedRows().Count);
+            Assert.False(result.IsSelectAll());
+            Assert.Equal(1, result.GetSelectedCount());
+        }
+
+        static DialogResult Answer(DialogResult button, bool tickApplyToAll, System.Func<DialogResult> show)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                cMessageBox box = Application.OpenForms.OfType<cMessageBox>().FirstOrDefault();
+                if (box == null)
+                    return;
+                timer.Stop();
+                if (tickApplyToAll)
+                    box.Controls.OfType<CheckBox>().Single().Checked = true;
+                box.Controls.OfType<Button>().Single(b => b.DialogResult == button).PerformClick();
+            };
+            timer.Start();
+            return show();
+        }
+
+        [Fact]
+        public void MessageBoxAnswersAndReportsApplyToAll()
+        {
+            Assert.Equal(DialogResult.Yes, Answer(DialogResult.Yes, true, () => cMessageBox.Show("Decrypt this file?", "Test", cMessageBox.CMButtons.YesNoCancel, cMessageBox.CMIcon.Question, null, true, "")));
+            Assert.True(cMessageBox.bApplyToAll);
+            Assert.Equal(DialogResult.OK, Answer(DialogResult.OK, false, () => cMessageBox.Show("Done", "Test", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information)));
+            Assert.False(cMessageBox.bApplyToAll);
+        }
+    }
+}
