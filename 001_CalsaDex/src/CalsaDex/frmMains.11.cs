@@ -109,12 +109,12 @@ namespace CalsaDex
 		/// </summary>
 		private static bool IsPreferredLanguage(cLanguageSettings a)
 		{
-			cClientEnum.LanguageIdentifier langIdentifier = a.LangIdentifier;
-			Type typeFromHandle = typeof(cClientEnum.LanguageIdentifier);
+			cLanguageSettings.LanguageIdentifier langIdentifier = a.LangIdentifier;
+			Type typeFromHandle = typeof(cLanguageSettings.LanguageIdentifier);
 			int num = cGlobalSettings.oScanSettings.LanguagePref;
 			// Enum.Parse accepts a numeric string even when no member has that value, so an
 			// unknown preference matches no language and does not throw.
-			return langIdentifier == (cClientEnum.LanguageIdentifier)Enum.Parse(typeFromHandle, num.ToString());
+			return langIdentifier == (cLanguageSettings.LanguageIdentifier)Enum.Parse(typeFromHandle, num.ToString());
 		}
 
 		/// <summary>

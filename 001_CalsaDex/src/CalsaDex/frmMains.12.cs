@@ -59,7 +59,11 @@ namespace CalsaDex
             idTabButtonLoadLastScan,
             idTabButtonSummary,
             idTabButtonOneDayAfterClean,
-            idTabUtilitiesKit
+            idTabUtilitiesKit,
+            idTabButtonAdminSetup,
+            idTabButtonResult,
+            idTabButtonBuyNow,
+            idTabButtonAbout
         };
 
         public enum enumWhat2search_gvVaultSearchEnum

@@ -8,6 +8,7 @@ using CalsaDex.Entity;
 using CalsaDex.lang;
 using CalsaDex.Nags;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 using CalsaDex.UserControls;
 using CalsaDex.XmlScan;
 using System;

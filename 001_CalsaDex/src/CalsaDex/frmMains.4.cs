@@ -314,7 +314,7 @@ namespace CalsaDex
 
 
                 //Force the FirstRun Instance
-                this.ShowScreen(EnumsAndTypes.eUserControl.UC_SCANNER, EnumsAndTypes.eScanType.FULL, 0);
+                this.ShowScreen(5, 5, 0);
                 this.ShowInTaskbar = true;
                 this.Show();
                 this.Activate();

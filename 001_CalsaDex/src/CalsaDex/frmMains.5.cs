@@ -419,19 +419,19 @@ namespace CalsaDex
 							this.YfuGUeHDHlO.Invalidate();
 							switch (this.oCurrentScreen)
 							{
-								case frmMains.eScreenName.enumSMainScreen:
+								case frmMains.eScreenName.idTabButtonHome:
 									this.cNBWelcome.Checked = true;
 									break;
-								case frmMains.eScreenName.enumSScanScreen:
+								case frmMains.eScreenName.idTabButtonSecureVault:
 									this.cSecureValut.Checked = true;
 									break;
-								case frmMains.eScreenName.enumSFileFolderSelectionScreen:
+								case frmMains.eScreenName.idTabButtonSettings:
 									this.cSetting.Checked = true;
 									break;
-								case frmMains.eScreenName.enumSScanResultScreen:
+								case frmMains.eScreenName.idTabButtonScanner:
 									this.q8vGUDBrXVx.Checked = true;
 									break;
-								case frmMains.eScreenName.enumSActivityLogScreen:
+								case frmMains.eScreenName.idTabUtilitiesKit:
 									this.j1xGUluSvOQ.Checked = true;
 									break;
 								default:

@@ -400,7 +400,7 @@ namespace CalsaDex
                             // buy-now and about map to q8vGUDBrXVx.
                             switch (oCurrentScreen)
                             {
-                                case eScreenName.idTabButtonWelcome:
+                                case eScreenName.idTabButtonHome:
                                     cNBWelcome.Checked = true;
                                     break;
 
@@ -408,7 +408,7 @@ namespace CalsaDex
                                     cSecureValut.Checked = true;
                                     break;
 
-                                case eScreenName.idTabButtonSetting:
+                                case eScreenName.idTabButtonSettings:
                                     cSetting.Checked = true;
                                     break;
 

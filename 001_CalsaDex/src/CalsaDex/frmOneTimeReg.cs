@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using AIP.FreeTrail;
 using System.Runtime.InteropServices;
-using ElreTia.cEnums;
+using static ElreTia.cEnums;
 using Microsoft.Win32;
 using EbSecure;
 using CalsaDex.lang;

@@ -7,6 +7,7 @@ using ElreTia;
 using Microsoft.Win32;
 using CalsaDex.lang;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 
 namespace CalsaDex
 {

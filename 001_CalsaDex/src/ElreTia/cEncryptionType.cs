@@ -138,10 +138,10 @@ namespace ElreTia
                             clsXceed = null;
                             break;
                         }
-                    case eEncryptionType.enumRar:
+                    case eEncryptionType.enumWinrar:
                         {
                             // use RAR compression library for encryption
-                            cRar clsRar = new cRar();
+                            WinRarArchiver clsRar = new WinRarArchiver();
                             clsRar.ArchiveName = Path.GetFileName(mvarEncryptFileName);
                             clsRar.ArchivePath = Path.GetDirectoryName(mvarEncryptFileName);
                             clsRar.Password = mvarPassword;
@@ -151,7 +151,7 @@ namespace ElreTia
                             clsRar = null;
                             break;
                         }
-                    case eEncryptionType.enumFile:
+                    case eEncryptionType.enumEncryption:
                         {
                             // use custom written File Encryption routine
                             cFileEncrypt clsFileEnc = new cFileEncrypt();

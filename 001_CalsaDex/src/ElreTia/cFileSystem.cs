@@ -153,7 +153,7 @@ namespace ElreTia
                     break;
 
                 case SearchInFilters.Office:
-                case SearchInFilters.Others:
+                case SearchInFilters.SearchInAllFilesTypes:
                     // "*.*" is the one entry GetFilesFromFolder accepts without an extension
                     // match, so every file type is gathered and only the exclusion list narrows
                     // it.
@@ -180,7 +180,7 @@ namespace ElreTia
             #region InclFolder
             switch (this.mo2Search.ScanOptions.FileSystemScanOptions.SearchLocationOptions)
             {
-                case FileSearchLocationOptions.UserProfile:
+                case FileSearchLocationOptions.SearchInUserProfile:
                     this.mo2Search.ScanOptions.FileSystemScanOptions.IncludeFolderList.Clear();
                     sFolder = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                     oFolder = new cIncludeExcludeFolder(sFolder, true);
@@ -190,21 +190,21 @@ namespace ElreTia
                     oFolder = new cIncludeExcludeFolder(sFolder, true);
                     this.mo2Search.ScanOptions.FileSystemScanOptions.IncludeFolderList.Add(oFolder);
                     break;
-                // ProgramFiles scans the Personal folder, the same as the first entry of
-                // UserProfile.
-                case FileSearchLocationOptions.ProgramFiles:
+                // MyDocuments scans the Personal folder, the same as the first entry of
+                // SearchInUserProfile.
+                case FileSearchLocationOptions.MyDocuments:
                     this.mo2Search.ScanOptions.FileSystemScanOptions.IncludeFolderList.Clear();
                     sFolder = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                     oFolder = new cIncludeExcludeFolder(sFolder, true);
                     this.mo2Search.ScanOptions.FileSystemScanOptions.IncludeFolderList.Add(oFolder);
                     break;
-                case FileSearchLocationOptions.CommonAppData:
+                case FileSearchLocationOptions.SearchInCommonDocumentsFolder:
                     this.mo2Search.ScanOptions.FileSystemScanOptions.IncludeFolderList.Clear();
                     sFolder = Environment.ExpandEnvironmentVariables("%ALLUSERSPROFILE%");
                     oFolder = new cIncludeExcludeFolder(sFolder, true);
                     this.mo2Search.ScanOptions.FileSystemScanOptions.IncludeFolderList.Add(oFolder);
                     break;
-                case FileSearchLocationOptions.LocalHardDisk:
+                case FileSearchLocationOptions.SearchInAllLocalDrives:
                     this.mo2Search.ScanOptions.FileSystemScanOptions.IncludeFolderList.Clear();
                     DriveInfo[] oDriveArray = DriveInfo.GetDrives();
                     foreach (DriveInfo oDrive in oDriveArray)
@@ -222,8 +222,8 @@ namespace ElreTia
                         oDriveArray = null;
                     }
                     break;
-                // Customize leaves the caller's IncludeFolderList as given.
-                case FileSearchLocationOptions.Customize:
+                // SearchInCustomLocations leaves the caller's IncludeFolderList as given.
+                case FileSearchLocationOptions.SearchInCustomLocations:
                     break;
             }
             #endregion
@@ -323,9 +323,9 @@ namespace ElreTia
                 DateTime dtLastWrite = File.GetLastWriteTime(sFile);
                 switch (oScanOptions.CheckNewFilesOnly)
                 {
-                    case SearchInSpecificTime.None:
+                    case SearchInSpecificTime.SearchIrrespectiveOfTime:
                         break;
-                    case SearchInSpecificTime.Before:
+                    case SearchInSpecificTime.SearchInBeforeSpecificDate:
                         // Before rejects a file only when both creation and last write are after
                         // CheckDate, so a file counts if either date is on or before it.
                         if (dtCreate > oScanOptions.CheckDate && dtLastWrite > oScanOptions.CheckDate)
@@ -333,7 +333,7 @@ namespace ElreTia
                             return bFilter;
                         }
                         break;
-                    case SearchInSpecificTime.After:
+                    case SearchInSpecificTime.SearchInAfterSpecificDate:
                         // After rejects only when both dates are before CheckDate; either date on
                         // or after it is enough to keep the file.
                         if (dtCreate < oScanOptions.CheckDate && dtLastWrite < oScanOptions.CheckDate)
@@ -587,7 +587,7 @@ namespace ElreTia
 
 
                 // Initiate rewrites the caller's InclusionList and IncludeFolderList for every
-                // option except Customize and SearchInFilters.Compressed, so the scan options
+                // option except SearchInCustomLocations and SearchInFilters.Compressed, so the scan options
                 // object is changed by every scan.
                 Initiate();
 

@@ -548,8 +548,8 @@ namespace ElreTia
                     // while attachment extensions are compared without one.
                     switch (mWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileTypeScanOptions)
                     {
-                        case AttachmentSearchInFilters.OnlyScanSpecificFileTypes:
-                        case AttachmentSearchInFilters.OnlyScanSpecificFileTypes_Limit:
+                        case AttachmentSearchInFilters.IncludeSomeExtentionToSearchInAttachments:
+                        case AttachmentSearchInFilters.IncludeAllSupportedExtentionToSearchInAttachments:
                             mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".doc");
                             mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".docx");
                             mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".pdf");
@@ -558,8 +558,8 @@ namespace ElreTia
                             mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".txt");
                             mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(".csv");
                             break;
-                        case AttachmentSearchInFilters.EmitScanSpecificFileTypes:
-                        case AttachmentSearchInFilters.EmitScanSpecificFileTypes_Limit:
+                        case AttachmentSearchInFilters.ExcludeSomeExtentionInAttachmentsFromSearching:
+                        case AttachmentSearchInFilters.ExcludeAllMultimediaExtentionFromSearchInAttachments:
                             cGlobal.AddToExclusionList(mWhat2Search.ScanOptions.OutlookSearchOptions.ExclusionList);
                             break;
                     }
@@ -1045,15 +1045,15 @@ namespace ElreTia
                         {
                             case EmailSearchInSpecificTime.AllEmails:
                                 break;
-                            case EmailSearchInSpecificTime.EmailsBeforeDate:
-                                // With EmailsBeforeDate, a mail received exactly at CheckDate is
-                                // kept. The same holds for EmailsAfterDate.
+                            case EmailSearchInSpecificTime.EmailSearchInBeforeSpecificDate:
+                                // With the before-date mode, a mail received exactly at CheckDate is
+                                // kept. The same holds for the after-date mode.
                                 if (mailItem.ReceivedTime > mWhat2Search.ScanOptions.OutlookSearchOptions.CheckDate)
                                 {
                                     continue;
                                 }
                                 break;
-                            case EmailSearchInSpecificTime.EmailsAfterDate:
+                            case EmailSearchInSpecificTime.EmailSearchInAfterSpecificDate:
                                 if (mailItem.ReceivedTime < mWhat2Search.ScanOptions.OutlookSearchOptions.CheckDate)
                                 {
                                     continue;
@@ -1144,8 +1144,8 @@ namespace ElreTia
                                         // Check if the file name in inclusion list and inclusion only option is on
                                         switch (mWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileTypeScanOptions)
                                         {
-                                            case AttachmentSearchInFilters.OnlyScanSpecificFileTypes:
-                                            case AttachmentSearchInFilters.OnlyScanSpecificFileTypes_Limit:
+                                            case AttachmentSearchInFilters.IncludeSomeExtentionToSearchInAttachments:
+                                            case AttachmentSearchInFilters.IncludeAllSupportedExtentionToSearchInAttachments:
                                                 {
                                                     if (mWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Contains(sExetnsion) == false)
                                                     {

@@ -521,20 +521,20 @@ namespace ElreTia
                             {
                                 switch (m_oWhat2Search.ScanOptions.OutlookSearchOptions.OnlyCheckNewerMails)
                                 {
-                                    case EmailSearchInSpecificTime.AllMails:
+                                    case EmailSearchInSpecificTime.AllEmails:
                                         break;
-                                    case EmailSearchInSpecificTime.After:
+                                    case EmailSearchInSpecificTime.EmailSearchInAfterSpecificDate:
                                         // After keeps mails dated on or after CheckDate. Before
                                         // keeps mails dated on or before it. The bounds are
                                         // inclusive because only the strictly-outside case skips.
                                         if (dtDate < m_oWhat2Search.ScanOptions.OutlookSearchOptions.CheckDate)
                                             continue;
                                         break;
-                                    case EmailSearchInSpecificTime.Before:
+                                    case EmailSearchInSpecificTime.EmailSearchInBeforeSpecificDate:
                                         if (dtDate > m_oWhat2Search.ScanOptions.OutlookSearchOptions.CheckDate)
                                             continue;
                                         break;
-                                    case EmailSearchInSpecificTime.OnlyThisYear:
+                                    case EmailSearchInSpecificTime.EmailsOfCurrentYear:
                                         // The year is compared with the local clock at the moment
                                         // each mail is checked.
                                         if (dtDate.Year != DateTime.Now.Year)

@@ -736,8 +736,8 @@ namespace ElreTia
                     // update Exclusion List
                     switch (s_What2Search.ScanOptions.OutlookSearchOptions.AttachmentFileTypeScanOptions)
                     {
-                        case AttachmentSearchInFilters.ScanAllFilesExceptExclusionList:
-                        case AttachmentSearchInFilters.ScanOnlySpecificFilesNotFromExclusionList:
+                        case AttachmentSearchInFilters.IncludeSomeExtentionToSearchInAttachments:
+                        case AttachmentSearchInFilters.IncludeAllSupportedExtentionToSearchInAttachments:
                             {
                                 // For the two inclusion-based options these extensions are
                                 // appended to the inclusion list on every Scan call.
@@ -752,8 +752,8 @@ namespace ElreTia
                             }
                             break;
 
-                        case AttachmentSearchInFilters.ScanAllSpecificFilesOnly:
-                        case AttachmentSearchInFilters.ScanAllFilesExceptMediaFiles:
+                        case AttachmentSearchInFilters.ExcludeSomeExtentionInAttachmentsFromSearching:
+                        case AttachmentSearchInFilters.ExcludeAllMultimediaExtentionFromSearchInAttachments:
                             {
                                 // For the other two options, the shared exclusion list is filled
                                 // through cGlobal.
@@ -1090,13 +1090,13 @@ namespace ElreTia
                                     // Check to respect Checkbox 02
                                     switch (s_What2Search.ScanOptions.OutlookSearchOptions.OnlyCheckNewerMails)
                                     {
-                                        case EmailSearchInSpecificTime.NotLimitSearchInSpecificTime:
+                                        case EmailSearchInSpecificTime.AllEmails:
                                             {
                                                 // Continue to scan
                                             }
                                             break;
 
-                                        case EmailSearchInSpecificTime.OnlyCheckMessagesOlderThan:
+                                        case EmailSearchInSpecificTime.EmailSearchInBeforeSpecificDate:
                                             {
                                                 if (dtReceived > s_What2Search.ScanOptions.OutlookSearchOptions.CheckDate)
                                                 {
@@ -1107,7 +1107,7 @@ namespace ElreTia
                                             }
                                             break;
 
-                                        case EmailSearchInSpecificTime.OnlyCheckMessagesNewerThan:
+                                        case EmailSearchInSpecificTime.EmailSearchInAfterSpecificDate:
                                             {
                                                 if (dtReceived < s_What2Search.ScanOptions.OutlookSearchOptions.CheckDate)
                                                 {
@@ -1116,7 +1116,7 @@ namespace ElreTia
                                             }
                                             break;
 
-                                        case EmailSearchInSpecificTime.OnlyCheckMessagesReceivedDuringCurrentYear:
+                                        case EmailSearchInSpecificTime.EmailsOfCurrentYear:
                                             {
                                                 if (dtReceived.Year != DateTime.Now.Year)
                                                 {
@@ -1214,8 +1214,8 @@ namespace ElreTia
                                         {
                                             switch (s_What2Search.ScanOptions.OutlookSearchOptions.AttachmentFileTypeScanOptions)
                                             {
-                                                case AttachmentSearchInFilters.ScanAllFilesExceptExclusionList:
-                                                case AttachmentSearchInFilters.ScanOnlySpecificFilesNotFromExclusionList:
+                                                case AttachmentSearchInFilters.IncludeSomeExtentionToSearchInAttachments:
+                                                case AttachmentSearchInFilters.IncludeAllSupportedExtentionToSearchInAttachments:
                                                     {
                                                         bProcessThisExtension = true;
                                                         if (s_What2Search.ScanOptions.OutlookSearchOptions.InclusionList.Contains(sExtension) == false)
@@ -1225,13 +1225,13 @@ namespace ElreTia
                                                     }
                                                     break;
 
-                                                case AttachmentSearchInFilters.ScanAllFilesExceptMediaFiles:
+                                                case AttachmentSearchInFilters.ExcludeAllMultimediaExtentionFromSearchInAttachments:
                                                     {
 
                                                     }
                                                     break;
 
-                                                case AttachmentSearchInFilters.ScanAllSpecificFilesOnly:
+                                                case AttachmentSearchInFilters.ExcludeSomeExtentionInAttachmentsFromSearching:
                                                     {
 
                                                     }

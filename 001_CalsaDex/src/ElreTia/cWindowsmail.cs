@@ -260,8 +260,8 @@ namespace ElreTia
                     // document modes, the inclusion list gains these entries again on each scan.
                     switch (this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileTypeScanOptions)
                     {
-                        case AttachmentSearchInFilters.OTHER_TYPES_DOCUMENTS:
-                        case AttachmentSearchInFilters.NON_COMPRESSED_DOCUMENTS:
+                        case AttachmentSearchInFilters.IncludeSomeExtentionToSearchInAttachments:
+                        case AttachmentSearchInFilters.IncludeAllSupportedExtentionToSearchInAttachments:
                             this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(-780992779 ^ -202104031 ^ 579296798));
                             this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(1223712506 ^ 1223810350));
                             this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(1299001000 ^ 1298967926));
@@ -270,8 +270,8 @@ namespace ElreTia
                             this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(418996495 ^ 418964751));
                             this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Add(cStrings.Decrypt(-1625875047 ^ -1625908845));
                             break;
-                        case AttachmentSearchInFilters.ALL_TYPES_EXCEPT_IMAGES:
-                        case AttachmentSearchInFilters.ALL_TYPES_EXCEPT_ARCHIVE:
+                        case AttachmentSearchInFilters.ExcludeAllMultimediaExtentionFromSearchInAttachments:
+                        case AttachmentSearchInFilters.ExcludeSomeExtentionInAttachmentsFromSearching:
                             cGlobal.AddToExclusionList(this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.ExclusionList);
                             break;
                     }
@@ -694,20 +694,20 @@ namespace ElreTia
                                     {
                                         switch (this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.OnlyCheckNewerMails)
                                         {
-                                            case EmailSearchInSpecificTime.ALL_MAILS:
+                                            case EmailSearchInSpecificTime.AllEmails:
                                                 break;
-                                            case EmailSearchInSpecificTime.OLDER_THAN_GIVEN_DATE:
+                                            case EmailSearchInSpecificTime.EmailSearchInBeforeSpecificDate:
                                                 // The comparisons are strict, so a mail sent exactly
                                                 // at CheckDate passes both the older and the newer
                                                 // filters.
                                                 if (dateTimeMessageSent > this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.CheckDate)
                                                     continue;
                                                 break;
-                                            case EmailSearchInSpecificTime.NEWER_THAN_GIVEN_DATE:
+                                            case EmailSearchInSpecificTime.EmailSearchInAfterSpecificDate:
                                                 if (dateTimeMessageSent < this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.CheckDate)
                                                     continue;
                                                 break;
-                                            case EmailSearchInSpecificTime.THIS_YEAR:
+                                            case EmailSearchInSpecificTime.EmailsOfCurrentYear:
                                                 // The year is compared against DateTime.Now, so the
                                                 // result depends on when the scan runs.
                                                 if (dateTimeMessageSent.Year != DateTime.Now.Year)
@@ -782,13 +782,13 @@ namespace ElreTia
                                             {
                                                 switch (this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileTypeScanOptions)
                                                 {
-                                                    case AttachmentSearchInFilters.OTHER_TYPES_DOCUMENTS:
-                                                    case AttachmentSearchInFilters.NON_COMPRESSED_DOCUMENTS:
+                                                    case AttachmentSearchInFilters.IncludeSomeExtentionToSearchInAttachments:
+                                                    case AttachmentSearchInFilters.IncludeAllSupportedExtentionToSearchInAttachments:
                                                         if (!this.m_oWhat2Search.ScanOptions.OutlookSearchOptions.InclusionList.Contains(sAttachmentExt))
                                                             continue;
                                                         break;
-                                                    case AttachmentSearchInFilters.ALL_TYPES_EXCEPT_IMAGES:
-                                                    case AttachmentSearchInFilters.ALL_TYPES_EXCEPT_ARCHIVE:
+                                                    case AttachmentSearchInFilters.ExcludeAllMultimediaExtentionFromSearchInAttachments:
+                                                    case AttachmentSearchInFilters.ExcludeSomeExtentionInAttachmentsFromSearching:
                                                         break;
                                                 }
 

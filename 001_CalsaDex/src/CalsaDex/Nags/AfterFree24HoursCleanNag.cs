@@ -10,6 +10,7 @@ using ElreTia;
 
 using CalsaDex.lang;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 
 namespace CalsaDex.Nags
 {

@@ -13,6 +13,7 @@ using IfacesEnumsStructsClasses;
 
 using CalsaDex.lang;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 
 namespace CalsaDex.Nags
 {

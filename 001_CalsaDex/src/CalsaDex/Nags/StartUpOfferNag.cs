@@ -3,6 +3,7 @@ using Microsoft.Win32;
 using CalsaDex;
 using CalsaDex.lang;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 using System;
 using System.ComponentModel;
 using System.Data;

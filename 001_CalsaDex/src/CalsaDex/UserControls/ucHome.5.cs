@@ -5,6 +5,7 @@ namespace CalsaDex.UserControls
     using CalsaDex;
     using CalsaDex.lang;
     using CalsaDex.Properties;
+    using Resources = CalsaDex.Properties.Resources;
     using System;
     using System.Data;
     using System.Data.SQLite;
@@ -316,7 +317,7 @@ namespace CalsaDex.UserControls
                 // Registered copies with days remaining, or the NoTrialString mode, hide
                 // wSKjUkXa7q, move jLvjlA6e8k into its place and set U6PjEbJkyu to a fixed height
                 // of 260.
-                if ((cGlobal.cRegDetails.IsRegistered && (cGlobal.cRegDetails.DaysLeft != 0)) || (cScanner.AppMode == cEnum.AppMode.NoTrialString))
+                if ((cGlobal.cRegDetails.IsRegistered && (cGlobal.cRegDetails.DaysLeft != 0)) || (cScanner.AppMode == cEnums.AppMode.NoTrialString))
                 {
                     this.wSKjUkXa7q.Visible = false;
                     this.jLvjlA6e8k.Location = this.wSKjUkXa7q.Location;

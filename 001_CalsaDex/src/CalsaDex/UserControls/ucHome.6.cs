@@ -511,16 +511,16 @@ namespace CalsaDex.UserControls
                     {
                         switch (oScanOptions.FileSystemScanOptions.SearchLocationOptions)
                         {
-                            case ElreTia.FileSearchLocationOptions.DesktopFolder:
+                            case ElreTia.FileSearchLocationOptions.SearchInUserProfile:
                                 break;
 
-                            case ElreTia.FileSearchLocationOptions.ApplicationFolder:
+                            case ElreTia.FileSearchLocationOptions.MyDocuments:
                                 break;
 
-                            case ElreTia.FileSearchLocationOptions.UserFolder:
+                            case ElreTia.FileSearchLocationOptions.SearchInCommonDocumentsFolder:
                                 break;
 
-                            case ElreTia.FileSearchLocationOptions.Custom:
+                            case ElreTia.FileSearchLocationOptions.SearchInCustomLocations:
                                 if (oScanOptions.FileSystemScanOptions.IncludeFolderList.Count == 0)
                                 {
                                     cMessageBox.Show(lang.cResourceManager.LoadString("IDS_NOCUSTOMFOLDER"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, ElreTia.cMessageBox.CMButtons.OK, ElreTia.cMessageBox.CMIcon.Information);

@@ -48,7 +48,7 @@ namespace CalsaDex.UserControls
                         // branches.
                         cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
 
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchLocations = EmailSearchLocationOptions.SearchAnywhere;
+                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchLocations = EmailSearchLocationOptions.SearchAllLocations;
                         cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
                         cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
 
@@ -319,19 +319,19 @@ namespace CalsaDex.UserControls
                     {
                         switch (oScanOptions.FileSystemScanOptions.SearchLocationOptions)
                         {
-                            case FileSearchLocationOptions.SearchAllLocalDrives:
+                            case FileSearchLocationOptions.SearchInUserProfile:
                                 break;
 
-                            case FileSearchLocationOptions.SearchAllVolumes:
+                            case FileSearchLocationOptions.MyDocuments:
                                 break;
 
-                            case FileSearchLocationOptions.SearchLocalFixedDrives:
+                            case FileSearchLocationOptions.SearchInCommonDocumentsFolder:
                                 break;
 
-                            case FileSearchLocationOptions.SearchLocalRemovableDrives:
+                            case FileSearchLocationOptions.SearchInAllLocalDrives:
                                 break;
 
-                            case FileSearchLocationOptions.SearchSelectedLocations:
+                            case FileSearchLocationOptions.SearchInCustomLocations:
                                 if (oScanOptions.FileSystemScanOptions.IncludeFolderList.Count == 0)
                                 {
                                     cMessageBox.Show(cResourceManager.LoadString("NoSelectedFolder"), cGlobalOptions.FormText, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);

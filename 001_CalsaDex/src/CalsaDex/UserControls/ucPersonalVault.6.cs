@@ -8,6 +8,7 @@ using ElreTia;
 using ElreTia.Class.Common;
 using System.Linq;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 using CalsaDex.UI.UserControls;
 
 namespace CalsaDex.UserControls

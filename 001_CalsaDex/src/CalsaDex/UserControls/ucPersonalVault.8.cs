@@ -9,6 +9,7 @@ using ElreTia;
 using CalsaDex;
 using CalsaDex.Nags;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 using CalsaDex.lang;
 using CalsaDex.DBHandler;
 

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ElreTia;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 
 #endregion
 

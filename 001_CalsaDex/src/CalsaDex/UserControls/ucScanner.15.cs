@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 using CalsaDex;
 using CalsaDex.lang;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 using CalsaDex.UserControls;
 using VNraKUGj81yW3FBhml0D;
 using rrOKugGrXphHaHKHntka;

@@ -71,7 +71,7 @@ namespace CalsaDex.UserControls
             // thread.
             if (this.InvokeRequired)
             {
-                parameterizedDelegateObject d = new parameterizedDelegateObject(OIExplorer_ItemFoundProgress);
+                ItemsFoundCallback d = new ItemsFoundCallback(OIExplorer_ItemFoundProgress);
                 this.Invoke(d, new object[] { iIndex, collItem });
             }
             else

@@ -6,6 +6,7 @@ using CalsaDex.Forms;
 using CalsaDex.Helpers;
 using CalsaDex.lang;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 using ElreTia;
 namespace CalsaDex.UserControls
 {

@@ -50,7 +50,7 @@ namespace CalsaDex.UserControls
         private void ShowHideImage(PictureBox pictureBox, bool visible) {
 
             if (pictureBox.InvokeRequired) {
-                delEnableDisableImage delEnableDisable = new delEnableDisableImage(EnableDisableImage);
+                SetPictureBoxEnabledCallback delEnableDisable = new SetPictureBoxEnabledCallback(EnableDisableImage);
                 object[] objArray = { pictureBox, visible };
                 // Uses a blocking Invoke, so the scan does not continue until the image has been
                 // updated.

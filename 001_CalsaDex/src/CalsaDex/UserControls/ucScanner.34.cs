@@ -1,6 +1,7 @@
 using ElreTia;
 using Microsoft.Win32;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

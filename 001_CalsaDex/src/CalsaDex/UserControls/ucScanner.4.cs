@@ -226,7 +226,7 @@ namespace CalsaDex.UserControls
         {
             if (this.InvokeRequired)
             {
-                parameterizedDelegateObject d = new parameterizedDelegateObject(m_oFirefoxTab_ItemFoundProgress);
+                ItemsFoundCallback d = new ItemsFoundCallback(m_oFirefoxTab_ItemFoundProgress);
                 this.Invoke(d, new object[] { iIndex, collItem });
             }
             else

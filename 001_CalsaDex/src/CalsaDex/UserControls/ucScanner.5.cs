@@ -159,7 +159,7 @@ namespace CalsaDex.UserControls
 			{
 				// A scanner thread re-posts the call to the UI thread with the same arguments, and
 				// Invoke waits until the row is added.
-				ucScanner.DotiplGwXc4ZvYF2SRpb instance = new ucScanner.DotiplGwXc4ZvYF2SRpb(this.OnOperaResultAdded);
+				ucScanner.ItemsFoundCallback instance = new ucScanner.ItemsFoundCallback(this.OnOperaResultAdded);
 				object[] args = new object[]
 				{
 					count,
@@ -209,7 +209,7 @@ namespace CalsaDex.UserControls
 		{
 			if (base.InvokeRequired)
 			{
-				ucScanner.DotiplGwXc4ZvYF2SRpb instance = new ucScanner.DotiplGwXc4ZvYF2SRpb(this.OnOperaOtherResultAdded);
+				ucScanner.ItemsFoundCallback instance = new ucScanner.ItemsFoundCallback(this.OnOperaOtherResultAdded);
 				object[] args = new object[]
 				{
 					count,

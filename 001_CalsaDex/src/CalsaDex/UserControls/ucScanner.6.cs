@@ -216,7 +216,7 @@ namespace CalsaDex.UserControls
             // row is added, so rows arrive in the order they were found.
             if (this.InvokeRequired)
             {
-                delItemFoundProgress d = new delItemFoundProgress(coOutlookExpress_ItemFoundProgress);
+                ItemsFoundCallback d = new ItemsFoundCallback(coOutlookExpress_ItemFoundProgress);
                 this.Invoke(d, new object[] { count, dataset });
             }
             else

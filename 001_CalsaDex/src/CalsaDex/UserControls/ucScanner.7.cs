@@ -188,7 +188,7 @@ public partial class ucScanner : UserControl
 		{
 			// Events come from the scanner's thread, so the handler is re-posted to the UI thread
 			// with the same arguments.
-			Invoke(new DotiplGwXc4ZvYF2SRpb(WindowsMail_ItemFound), new object[2] { i, row });
+			Invoke(new ItemsFoundCallback(WindowsMail_ItemFound), new object[2] { i, row });
 			return;
 		}
 		try

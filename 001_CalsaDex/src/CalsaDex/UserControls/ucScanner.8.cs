@@ -40,7 +40,7 @@ namespace CalsaDex.UserControls
 		{
 			// Scan callbacks can arrive on a worker thread, so the call is re-sent to the UI
 			// thread. Invoke blocks the scanner until the row has been added.
-			if (InvokeRequired) { Invoke(new DotiplGwXc4ZvYF2SRpb(OnRegistryItemFound), count, row); }
+			if (InvokeRequired) { Invoke(new ItemsFoundCallback(OnRegistryItemFound), count, row); }
 			else
 			{
 				try
@@ -291,7 +291,7 @@ namespace CalsaDex.UserControls
 
 		private void OnOutlookItemFound(int count, object[] row)
 		{
-			if (InvokeRequired) { Invoke(new DotiplGwXc4ZvYF2SRpb(OnOutlookItemFound), count, row); }
+			if (InvokeRequired) { Invoke(new ItemsFoundCallback(OnOutlookItemFound), count, row); }
 			else
 			{
 				try

@@ -18,6 +18,7 @@ using EXCEL = Microsoft.Office.Interop.Excel;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using Newtonsoft.Json;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 using CalsaDex.Forms;
 using Xceed.FileSystem;
 using System.Net.Security;

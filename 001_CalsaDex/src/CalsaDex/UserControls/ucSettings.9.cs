@@ -37,7 +37,7 @@ namespace CalsaDex.UserControls
                     cGlobalOptions.oWhat2Search.PersonalInformationVault.Load();
                     cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
                     cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchLocations = EmailSearchLocationOptions.SearchAnywhere;
+                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchLocations = EmailSearchLocationOptions.SearchAllLocations;
                     cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
                     cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
                 }
@@ -197,7 +197,7 @@ namespace CalsaDex.UserControls
                     // the list empty, so no scan-location check applies.
                     switch (scanOptions.FileSystemScanOptions.SearchLocationOptions)
                     {
-                        case FileSearchLocationOptions.OptionAll:
+                        case FileSearchLocationOptions.SearchInUserProfile:
                             strFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                             cIncludeExcludeFolder = new cIncludeExcludeFolder(strFolderPath, true);
                             RemoveExcludeFolders.Add(cIncludeExcludeFolder);
@@ -210,12 +210,12 @@ namespace CalsaDex.UserControls
                             cIncludeExcludeFolder = new cIncludeExcludeFolder(strFolderPath, true);
                             RemoveExcludeFolders.Add(cIncludeExcludeFolder);
                             break;
-                        case FileSearchLocationOptions.EntireDrive:
+                        case FileSearchLocationOptions.SearchInCommonDocumentsFolder:
                             strFolderPath = Environment.ExpandEnvironmentVariables(@"%SystemDrive%");
                             cIncludeExcludeFolder = new cIncludeExcludeFolder(strFolderPath, true);
                             RemoveExcludeFolders.Add(cIncludeExcludeFolder);
                             break;
-                        case FileSearchLocationOptions.OptionAllDrives:
+                        case FileSearchLocationOptions.SearchInAllLocalDrives:
                             DriveInfo[] alldrives = DriveInfo.GetDrives();
                             foreach (DriveInfo drive in alldrives)
                             {
@@ -232,8 +232,8 @@ namespace CalsaDex.UserControls
                                 alldrives = null;
                             }
                             break;
-                        case FileSearchLocationOptions.Customize:
-                            // In Customize mode the list is the user's stored include list itself
+                        case FileSearchLocationOptions.SearchInCustomLocations:
+                            // In custom-location mode the list is the user's stored include list itself
                             // rather than a new list. The Clear below therefore empties that
                             // loaded list object after the checks.
                             RemoveExcludeFolders = scanOptions.FileSystemScanOptions.IncludeFolderList;

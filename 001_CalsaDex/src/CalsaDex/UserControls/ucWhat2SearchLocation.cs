@@ -127,7 +127,7 @@ namespace CalsaDex.UserControls
                         chkScanSubFolder.Checked = true;
                         break;
                     }
-                    case ElreTia.FileSearchLocationOptions.SearchInDesktop:
+                    case ElreTia.FileSearchLocationOptions.MyDocuments:
                     {
                         string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                         int folderIcon2 = folderIcon.GetFolderIcon(folderPath, cFolderIcon.FolderType.Closed);
@@ -151,7 +151,7 @@ namespace CalsaDex.UserControls
                         scanOptions.Save();
                         break;
                     }
-                    case ElreTia.FileSearchLocationOptions.SearchInAllDrives:
+                    case ElreTia.FileSearchLocationOptions.SearchInAllLocalDrives:
                         break;
                     case ElreTia.FileSearchLocationOptions.SearchInCustomLocations:
                         {

@@ -376,7 +376,7 @@ namespace CalsaDex.UserControls
 				{
 					switch (oScanOptions.FileSystemScanOptions.SearchLocationOptions)
 					{
-						case FileSearchLocationOptions.RecommendedLocation:
+						case FileSearchLocationOptions.SearchInUserProfile:
 							{
 								string sLocation = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 								int iIconIndex = this.oFolderIcon.GetFolderIcon(sLocation, cFolderIcon.FolderType.Closed);
@@ -392,7 +392,7 @@ namespace CalsaDex.UserControls
 							}
 							break;
 
-						case FileSearchLocationOptions.SearchInUserProfile:
+						case FileSearchLocationOptions.MyDocuments:
 							{
 								// User's profile.
 								string sLocation = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
@@ -402,7 +402,7 @@ namespace CalsaDex.UserControls
 							}
 							break;
 
-						case FileSearchLocationOptions.SearchInWindowsDrive:
+						case FileSearchLocationOptions.SearchInCommonDocumentsFolder:
 							{
 								string sSystemDrive = System.Environment.ExpandEnvironmentVariables("%SystemDrive%");
 								int iIconIndex = this.oFolderIcon.GetFolderIcon(sSystemDrive, cFolderIcon.FolderType.Closed);

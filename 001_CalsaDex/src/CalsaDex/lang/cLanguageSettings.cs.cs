@@ -9,11 +9,6 @@ namespace CalsaDex.lang
 {
 	public class cLanguageSettings
 	{
-		/// <summary>
-		/// The numeric values of this enum are not the same type as LangIdentifier below, which
-		/// uses cClientEnum.LanguageIdentifier. Moving between the two needs an explicit cast,
-		/// which carries only the integer value.
-		/// </summary>
 		public enum LanguageIdentifier
 		{
 			/// <summary>
@@ -291,7 +286,7 @@ namespace CalsaDex.lang
 		/// LanguageCode, LanguageID or LanguagePref. Those stay 0, false or null until they are
 		/// assigned.
 		/// </summary>
-		public cLanguageSettings(string oNameAbbv, string oDisplayName, string oIniName, string oName, string oFontName, int oReduceFontSize, cClientEnum.LanguageIdentifier oLangIdentifier, Image oImgFlag, string oHtmlImgName)
+		public cLanguageSettings(string oNameAbbv, string oDisplayName, string oIniName, string oName, string oFontName, int oReduceFontSize, cLanguageSettings.LanguageIdentifier oLangIdentifier, Image oImgFlag, string oHtmlImgName)
 		{
 			this._languageDetails = new List<cLanguageSettings>();
 			this.NameAbbv = oNameAbbv;
@@ -308,7 +303,7 @@ namespace CalsaDex.lang
 		/// <summary>
 		/// This is the same as the overload above, except that it also sets ImagePosition.
 		/// </summary>
-		public cLanguageSettings(string oNameAbbv, string oDisplayName, string oIniName, string oName, string oFontName, int oReduceFontSize, cClientEnum.LanguageIdentifier oLangIdentifier, Image oImgFlag, string oHtmlImgName, int nImagePosition)
+		public cLanguageSettings(string oNameAbbv, string oDisplayName, string oIniName, string oName, string oFontName, int oReduceFontSize, cLanguageSettings.LanguageIdentifier oLangIdentifier, Image oImgFlag, string oHtmlImgName, int nImagePosition)
 		{
 			this._languageDetails = new List<cLanguageSettings>();
 			this.NameAbbv = oNameAbbv;
@@ -410,7 +405,7 @@ namespace CalsaDex.lang
 			}
 		}
 
-		public cClientEnum.LanguageIdentifier LangIdentifier
+		public cLanguageSettings.LanguageIdentifier LangIdentifier
 		{
 			get
 			{
@@ -562,7 +557,7 @@ namespace CalsaDex.lang
 
 		private int _charSet;
 
-		private cClientEnum.LanguageIdentifier _langIdentifier;
+		private cLanguageSettings.LanguageIdentifier _langIdentifier;
 
 		private bool _changeSize;
 

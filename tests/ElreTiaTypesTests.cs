@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using ElreTia;
+using Xunit;
+
+namespace CalsaDex.Tests
+{
+    public class ElreTiaTypesTests
+    {
+        [Fact]
+        public void IncludeExcludeFolderMatchesOnPathIgnoringCaseAndFlag()
+        {
+            var list = new List<cIncludeExcludeFolder> { new cIncludeExcludeFolder(@"C:\Data", true), new cIncludeExcludeFolder(@"C:\Users\Me", false) };
+            Assert.Equal(1, list.IndexOf(new cIncludeExcludeFolder(@"c:\users\ME", true)));
+            Assert.Equal(-1, list.IndexOf(new cIncludeExcludeFolder(@"C:\Data2", true)));
+            Assert.True(list.Remove(new cIncludeExcludeFolder(@"C:\DATA", false)));
+            Assert.Single(list);
+        }
+
+        [Fact]
+        public void DecryptInvertsEncrypt()
+        {
+            string sCipher = new cEncrypt().Encrypt("4111 1111 1111 1111", "vault-key");
+            Assert.NotEqual("4111 1111 1111 1111", sCipher);
+            var oDecrypt = new cDecrypt { Password = "vault-key" };
+            Assert.Equal("4111 1111 1111 1111", oDecrypt.Decrypt(sCipher));
+            oDecrypt.StartDecrypt();
+            Assert.Equal("4111 1111 1111 1111", oDecrypt.DecryptString(sCipher));
+            Assert.NotEqual("4111 1111 1111 1111", new cDecrypt { Password = "other-key" }.Decrypt(sCipher));
+        }
+    }
+}
