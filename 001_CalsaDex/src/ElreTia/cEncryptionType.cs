@@ -138,7 +138,7 @@ namespace ElreTia
                             clsXceed = null;
                             break;
                         }
-                    case eEncryptionType.enumRar:
+                    case eEncryptionType.enumWinrar:
                         {
                             // use RAR compression library for encryption
                             WinRarArchiver clsRar = new WinRarArchiver();
@@ -151,7 +151,7 @@ namespace ElreTia
                             clsRar = null;
                             break;
                         }
-                    case eEncryptionType.enumFile:
+                    case eEncryptionType.enumEncryption:
                         {
                             // use custom written File Encryption routine
                             cFileEncrypt clsFileEnc = new cFileEncrypt();
