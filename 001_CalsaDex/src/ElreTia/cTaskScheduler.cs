@@ -2,6 +2,7 @@ using Microsoft.Win32.TaskScheduler;
 using System;
 using System.ServiceProcess;
 using Task = Microsoft.Win32.TaskScheduler.Task;
+using ServiceController = Microsoft.Win32.TaskScheduler.SchedulerService;
 
 namespace ElreTia
 {

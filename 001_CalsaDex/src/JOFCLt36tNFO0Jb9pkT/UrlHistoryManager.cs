@@ -62,7 +62,7 @@ namespace JOFCLt36tNFO0Jb9pkT
         {
             // STG and STGObject share one runtime wrapper. Once it is released, further calls
             // through STG throw InvalidComObjectException.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.STG);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(this.STG)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.STG);
             this.STGObject = null;
         }
 
