@@ -75,7 +75,7 @@ namespace CalsaDex
             {
                 // The message text is kept in the encrypted string store and decoded only when the
                 // log line is written.
-                Common.Logger.WriteLog(EncryptedStrings.Store.Decrypt(-658146605 << 3 ^ -970379648) + ee.Message);
+                cGlobal.Logger.WriteLog(EncryptedStrings.Store.Decrypt(-658146605 << 3 ^ -970379648) + ee.Message);
             }
         }
 
@@ -96,7 +96,7 @@ namespace CalsaDex
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(EncryptedStrings.Store.Decrypt(unchecked(-1798506936 + 1416528240) ^ -382103610) + ee.Message);
+                cGlobal.Logger.WriteLog(EncryptedStrings.Store.Decrypt(unchecked(-1798506936 + 1416528240) ^ -382103610) + ee.Message);
                 type = 0;
             }
             return type;
@@ -121,7 +121,7 @@ namespace CalsaDex
             {
                 // A missing value reads as an empty string, never as null, so callers can test for
                 // empty alone.
-                string strReturn = Convert.ToString(cGlobal.ReadRegistryValue(EncryptedStrings.Store.Decrypt(unchecked(-(735545536)) ^ -735408228)));
+                string strReturn = Convert.ToString(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(unchecked(-(735545536)) ^ -735408228)));
                 return string.IsNullOrEmpty(strReturn) ? string.Empty : strReturn;
 
             }
@@ -138,7 +138,7 @@ namespace CalsaDex
         {
             get
             {
-                string strReturn = Convert.ToString(cGlobal.ReadRegistryValue(EncryptedStrings.Store.Decrypt(2129268986 ^ 2129192964)));
+                string strReturn = Convert.ToString(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(2129268986 ^ 2129192964)));
                 // A missing value reads as 1, meaning the server counts as informed. Stored text
                 // that is not a whole number from 0 to 255 makes Convert.ToByte throw, and there
                 // is no catch here, so the exception reaches the caller.
@@ -159,7 +159,7 @@ namespace CalsaDex
         {
             get
             {
-                string strReturn = Convert.ToString(cGlobal.ReadRegistryValue(EncryptedStrings.Store.Decrypt(2129268986 ^ 2129193402)));
+                string strReturn = Convert.ToString(cGlobal.GetRegistryValue(EncryptedStrings.Store.Decrypt(2129268986 ^ 2129193402)));
                 // Unlike IsServerInformedForFreeCleaning, a missing value here reads as 0, not
                 // done. Values outside 0..255 throw to the caller in the same way.
                 return Convert.ToByte(string.IsNullOrEmpty(strReturn) ? 0 : Convert.ToByte(strReturn));
@@ -189,7 +189,7 @@ namespace CalsaDex
             // value and the second is the common value. GetFreeEmailAddress reads them in that
             // order.
             cGlobal.SetRegistryValue(EncryptedStrings.Store.Decrypt(-38344860 >> 6 ^ -777473), nValue, Microsoft.Win32.RegistryValueKind.String);
-            cGlobal.SetCommonRegistryValue(EncryptedStrings.Store.Decrypt(unchecked(-(735545536)) ^ -735408606), nValue, Microsoft.Win32.RegistryValueKind.String);
+            cGlobal.SetCompanyRegValue(EncryptedStrings.Store.Decrypt(unchecked(-(735545536)) ^ -735408606), nValue, Microsoft.Win32.RegistryValueKind.String);
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace CalsaDex
                 // empty. An empty string in both places returns an empty string.
                 if (string.IsNullOrEmpty(strReturn))
                 {
-                    strReturn = Convert.ToString(cGlobal.GetCommonRegistryValue(EncryptedStrings.Store.Decrypt(~-549009375 ^ 549179068), ""));
+                    strReturn = Convert.ToString(cGlobal.GetCompanyRegValue(EncryptedStrings.Store.Decrypt(~-549009375 ^ 549179068), ""));
                 }
 
                 return strReturn;
@@ -216,7 +216,7 @@ namespace CalsaDex
             {
                 // On a read error this method logs and returns whatever was read before the
                 // failure, at worst an empty string.
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(955206465 ^ 955101753), this, ee.Message));
+                cGlobal.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(955206465 ^ 955101753), this, ee.Message));
             }
 
             return strReturn;
@@ -239,7 +239,7 @@ namespace CalsaDex
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(1248857304 ^ 537532375 ^ 1786307191), this, ee.Message));
+                cGlobal.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(1248857304 ^ 537532375 ^ 1786307191), this, ee.Message));
             }
 
             return strReturn;
@@ -269,7 +269,7 @@ namespace CalsaDex
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(1312652279 ^ 1312785039), this, ee.Message));
+                cGlobal.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(1312652279 ^ 1312785039), this, ee.Message));
                 nReturn = 0;
             }
             return nReturn;
@@ -298,7 +298,7 @@ namespace CalsaDex
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(unchecked(1328104876 - -775271754) ^ 2103182222), this, ee.Message));
+                cGlobal.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(unchecked(1328104876 - -775271754) ^ 2103182222), this, ee.Message));
                 nReturn = 0;
             }
             return nReturn;
@@ -319,7 +319,7 @@ namespace CalsaDex
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1909992297 ^ -1910166033), this, ee.Message));
+                cGlobal.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1909992297 ^ -1910166033), this, ee.Message));
                 iReturn = 0;
             }
             return iReturn;
@@ -349,7 +349,7 @@ namespace CalsaDex
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1658193960 << 2 ^ 1956980248), this, ee.Message));
+                cGlobal.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1658193960 << 2 ^ 1956980248), this, ee.Message));
             }
 
             return strValue;
@@ -377,7 +377,7 @@ namespace CalsaDex
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1623807013 ^ -1623960925), this, ee.Message));
+                cGlobal.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1623807013 ^ -1623960925), this, ee.Message));
                 iReturn = 0;
             }
             return iReturn;
@@ -405,7 +405,7 @@ namespace CalsaDex
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(1993276312 ^ 1993081568), this, ee.Message));
+                cGlobal.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(1993276312 ^ 1993081568), this, ee.Message));
             }
 
             return strValue;
@@ -443,7 +443,7 @@ namespace CalsaDex
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1627715613 ^ -1627783525), this, ee.Message));
+                cGlobal.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(-1627715613 ^ -1627783525), this, ee.Message));
             }
             return iReturn;
         }
@@ -462,7 +462,7 @@ namespace CalsaDex
             }
             catch (Exception ee)
             {
-                Common.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(2136986629 ^ 2136812925), this, ee.Message));
+                cGlobal.Logger.WriteLog(string.Format(EncryptedStrings.Store.Decrypt(2136986629 ^ 2136812925), this, ee.Message));
             
             }
 

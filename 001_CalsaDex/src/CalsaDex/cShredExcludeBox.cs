@@ -138,7 +138,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog("Error in Shred / Exclude SndWnd:Constructor:" + ex.Message);
+                cGlobal.Logger.WriteLog("Error in Shred / Exclude SndWnd:Constructor:" + ex.Message);
             }
         }
 
@@ -155,7 +155,7 @@ namespace CalsaDex
             }
             catch(Exception ex)
             {
-                cUIGlobal.Logger.WriteLog("Exception ShowDeletePdfOption:" + ex.Message);
+                cGlobal.Logger.WriteLog("Exception ShowDeletePdfOption:" + ex.Message);
             }
 
 
@@ -179,7 +179,7 @@ namespace CalsaDex
                 lblTermsAndCond.Font = cGlobal.AppFontNormalRegular;
                 lblTitle.Font = cGlobal.AppFontMoreBigRegular;
 
-                cUIGlobal.SetButtonFont(btnOKNew, cGlobal.AppFontBoldBig);
+                cGlobal.SetButtonFont(btnOKNew, cGlobal.AppFontBoldBig);
 
                 if (!cUIGlobal.IsDefaultLanguage())
                 {
@@ -203,7 +203,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog("Error in setfonts :" + ex.Message);
+                cGlobal.Logger.WriteLog("Error in setfonts :" + ex.Message);
             }
         }
 
@@ -238,7 +238,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog("Error in setText:" + ex.Message);
+                cGlobal.Logger.WriteLog("Error in setText:" + ex.Message);
             }
         }
 
@@ -257,7 +257,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog("Error btnOKNew_Click:" + ex.Message);
+                cGlobal.Logger.WriteLog("Error btnOKNew_Click:" + ex.Message);
             }
         }
 
@@ -277,7 +277,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog("btnCancel_Click : " + ex.Message);
+                cGlobal.Logger.WriteLog("btnCancel_Click : " + ex.Message);
             }
         }
 
@@ -296,7 +296,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog("Error in Shred / Exclude SndWnd btnClose_Click:" + ex.Message);
+                cGlobal.Logger.WriteLog("Error in Shred / Exclude SndWnd btnClose_Click:" + ex.Message);
             }
         }
 
@@ -353,7 +353,7 @@ namespace CalsaDex
                                 // security.
                                 if (((cPersonalInformationVault.VaultMasterTable == null || cPersonalInformationVault.VaultMasterTable.Rows.Count == 0) ? true : false))
                                 {
-                                    DialogResult dialogResult1 = cMessageBox.Show(cResourceManager.LoadString("SecureErLabVt"), cUIGlobal.ProductTitle, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, base.Owner);
+                                    DialogResult dialogResult1 = cMessageBox.Show(cResourceManager.LoadString("SecureErLabVt"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, base.Owner);
                                     if (DialogResult.Yes != dialogResult1)
                                     {
                                         dialogResult = DialogResult.Abort;
@@ -369,7 +369,7 @@ namespace CalsaDex
                                         {
                                             StartPosition = FormStartPosition.CenterParent
                                         };
-                                        cUIGlobal.MainForm.ShowExternalForm(_frmPersonalInformationWizard, true);
+                                        cGlobal.MainForm.ShowExternalForm(_frmPersonalInformationWizard, true);
                                         dialogResult = _frmPersonalInformationWizard.DialogResult;
                                     }
                                 }
@@ -412,7 +412,7 @@ namespace CalsaDex
             {
                 // Returning false leaves DialogResult unset, so the dialog stays open after an
                 // error.
-                cUIGlobal.Logger.WriteLog("Error in Settings: ", ex.Message);
+                cGlobal.Logger.WriteLog("Error in Settings: ", ex.Message);
                 return false;
             }
         }
@@ -484,7 +484,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cUIGlobal.Logger.WriteLog("CBoxDeletePDF_Click -:" + exception.Message);
+                cGlobal.Logger.WriteLog("CBoxDeletePDF_Click -:" + exception.Message);
             }
         }
 
@@ -519,7 +519,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cUIGlobal.Logger.WriteLog("CBoxDeletePDF_CheckedChanged -:" + exception.Message);
+                cGlobal.Logger.WriteLog("CBoxDeletePDF_CheckedChanged -:" + exception.Message);
             }
         }
 
@@ -545,7 +545,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cUIGlobal.Logger.WriteLog("rdoExclude_CheckedChanged -:" + exception.Message);
+                cGlobal.Logger.WriteLog("rdoExclude_CheckedChanged -:" + exception.Message);
             }
         }
 

@@ -69,16 +69,16 @@ namespace CalsaDex
             // When the installer window is still open, this form is centred over it. For example,
             // an installer at (100, 50) sized 800x600 and a form sized 400x300 give a location of
             // (100 + 200, 50 + 150) = (300, 200).
-            if (common.cGlobal.UniversalInstallerForm != null && common.cGlobal.UniversalInstallerForm.IsDisposed == false)
+            if (cGlobal.MainForm != null && cGlobal.MainForm.IsDisposed == false)
             {
                 this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-                p = common.cGlobal.UniversalInstallerForm.Location;
-                p.X = p.X + (common.cGlobal.UniversalInstallerForm.Size.Width - this.Width) / 2;
-                p.Y = p.Y + (common.cGlobal.UniversalInstallerForm.Size.Height - this.Height) / 2;
+                p = cGlobal.MainForm.Location;
+                p.X = p.X + (cGlobal.MainForm.Size.Width - this.Width) / 2;
+                p.Y = p.Y + (cGlobal.MainForm.Size.Height - this.Height) / 2;
                 this.Location = p;
             }
 
-            this.Text = common.cGlobal.AppName;
+            this.Text = cGlobal.GetProductName();
 			// These are assigned before InitCustom so the click handler later sees the caller's
 			// values. Before this point the PDF fields hold only the reset defaults.
 			IsPDFSelected = isPDFSelected;
@@ -90,7 +90,7 @@ namespace CalsaDex
         private void InitLogger()
         {
             mLogger.Logging = cGlobal.Logging;
-            mLogger.Area = common.cGlobal.AppName;
+            mLogger.Area = cGlobal.GetProductName();
             mLogger.ClassName = "frm24HoursFreeClean";
         }
 
@@ -107,11 +107,11 @@ namespace CalsaDex
 
                 // The resource key is built from the language tag with '-' replaced by '_'. For
                 // example, "pt-BR" looks up "USmsg_pt_BR". AppName fills placeholder {0}.
-                this.lblDescription.Text = String.Format(lang.cResourceManager.LoadString("USmsg_" + cGlobal.LocalLangTag.Replace("-", "_")), common.cGlobal.AppName);
+                this.lblDescription.Text = String.Format(lang.cResourceManager.LoadString("USmsg_" + cGlobal.LocalLangTag.Replace("-", "_")), cGlobal.GetProductName());
                 this.lblTitle.Text = lang.cResourceManager.LoadString("USmsg_AccessRights");
                 this.btnViewPurchasePage.Text = lang.cResourceManager.LoadString("Policy_More");
                 this.btnClose.Text = lang.cResourceManager.LoadString("Policy_Reject");
-                this.lblContext.Text = String.Format(lang.cResourceManager.LoadString("USmsg_Detail_" + cGlobal.LocalLangTag.Replace("-", "_")), common.cGlobal.AppName);
+                this.lblContext.Text = String.Format(lang.cResourceManager.LoadString("USmsg_Detail_" + cGlobal.LocalLangTag.Replace("-", "_")), cGlobal.GetProductName());
                 this.lblHeader.Text = lang.cResourceManager.LoadString("USmsg_MoneysBack");
                 this.label6.Text = lang.cResourceManager.LoadString("USmsg_Number");
 
@@ -171,8 +171,8 @@ namespace CalsaDex
                 lblTracesLeft.Font = cGlobal.AppFontNormalRegular;
                 label7.Font = cGlobal.AppFontBiggestBold;
 
-                common.cGlobal.SetFontBasedNotationOnButtons(btnViewPurchasePage, cGlobal.AppFontBigBold);
-                common.cGlobal.SetFontBasedNotationOnButtons(btnClose, cGlobal.AppFontBigBold);
+                cGlobal.SetButtonFont(btnViewPurchasePage, cGlobal.AppFontBigBold);
+                cGlobal.SetButtonFont(btnClose, cGlobal.AppFontBigBold);
 
                 lblMsg.Font = cGlobal.AppFontMoreBigRegular;
                 lblTracesCleaned.Font = cGlobal.AppFontNormalRegular;
@@ -240,7 +240,7 @@ namespace CalsaDex
                                 label7.Font = cGlobal.AppFont18pxSemibold;
                                 // The Russian purchase button gets a smaller font after the bold
                                 // one set above.
-                                common.cGlobal.SetFontBasedNotationOnButtons(btnViewPurchasePage, cGlobal.AppFontSmallRegular);
+                                cGlobal.SetButtonFont(btnViewPurchasePage, cGlobal.AppFontSmallRegular);
                                 break;
                         }
                     }
@@ -277,7 +277,7 @@ namespace CalsaDex
                 // The flag is set before the browser launch. If Process.Start throws, the flag
                 // stays true, the error is logged and the form stays open.
                 ShowRegistration = true;
-                System.Diagnostics.Process.Start(common.cGlobal.GetTrackedURL(common.cUrls.sTargetSLReferURL, "SkipFreeClean"));
+                System.Diagnostics.Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, "SkipFreeClean"));
                 this.Close();
             }
             catch (Exception ex)
@@ -324,7 +324,7 @@ namespace CalsaDex
 				}
 				else
 				{
-					this.lblContext.Text = String.Format(lang.cResourceManager.LoadString("Private_Files_Found"), common.cGlobal.AppName);
+					this.lblContext.Text = String.Format(lang.cResourceManager.LoadString("Private_Files_Found"), cGlobal.GetProductName());
 				}
 
 				this.label7.Text = String.Format(lang.cResourceManager.LoadString("3_Traces_Cleaned_Plural_new"), TracesLeft);
@@ -338,7 +338,7 @@ namespace CalsaDex
 				}
 				else
 				{
-					this.lblContext.Text = String.Format(lang.cResourceManager.LoadString("Private_Files_Found_Plural"), common.cGlobal.AppName);
+					this.lblContext.Text = String.Format(lang.cResourceManager.LoadString("Private_Files_Found_Plural"), cGlobal.GetProductName());
 				}
 
 				this.label7.Text = String.Format(lang.cResourceManager.LoadString("3_Traces_Cleaned_Plural_new"), TracesLeft);
@@ -394,7 +394,7 @@ namespace CalsaDex
                 if (this.IsPDFSelected)
                 {
                     DialogResult dr = cMessageBox.Show(lang.cResourceManager.LoadString("Delete_shred_pdf"),
-                        common.cGlobal.AppName, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
+                        cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
 
                     if (DialogResult.Yes == dr)
                     {

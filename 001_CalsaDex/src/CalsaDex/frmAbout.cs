@@ -87,15 +87,15 @@ namespace CalsaDex
             // (100,50) sized 800x600 and an About form sized 600x400 give (200,150). If the About
             // form is larger than the main window, the offsets become negative. If there is no
             // main-window instance, the start position from the resources is kept.
-            if (frmMain.Instance != null)
+            if (cGlobal.MainForm != null)
             {
-                if (!frmMain.Instance.IsDisposed)
+                if (!cGlobal.MainForm.IsDisposed)
                 {
                     this.StartPosition = FormStartPosition.Manual;
-                    Point location = frmMain.Instance.Location;
-                    int x = location.X + (frmMain.Instance.Size.Width - this.Width) / 2;
-                    location = frmMain.Instance.Location;
-                    int y = location.Y + (frmMain.Instance.Size.Height - this.Height) / 2;
+                    Point location = cGlobal.MainForm.Location;
+                    int x = location.X + (cGlobal.MainForm.Size.Width - this.Width) / 2;
+                    location = cGlobal.MainForm.Location;
+                    int y = location.Y + (cGlobal.MainForm.Size.Height - this.Height) / 2;
                     this.Location = new Point(x, y);
                 }
                 else
@@ -129,9 +129,9 @@ namespace CalsaDex
                     // relies on the expired check at the end of the else branch.
                     if (!cGlobal.cRegDetails.IsRegistered)
                     {
-                        if (cGlobal.TmSTAetIYO3 == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                        if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
-                            if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeFreeCleaning == "Y")
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "Y")
                                 this.aboutLblRegOrTrial.Text = cResourceManager.LoadString("licence_Free_Day_Trial");
                             else
                                 this.aboutLblRegOrTrial.Text = cResourceManager.LoadString("licence_Trial_message");
@@ -155,9 +155,9 @@ namespace CalsaDex
                     this.aboutLblRegOrTrial.Text = cResourceManager.LoadString("licence_Trial");
                     if (!cGlobal.cRegDetails.IsRegistered)
                     {
-                        if (cGlobal.TmSTAetIYO3 == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                        if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
-                            if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeFreeCleaning == "Y")
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "Y")
                                 this.aboutLblRegOrTrial.Text = cResourceManager.LoadString("licence_Free_Day_Trial");
                             else
                                 this.aboutLblRegOrTrial.Text = cResourceManager.LoadString("licence_Trial_message");
@@ -242,7 +242,7 @@ namespace CalsaDex
                             this.lnkLblFontChanger.Location = new Point(75, 108);
                             this.lblTechSupport.Location = new Point(275, 108);
                             this.lnkLblLangAndLook.Location = new Point(285, 108);
-                            if (!rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Y0hGr961irO())
+                            if (!cGlobal.IsStandardDpi())
                             {
                                 this.lblTechSupport.Location = new Point(285, 108);
                                 this.lnkLblLangAndLook.Location = new Point(295, 108);
@@ -286,7 +286,7 @@ namespace CalsaDex
                             // languages and falls through to the default layout at the end.
                             if (lower == "ja")
                             {
-                                flag = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Y0hGr961irO();
+                                flag = cGlobal.IsStandardDpi();
                             }
                             else
                             {
@@ -353,7 +353,7 @@ namespace CalsaDex
                                 this.lnkLblLangAndLook.Location = new Point(190, 108);
                                 // Dutch hides this label, although it is still positioned above.
                                 this.lblLangAndLookFL.Visible = false;
-                                if (!rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Y0hGr961irO())
+                                if (!cGlobal.IsStandardDpi())
                                 {
                                     this.lnkLblFontChanger.Location = new Point(70, 108);
                                     this.lblTechSupport.Location = new Point(180, 108);
@@ -432,7 +432,7 @@ namespace CalsaDex
             p.Dispose();
         }
 
-        private void FrmTestForm_Paint(object sender, PaintEventArgs e) => rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.F4WGrSho3Bm(this, e);
+        private void FrmTestForm_Paint(object sender, PaintEventArgs e) => cGlobal.DrawFormBorder(this, e);
 
         private void This_MouseDown(object sender, MouseEventArgs e)
         {
@@ -458,8 +458,8 @@ namespace CalsaDex
                     bool flag;
                     // The flag is false only for a one-time-email setup whose free clean count is
                     // 0. Only that case opens the NL registration form.
-                    if (cGlobal.TmSTAetIYO3 == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
-                        flag = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.IsFreeCleanDone != 0;
+                    if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                        flag = cGlobal.oSQLiteDB.IsFreeCleanDone != 0;
                     else
                         flag = true;
                     if (!flag)
@@ -471,7 +471,7 @@ namespace CalsaDex
                     {
                         // The purchase page opens before the modal registration form, and the
                         // registration form is disposed once it returns.
-                        Process.Start(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.MvfGrqN2fsc(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.Pn2wMTs2jp, "RegistrationWebsitePurchase"));
+                        Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, "RegistrationWebsitePurchase"));
                         frmRegistration registration = new frmRegistration();
                         this.ShowExternalForm((Form)registration, true);
                         registration.Dispose();
@@ -493,7 +493,7 @@ namespace CalsaDex
         {
             try
             {
-                Process.Start(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.tqdwsNWFZ4);
+                Process.Start(cGlobal.tqdwsNWFZ4);
             }
             catch (Exception ex)
             {
@@ -507,7 +507,7 @@ namespace CalsaDex
         {
             try
             {
-                Process.Start(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.MvfGrqN2fsc(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.Pn2wMTs2jp, "TechSupportWebsite"));
+                Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, "TechSupportWebsite"));
             }
             catch (Exception ex)
             {
@@ -541,13 +541,13 @@ namespace CalsaDex
             }
             if (!flag)
                 this.oTransDialog = new frmShowTransDialog();
-            this.oTransDialog.Owner = frmMain.Instance;
+            this.oTransDialog.Owner = cGlobal.MainForm;
             // oCallingForm is passed by ref, so the Close call below acts on whatever form the
             // call leaves in it.
-            this.oTransDialog.Show((IWin32Window)frmMain.Instance, ref oCallingForm, true);
-            flag = frmMain.Instance.IsDisposed;
+            this.oTransDialog.Show((IWin32Window)cGlobal.MainForm, ref oCallingForm, true);
+            flag = cGlobal.MainForm.IsDisposed;
             if (!flag)
-                frmMain.Instance.Activate();
+                cGlobal.MainForm.Activate();
             flag = this.oTransDialog.IsDisposed;
             if (!flag)
                 this.oTransDialog.Hide();
@@ -562,7 +562,7 @@ namespace CalsaDex
         {
             try
             {
-                string aboutResolutionChanger = toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.RDIwwvZrBH;
+                string aboutResolutionChanger = cGlobal.RDIwwvZrBH;
                 // An empty or null path skips the launch. If the launch fails, only the exception
                 // message is logged and the form stays open.
                 if (!string.IsNullOrEmpty(aboutResolutionChanger))
@@ -584,9 +584,9 @@ namespace CalsaDex
         {
             try
             {
-                if (!string.IsNullOrEmpty(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.TeXwgk1H6D))
+                if (!string.IsNullOrEmpty(cGlobal.TeXwgk1H6D))
                 {
-                    Process.Start(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.TeXwgk1H6D);
+                    Process.Start(cGlobal.TeXwgk1H6D);
                 }
             }
             catch (Exception ex)
@@ -601,9 +601,9 @@ namespace CalsaDex
         {
             try
             {
-                if (!string.IsNullOrEmpty(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.QnWwnlkwpu))
+                if (!string.IsNullOrEmpty(cGlobal.QnWwnlkwpu))
                 {
-                    Process.Start(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.QnWwnlkwpu);
+                    Process.Start(cGlobal.QnWwnlkwpu);
                 }
             }
             catch (Exception ex)
@@ -618,9 +618,9 @@ namespace CalsaDex
         {
             try
             {
-                if (!string.IsNullOrEmpty(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.AYMwm3oev0))
+                if (!string.IsNullOrEmpty(cGlobal.AYMwm3oev0))
                 {
-                    Process.Start(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.AYMwm3oev0);
+                    Process.Start(cGlobal.AYMwm3oev0);
                 }
             }
             catch (Exception ex)

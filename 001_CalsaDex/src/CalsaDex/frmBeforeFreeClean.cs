@@ -538,7 +538,7 @@ namespace CalsaDex
 		private void InitLogger()
 		{
 			logger.Logging = cGlobal.Logging;
-			logger.Area = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb;
+			logger.Area = cGlobal.GetProductName();
 			logger.ClassName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103193110);
 		}
 
@@ -625,7 +625,7 @@ namespace CalsaDex
 				// The fonts are set before LoadStrings, so a label that shrinks its text to fit
 				// measures the new text with the final font.
 				setFonts();
-				this.Text = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb;
+				this.Text = cGlobal.GetProductName();
 				InitLogger();
 				LoadStrings();
 			}
@@ -640,11 +640,11 @@ namespace CalsaDex
 			{
 				// The guarantee text is a format string, and the value passed here fills its first
 				// placeholder.
-				lblGuaranteeText.Text = string.Format(cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579238796)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb);
+				lblGuaranteeText.Text = string.Format(cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579238796)), cGlobal.GetProductName());
 				lblGuaranteeTitle.Text = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1255159509 + 2039823160) ^ -999959383));
 				// Only this setup type gets its heading, feature list and button texts from the
 				// string table. Other setup types keep the texts from the designer resources.
-				bool flag = cGlobal.TmSTAetIYO3 == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER;
+				bool flag = cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER;
 				if (flag)
 				{
 					lblHeading.Text = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002368203));
@@ -800,7 +800,7 @@ namespace CalsaDex
 		/// </summary>
 		private void frmBeforeFreeClean_Load(object b, EventArgs c)
 		{
-			cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417131920), (object)1, RegistryValueKind.DWord);
+			cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417131920), (object)1, RegistryValueKind.DWord);
 		}
 
 		/// <summary>
@@ -809,8 +809,8 @@ namespace CalsaDex
 		/// </summary>
 		private void btnClose_Click(object b, EventArgs c)
 		{
-			cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575073593), (object)0, RegistryValueKind.DWord);
-			cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860405996), (object)0, RegistryValueKind.DWord);
+			cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575073593), (object)0, RegistryValueKind.DWord);
+			cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860405996), (object)0, RegistryValueKind.DWord);
 			this.Close();
 		}
 
@@ -821,8 +821,8 @@ namespace CalsaDex
 				// The flag is set before the registry writes. A write that throws is logged and
 				// the form stays open, but the caller still sees true.
 				StartFreeClean = true;
-				cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103336404), (object)0, RegistryValueKind.DWord);
-				cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2102950257), (object)0, RegistryValueKind.DWord);
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103336404), (object)0, RegistryValueKind.DWord);
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2102950257), (object)0, RegistryValueKind.DWord);
 				this.Close();
 			}
 			catch (Exception ex)
@@ -838,9 +838,9 @@ namespace CalsaDex
 				// ShowRegistration is raised before the purchase page opens. If Process.Start
 				// throws, the flag stays true while the form stays open.
 				ShowRegistration = true;
-				Process.Start(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.MvfGrqN2fsc(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.Pn2wMTs2jp, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312793571)));
-				cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414040944), (object)0, RegistryValueKind.DWord);
-				cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24441645), (object)0, RegistryValueKind.DWord);
+				Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312793571)));
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414040944), (object)0, RegistryValueKind.DWord);
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24441645), (object)0, RegistryValueKind.DWord);
 				this.Close();
 			}
 			catch (Exception ex)
@@ -854,9 +854,9 @@ namespace CalsaDex
 			try
 			{
 				ShowRegistration = true;
-				Process.Start(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.MvfGrqN2fsc(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.Pn2wMTs2jp, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163808014)));
-				cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710824987), (object)0, RegistryValueKind.DWord);
-				cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971004046), (object)0, RegistryValueKind.DWord);
+				Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163808014)));
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710824987), (object)0, RegistryValueKind.DWord);
+				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971004046), (object)0, RegistryValueKind.DWord);
 				this.Close();
 			}
 			catch (Exception ex)
@@ -872,9 +872,9 @@ namespace CalsaDex
 		private void linkUpgradeToFull_LinkClicked(object b, LinkLabelLinkClickedEventArgs c)
 		{
 			ShowRegistration = true;
-			Process.Start(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.MvfGrqN2fsc(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.Pn2wMTs2jp, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136804469)));
-			cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265982349), (object)0, RegistryValueKind.DWord);
-			cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276344624), (object)0, RegistryValueKind.DWord);
+			Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136804469)));
+			cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265982349), (object)0, RegistryValueKind.DWord);
+			cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276344624), (object)0, RegistryValueKind.DWord);
 			this.Close();
 		}
 

@@ -42,13 +42,13 @@ namespace CalsaDex
                 // The joined text is used as a format string, so any literal braces in the
                 // resource would make string.Format throw; the catch then logs it and the body
                 // stays empty.
-                lblEULAContent.Text = string.Format(content, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb);
+                lblEULAContent.Text = string.Format(content, cGlobal.GetProductName());
                 content = null;
                 lines = null;
             }
             catch (Exception ex)
             {
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog(string.Concat(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276466268), ex.Message));
+                cGlobal.Logger.WriteLog(string.Concat(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276466268), ex.Message));
             }
         }
 
@@ -62,7 +62,7 @@ namespace CalsaDex
                 lblUpdateTitle.Font = cGlobal.AppFontMoreBigRegular;
                 lblEULAContent.Font = cGlobal.AppFontBigRegular;
                 // When this check is false the title label is moved down by 2 pixels.
-                if (!rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Y0hGr961irO())
+                if (!cGlobal.IsStandardDpi())
                 {
                     lblUpdateTitle.Location = new Point(lblUpdateTitle.Location.X, lblUpdateTitle.Location.Y + 2);
                 }

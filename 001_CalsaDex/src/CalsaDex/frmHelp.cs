@@ -423,8 +423,8 @@ namespace CalsaDex
                 // while IsFreeCleanDone is 0. Any other combination gets the standard registration
                 // form.
                 if (
-                    (cGlobal.DemoMode == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER
-                    && Program.g_Settings.IsFreeCleanDone == 0)
+                    (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER
+                    && cGlobal.oSQLiteDB.IsFreeCleanDone == 0)
                 )
                 {
                     frmRegistration_NL dlgRegNL = new frmRegistration_NL(false);
@@ -515,16 +515,16 @@ namespace CalsaDex
    
             // The helper dialog is owned by the main window, so the chosen form opens over it and
             // goes with it when it is minimised or closed.
-            this.frmExternalUI.Owner = Program.MainForm;
+            this.frmExternalUI.Owner = cGlobal.MainForm;
             // The lines below run only after this call returns. They hide the helper and close the
             // shown form, so each form passed in is used for a single showing.
-            this.frmExternalUI.Show(Program.MainForm, ref oToShow, true);
+            this.frmExternalUI.Show(cGlobal.MainForm, ref oToShow, true);
            
             // The main window may have been disposed while the dialog was open. Activating it then
             // would throw, so it is checked first.
-            if (!Program.MainForm.IsDisposed)
+            if (!cGlobal.MainForm.IsDisposed)
             {
-                Program.MainForm.Activate();
+                cGlobal.MainForm.Activate();
             }
             // The helper can be disposed while the chosen form is up, so Hide is called only while
             // it still exists.

@@ -78,17 +78,17 @@ namespace CalsaDex
             // Centre the dialog over the main window while that window is alive. Example: main at
             // (100,100), size 800x600, dialog 400x300 gives (100+200, 100+150) = (300,250).
             // Otherwise the designer's start position applies.
-            if (cUIHelper.MainForm != null && !cUIHelper.MainForm.IsDisposed)
+            if (cGlobal.MainForm != null && !cGlobal.MainForm.IsDisposed)
             {
                 // Without Manual, the form would ignore the Location set below.
                 StartPosition = FormStartPosition.Manual;
-                Point location = cUIHelper.MainForm.Location;
-                location.X += (cUIHelper.MainForm.Size.Width - this.Width) / 2;
-                location.Y += (cUIHelper.MainForm.Size.Height - this.Height) / 2;
+                Point location = cGlobal.MainForm.Location;
+                location.X += (cGlobal.MainForm.Size.Width - this.Width) / 2;
+                location.Y += (cGlobal.MainForm.Size.Height - this.Height) / 2;
                 Location = location;
             }
 
-            this.Text = cUIHelper.ProductName;
+            this.Text = cGlobal.GetProductName();
             InitLogger();
             SetTexts();
         }
@@ -96,7 +96,7 @@ namespace CalsaDex
         private void InitLogger()
         {
             logger.Logging = cGlobal.Logging;
-            logger.Area = cUIHelper.ProductName;
+            logger.Area = cGlobal.GetProductName();
             logger.ClassName = "frmLimitReminder";
         }
 
@@ -109,11 +109,11 @@ namespace CalsaDex
             try
             {
                 // The resource string takes the product name as format argument {0}.
-                cLabel1.Text = string.Format(cResourceManager.LoadString("LimitReminder_ProductInfo"), cUIHelper.ProductName);
+                cLabel1.Text = string.Format(cResourceManager.LoadString("LimitReminder_ProductInfo"), cGlobal.GetProductName());
                 lblMainLimitsAvailablePn1.Text = cResourceManager.LoadString("LimitReminder_Heading");
                 cButton1.Text = cResourceManager.LoadString("LimitReminder_Later");
                 btnClose.Text = cResourceManager.LoadString("LimitReminder_Buy");
-                lblLimitBreachTimeoutDetails.Text = string.Format(cResourceManager.LoadString("LimitReminder_Description"), cUIHelper.ProductName);
+                lblLimitBreachTimeoutDetails.Text = string.Format(cResourceManager.LoadString("LimitReminder_Description"), cGlobal.GetProductName());
                 lblMainTitle.Text = cResourceManager.LoadString("LimitReminder_Title");
                 cLabel2.Text = cResourceManager.LoadString("LimitReminder_Alert");
             }
@@ -138,8 +138,8 @@ namespace CalsaDex
                 lblMainTitle.Font = cGlobal.AppFontUKTitleBold;
                 lblMainLimitsAvailablePn0.Font = cGlobal.AppFontNormalRegular;
                 cLabel3.Font = cGlobal.AppFontBiggestBold;
-                cUIHelper.SetButtonFont(cButton1, cGlobal.AppFontBigRegular);
-                cUIHelper.SetButtonFont(btnClose, cGlobal.AppFontBigBold);
+                cGlobal.SetButtonFont(cButton1, cGlobal.AppFontBigRegular);
+                cGlobal.SetButtonFont(btnClose, cGlobal.AppFontBigBold);
                 lblLimitBreachDetails.Font = cGlobal.AppFontMoreBigRegular;
                 lblLastScanSession.Font = cGlobal.AppFontNormalRegular;
 
@@ -186,7 +186,7 @@ namespace CalsaDex
                                 cLabel2.Font = cGlobal.AppFont10pxRegular;
                                 // On lower resolutions German uses the small font for the alert,
                                 // instead of the 10px one.
-                                if (!cUIHelper.IsHighResolution())
+                                if (!cGlobal.IsStandardDpi())
                                 {
                                     cLabel2.Font = cGlobal.AppFontSmallRegular;
                                 }
@@ -302,11 +302,11 @@ namespace CalsaDex
             {
                 if (cGlobal.cRegDetails.IsExpired)
                 {
-                    Process.Start(cUIHelper.BuildUrl(cLinks.PurchaseUrl, "renew"));
+                    Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, "renew"));
                 }
                 else
                 {
-                    Process.Start(cUIHelper.BuildUrl(cLinks.PurchaseUrl, "upgrade"));
+                    Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, "upgrade"));
                 }
                 Close();
             }
@@ -338,7 +338,7 @@ namespace CalsaDex
                 else
                 {
                     lblMainTitle.Text = cResourceManager.LoadString("LimitReminder_LastTraceTitle");
-                    lblLimitBreachTimeoutDetails.Text = string.Format(cResourceManager.LoadString("LimitReminder_LastTraceDescription"), cUIHelper.ProductName);
+                    lblLimitBreachTimeoutDetails.Text = string.Format(cResourceManager.LoadString("LimitReminder_LastTraceDescription"), cGlobal.GetProductName());
                 }
 
                 // The base language has its own count string. Every other language uses the
@@ -392,7 +392,7 @@ namespace CalsaDex
                         lblMainTitle.Font = cGlobal.AppFontNormalBold;
                     }
 
-                    lblLimitBreachTimeoutDetails.Text = string.Format(cResourceManager.LoadString("LimitReminder_TracesDescription"), cUIHelper.ProductName);
+                    lblLimitBreachTimeoutDetails.Text = string.Format(cResourceManager.LoadString("LimitReminder_TracesDescription"), cGlobal.GetProductName());
                 }
 
                 // Count formatted as {0} into the plural resource string, e.g. 5 gives that string

@@ -183,7 +183,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(string.Format(StringDecryptor.Instance.Decrypt(41712), this.Name, exception.ToString()));
+                cGlobal.Logger.WriteLog(string.Format(StringDecryptor.Instance.Decrypt(41712), this.Name, exception.ToString()));
             }
         }
 
@@ -208,7 +208,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(41804) + exception.Message);
+                cGlobal.Logger.WriteLog(StringDecryptor.Instance.Decrypt(41804) + exception.Message);
             }
         }
 
@@ -219,7 +219,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(41866) + exception.Message);
+                cGlobal.Logger.WriteLog(StringDecryptor.Instance.Decrypt(41866) + exception.Message);
             }
         }
 
@@ -233,14 +233,14 @@ namespace CalsaDex
                 this.lblCallUs.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Instance.Decrypt(41962));
                 this.lblPhoneNumber.Text = frmMains.getPhoneNo();
                 this.lblDescription.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Instance.Decrypt(41980));
-                this.lblSupportInfo.Text = Convert.ToString(cGlobal.GetSettingValue(StringDecryptor.Instance.Decrypt(41998), StringDecryptor.Instance.Decrypt(42028)));
+                this.lblSupportInfo.Text = Convert.ToString(cGlobal.GetRegistryValue(StringDecryptor.Instance.Decrypt(41998), StringDecryptor.Instance.Decrypt(42028)));
                 this.lblPhoneNumberBottom.Text = frmMains.getPhoneNo();
                 this.lblSubHeading.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Instance.Decrypt(42072));
                 this.lblNote.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Instance.Decrypt(42090));
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(42108) + exception.Message);
+                cGlobal.Logger.WriteLog(StringDecryptor.Instance.Decrypt(42108) + exception.Message);
             }
         }
 
@@ -259,7 +259,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(42162) + exception.Message);
+                cGlobal.Logger.WriteLog(StringDecryptor.Instance.Decrypt(42162) + exception.Message);
             }
         }
 
@@ -281,7 +281,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(42250) + exception.Message);
+                cGlobal.Logger.WriteLog(StringDecryptor.Instance.Decrypt(42250) + exception.Message);
             }
         }
 
@@ -303,7 +303,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(42344) + exception.Message);
+                cGlobal.Logger.WriteLog(StringDecryptor.Instance.Decrypt(42344) + exception.Message);
             }
         }
 
@@ -327,7 +327,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(StringDecryptor.Instance.Decrypt(42452) + exception.Message);
+                cGlobal.Logger.WriteLog(StringDecryptor.Instance.Decrypt(42452) + exception.Message);
             }
         }
 

@@ -17,13 +17,13 @@ namespace CalsaDex
         /// </summary>
         private void ShowResultRoasterNag()
         {
-            bool bShowNag = Convert.ToBoolean(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rNwGrC54kTX(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78436002), 1));
+            bool bShowNag = Convert.ToBoolean(ElreTia.cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78436002), 1));
 
             if (bShowNag)
             {
                 // Number of times the results popup has already been shown. It is read from a
                 // stored setting and defaults to 0 when the value is absent.
-                int count = Convert.ToInt32(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rNwGrC54kTX(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1624083683), 0));
+                int count = Convert.ToInt32(ElreTia.cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1624083683), 0));
                 if (count < 3)
                 {
                     // The popup only appears when the last scan found something. With zero items
@@ -36,7 +36,7 @@ namespace CalsaDex
                         var result = oResultPopup.ShowDialog();
                         // The counter is written after the dialog closes, so a popup that was
                         // dismissed in any way still counts toward the limit of three.
-                        rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.cXkGrvucXY6(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24306807),
+                        ElreTia.cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24306807),
                             ++count, Microsoft.Win32.RegistryValueKind.DWord);
 
                         // Any answer other than OK ends the application. OK resumes it by running
@@ -66,7 +66,7 @@ namespace CalsaDex
       
         private void btnDonate_Click(object sender, EventArgs e)
         {
-            string sTemp = ElreTia.cGlobal.sAfGzEWDN0f(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488840131), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417056990)).ToString();
+            string sTemp = ElreTia.cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488840131), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417056990)).ToString();
             if (sTemp == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955219547))
             {
                 return;
@@ -201,7 +201,7 @@ namespace CalsaDex
         {
             try
             {
-                System.Diagnostics.Process.Start(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.tqdwsNWFZ4);
+                System.Diagnostics.Process.Start(ElreTia.cGlobal.tqdwsNWFZ4);
             }
             catch (Exception ex)
             {
@@ -303,7 +303,7 @@ namespace CalsaDex
                 bZ8GU1dHuE7.Show(this, this.Width - 265, 30);
 
             }
-            catch (Exception ex) { rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143614374) + ex.Message); }
+            catch (Exception ex) { ElreTia.cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143614374) + ex.Message); }
 
         }
 
@@ -333,11 +333,11 @@ namespace CalsaDex
                         // The language choice is saved to the registry before the restart, so the
                         // new process starts in the chosen language.
                         CalsaDex.lang.cGlobalSettings.oScanSettings.SetLanguageInRegistry();
-                        ElreTia.cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314584012), 1, Microsoft.Win32.RegistryValueKind.DWord);
-                        ElreTia.cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701216849), 1, Microsoft.Win32.RegistryValueKind.DWord);
+                        ElreTia.cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314584012), 1, Microsoft.Win32.RegistryValueKind.DWord);
+                        ElreTia.cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701216849), 1, Microsoft.Win32.RegistryValueKind.DWord);
                         LbMGUsooveK = true;
 
-                        ElreTia.cGlobal.xqqGzWFXBoj(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265735891), 1, Microsoft.Win32.RegistryValueKind.DWord);
+                        ElreTia.cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265735891), 1, Microsoft.Win32.RegistryValueKind.DWord);
                         // Starts a fresh copy and then ends this one. Environment.Exit(-1) ends
                         // the process even if Application.Exit leaves forms or threads running.
                         System.Diagnostics.Process.Start(Application.ExecutablePath);
@@ -358,7 +358,7 @@ namespace CalsaDex
                 bZ8GU1dHuE7.Show(this, this.Width - 265, 30);
                 yr5GUIcthAl.Location = new System.Drawing.Point(706, 1);
             }
-            catch (Exception ex) { rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971135178) + ex.Message); }
+            catch (Exception ex) { ElreTia.cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971135178) + ex.Message); }
         }
 
         private void checkForUpdateToolStripMenuItem_Click(object sender, EventArgs e)
@@ -404,8 +404,8 @@ namespace CalsaDex
             {
                 // Opens the page in the default browser, then raises the handler with null
                 // arguments.
-                System.Diagnostics.Process.Start(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.MvfGrqN2fsc(toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.Pn2wMTs2jp, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495156443)));
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK.b8nGNJ2xhJ4(null, null);
+                System.Diagnostics.Process.Start(ElreTia.cGlobal.BuildUrl(ElreTia.cGlobal.Pn2wMTs2jp, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495156443)));
+                ElreTia.cGlobal.MainForm.b8nGNJ2xhJ4(null, null);
             }
             catch (Exception ex)
             {

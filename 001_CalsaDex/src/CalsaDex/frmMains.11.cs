@@ -44,7 +44,7 @@ namespace CalsaDex
 				}
 			}
 			cGlobal.I2tGQlpLBbJ = true;
-			cGlobal.rpCGQLouh1y = true;
+			cGlobal.bHiddenToTray = true;
 			base.Hide();
 			base.ShowInTaskbar = false;
 			// The icon is made invisible while its icon, menu and balloon text are still assigned,
@@ -71,7 +71,7 @@ namespace CalsaDex
 					openForm.WindowState = FormWindowState.Minimized;
 				}
 			}
-			cGlobal.rpCGQLouh1y = true;
+			cGlobal.bHiddenToTray = true;
 			base.Hide();
 			base.ShowInTaskbar = false;
 			// The icon must be visible here, since the window is hidden and off the taskbar and
@@ -81,8 +81,8 @@ namespace CalsaDex
 			this.notifyIconForSystray.ContextMenuStrip = this.contextMenuForSystray;
 			// The localized "NotifyBalloonMsg" resource is a format string whose {0} gets
 			// cGlobal.R5AGQh1o8tb. The same value is used as the balloon title.
-			this.notifyIconForSystray.BalloonTipText = string.Format(cResourceManager.LoadString("NotifyBalloonMsg"), cGlobal.R5AGQh1o8tb);
-			this.notifyIconForSystray.BalloonTipTitle = cGlobal.R5AGQh1o8tb;
+			this.notifyIconForSystray.BalloonTipText = string.Format(cResourceManager.LoadString("NotifyBalloonMsg"), cGlobal.GetProductName());
+			this.notifyIconForSystray.BalloonTipTitle = cGlobal.GetProductName();
 		}
 
 		/// <summary>

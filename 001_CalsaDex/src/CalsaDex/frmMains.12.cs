@@ -138,7 +138,7 @@ namespace CalsaDex
 
                     // The scanning animation only plays when this check returns false; otherwise
                     // the loader is shown without it.
-                    if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Y0hGr961irO() == false)
+                    if (cGlobal.IsStandardDpi() == false)
                     {
                         uu8GUMA1CPb.PlayScanningAvi(uu8GUMA1CPb.pictureBoxAVI.Handle);
                     }

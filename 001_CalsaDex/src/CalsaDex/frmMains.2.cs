@@ -165,8 +165,8 @@ namespace CalsaDex
 
                 // Both global references point at this form before any nag or offer form is built,
                 // since those reach back through mainFormReference.
-                CGlobalVariables.cGV.frmRef = this;
-                CGlobalVariables.cGV.mainFormReference = this;
+                cGlobal.MainForm = this;
+                cGlobal.MainForm = this;
 
                 // The support nag is given this form as its owner and the phone number looked up
                 // at construction time.
@@ -176,7 +176,7 @@ namespace CalsaDex
 
                 // A FullAccess utility-kit case is treated like an active registration for the
                 // upgrade button and the isReg flag, even without a registration.
-                if ((cGlobal.cRegDetails.IsRegistered && !cGlobal.cRegDetails.IsExpired) || CGlobalVariables.cGV.utilityKitCase == eUtilityKitCase.FullAccess)
+                if ((cGlobal.cRegDetails.IsRegistered && !cGlobal.cRegDetails.IsExpired) || cGlobal.utilityKitCase == eUtilityKitCase.FullAccess)
                 {
 
                     btnUpgrade.Visible = false;
@@ -205,17 +205,17 @@ namespace CalsaDex
                 // Request-file parameters are read before the launch-mode branches, because the
                 // first-install and free-cleanup checks read values from oRequestFile.
                 GetPMParameterFromRequestFile(); //Get UTM btn type and sremaining es and eshighlight
-                CGlobalVariables.cGV.oRequestFile.GetSetupType();
+                cGlobal.oSQLiteDB.GetSetupType();
                 ShowInTaskbar = true;
 
                 // Launch modes are checked in a fixed order: a scheduled start wins over a
                 // minimized start, which wins over first install, which wins over a post-update
                 // launch. Only one of these branches runs per launch.
-                if (CGlobalVariables.cGV.bStartFromSchedule)
+                if (cGlobal.bStartFromSchedule)
                 {
                     startScanFromschdeule();
                 }
-                else if (CGlobalVariables.cGV.bStartMinimized)
+                else if (cGlobal.bStartMinimized)
                 {
                     // Opacity 0 together with hiding from the taskbar keeps the form created but
                     // invisible during a minimized start.
@@ -226,7 +226,7 @@ namespace CalsaDex
                         // The welcome nag in a minimized start appears only for unregistered users
                         // when the registry value reads "1". The 1 passed in is the value used
                         // when the key is absent, so a missing key still shows the nag.
-                        if (Convert.ToString(CGlobalVariables.cGV.GetRegistryValue("WELCOME_NAG_KEY", 1)) == "1")
+                        if (Convert.ToString(cGlobal.GetRegistryValue("WELCOME_NAG_KEY", 1)) == "1")
                         {
                             showWelcomeNag();
                         }
@@ -235,11 +235,11 @@ namespace CalsaDex
                 else if (cGlobal.PARAM_LIST != null && cGlobal.PARAM_LIST.Contains(cGlobal.PARAM_FIRSTINSTALL))
                 {
                     cGlobal.FirstInstallDate = DateTime.Now.ToString("DATE_FORMAT");
-                    if (CGlobalVariables.cGV.oRequestFile.Get_AFTINSTS == "1")
+                    if (cGlobal.oSQLiteDB.Get_AFTINSTS == "1")
                     {
                         // The after-install URL is fired only when the request file's AFTINSTS
                         // value is "1".
-                        SilentUrlfire(CGlobalVariables.cGV.GetUrl(eUrlType.AfterInstall, "AFTER_INSTALL_URL_PARAMS"), true);
+                        SilentUrlfire(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, "AFTER_INSTALL_URL_PARAMS"), true);
                     }
                 }
                 else if (cGlobal.PARAM_LIST != null && cGlobal.PARAM_LIST.Contains("UPDATE_PARAM"))
@@ -247,7 +247,7 @@ namespace CalsaDex
                     try
                     {
                         cGlobal.UpdateDate = DateTime.Now.ToString("DATE_FORMAT");
-                        Process.Start(CGlobalVariables.cGV.GetUrl(eUrlType.AfterUpdate, "AFTER_UPDATE_URL_PARAMS"));
+                        Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, "AFTER_UPDATE_URL_PARAMS"));
 
                         sInstallFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "OLD_INSTALL_FOLDER");
                         // The old install folder is removed only when it has no files and no
@@ -279,7 +279,7 @@ namespace CalsaDex
                             ShowExternalForm(oFrmUpdateOfferAPC, true);
                             if (oFrmUpdateOfferAPC.DownloadOffer)
                             {
-                                CGlobalVariables.cGV.mainFormReference.FireEventTrackingPixelInThread("UPDATE_OFFER_EVENT", new object[] { cEnums.eUTM_BTN_TYPE.AfterUpdateOfferShow_tryitnow_new_fifteen.ToString(), "APC_OFFER_LABEL" });
+                                cGlobal.MainForm.FireEventTrackingPixelInThread("UPDATE_OFFER_EVENT", new object[] { cEnums.eUTM_BTN_TYPE.AfterUpdateOfferShow_tryitnow_new_fifteen.ToString(), "APC_OFFER_LABEL" });
                                 cGlobal.bAPCOfferAccepted = true;
                                 sDownloadUrl = Convert.ToString(ConfigurationManager.AppSettings["APC_DOWNLOAD_URL"]);
                                 oFrmOfferDownloadProgress = new frmOfferDownloadProgress(sDownloadUrl, cGlobal.eUpdateOffer.APCOffer);
@@ -299,7 +299,7 @@ namespace CalsaDex
                                 ShowExternalForm(oFrmUpdateOfferASP, true);
                                 if (oFrmUpdateOfferASP.DownloadOffer)
                                 {
-                                    CGlobalVariables.cGV.mainFormReference.FireEventTrackingPixelInThread("UPDATE_OFFER_EVENT", new object[] { cEnums.eUTM_BTN_TYPE.AfterUpdateOfferShow_tryitnow_new_fifteen.ToString(), "ASP_OFFER_LABEL" });
+                                    cGlobal.MainForm.FireEventTrackingPixelInThread("UPDATE_OFFER_EVENT", new object[] { cEnums.eUTM_BTN_TYPE.AfterUpdateOfferShow_tryitnow_new_fifteen.ToString(), "ASP_OFFER_LABEL" });
                                     cGlobal.bASPOfferAccepted = true;
                                     sDownloadUrl = Convert.ToString(ConfigurationManager.AppSettings["ASP_DOWNLOAD_URL"]);
                                     oFrmOfferDownloadProgress = new frmOfferDownloadProgress(sDownloadUrl, cGlobal.eUpdateOffer.ASPOffer);
@@ -319,7 +319,7 @@ namespace CalsaDex
                                     ShowExternalForm(oFrmUpdateOfferPR, true);
                                     if (oFrmUpdateOfferPR.DownloadOffer)
                                     {
-                                        CGlobalVariables.cGV.mainFormReference.FireEventTrackingPixelInThread("UPDATE_OFFER_EVENT", new object[] { cEnums.eUTM_BTN_TYPE.AfterUpdateOfferShow_tryitnow_new_fifteen.ToString(), "PR_OFFER_LABEL" });
+                                        cGlobal.MainForm.FireEventTrackingPixelInThread("UPDATE_OFFER_EVENT", new object[] { cEnums.eUTM_BTN_TYPE.AfterUpdateOfferShow_tryitnow_new_fifteen.ToString(), "PR_OFFER_LABEL" });
                                         cGlobal.bPROfferAccepted = true;
                                         sDownloadUrl = Convert.ToString(ConfigurationManager.AppSettings["PR_DOWNLOAD_URL"]);
                                         oFrmOfferDownloadProgress = new frmOfferDownloadProgress(sDownloadUrl, cGlobal.eUpdateOffer.PROffer);
@@ -338,7 +338,7 @@ namespace CalsaDex
                         // scanning.
                         if (cGlobal.IsOldBuild)
                         {
-                            CGlobalVariables.cGV.migrateOldSettings();
+                            cGlobal.migrateOldSettings();
                             oPersonalInformationVault = new cPersonalInformationVault();
                             oPersonalInformationVault.loadfromOldDBAndInsertInNew();
                             startScanFromschdeule();
@@ -361,7 +361,7 @@ namespace CalsaDex
                         // free-cleanup setup below still runs, but steps later in this branch,
                         // such as the auto-scan timer, are skipped.
                         ex = ex1;
-                        CGlobalVariables.cGV.oLogger.WriteLog(string.Concat("UPDATE_ERROR_PREFIX", ex.Message));
+                        cGlobal.Logger.WriteLog(string.Concat("UPDATE_ERROR_PREFIX", ex.Message));
                     }
                 }
 
@@ -384,7 +384,7 @@ namespace CalsaDex
                         if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
                             btnFreeCleanup.Visible = false;
-                            if (CGlobalVariables.cGV.oRequestFile.OneTimeFreeCleaning == "1")
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "1")
                             {
                                 btnFreeCleanup.Text = lang.cResourceManager.LoadString("frmMains_OneTimeFetch");
                                 // The one-time cleanup nag needs the startup-nag parameter without
@@ -444,7 +444,7 @@ namespace CalsaDex
                         if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
                             btnFreeCleanup.Visible = false;
-                            if (CGlobalVariables.cGV.oRequestFile.OneTimeFreeCleaning == "1")
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "1")
                             {
                                 btnFreeCleanup.Text = lang.cResourceManager.LoadString("frmMains_OneTimeFetch");
                                 if (cGlobal.PARAM_LIST != null && !cGlobal.PARAM_LIST.Contains(cGlobal.PARAM_Startup) && cGlobal.PARAM_LIST.Contains(cGlobal.PARAM_StartupNag))
@@ -466,7 +466,7 @@ namespace CalsaDex
             catch (Exception ex0)
             {
                 ex = ex0;
-                CGlobalVariables.cGV.oLogger.WriteLog(string.Concat("Error:-", ex.Message));
+                cGlobal.Logger.WriteLog(string.Concat("Error:-", ex.Message));
 
             }
 

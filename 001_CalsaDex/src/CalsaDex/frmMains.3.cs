@@ -55,7 +55,7 @@ namespace CalsaDex
                 this.ShowExternalForm(afterFree24HoursCleanNag, true);
                 if (afterFree24HoursCleanNag.ShowRegistrationForm)
                 {
-                    frmParent.Instance.btnRegister_Click(null, null);
+                    cGlobal.MainForm.btnRegister_Click(null, null);
                 }
             }
             catch (Exception ex)
@@ -78,7 +78,7 @@ namespace CalsaDex
                 this.ShowExternalForm(afterFree24HoursCleaningNag, true);
                 if (afterFree24HoursCleaningNag.ShowRegistrationForm)
                 {
-                    frmParent.Instance.btnRegister_Click(null, null);
+                    cGlobal.MainForm.btnRegister_Click(null, null);
                 }
             }
             catch (Exception ex)
@@ -231,9 +231,9 @@ namespace CalsaDex
                 this.NKcGlHGClTi.WriteLog("clsSendAlert BrowserStartupCountNag start");
                 // The next line overwrites this value.
                 this.dtScanDateTime = DateTime.Now;
-                this.dtScanDateTime = DateTime.Now.AddMinutes((double)cGlobal.GetLogOffInterval());
+                this.dtScanDateTime = DateTime.Now.AddMinutes((double)cGlobal.GetNotificationDelay());
                 this.CreateOneTimeSchedule("/U:3", "_Startup");
-                cGlobal.SetAppSettings("IsBrowserStartup", 1, RegistryValueKind.DWord);
+                cGlobal.SetRegistryValue("IsBrowserStartup", 1, RegistryValueKind.DWord);
                 this.dtScanDateTime = default(DateTime);
             }
             catch (Exception ex)
@@ -345,7 +345,7 @@ namespace CalsaDex
                     if (Math.Abs(firefoxSeconds) >= nearestSeconds)
                     {
                         nearestSeconds = Math.Abs(firefoxSeconds);
-                        cGlobal.SetAppSettings("bi", 2, RegistryValueKind.DWord);
+                        cGlobal.SetRegistryValue("bi", 2, RegistryValueKind.DWord);
                     }
                 }
                 if (isIERunning)
@@ -358,7 +358,7 @@ namespace CalsaDex
                     if (Math.Abs(ieSeconds) <= nearestSeconds)
                     {
                         nearestSeconds = Math.Abs(ieSeconds);
-                        cGlobal.SetAppSettings("bi", 1, RegistryValueKind.DWord);
+                        cGlobal.SetRegistryValue("bi", 1, RegistryValueKind.DWord);
                     }
                 }
                 if (isChromeRunning)
@@ -371,7 +371,7 @@ namespace CalsaDex
                     if (Math.Abs(chromeSeconds) <= nearestSeconds)
                     {
                         nearestSeconds = Math.Abs(chromeSeconds);
-                        cGlobal.SetAppSettings("bi", 4, RegistryValueKind.DWord);
+                        cGlobal.SetRegistryValue("bi", 4, RegistryValueKind.DWord);
                     }
                 }
                 if (isEdgeRunning)
@@ -384,7 +384,7 @@ namespace CalsaDex
                     if (Math.Abs(edgeSeconds) <= nearestSeconds)
                     {
                         nearestSeconds = Math.Abs(edgeSeconds);
-                        cGlobal.SetAppSettings("bi", 3, RegistryValueKind.DWord);
+                        cGlobal.SetRegistryValue("bi", 3, RegistryValueKind.DWord);
                     }
                 }
                 if (isOperaRunning)
@@ -397,13 +397,13 @@ namespace CalsaDex
                     if (Math.Abs(operaSeconds) <= nearestSeconds)
                     {
                         nearestSeconds = Math.Abs(operaSeconds);
-                        cGlobal.SetAppSettings("bi", 0, RegistryValueKind.DWord);
+                        cGlobal.SetRegistryValue("bi", 0, RegistryValueKind.DWord);
                     }
                 }
             }
             catch (Exception ex)
             {
-                frmParent.clog.WriteLog("AllBrowserRunningList" + ex.Message);
+                cGlobal.Logger.WriteLog("AllBrowserRunningList" + ex.Message);
             }
             return result;
         }
@@ -422,7 +422,7 @@ namespace CalsaDex
                 this.Visible = true;
                 this.IsLog_CreateLogChecked = this.bCreateLog;
                 this.dtScanDateTime = DateTime.Now;
-                if (frmParent.IsIndividual1Block)
+                if (cGlobal.IsIndividual1Block)
                 {
                     this.SetDefault4BrowserModule();
                     browserSlctChange = 0;
@@ -448,7 +448,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                frmParent.clog.WriteLog("Free_Scan.cs.10.115" + ex.Message);
+                cGlobal.Logger.WriteLog("Free_Scan.cs.10.115" + ex.Message);
             }
         }
 

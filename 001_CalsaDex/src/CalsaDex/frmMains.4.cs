@@ -134,7 +134,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cGlobal.cLogForInfo.WriteLog("On Nag timer elapsed " + ex.Message);
+                cGlobal.Logger.WriteLog("On Nag timer elapsed " + ex.Message);
             }
         }
 
@@ -149,7 +149,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cGlobal.cLogForInfo.WriteLog(StringTable.Decrypt(-163666758 ^ -163942442) + ex.Message);
+                cGlobal.Logger.WriteLog(StringTable.Decrypt(-163666758 ^ -163942442) + ex.Message);
             }
         }
 
@@ -203,7 +203,7 @@ namespace CalsaDex
                 dtScanDateTime = System.DateTime.Now;
                 // The delay is the data-watcher interval in minutes. After the popup call returns,
                 // dtScanDateTime is reset to default(DateTime).
-                this.dtScanDateTime = System.DateTime.Now.AddMinutes(ElreTia.cGlobal.GetDataWatcherInterval());
+                this.dtScanDateTime = System.DateTime.Now.AddMinutes(ElreTia.cGlobal.GetNotificationInterval());
                 LaunchCountResult("Auto_Scan", "");
                 // Resetting here means an auto scan leaves no pending scan time behind, unlike the
                 // prompted scans, which keep theirs.
@@ -304,12 +304,12 @@ namespace CalsaDex
                 notifyIconForSystray.Icon = Icon;
                 notifyIconForSystray.ContextMenuStrip = contextMenuForSystray;
 
-                notifyIconForSystray.BalloonTipText = string.Format(lang.cResourceManager.LoadString("MINIMIZED_TO_TRAY"), cGlobal.sAppName);
-                notifyIconForSystray.BalloonTipTitle = cGlobal.sAppName;
-                notifyIconForSystray.Text = cGlobal.sAppName;
+                notifyIconForSystray.BalloonTipText = string.Format(lang.cResourceManager.LoadString("MINIMIZED_TO_TRAY"), cGlobal.GetProductName());
+                notifyIconForSystray.BalloonTipTitle = cGlobal.GetProductName();
+                notifyIconForSystray.Text = cGlobal.GetProductName();
 
 
-                CRaGUdBF4hi.Text = string.Format(lang.cResourceManager.LoadString("SHOW_APP_NAME"), cGlobal.sAppName);
+                CRaGUdBF4hi.Text = string.Format(lang.cResourceManager.LoadString("SHOW_APP_NAME"), cGlobal.GetProductName());
                 z7TGUuli4vf.Text = lang.cResourceManager.LoadString("FULLYSCAN_TITLE");
 
 
@@ -481,7 +481,7 @@ namespace CalsaDex
             {
                 // An empty or missing setting falls back to the built-in number. An exception
                 // returns whatever was set so far, which can be an empty string.
-                phone = Convert.ToString(cGlobal.Get_SupportNoStatus("PHONE_NUMBER", String.Empty));
+                phone = Convert.ToString(cGlobal.GetRegistryValue("PHONE_NUMBER", String.Empty));
                 if (string.IsNullOrEmpty(phone))
                 {
                     phone = "1-800-555-0100";
@@ -531,7 +531,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cGlobal.cLogForInfo.WriteLog("showing support nag " + ex.Message);
+                cGlobal.Logger.WriteLog("showing support nag " + ex.Message);
             }
         }
 
@@ -550,7 +550,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cGlobal.cLogForInfo.WriteLog("hiding support nag" + ex.Message);
+                cGlobal.Logger.WriteLog("hiding support nag" + ex.Message);
             }
         }
 
@@ -560,7 +560,7 @@ namespace CalsaDex
             string phone = string.Empty;
             try
             {
-                phone = Convert.ToString(cGlobal.Get_SupportNoStatus("PHONE_NUMBER", String.Empty));
+                phone = Convert.ToString(cGlobal.GetRegistryValue("PHONE_NUMBER", String.Empty));
                 if (string.IsNullOrEmpty(phone))
                 {
 
@@ -609,7 +609,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cGlobal.cLogForInfo.WriteLog("On scanenvionprogress from context " + ex.Message);
+                cGlobal.Logger.WriteLog("On scanenvionprogress from context " + ex.Message);
             }
         }
 
@@ -627,7 +627,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cGlobal.cLogForInfo.WriteLog("closing notifyIconForSystray " + ex.Message);
+                cGlobal.Logger.WriteLog("closing notifyIconForSystray " + ex.Message);
             }
         }
 
@@ -645,8 +645,8 @@ namespace CalsaDex
                 // ShowBalloonTip.
                 if (!this.Visible && !cGlobal.bIsLaunchedFromContextMenu)
                 {
-                    notifyIconForSystray.BalloonTipText = string.Format(lang.cResourceManager.LoadString("MINIMIZED_TO_TRAY"), (object)cGlobal.sAppName);
-                    notifyIconForSystray.BalloonTipTitle = cGlobal.sAppName;
+                    notifyIconForSystray.BalloonTipText = string.Format(lang.cResourceManager.LoadString("MINIMIZED_TO_TRAY"), (object)cGlobal.GetProductName());
+                    notifyIconForSystray.BalloonTipTitle = cGlobal.GetProductName();
                     notifyIconForSystray.ShowBalloonTip(1);
                 }
             }

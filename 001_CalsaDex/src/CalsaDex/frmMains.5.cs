@@ -29,9 +29,9 @@ namespace CalsaDex
                     // Only one nag is handled per call: the first non-null of nqQGUy0Nj67,
                     // KMCGUYQkpCk, dDfGUKBxhkX, checked in that order, is closed and the rest are
                     // left open.
-                    int intNLNagCount = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_ProtectNowNagCount();
+                    int intNLNagCount = cGlobal.oSQLiteDB.Get_NL_ProtectNowNagCount();
                     intNLNagCount = intNLNagCount + 1;
-                    rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Set_NL_ProtectNowNagCount(intNLNagCount);
+                    cGlobal.oSQLiteDB.Set_NL_ProtectNowNagCount(intNLNagCount);
                     DeleteScheduleNLTask(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(210146271 + -1038393200 ^ -828032981));
                     DeleteScheduleNLTask(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(853225846 ^ 853540830));
                     // The date is stamped only on the second close, so from then on the reschedule
@@ -39,11 +39,11 @@ namespace CalsaDex
                     // the stored date differs from today; count 4 and above never reschedule.
                     if (intNLNagCount == 2)
                     {
-                        rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Set_NL_Date(DateTime.Now.ToShortDateString());
+                        cGlobal.oSQLiteDB.Set_NL_Date(DateTime.Now.ToShortDateString());
                     }
                     // Both dates come from ToShortDateString, so this check depends on the current
                     // culture's short date format staying the same between runs.
-                    if (intNLNagCount != 2 && intNLNagCount < 4 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_Date() != DateTime.Now.ToShortDateString())
+                    if (intNLNagCount != 2 && intNLNagCount < 4 && cGlobal.oSQLiteDB.Get_NL_Date() != DateTime.Now.ToShortDateString())
                     {
                         cppGNFKUuJW(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604803088));
                     }
@@ -66,16 +66,16 @@ namespace CalsaDex
                             dDfGUKBxhkX = null;
                             // This mirrors the block above but uses the separate 50Per counter and
                             // date, so the two nags advance on independent schedules.
-                            int intNLNagCount2 = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_50PerNagCount();
+                            int intNLNagCount2 = cGlobal.oSQLiteDB.Get_NL_50PerNagCount();
                             intNLNagCount2 = intNLNagCount2 + 1;
-                            rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Set_NL_50PerNagCount(intNLNagCount2);
+                            cGlobal.oSQLiteDB.Set_NL_50PerNagCount(intNLNagCount2);
                             DeleteScheduleNLTask(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561493347));
                             DeleteScheduleNLTask(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1956843996));
                             if (intNLNagCount2 == 2)
                             {
-                                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Set_50PerNL_Date(DateTime.Now.ToShortDateString());
+                                cGlobal.oSQLiteDB.Set_50PerNL_Date(DateTime.Now.ToShortDateString());
                             }
-                            if (intNLNagCount2 != 2 && intNLNagCount2 < 4 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_50PerNL_Date() != DateTime.Now.ToShortDateString())
+                            if (intNLNagCount2 != 2 && intNLNagCount2 < 4 && cGlobal.oSQLiteDB.Get_50PerNL_Date() != DateTime.Now.ToShortDateString())
                             {
                                 vv2GN5lXlEN(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1460491776 >> 1 ^ 729966012));
                             }
@@ -132,19 +132,19 @@ namespace CalsaDex
 				bool topMost = base.TopMost;
 				base.TopMost = true;
 				base.TopMost = topMost;
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rpCGQLouh1y = false;
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.I2tGQlpLBbJ = false;
+                cGlobal.bHiddenToTray = false;
+                cGlobal.I2tGQlpLBbJ = false;
                 // The screen is not switched while the background worker is busy, a scheduled scan
                 // is running, or RL2GQ98OZA7 is set, so switching views cannot interrupt that
                 // work.
-                if (!this.N2fGUF13jKp.IsBusy && !cGlobal.bScheduleStarted && !rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RL2GQ98OZA7)
+                if (!this.N2fGUF13jKp.IsBusy && !cGlobal.bScheduleStarted && !cGlobal.bCleanInProgress)
 				{
 					// zDPGQRZSNGn is a one-shot request: it is cleared once screen (6, 6, 3) has
 					// been shown, and later restores then fall through to the other branches.
-					if (this.m_TotalItemCount > 0 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.zDPGQRZSNGn)
+					if (this.m_TotalItemCount > 0 && cGlobal.zDPGQRZSNGn)
 					{
 						this.ShowScreen(6, 6, 3);
-						rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.zDPGQRZSNGn = false;
+						cGlobal.zDPGQRZSNGn = false;
 					}
 					else if (oCurrentStep == frmMains.enumSetps.enumSWelcome || oCurrentStep == frmMains.enumSetps.enumSScanArea)
 					{
@@ -198,14 +198,14 @@ namespace CalsaDex
 				bool topMost = base.TopMost;
 				base.TopMost = true;
 				base.TopMost = topMost;
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rpCGQLouh1y = false;
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.I2tGQlpLBbJ = false;
-                if (!this.N2fGUF13jKp.IsBusy && !cGlobal.bScheduleStarted && !rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RL2GQ98OZA7)
+                cGlobal.bHiddenToTray = false;
+                cGlobal.I2tGQlpLBbJ = false;
+                if (!this.N2fGUF13jKp.IsBusy && !cGlobal.bScheduleStarted && !cGlobal.bCleanInProgress)
 				{
-					if (this.m_TotalItemCount > 0 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.zDPGQRZSNGn)
+					if (this.m_TotalItemCount > 0 && cGlobal.zDPGQRZSNGn)
 					{
 						this.ShowScreen(1, 1, 0);
-						rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.zDPGQRZSNGn = false;
+						cGlobal.zDPGQRZSNGn = false;
 					}
 					else
 					{
@@ -232,7 +232,7 @@ namespace CalsaDex
 				base.WindowState = FormWindowState.Minimized;
                 // Clearing RL2GQ98OZA7 lets the next restore switch screens again and lets the
                 // close button apply the trial-user check.
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RL2GQ98OZA7 = false;
+                cGlobal.bCleanInProgress = false;
 			}
 			catch (Exception ex)
 			{
@@ -253,7 +253,7 @@ namespace CalsaDex
                 this.HideLiveSupportNag();
                 // When RL2GQ98OZA7 is set, the trial check is skipped and the close goes straight
                 // to the normal path below.
-                if (!rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RL2GQ98OZA7)
+                if (!cGlobal.bCleanInProgress)
 				{
 					bool trialUser = this.IsTrialUser();
 					if (trialUser)
@@ -261,7 +261,7 @@ namespace CalsaDex
                         // Trial users get a hidden window instead of exiting. rpCGQLouh1y records
                         // that the hide was intentional, and DoToggleIsVisible clears it when the
                         // window is restored.
-                        rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rpCGQLouh1y = true;
+                        cGlobal.bHiddenToTray = true;
 						this.Hide();
 						return;
 					}
@@ -271,7 +271,7 @@ namespace CalsaDex
 				// requested.
 				if (this.Id4GlqM67Qs)
 				{
-					cMessageBox.Show(this.QrnGl28WJ8Z, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+					cMessageBox.Show(this.QrnGl28WJ8Z, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 				}
 				else
 				{
@@ -326,7 +326,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416879876) + ex.Message);
+                cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416879876) + ex.Message);
             }
             return result;
         }
@@ -354,7 +354,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291722755) + ex.Message);
+				cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291722755) + ex.Message);
 			}
 		}
 
@@ -445,7 +445,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-220746479 ^ -221027603) + ex.Message);
+				cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-220746479 ^ -221027603) + ex.Message);
 			}
         }
 
@@ -551,7 +551,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 977038058) + ex.Message);
+				cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 977038058) + ex.Message);
 			}
 		}
 

@@ -108,7 +108,7 @@ namespace CalsaDex
                         oCurrentScreen = eScreenName.idTabButtonHome;
                         // Clearing bProcessRunning on the home screen lets FormClosing allow the
                         // window to close again.
-                        cAppState.Current.bProcessRunning = false;
+                        cGlobal.bProcessRunning = false;
                         this.cNBWelcome.UIThread(delegate () {
                             this.cNBWelcome.Visible = false;
                         });
@@ -164,7 +164,7 @@ namespace CalsaDex
                         oCurrentScreen = eScreenName.idTabButtonSummary;
                         // As on the home screen, bProcessRunning is cleared so closing is no
                         // longer blocked.
-                        cAppState.Current.bProcessRunning = false;
+                        cGlobal.bProcessRunning = false;
 
 
 
@@ -184,7 +184,7 @@ namespace CalsaDex
                         #region #Screen - Privacy Review
                         // Set before the scanner is built, so other code can see that the scan
                         // screen was opened.
-                        cAppState.Current.bScanScreenOpened = true;
+                        cGlobal.bScanScreenOpened = true;
                       
                         this.YfuGUeHDHlO.UIThread(delegate () {
                             YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
@@ -213,7 +213,7 @@ namespace CalsaDex
                         // With bKeepScannerInstance the existing scanner and its results are
                         // reused. Otherwise a fresh ucScanner replaces it, and the old instance is
                         // only dropped from the field, not removed from Controls here.
-                        if (cAppState.Current.bKeepScannerInstance)
+                        if (cGlobal.bKeepScannerInstance)
                         {
                             if (oScannerUI == null)
                             {
@@ -239,7 +239,7 @@ namespace CalsaDex
                         // load-last-scan path, this call is not guarded by IsBusy, and
                         // RunWorkerAsync throws if the worker is still busy. The outer catch would
                         // log that.
-                        if (!cAppState.Current.bSkipAutoScan)
+                        if (!cGlobal.bSkipAutoScan)
                         {
                             N2fGUF13jKp.RunWorkerAsync();
                         }
@@ -539,7 +539,7 @@ namespace CalsaDex
                         }
                         else
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(cStringResources.Default.Get(-701457607 ^ -701312241)), cAppState.Current.sMessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(cStringResources.Default.Get(-701457607 ^ -701312241)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             
                             j1xGUluSvOQ.Checked = false;
                             
@@ -555,7 +555,7 @@ namespace CalsaDex
             {
                  // Only the message is logged. Steps done before the exception stay applied, so a
                  // screen can be left half switched.
-                 cAppState.Current.oLogger.WriteLog(cStringResources.Default.Get(-1627715613 ^ -1627400291), ex.Message);
+                 cGlobal.Logger.WriteLog(cStringResources.Default.Get(-1627715613 ^ -1627400291), ex.Message);
             }
         }
 
@@ -578,7 +578,7 @@ namespace CalsaDex
                 {
                     oScannerUI.tlpData.Visible = b;
                     oScannerUI.cpScanResItemCount.Visible = b;
-                    cAppState.Current.bLoading = b;
+                    cGlobal.bLoading = b;
 
                     oScannerUI.tblShowLogsBelowDrivers.Visible = b;
                     this.UseWaitCursor = b;
@@ -587,7 +587,7 @@ namespace CalsaDex
             }
             catch(Exception ex)
             {
-                cAppState.Current.oLogger.WriteLog(cStringResources.Default.Get(unchecked(-216817929 + -1891324788) ^ -2107859971), ex.Message);
+                cGlobal.Logger.WriteLog(cStringResources.Default.Get(unchecked(-216817929 + -1891324788) ^ -2107859971), ex.Message);
             }
         }
         #endregion
@@ -615,7 +615,7 @@ namespace CalsaDex
 
 
                 //27/06/2018: TP-1016 Advanced Identity Protector - [Standard User] [Non-Admin] Session is logged out while closing the application (#35)
-                bool bSkipCloseChecks = !cAppState.Current.bCloseConfirmed && (cAppState.Current.bExitRequested || c.CloseReason == CloseReason.TaskManagerClosing || c.CloseReason == CloseReason.ApplicationExitCall);
+                bool bSkipCloseChecks = !cGlobal.bCloseConfirmed && (cGlobal.bExitRequested || c.CloseReason == CloseReason.TaskManagerClosing || c.CloseReason == CloseReason.ApplicationExitCall);
 
                 if (!bSkipCloseChecks)
                 {
@@ -624,7 +624,7 @@ namespace CalsaDex
                     // and RestoreMainWindow.
                     if (this.ShouldMinimizeToTray())
                     {
-                        cAppState.Current.bHiddenToTray = true;
+                        cGlobal.bHiddenToTray = true;
                         this.Hide();
                         c.Cancel = true;
                         return;
@@ -633,11 +633,11 @@ namespace CalsaDex
                     // Running work blocks the close only when a2EGUt6dxkm is also set.
                     // bExitRequested is reset so the next close starts from the normal checks
                     // again instead of the skip path.
-                    if (cAppState.Current.bProcessRunning && a2EGUt6dxkm)
+                    if (cGlobal.bProcessRunning && a2EGUt6dxkm)
                     {
                         c.Cancel = true;
-                        cMessageBox.Show(cAppState.Current.sProcessRunningMessage, cAppState.Current.sMessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
-                        cAppState.Current.bExitRequested = false;
+                        cMessageBox.Show(cGlobal.sProcessRunningMessage, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cGlobal.bExitRequested = false;
                         return;
                     }
 
@@ -647,14 +647,14 @@ namespace CalsaDex
                     if (cGlobal.cRegDetails.IsRegistered == true && !cGlobal.cRegDetails.IsExpired)
                     {
                         c.Cancel = false;
-                        cAppState.Current.bCloseConfirmed = true;
+                        cGlobal.bCloseConfirmed = true;
 
                         return;
                     }
 
                     // Unregistered copies with nags left see the purchase dialog. With none left,
                     // the close simply proceeds.
-                    if (cAppState.Current.GetRemainingNagCount() > 0)
+                    if (cGlobal.GetRemainingNagCount() > 0)
                     {
                         // 07/19/2018 Open Upgrade Diag
                         this.RestoreMainWindow();
@@ -667,7 +667,7 @@ namespace CalsaDex
                         ShowExternalForm(diag, true);
 
                         diagResult = diag.DialogResult;
-                        cAppState.Current.bExitRequested = false;
+                        cGlobal.bExitRequested = false;
 
                         diag = null;
 
@@ -677,7 +677,7 @@ namespace CalsaDex
                         if (diagResult == DialogResult.Cancel)
                         {
                             c.Cancel = false;
-                            cAppState.Current.bCloseConfirmed = true;
+                            cGlobal.bCloseConfirmed = true;
                             return;
                         }
                         else if (diagResult == DialogResult.Abort)
@@ -689,7 +689,7 @@ namespace CalsaDex
                     else
                     {
                         c.Cancel = false;
-                        cAppState.Current.bCloseConfirmed = true;
+                        cGlobal.bCloseConfirmed = true;
 
                         return;
                     }
@@ -697,11 +697,11 @@ namespace CalsaDex
 
                 // Applies the same running-work block on the skip path, which bypassed the first
                 // one.
-                if (cAppState.Current.bProcessRunning && a2EGUt6dxkm)
+                if (cGlobal.bProcessRunning && a2EGUt6dxkm)
                 {
                     c.Cancel = true;
-                    cMessageBox.Show(cAppState.Current.sProcessRunningMessage, cAppState.Current.sMessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
-                    cAppState.Current.bExitRequested = false;
+                    cMessageBox.Show(cGlobal.sProcessRunningMessage, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cGlobal.bExitRequested = false;
 
                     return;
                 }
@@ -712,22 +712,22 @@ namespace CalsaDex
                 {
 
                     if (cGlobal.cRegDetails.IsRegistered == true && !cGlobal.cRegDetails.IsExpired /* TP_1025 No Log: Loging Display*/||
-                        cAppState.Current.SetupMode == cAppState.eSetupMode.Modern)
+                        cGlobal.SetupType == cEnums.eSetupType.Normal)
                     {
                         c.Cancel = false;
-                        cAppState.Current.bCloseConfirmed = true;
+                        cGlobal.bCloseConfirmed = true;
                     }
                     else
                     {
                         // 28/08/2018: TP_750 No Log: Nag Screen on closing AIP Late
-                        int p50per = cAppState.Current.oNagManager.Get_NL_50PerNagCount();
+                        int p50per = cGlobal.oSQLiteDB.Get_NL_50PerNagCount();
 
                         // A positive 50 percent nag count shows the before-closing form, but only
                         // for the one-time-email setup type. Other setup types with a positive
                         // count fall through with c.Cancel unchanged.
                         if (p50per > 0)
                         {
-                            if (cGlobal.eCurrentSetupType == eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                            if (cGlobal.SetupType == eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                             {
                                 RestoreMainWindow();
 
@@ -743,7 +743,7 @@ namespace CalsaDex
                                 ShowExternalForm(diag, true);
 
                                 diagResult = diag.DialogResult;
-                                cAppState.Current.bExitRequested = false;
+                                cGlobal.bExitRequested = false;
 
 
                                 diag = null;
@@ -751,7 +751,7 @@ namespace CalsaDex
                                 if (diagResult == DialogResult.Cancel)
                                 {
                                     c.Cancel = false;
-                                    cAppState.Current.bCloseConfirmed = true;
+                                    cGlobal.bCloseConfirmed = true;
 
                                 }
                                 else if (diagResult == DialogResult.Abort)
@@ -764,11 +764,11 @@ namespace CalsaDex
                         else
                         {
                             // 07/19/2018 Open Upgrade Diag
-                            if (cAppState.Current.GetRemainingNagCount() > 0)
+                            if (cGlobal.GetRemainingNagCount() > 0)
                             {
                                 // A window hidden in the tray is relaunched and refreshed, not
                                 // just restored, before the purchase dialog is shown over it.
-                                if (cAppState.Current.bHiddenToTray == true)
+                                if (cGlobal.bHiddenToTray == true)
                                 {
                                     LaunchAndRefresh();
                                 }
@@ -785,7 +785,7 @@ namespace CalsaDex
                                 ShowExternalForm(diag, true);
 
                                 diagResult = diag.DialogResult;
-                                cAppState.Current.bExitRequested = false;
+                                cGlobal.bExitRequested = false;
                                 diag = null;
 
                                 if (diagResult == DialogResult.Cancel)
@@ -805,7 +805,7 @@ namespace CalsaDex
                             else
                             {
                                 c.Cancel = false;
-                                cAppState.Current.bCloseConfirmed = true;
+                                cGlobal.bCloseConfirmed = true;
                             }
                         }
 
@@ -847,7 +847,7 @@ namespace CalsaDex
             {
 
                 //11/29/2018 #191 Dialouge for OnboardingDiag and connectivity error satuts
-                string strRequiredOption = cGlobal.GetSettingValue(cStringResources.Default.Get(-1166794170 ^ -1166768796), cStringResources.Default.Get(~1539932433 ^ -1539834722)).ToString();
+                string strRequiredOption = cGlobal.GetRegistryValue(cStringResources.Default.Get(-1166794170 ^ -1166768796), cStringResources.Default.Get(~1539932433 ^ -1539834722)).ToString();
                 if (strRequiredOption.Equals(cStringResources.Default.Get(unchecked(-(-853225846)) ^ 853220842)))
                 {
                     return;
@@ -855,7 +855,7 @@ namespace CalsaDex
 
                 // Both flags are set before Close so FormClosing treats this as a requested exit
                 // and skips minimising to the tray.
-                cAppState.Current.bExitRequested = true;
+                cGlobal.bExitRequested = true;
                 a2EGUt6dxkm = true;
 
                 Close();
@@ -863,7 +863,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cAppState.Current.oLogger.WriteLog(cStringResources.Default.Get(unchecked(-(546419382)) ^ -546660990) + ex.Message);
+                cGlobal.Logger.WriteLog(cStringResources.Default.Get(unchecked(-(546419382)) ^ -546660990) + ex.Message);
             }
         }
 
@@ -874,7 +874,7 @@ namespace CalsaDex
         private void notifyIcon_Open(Object b, EventArgs c)
         {
             //11/29/2018 #191 Dialouge for OnboardingDiag and connectivity error satuts
-            string strRequiredOption = cGlobal.GetSettingValue(cStringResources.Default.Get(-1554577347 ^ -141230355 ^ 1422086642), cStringResources.Default.Get(-521799284 ^ -521896964)).ToString();
+            string strRequiredOption = cGlobal.GetRegistryValue(cStringResources.Default.Get(-1554577347 ^ -141230355 ^ 1422086642), cStringResources.Default.Get(-521799284 ^ -521896964)).ToString();
             if (strRequiredOption.Equals(cStringResources.Default.Get(-1266023599 ^ -1266012211)))
             {
                 return;

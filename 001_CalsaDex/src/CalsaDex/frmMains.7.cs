@@ -45,7 +45,7 @@ namespace CalsaDex
             {
                 // Launch-and-refresh runs before PostScanTask, so anything it refreshes is in
                 // place before the results are finalised and the tooltip is set.
-                if (AppShared.cAppGlobal.bLaunchRefresh)
+                if (cGlobal.bLaunchRefresh)
                 {
                     LaunchAndRefresh();
                 }
@@ -75,12 +75,12 @@ namespace CalsaDex
                     // cleared only after it is shown. If the user is already registered and not
                     // expired, the flag stays set.
                     if (ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER
-                        && AppShared.cAppGlobal.bFirstDashboardScreenDisplay)
+                        && cGlobal.bFirstDashboardScreenDisplay)
                     {
                         if (!cGlobal.cRegDetails.IsRegistered || cGlobal.cRegDetails.IsExpired)
                         {
                             ShowRegisterScreen();
-                            AppShared.cAppGlobal.bFirstDashboardScreenDisplay = false;
+                            cGlobal.bFirstDashboardScreenDisplay = false;
                         }
                     }
                 }
@@ -91,7 +91,7 @@ namespace CalsaDex
                     DiableEnableControls(false);
                     cNBWelcome.UIThread(() => cNBWelcome.Checked = true);
 
-                    int iSetting = AppShared.cAppGlobal.oAppData.Get_ShowNag30Mnts();
+                    int iSetting = cGlobal.oSQLiteDB.Get_ShowNag30Mnts();
                     // A setting of 1 is needed first; then the parameter list must hold both the
                     // first-install marker and a second marker. The timer starts only for the
                     // one-time-email setup type when the user is unregistered or expired.
@@ -225,7 +225,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                AppShared.cAppGlobal.oLogger.WriteLog("SetToolTipSettings:" + ex.Message);
+                cGlobal.Logger.WriteLog("SetToolTipSettings:" + ex.Message);
             }
         }
 
@@ -322,10 +322,10 @@ namespace CalsaDex
                         if (!ElreTia.cGlobal.cRegDetails.IsRegistered)
                         {
                             frmLimitReminder oLimitReminder = new frmLimitReminder();
-                            oLimitReminder.TracesLeft = AppShared.cAppGlobal.GetTracesLeft();
+                            oLimitReminder.TracesLeft = cGlobal.GetTracesLeft();
                             if (oLimitReminder.TracesLeft == 0)
                             {
-                                DialogResult Result = cMessageBox.Show(lang.cResourceManager.LoadString("idMsgPleaseUpgradeTheApp"), AppShared.cAppGlobal.sAppCaption,
+                                DialogResult Result = cMessageBox.Show(lang.cResourceManager.LoadString("idMsgPleaseUpgradeTheApp"), cGlobal.GetProductName(),
                                     cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 DialogResult = DialogResult.Abort;
                             }
@@ -361,7 +361,7 @@ namespace CalsaDex
                             {
                                 DialogResult Result;
                                 Result = cMessageBox.Show(lang.cResourceManager.LoadString("idLoadPersonalVault_No_Info_Found"),
-                                    AppShared.cAppGlobal.sAppCaption,
+                                    cGlobal.GetProductName(),
                                     cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
 
                                 if (DialogResult.Yes == Result)
@@ -467,11 +467,11 @@ namespace CalsaDex
                     // used, so the label is never left blank by an empty value.
                     if (cUpdatorOnline.UpdateTelephoneNo(PhoneDetails))
                     {
-                        PhoneNo = Convert.ToString(AppShared.cAppGlobal.GetSettingValue("lbMzG", string.Empty));
+                        PhoneNo = Convert.ToString(cGlobal.GetRegistryValue("lbMzG", string.Empty));
                     }
                     else
                     {
-                        PhoneNo = Convert.ToString(AppShared.cAppGlobal.GetSettingValue("grnRjLba", string.Empty));
+                        PhoneNo = Convert.ToString(cGlobal.GetRegistryValue("grnRjLba", string.Empty));
                     }
                     if (string.IsNullOrEmpty(PhoneNo))
                     {

@@ -37,16 +37,16 @@ private void ShowScheduler(bool bComplete)
 {
 try
 {
-if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.aKPGQgxsnT0)
+if (ElreTia.cGlobal.aKPGQgxsnT0)
 {
-string strCustom = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Ep4GQmw5jQL;
+string strCustom = ElreTia.cGlobal.Ep4GQmw5jQL;
 if (!string.IsNullOrEmpty(strCustom))
 {
 strCustom = strCustom.ToLower();
 }
-cMessageBox.Show(string.Format(lang.cResourceManager.LoadString("strOutlookNotResponding"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, strCustom), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+cMessageBox.Show(string.Format(lang.cResourceManager.LoadString("strOutlookNotResponding"), ElreTia.cGlobal.GetProductName(), strCustom), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 }
-else if (cMessageBox.Show(string.Format(lang.cResourceManager.LoadString("strLaunchingScheduled"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb) + System.Environment.NewLine + lang.cResourceManager.LoadString("strLaunchingScheduled2"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this) == System.Windows.Forms.DialogResult.Yes)
+else if (cMessageBox.Show(string.Format(lang.cResourceManager.LoadString("strLaunchingScheduled"), ElreTia.cGlobal.GetProductName()) + System.Environment.NewLine + lang.cResourceManager.LoadString("strLaunchingScheduled2"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this) == System.Windows.Forms.DialogResult.Yes)
 {
 int nUstom = 0;
 //'We need to close other windows since here Outlook Advanced Setup may be open
@@ -130,8 +130,8 @@ private void ShowProtectNowResults(bool b)
 {
 try
 {
-rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.wW7GQprYCAZ = true;
-int l = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.H8WGrVLMmAO();
+ElreTia.cGlobal.wW7GQprYCAZ = true;
+int l = ElreTia.cGlobal.H8WGrVLMmAO();
 ShowResultRoaster(l, true);
 }
 catch (Exception ex)
@@ -143,8 +143,8 @@ private void ShowHalfProtectedResults(bool b)
 {
 try
 {
-rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.fiuGQb6FGLs = true;
-int l = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.H8WGrVLMmAO();
+ElreTia.cGlobal.fiuGQb6FGLs = true;
+int l = ElreTia.cGlobal.H8WGrVLMmAO();
 ShowResultRoaster(l, true);
 }
 catch (Exception ex)
@@ -158,54 +158,54 @@ try
 {
 ElreTia.cCommonSearchOptions oCommonSearchOp = new ElreTia.cCommonSearchOptions();
 ElreTia.cScanOptions cDefaultScanOptions = new ElreTia.cScanOptions();
-cGlobalOptions.oWhat2Search = new ElreTia.cWhat2Search();
+ElreTia.cGlobal.oWhat2Search = new ElreTia.cWhat2Search();
 oCommonSearchOp.GeneralSearchOptions.CreditCard = true;
 oCommonSearchOp.GeneralSearchOptions.SocialSecNo = true;
 oCommonSearchOp.GeneralSearchOptions.Telephone = false;
 oCommonSearchOp.SearchInfoFromVault = true;
-if (cGlobalOptions.oWhat2Search.ScanOptions == null)
+if (ElreTia.cGlobal.oWhat2Search.ScanOptions == null)
 {
-cGlobalOptions.oWhat2Search.ScanOptions = new ElreTia.cScanOptions();
+ElreTia.cGlobal.oWhat2Search.ScanOptions = new ElreTia.cScanOptions();
 }
-cGlobalOptions.oWhat2Search.ScanOptions.SelectAll();
-cGlobalOptions.oWhat2Search.ScanOptions.AddToVault = true;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.SelectAll();
+ElreTia.cGlobal.oWhat2Search.ScanOptions.AddToVault = true;
 // 'store found id in VAULT
-cGlobalOptions.oWhat2Search.ScanOptions.insertiontblMiscOptions();
-if (cGlobalOptions.oWhat2Search.PersonalInformationVault == null)
+ElreTia.cGlobal.oWhat2Search.ScanOptions.insertiontblMiscOptions();
+if (ElreTia.cGlobal.oWhat2Search.PersonalInformationVault == null)
 {
-cGlobalOptions.oWhat2Search.PersonalInformationVault = new ElreTia.cPersonalInformationVault();
+ElreTia.cGlobal.oWhat2Search.PersonalInformationVault = new ElreTia.cPersonalInformationVault();
 }
-cGlobalOptions.oWhat2Search.PersonalInformationVault.Load();
-if (cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions == null)
+ElreTia.cGlobal.oWhat2Search.PersonalInformationVault.Load();
+if (ElreTia.cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions == null)
 {
-cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions = new ElreTia.cOutlookSearchOptions();
+ElreTia.cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions = new ElreTia.cOutlookSearchOptions();
 }
-if (cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions == null)
+if (ElreTia.cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions == null)
 {
-cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions = new ElreTia.cFileSystemScanOptions();
+ElreTia.cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions = new ElreTia.cFileSystemScanOptions();
 }
 cDefaultScanOptions = new ElreTia.cScanOptions();
 cDefaultScanOptions.Load();
 // Inserting at index 0 puts the saved exclusion folders ahead of any entries already in the list.
 // The loaded copy is disposed right after.
-cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList.InsertRange(0, cDefaultScanOptions.FileSystemScanOptions.ExcludeFolderList);
+ElreTia.cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList.InsertRange(0, cDefaultScanOptions.FileSystemScanOptions.ExcludeFolderList);
 cDefaultScanOptions.Dispose();
 cDefaultScanOptions = null;
 // One cCommonSearchOptions instance is shared by the Outlook and file-system options, so a change
 // made through either is seen by both.
-cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = oCommonSearchOp;
-cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments = true;
-cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = oCommonSearchOp;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = oCommonSearchOp;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments = true;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = oCommonSearchOp;
 // The limit of 10 takes effect only because SizeLimit is set true next. The attachment limit works
 // the same way with LimitAttachmentFileSize.
-cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
-cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
-cGlobalOptions.oWhat2Search.ScanOptions.Registry = false;
-cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
-cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
-cGlobalOptions.oWhat2Search.ScanOptions.AddToVault = true;
-cGlobalOptions.oWhat2Search.ScanOptions.EncryptionType = ElreTia.eEncryptionType.enumXceed;
-cGlobalOptions.oWhat2Search.ScanOptions.ArchiveExtension = ".advid";
+ElreTia.cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.Registry = false;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.AddToVault = true;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.EncryptionType = ElreTia.eEncryptionType.enumXceed;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.ArchiveExtension = ".advid";
 }
 catch (Exception ex)
 {
@@ -216,21 +216,21 @@ private void LoadSavedScanOptions()
 {
 try
 {
-cGlobalOptions.oWhat2Search = new ElreTia.cWhat2Search();
-cGlobalOptions.oWhat2Search.ScanOptions = new ElreTia.cScanOptions();
+ElreTia.cGlobal.oWhat2Search = new ElreTia.cWhat2Search();
+ElreTia.cGlobal.oWhat2Search.ScanOptions = new ElreTia.cScanOptions();
 // If the saved options fail to load, the defaults are applied instead. SetDefaultScanOptions
 // replaces oWhat2Search itself, and the vault is then loaded again below.
-if (cGlobalOptions.oWhat2Search.ScanOptions.Load())
+if (ElreTia.cGlobal.oWhat2Search.ScanOptions.Load())
 {
-cGlobalOptions.oWhat2Search.ScanOptions.EncryptionType = ElreTia.eEncryptionType.enumXceed;
-cGlobalOptions.oWhat2Search.ScanOptions.ArchiveExtension = ".advid";
+ElreTia.cGlobal.oWhat2Search.ScanOptions.EncryptionType = ElreTia.eEncryptionType.enumXceed;
+ElreTia.cGlobal.oWhat2Search.ScanOptions.ArchiveExtension = ".advid";
 }
 else
 {
 SetDefaultScanOptions();
 }
-cGlobalOptions.oWhat2Search.PersonalInformationVault = new ElreTia.cPersonalInformationVault();
-cGlobalOptions.oWhat2Search.PersonalInformationVault.Load();
+ElreTia.cGlobal.oWhat2Search.PersonalInformationVault = new ElreTia.cPersonalInformationVault();
+ElreTia.cGlobal.oWhat2Search.PersonalInformationVault.Load();
 }
 catch (Exception ex)
 {
@@ -241,7 +241,7 @@ private void showDiscountNag()
 {
 try
 {
-bool bnuag = Convert.ToBoolean(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rNwGrC54kTX("NAG_STARTUP", 1));
+bool bnuag = Convert.ToBoolean(ElreTia.cGlobal.GetRegistryValue("NAG_STARTUP", 1));
 if (bnuag)
 {
 frmUnRegisteredNagIndefinately oNagFrmRoboform = new frmUnRegisteredNagIndefinately();
@@ -338,28 +338,28 @@ else
 {
 base.WndProc(ref m);
 }
-if (m.Msg.Equals(CalsaDex.IauBgtGU3JI00x53he1V.bTvBdTGUfB7TgFuQXeeA.Nr1GEAMMtap))
+if (m.Msg.Equals(WindowMessaging.WindowMessages.MessageId1))
 {
 // 'WM_SETRUNSCAN
 pDDGNIjSNTx();
 base.WndProc(ref m);
 }
-else if (m.Msg.Equals(CalsaDex.IauBgtGU3JI00x53he1V.bTvBdTGUfB7TgFuQXeeA.rUfGET4j7ME))
+else if (m.Msg.Equals(WindowMessaging.WindowMessages.MessageId2))
 {
 // 'WM_SETRUNSCAN_SCHEDULED
 ShowScheduler(true);
 base.WndProc(ref m);
 }
-else if (m.Msg.Equals(CalsaDex.IauBgtGU3JI00x53he1V.bTvBdTGUfB7TgFuQXeeA.Xl8GEGMPN7n))
+else if (m.Msg.Equals(WindowMessaging.WindowMessages.MessageId3))
 {
 // 'WM_SETRUNSCAN_TERM
 ShowScheduler(false);
 base.WndProc(ref m);
 }
-else if (m.Msg.Equals(CalsaDex.IauBgtGU3JI00x53he1V.bTvBdTGUfB7TgFuQXeeA.aoMGEZW6wtM))
+else if (m.Msg.Equals(WindowMessaging.WindowMessages.MessageId4))
 {
 // 'WM_SETRUNSCAN_STARTUP
-if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rpCGQLouh1y || this.WindowState == System.Windows.Forms.FormWindowState.Minimized)
+if (ElreTia.cGlobal.bHiddenToTray || this.WindowState == System.Windows.Forms.FormWindowState.Minimized)
 {
 if (!ElreTia.cGlobal.cRegDetails.IsRegistered)
 {
@@ -377,10 +377,10 @@ else
 DeleteScheduleSTARTUPTask("IdProtSchedStartup");
 }
 }
-else if (m.Msg.Equals(CalsaDex.IauBgtGU3JI00x53he1V.bTvBdTGUfB7TgFuQXeeA.M0rGEBqvCK2))
+else if (m.Msg.Equals(WindowMessaging.WindowMessages.MessageId5))
 {
 // 'WM_SETRUNSCAN_STARTUP_BROWSER
-if (!rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rpCGQLouh1y && this.WindowState != System.Windows.Forms.FormWindowState.Minimized)
+if (!ElreTia.cGlobal.bHiddenToTray && this.WindowState != System.Windows.Forms.FormWindowState.Minimized)
 {
 if (!ElreTia.cGlobal.cRegDetails.IsRegistered)
 {
@@ -397,10 +397,10 @@ else
 DeleteScheduleSTARTUPTask("IdProtSchedIEStartup");
 }
 }
-else if (m.Msg.Equals(CalsaDex.IauBgtGU3JI00x53he1V.bTvBdTGUfB7TgFuQXeeA.Ep6GEk1pSaq))
+else if (m.Msg.Equals(WindowMessaging.WindowMessages.MessageId6))
 {
 // 'WM_SHOW_NL_NOTRACES_SCHEDULED
-if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rpCGQLouh1y)
+if (ElreTia.cGlobal.bHiddenToTray)
 {
 ShowNoTracesNag(true);
 base.WndProc(ref m);
@@ -412,10 +412,10 @@ DeleteScheduleNLTask("IdProtSchedNL_Nags");
 // Each NL branch returns once handled, so it never reaches the 0x1C check further down.
 return;
 }
-else if (m.Msg.Equals(CalsaDex.IauBgtGU3JI00x53he1V.bTvBdTGUfB7TgFuQXeeA.on6GEt0mPWL))
+else if (m.Msg.Equals(WindowMessaging.WindowMessages.MessageId7))
 {
 // 'WM_SHOW_NL_NOTRACES_WAIT30SEC
-if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rpCGQLouh1y)
+if (ElreTia.cGlobal.bHiddenToTray)
 {
 ShowProtectNowResults(true);
 base.WndProc(ref m);
@@ -424,24 +424,24 @@ else
 {
 DeleteScheduleNLTask("IdProtSchedNL");
 DeleteScheduleNLTask("IdProtSchedNL_15Min");
-int nag100 = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_ProtectNowNagCount();
+int nag100 = ElreTia.cGlobal.oSQLiteDB.Get_NL_ProtectNowNagCount();
 // The dates are compared as short-date strings, so a nag runs only when the stored NL date text
 // differs from today's. A count below 1 uses the first-time key; otherwise the repeat key is used.
-if (nag100 < 1 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
+if (nag100 < 1 && ElreTia.cGlobal.oSQLiteDB.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
 {
 cppGNFKUuJW("NAG_NL");
 }
-else if (nag100 >= 1 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
+else if (nag100 >= 1 && ElreTia.cGlobal.oSQLiteDB.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
 {
 cppGNFKUuJW("NAG_NLDTE");
 }
 }
 return;
 }
-else if (m.Msg.Equals(CalsaDex.IauBgtGU3JI00x53he1V.bTvBdTGUfB7TgFuQXeeA.IpHGEcKa3ea))
+else if (m.Msg.Equals(WindowMessaging.WindowMessages.MessageId8))
 {
 // 'WM_SHOW_NL_NOTRACES_SCHEDULED_15Min_NAG_50Percent
-if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rpCGQLouh1y)
+if (ElreTia.cGlobal.bHiddenToTray)
 {
 ShowHalfProtectedResults(true);
 base.WndProc(ref m);
@@ -450,14 +450,14 @@ else
 {
 DeleteScheduleNLTask("IdProtSchedNL");
 DeleteScheduleNLTask("IdProtSchedNL_15Min");
-int nag50 = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_50PerNagCount();
+int nag50 = ElreTia.cGlobal.oSQLiteDB.Get_NL_50PerNagCount();
 // Same rule as the protect-now branch: a count below 1 picks the first-time key, and a count of 1
 // or more picks the dated key, but only on a day other than the stored one.
-if (nag50 < 1 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
+if (nag50 < 1 && ElreTia.cGlobal.oSQLiteDB.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
 {
 vv2GN5lXlEN("NL_NAG_50_PERC");
 }
-else if (nag50 >= 1 && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
+else if (nag50 >= 1 && ElreTia.cGlobal.oSQLiteDB.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
 {
 vv2GN5lXlEN("NL_NAG_50_PERCDTE");
 }

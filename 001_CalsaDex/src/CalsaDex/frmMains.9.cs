@@ -28,7 +28,7 @@ namespace CalsaDex
                 sShGUXarUFy.ShowRegistration = false;
                 // A missing setting gives 100, which matches no case below, so no reminder is
                 // shown and nothing else happens.
-                int iFirstBrowserType = Convert.ToInt32(cGlobal.GetSetting(cGlobal.FirstBrowserType_Key, 100));
+                int iFirstBrowserType = Convert.ToInt32(cGlobal.GetRegistryValue(cGlobal.FirstBrowserType_Key, 100));
                 NKcGlHGClTi.WriteLog("yvsGled6AYG_Key", iFirstBrowserType.ToString());
                 // The stored integer is cast without checking, so an unknown value simply falls
                 // through the switch.
@@ -98,7 +98,7 @@ namespace CalsaDex
                 if (!ElreTia.cGlobal.cRegDetails.IsRegistered)
                 {
                     #region Logic to show Start Nag Or Not
-                    sWelcomeFlagValue = ElreTia.cGlobal.GetSetting(cGlobal.StartupNagFlag_Key, string.Empty).ToString();
+                    sWelcomeFlagValue = ElreTia.cGlobal.GetRegistryValue(cGlobal.StartupNagFlag_Key, string.Empty).ToString();
                     // When the flag still holds its default value, the reminder is turned off, so
                     // this only writes a log entry.
                     if (sWelcomeFlagValue == cGlobal.StartupNagFlag_Default)
@@ -141,15 +141,15 @@ namespace CalsaDex
                             BrowserStartupCountNag();
                             // Both counters go back to zero after every startup reminder, whether
                             // or not one was shown.
-                            ElreTia.cGlobal.SaveSetting(cGlobal.BrowserSkipCount_Key, 0, RegistryValueKind.DWord);
-                            ElreTia.cGlobal.SaveSetting(cGlobal.BrowserDuprCount_Key, 0, RegistryValueKind.DWord);
+                            ElreTia.cGlobal.SetRegistryValue(cGlobal.BrowserSkipCount_Key, 0, RegistryValueKind.DWord);
+                            ElreTia.cGlobal.SetRegistryValue(cGlobal.BrowserDuprCount_Key, 0, RegistryValueKind.DWord);
                         }
                         else
                         {
                             AllBrowserRunningList();
                             BrowserStartupCountNag();
-                            ElreTia.cGlobal.SaveSetting(cGlobal.BrowserSkipCount_Key, 0, RegistryValueKind.DWord);
-                            ElreTia.cGlobal.SaveSetting(cGlobal.BrowserDuprCount_Key, 0, RegistryValueKind.DWord);
+                            ElreTia.cGlobal.SetRegistryValue(cGlobal.BrowserSkipCount_Key, 0, RegistryValueKind.DWord);
+                            ElreTia.cGlobal.SetRegistryValue(cGlobal.BrowserDuprCount_Key, 0, RegistryValueKind.DWord);
                             cGlobal.CloseApp = true;
                             Application.Exit();
                             // Application.Exit only asks the message loops to end;
@@ -172,7 +172,7 @@ namespace CalsaDex
             {
                 // This uses the same flag as Show_BrowserStartupNag, so the default value turns
                 // off both reminders.
-                string sWelcomeFlagValue = ElreTia.cGlobal.GetSetting(cGlobal.StartupNagFlag_Key, string.Empty).ToString();
+                string sWelcomeFlagValue = ElreTia.cGlobal.GetRegistryValue(cGlobal.StartupNagFlag_Key, string.Empty).ToString();
                 if (sWelcomeFlagValue == cGlobal.StartupNagFlag_Default)
                 {
                     return;
@@ -196,7 +196,7 @@ namespace CalsaDex
                 // has been used. Other setups use the 24-hour rule below.
                 if (ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                 {
-                    if (cGlobal.cUserSettings.OneTimeFreeCleaning == cGlobal.CalledWithOneTimeFreeClean)
+                    if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == cGlobal.CalledWithOneTimeFreeClean)
                     {
                         bShow = true;
                     }
@@ -205,7 +205,7 @@ namespace CalsaDex
                 {
                     // In any language other than English, the plain startup reminder is shown and
                     // the offer is skipped.
-                    if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() != cGlobal.en_Culture)
+                    if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() != cGlobal.cGLOBAL_CODE_EN)
                     {
                         ShowStartupNag();
                         return;
@@ -359,13 +359,13 @@ namespace CalsaDex
 
                 // In English an unregistered user is stopped by either the one-time free-clean
                 // rule or the 24-hour rule. In other languages only the one-time rule applies.
-                if (CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == cGlobal.en_Culture)
+                if (CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == cGlobal.cGLOBAL_CODE_EN)
                 {
                     if (!ElreTia.cGlobal.cRegDetails.IsRegistered)
                     {
                         if (ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
-                            if (cGlobal.cUserSettings.OneTimeFreeCleaning == cGlobal.CalledWithOneTimeFreeClean)
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == cGlobal.CalledWithOneTimeFreeClean)
                             {
                                 showAfterOneTimeFreeCleanNag();
                                 // After the reminder is shown, the screen is switched and the scan
@@ -390,7 +390,7 @@ namespace CalsaDex
                     {
                         if (ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
-                            if (cGlobal.cUserSettings.OneTimeFreeCleaning == cGlobal.CalledWithOneTimeFreeClean)
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == cGlobal.CalledWithOneTimeFreeClean)
                             {
                                 showAfterOneTimeFreeCleanNag();
                                 ShowScreen(1, 1, 0);
@@ -519,7 +519,7 @@ namespace CalsaDex
             try
             {
                 // Missing settings are read as true, so the welcome flow runs by default.
-                bool WelcomeLaunch = Convert.ToBoolean(cGlobal.GetSetting(cGlobal.WelcomeScreenStart_key, 1));
+                bool WelcomeLaunch = Convert.ToBoolean(cGlobal.GetRegistryValue(cGlobal.WelcomeScreenStart_key, 1));
                 // The welcome screens are shown only to unregistered users who have no found
                 // items. Everyone else goes to the results branch.
                 if (!ElreTia.cGlobal.cRegDetails.IsRegistered && m_TotalItemCount == 0)
@@ -528,13 +528,13 @@ namespace CalsaDex
                     {
                         // The appear count picks the dialog: 0 shows the first day, 1 the second
                         // and 2 the third; any higher value shows the discount reminder.
-                        if (Convert.ToInt32(cGlobal.GetSetting(cGlobal.WelcomeAppearCount_key, 0)) == 0)
+                        if (Convert.ToInt32(cGlobal.GetRegistryValue(cGlobal.WelcomeAppearCount_key, 0)) == 0)
                         {
                             frmUnRegisteredNagDayOne frmone = new frmUnRegisteredNagDayOne();
                             DialogResult dr = frmone.ShowDialog();
                             // This writes the start key, not the appear count, so the choice of
                             // dialog depends on the count being changed somewhere else.
-                            cGlobal.SaveSetting(cGlobal.WelcomeScreenStart_key, 1, RegistryValueKind.String);
+                            cGlobal.SetRegistryValue(cGlobal.WelcomeScreenStart_key, 1, RegistryValueKind.String);
                             if (dr != DialogResult.OK)
                             {
                                 // Any answer other than OK ends the application; OK shows the main
@@ -548,11 +548,11 @@ namespace CalsaDex
                                 Application.Run(this);
                             }
                         }
-                        else if (Convert.ToInt32(cGlobal.GetSetting(cGlobal.WelcomeAppearCount_key, 0)) == 1)
+                        else if (Convert.ToInt32(cGlobal.GetRegistryValue(cGlobal.WelcomeAppearCount_key, 0)) == 1)
                         {
                             frmUnRegisteredNagDayTwo frmtwo = new frmUnRegisteredNagDayTwo();
                             DialogResult dr = frmtwo.ShowDialog();
-                            cGlobal.SaveSetting(cGlobal.WelcomeScreenStart_key, 2, RegistryValueKind.String);
+                            cGlobal.SetRegistryValue(cGlobal.WelcomeScreenStart_key, 2, RegistryValueKind.String);
                             if (dr != DialogResult.OK)
                             {
                                 Application.Exit();
@@ -564,11 +564,11 @@ namespace CalsaDex
                                 Application.Run(this);
                             }
                         }
-                        else if (Convert.ToInt32(cGlobal.GetSetting(cGlobal.WelcomeAppearCount_key, 0)) == 2)
+                        else if (Convert.ToInt32(cGlobal.GetRegistryValue(cGlobal.WelcomeAppearCount_key, 0)) == 2)
                         {
                             frmUnRegisteredNagDayThree frmthree = new frmUnRegisteredNagDayThree();
                             DialogResult dr = frmthree.ShowDialog();
-                            cGlobal.SaveSetting(cGlobal.WelcomeScreenStart_key, 3, RegistryValueKind.String);
+                            cGlobal.SetRegistryValue(cGlobal.WelcomeScreenStart_key, 3, RegistryValueKind.String);
                             if (dr != DialogResult.OK)
                             {
                                 Application.Exit();
@@ -594,10 +594,10 @@ namespace CalsaDex
                 else
                 {
 
-                    if (Convert.ToBoolean(cGlobal.GetSetting(cGlobal.WelcomeScreenStart_key, 1)))
+                    if (Convert.ToBoolean(cGlobal.GetRegistryValue(cGlobal.WelcomeScreenStart_key, 1)))
                     {
 
-                        int Count = Convert.ToInt32(cGlobal.GetSetting(cGlobal.WelcomeAppearCount_key, 0));
+                        int Count = Convert.ToInt32(cGlobal.GetRegistryValue(cGlobal.WelcomeAppearCount_key, 0));
                         // The results popup is shown at most three times: the count is raised
                         // after each showing, and from 3 on the discount reminder is shown
                         // instead.
@@ -615,7 +615,7 @@ namespace CalsaDex
                                 DialogResult dr = oResultPopup.ShowDialog();
                                 // The count is saved before the result is checked, so a cancelled
                                 // popup still counts as one showing.
-                                cGlobal.SaveSetting(cGlobal.WelcomeAppearCount_key, Count + 1, RegistryValueKind.DWord);
+                                cGlobal.SetRegistryValue(cGlobal.WelcomeAppearCount_key, Count + 1, RegistryValueKind.DWord);
 
                                 if (dr != DialogResult.OK)
                                 {
@@ -648,7 +648,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cGlobal.m_oLogger.WriteLog("ShowDefaultUserControl Exception" + ex.Message);
+                cGlobal.Logger.WriteLog("ShowDefaultUserControl Exception" + ex.Message);
             }
         }
 

@@ -50,8 +50,8 @@ namespace CalsaDex
                 DataTable edgeTable = new DataTable();
                 //Internet Explorer
                 q7tGlrAgeYd = new ElreTia.cInternetExplorer();
-                q7tGlrAgeYd.What2Search = cGlobalOptions.oWhat2Search;
-                if (!(cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                q7tGlrAgeYd.What2Search = cGlobal.oWhat2Search;
+                if (!(cGlobal.oWhat2Search.ScanOptions.InternetExplorer == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
                     q7tGlrAgeYd.Scan();
 
@@ -66,8 +66,8 @@ namespace CalsaDex
                 if ((Environment.OSVersion.Version.Major == 10))
                 {
                     q7tGlrAgeYd = new ElreTia.cInternetExplorer();
-                    q7tGlrAgeYd.What2Search = cGlobalOptions.oWhat2Search;
-                    if (!(cGlobalOptions.oWhat2Search.ScanOptions.MicrosftEdge == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                    q7tGlrAgeYd.What2Search = cGlobal.oWhat2Search;
+                    if (!(cGlobal.oWhat2Search.ScanOptions.MicrosftEdge == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                     {
                         q7tGlrAgeYd.Scan();
 
@@ -82,8 +82,8 @@ namespace CalsaDex
 
 
                 GrKGl39XHuQ = new ElreTia.cFireFox();
-                GrKGl39XHuQ.What2Search = cGlobalOptions.oWhat2Search;
-                if (!(rD3GUkub01e == true || cGlobalOptions.oWhat2Search.ScanOptions.Firefox == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                GrKGl39XHuQ.What2Search = cGlobal.oWhat2Search;
+                if (!(rD3GUkub01e == true || cGlobal.oWhat2Search.ScanOptions.Firefox == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
                     if (GrKGl39XHuQ.Installed)
                     {
@@ -104,8 +104,8 @@ namespace CalsaDex
 
 
                 DwXGUGoU7U0 = new ElreTia.cGoogleChrome();
-                DwXGUGoU7U0.What2Search = cGlobalOptions.oWhat2Search;
-                if (!(rD3GUkub01e == true || cGlobalOptions.oWhat2Search.ScanOptions.Chrome == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                DwXGUGoU7U0.What2Search = cGlobal.oWhat2Search;
+                if (!(rD3GUkub01e == true || cGlobal.oWhat2Search.ScanOptions.Chrome == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
                     if (DwXGUGoU7U0.Installed)
                     {
@@ -129,9 +129,9 @@ namespace CalsaDex
                 DwXGUGoU7U0 = null;
 
                 K6uGUTnci8D = new Opera();
-                K6uGUTnci8D.What2Search = cGlobalOptions.oWhat2Search;
+                K6uGUTnci8D.What2Search = cGlobal.oWhat2Search;
 
-                if (!(rD3GUkub01e == true || cGlobalOptions.oWhat2Search.ScanOptions.Opera == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                if (!(rD3GUkub01e == true || cGlobal.oWhat2Search.ScanOptions.Opera == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
                     if (K6uGUTnci8D.IsInstalled())
                     {
@@ -156,8 +156,8 @@ namespace CalsaDex
 
 
                 YQ9GlzKxH02 = new ElreTia.cFileSystem();
-                YQ9GlzKxH02.What2Search = cGlobalOptions.oWhat2Search;
-                if (!(rD3GUkub01e == true || cGlobalOptions.oWhat2Search.ScanOptions.FileSystem == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                YQ9GlzKxH02.What2Search = cGlobal.oWhat2Search;
+                if (!(rD3GUkub01e == true || cGlobal.oWhat2Search.ScanOptions.FileSystem == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
                     YQ9GlzKxH02.Scan(null);
 
@@ -173,9 +173,9 @@ namespace CalsaDex
 
 
                 ineGUAobuXP = new ElreTia.cRegistry();
-                ineGUAobuXP.What2Search = cGlobalOptions.oWhat2Search;
+                ineGUAobuXP.What2Search = cGlobal.oWhat2Search;
 
-                if (!(rD3GUkub01e == true || cGlobalOptions.oWhat2Search.ScanOptions.Registry == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
+                if (!(rD3GUkub01e == true || cGlobal.oWhat2Search.ScanOptions.Registry == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
                     ineGUAobuXP.Scan(ucHome.ExclusionListInRecentScan);
 
@@ -385,20 +385,20 @@ namespace CalsaDex
 
                 if (!ElreTia.cGlobal.IsstartupStatus)
                 {
-                    if (!Global.bPreview)
+                    if (!cGlobal.bPreview)
                     {
                         oScannerUI.LoadData();
                     }
                 }
                  
                 oHomeUI.LoadLastScanSummary();
-                if (!Global.m_LoadGlaseCleanerOptions && !Global.bCleanerOptionsOnly)
+                if (!cGlobal.m_LoadGlaseCleanerOptions && !cGlobal.bCleanerOptionsOnly)
                 {
                     oHomeUI.FillSummaryDetails();
                 }
                 
                                                                                                            
-                if (cGlobal.SetupSTA != cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER && cGlobal.cRegDetails.IsExpired == true )
+                if (cGlobal.SetupType != cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER && cGlobal.cRegDetails.IsExpired == true )
                 {
 
                     oResultPopupExpired = new frmResultRoasterExpired();
@@ -406,7 +406,7 @@ namespace CalsaDex
                     System.Windows.Forms.DialogResult dr = oResultPopupExpired.ShowDialog();
                     if (dr != DialogResult.OK)
                     {
-                        Global.m_ExitCleaner = true;
+                        cGlobal.m_ExitCleaner = true;
                         Application.Exit();
                     }
                     else
@@ -415,9 +415,9 @@ namespace CalsaDex
                         Application.Run(this);
                     }
                 }
-                else if (cGlobal.SetupSTA == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER && (!cGlobal.cRegDetails.IsRegistered || cGlobal.cRegDetails.IsExpired))
+                else if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER && (!cGlobal.cRegDetails.IsRegistered || cGlobal.cRegDetails.IsExpired))
                 {
-                    if (Convert.ToBoolean(Global.GetSetting(Global_Ctrl_oDAScanner.iHLY5u390Y6(8685621516947216724UL, 3071120154113365449UL), 1)))
+                    if (Convert.ToBoolean(cGlobal.GetRegistryValue(Global_Ctrl_oDAScanner.iHLY5u390Y6(8685621516947216724UL, 3071120154113365449UL), 1)))
                     {
                         try
                         {
@@ -438,7 +438,7 @@ namespace CalsaDex
                             if (freePC.ShowRegistration)
                             {
                                 ShowRegistrationScreen();
-                                Global.frmMains.bShowPrivacyWindow(null, null);
+                                cGlobal.MainForm.bShowPrivacyWindow(null, null);
                             }
                             else
                             {
@@ -452,7 +452,7 @@ namespace CalsaDex
                         }
                     }
                 }
-                else if (Convert.ToBoolean(Global.GetSetting(Global_Ctrl_oDAScanner.iHLY5u390Y6(13162011246840555415UL, 13162011591804619057UL), 1)))
+                else if (Convert.ToBoolean(cGlobal.GetRegistryValue(Global_Ctrl_oDAScanner.iHLY5u390Y6(13162011246840555415UL, 13162011591804619057UL), 1)))
                 {
                     if (ElreTia.cGlobal.bOnlyScan25Per)
                     {
@@ -473,7 +473,7 @@ namespace CalsaDex
                             if (freePC.ShowRegistration)
                             {
                                 ShowRegistrationScreen();
-                                Global.frmMains.bShowPrivacyWindow(null, null);
+                                cGlobal.MainForm.bShowPrivacyWindow(null, null);
                             }
                         }
                         catch (Exception ex)
@@ -485,13 +485,13 @@ namespace CalsaDex
                     else
                     {
 
-                        Global.oLogger.WriteLog("Showing result roaster");
+                        cGlobal.Logger.WriteLog("Showing result roaster");
                         if (oResultPopup == null)
                         {
                             oResultPopup = new frmResultRoaster();
                         }
 
-                        CRaGUdBF4hi.Text = string.Format(lang.cResourceManager.LoadString("Issues_Found"), Global.m_GlobalRegName);
+                        CRaGUdBF4hi.Text = string.Format(lang.cResourceManager.LoadString("Issues_Found"), cGlobal.GetProductName());
                         oResultPopup.IdentityCount = m_TotalItemCount;
                         DialogResult result = oResultPopup.ShowDialog();
                         switch (result)
@@ -514,7 +514,7 @@ namespace CalsaDex
 
 
                             case DialogResult.Retry:
-                                Global.bSilent = false;
+                                cGlobal.bSilent = false;
                                 this.Visible = true;
                                 this.Opacity = 1;
                                 this.ShowInTaskbar = true;
@@ -563,8 +563,8 @@ namespace CalsaDex
                 }
                 else
                 {
-                    Global.m_ShowIconInSystemTray = false;
-                    Global.m_MinimizeToTray = false;
+                    cGlobal.m_ShowIconInSystemTray = false;
+                    cGlobal.m_MinimizeToTray = false;
                     this.Visible = true;
                     this.Opacity = 1;
                     this.ShowInTaskbar = true;
@@ -581,15 +581,15 @@ namespace CalsaDex
         {
             try
             {
-                if (!(ElreTia.cGlobal.ReadRegistryValue(Global_Ctrl_oDAScanner.iHLY5u390Y6(17267120530080074957UL, 1786462120388877481UL), Global_Ctrl_oDAScanner.iHLY5u390Y6(17267120530080074957UL, 1786462120388877481UL)).ToString() == Global_Ctrl_oDAScanner.iHLY5u390Y6(3322011402002552713UL, 11499821567437703132UL)))
+                if (!(ElreTia.cGlobal.GetRegistryValue(Global_Ctrl_oDAScanner.iHLY5u390Y6(17267120530080074957UL, 1786462120388877481UL), Global_Ctrl_oDAScanner.iHLY5u390Y6(17267120530080074957UL, 1786462120388877481UL)).ToString() == Global_Ctrl_oDAScanner.iHLY5u390Y6(3322011402002552713UL, 11499821567437703132UL)))
                 {
-                    if (Convert.ToBoolean(Global.GetSetting(Global_Ctrl_oDAScanner.iHLY5u390Y6(3778219527108957546UL, 3778205720305352506UL), 1))) //checkbox status
+                    if (Convert.ToBoolean(cGlobal.GetRegistryValue(Global_Ctrl_oDAScanner.iHLY5u390Y6(3778219527108957546UL, 3778205720305352506UL), 1))) //checkbox status
                     {
                         if (oResultPopup == null)
                         {
                             oResultPopup = new frmResultRoaster();
                         }
-                        CRaGUdBF4hi.Text = string.Format(lang.cResourceManager.LoadString("Issues_Found"), Global.m_GlobalRegName);
+                        CRaGUdBF4hi.Text = string.Format(lang.cResourceManager.LoadString("Issues_Found"), cGlobal.GetProductName());
                         oResultPopup.IdentityCount = m_TotalItemCount;
                         DialogResult result = oResultPopup.ShowDialog();
 
@@ -608,7 +608,7 @@ namespace CalsaDex
 
 
                             case DialogResult.Retry:
-                                Global.bSilent = false;
+                                cGlobal.bSilent = false;
                               
                                 this.Visible = true;
                                 this.Opacity = 1;
@@ -637,28 +637,28 @@ namespace CalsaDex
                                     bool curValue = this.TopMost;
                                     this.TopMost = true;
                                     this.TopMost = curValue;
-                                    Global.m_blnCleanerWinPopup = false;
-                                    Global.bShowPrvOrOpt = false;
-                                    if (!N2fGUF13jKp.IsBusy && !ElreTia.cGlobal.bScheduleStarted && !Global.bCleanInProgress)
+                                    cGlobal.m_blnCleanerWinPopup = false;
+                                    cGlobal.bShowPrvOrOpt = false;
+                                    if (!N2fGUF13jKp.IsBusy && !ElreTia.cGlobal.bScheduleStarted && !cGlobal.bCleanInProgress)
                                     {
                                         {
                                             if (m_TotalItemCount > 0)
                                             {
-                                                if (Global.bShowResultPopup)
+                                                if (cGlobal.bShowResultPopup)
                                                 {
                                                     ShowScreen(1, 1, 0);
-                                                    Global.bShowResultPopup = false;
-                                                    Global.frmMains.bShowPrivacyWindow(null, null);
+                                                    cGlobal.bShowResultPopup = false;
+                                                    cGlobal.MainForm.bShowPrivacyWindow(null, null);
                                                 }
                                                 else {
                                                     ShowScreen(1, 1, 0);
-                                                    Global.frmMains.bShowPrivacyWindow(null, null);
+                                                    cGlobal.MainForm.bShowPrivacyWindow(null, null);
                                                 }
                                             }
                                             else
                                             {
                                                 ShowScreen(1, 1, 0);
-                                                Global.frmMains.bShowPrivacyWindow(null, null);
+                                                cGlobal.MainForm.bShowPrivacyWindow(null, null);
                                             }
                                         }
                                     
@@ -696,14 +696,14 @@ namespace CalsaDex
 
                     if (drBN == DialogResult.Abort)
                     {
-                        Global.m_ExitCleaner = true;
+                        cGlobal.m_ExitCleaner = true;
                         Application.Exit();
                         Environment.Exit(0);
                     }
                     else if (objBrowserNag.ShowRegistration)
                     {
                         ShowPrvFree();
-                        Global.frmMains.bShowPrivacyWindow(null, null);
+                        cGlobal.MainForm.bShowPrivacyWindow(null, null);
                     }
                     else
                     {

@@ -37,9 +37,9 @@ namespace CalsaDex
                 
                 // track this view
                 if (nagCount >= 2)
-                    cGlobalUI.frmMain.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_SHOW.ToString(), "0" });
+                    ElreTia.cGlobal.MainForm.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_SHOW.ToString(), "0" });
                 else 
-                    cGlobalUI.frmMain.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_SHOW.ToString(), "1" });
+                    ElreTia.cGlobal.MainForm.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_SHOW.ToString(), "1" });
 
             }
             catch (System.Exception ex)
@@ -258,9 +258,9 @@ namespace CalsaDex
 
                 // track this event 
                 if (NL_NagCount >= 2)
-                    cGlobalUI.frmMain.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_CLOSE.ToString(), "0" });
+                    ElreTia.cGlobal.MainForm.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_CLOSE.ToString(), "0" });
                 else
-                    cGlobalUI.frmMain.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_CLOSE.ToString(), "1" });
+                    ElreTia.cGlobal.MainForm.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_CLOSE.ToString(), "1" });
 
                 // Abort tells the caller the user dismissed the popup, so it can be told apart
                 // from OK on the protect button.
@@ -280,9 +280,9 @@ namespace CalsaDex
 
                 // track this event 
                 if (NL_NagCount >= 2)
-                    cGlobalUI.frmMain.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_PROTECT_NOW.ToString(), "0" });
+                    ElreTia.cGlobal.MainForm.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_PROTECT_NOW.ToString(), "0" });
                 else
-                    cGlobalUI.frmMain.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_PROTECT_NOW.ToString(), "1" });
+                    ElreTia.cGlobal.MainForm.FireEventTrackingPixelInThread("backianosEventihKodikosIdSecure", new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_TRAY_PROTECT_NOW.ToString(), "1" });
 
                 // OK is the caller's signal to start protection.
                 DialogResult = DialogResult.OK;

@@ -92,7 +92,7 @@ namespace CalsaDex
                 this.set_UILabels();
 
                 // Fire Trackingpixel
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK.FireEventTrackingPixelInThread(
+                cGlobal.MainForm.FireEventTrackingPixelInThread(
                     cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471410653),
                     new object[] { Convert.ToString(ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_BEFORECLOSING_SHOW), string.Empty });
             }
@@ -146,7 +146,7 @@ namespace CalsaDex
                 this.cLabel2.Text = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-216817929 + -1891324788) ^ -2107997205));
                 this.cLabel_ItemsRead.Text = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394664812));
                 // This label's text is not loaded from the resource file like the others.
-                this.cLabel_Line4.Text = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb;
+                this.cLabel_Line4.Text = cGlobal.GetProductName();
                 this.cButton_Restore.Text = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75710559));
             }
             catch (System.Exception)
@@ -164,12 +164,12 @@ namespace CalsaDex
             {
                 // cLabel_Title is hidden by the designer, so this text only matters if the label
                 // is made visible elsewhere.
-                this.cLabel_Title.Text = Convert.ToString(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.H8WGrVLMmAO());
+                this.cLabel_Title.Text = Convert.ToString(cGlobal.H8WGrVLMmAO());
 
                 // The count is read again here, not taken from the title label. The three labels
                 // are added only when it is above zero. At zero or below, flowLayoutPanelTitle
                 // stays empty.
-                if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.H8WGrVLMmAO() > 0)
+                if (cGlobal.H8WGrVLMmAO() > 0)
                 {
                     var label = new System.Windows.Forms.Label();
                     label.Text = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955095635));
@@ -183,7 +183,7 @@ namespace CalsaDex
                     this.flowLayoutPanelTitle.Controls.Add(label);
 
                     var label2 = new System.Windows.Forms.Label();
-                    label2.Text = Convert.ToString( rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.H8WGrVLMmAO());
+                    label2.Text = Convert.ToString( cGlobal.H8WGrVLMmAO());
                     label2.ForeColor = Color.Red;
                     label2.Font = cGlobal.AppFontBigBold;
                     label2.AutoSize = true;
@@ -214,7 +214,7 @@ namespace CalsaDex
             try
             {
                 // Fire Trackingpixel
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK.FireEventTrackingPixelInThread(
+                cGlobal.MainForm.FireEventTrackingPixelInThread(
                    cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394835990),
                    new object[] { Convert.ToString(ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_BEFORECLOSING_CLOSE), string.Empty });
 
@@ -238,7 +238,7 @@ namespace CalsaDex
             try
             {
                 // Fire Trackingpixel
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK.FireEventTrackingPixelInThread(
+                cGlobal.MainForm.FireEventTrackingPixelInThread(
                    cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616541583),
                    new object[] { Convert.ToString(ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_BEFORECLOSING_PROTECT_NOW), string.Empty });
                 // The inner try keeps a failed browser launch in its own log entry. The dialog is
@@ -246,8 +246,8 @@ namespace CalsaDex
                 try
                 {
                     System.Diagnostics.Process.Start(
-                        rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.rxqGrrs8ERD(
-                            toeWElwhGEcbXxZAIYn.d2au6Bw6OZHtAOYnrtC.Pn2wMTs2jp,
+                        cGlobal.rxqGrrs8ERD(
+                            cGlobal.Pn2wMTs2jp,
                             cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701344827)));
                 }
                 catch (Exception exp)
@@ -271,7 +271,7 @@ namespace CalsaDex
         private void cButton_Restore_Click(object sender, System.EventArgs e)
         {
             // Fire Trackingpixel
-            rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK.FireEventTrackingPixelInThread(
+            cGlobal.MainForm.FireEventTrackingPixelInThread(
                cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1028179166 ^ -1028221752),
                new object[] { Convert.ToString(ElreTia.cEnums.eUTM_BTN_TYPE.NL_WITH_INFECTIONS_NAG_BEFORECLOSING_CLOSE), string.Empty });
 

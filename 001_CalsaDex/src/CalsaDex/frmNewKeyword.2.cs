@@ -22,12 +22,12 @@ namespace CalsaDex
 			// spaces is rejected here as empty.
 			if (string.IsNullOrEmpty(System.Convert.ToString(keyword)))
 			{
-				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511996834)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511996834)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 				return isSaved;
 			}
 			if (string.IsNullOrEmpty(System.Convert.ToString(keyword.Trim())))
 			{
-				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017362378)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017362378)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 				return isSaved;
 			}
 			cPersonalInformationType personalInformationType = new ElreTia.cPersonalInformationType();
@@ -60,7 +60,7 @@ namespace CalsaDex
 				}
 				if (message != null)
 				{
-					cMessageBox.Show(message, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+					cMessageBox.Show(message, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 					return isSaved;
 				}
 			}
@@ -111,12 +111,12 @@ namespace CalsaDex
 					{
 						if (keyword.Length > 50)
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1909982521) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24542371)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1909982521) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24542371)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
-						else if (!rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.EOeGrOXGOQ0(keyword))
+						else if (!cGlobal.EOeGrOXGOQ0(keyword))
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941869024) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925524913)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941869024) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925524913)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
 						else
@@ -128,12 +128,12 @@ namespace CalsaDex
 					{
 						if (keyword.Length > 20)
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163673366) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488897597)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163673366) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488897597)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
-						else if (!rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.EOeGrOXGOQ0(keyword))
+						else if (!cGlobal.EOeGrOXGOQ0(keyword))
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957362043) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471386203)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957362043) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471386203)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
 						else
@@ -147,12 +147,12 @@ namespace CalsaDex
 					{
 						if (keyword.Length > 50)
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118706237) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(714187461)) ^ -714203863)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118706237) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(714187461)) ^ -714203863)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
-						else if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(keyword))
+						else if (cGlobal.mbyGrWt469E(keyword))
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941869024) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918818704)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941869024) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918818704)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
 						else
@@ -164,12 +164,12 @@ namespace CalsaDex
 					{
 						if (keyword.Length > 100)
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276221692) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976812932)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276221692) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976812932)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
-						else if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(keyword))
+						else if (cGlobal.mbyGrWt469E(keyword))
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312642471) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90177445)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312642471) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90177445)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
 						else
@@ -181,17 +181,17 @@ namespace CalsaDex
 					{
 						if (keyword.Length > 100)
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521807908) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314836728)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521807908) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314836728)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
-						else if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(keyword))
+						else if (cGlobal.mbyGrWt469E(keyword))
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1957163312) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637258747)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1957163312) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637258747)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
-						else if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.nmUGrJ89ZY8(keyword))
+						else if (cGlobal.nmUGrJ89ZY8(keyword))
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121732262) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434779576)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121732262) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434779576)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
 						else
@@ -203,12 +203,12 @@ namespace CalsaDex
 					{
 						if (keyword.Length > 12)
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(579152714 + 221733856) ^ 800891258) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1639440134 + 1692548677) ^ 53091699)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(579152714 + 221733856) ^ 800891258) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1639440134 + 1692548677) ^ 53091699)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
-						else if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(keyword))
+						else if (cGlobal.mbyGrWt469E(keyword))
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976786580) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060558044)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976786580) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060558044)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
 						else
@@ -220,7 +220,7 @@ namespace CalsaDex
 					{
 						if (keyword.Length > 75)
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751740983) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1627715613 ^ -1627699885)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751740983) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1627715613 ^ -1627699885)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
 						else
@@ -232,12 +232,12 @@ namespace CalsaDex
 					{
 						if (keyword.Length > 100)
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495423093) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(651425791)) ^ -651409087)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495423093) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(651425791)) ^ -651409087)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
-						else if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(keyword))
+						else if (cGlobal.mbyGrWt469E(keyword))
 						{
-							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 418991967) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653220128)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 418991967) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653220128)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							isValid = false;
 						}
 						else
@@ -247,12 +247,12 @@ namespace CalsaDex
 					}
 					else if (keyword.Length > 200)
 					{
-						cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616442933) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488898559)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+						cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616442933) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488898559)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 						isValid = false;
 					}
-					else if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(keyword))
+					else if (cGlobal.mbyGrWt469E(keyword))
 					{
-						cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955213073) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128367118)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+						cMessageBox.Show(selectedType + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955213073) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128367118)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 						isValid = false;
 					}
 					else
@@ -334,7 +334,7 @@ namespace CalsaDex
 			}
 			if (isDuplicate)
 			{
-				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(188250615 + -337073321) ^ -148764214)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1460491776 >> 1 ^ 730261696) + keyword + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511970920) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970908866)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(188250615 + -337073321) ^ -148764214)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1460491776 >> 1 ^ 730261696) + keyword + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511970920) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970908866)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 				return isSaved;
 			}
 			// This runs for every selected type, not only the custom one. It compares
@@ -357,11 +357,11 @@ namespace CalsaDex
 				// match gets the localized "already exists" message.
 				if (customTypeName.ToLower() == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~692158463 ^ -692447928))
 				{
-					cMessageBox.Show(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414315802) + customTypeName + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1752025539), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+					cMessageBox.Show(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414315802) + customTypeName + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1752025539), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 				}
 				else
 				{
-					cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(2035691302)) ^ -2035614626)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253317275) + customTypeName + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1589845304) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993259080)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Stop, this);
+					cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(2035691302)) ^ -2035614626)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253317275) + customTypeName + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1589845304) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993259080)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Stop, this);
 				}
 				return isSaved;
 			}
@@ -381,7 +381,7 @@ namespace CalsaDex
 			}
 			if (found)
 			{
-				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976983616)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1277897518) + keyword + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955191567) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688373499)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976983616)) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1277897518) + keyword + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955191567) + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688373499)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 				return isSaved;
 			}
 			// The custom type is saved before the keyword so it has an id. typeId is then read
@@ -411,7 +411,7 @@ namespace CalsaDex
 				isSaved = vault.InsertSelectedRecords();
 				if (isSaved)
 				{
-					cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1299001000 ^ 1299014346)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+					cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1299001000 ^ 1299014346)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 				}
 			}
 			else

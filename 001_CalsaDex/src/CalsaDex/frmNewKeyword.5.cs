@@ -27,13 +27,13 @@ namespace CalsaDex
 
             if (String.IsNullOrEmpty(Convert.ToString(keyword)))
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString("JCISEX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString("JCISEX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 return flgPassed;
             }
 
             if (String.IsNullOrEmpty(Convert.ToString(keyword.Trim())))
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString("JCUSEX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString("JCUSEX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 return flgPassed;
             }
 
@@ -46,13 +46,13 @@ namespace CalsaDex
             {
                 if (String.IsNullOrEmpty(Convert.ToString(keywordTypeName)))
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("JCYSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("JCYSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return flgPassed;
                 }
 
                 if (String.IsNullOrEmpty(Convert.ToString(keywordTypeName.Trim())))
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("JCZSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("JCZSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return flgPassed;
                 }
 
@@ -60,7 +60,7 @@ namespace CalsaDex
                 // both refused.
                 if (keywordTypeName.ToLower() == "other")
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("JCPSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("JCPSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return flgPassed;
                 }
 
@@ -68,14 +68,14 @@ namespace CalsaDex
                 // name already exists.
                 if (personalInformationType.GetPersonalInformationTypeId(keywordTypeName) != -1)
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("JCQSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("JCQSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return flgPassed;
                 }
 
                 // These names are refused for a new type regardless of case.
                 if ((keywordTypeName.ToLower() == "date" || keywordTypeName.ToLower() == "password"))
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("JCRSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("JCRSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return flgPassed;
                 }
 
@@ -164,7 +164,7 @@ namespace CalsaDex
                 if (exclusionList.IsValueExist(keyword))
                 {
                     // The message is made of two resource strings around the quoted keyword.
-                    cMessageBox.Show(lang.cResourceManager.LoadString("JCSSFX") + " '" + keyword + "' " + lang.cResourceManager.LoadString("JCTSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("JCSSFX") + " '" + keyword + "' " + lang.cResourceManager.LoadString("JCTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return false;
                 }
             }
@@ -205,7 +205,7 @@ namespace CalsaDex
                             // gets only the length message.
                             if (keyword.Length > 50)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCUSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCUSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
@@ -214,7 +214,7 @@ namespace CalsaDex
                                 // the date-or-word check used by the number types.
                                 if (!ElreTia.cScanDictionary.IsValidKeywordText(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCWSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCWSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -226,14 +226,14 @@ namespace CalsaDex
                         case "Vehicle Plate Number":
                             if (keyword.Length > 20)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCXSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCXSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (!ElreTia.cScanDictionary.IsValidKeywordText(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCYSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCYSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -247,7 +247,7 @@ namespace CalsaDex
                         case "Passport Number":
                             if (keyword.Length > 50)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCZSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCZSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
@@ -256,7 +256,7 @@ namespace CalsaDex
                                 // a date name or an ordinary word.
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCATSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCATSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -268,14 +268,14 @@ namespace CalsaDex
                         case "Departmental Number":
                             if (keyword.Length > 100)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCBTSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCBTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCCTSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCCTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -289,19 +289,19 @@ namespace CalsaDex
                         case "Employee Number":
                             if (keyword.Length > 100)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCDTSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCDTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCETSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCETSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else if (ElreTia.cScanDictionary.IsJustNumbers(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCFTSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCFTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -313,14 +313,14 @@ namespace CalsaDex
                         case "Tax Number":
                             if (keyword.Length > 12)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCNTSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCNTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCOTSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCOTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -332,7 +332,7 @@ namespace CalsaDex
                         case "Student Number":
                             if (keyword.Length > 75)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCGTSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCGTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
@@ -343,14 +343,14 @@ namespace CalsaDex
                         case "Bank Account":
                             if (keyword.Length > 100)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCHTSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCHTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCITSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCITSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -365,14 +365,14 @@ namespace CalsaDex
                         default:
                             if (keyword.Length > 200)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCLTSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCLTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCMTSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCMTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -409,7 +409,7 @@ namespace CalsaDex
             {
                 flgPassed = true;
                 // The confirmation is shown only after a successful save.
-                cMessageBox.Show(lang.cResourceManager.LoadString("JCUSFX"), lang.cGlobalSettings.Caption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString("JCUSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
             }
 
             return flgPassed;

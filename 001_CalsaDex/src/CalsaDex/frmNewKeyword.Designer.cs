@@ -402,7 +402,7 @@ namespace CalsaDex
         private void InitializeLogger()
         {
             logger.Logging = cGlobal.Logging;
-            logger.Area = Program.ApplicationName;
+            logger.Area = cGlobal.GetProductName();
             logger.ClassName = "frmNewKeyword";
             InitializeState();
         }
@@ -430,7 +430,7 @@ namespace CalsaDex
 
             setFonts();
             this.Text = string.Format(cResourceManager.LoadString("strCheckAreaLabelFormat"),
-                Program.ApplicationName);
+                cGlobal.GetProductName());
             StartPosition = FormStartPosition.CenterScreen;
 
             Form form = this;

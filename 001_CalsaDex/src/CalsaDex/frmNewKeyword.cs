@@ -45,11 +45,11 @@ namespace CalsaDex
                 }
                  // The add button's font goes through a helper rather than a direct assignment,
                  // unlike the other controls.
-                 rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.YQ0GrMPWSse(aEBG9TxW6FG, ElreTia.cGlobal.AppFontBoldBig);
+                 ElreTia.cGlobal.SetButtonFont(aEBG9TxW6FG, ElreTia.cGlobal.AppFontBoldBig);
                 YnKG9KtmU68.Font = ElreTia.cGlobal.AppFontMoreBigRegular;
                 // When this check is false the label is nudged down 2 pixels, for example from Y
                 // 10 to Y 12.
-                if (!rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Y0hGr961irO())
+                if (!ElreTia.cGlobal.IsStandardDpi())
                 {
                     YnKG9KtmU68.Location = new Point(YnKG9KtmU68.Location.X, YnKG9KtmU68.Location.Y + 2);
                 }

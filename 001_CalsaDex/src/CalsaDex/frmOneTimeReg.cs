@@ -94,7 +94,7 @@ namespace CalsaDex
       WebBrowserOneTimeReg.IsWebBrowserContextMenuEnabled = false;
       WebBrowserOneTimeReg.WebBrowserShortcutsEnabled = false;
       WebBrowserOneTimeReg.ObjectForScripting = this;
-      WebBrowserOneTimeReg.ScriptErrorsSuppressed = cGlobal.EXCEPTION_CONDITION;
+      WebBrowserOneTimeReg.ScriptErrorsSuppressed = cGlobal.bSuppressJavaScriptError;
       WebBrowserOneTimeReg.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler( WebBrowserOneTimeReg_DocumentCompleted );
       WebBrowserOneTimeReg.DocumentText = Properties.Resources.DLG_OneTimeRegistration;
       _restartApplication = false;
@@ -123,13 +123,13 @@ namespace CalsaDex
         WebBrowserOneTimeReg.Document.InvokeScript( "SetXmlStrings", GetStrings() );
 
         // Check whether server has been informed that trial is cleaned to propose request email
-        if( xGlobalSettings.InstallDB.IsServerInformedForFreeCleaning == 1 )
+        if( cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning == 1 )
         {
           // Last recorded email address
           string sEmailAddress = string.Empty;
 
           // Get last recorded email
-          sEmailAddress = xGlobalSettings.InstallDB.GetFreeEmailAddress().Trim();
+          sEmailAddress = cGlobal.oSQLiteDB.GetFreeEmailAddress().Trim();
           if( !string.IsNullOrEmpty( sEmailAddress ) )
           {
             // Set email address
@@ -144,7 +144,7 @@ namespace CalsaDex
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
     }
 
@@ -245,7 +245,7 @@ namespace CalsaDex
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
     }
     public void frmClose()
@@ -267,7 +267,7 @@ namespace CalsaDex
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
 
 
@@ -304,7 +304,7 @@ namespace CalsaDex
         }
 
         // Free key is not validaed
-        if( xGlobalSettings.InstallDB.IsServerInformedForFreeCleaning == 1 && string.Compare( xGlobalSettings.InstallDB.GetFreeEmailAddress().Trim(), sEmailAddress, true ) == 0 )
+        if( cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning == 1 && string.Compare( cGlobal.oSQLiteDB.GetFreeEmailAddress().Trim(), sEmailAddress, true ) == 0 )
         {
 
           MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_AlreadyRequestedForFreeKey" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
@@ -338,7 +338,7 @@ namespace CalsaDex
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
 
 
@@ -353,7 +353,7 @@ namespace CalsaDex
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
     }
 
@@ -376,7 +376,7 @@ namespace CalsaDex
           m_oArmaHelper = new cArmadilloHelper();
 
           // Last recorded email address
-          string sRequestTempEmailAddress = xGlobalSettings.InstallDB.GetFreeEmailAddress().Trim();
+          string sRequestTempEmailAddress = cGlobal.oSQLiteDB.GetFreeEmailAddress().Trim();
           string sFullRegistration_KEY = string.Empty; // Will be used in facade registration
 
           // WebBrowser control needs to run in Main UI thread
@@ -431,7 +431,7 @@ namespace CalsaDex
 
                 // We should remember that trail has been cleaned
                 cGlobal.bFreeEditionApplied = true;
-                xGlobalSettings.InstallDB.SetFreeAppRegistered( 1 );
+                cGlobal.oSQLiteDB.SetFreeAppRegistered( 1 );
 
                 this.UIThread( new Action( () =>
                 {
@@ -446,7 +446,7 @@ namespace CalsaDex
                 } ) );
 
                 // We should remember that trail has not been cleaned
-                xGlobalSettings.InstallDB.SetFreeAppRegistered( 0 );
+                cGlobal.oSQLiteDB.SetFreeAppRegistered( 0 );
                 cGlobal.bFreeEditionApplied = false;
               }
 
@@ -542,7 +542,7 @@ namespace CalsaDex
       {
         DisableEnableFrom( false );
 
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       } // try...catch
     } // oInitilizeProcessWorker_DoWork(...)
 
@@ -658,7 +658,7 @@ namespace CalsaDex
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
     }
 

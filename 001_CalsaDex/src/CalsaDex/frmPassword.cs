@@ -84,8 +84,8 @@ namespace CalsaDex {
 
         public void setFonts() {
             try {
-                Common.cUIHelper.SetButtonFont(btnDone, global::ElreTia.cGlobal.AppFontBoldBig);
-                Common.cUIHelper.SetButtonFont(btnCancel, global::ElreTia.cGlobal.AppFontBoldBig);
+                cGlobal.SetButtonFont(btnDone, global::ElreTia.cGlobal.AppFontBoldBig);
+                cGlobal.SetButtonFont(btnCancel, global::ElreTia.cGlobal.AppFontBoldBig);
                 chkApplyForAll.Font = global::ElreTia.cGlobal.AppFontBigRegular;
                 lblConfirmPassword.Font = global::ElreTia.cGlobal.AppFontBigBold;
                 lblCopyright.Font = global::ElreTia.cGlobal.AppFontNormalRegular;
@@ -108,7 +108,7 @@ namespace CalsaDex {
             InitializeComponent();
             setControlsTexts();
             setFonts();
-            lblProductName.Text = Common.cUIHelper.ProductName;
+            lblProductName.Text = cGlobal.GetProductName();
             lblCopyright.Text = ElreTia.cGlobal.GetCopyrightInformation() +
                                 Environment.NewLine +
                                               string.Format(lang.cResourceManager.LoadString("key_not_for_resell"), global::CalsaDex.Common.cUIHelper.ProductName);
@@ -163,7 +163,7 @@ namespace CalsaDex {
         }
 
         private void AppMain_Paint(object b, PaintEventArgs c) {
-            Common.cUIHelper.PaintFormBorder(this, c);
+            cGlobal.DrawFormBorder(this, c);
         }
 
         /// <summary>

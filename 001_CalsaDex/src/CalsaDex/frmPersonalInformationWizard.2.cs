@@ -32,7 +32,7 @@ namespace CalsaDex
 
                 if (string.IsNullOrEmpty(tt2GeRkEEfi.Text))
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("nameFieldBlank"), Globals.ApplicationTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("nameFieldBlank"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return;
                 }
 
@@ -40,26 +40,26 @@ namespace CalsaDex
                 // whitespace, which gets a different message.
                 if (string.IsNullOrEmpty(tt2GeRkEEfi.Text.Trim()))
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("nullString"), Globals.ApplicationTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("nullString"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return;
                 }
 
                 if (string.IsNullOrEmpty(atxGd6ncKg3.Text))
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("emailFieldBlank"), Globals.ApplicationTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("emailFieldBlank"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return;
                 }
 
                 // Same whitespace-only check as for the name.
                 if (string.IsNullOrEmpty(atxGd6ncKg3.Text.Trim()))
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("nullString"), Globals.ApplicationTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("nullString"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return;
                 }
 
                 if (!IsValidEmail(atxGd6ncKg3.Text))
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("validEmail"), Globals.ApplicationTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("validEmail"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return;
                 }
 
@@ -92,7 +92,7 @@ namespace CalsaDex
                         _PIData = null;
                         // If the name already belongs to another master id
                         // then show a message.
-                        cMessageBox.Show(lang.cResourceManager.LoadString("nameExists"), Globals.ApplicationTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("nameExists"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         return;
                     }
                 }
@@ -178,7 +178,7 @@ namespace CalsaDex
                     // here. The password is trimmed later by btnApply_Click.
                     if (FIIGeOb8Um3.Text != uQCGe7oxGAX.Text)
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString("samePassword"), Globals.ApplicationTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("samePassword"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         return;
                     }
                     else
@@ -362,7 +362,7 @@ namespace CalsaDex
             }
             else
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString("MasterPasswdSetFailed"), Globals.ApplicationTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString("MasterPasswdSetFailed"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
             }
             // This runs on both branches, so the form closes with OK even after a failed password
             // set.

@@ -23,12 +23,12 @@ namespace CalsaDex
       // Ensure valid input.
       if (Convert.ToString(rawInput) == string.Empty)
       {
-        cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcEnterValue"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+        cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcEnterValue"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
         return flag;
       }
       if (Convert.ToString(rawInput.Trim()) == string.Empty)
       {
-        cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcBlankSpacesNotAllowed"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+        cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcBlankSpacesNotAllowed"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
         return flag;
       }
       
@@ -39,25 +39,25 @@ namespace CalsaDex
       {
         if (Convert.ToString(strTypeNewName) == string.Empty)
         {
-          cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcEnterName"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+          cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcEnterName"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
           return flag;
         }
         if (Convert.ToString(strTypeNewName.Trim()) == string.Empty)
         {
-          cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcBlankSpacesNotAllowed"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+          cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcBlankSpacesNotAllowed"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
           return flag;
         }
         // The lower-cased comparison stops a new type from being named like the sentinel in any
         // casing. The check at line 37 is exact and case-sensitive.
         if (strTypeNewName.ToLower() == "-- Create New --".ToLower())
         {
-          cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcNameNotAllowed"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+          cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcNameNotAllowed"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
           return flag;
         }
         // A result of -1 means no type with that name exists, so any other id is a name clash.
         if (infoTypeContainer.GetPersonalInformationTypeId(strTypeNewName) != -1)
         {
-          cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcSameNameExists"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+          cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcSameNameExists"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
           return flag;
         }
       }
@@ -117,9 +117,9 @@ namespace CalsaDex
             case "Discover":
               // This branch rejects when the call returns false. The other issuer branches reject
               // when their call returns true.
-              if (!rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.EOeGrOXGOQ0(rawInput))
+              if (!ElreTia.cGlobal.EOeGrOXGOQ0(rawInput))
               {
-                cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 blnValidated = false;
                 break;
               }
@@ -129,25 +129,25 @@ namespace CalsaDex
             case "JCB":
             case "MasterCard":
             case "StanCard":
-              if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(rawInput))
+              if (ElreTia.cGlobal.mbyGrWt469E(rawInput))
               {
-                cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 blnValidated = false;
                 break;
               }
               blnValidated = true;
               break;
             case "UATP":
-              if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(rawInput))
+              if (ElreTia.cGlobal.mbyGrWt469E(rawInput))
               {
-                cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 blnValidated = false;
                 break;
               }
               // UATP must pass both calls before it is accepted.
-              if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.nmUGrJ89ZY8(rawInput))
+              if (ElreTia.cGlobal.nmUGrJ89ZY8(rawInput))
               {
-                cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 blnValidated = false;
                 break;
               }
@@ -156,9 +156,9 @@ namespace CalsaDex
             case "Visa":
             case "VISA-Electron":
             default:
-              if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(rawInput))
+              if (ElreTia.cGlobal.mbyGrWt469E(rawInput))
               {
-                cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 blnValidated = false;
                 break;
               }
@@ -197,7 +197,7 @@ namespace CalsaDex
       if (flag1)
       {
         // Any match ends the method with false whichever button is pressed.
-        cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcValueInfoAlreadyExists") + Environment.NewLine + Environment.NewLine + rawInput + Environment.NewLine + Environment.NewLine + CalsaDex.lang.cResourceManager.LoadString("mcSaveAnywayQ"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+        cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("mcValueInfoAlreadyExists") + Environment.NewLine + Environment.NewLine + rawInput + Environment.NewLine + Environment.NewLine + CalsaDex.lang.cResourceManager.LoadString("mcSaveAnywayQ"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
         return flag;
       }
       // Create a new type entry in the database.

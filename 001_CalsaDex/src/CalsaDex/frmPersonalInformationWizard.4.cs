@@ -31,13 +31,13 @@ namespace CalsaDex {
 			string strName = this.txtNewPiIType.Text.Trim();
 
 			if (string.IsNullOrEmpty(Convert.ToString(nPersonalInformationValue))) {
-				cMessageBox.Show(cResourceManager.LoadString("msgPersonalInformationValueRequired"), cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+				cMessageBox.Show(cResourceManager.LoadString("msgPersonalInformationValueRequired"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 				return fResult;
 			}
 
 			if (string.IsNullOrEmpty(Convert.ToString(nPersonalInformationValue.Trim()))) {
-				cMessageBox.Show(cResourceManager.LoadString("msgPersonalInformationValueRequired"), cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+				cMessageBox.Show(cResourceManager.LoadString("msgPersonalInformationValueRequired"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 				return fResult;
 			}
@@ -51,21 +51,21 @@ namespace CalsaDex {
 			if (this.comOldPiIType.Text == cGlobalSettings.strNewPersonalInformationType || nPersonalInformationTypeID == cGlobalSettings.strNewPersonalInformationTypeID) {
 				#region New Personal Information Data Type
 				if (string.IsNullOrEmpty(Convert.ToString(strName))) {
-					cMessageBox.Show(cResourceManager.LoadString("msgPersonalInformationTypeRequired"), cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+					cMessageBox.Show(cResourceManager.LoadString("msgPersonalInformationTypeRequired"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 					#region Invalid Name
 					return fResult;
 					#endregion
 				}
 
 				if (string.IsNullOrEmpty(Convert.ToString(strName.Trim()))) {
-					cMessageBox.Show(cResourceManager.LoadString("msgPersonalInformationTypeRequired"), cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+					cMessageBox.Show(cResourceManager.LoadString("msgPersonalInformationTypeRequired"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 					#region Invalid Name
 					return fResult;
 					#endregion
 				}
 
 				if (strName.ToLower() == "other") {
-					cMessageBox.Show(cResourceManager.LoadString("lblPersonalInformationReservedKeywordsMsg"), cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+					cMessageBox.Show(cResourceManager.LoadString("lblPersonalInformationReservedKeywordsMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 					return fResult;
 				}
@@ -80,14 +80,14 @@ namespace CalsaDex {
 							if (strLanguageCode != "en") {
 								cMessageBox.Show(cResourceManager.LoadString("lblPIIRegularExpressionEmail") + ", " +
 								cResourceManager.LoadString("lblPIIRegularExpressionUsername") + " " + cResourceManager.LoadString("msgIsAReservedKeyword"),
-							cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							}
 							else {
-								cMessageBox.Show(cResourceManager.LoadString("lblPersonalInformationReservedKeywordsMsg"), cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cMessageBox.Show(cResourceManager.LoadString("lblPersonalInformationReservedKeywordsMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 							}
 						}
 						else {
-							cMessageBox.Show(cResourceManager.LoadString("lblPersonalInformationReservedKeywordsMsg"), cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+							cMessageBox.Show(cResourceManager.LoadString("lblPersonalInformationReservedKeywordsMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 						}
 						#endregion
 					}
@@ -97,7 +97,7 @@ namespace CalsaDex {
 				#endregion
 
 				if (strName.ToLower() == "name" || strName.ToLower() == "password") {
-					cMessageBox.Show(cResourceManager.LoadString("lblPersonalInformationReservedKeywordsMsg"), cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+					cMessageBox.Show(cResourceManager.LoadString("lblPersonalInformationReservedKeywordsMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 					return fResult;
 				}
@@ -192,14 +192,14 @@ namespace CalsaDex {
 						case "emails":
 							if (nPersonalInformationValue.Length > 50) {
 								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
 								if (!cGlobals.IsValidEmailAddress(nPersonalInformationValue)) {
 									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
 								}
@@ -212,14 +212,14 @@ namespace CalsaDex {
 						case "username":
 							if (nPersonalInformationValue.Length > 20) {
 								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
 								if (!cGlobals.IsValidEmailAddress(nPersonalInformationValue)) {
 									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
 								}
@@ -234,14 +234,14 @@ namespace CalsaDex {
 						case "other telephone":
 							if (nPersonalInformationValue.Length > 50) {
 								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
 								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
 									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
 								}
@@ -254,14 +254,14 @@ namespace CalsaDex {
 						case "birth date":
 							if (nPersonalInformationValue.Length > 100) {
 								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
 								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
 									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
 								}
@@ -274,21 +274,21 @@ namespace CalsaDex {
 						case "credit/debit card":
 							if (nPersonalInformationValue.Length > 100) {
 								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
 								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
 									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
 								}
 								else {
 									if (cGlobals.HasInvalidCardNumber(nPersonalInformationValue)) {
 										cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 										fValid = false;
 									}
@@ -302,14 +302,14 @@ namespace CalsaDex {
 						case "dates":
 							if (nPersonalInformationValue.Length > 12) {
 								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
 								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
 									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
 								}
@@ -322,7 +322,7 @@ namespace CalsaDex {
 						case "bank acct p":
 							if (nPersonalInformationValue.Length > 75) {
 								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
@@ -334,14 +334,14 @@ namespace CalsaDex {
 						case "bank acct frb n":
 							if (nPersonalInformationValue.Length > 100) {
 								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
 								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
 									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
 								}
@@ -355,14 +355,14 @@ namespace CalsaDex {
 						default:
 							if (nPersonalInformationValue.Length > 200) {
 								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
 								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
 									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
-								cGlobals.strProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
 								}
@@ -429,7 +429,7 @@ namespace CalsaDex {
 
 					if (fHasAlreadyAdded) {
 						cMessageBox.Show(cResourceManager.LoadString("lblPersonalInformation") + " '" + nPersonalInformationValue + "' " + cResourceManager.LoadString("msgHasAlreadyAdded"),
-			cGlobals.strProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+			cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
 
 						return fResult;
 					}

@@ -102,7 +102,7 @@ namespace CalsaDex
                         flag = ((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).DeleteState;
 						if (flag)
 						{
-							flag = (cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strDeleteDataQuestion"), mf.sApplication, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this) == DialogResult.Yes);
+							flag = (cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strDeleteDataQuestion"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this) == DialogResult.Yes);
 							if (flag)
 							{
 								ElreTia.cData cData = new cData();
@@ -417,7 +417,7 @@ namespace CalsaDex
 			bool flag = mf.ContainsInvalidCharacters(this.tt2GeRkEEfi.Text);
 			if (flag)
 			{
-				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strCheckfirstname"), mf.sApplication, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strCheckfirstname"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 				e.Cancel = true;
 			}
 		}
@@ -470,7 +470,7 @@ namespace CalsaDex
 					flag2 = (this.FIIGeOb8Um3.Text != this.uQCGe7oxGAX.Text);
 					if (flag2)
 					{
-						cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strConfirmErrorMessage"), mf.sApplication, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+						cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strConfirmErrorMessage"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 						return;
 					}
 					else

@@ -18,7 +18,7 @@ namespace CalsaDex
         private void InitLogger()
         {
             logger.Logging = ElreTia.cGlobal.Logging;
-            logger.Area = SecureProvider.MyItems.ApplicationName;
+            logger.Area = ElreTia.cGlobal.GetProductName();
             logger.ClassName = "frmReachFreeCleanLimit";
         }
         public int TracesLeft
@@ -56,16 +56,16 @@ namespace CalsaDex
             // 600-wide parent at X 100 and a 400-wide dialog give X = 100 + (600 - 400) / 2 = 200.
             // A dialog larger than the parent gets a negative offset and starts left of or above
             // it.
-            if (SecureProvider.MyItems.theParentForm != null && !SecureProvider.MyItems.theParentForm.IsDisposed)
+            if (ElreTia.cGlobal.MainForm != null && !ElreTia.cGlobal.MainForm.IsDisposed)
             {
                 this.StartPosition = FormStartPosition.Manual;
-                location = SecureProvider.MyItems.theParentForm.Location;
-                location.X += (SecureProvider.MyItems.theParentForm.Size.Width - this.Width) / 2;
-                location.Y += (SecureProvider.MyItems.theParentForm.Size.Height - this.Height) / 2;
+                location = ElreTia.cGlobal.MainForm.Location;
+                location.X += (ElreTia.cGlobal.MainForm.Size.Width - this.Width) / 2;
+                location.Y += (ElreTia.cGlobal.MainForm.Size.Height - this.Height) / 2;
                 this.Location = location;
             }
 
-            this.Text = SecureProvider.MyItems.ApplicationName;
+            this.Text = ElreTia.cGlobal.GetProductName();
             // The logger gets its settings only here, after the layout code, so a failure inside
             // setFonts or LoadLanguageStrings could not be logged; both swallow exceptions
             // silently instead.
@@ -82,7 +82,7 @@ namespace CalsaDex
             // label is skipped too if the title load throws first.
             try
             {
-                PermanentBlockingLabel.Text = String.Format(CalsaDex.lang.cResourceManager.LoadString("CloseNowBodyLabel"), SecureProvider.MyItems.ApplicationName);
+                PermanentBlockingLabel.Text = String.Format(CalsaDex.lang.cResourceManager.LoadString("CloseNowBodyLabel"), ElreTia.cGlobal.GetProductName());
 
                 CloseNowTitleLabel.Text = CalsaDex.lang.cResourceManager.LoadString("CloseNowTitleLabel_Mycomputer");
             }
@@ -151,7 +151,7 @@ namespace CalsaDex
                 ShowRegistration = true;
                 // The same three steps appear in four handlers: set ShowRegistration, open the
                 // downloads page, and clear the flag. Keep them in step if one changes.
-                Process.Start(SecureProvider.MyItems.GetPage(SiteConstants.Pages.Downloads, "getupdate"));
+                Process.Start(ElreTia.cGlobal.BuildUrl(ElreTia.cGlobal.Pn2wMTs2jp, "getupdate"));
                 ElreTia.cGlobal.SetRegistryValue("FreeCleanClearMessageShownBefore", 0, RegistryValueKind.DWord);
                 Close();
             }
@@ -220,7 +220,7 @@ namespace CalsaDex
             // Like the free clean path, this runs without a try block, so a failing Process.Start
             // ends the handler before the flag reset and Close.
             ShowRegistration = true;
-            Process.Start(SecureProvider.MyItems.GetPage(SiteConstants.Pages.Downloads, "getupdate"));
+            Process.Start(ElreTia.cGlobal.BuildUrl(ElreTia.cGlobal.Pn2wMTs2jp, "getupdate"));
             ElreTia.cGlobal.SetRegistryValue("FreeCleanClearMessageShownBefore", 0, RegistryValueKind.DWord);
             this.Close();
         }
@@ -228,7 +228,7 @@ namespace CalsaDex
         private void linkUpgradeToFull_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ShowRegistration = true;
-            Process.Start(SecureProvider.MyItems.GetPage(SiteConstants.Pages.Downloads, "getupdate"));
+            Process.Start(ElreTia.cGlobal.BuildUrl(ElreTia.cGlobal.Pn2wMTs2jp, "getupdate"));
             ElreTia.cGlobal.SetRegistryValue("FreeCleanClearMessageShownBefore", 0, RegistryValueKind.DWord);
             this.Close();
         }
@@ -242,7 +242,7 @@ namespace CalsaDex
         private void linkUpgradeNow_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ShowRegistration = true;
-            Process.Start(SecureProvider.MyItems.GetPage(SiteConstants.Pages.Downloads, "getupdate"));
+            Process.Start(ElreTia.cGlobal.BuildUrl(ElreTia.cGlobal.Pn2wMTs2jp, "getupdate"));
             ElreTia.cGlobal.SetRegistryValue("FreeCleanClearMessageShownBefore", 0, RegistryValueKind.DWord);
             this.Close();
         }

@@ -555,10 +555,10 @@ namespace CalsaDex
             InitializeComponent();
             setFonts();
             this.lblFormTitle.Text = lang.cResourceManager.LoadString("lblFormTitle");
-            this.Text = string.Format(lang.cResourceManager.LoadString("FormTitle"), cUIGlobal.AppName);
+            this.Text = string.Format(lang.cResourceManager.LoadString("FormTitle"), ElreTia.cGlobal.GetProductName());
             this.StartPosition = FormStartPosition.CenterScreen;
 
-            this.lblFooter.Text = ElreTia.cGlobal.GetCopyrightInformation() + "  " + string.Format(lang.cResourceManager.LoadString("ProductName"), cUIGlobal.AppName);
+            this.lblFooter.Text = ElreTia.cGlobal.GetCopyrightInformation() + "  " + string.Format(lang.cResourceManager.LoadString("ProductName"), ElreTia.cGlobal.GetProductName());
             this.lblHeadTilte.Text = lang.cResourceManager.LoadString("FullPaymentMessageBold");
             this.lblFullPaymentGurrantyText.Text = lang.cResourceManager.LoadString("FullPaymentMessage");
             this.lblOneTimePayment.Text = lang.cResourceManager.LoadString("OneTimePayment");
@@ -591,7 +591,7 @@ namespace CalsaDex
         private void SetStruct()
         {
             oLogger.Logging = ElreTia.cGlobal.Logging;
-            oLogger.Area = cUIGlobal.AppName;
+            oLogger.Area = ElreTia.cGlobal.GetProductName();
             oLogger.ClassName = "frmRegistration";
             SetToolTips();
         }
@@ -603,7 +603,7 @@ namespace CalsaDex
             ttip.ReshowDelay = 500;
             ttip.IsBalloon = true;
             ttip.ShowAlways = true;
-            ttip.SetToolTip(btnSubmit, string.Format(lang.cResourceManager.LoadString("ttSubmit"), cUIGlobal.AppName));
+            ttip.SetToolTip(btnSubmit, string.Format(lang.cResourceManager.LoadString("ttSubmit"), ElreTia.cGlobal.GetProductName()));
             ttip.SetToolTip(btnDone, lang.cResourceManager.LoadString("ttDone"));
         }
 
@@ -815,7 +815,7 @@ namespace CalsaDex
         {
             try
             {
-                System.Diagnostics.Process.Start(cUIGlobal.CombineUrl(cWebUrls.ProductSite, "/purchase.php"));
+                System.Diagnostics.Process.Start(ElreTia.cGlobal.BuildUrl(ElreTia.cGlobal.Pn2wMTs2jp, "/purchase.php"));
             }
             catch (Exception ex)
             {
@@ -951,7 +951,7 @@ namespace CalsaDex
         //Created this seperate function to avoid Invoke and BeginInvoke Exception
         private void ShowRegisteredDialog()
         {
-            cMessageBox.Show(string.Format(lang.cResourceManager.LoadString("RegistrationDoneMsg"), cUIGlobal.AppName), ElreTia.cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+            cMessageBox.Show(string.Format(lang.cResourceManager.LoadString("RegistrationDoneMsg"), ElreTia.cGlobal.GetProductName()), ElreTia.cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
         }
         //Created this seperate function to avoid Invoke and BeginInvoke Exception
         private void ShowKeyInutilizedDialog()
@@ -1142,7 +1142,7 @@ namespace CalsaDex
         {
             try
             {
-                System.Diagnostics.Process.Start(cUIGlobal.CombineUrl(cWebUrls.ProductSite, "/purchase.php?e=1"));
+                System.Diagnostics.Process.Start(ElreTia.cGlobal.BuildUrl(ElreTia.cGlobal.Pn2wMTs2jp, "/purchase.php?e=1"));
             }
             catch (Exception ex)
             {
@@ -1179,7 +1179,7 @@ namespace CalsaDex
             {
                 if (string.IsNullOrEmpty(strRegKey))
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("KeyNotProvaidedMsg"), cUIGlobal.AppName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("KeyNotProvaidedMsg"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     txtRegKey.Focus();
                     return;
                 }
@@ -1202,14 +1202,14 @@ namespace CalsaDex
                             if (install == true)
                             {
                                 // Save RegKey value to Registery
-                                cUIGlobal.SaveRegistryValue(ElreTia.cGlobal.REGSTR_KEY, strRegKey, Microsoft.Win32.RegistryValueKind.String);
-                                cUIGlobal.SaveRegistryValue(ElreTia.cGlobal.REGSTR_KEYINSTALLEDDAYS, 0, Microsoft.Win32.RegistryValueKind.DWord);
+                                ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_KEY, strRegKey, Microsoft.Win32.RegistryValueKind.String);
+                                ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_KEYINSTALLEDDAYS, 0, Microsoft.Win32.RegistryValueKind.DWord);
 
                                 System.Action action = delegate
                                       {    ShowRegisteredDialog();                                            };
                                 this.UIThread(action);
                                 // Indicate that the software is Registered to avoid registration at every time 
-                                cUIGlobal.SaveRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
+                                ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
 
                                 // Relaunch ourselves
                                 System.Diagnostics.Process.Start(Application.ExecutablePath);
@@ -1220,7 +1220,7 @@ namespace CalsaDex
                             {
                                 if (!oArmadilloHelper.Expired())
                                 {
-                                    cUIGlobal.SaveRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
+                                    ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
                                     System.Diagnostics.Process.Start(Application.ExecutablePath);
                                     Application.Exit();
                                     Environment.Exit(1);
@@ -1273,10 +1273,10 @@ namespace CalsaDex
                         if (install == true)
                         {
                             // Save RegKey value to Registery
-                            cUIGlobal.SaveRegistryValue(ElreTia.cGlobal.REGSTR_KEY, strRegKey, Microsoft.Win32.RegistryValueKind.String);
+                            ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_KEY, strRegKey, Microsoft.Win32.RegistryValueKind.String);
 
                             // Indicate that the software is Registered to avoid registration at every time 
-                            cUIGlobal.SaveRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
+                            ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
 
                             // Relaunch ourselves
                             System.Diagnostics.Process.Start(Application.ExecutablePath);
@@ -1290,7 +1290,7 @@ namespace CalsaDex
                             if (!oArm.Expired())
                             {
                                 // Indicate that the software is Registered to avoid registration at every time 
-                                cUIGlobal.SaveRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
+                                ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
 
                                 // Relaunch ourselves
                                 System.Diagnostics.Process.Start(Application.ExecutablePath);

@@ -50,7 +50,7 @@ namespace CalsaDex
         private void InitLogger()
         {
             oLogger.Logging = ElreTia.cGlobal.Logging;
-            oLogger.Area = cUIGlobal.gsAppName;
+            oLogger.Area = cGlobal.GetProductName();
             oLogger.ClassName = "frmRegistration_NL";
         }
 
@@ -68,11 +68,11 @@ namespace CalsaDex
             {
                 lblTitle.Text = lang.cResourceManager.LoadString("NL_FREE_APP_TRIAL");
             }
-            this.Text = string.Format(lang.cResourceManager.LoadString("CLB_KEYCODE_REGD"), cUIGlobal.gsAppName);
+            this.Text = string.Format(lang.cResourceManager.LoadString("CLB_KEYCODE_REGD"), cGlobal.GetProductName());
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             if (lblCopyright != null)
             {
-                lblCopyright.Text = string.Concat(cGlobal.GetCopyrightInformation(), " ", string.Format(lang.cResourceManager.LoadString("NL_FREE_APP_TRIAL_USE_NOW"), cUIGlobal.gsAppName));
+                lblCopyright.Text = string.Concat(cGlobal.GetCopyrightInformation(), " ", string.Format(lang.cResourceManager.LoadString("NL_FREE_APP_TRIAL_USE_NOW"), cGlobal.GetProductName()));
             }
             if (lblHeading != null)
             {
@@ -110,9 +110,9 @@ namespace CalsaDex
             oUtility = new cUtility(oOwnerForm);
             InitLogger();
             // The dialog is kept out of the taskbar while a live main form exists.
-            if (cUIGlobal.oMainForm != null)
+            if (cGlobal.MainForm != null)
             {
-                if (!cUIGlobal.oMainForm.IsDisposed)
+                if (!cGlobal.MainForm.IsDisposed)
                 {
                     this.ShowInTaskbar = false;
                 }
@@ -150,7 +150,7 @@ namespace CalsaDex
                 txtEmail.Font = cGlobal.AppFontMoreBiggerRegular;
                 lnkPasteEmail.Font = cGlobal.AppFontSmallRegular;
                 lblTitle.Font = cGlobal.AppFontUKTitleSemiBold;
-                cUIGlobal.SetButtonFont(btnActivate, cGlobal.AppFontMoreBiggerBold);
+                cGlobal.SetButtonFont(btnActivate, cGlobal.AppFontMoreBiggerBold);
                 lnkPasteKey.Font = cGlobal.AppFontSmallRegular;
                 lblMoneyBack.Font = cGlobal.AppFontSmallRegular;
                 # region localization string
@@ -164,7 +164,7 @@ namespace CalsaDex
                     {
                         if (sCultureCode == "fr")
                         {
-                            if (cUIGlobal.IsHighDpi() == false)
+                            if (cGlobal.IsStandardDpi() == false)
                             {
                                 lblSubHeading.Font = cGlobal.AppFont10pxRegular;
                             }
@@ -367,7 +367,7 @@ namespace CalsaDex
                                     // saved even if closing raises events that read it.
                                     if (res == true)
                                     {
-                                        cUIGlobal.oAppSettings.SetFreeAppRegistered(1);
+                                        cGlobal.oSQLiteDB.SetFreeAppRegistered(1);
                                         this.Close();
                                     }
                                 }
@@ -488,7 +488,7 @@ namespace CalsaDex
         }
         private void frmRegistration_NL_Paint(object sender, PaintEventArgs e)
         {
-            cUIGlobal.DrawFormBorder(this, e);
+            cGlobal.DrawFormBorder(this, e);
         }
         private void txtUserName_Validating(object sender, CancelEventArgs e)
         {
@@ -547,7 +547,7 @@ namespace CalsaDex
         #endregion
         private void frmRegistration_NL_Load(object sender, System.EventArgs e)
         {
-            if (cUIGlobal.oMainForm != null)
+            if (cGlobal.MainForm != null)
             {
 
             }
@@ -797,7 +797,7 @@ namespace CalsaDex
             }
             catch (Exception ex3)
             {
-                cUIGlobal.oLogger.WriteLog(string.Format("Error in {0}: Message:{1}", this.Name, ex3.Message));
+                cGlobal.Logger.WriteLog(string.Format("Error in {0}: Message:{1}", this.Name, ex3.Message));
             }
         }
         private void lblSubHeading_Click(object sender, System.EventArgs e)

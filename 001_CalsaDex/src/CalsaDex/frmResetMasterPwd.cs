@@ -83,9 +83,9 @@ namespace CalsaDex
                 InitializeComponent();
                 LoadLanguageStrings();
                 setFonts();
-                lblProductName.Text = cUIGlobal.ProductName;
+                lblProductName.Text = ElreTia.cGlobal.GetProductName();
                 lblTitle.Text = lang.cResourceManager.LoadString(StringTable.Get(unchecked(-757797282 + 639079221) ^ -118748979));
-                lblCopyright.Text = string.Concat(ElreTia.cGlobal.GetCopyrightInformation(), StringTable.Get(-658146605 << 3 ^ -970196792), string.Format(lang.cResourceManager.LoadString(StringTable.Get(unchecked(-1219968201 - 531767198) ^ -1751859315)), cUIGlobal.ProductName));
+                lblCopyright.Text = string.Concat(ElreTia.cGlobal.GetCopyrightInformation(), StringTable.Get(-658146605 << 3 ^ -970196792), string.Format(lang.cResourceManager.LoadString(StringTable.Get(unchecked(-1219968201 - 531767198) ^ -1751859315)), ElreTia.cGlobal.GetProductName()));
                 showVault = PromptForVault();
                 if (cUIGlobal.SkipVaultPrompt)
                 {
@@ -103,7 +103,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-1266023599 ^ -1265739397), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(-1266023599 ^ -1265739397), ex.Message);
             }
         }
 
@@ -117,7 +117,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(546419382)) ^ -546695328), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(546419382)) ^ -546695328), ex.Message);
             }
         }
 
@@ -141,7 +141,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(2103097069 ^ 2103373241), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(2103097069 ^ 2103373241), ex.Message);
             }
         }
 
@@ -149,8 +149,8 @@ namespace CalsaDex
         {
             try
             {
-                cUIGlobal.SetButtonFont(btnCancel, ElreTia.cGlobal.AppFontBoldBig);
-                cUIGlobal.SetButtonFont(btnOk, ElreTia.cGlobal.AppFontBoldBig);
+                ElreTia.cGlobal.SetButtonFont(btnCancel, ElreTia.cGlobal.AppFontBoldBig);
+                ElreTia.cGlobal.SetButtonFont(btnOk, ElreTia.cGlobal.AppFontBoldBig);
                 lblNewPassword.Font = ElreTia.cGlobal.AppFontBigBold;
                 lblCopyright.Font = ElreTia.cGlobal.AppFontNormalRegular;
                 lblPasswordHint.Font = ElreTia.cGlobal.AppFontBigRegular;
@@ -194,7 +194,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(-853225846)) ^ 853502672), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(-853225846)) ^ 853502672), ex.Message);
             }
         }
 
@@ -208,7 +208,7 @@ namespace CalsaDex
                 masterPwd.ValidatePassword(txtPassword.Text.Trim(), out isValid, out isRecovered);
                 if (!isValid && !isRecovered)
                 {
-                    DialogResult answer = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-854932576 << 6 ^ 1119005528)), cUIGlobal.ProductName, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this);
+                    DialogResult answer = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-854932576 << 6 ^ 1119005528)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this);
                     if (answer == DialogResult.Yes)
                     {
                         lblPassword.Text = lang.cResourceManager.LoadString(StringTable.Get(~-90160644 ^ 90014327));
@@ -242,7 +242,7 @@ namespace CalsaDex
                 }
                 else
                 {
-                    cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(1190788766 ^ 1190895630)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(1190788766 ^ 1190895630)), ElreTia.cGlobal.GetProductName()), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     displayType = eFormDislpayType.ResetNewPassword;
                     ArrangeLayout();
                     SetFormRegion();
@@ -251,7 +251,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(198953907 ^ 199200875), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(198953907 ^ 199200875), ex.Message);
             }
             return result;
         }
@@ -301,7 +301,7 @@ namespace CalsaDex
                             AIPRegistration.AIPClient client = new AIPRegistration.AIPClient();
                             client.ForgotPassword(details);
                             result = true;
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-163666758 ^ -163802370)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-163666758 ^ -163802370)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                         else
                         {
@@ -311,26 +311,26 @@ namespace CalsaDex
                             AIPRegistration.AIPClient client = new AIPRegistration.AIPClient();
                             client.ForgotPassword(details);
                             result = true;
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-854932576 << 6 ^ 1119018564)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-854932576 << 6 ^ 1119018564)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                     }
                     else
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1056174645 ^ -1056029187)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1056174645 ^ -1056029187)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     }
                 }
                 else if (email == string.Empty)
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1291513819 ^ 1291375099)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1291513819 ^ 1291375099)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1688066277 << 1 ^ 918947436)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1688066277 << 1 ^ 918947436)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1915166476 ^ 1914913566), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(1915166476 ^ 1914913566), ex.Message);
             }
             return result;
         }
@@ -344,7 +344,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1569664117 >> 6 ^ 24273129), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(1569664117 >> 6 ^ 24273129), ex.Message);
             }
         }
 
@@ -357,7 +357,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-1301403935 - -1158032033) ^ -143651572), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(unchecked(-1301403935 - -1158032033) ^ -143651572), ex.Message);
             }
         }
 
@@ -435,7 +435,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-1266023599 ^ -1265737831), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(-1266023599 ^ -1265737831), ex.Message);
             }
         }
 
@@ -468,7 +468,7 @@ namespace CalsaDex
                     {
                         if (txtNewPassword.Text != txtConfirmPassword.Text)
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-2113434697 ^ 2113555550)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-2113434697 ^ 2113555550)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             return;
                         }
                         if (masterPwd.SetPassword(txtNewPassword.Text.Trim()))
@@ -477,8 +477,8 @@ namespace CalsaDex
                         }
                         else
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(654532069 >> 4 ^ 41046068)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
-                            cGlobalOptions.isTrialVersion = true;
+                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(654532069 >> 4 ^ 41046068)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            ElreTia.cGlobal.isTrialVersion = true;
                             DialogResult = DialogResult.OK;
                             Close();
                         }
@@ -492,7 +492,7 @@ namespace CalsaDex
                     {
                         if (txtConfirmPassword.Text != txtPassword.Text)
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-2126566356 ^ 2126703557)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, Owner);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-2126566356 ^ 2126703557)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, Owner);
                             return;
                         }
                         bool isValid = false;
@@ -500,7 +500,7 @@ namespace CalsaDex
                         masterPwd.ValidatePassword(txtNewPassword.Text.Trim(), out isValid, out isRecovered);
                         if (!isValid && !isRecovered)
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(399719476 >> 5 ^ 12375309)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(399719476 >> 5 ^ 12375309)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                         else if (masterPwd.SetPassword(txtConfirmPassword.Text.Trim()))
                         {
@@ -508,8 +508,8 @@ namespace CalsaDex
                         }
                         else
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-364872302 ^ -364756456)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
-                            cGlobalOptions.isTrialVersion = true;
+                            cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-364872302 ^ -364756456)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            ElreTia.cGlobal.isTrialVersion = true;
                             Close();
                         }
                     }
@@ -517,7 +517,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(294737121 ^ 294979601), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(294737121 ^ 294979601), ex.Message);
             }
         }
 
@@ -529,15 +529,15 @@ namespace CalsaDex
                 {
                     if (skipVault)
                     {
-                        if (cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1575030811 ^ -1575174927)), cUIGlobal.ProductName, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this) != DialogResult.No)
+                        if (cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1575030811 ^ -1575174927)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this) != DialogResult.No)
                         {
                             return;
                         }
-                        cGlobalOptions.sMasterPassword = txtPassword.Text.Trim();
-                        cGlobalOptions.isTrialVersion = false;
+                        ElreTia.cGlobal.sMasterPassword = txtPassword.Text.Trim();
+                        ElreTia.cGlobal.isTrialVersion = false;
                         if (ShowPwdMessage)
                         {
-                            cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(1204842984)) ^ -1204955880)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(1204842984)) ^ -1204955880)), ElreTia.cGlobal.GetProductName()), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                         DialogResult = DialogResult.OK;
                         Close();
@@ -545,11 +545,11 @@ namespace CalsaDex
                     else if (ValidateComboBox(cmbVault, lang.cResourceManager.LoadString(StringTable.Get(-1561768763 ^ -1561646985))))
                     {
                         SaveVaultInfo();
-                        cGlobalOptions.sMasterPassword = txtPassword.Text.Trim();
-                        cGlobalOptions.isTrialVersion = false;
+                        ElreTia.cGlobal.sMasterPassword = txtPassword.Text.Trim();
+                        ElreTia.cGlobal.isTrialVersion = false;
                         if (ShowPwdMessage)
                         {
-                            cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(-1516982424 ^ 505195726 ^ -1148561242)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                            cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(-1516982424 ^ 505195726 ^ -1148561242)), ElreTia.cGlobal.GetProductName()), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                         DialogResult = DialogResult.OK;
                         Close();
@@ -557,15 +557,15 @@ namespace CalsaDex
                 }
                 else
                 {
-                    cGlobalOptions.sMasterPassword = txtPassword.Text.Trim();
-                    cGlobalOptions.isTrialVersion = false;
+                    ElreTia.cGlobal.sMasterPassword = txtPassword.Text.Trim();
+                    ElreTia.cGlobal.isTrialVersion = false;
                     if (ShowPwdMessage)
                     {
-                        cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(~710865720 ^ -710715449)), cUIGlobal.ProductName), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cMessageBox.Show(string.Format(lang.cResourceManager.LoadString(StringTable.Get(~710865720 ^ -710715449)), ElreTia.cGlobal.GetProductName()), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     }
                     if (displayType == eFormDislpayType.ResetNewPassword)
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1827286080 ^ 1827390282)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1827286080 ^ 1827390282)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     }
                     DialogResult = DialogResult.OK;
                     Close();
@@ -573,7 +573,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-1063958894 ^ -1064232050), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(-1063958894 ^ -1064232050), ex.Message);
             }
         }
 
@@ -581,7 +581,7 @@ namespace CalsaDex
         {
             if (string.IsNullOrEmpty(cmbVault.Text))
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(unchecked(-511828394 - 1222267166) ^ -1734244944)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(unchecked(-511828394 - 1222267166) ^ -1734244944)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 cmbVault.Focus();
                 return;
             }
@@ -598,16 +598,16 @@ namespace CalsaDex
             {
                 if (btnOk.Text == lang.cResourceManager.LoadString(StringTable.Get(-1166794170 ^ -1166797622)))
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(976796356 ^ 976942492)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(976796356 ^ 976942492)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 }
                 else
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(488881377 ^ 488764391)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(488881377 ^ 488764391)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 }
             }
             else
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-213651550 ^ 213800763)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-213651550 ^ 213800763)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
             }
         }
 
@@ -633,7 +633,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1498761216 >> 3 ^ 187626564), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(1498761216 >> 3 ^ 187626564), ex.Message);
             }
             return valid;
         }
@@ -656,7 +656,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(~1539932433 ^ -1540217942), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(~1539932433 ^ -1540217942), ex.Message);
             }
             return valid;
         }
@@ -686,7 +686,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(1253318777)) ^ -1253080331), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(1253318777)) ^ -1253080331), ex.Message);
             }
             return match;
         }
@@ -699,7 +699,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-1830253642 ^ -1829972454), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(-1830253642 ^ -1829972454), ex.Message);
             }
         }
 
@@ -711,7 +711,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1190788766 ^ 1191027524), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(1190788766 ^ 1191027524), ex.Message);
             }
         }
 
@@ -730,7 +730,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(1328104876 - -775271754) ^ 2103092466), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(unchecked(1328104876 - -775271754) ^ 2103092466), ex.Message);
             }
         }
 
@@ -738,11 +738,11 @@ namespace CalsaDex
         {
             try
             {
-                cUIGlobal.DrawFormBorder(this, e);
+                ElreTia.cGlobal.DrawFormBorder(this, e);
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1223712506 ^ 1223950530), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(1223712506 ^ 1223950530), ex.Message);
             }
         }
 
@@ -988,24 +988,24 @@ namespace CalsaDex
         {
             if (string.IsNullOrEmpty(cmbVault.Text))
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1625875047 ^ -1625991919)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1625875047 ^ -1625991919)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 cmbVault.Focus();
                 return;
             }
             if (!SaveVault())
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1521633968 ^ 1521487318)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1521633968 ^ 1521487318)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 return;
             }
             string vaultName = cmbVault.Text;
             LoadVaults();
             if (btnOk.Text == lang.cResourceManager.LoadString(StringTable.Get(-1056174645 ^ -1056019623)))
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-2002478019 ^ -2002463169)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-2002478019 ^ -2002463169)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
             }
             else
             {
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-38344860 >> 6 ^ -616449)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-38344860 >> 6 ^ -616449)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
             }
             if (cmbVault.Items.Count > 0)
             {
@@ -1035,11 +1035,11 @@ namespace CalsaDex
                 Match match = Regex.Match(value, pattern, RegexOptions.IgnoreCase);
                 if (string.IsNullOrEmpty(match.Value))
                 {
-                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1623807013 ^ -1623727259)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1623807013 ^ -1623727259)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else if (match.Length != value.Length)
                 {
-                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(957350187 ^ 957434261)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(957350187 ^ 957434261)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else
                 {
@@ -1050,7 +1050,7 @@ namespace CalsaDex
                     }
                     if (!valid)
                     {
-                        result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-236566192 ^ -236518930)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                        result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-236566192 ^ -236518930)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                     }
                 }
             }
@@ -1126,12 +1126,12 @@ namespace CalsaDex
                     }
                     else
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-140622897 ^ 140571912)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-140622897 ^ 140571912)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     }
                 }
                 else
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1291513819 ^ 1291560613)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(1291513819 ^ 1291560613)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 }
             }
             catch (Exception ex)
@@ -1163,18 +1163,18 @@ namespace CalsaDex
                 Match match = Regex.Match(value, pattern, RegexOptions.IgnoreCase);
                 if (string.IsNullOrEmpty(match.Value))
                 {
-                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1712810542 ^ -1712726062)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(-1712810542 ^ -1712726062)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else if (match.Length != value.Length)
                 {
-                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(2121744118 ^ 2121692406)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(2121744118 ^ 2121692406)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else
                 {
                     string digits = match.Value.Replace(StringTable.Get(-616432229 ^ -616486753), "");
                     if (invalidNumbers.IndexOf(digits) != -1)
                     {
-                        result = cMessageBox.Show(value + StringTable.Get(-1575030811 ^ -1575042635) + lang.cResourceManager.LoadString(StringTable.Get(-236566192 ^ -236715548)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                        result = cMessageBox.Show(value + StringTable.Get(-1575030811 ^ -1575042635) + lang.cResourceManager.LoadString(StringTable.Get(-236566192 ^ -236715548)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                     }
                     else
                     {
@@ -1185,7 +1185,7 @@ namespace CalsaDex
                         }
                         else
                         {
-                            result = cMessageBox.Show(value + StringTable.Get(unchecked(-757797282 + 639079221) ^ -118706237) + lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(546419382)) ^ -546568706)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                            result = cMessageBox.Show(value + StringTable.Get(unchecked(-757797282 + 639079221) ^ -118706237) + lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(546419382)) ^ -546568706)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                         }
                     }
                 }
@@ -1211,7 +1211,7 @@ namespace CalsaDex
                 }
                 else
                 {
-                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-1929702896 ^ 1929750377)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(~-1929702896 ^ 1929750377)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                     valid = false;
                 }
             }
@@ -1232,7 +1232,7 @@ namespace CalsaDex
                 Match match = Regex.Match(value, pattern, RegexOptions.IgnoreCase);
                 if (string.IsNullOrEmpty(match.Value))
                 {
-                    result = cMessageBox.Show(value + StringTable.Get(1223712506 ^ 1223717034) + lang.cResourceManager.LoadString(StringTable.Get(-1166794170 ^ -1166710632)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(value + StringTable.Get(1223712506 ^ 1223717034) + lang.cResourceManager.LoadString(StringTable.Get(-1166794170 ^ -1166710632)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
                 else if (match.Length == value.Length)
                 {
@@ -1240,7 +1240,7 @@ namespace CalsaDex
                 }
                 else
                 {
-                    result = cMessageBox.Show(value + StringTable.Get(unchecked(-757797282 + 639079221) ^ -118706237) + lang.cResourceManager.LoadString(StringTable.Get(-1604555944 ^ -1604509306)), cUIGlobal.ProductName, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                    result = cMessageBox.Show(value + StringTable.Get(unchecked(-757797282 + 639079221) ^ -118706237) + lang.cResourceManager.LoadString(StringTable.Get(-1604555944 ^ -1604509306)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                 }
             }
             catch (Exception ex)
@@ -1272,7 +1272,7 @@ namespace CalsaDex
                     ClearVaultGrid();
                     cmbVault.Text = string.Empty;
                 }
-                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(198953907 ^ 198934551)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(lang.cResourceManager.LoadString(StringTable.Get(198953907 ^ 198934551)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
             }
         }
 
@@ -1540,7 +1540,7 @@ namespace CalsaDex
             }
             else
             {
-                cMessageBox.Show(typeName + StringTable.Get(-1561768763 ^ -1561784571) + value + lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(651425791)) ^ -651408431)), cUIGlobal.ProductName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                cMessageBox.Show(typeName + StringTable.Get(-1561768763 ^ -1561784571) + value + lang.cResourceManager.LoadString(StringTable.Get(unchecked(-(651425791)) ^ -651408431)), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 e.Cancel = true;
             }
         }
@@ -1556,7 +1556,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(1253318777)) ^ -1253080731), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(1253318777)) ^ -1253080731), ex.Message);
             }
         }
 
@@ -1568,7 +1568,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-757797282 + 639079221) ^ -118956367), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(unchecked(-757797282 + 639079221) ^ -118956367), ex.Message);
             }
         }
 
@@ -1580,7 +1580,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-236566192 ^ -236841458), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(-236566192 ^ -236841458), ex.Message);
             }
         }
 
@@ -1604,7 +1604,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-2052031651 ^ -2051791629), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(-2052031651 ^ -2051791629), ex.Message);
             }
         }
 
@@ -1631,7 +1631,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1964317727 ^ 1964065731), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(1964317727 ^ 1964065731), ex.Message);
             }
         }
 
@@ -1646,7 +1646,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(~-1929702896 ^ 1929416163), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(~-1929702896 ^ 1929416163), ex.Message);
             }
         }
 
@@ -1661,7 +1661,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1498761216 >> 3 ^ 187615554), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(1498761216 >> 3 ^ 187615554), ex.Message);
             }
         }
 
@@ -1683,7 +1683,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(-853225846)) ^ 853496298), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(unchecked(-(-853225846)) ^ 853496298), ex.Message);
             }
         }
 
@@ -1717,7 +1717,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(-986148490 ^ -985861950), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(-986148490 ^ -985861950), ex.Message);
             }
         }
 
@@ -1732,7 +1732,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(654532069 >> 4 ^ 41178164), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(654532069 >> 4 ^ 41178164), ex.Message);
             }
         }
 
@@ -1802,7 +1802,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cUIGlobal.Logger.WriteLog(StringTable.Get(1277891020 ^ 1278178256), ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog(StringTable.Get(1277891020 ^ 1278178256), ex.Message);
             }
         }
 

@@ -88,7 +88,7 @@ namespace CalsaDex
 		{
 			try
 			{
-				cAppState.SetButtonFont(btnAction, cGlobal.AppFont14pxSemibold);
+				cGlobal.SetButtonFont(btnAction, cGlobal.AppFont14pxSemibold);
                 chkDontAskAgain.Font = cGlobal.AppFontSmallRegular;
                 lblTitle.Font = cGlobal.AppFontBigBold;
 				lblHighlight.Font = cGlobal.AppFontBigBold;
@@ -180,7 +180,7 @@ namespace CalsaDex
 						flag = (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER);
 						if (flag)
 						{
-							flag = (cAppState.Settings.OneTimeFreeCleaning == StringDecryptor.Decrypt(unchecked(-317918245 - -1739461530) ^ 1421552617));
+							flag = (cGlobal.oSQLiteDB.OneTimeFreeCleaning == StringDecryptor.Decrypt(unchecked(-317918245 - -1739461530) ^ 1421552617));
 							if (flag)
 							{
 								lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(~-140622897 ^ 140734898));
@@ -271,7 +271,7 @@ namespace CalsaDex
 					flag = (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER);
 					if (flag)
 					{
-						flag = (cAppState.Settings.OneTimeFreeCleaning == StringDecryptor.Decrypt(-1056174645 ^ -1056169641));
+						flag = (cGlobal.oSQLiteDB.OneTimeFreeCleaning == StringDecryptor.Decrypt(-1056174645 ^ -1056169641));
 						if (flag)
 						{
 							lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(StringDecryptor.Decrypt(~-2126566356 ^ 2126650961));
@@ -340,10 +340,10 @@ namespace CalsaDex
 									flag = (text == StringDecryptor.Decrypt(unchecked(-(546419382)) ^ -546413450));
 									if (flag)
 									{
-										flag = cAppState.IsDefaultLayout();
+										flag = cGlobal.IsStandardDpi();
 										if (!flag)
 										{
-											cAppState.SetButtonFont(btnAction, cGlobal.AppFont14pxSemibold);
+											cGlobal.SetButtonFont(btnAction, cGlobal.AppFont14pxSemibold);
 											btnAction.TextLeft = 40f;
 											btnAction.Width = 230;
 											btnAction.Invalidate();
@@ -421,7 +421,7 @@ namespace CalsaDex
 				// not both act on the closing pop-up.
 				StoptmrClose();
 				StartHideTimer();
-				cAppState.MainForm.BrowserStartupCountNag();
+				cGlobal.MainForm.BrowserStartupCountNag();
 				// Resets the same two DWord flags that btnAction_Click resets.
 				cGlobal.SetRegistryValue(StringDecryptor.Decrypt(1505074975 ^ 1505048637), 0, RegistryValueKind.DWord);
 				cGlobal.SetRegistryValue(StringDecryptor.Decrypt(-986148490 ^ -986030358), 0, RegistryValueKind.DWord);
@@ -441,12 +441,12 @@ namespace CalsaDex
 		{
 			try
 			{
-				cAppState.IsPopupActive = false;
+				cGlobal.IsPopupActive = false;
 				tmrHide.Enabled = false;
 				tmrHide.Stop();
-				cAppState.IsStartupScan = false;
-				cAppState.IsHiddenToTray = true;
-				cAppState.MainForm.Hide();
+				cGlobal.IsStartupScan = false;
+				cGlobal.bHiddenToTray = true;
+				cGlobal.MainForm.Hide();
 			}
 			catch (Exception ex)
 			{
@@ -489,7 +489,7 @@ namespace CalsaDex
 				{
 					value = 0;
 				}
-				cAppState.WriteRegistryValue(text, value, RegistryValueKind.DWord);
+				cGlobal.SetRegistryValue(text, value, RegistryValueKind.DWord);
 			}
 			catch (Exception ex)
 			{
@@ -505,12 +505,12 @@ namespace CalsaDex
 		{
 			try
 			{
-				cAppState.UserActed = true;
+				cGlobal.UserActed = true;
 				StoptmrClose();
 				bool flag = cGlobal.cRegDetails.IsRegistered;
 				if (!flag)
 				{
-					System.Diagnostics.Process.Start(cAppState.BuildUrl(AppLinks.cLinks.UpgradeUrl, StringDecryptor.Decrypt(-521799284 ^ -521721424)));
+					System.Diagnostics.Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, StringDecryptor.Decrypt(-521799284 ^ -521721424)));
 					cGlobal.isStartupUpgradeNow = true;
 					// Both branches return OK, so for unregistered users the caller cannot tell
 					// whether items were found.
@@ -543,7 +543,7 @@ namespace CalsaDex
 					}
 				}
 				// Runs after Close, so these registry writes happen while the form is closing.
-				cAppState.MainForm.BrowserStartupCountNag();
+				cGlobal.MainForm.BrowserStartupCountNag();
 				cGlobal.SetRegistryValue(StringDecryptor.Decrypt(unchecked(-(546419382)) ^ -546379160), 0, RegistryValueKind.DWord);
 				cGlobal.SetRegistryValue(StringDecryptor.Decrypt(917828700 ^ 917912512), 0, RegistryValueKind.DWord);
 			}

@@ -483,7 +483,7 @@ namespace CalsaDex
                 // The purchase URL is opened before any registry write or Close. If Process.Start
                 // throws, the catch only logs it and the popup stays open with its registry values
                 // unchanged.
-                Process.Start(UrlHelper.GetUrl(UrlKind.Purchase, "expired_result_popup"));
+                Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, "expired_result_popup"));
                 base.DialogResult = DialogResult.OK;
                 // This clears ResultPopupShown, the value set on Load, whereas the close, link and
                 // CloseApp paths clear ExpiredPopupShown instead.

@@ -264,7 +264,7 @@ namespace CalsaDex
                 // OK is set and the form closed only after the store page starts. If reading the
                 // URL or starting the process throws, the form stays open and the error is only
                 // logged.
-                Process.Start(Registry.cRegistry.ReadKey(ElreTia.cGlobal.GlobalSubKey, "BUY_NOW_URL"));
+                Process.Start(Convert.ToString(cGlobal.GetRegistryValue("BUY_NOW_URL")));
                 DialogResult = DialogResult.OK;
                 this.Close();
             }

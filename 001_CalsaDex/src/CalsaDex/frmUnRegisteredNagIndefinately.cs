@@ -119,7 +119,7 @@ namespace CalsaDex
             try
         {
                 // If the URL lookup or launch throws, the form stays open with no result set.
-                System.Diagnostics.Process.Start(BackupLocationHandler.getRegistryStringValue(cGlobal.RegStr, "REG_URL_REGISTER_GUARANTEE"));
+                System.Diagnostics.Process.Start(Convert.ToString(cGlobal.GetRegistryValue("REG_URL_REGISTER_GUARANTEE")));
           this.DialogResult = DialogResult.OK;
           this.Close();
         }

@@ -748,7 +748,7 @@ namespace ElreTia
             
             try
             {
-                retVal = Convert.ToString(cGlobal.N7uGzirClhu(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119  - -1833067740) ^ 495069883)));
+                retVal = Convert.ToString(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119  - -1833067740) ^ 495069883)));
                 if (string.IsNullOrEmpty(retVal)) { 
                 if (IsRegistered())
                 {

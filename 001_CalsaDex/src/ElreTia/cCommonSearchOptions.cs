@@ -33,7 +33,7 @@ namespace ElreTia
         /// </summary>
         public cCommonSearchOptions()
         {
-            ElreTia.cGlobal.cCheckCltHndle();
+            TwZcDvTeptn5qH3Tjxaw.iGbp2iTeBD3QcQNq4oyG.KcaTdrT2pFd();
             dtblVaultSearchField = new DataTable();
             oSearchField = new cGeneralSearchOption();
         }

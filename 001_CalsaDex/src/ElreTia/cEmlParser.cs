@@ -158,7 +158,7 @@ namespace ElreTia
         {
             // The body size and the current entry start empty. The logger is created before
             // setLoggingValue, which writes to it.
-            ElreTia.cGlobal.cCheckCltHndle();
+            TwZcDvTeptn5qH3Tjxaw.iGbp2iTeBD3QcQNq4oyG.KcaTdrT2pFd();
             MailBodySize = 0; oEmailEntry = null;
             m_oLoger = new cLogger();
             setLoggingValue();

@@ -301,7 +301,7 @@ namespace ElreTia
         {
             get
             {
-                string Ret = string.Format(@"SOFTWARE\{0}\{1}", cGlobal.GetCompanyName(), DATABASE_DIR_APP_NAME);
+                string Ret = string.Format(@"HKEY_CURRENT_USER\SOFTWARE\{0}\{1}", cGlobal.GetCompanyName(), DATABASE_DIR_APP_NAME);
                 return Ret;
             }
         }
@@ -335,7 +335,7 @@ namespace ElreTia
 
             try
             {
-                sKEY = string.Format(@"SOFTWARE\{0}\{1}", cGlobal.GetCompanyName(), cGlobal.DATABASE_DIR_APP_NAME);
+                sKEY = string.Format(@"HKEY_CURRENT_USER\SOFTWARE\{0}\{1}", cGlobal.GetCompanyName(), cGlobal.DATABASE_DIR_APP_NAME);
                 iPCHEALTH_INSTALLED = System.Convert.ToInt16(Microsoft.Win32.Registry.GetValue(sKEY, "PCHealthOptimizerInstalled", 0));
                 // The registered flag is read from the user-info key only after the installed flag
                 // passes.
@@ -366,7 +366,7 @@ namespace ElreTia
            
             try
             {
-                string ARMOR_REG_VERSION_INDEPENDENT_KEY = string.Format(@"SOFTWARE\{0}\{1}", cGlobal.GetCompanyName(), cGlobal.DATABASE_DIR_APP_NAME);
+                string ARMOR_REG_VERSION_INDEPENDENT_KEY = string.Format(@"HKEY_CURRENT_USER\SOFTWARE\{0}\{1}", cGlobal.GetCompanyName(), cGlobal.DATABASE_DIR_APP_NAME);
 
                 return   ARMOR_REG_VERSION_INDEPENDENT_KEY;  
 

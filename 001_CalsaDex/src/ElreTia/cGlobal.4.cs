@@ -20,16 +20,16 @@ namespace ElreTia
 	{
 		public static void InitFonts()
 		{
-			string name = cGlobal.dR4TAVm7nrP;
+			string name = "Segoe UI";
 
 			// The first family is used only when the check passes and the OS major version is 6 or
 			// higher. Otherwise the first family is replaced by the fallback for every font below.
-			bool flag = cGlobal.VKIGzHMPO5C(cGlobal.dR4TAVm7nrP) && Environment.OSVersion.Version.Major >= 6;
+			bool flag = cGlobal.IsFontInstalled(name) && Environment.OSVersion.Version.Major >= 6;
 
 			if (!flag)
 			{
 
-				name = cGlobal.ELkTAR5mkQI;
+				name = "Microsoft Sans Serif";
 
 
 				// Without the first family, "Semibold" sizes are shown as plain Bold of the
@@ -54,7 +54,7 @@ namespace ElreTia
 			{
 				// On this branch the "Semibold" fonts use the second family at regular style,
 				// while all later fonts keep the first family.
-				string semiboldName = cGlobal.ELkTAR5mkQI;
+				string semiboldName = "Segoe UI Semibold";
 
 				cGlobal.AppFont12pxSemibold = new Font(semiboldName, 12f, GraphicsUnit.Pixel);
 
@@ -175,18 +175,18 @@ namespace ElreTia
 				{
 					StartInfo = 
 				{
-					FileName = cGlobal.dR4TAVm7nrP + Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), cGlobal.ELkTAR5mkQI) + cGlobal.dR4TAVm7nrP,
+					FileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "regsvr32.exe"),
 					WindowStyle = ProcessWindowStyle.Hidden
 				}
 				};
 				bool flag = bRegister;
 				if (flag)
 				{
-					process.StartInfo.Arguments = cGlobal.dR4TAVm7nrP + DllPath + cGlobal.ELkTAR5mkQI;
+					process.StartInfo.Arguments = "/s \"" + DllPath + "\"";
 				}
 				else
 				{
-					process.StartInfo.Arguments = cGlobal.dR4TAVm7nrP + DllPath + cGlobal.ELkTAR5mkQI;
+					process.StartInfo.Arguments = "/u /s \"" + DllPath + "\"";
 				}
 				// Blocks until the child exits. The exit code is not checked and all errors are
 				// swallowed, so the caller can't tell success from failure.
@@ -211,7 +211,7 @@ namespace ElreTia
 		{
 			try
 			{
-				string text = Application.StartupPath + cGlobal.ELkTAR5mkQI;
+				string text = Application.StartupPath + "\\Redemption.dll";
 
 				// On the first call per process the component is unregistered and then registered
 				// again. The flag is set in between so later calls skip this.
@@ -238,7 +238,7 @@ namespace ElreTia
 		{
 			get
 			{
-				string str = Convert.ToString(cGlobal.sAfGzEWDN0f(cGlobal.ELkTAR5mkQI, ""));
+				string str = Convert.ToString(cGlobal.GetRegistryValue("FirstInstallDate", ""));
 				bool flag = string.IsNullOrEmpty(str);
 				string result;
 				if (flag)
@@ -253,7 +253,7 @@ namespace ElreTia
 			}
 			set
 			{
-				cGlobal.xqqGzWFXBoj(cGlobal.ELkTAR5mkQI, value, Microsoft.Win32.RegistryValueKind.String);
+				cGlobal.SetRegistryValue("FirstInstallDate", value, Microsoft.Win32.RegistryValueKind.String);
 			}
 		}
 
@@ -261,7 +261,7 @@ namespace ElreTia
 		{
 			get
 			{
-				string str = Convert.ToString(cGlobal.sAfGzEWDN0f(cGlobal.ELkTAR5mkQI, ""));
+				string str = Convert.ToString(cGlobal.GetRegistryValue("isReg", ""));
 				bool flag = string.IsNullOrEmpty(str);
 				string result;
 				// Both dates go through the same format, so parts the format leaves out (such as
@@ -279,7 +279,7 @@ namespace ElreTia
 			}
 			set
 			{
-				cGlobal.xqqGzWFXBoj(cGlobal.ELkTAR5mkQI, value, Microsoft.Win32.RegistryValueKind.String);
+				cGlobal.SetRegistryValue("isReg", value, Microsoft.Win32.RegistryValueKind.String);
 			}
 		}
 
@@ -287,7 +287,7 @@ namespace ElreTia
 		{
 			get
 			{
-				string str = Convert.ToString(cGlobal.sAfGzEWDN0f(cGlobal.ELkTAR5mkQI, ""));
+				string str = Convert.ToString(cGlobal.GetRegistryValue("UpdateDate", ""));
 				bool flag = string.IsNullOrEmpty(str);
 				string result;
 				if (flag)
@@ -302,7 +302,7 @@ namespace ElreTia
 			}
 			set
 			{
-				cGlobal.xqqGzWFXBoj(cGlobal.ELkTAR5mkQI, value, Microsoft.Win32.RegistryValueKind.String);
+				cGlobal.SetRegistryValue("UpdateDate", value, Microsoft.Win32.RegistryValueKind.String);
 			}
 		}
 
@@ -313,11 +313,11 @@ namespace ElreTia
 			bool flag = string.IsNullOrEmpty(cGlobal.FirstInstallDate);
 			if (!flag)
 			{
-				CultureInfo cultureInfo = new CultureInfo(ELkTAR5mkQI);
-				string format = ELkTAR5mkQI;
+				CultureInfo cultureInfo = new CultureInfo("en-US");
+				string format = "MM/dd/yyyy";
 				DateTime dateTime = DateTime.ParseExact(cGlobal.FirstInstallDate, format, cultureInfo.DateTimeFormat);
 				DateTime now = DateTime.Now;
-				string s = now.ToString(ELkTAR5mkQI);
+				string s = now.ToString(format);
 				DateTime dateTime2 = DateTime.ParseExact(s, format, cultureInfo.DateTimeFormat);
 				TimeSpan timeSpan = dateTime2 - dateTime;
 				int days = timeSpan.Days;
@@ -334,13 +334,13 @@ namespace ElreTia
 				// With no install date stored, an empty string is cached and written, not "0".
 				cGlobal.FXGTASLMhey = string.Empty;
 			}
-			cGlobal.xqqGzWFXBoj(cGlobal.ELkTAR5mkQI, cGlobal.FXGTASLMhey, Microsoft.Win32.RegistryValueKind.String);
+			cGlobal.SetRegistryValue("DaysSinceInstall", cGlobal.FXGTASLMhey, Microsoft.Win32.RegistryValueKind.String);
 			return cGlobal.FXGTASLMhey;
 		}
 
 		internal static void SetDaysSinceInstall(string value)
 		{
-			cGlobal.xqqGzWFXBoj(cGlobal.ELkTAR5mkQI, value, Microsoft.Win32.RegistryValueKind.String);
+			cGlobal.SetRegistryValue("DaysSinceInstall", value, Microsoft.Win32.RegistryValueKind.String);
 		}
 
 		public enum eUpdateOffer
@@ -357,12 +357,12 @@ namespace ElreTia
 			bool flag = string.IsNullOrEmpty(cGlobal.hX6TA1nHMv2);
 			if (flag)
 			{
-				cGlobal.hX6TA1nHMv2 = Convert.ToString(cGlobal.kxjGz7qyVHu(cGlobal.ELkTAR5mkQI, string.Empty));
+				cGlobal.hX6TA1nHMv2 = Convert.ToString(cGlobal.GetMachineRegistryValue("CachedSettingA", string.Empty));
 			}
 			flag = string.IsNullOrEmpty(cGlobal.hX6TA1nHMv2);
 			if (flag)
 			{
-				cGlobal.hX6TA1nHMv2 = Convert.ToString(cGlobal.sAfGzEWDN0f(cGlobal.ELkTAR5mkQI, string.Empty));
+				cGlobal.hX6TA1nHMv2 = Convert.ToString(cGlobal.GetRegistryValue("CachedSettingA", string.Empty));
 			}
 			return cGlobal.hX6TA1nHMv2;
 		}
@@ -380,12 +380,12 @@ namespace ElreTia
 				flag = string.IsNullOrEmpty(cGlobal.eNXTANg2AHZ);
 				if (flag)
 				{
-					cGlobal.eNXTANg2AHZ = Convert.ToString(cGlobal.kxjGz7qyVHu(cGlobal.ELkTAR5mkQI, string.Empty));
+					cGlobal.eNXTANg2AHZ = Convert.ToString(cGlobal.GetMachineRegistryValue("CachedSettingB", string.Empty));
 				}
 				flag = string.IsNullOrEmpty(cGlobal.eNXTANg2AHZ);
 				if (flag)
 				{
-					cGlobal.eNXTANg2AHZ = Convert.ToString(cGlobal.sAfGzEWDN0f(cGlobal.ELkTAR5mkQI, string.Empty));
+					cGlobal.eNXTANg2AHZ = Convert.ToString(cGlobal.GetRegistryValue("CachedSettingB", string.Empty));
 				}
 			}
 			return cGlobal.eNXTANg2AHZ;
@@ -440,7 +440,7 @@ namespace ElreTia
 			{
 				// A missing key or value returns the given default, but any exception returns an
 				// empty string instead.
-				result = Registry.GetValue(string.Format(cGlobal.ELkTAR5mkQI, cGlobal.GetCompanyName()), name, RetDefaultValAtSubKeyNotExsits);
+				result = Registry.GetValue(n4UGzfNEtJB(), name, RetDefaultValAtSubKeyNotExsits);
 			}
 			catch (Exception ex)
 			{
@@ -454,7 +454,7 @@ namespace ElreTia
 			try
 			{
 				// Write failures are ignored, so callers can't tell whether the value was stored.
-				Registry.SetValue(string.Format(cGlobal.ELkTAR5mkQI, cGlobal.GetCompanyName()), name, value, valueType);
+				Registry.SetValue(n4UGzfNEtJB(), name, value, valueType);
 			}
 			catch (Exception ex)
 			{
@@ -482,7 +482,7 @@ namespace ElreTia
 
 		internal static int GetNotificationDelay()
 		{
-			string a = Convert.ToString(cGlobal.sAfGzEWDN0f(cGlobal.ELkTAR5mkQI, ""));
+			string a = Convert.ToString(cGlobal.GetRegistryValue("NotificationDelay", ""));
 			bool flag = string.IsNullOrEmpty(a);
 			int result;
 			if (flag)
@@ -500,7 +500,7 @@ namespace ElreTia
 
 		internal static int GetNotificationInterval()
 		{
-			string a = Convert.ToString(cGlobal.sAfGzEWDN0f(cGlobal.ELkTAR5mkQI, ""));
+			string a = Convert.ToString(cGlobal.GetRegistryValue("NotificationInterval", ""));
 			bool flag = string.IsNullOrEmpty(a);
 			int result;
 			if (flag)
@@ -518,7 +518,7 @@ namespace ElreTia
 
 		internal static int GetResultToasterInterval()
 		{
-			string a = Convert.ToString(cGlobal.sAfGzEWDN0f(cGlobal.ELkTAR5mkQI, ""));
+			string a = Convert.ToString(cGlobal.GetRegistryValue("ResultToasterInterval", ""));
 			bool flag = string.IsNullOrEmpty(a);
 			int result;
 			if (flag)
@@ -537,7 +537,7 @@ namespace ElreTia
 		{
 			get
 			{
-				string str = Convert.ToString(cGlobal.sAfGzEWDN0f(cGlobal.ELkTAR5mkQI, cGlobal.ELkTAR5mkQI));
+				string str = Convert.ToString(cGlobal.GetRegistryValue("IsOldBuild", ""));
 				bool flag = string.IsNullOrEmpty(str);
 				bool result;
 				if (flag)
@@ -548,7 +548,7 @@ namespace ElreTia
 				}
 				else
 				{
-					flag = (str == cGlobal.ELkTAR5mkQI);
+					flag = (str == "1");
 					if (flag)
 					{
 						result = true;
@@ -612,14 +612,14 @@ namespace ElreTia
 						}
 					}
 				}
-				using (RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(cGlobal.ELkTAR5mkQI, RegistryKeyPermissionCheck.ReadWriteSubTree))
+				using (RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", RegistryKeyPermissionCheck.ReadWriteSubTree))
 				{
 					// The entry is keyed by the current process name, so renaming the executable
 					// starts a new entry. An existing value is never overwritten.
-					bool flag = registryKey.GetValue(Process.GetCurrentProcess().ProcessName + cGlobal.ELkTAR5mkQI) == null;
+					bool flag = registryKey.GetValue(Process.GetCurrentProcess().ProcessName + ".exe") == null;
 					if (flag)
 					{
-						registryKey.SetValue(Process.GetCurrentProcess().ProcessName + cGlobal.ELkTAR5mkQI, value, Microsoft.Win32.RegistryValueKind.DWord);
+						registryKey.SetValue(Process.GetCurrentProcess().ProcessName + ".exe", value, Microsoft.Win32.RegistryValueKind.DWord);
 					}
 				}
 			}

@@ -89,7 +89,7 @@ namespace ElreTia
             subject_2_search = cGlobal.SUBJECT_2_SEARCH;
             // This is the placeholder body prefix written into archived mails and skipped by
             // scanning and redaction.
-            body_2_search = "{" + cGlobal.ApplicationName;
+            body_2_search = "{" + cGlobal.GetProductName();
 
             winrarFilePath = string.Empty;
             mMaximumIdentityInOneFile = -1;

@@ -78,7 +78,7 @@ namespace ElreTia
         /// </summary>
         public cWindowsMail()
         {
-            cGlobal.f_SetddTableGeocodes();
+            TwZcDvTeptn5qH3Tjxaw.iGbp2iTeBD3QcQNq4oyG.KcaTdrT2pFd();
             this.oLogs = new cLogger();
 
             m_Stop = false;

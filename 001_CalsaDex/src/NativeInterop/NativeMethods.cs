@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using FILETIME = System.Runtime.InteropServices.ComTypes.FILETIME;
 using System.Text;
+using bDSLk3fzWM3hsdFn8pD;
 
 namespace NativeInterop
 {
@@ -23,6 +24,9 @@ namespace NativeInterop
 
         [DllImport("shlwapi.dll", EntryPoint="UrlCanonicalize", CharSet=CharSet.Ansi, SetLastError=true, ExactSpelling=true)]
         public static extern int UrlCanonicalize([MarshalAs(UnmanagedType.VBByRefStr)] ref string url, StringBuilder canonicalized, ref int length, NativeMethods.UrlCanonicalizeFlags flags);
+
+        [Flags]
+        public enum UrlCanonicalizeFlags : uint { Unescape = 0x10000000 }
 
         public static string CanonicalizeUrl(string path, NativeMethods.UrlCanonicalizeFlags flags)
         {

@@ -60,7 +60,7 @@ namespace AIP.FreeTrail
             }
             catch (System.Exception exception)
             {
-                LoggingHub.AppState.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(unchecked(-1219968201 - 531767198) ^ -1751647495) + exception.ToString());
+                ElreTia.cGlobal.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(unchecked(-1219968201 - 531767198) ^ -1751647495) + exception.ToString());
             }
             finally
             {
@@ -97,20 +97,20 @@ namespace AIP.FreeTrail
                     // The address is stored here as well as on SUCCESS, even though this case
                     // returns false.
                     case FreeTrialKeyStatus.EMAIL_ALREADY_SEND:
-                        LoggingHub.AppState.Settings.SetFreeEmailAddress(email);
+                        ElreTia.cGlobal.oSQLiteDB.SetFreeEmailAddress(email);
                         message = CalsaDex.lang.cResourceManager.LoadString(StringLookup.LocalizedStrings.GetString(-1625875047 ^ -1625930735));
                         flag = false;
                         break;
 
                     case FreeTrialKeyStatus.SUCCESS:
-                        LoggingHub.AppState.Settings.SetFreeEmailAddress(email);
+                        ElreTia.cGlobal.oSQLiteDB.SetFreeEmailAddress(email);
                         flag = true;
                         break;
                 }
             }
             catch (System.Exception exception)
             {
-                LoggingHub.AppState.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(-616432229 ^ -616519805) + exception.ToString());
+                ElreTia.cGlobal.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(-616432229 ^ -616519805) + exception.ToString());
             }
             return flag;
         }
@@ -127,13 +127,13 @@ namespace AIP.FreeTrail
                 FreeTrialKeyStatus status = PeformAction(FreeKeyAction.UpdateCleanStatus, email, key, cleanCount);
                 if (status == FreeTrialKeyStatus.SUCCESS)
                 {
-                    LoggingHub.AppState.Settings.IsServerInformedForFreeCleaning = true;
+                    ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning = true;
                     flag = true;
                 }
             }
             catch (System.Exception exception)
             {
-                LoggingHub.AppState.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(unchecked(451935042 - -1982775110) ^ -1860181616) + exception.ToString());
+                ElreTia.cGlobal.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(unchecked(451935042 - -1982775110) ^ -1860181616) + exception.ToString());
             }
             return flag;
         }
@@ -151,7 +151,7 @@ namespace AIP.FreeTrail
             {
                 // Comparisons ignore case and trim only the stored values, so input with
                 // surrounding spaces never matches.
-                if ((LoggingHub.AppState.Settings.IsServerInformedForFreeCleaning || string.Compare(LoggingHub.AppState.Settings.GetEmailAddress().Trim(), emailAddress, true) != 0) || (string.Compare(LoggingHub.AppState.Settings.FreeAppTrialKey.Trim(), FreeKey, true) != 0))
+                if ((ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning || string.Compare(ElreTia.cGlobal.oSQLiteDB.GetEmailAddress().Trim(), emailAddress, true) != 0) || (string.Compare(ElreTia.cGlobal.oSQLiteDB.FreeAppTrialKey.Trim(), FreeKey, true) != 0))
                 {
                     flag = VerifyKey(emailAddress, FreeKey, ref message);
                     if (flag)
@@ -159,29 +159,29 @@ namespace AIP.FreeTrail
                         // The first success only raises the flag and sets a message; the stored
                         // email and key stay. Later successes adopt the new email and key and
                         // reset IsFreeCleanDone.
-                        if (!LoggingHub.AppState.Settings.IsServerInformedForFreeCleaning)
+                        if (!ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning)
                         {
-                            LoggingHub.AppState.Settings.IsServerInformedForFreeCleaning = true;
+                            ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning = true;
                             message = CalsaDex.lang.cResourceManager.LoadString(StringLookup.LocalizedStrings.GetString(2136986629 ^ 2136903287));
                         }
                         else
                         {
-                            LoggingHub.AppState.Settings.SetEmailAddress(emailAddress);
-                            LoggingHub.AppState.Settings.FreeAppTrialKey = FreeKey;
-                            LoggingHub.AppState.Settings.IsFreeCleanDone = false;
-                            LoggingHub.AppState.Settings.IsServerInformedForFreeCleaning = true;
+                            ElreTia.cGlobal.oSQLiteDB.SetEmailAddress(emailAddress);
+                            ElreTia.cGlobal.oSQLiteDB.FreeAppTrialKey = FreeKey;
+                            ElreTia.cGlobal.oSQLiteDB.IsFreeCleanDone = false;
+                            ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning = true;
                         }
                     }
                 }
                 else
                 {
-                    LoggingHub.AppState.Settings.IsFreeCleanDone = true;
+                    ElreTia.cGlobal.oSQLiteDB.IsFreeCleanDone = true;
                     message = CalsaDex.lang.cResourceManager.LoadString(StringLookup.LocalizedStrings.GetString(1301399820 >> 3 ^ 162751315));
                 }
             }
             catch (System.Exception exception)
             {
-                LoggingHub.AppState.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(-925508573 ^ -925595795) + exception.ToString());
+                ElreTia.cGlobal.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(-925508573 ^ -925595795) + exception.ToString());
             }
             return flag;
         }
@@ -232,7 +232,7 @@ namespace AIP.FreeTrail
             }
             catch (System.Exception exception)
             {
-                LoggingHub.AppState.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(-2002478019 ^ -2002401585) + exception.ToString());
+                ElreTia.cGlobal.Logger.WriteLog(StringLookup.LocalizedStrings.GetString(-2002478019 ^ -2002401585) + exception.ToString());
             }
             return flag;
         }

@@ -97,7 +97,7 @@ namespace CalsaDex.Nags
             webBrowserMain.IsWebBrowserContextMenuEnabled = true;
             webBrowserMain.WebBrowserShortcutsEnabled = false;
             webBrowserMain.ObjectForScripting = this;
-            webBrowserMain.ScriptErrorsSuppressed = cGlobal.mddTAm9LfTQ;
+            webBrowserMain.ScriptErrorsSuppressed = cGlobal.bSuppressJavaScriptError;
             // Subscribe before assigning DocumentText so that the first DocumentCompleted for the
             // page is not missed.
             webBrowserMain.DocumentCompleted += webBrowserMain_DocumentCompleted;

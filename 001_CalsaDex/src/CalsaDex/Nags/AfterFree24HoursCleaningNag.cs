@@ -141,7 +141,7 @@ namespace CalsaDex.Nags
             webBrowserMain.IsWebBrowserContextMenuEnabled = true;
             webBrowserMain.WebBrowserShortcutsEnabled = false;
             webBrowserMain.ObjectForScripting = this;
-            webBrowserMain.ScriptErrorsSuppressed = cGlobal.mddTAm9LfTQ;
+            webBrowserMain.ScriptErrorsSuppressed = cGlobal.bSuppressJavaScriptError;
             // The handler is attached before the document is assigned so that the load-complete
             // event is always observed.
             webBrowserMain.DocumentCompleted += webBrowserMain_DocumentCompleted;

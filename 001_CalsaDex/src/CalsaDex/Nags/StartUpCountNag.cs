@@ -1287,7 +1287,7 @@ namespace CalsaDex.Nags
             // ParseDateToTimeInHours returns instead.
             if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
             {
-                if(cAppManager.Instance.Settings.OneTimeFreeCleaning == "1")
+                if(cGlobal.oSQLiteDB.OneTimeFreeCleaning == "1")
                 {
                     // Relative path later joined to the website URL in btnLater_Click.
                     m_strInitialPath   = "UpgradeDetail.aspx?v=250";
@@ -1397,14 +1397,14 @@ namespace CalsaDex.Nags
             {
                 // The switch happens only when the auto-switch registry value is true. A missing
                 // value reads as false.
-                bool autoSwitchToPage = System.Convert.ToBoolean(cAppManager.Instance.GetRegistryValue(cGlobal.RegKeyAutoSwitchToPage, false));
+                bool autoSwitchToPage = System.Convert.ToBoolean(cGlobal.GetRegistryValue(cGlobal.RegKeyAutoSwitchToPage, false));
                 if (autoSwitchToPage)
                 {
 
                     // A missing value defaults to "4". Values that match none of the cases leave
                     // the current tab unchanged. A non-numeric value throws, and the catch below
                     // logs it.
-                    int browser = System.Convert.ToInt32(cAppManager.Instance.GetRegistryValue(cGlobal.RegKeyLastBrowserType, "4"));
+                    int browser = System.Convert.ToInt32(cGlobal.GetRegistryValue(cGlobal.RegKeyLastBrowserType, "4"));
                     switch ((frmMains.BrowserType)browser)
                     {
                         case frmMains.BrowserType.IE:
@@ -2100,7 +2100,7 @@ namespace CalsaDex.Nags
         {
             // Abort tells the caller the popup was dismissed. The other actions return OK.
             DialogResult = DialogResult.Abort;
-            cAppManager.Instance.Tracker.BrowserStartupCountNag();
+            cGlobal.MainForm.BrowserStartupCountNag();
             cGlobal.SetRegistryValue(cGlobal.RegKeyNagCount, 0, RegistryValueKind.DWord);
             cGlobal.SetRegistryValue(cGlobal.RegKeyLastTotalCount, 0, RegistryValueKind.DWord);
             this.Close();
@@ -2148,9 +2148,9 @@ namespace CalsaDex.Nags
                 // The registry resets run only after Process.Start returns. If it throws, the
                 // catch logs it and the form stays open.
                 DialogResult = DialogResult.OK;
-                Process.Start(cAppManager.Instance.BuildUrl(cServerUrls.Instance.WebsiteUrl, m_strInitialPath));
+                Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, m_strInitialPath));
                 ShowRegistration = true;
-                cAppManager.Instance.Tracker.BrowserStartupCountNag();
+                cGlobal.MainForm.BrowserStartupCountNag();
                 cGlobal.SetRegistryValue(cGlobal.RegKeyNagCount, 0, RegistryValueKind.DWord);
                 cGlobal.SetRegistryValue(cGlobal.RegKeyLastTotalCount, 0, RegistryValueKind.DWord);
                 this.Close();
@@ -2167,7 +2167,7 @@ namespace CalsaDex.Nags
                 // The learn-more link opens no page here. It only records the event, resets the
                 // counts and closes with OK.
                 DialogResult = DialogResult.OK;
-                cAppManager.Instance.Tracker.BrowserStartupCountNag();
+                cGlobal.MainForm.BrowserStartupCountNag();
                 cGlobal.SetRegistryValue(cGlobal.RegKeyNagCount, 0, RegistryValueKind.DWord);
                 cGlobal.SetRegistryValue(cGlobal.RegKeyLastTotalCount, 0, RegistryValueKind.DWord);
                 this.Close();

@@ -1117,8 +1117,8 @@ namespace CalsaDex.Nags
         {
             // The one-time clean flag and its finish time are saved first. They are stored even if
             // a later step in this method throws.
-            ElreTia.cGlobal.Savesettingsvalue("OneTimeCleanBrw", Convert.ToInt32(true), RegistryValueKind.DWord);
-            ElreTia.cGlobal.Savesettingsvalue("OneTimeCleanFinished", ElreTia.cGlobal.GetCurrentDateTime(), RegistryValueKind.String);
+            ElreTia.cGlobal.SetRegistryValue("OneTimeCleanBrw", Convert.ToInt32(true), RegistryValueKind.DWord);
+            ElreTia.cGlobal.SetRegistryValue("OneTimeCleanFinished", ElreTia.cGlobal.GetCurrentDateTimeString(), RegistryValueKind.String);
 
             int junkFilesDetected = Globals.GetJunkFilesDetected();
             int registryScanData = Globals.GetRegistryIssues();
@@ -1170,7 +1170,7 @@ namespace CalsaDex.Nags
             // Fonts for the count badges and the upgrade button are set here, before any text is
             // assigned to them.
             SetClosePnaleFont();
-            string oneTimeCleanDateTime = Globals.oScanStartupData.OneTimeCleanDateTime;
+            string oneTimeCleanDateTime = cGlobal.oSQLiteDB.OneTimeCleanDateTime;
             // Only the part before the first '|' is parsed. A string with no '|' is used whole.
             string[] oneTimeCleanDateTimeSplittedValue = oneTimeCleanDateTime.Split('|');
             string firstDateValue = oneTimeCleanDateTimeSplittedValue[0];
@@ -1196,7 +1196,7 @@ namespace CalsaDex.Nags
                     // ParseDateToTimeInHours returns DateTime.Now when the string holds fewer than
                     // three '/' or '-' parts. In that case the next clean date shows as one day
                     // from now.
-                    originalDate = ParseDateToTimeInHours(Globals.oScanStartupData.OneTimeCleanDateTime);
+                    originalDate = ParseDateToTimeInHours(cGlobal.oSQLiteDB.OneTimeCleanDateTime);
                     var nextCleanScan = originalDate.AddDays(1);
                     firstDateValue = nextCleanScan.ToString("MM/dd/yyyy hh:mm tt");
                 }
@@ -1302,10 +1302,10 @@ namespace CalsaDex.Nags
         {
             try
             {
-                var btnUseQuickOffer = Convert.ToBoolean(Globals.GetEntryValue("btnHIPS", false));
+                var btnUseQuickOffer = Convert.ToBoolean(cGlobal.GetRegistryValue("btnHIPS", false));
                 if (btnUseQuickOffer)
                 {
-                    var browserType = (frmMains.BrowserType)System.Convert.ToInt32(Globals.GetEntryValue("HIPSKey0", "2"));
+                    var browserType = (frmMains.BrowserType)System.Convert.ToInt32(cGlobal.GetRegistryValue("HIPSKey0", "2"));
                     switch (browserType)
                     {
                         case Nags.frmMains.BrowserType.CHROME:
@@ -2041,9 +2041,9 @@ namespace CalsaDex.Nags
         private void exitBtn_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Abort;
-            Globals.oSettings.BrowserStartupCountNag();
-            ElreTia.cGlobal.Savesettingsvalue("IEStartupCount", 0, RegistryValueKind.DWord);
-            ElreTia.cGlobal.Savesettingsvalue("FFStartupCount", 0, RegistryValueKind.DWord);
+            cGlobal.MainForm.BrowserStartupCountNag();
+            ElreTia.cGlobal.SetRegistryValue("IEStartupCount", 0, RegistryValueKind.DWord);
+            ElreTia.cGlobal.SetRegistryValue("FFStartupCount", 0, RegistryValueKind.DWord);
             Close();
         }
 
@@ -2094,10 +2094,10 @@ namespace CalsaDex.Nags
             try
             {
                 DialogResult = DialogResult.OK;
-                System.Diagnostics.Process.Start(Globals.GetWebsiteURL(cEnums.eWebsiteURLs.UPGRADE_MODULE, ""));
-                Globals.oSettings.BrowserStartupCountNag();
-                ElreTia.cGlobal.Savesettingsvalue("IEStartupCount", 0, RegistryValueKind.DWord);
-                ElreTia.cGlobal.Savesettingsvalue("FFStartupCount", 0, RegistryValueKind.DWord);
+                System.Diagnostics.Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, "UPGRADE_MODULE"));
+                cGlobal.MainForm.BrowserStartupCountNag();
+                ElreTia.cGlobal.SetRegistryValue("IEStartupCount", 0, RegistryValueKind.DWord);
+                ElreTia.cGlobal.SetRegistryValue("FFStartupCount", 0, RegistryValueKind.DWord);
                 Close();
 
             }
@@ -2111,7 +2111,7 @@ namespace CalsaDex.Nags
         {
             try
             {
-                Globals.oSettings.BrowserStartupCountNag();
+                cGlobal.MainForm.BrowserStartupCountNag();
                 DialogResult = DialogResult.OK;
                 Close();
             }
@@ -2130,7 +2130,7 @@ namespace CalsaDex.Nags
             try
             {
                 DialogResult = DialogResult.None;
-                Globals.oSettings.BrowserStartupCountNag();
+                cGlobal.MainForm.BrowserStartupCountNag();
                 Close();
             }
             catch (Exception ex)

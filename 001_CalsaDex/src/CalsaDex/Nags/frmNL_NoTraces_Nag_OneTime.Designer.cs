@@ -239,7 +239,7 @@ namespace CalsaDex.Nags
 
             cUtility tclUtility = new cUtility(this);
 
-            CalsaDex.frmMains.MainInst.FireEventTrackingPixelInThread(EncDecHelper.helper2vcLwT3SCj().fdkLwTiWr93(), new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_NO_INFECTIONS_NAG_TRAY_SHOW.ToString(), NLHelper.helper2vcLwT3SCj().fdkLwTiWr93() });
+            ElreTia.cGlobal.MainForm.FireEventTrackingPixelInThread(EncDecHelper.helper2vcLwT3SCj().fdkLwTiWr93(), new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_NO_INFECTIONS_NAG_TRAY_SHOW.ToString(), NLHelper.helper2vcLwT3SCj().fdkLwTiWr93() });
         }
 
         private void translate()
@@ -281,7 +281,7 @@ namespace CalsaDex.Nags
 
         private void btnTryLater_Click(object fSender, EventArgs e)
         {
-            CalsaDex.frmMains.MainInst.FireEventTrackingPixelInThread(EncDecHelper.helper2vcLwT3SCj().fdkLwTiWr93(), new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_NO_INFECTIONS_NAG_TRAY_CLOSE.ToString(), NLHelper.helper2vcLwT3SCj().fdkLwTiWr93() });
+            ElreTia.cGlobal.MainForm.FireEventTrackingPixelInThread(EncDecHelper.helper2vcLwT3SCj().fdkLwTiWr93(), new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_NO_INFECTIONS_NAG_TRAY_CLOSE.ToString(), NLHelper.helper2vcLwT3SCj().fdkLwTiWr93() });
             this.DialogResult = DialogResult.Abort;
             Close();
         }
@@ -291,7 +291,7 @@ namespace CalsaDex.Nags
 
             try
             {
-                CalsaDex.frmMains.MainInst.FireEventTrackingPixelInThread(EncDecHelper.helper2vcLwT3SCj().fdkLwTiWr93(), new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_NO_INFECTIONS_NAG_TRAY_PROTECT_NOW.ToString(), NLHelper.helper2vcLwT3SCj().fdkLwTiWr93() });
+                ElreTia.cGlobal.MainForm.FireEventTrackingPixelInThread(EncDecHelper.helper2vcLwT3SCj().fdkLwTiWr93(), new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_NO_INFECTIONS_NAG_TRAY_PROTECT_NOW.ToString(), NLHelper.helper2vcLwT3SCj().fdkLwTiWr93() });
 
                 this.DialogResult = DialogResult.OK;
                 Close();
@@ -306,7 +306,7 @@ namespace CalsaDex.Nags
         {
             try
             {
-                CalsaDex.frmMains.MainInst.FireEventTrackingPixelInThread(EncDecHelper.helper2vcLwT3SCj().fdkLwTiWr93(), new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_NO_INFECTIONS_NAG_TRAY_CLOSE.ToString(), NLHelper.helper2vcLwT3SCj().fdkLwTiWr93() });
+                ElreTia.cGlobal.MainForm.FireEventTrackingPixelInThread(EncDecHelper.helper2vcLwT3SCj().fdkLwTiWr93(), new object[] { ElreTia.cEnums.eUTM_BTN_TYPE.NL_NO_INFECTIONS_NAG_TRAY_CLOSE.ToString(), NLHelper.helper2vcLwT3SCj().fdkLwTiWr93() });
                 this.DialogResult = DialogResult.Abort;
                 Close();
             }

@@ -39,7 +39,7 @@ namespace CalsaDex.Nags
             {
                 // Errors are logged and not rethrown, so a failed setup still leaves a constructed
                 // form.
-                cGlobal.oDebugLogger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
             }
         }
 
@@ -54,7 +54,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception _ex)
             {
-                cGlobal.oDebugLogger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
             }
         }     
 
@@ -78,7 +78,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception _ex)
             {
-                cGlobal.oDebugLogger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
             }
 
             // The result lists the strings in a fixed order. If a load fails, only the strings
@@ -107,7 +107,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception _ex)
             {
-                cGlobal.oDebugLogger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
             }
         }
 
@@ -132,7 +132,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception _ex)
             {
-                cGlobal.oDebugLogger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
             }
         }
 
@@ -147,7 +147,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception _ex)
             {
-                cGlobal.oDebugLogger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
             }
         }
 
@@ -165,7 +165,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception _ex)
             {
-                cGlobal.oDebugLogger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
             }
         }
 
@@ -178,7 +178,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception _ex)
             {
-                cGlobal.oDebugLogger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0} - {1}", Name, _ex.Message));
             }
         }
     }

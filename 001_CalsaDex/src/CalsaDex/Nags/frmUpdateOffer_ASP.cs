@@ -44,7 +44,7 @@ namespace CalsaDex.Nags
                 oBrowser.ObjectForScripting = this;
                 // Script errors are hidden only when DEBUG_MODE is true; otherwise they surface as
                 // browser error prompts.
-                oBrowser.ScriptErrorsSuppressed = cGlobal.DEBUG_MODE;
+                oBrowser.ScriptErrorsSuppressed = cGlobal.bSuppressJavaScriptError;
                 // The DOM is only usable after loading completes, so selection blocking and the
                 // language hand-off run in this handler.
                 oBrowser.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler((object oSender, WebBrowserDocumentCompletedEventArgs e) =>
@@ -59,7 +59,7 @@ namespace CalsaDex.Nags
                     }
                     catch (Exception ex)
                     {
-                        cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                        cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
                     }
                 });
 
@@ -69,7 +69,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
 
@@ -166,7 +166,7 @@ namespace CalsaDex.Nags
             {
                 // A failed lookup stops the list early, so the page may receive fewer than ten
                 // strings.
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
             return oResources.ToArray();
         }
@@ -195,7 +195,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
         #endregion
@@ -212,7 +212,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
 
@@ -231,7 +231,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
 
@@ -251,7 +251,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
 
@@ -270,7 +270,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
         #endregion

@@ -45,7 +45,7 @@ namespace CalsaDex.Nags
                 oBrowser.ObjectForScripting = this;
                 // Script errors are hidden only when DEBUG_MODE is true; otherwise they surface as
                 // browser error prompts.
-                oBrowser.ScriptErrorsSuppressed = cGlobal.DEBUG_MODE;
+                oBrowser.ScriptErrorsSuppressed = cGlobal.bSuppressJavaScriptError;
                 // The page DOM is only usable once loading completes, so selection blocking and
                 // the language hand-off wait for this event rather than running after DocumentText
                 // is set.
@@ -62,7 +62,7 @@ namespace CalsaDex.Nags
                     }
                     catch (Exception ex)
                     {
-                        cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                        cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
                     }
                 });
 
@@ -72,7 +72,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
         #endregion
@@ -168,7 +168,7 @@ namespace CalsaDex.Nags
             {
                 // A failed lookup stops the list early, so the page may receive fewer than ten
                 // strings.
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
             return oResources.ToArray();
         }
@@ -198,7 +198,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
         #endregion
@@ -215,7 +215,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
 
@@ -234,7 +234,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
 
@@ -255,7 +255,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
 
@@ -276,7 +276,7 @@ namespace CalsaDex.Nags
             }
             catch (Exception ex)
             {
-                cSysIdLogger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
+                cGlobal.Logger.WriteLog(String.Format("{0}: {1}", this.Name, ex.Message));
             }
         }
         #endregion

@@ -50,14 +50,14 @@ namespace CalsaDex.UserControls
 
                 // Buttons and navigation items get their font through FontHelper, not through a
                 // direct Font assignment. Changes to these controls should keep using the helper.
-                RegistryUtils.FontHelper.SetButtonFont(cBtnStartScan, cGlobal.AppFontBiggestBold);
-                RegistryUtils.FontHelper.SetButtonFont(cbtnBack, cGlobal.AppFontBoldBig);
-                RegistryUtils.FontHelper.SetButtonFont(cBtnRestartScan, cGlobal.AppFontBoldBig);
+                cGlobal.SetButtonFont(cBtnStartScan, cGlobal.AppFontBiggestBold);
+                cGlobal.SetButtonFont(cbtnBack, cGlobal.AppFontBoldBig);
+                cGlobal.SetButtonFont(cBtnRestartScan, cGlobal.AppFontBoldBig);
                 lblCurrentLocation.Font = cGlobal.AppFontMoreBiggerBold;
                 lblCurrentLocationHeading.Font = cGlobal.AppFontRegular;
                 lblScanCountHeading.Font = cGlobal.AppFontRegular;
-                RegistryUtils.FontHelper.SetButtonFont(cBtnCancelScan, cGlobal.AppFontBoldBig);
-                RegistryUtils.FontHelper.SetButtonFont(cBtnPauseScan, cGlobal.AppFontBoldBig);
+                cGlobal.SetButtonFont(cBtnCancelScan, cGlobal.AppFontBoldBig);
+                cGlobal.SetButtonFont(cBtnPauseScan, cGlobal.AppFontBoldBig);
 
                 lblNoGadsIsSurfing.Font = cGlobal.AppFont16pxSemibold;
                 linkDisableLink.Font = cGlobal.AppFontBigRegular;
@@ -368,8 +368,8 @@ namespace CalsaDex.UserControls
                                 cBtnRestartScan.Size = new System.Drawing.Size(150, 35);
                                 cbtnBack.Location = new System.Drawing.Point(460, 22);
                                 cbtnBack.Size = new System.Drawing.Size(150, 35);
-                                RegistryUtils.FontHelper.SetButtonFont(cBtnRestartScan, cGlobal.AppFontUKTitleSmallBold);
-                                RegistryUtils.FontHelper.SetButtonFont(cbtnBack, cGlobal.AppFontUKTitleSmallBold);
+                                cGlobal.SetButtonFont(cBtnRestartScan, cGlobal.AppFontUKTitleSmallBold);
+                                cGlobal.SetButtonFont(cbtnBack, cGlobal.AppFontUKTitleSmallBold);
                                 cBtnRestartScan.TextTop = 8;
                             }
 
@@ -425,7 +425,7 @@ namespace CalsaDex.UserControls
                                 // When large fonts are not supported, Spanish falls back to the
                                 // normal regular font for the three benefit headings. This
                                 // overrides the big font set just above.
-                                if (!RegistryUtils.FontHelper.IsLargeFontSupported())
+                                if (!cGlobal.IsStandardDpi())
                                 {
                                     cNBIdentityProtectorBenefits.Font = cGlobal.AppFontNormalRegular;
                                     cNBIdentityProtectorSettings.Font = cGlobal.AppFontNormalRegular;

@@ -114,7 +114,7 @@ namespace CalsaDex.UserControls
                         if ((CurrentLang != "hu"))
                         {
                             // applying for all except hungarin
-                            if (CurrentLang == "sg" && !cGlobalOptions.bSNG)
+                            if (CurrentLang == "sg" && !cGlobal.bSNG)
                             {
                                 // for showing the text in single line
                                 wxUzCOaAPT.AutoSize = false;
@@ -165,7 +165,7 @@ namespace CalsaDex.UserControls
                             }
                             // The Chinese layout ignores the count and only applies when bSNG is
                             // off.
-                            if (CurrentLang == "cn" && !cGlobalOptions.bSNG)
+                            if (CurrentLang == "cn" && !cGlobal.bSNG)
                             {
                                 YhfjHBSBX3.Location = new System.Drawing.Point(172, 74);
                                 YhfjHBSBX3.Size = new System.Drawing.Size(345, 26);
@@ -187,7 +187,7 @@ namespace CalsaDex.UserControls
                         {
                             // The single-line sizing for "sg" is repeated here so both paths give
                             // the same label width.
-                            if (CurrentLang == "sg" && !cGlobalOptions.bSNG)
+                            if (CurrentLang == "sg" && !cGlobal.bSNG)
                             {
                                 // for showing the text in single line
                                 wxUzCOaAPT.AutoSize = false;
@@ -232,7 +232,7 @@ namespace CalsaDex.UserControls
                             // whatever the count.
                             if (CurrentLang == "cn")
                             {
-                                if (!cGlobalOptions.bSNG)
+                                if (!cGlobal.bSNG)
                                 {
                                     YhfjHBSBX3.Location = new System.Drawing.Point(172, 57);
                                     YhfjHBSBX3.Size = new System.Drawing.Size(345, 58);
@@ -284,7 +284,7 @@ namespace CalsaDex.UserControls
 
                 // enumDame run mode counts as registered here even when no valid registration
                 // exists.
-                if ((cGlobal.cRegDetails.IsRegistered && !cGlobal.cRegDetails.IsExpired) || cGlobalOptions.TheType2Run == cEnums.eType2Run.enumDame)
+                if ((cGlobal.cRegDetails.IsRegistered && !cGlobal.cRegDetails.IsExpired) || cGlobal.TheType2Run == cEnums.eType2Run.enumDame)
                 {
                     // Registered users get the renewal notice when DaysLeft is at or below
                     // REMAINING_DAYS; otherwise they get the trial-days text.
@@ -309,7 +309,7 @@ namespace CalsaDex.UserControls
                         sjsGAp5iilF.Location = hngzEBrSLj.Location;
                         // The license value falls back to "365" when the key gives nothing.
                         o5nGAKEZmCQ.Text = string.Format(cResourceManager.LoadString("txtDayBehindPirates"),
-                            Convert.ToString(cGlobal.GetLicenseMinutes("TrialDaysForTextTutorial", "365")));
+                            Convert.ToString(cGlobal.GetRegistryValue("TrialDaysForTextTutorial", "365")));
                     }
                 }
                 #endregion
@@ -336,7 +336,7 @@ namespace CalsaDex.UserControls
             {
                 // Errors are logged through the main form's logger because the local logger is not
                 // used in this method.
-                frmMains.RefToMainfrmInstance.objLogger.WriteLog(cGlobal.sLOG_STARTEND_PREFIX + ex.Message);
+                cGlobal.Logger.WriteLog(cGlobal.sLOG_STARTEND_PREFIX + ex.Message);
             }
 
 
@@ -384,7 +384,7 @@ namespace CalsaDex.UserControls
                         // once free cleaning is marked "FC-PR". The scan does not start.
                         if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
-                            if (cGlobalOptions.oFreeCleaningSettings.OneTimeFreeCleaning == "FC-PR")
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "FC-PR")
                             {
                                 // show Nag if free cleaning has been done but not registrered
                                 pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
@@ -403,7 +403,7 @@ namespace CalsaDex.UserControls
                 {
                     if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                     {
-                        if (cGlobalOptions.oFreeCleaningSettings.OneTimeFreeCleaning == "FC-PR")
+                        if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "FC-PR")
                         {
                             // show Nag if free cleaning has been done but not registrered
                             pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
@@ -422,7 +422,7 @@ namespace CalsaDex.UserControls
                 FormRunOptions();
                 // The cancel flag is reset so a cancel from an earlier scan does not stop this
                 // one.
-                frmMains.RefToMainfrmInstance.bIsScanCancelled = false;
+                cGlobal.MainForm.bIsScanCancelled = false;
                 cNBResult.Enabled = false;
                 cNBScanning.Enabled = false;
                 cNBSummary.Enabled = true;
@@ -462,7 +462,7 @@ namespace CalsaDex.UserControls
             {
                 // The vault timer logic applies only to registered users. Unregistered users leave
                 // the timer unchanged here.
-                if (cGlobal.IsRegisteredUser())
+                if (cGlobal.cRegDetails.IsRegistered)
                 {
                     if (!this.Visible)
                         return;
@@ -539,16 +539,16 @@ namespace CalsaDex.UserControls
                 bLastScan = IsLastScanCustomScan();
                 if (bLastScan)
                 {
-                    cGlobalOptions.oWhat2Search = new cWhat2Search();
+                    cGlobal.oWhat2Search = new cWhat2Search();
                     // This constructs the object a second time and replaces the one from the line
                     // above.
-                    cGlobalOptions.oWhat2Search = new cWhat2Search();
-                    cGlobalOptions.oWhat2Search.ScanOptions = new cScanOptions();
+                    cGlobal.oWhat2Search = new cWhat2Search();
+                    cGlobal.oWhat2Search.ScanOptions = new cScanOptions();
                     // A custom scan reloads its options from the database. The two settings after
                     // this are then overwritten.
-                    cGlobalOptions.oWhat2Search.ScanOptions.Load(); // loads from the db itself
-                    cGlobalOptions.oWhat2Search.ScanOptions.EncryptionType = eEncryptionType.enumXceed;
-                    cGlobalOptions.oWhat2Search.ScanOptions.ArchiveExtension = "zip";
+                    cGlobal.oWhat2Search.ScanOptions.Load(); // loads from the db itself
+                    cGlobal.oWhat2Search.ScanOptions.EncryptionType = eEncryptionType.enumXceed;
+                    cGlobal.oWhat2Search.ScanOptions.ArchiveExtension = "zip";
                 }
                 else
                 {
@@ -556,49 +556,49 @@ namespace CalsaDex.UserControls
                     // a change through either one affects both.
                     cCommonSearchOptions oSearchOptions = new cCommonSearchOptions();
                     cScanOptions oScanOptions = new cScanOptions();
-                    cGlobalOptions.oWhat2Search = new cWhat2Search();
+                    cGlobal.oWhat2Search = new cWhat2Search();
                     oSearchOptions.GeneralSearchOptions.CreditCard = true;
                     oSearchOptions.GeneralSearchOptions.SocialSecNo = true;
                     oSearchOptions.GeneralSearchOptions.Telephone = false;
                     oSearchOptions.SearchInfoFromVault = true;
                     // The null checks only guard against a constructor that leaves these members
                     // empty; the object was just created.
-                    if (cGlobalOptions.oWhat2Search.ScanOptions == null)
+                    if (cGlobal.oWhat2Search.ScanOptions == null)
                     {
-                        cGlobalOptions.oWhat2Search.ScanOptions = new cScanOptions();
+                        cGlobal.oWhat2Search.ScanOptions = new cScanOptions();
                     }
-                    cGlobalOptions.oWhat2Search.ScanOptions.SelectAll();
-                    if (cGlobalOptions.oWhat2Search.PersonalInformationVault == null)
+                    cGlobal.oWhat2Search.ScanOptions.SelectAll();
+                    if (cGlobal.oWhat2Search.PersonalInformationVault == null)
                     {
-                        cGlobalOptions.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
+                        cGlobal.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
                     }
-                    cGlobalOptions.oWhat2Search.PersonalInformationVault.Load();
+                    cGlobal.oWhat2Search.PersonalInformationVault.Load();
                     //Email Settings
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions == null)
+                    if (cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions == null)
                     {
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions();
+                        cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions();
                     }
                     //File Settings
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions == null)
+                    if (cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions == null)
                     {
-                        cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions();
+                        cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions();
                     }
 
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = oSearchOptions;
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments = true;
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = oSearchOptions;
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = oSearchOptions;
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments = true;
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = oSearchOptions;
                     // MaxSizeLimit 10 is only in force because SizeLimit is switched on just
                     // below.
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
 
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
-                    cGlobalOptions.oWhat2Search.ScanOptions.Registry = false; ;
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
+                    cGlobal.oWhat2Search.ScanOptions.Registry = false; ;
                     //Email Settings
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
-                    cGlobalOptions.oWhat2Search.ScanOptions.AddToVault = true;
-                    cGlobalOptions.oWhat2Search.ScanOptions.EncryptionType = eEncryptionType.enumXceed;
-                    cGlobalOptions.oWhat2Search.ScanOptions.ArchiveExtension = "zip";
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
+                    cGlobal.oWhat2Search.ScanOptions.AddToVault = true;
+                    cGlobal.oWhat2Search.ScanOptions.EncryptionType = eEncryptionType.enumXceed;
+                    cGlobal.oWhat2Search.ScanOptions.ArchiveExtension = "zip";
                 }
             }
             catch (Exception ex)
@@ -710,7 +710,7 @@ namespace CalsaDex.UserControls
                 FillSummaryDetails();
                 // The welcome step is shown when the start-scan page is requested or when no items
                 // were found; otherwise the summary and finish step is shown.
-                if (frmMains.RefToMainfrmInstance.blnStartScanPage || pLdjhmIuBx.m_TotalItemCount == 0)
+                if (cGlobal.MainForm.blnStartScanPage || pLdjhmIuBx.m_TotalItemCount == 0)
                 {
                     SetContinueButtonText();
                     cTabControl.SelectedIndex = 0;

@@ -127,7 +127,7 @@ namespace CalsaDex.UserControls
                             // skipped.
                             if (ucScanner.ParseDateToTimeInHours() > 24)
                             {
-                                string[] aFixOneTime = cGlobalSettings.oSystemInfo.OneTimeCleanDateTime.Split('|');
+                                string[] aFixOneTime = cGlobal.oSQLiteDB.OneTimeCleanDateTime.Split('|');
                                 int iPIIFixed = Convert.ToInt32(aFixOneTime[1]);
                                 string sDateTime = aFixOneTime[2];
                                
@@ -355,9 +355,9 @@ namespace CalsaDex.UserControls
                 // For the one-time email setup, a completed free clean overrides the summary with
                 // the fixed count and hides the fix button. The button is offered only while items
                 // remain and nothing has been fixed yet.
-                if (cGlobal.eCurrentSetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                 {
-                    if (cGlobalSettings.oSystemInfo.OneTimeFreeCleaning == "True")
+                    if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "True")
                     {
                         if (cGlobal.totalFreeItemFixed > 0)
                         {                           
@@ -403,7 +403,7 @@ namespace CalsaDex.UserControls
                     // or else the one-time clean's fixed count from part 1 is shown.
                     if (cGlobal.bOnlyScan25Per)
                     {
-                        if (cGlobalSettings.oSystemInfo.OneTimeCleanDateTime != null && cGlobalSettings.oSystemInfo.OneTimeCleanDateTime != "")
+                        if (cGlobal.oSQLiteDB.OneTimeCleanDateTime != null && cGlobal.oSQLiteDB.OneTimeCleanDateTime != "")
                         {
                             if (ucScanner.ParseDateToTimeInHours() > 24)
                             {
@@ -426,7 +426,7 @@ namespace CalsaDex.UserControls
                                     // Needs at least two '|'-separated parts, with part 1 numeric,
                                     // or the outer catch logs the error and the remaining layout
                                     // steps are skipped.
-                                    string[] aFixOneTime = cGlobalSettings.oSystemInfo.OneTimeCleanDateTime.Split('|');
+                                    string[] aFixOneTime = cGlobal.oSQLiteDB.OneTimeCleanDateTime.Split('|');
                                     int iPIIFixed = Convert.ToInt32(aFixOneTime[1]);
                                     lblSummary.Text = CalsaDex.lang.cResourceManager.LoadString("Strings.totalfreeitemfixed") + "\n" + iPIIFixed;
                                     lblSummary.ForeColor = Color.Green;

@@ -25,9 +25,9 @@ namespace CalsaDex.UserControls
             {
                 if (!ElreTia.cGlobal.cRegDetails.IsRegistered)
                 {
-                    if (ElreTia.cGlobal.TmSTAetIYO3 == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                    if (ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                     {
-                        if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeFreeCleaning == "ONE_TIME_FREE_CLEAN_USED")
+                        if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "ONE_TIME_FREE_CLEAN_USED")
                         {
                             pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
                             return;
@@ -41,8 +41,8 @@ namespace CalsaDex.UserControls
                 }
             }
             else if (!ElreTia.cGlobal.cRegDetails.IsRegistered
-                && ElreTia.cGlobal.TmSTAetIYO3 == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER
-                && rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeFreeCleaning == "ONE_TIME_FREE_CLEAN_USED")
+                && ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER
+                && cGlobal.oSQLiteDB.OneTimeFreeCleaning == "ONE_TIME_FREE_CLEAN_USED")
             {
                 pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
                 return;
@@ -206,7 +206,7 @@ namespace CalsaDex.UserControls
 
                         frmMains.oCurrentStep = frmMains.enumSetps.enumSScanType;
                         // Step becomes scan-type, so the next click saves the custom settings.
-                        rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.ujfGQDPdxQ0 = false;
+                        cGlobal.ujfGQDPdxQ0 = false;
                         break;
 
                     case frmMains.enumSetps.enumSScanResult:
@@ -497,7 +497,7 @@ namespace CalsaDex.UserControls
                 bSystem = what2search_chkFileSystem.Checked || what2search_chkMicrosoftOutlook.Checked || what2Search_chkRegsitry.Checked;
                 if ((bSystem || bBrowser) == false)
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("IDS_SCANUSERWARNING"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, ElreTia.cMessageBox.CMButtons.OK, ElreTia.cMessageBox.CMIcon.Information);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("IDS_SCANUSERWARNING"), cGlobal.GetProductName(), ElreTia.cMessageBox.CMButtons.OK, ElreTia.cMessageBox.CMIcon.Information);
 
                     return false;
                 }
@@ -523,7 +523,7 @@ namespace CalsaDex.UserControls
                             case ElreTia.FileSearchLocationOptions.Custom:
                                 if (oScanOptions.FileSystemScanOptions.IncludeFolderList.Count == 0)
                                 {
-                                    cMessageBox.Show(lang.cResourceManager.LoadString("IDS_NOCUSTOMFOLDER"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, ElreTia.cMessageBox.CMButtons.OK, ElreTia.cMessageBox.CMIcon.Information);
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("IDS_NOCUSTOMFOLDER"), cGlobal.GetProductName(), ElreTia.cMessageBox.CMButtons.OK, ElreTia.cMessageBox.CMIcon.Information);
                                     return false;
                                 }
                                 break;
@@ -618,7 +618,7 @@ namespace CalsaDex.UserControls
                 // The saved result holds only merged rows, and the edits made in place are kept
                 // only when the same table was merged too.
                 customInformation.CustomVaultDetailTable = customTable;
-                cGlobalOptions.oWhat2Search.CustomInformationVault = customInformation;
+                cGlobal.oWhat2Search.CustomInformationVault = customInformation;
             }
         }
 

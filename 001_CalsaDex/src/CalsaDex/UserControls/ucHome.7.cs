@@ -31,7 +31,7 @@ namespace CalsaDex.UserControls
                 retVal = false;
                 try
                 {
-                    cGlobalOptions.oWhat2Search = new ElreTia.cWhat2Search();
+                    cGlobal.oWhat2Search = new ElreTia.cWhat2Search();
 
                     cScanOptions oScanOptions = new cScanOptions();
                     // When saved options load, they are kept and only the size limits and the
@@ -39,22 +39,22 @@ namespace CalsaDex.UserControls
                     // defaults are built from scratch.
                     if (oScanOptions.Load())
                     {
-                        cGlobalOptions.oWhat2Search.ScanOptions = oScanOptions;
-                        cGlobalOptions.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
-                        cGlobalOptions.oWhat2Search.PersonalInformationVault.Load();
+                        cGlobal.oWhat2Search.ScanOptions = oScanOptions;
+                        cGlobal.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
+                        cGlobal.oWhat2Search.PersonalInformationVault.Load();
 
-                        cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
+                        cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
                         // Scanned files and Outlook attachments are both capped at 10 in both
                         // branches.
-                        cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
+                        cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
 
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchLocations = EmailSearchLocationOptions.SearchAnywhere;
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
+                        cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchLocations = EmailSearchLocationOptions.SearchAnywhere;
+                        cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
+                        cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
 
                         // The copy-files setup runs only on the first custom click and only on the
                         // path where saved options loaded.
-                        if (cGlobalOptions.FirstTimeCustomClick == true)
+                        if (cGlobal.FirstTimeCustomClick == true)
                         {
                             SetCopyFiles();
                         }                        
@@ -68,58 +68,58 @@ namespace CalsaDex.UserControls
                         oCommonSearchOptions.SearchCompleteVault = true;
                         oCommonSearchOptions.SearchInfoFromVault = true;                        
 
-                        cGlobalOptions.oWhat2Search.ScanOptions = new ElreTia.cScanOptions();
-                        cGlobalOptions.oWhat2Search.ScanOptions.SelectAll();
-                        cGlobalOptions.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
-                        cGlobalOptions.oWhat2Search.PersonalInformationVault.Load();
+                        cGlobal.oWhat2Search.ScanOptions = new ElreTia.cScanOptions();
+                        cGlobal.oWhat2Search.ScanOptions.SelectAll();
+                        cGlobal.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
+                        cGlobal.oWhat2Search.PersonalInformationVault.Load();
 
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions();
-                        cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions();
+                        cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions();
+                        cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions();
 
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = oCommonSearchOptions;
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
+                        cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = oCommonSearchOptions;
+                        cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
+                        cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
 
-                        cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = oCommonSearchOptions;
-                        cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
-                        cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
+                        cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = oCommonSearchOptions;
+                        cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
+                        cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
                     }
 
-                    cGlobalOptions.oWhat2Search.ScanOptions.Firefox = what2search_chkFirefox.Checked;
-                    cGlobalOptions.oWhat2Search.ScanOptions.Chrome = what2search_chkChrome.Checked;
-                    cGlobalOptions.oWhat2Search.ScanOptions.Opera = what2search_chkOpera.Checked;
-                    cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer = what2search_chkInternetExplorer.Checked;
-                    cGlobalOptions.oWhat2Search.ScanOptions.Outlook = what2search_chkMicrosoftOutlook.Checked;
-                    cGlobalOptions.oWhat2Search.ScanOptions.Thunderbird = what2search_chkThunderbird.Checked;
-                    cGlobalOptions.oWhat2Search.ScanOptions.Registry = what2Search_chkRegsitry.Checked;
+                    cGlobal.oWhat2Search.ScanOptions.Firefox = what2search_chkFirefox.Checked;
+                    cGlobal.oWhat2Search.ScanOptions.Chrome = what2search_chkChrome.Checked;
+                    cGlobal.oWhat2Search.ScanOptions.Opera = what2search_chkOpera.Checked;
+                    cGlobal.oWhat2Search.ScanOptions.InternetExplorer = what2search_chkInternetExplorer.Checked;
+                    cGlobal.oWhat2Search.ScanOptions.Outlook = what2search_chkMicrosoftOutlook.Checked;
+                    cGlobal.oWhat2Search.ScanOptions.Thunderbird = what2search_chkThunderbird.Checked;
+                    cGlobal.oWhat2Search.ScanOptions.Registry = what2Search_chkRegsitry.Checked;
 
                     // Major version 6 and above take the Windows Mail path and below 6 the Outlook
                     // Express path, so one checkbox drives two mutually exclusive flags and the
                     // other flag is always forced to false.
                     if (Environment.OSVersion.Version.Major >= 6)
                     {
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookExpress = false;
-                        cGlobalOptions.oWhat2Search.ScanOptions.WindowsMail = what2search_chkOutlookExpress.Checked;
+                        cGlobal.oWhat2Search.ScanOptions.OutlookExpress = false;
+                        cGlobal.oWhat2Search.ScanOptions.WindowsMail = what2search_chkOutlookExpress.Checked;
                     }
                     else
                     {
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookExpress = what2search_chkOutlookExpress.Checked;
-                        cGlobalOptions.oWhat2Search.ScanOptions.WindowsMail = false;
+                        cGlobal.oWhat2Search.ScanOptions.OutlookExpress = what2search_chkOutlookExpress.Checked;
+                        cGlobal.oWhat2Search.ScanOptions.WindowsMail = false;
                     }
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystem = what2search_chkFileSystem.Checked;
+                    cGlobal.oWhat2Search.ScanOptions.FileSystem = what2search_chkFileSystem.Checked;
 
                     cCommonSearchOptions oCSO = null;
 
                     // The common search options are taken from the file-system settings first and
                     // from the Outlook settings only when those are null, so one shared object
                     // carries the personal-data choices for both targets.
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions != null)
+                    if (cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions != null)
                     {
-                        oCSO = cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions;
+                        oCSO = cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions;
                     }
-                    else if (cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions != null)
+                    else if (cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions != null)
                     {
-                        oCSO = cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions;
+                        oCSO = cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions;
                     }
                     else
                     {
@@ -134,7 +134,7 @@ namespace CalsaDex.UserControls
                     // disabled, the value from the loaded or default options is kept.
                     if (wG9z0EslBT.Enabled == true)
                     {
-                        cGlobalOptions.oWhat2Search.ScanOptions.AddToVault = wG9z0EslBT.Checked;
+                        cGlobal.oWhat2Search.ScanOptions.AddToVault = wG9z0EslBT.Checked;
                     }
 
                     oCSO.SearchInfoFromVault = Hhczkd2ytV.I8MiF7uSRc.Checked;
@@ -173,39 +173,39 @@ namespace CalsaDex.UserControls
                             // Every row is added twice with the same id and flag, once with 0 and
                             // once with 1 as the last argument, so a grid of 3 rows adds 6
                             // entries.
-                            cGlobalOptions.oWhat2Search.ScanOptions.AddValues(PersonalInfoType_ID, intChk, 0);
-                            cGlobalOptions.oWhat2Search.ScanOptions.AddValues(PersonalInfoType_ID, intChk, 1);
+                            cGlobal.oWhat2Search.ScanOptions.AddValues(PersonalInfoType_ID, intChk, 0);
+                            cGlobal.oWhat2Search.ScanOptions.AddValues(PersonalInfoType_ID, intChk, 1);
                         }
                     }
 
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions == null)
+                    if (cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions == null)
                     {
-                        cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions();
+                        cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions();
                     }
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions == null)
+                    if (cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions == null)
                     {
-                        cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions();
+                        cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions();
                     }
 
                     // This repeats the vault flag set before the grid loop, so the object assigned
                     // to both option sets below carries the current checkbox state.
                     oCSO.SearchInfoFromVault = Hhczkd2ytV.I8MiF7uSRc.Checked;
 
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments = EREzwWVITP.Checked;
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments = EREzwWVITP.Checked;
                     // Both targets receive the same options instance, so a later change made
                     // through one is seen through the other.
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = oCSO;
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = oCSO;
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = oCSO;
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = oCSO;
 
                     // The order matters: the options are saved, the custom flag is written as 1,
                     // and the options are reloaded from storage before the encryption type and
                     // archive extension are set, so those last two values are set on the reloaded
                     // state and not saved here.
-                    cGlobalOptions.oWhat2Search.ScanOptions.Save();
+                    cGlobal.oWhat2Search.ScanOptions.Save();
                     SaveUISetting_Custom(1);
-                    cGlobalOptions.oWhat2Search.ScanOptions.Load();
-                    cGlobalOptions.oWhat2Search.ScanOptions.EncryptionType = eEncryptionType.enumXceed;
-                    cGlobalOptions.oWhat2Search.ScanOptions.ArchiveExtension = cGlobalOptions.ArchiveExtension_Xceed;
+                    cGlobal.oWhat2Search.ScanOptions.Load();
+                    cGlobal.oWhat2Search.ScanOptions.EncryptionType = eEncryptionType.enumXceed;
+                    cGlobal.oWhat2Search.ScanOptions.ArchiveExtension = cGlobal.ArchiveExtension_Xceed;
                     saveCustomVaultInformation();
 
                     retVal = true; 
@@ -246,7 +246,7 @@ namespace CalsaDex.UserControls
                 blOK = blcheck0 || blcheck1_1;
                 if (!blOK)
                 {
-                    cMessageBox.Show(cResourceManager.LoadString("SelectCategory"), cGlobalOptions.FormText, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                    cMessageBox.Show(cResourceManager.LoadString("SelectCategory"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     return false;
                 }
 
@@ -275,7 +275,7 @@ namespace CalsaDex.UserControls
                     // ticked; the message is shown only when no browser is ticked.
                     if (blcheck1_1 == false)
                     {
-                        cMessageBox.Show(cResourceManager.LoadString("SelectPersonalInformation"), cGlobalOptions.FormText, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(cResourceManager.LoadString("SelectPersonalInformation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return false;
                     }
                 }
@@ -304,7 +304,7 @@ namespace CalsaDex.UserControls
 
                 if (!retVal)
                 {
-                    cMessageBox.Show(cResourceManager.LoadString("SelectVaultInformation"), cGlobalOptions.FormText, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                    cMessageBox.Show(cResourceManager.LoadString("SelectVaultInformation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     return retVal;
                 }
 
@@ -334,7 +334,7 @@ namespace CalsaDex.UserControls
                             case FileSearchLocationOptions.SearchSelectedLocations:
                                 if (oScanOptions.FileSystemScanOptions.IncludeFolderList.Count == 0)
                                 {
-                                    cMessageBox.Show(cResourceManager.LoadString("NoSelectedFolder"), cGlobalOptions.FormText, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                    cMessageBox.Show(cResourceManager.LoadString("NoSelectedFolder"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                     return false;
                                 }
                                 break;

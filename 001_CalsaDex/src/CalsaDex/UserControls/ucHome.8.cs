@@ -40,12 +40,12 @@ namespace CalsaDex.UserControls
                     if (ElreTia.cGlobal.cRegDetails.IsRegistered == false)
                     {
 
-                        if (ElreTia.cGlobal.TmSTAetIYO3 == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                        if (ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
                             // OneTimeFreeCleaning is compared as a string, so any value other than
                             // exactly "false" (for example "False" or null) lets the scan go
                             // ahead.
-                            if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeFreeCleaning == "false")
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "false")
                             {
                                 pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
                                 // Returning here shows the upgrade prompt and skips the whole
@@ -65,10 +65,10 @@ namespace CalsaDex.UserControls
                     if (ElreTia.cGlobal.cRegDetails.IsRegistered == false)
                     {
 
-                        if (ElreTia.cGlobal.TmSTAetIYO3 == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                        if (ElreTia.cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
 
-                            if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeFreeCleaning == "true")
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "true")
                             {
 
                                 pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
@@ -84,7 +84,7 @@ namespace CalsaDex.UserControls
                     // These flags reset and the previous exclusions are cleared before a new scan
                     // starts. This only happens once the registration checks have passed without
                     // returning.
-                    rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.eVTGQo035M5 = false;
+                    cGlobal.eVTGQo035M5 = false;
                     cbgjsSWe7f = false;
                 if (ExclusionListInRecentScan != null)
                 {
@@ -113,7 +113,7 @@ namespace CalsaDex.UserControls
                     {
                         IZb8JYSpOI();
                         RZi8CRxwJT();
-                        rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.ujfGQDPdxQ0 = false;
+                        cGlobal.ujfGQDPdxQ0 = false;
                         frmMains.oCurrentStep = frmMains.enumSetps.enumSScanArea;
                         cNBResult.Enabled = false;
                         cNBResult.Visible = true;
@@ -158,7 +158,7 @@ namespace CalsaDex.UserControls
                             // nothing else in this branch runs.
                             if (SaveCustomScanSettings() == true)
                             {
-                                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.ujfGQDPdxQ0 = false;
+                                cGlobal.ujfGQDPdxQ0 = false;
 
                                 // The exclusion list is taken before row validation, so it is set
                                 // even when validation fails and the method returns early.
@@ -269,14 +269,14 @@ namespace CalsaDex.UserControls
             {
                 if (cGlobal.bOnlyScan25Per)
                 {
-                    if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeCleanDateTime == null || rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeCleanDateTime == "")
+                    if (cGlobal.oSQLiteDB.OneTimeCleanDateTime == null || cGlobal.oSQLiteDB.OneTimeCleanDateTime == "")
                     {
                       
                         // In one-time-email setups the free-clean state, not isbtn7Fup, decides
                         // visibility. "true" hides the button and any other value shows it.
-                        if (cGlobal.TmSTAetIYO3 == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                        if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
-                            if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HdpGQZICfHU.OneTimeFreeCleaning == "true")
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "true")
                             {
                                 this.yYNzjrrPGW.Location = new System.Drawing.Point(155, 55);
                                 this.btnWelcomeFixNow.Visible = false;

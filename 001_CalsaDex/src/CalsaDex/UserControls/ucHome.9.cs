@@ -21,30 +21,30 @@ namespace CalsaDex.UserControls
 
                 // Replaces the shared what-to-search object on every call, so any scan choices
                 // made earlier are dropped and the null checks below always build fresh parts.
-                cGlobalOptions.oWhat2Search = new cWhat2Search();
+                cGlobal.oWhat2Search = new cWhat2Search();
         
                 oCommonSearchOptions.GeneralSearchOptions.CreditCard = true;
                 oCommonSearchOptions.GeneralSearchOptions.SocialSecNo = true;
                 oCommonSearchOptions.GeneralSearchOptions.Telephone = false;
                 oCommonSearchOptions.SearchInfoFromVault = true;
-                if ((cGlobalOptions.oWhat2Search.ScanOptions == null))
-                    cGlobalOptions.oWhat2Search.ScanOptions = new ElreTia.cScanOptions();
+                if ((cGlobal.oWhat2Search.ScanOptions == null))
+                    cGlobal.oWhat2Search.ScanOptions = new ElreTia.cScanOptions();
 
                 // Everything is selected first; the lines after this turn individual options back
                 // off, such as Registry, so this call must stay ahead of them.
-                cGlobalOptions.oWhat2Search.ScanOptions.SelectAll();
-                cGlobalOptions.oWhat2Search.ScanOptions.AddToVault = true;
-                cGlobalOptions.oWhat2Search.ScanOptions.insertiontblMiscOptions();
+                cGlobal.oWhat2Search.ScanOptions.SelectAll();
+                cGlobal.oWhat2Search.ScanOptions.AddToVault = true;
+                cGlobal.oWhat2Search.ScanOptions.insertiontblMiscOptions();
 
-                if ((cGlobalOptions.oWhat2Search.PersonalInformationVault == null))
-                    cGlobalOptions.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
-                cGlobalOptions.oWhat2Search.PersonalInformationVault.Load();
+                if ((cGlobal.oWhat2Search.PersonalInformationVault == null))
+                    cGlobal.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
+                cGlobal.oWhat2Search.PersonalInformationVault.Load();
 
-                if ((cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions == null))
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions();
+                if ((cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions == null))
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions();
 
-                if ((cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions == null))
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions();
+                if ((cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions == null))
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions();
                 // A separate options object is loaded only to read the saved folder exclusions; it
                 // is disposed straight after, and only its list contents are carried over.
                 cScanOptions oTempScanOptions = new cScanOptions();
@@ -53,29 +53,29 @@ namespace CalsaDex.UserControls
                 // Inserted at index 0, so the saved exclusions come ahead of any folders already
                 // in the list; each call of this method inserts them again, and repeated calls can
                 // leave duplicate entries.
-                cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList.InsertRange(0, oTempScanOptions.FileSystemScanOptions.ExcludeFolderList);
+                cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList.InsertRange(0, oTempScanOptions.FileSystemScanOptions.ExcludeFolderList);
                 oTempScanOptions.Dispose();
                 oTempScanOptions = null;
 
                 // Outlook and file-system scans share this one search-options instance, so a
                 // change made through either one shows up in both.
-                cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = oCommonSearchOptions;
-                cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments =true;
+                cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = oCommonSearchOptions;
+                cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments =true;
 
-                cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = oCommonSearchOptions;
+                cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = oCommonSearchOptions;
                 // Size limits of 10 for files and for mail attachments only take effect because
                 // the matching limit flags are also set to true.
-                cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
-                cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
+                cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
+                cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
 
-                cGlobalOptions.oWhat2Search.ScanOptions.Registry = false;
+                cGlobal.oWhat2Search.ScanOptions.Registry = false;
 
-                cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
+                cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
 
-                cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
-                cGlobalOptions.oWhat2Search.ScanOptions.AddToVault = true;
-                cGlobalOptions.oWhat2Search.ScanOptions.EncryptionType = eEncryptionType.enumXceed; //enumXceed
-                cGlobalOptions.oWhat2Search.ScanOptions.ArchiveExtension = ".ipv";
+                cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
+                cGlobal.oWhat2Search.ScanOptions.AddToVault = true;
+                cGlobal.oWhat2Search.ScanOptions.EncryptionType = eEncryptionType.enumXceed; //enumXceed
+                cGlobal.oWhat2Search.ScanOptions.ArchiveExtension = ".ipv";
 
             }
             catch (Exception ex)
@@ -138,7 +138,7 @@ namespace CalsaDex.UserControls
                 // Starts a new copy of the application with the /Settings switch, then sends this
                 // window back to its home page. If fNewMain is still unset, the parent control is
                 // used in its place.
-                System.Diagnostics.Process.Start(GlobalModule.BuildCommand(Paths.cPath.AppPath, "/Settings"));
+                System.Diagnostics.Process.Start(GlobalModule.BuildCommand(Application.ExecutablePath, "/Settings"));
                 if (fNewMain == null)
                     fNewMain = (frmMains)this.Parent;
 
@@ -146,7 +146,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                GlobalModule.cGlobalLogFile.WriteLog("Exception lnkCurrentScanSettings_LinkClicked", ex.Message);
+                cGlobal.Logger.WriteLog("Exception lnkCurrentScanSettings_LinkClicked", ex.Message);
             }
         }
 
@@ -161,7 +161,7 @@ namespace CalsaDex.UserControls
 
             // The scan runs in a separate process, so this click returns without waiting for the
             // scan to end.
-            System.Diagnostics.Process.Start(GlobalModule.BuildFilePath(Paths.cPath.AppPath, "SCAN_COMMAND"));
+            System.Diagnostics.Process.Start(GlobalModule.BuildFilePath(Application.ExecutablePath, "SCAN_COMMAND"));
 
         } //cmdHomePageScan_Click
 

@@ -47,7 +47,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                LoggingHub.AppState.Logger.WriteLog("Loader" + ex.Message);
+                cGlobal.Logger.WriteLog("Loader" + ex.Message);
             }
 
         }
@@ -72,7 +72,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                LoggingHub.AppState.Logger.WriteLog("SendMCIString", ex.Message);
+                cGlobal.Logger.WriteLog("SendMCIString", ex.Message);
             }
 
             return pReturnString.ToString();
@@ -108,7 +108,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                LoggingHub.AppState.Logger.WriteLog("PlayScaningAVI", ex.Message);
+                cGlobal.Logger.WriteLog("PlayScaningAVI", ex.Message);
             }
         }
 
@@ -132,7 +132,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                LoggingHub.AppState.Logger.WriteLog("StopScanningAvi", ex.Message);
+                cGlobal.Logger.WriteLog("StopScanningAvi", ex.Message);
             }
 
         }

@@ -269,17 +269,17 @@ namespace CalsaDex.UserControls
             {   
                 if ((rdoPayNow.Checked) == true)
                 {
-                    System.Diagnostics.Process.Start(cGlobalSettings.GetActionUrl(cDefaults.OPEN_SITE, "MyAccount")) ;
-                    cGlobalSettings.oGUI.oCurrentScreen = frmMains.eScreenName.idTabButtonHome;
-                    cGlobalSettings.oGUI.btnTabButtonNone_Click(null, null);
-                    cGlobalSettings.oGUI.btnTabButtonHome_Click(null, null);
+                    System.Diagnostics.Process.Start(ElreTia.cGlobal.BuildUrl(ElreTia.cGlobal.Pn2wMTs2jp, "MyAccount")) ;
+                    ElreTia.cGlobal.MainForm.oCurrentScreen = frmMains.eScreenName.idTabButtonHome;
+                    ElreTia.cGlobal.MainForm.btnTabButtonNone_Click(null, null);
+                    ElreTia.cGlobal.MainForm.btnTabButtonHome_Click(null, null);
 
                 }
                 else
                 {
 
-                    cGlobalSettings.oGUI.oCurrentScreen = frmMains.eScreenName.idTabButtonHome;
-                    cGlobalSettings.oGUI.btnTabButtonNone_Click(null, null);
+                    ElreTia.cGlobal.MainForm.oCurrentScreen = frmMains.eScreenName.idTabButtonHome;
+                    ElreTia.cGlobal.MainForm.btnTabButtonNone_Click(null, null);
                 }
 
             }
@@ -299,11 +299,11 @@ namespace CalsaDex.UserControls
                 oLoadingExternalForms = new frmShowTransDialog();
             }
 
-            oLoadingExternalForms.Owner = cGlobalSettings.oGUI;
-            oLoadingExternalForms.Show(cGlobalSettings.oGUI, ref oForm, true);
-            if (!cGlobalSettings.oGUI.IsDisposed)
+            oLoadingExternalForms.Owner = ElreTia.cGlobal.MainForm;
+            oLoadingExternalForms.Show(ElreTia.cGlobal.MainForm, ref oForm, true);
+            if (!ElreTia.cGlobal.MainForm.IsDisposed)
             {
-                cGlobalSettings.oGUI.Activate();
+                ElreTia.cGlobal.MainForm.Activate();
             }
 
             if (!oLoadingExternalForms.IsDisposed)
@@ -319,7 +319,7 @@ namespace CalsaDex.UserControls
         {
             rdoPayNow.Checked = true;
             
-            if (ElreTia.cGlobal.CurrentMainFunction == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+            if (ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
             {   
                 lblTrialOverHeaderText.Text = CalsaDex.lang.cResourceManager.LoadString("attemptregistrationsuccess");
                 lblRegisterNowHeader.Text = CalsaDex.lang.cResourceManager.LoadString("thanksforregistering");

@@ -58,7 +58,7 @@ namespace CalsaDex.UserControls
                         {
                             if (!ShowVaultControls)
                             {
-                                if (cAppGlobals.IsRegistered)
+                                if (cGlobal.cRegDetails.IsRegistered)
                                 {
                                     dt = result;
                                 }
@@ -81,7 +81,7 @@ namespace CalsaDex.UserControls
                         {
                             // If the limit throws, dt keeps its initial value, the full result, so
                             // the grid is filled without the cap.
-                            cAppGlobals.Logger.WriteLog(cStringEn.Decode(unchecked(-216817929 + -1891324788) ^ -2107939931) + ex.Message);
+                            cGlobal.Logger.WriteLog(cStringEn.Decode(unchecked(-216817929 + -1891324788) ^ -2107939931) + ex.Message);
                         }
 
                         foreach (var row in dt)

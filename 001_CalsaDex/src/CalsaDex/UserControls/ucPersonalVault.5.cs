@@ -3,7 +3,6 @@ using System.Data;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ElreTia;
-using rrOKugGrXphHaHKHntka;
 
 namespace CalsaDex.UserControls
 {
@@ -33,13 +32,13 @@ namespace CalsaDex.UserControls
                 if (sText != sText1)
                 {
                     oDialogResult = cMessageBox.Show("Only 4 digits are entered in the field."
-                                 , rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                 , cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                  cMessageBox.CMIcon.Information, oParentForm);
                 }
                 else if (sText.Length != 4)
                 {
                     oDialogResult = cMessageBox.Show("Less than 4 digits was entered in the field."
-                                 , rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                 , cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                  cMessageBox.CMIcon.Information, oParentForm);
                 }
                 else
@@ -77,7 +76,7 @@ namespace CalsaDex.UserControls
                     // found inside it.
                     if (sText.Length > 100)
                     {
-                        oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_PERSONALINFORMATIONWIZARD_CREDITCARD_STRING_MANY_ERROR_MESSAGE"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel,
+                        oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_PERSONALINFORMATIONWIZARD_CREDITCARD_STRING_MANY_ERROR_MESSAGE"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel,
                                        cMessageBox.CMIcon.Question, oParentForm);
                     }
                     else if (oMatch.Length == sText.Length)
@@ -91,19 +90,19 @@ namespace CalsaDex.UserControls
 
                         if (!bIsValid)
                         {
-                            oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_PERSONALINFORMATIONWIZARD_CREDITCARD_STRING_INVALIDFORMAT_ERROR_MESSAGE"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel,
+                            oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_PERSONALINFORMATIONWIZARD_CREDITCARD_STRING_INVALIDFORMAT_ERROR_MESSAGE"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel,
                                        cMessageBox.CMIcon.Question, oParentForm);
                         }
                     }
                     else
                     {
-                        oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_PERSONALINFORMATIONWIZARD_CREDITCARD_CONTAINSPLAINTEXT_ERROR_MESSAGE"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel,
+                        oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_PERSONALINFORMATIONWIZARD_CREDITCARD_CONTAINSPLAINTEXT_ERROR_MESSAGE"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel,
                     cMessageBox.CMIcon.Question, oParentForm);
                     }
                 }
                 else
                 {
-                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_PERSONALINFORMATIONWIZARD_CREDITCARD_STRING_INVALIDFORMAT_ERROR_MESSAGE"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel,
+                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_PERSONALINFORMATIONWIZARD_CREDITCARD_STRING_INVALIDFORMAT_ERROR_MESSAGE"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel,
                         cMessageBox.CMIcon.Question, oParentForm);
                 }
             }
@@ -128,12 +127,12 @@ namespace CalsaDex.UserControls
                 string sText1 = Regex.Replace(sText, sPattern, string.Empty);
                 if (sText != sText1)
                 {
-                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_CREDITCARD_FOURDIGIT_STRING_MANY_ERROR_MESSAGE"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel,
+                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_CREDITCARD_FOURDIGIT_STRING_MANY_ERROR_MESSAGE"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel,
                        cMessageBox.CMIcon.Question, this.ParentForm);
                 }
                 else if (sText.Length != 4)
                 {
-                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_CREDITCARD_FOURDIGIT_STRING_FEW_ERROR_MESSAGE"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel,
+                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_CREDITCARD_FOURDIGIT_STRING_FEW_ERROR_MESSAGE"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel,
                        cMessageBox.CMIcon.Question, this.ParentForm);
                 }
                 else
@@ -295,7 +294,7 @@ namespace CalsaDex.UserControls
                                 if (sQxipZ2ufQ)
                                 {
                                     cMessageBox.Show(lang.cResourceManager.LoadString("CL_PVAULT_BTNADD_ADMIN_PERMISSION_WARNING_MESSAGE"),
-                                            rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                            cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                                 cMessageBox.CMIcon.Information, this.ParentForm);
                                 }
                             }
@@ -304,7 +303,7 @@ namespace CalsaDex.UserControls
                                 if (sQxipZ2ufQ)
                                 {
                                     cMessageBox.Show(lang.cResourceManager.LoadString("CL_PVAULT_1FILLORMOREKEY"),
-                                            rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                            cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                                 cMessageBox.CMIcon.Information, this.ParentForm);
                                     // The parent form is closed here, yet execution continues to
                                     // the save below.
@@ -428,7 +427,7 @@ namespace CalsaDex.UserControls
             try
             {
 
-                if (ShowVaultControls || rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.hWKGQIMJIJM)
+                if (ShowVaultControls || cGlobal.hWKGQIMJIJM)
                 {
                     SetVisibility(true);
                 }

@@ -61,7 +61,7 @@ namespace CalsaDex.UserControls
                     {
                         // An empty detail cell offers a choice. OK keeps the user in the cell to
                         // type a value. Any other answer schedules the row for removal.
-                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_DelBlankRow"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_DelBlankRow"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                         if (DialogResult.OK == dConfirm)
                         {
                             e.Cancel = true;
@@ -84,7 +84,7 @@ namespace CalsaDex.UserControls
                     // a different message.
                     if (string.IsNullOrEmpty(Convert.ToString(sCollectedPIValue)))
                     {
-                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_ImageRemove"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_ImageRemove"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                         if (DialogResult.OK == dConfirm)
                         {
                             e.Cancel = true;
@@ -103,7 +103,7 @@ namespace CalsaDex.UserControls
                     // anything else removes the row.
                     if (string.IsNullOrEmpty(Convert.ToString(sCollectedPIValue)))
                     {
-                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_DesRemove"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_DesRemove"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                         if (DialogResult.OK == dConfirm)
                         {
                             e.Cancel = true;
@@ -255,7 +255,7 @@ namespace CalsaDex.UserControls
                                             {
                                                 if (!(cUtility.ValidateAlpNumeric(sPIValue)))
                                                 {
-                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("PV_Msg_NumAlpNumVal"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("PV_Msg_NumAlpNumVal"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                                                     sSaveStatus = false;
                                                     flag = sSaveStatus;
                                                 }
@@ -273,7 +273,7 @@ namespace CalsaDex.UserControls
                                                 // set in address_AddtionalChar.
                                                 if (!(cUtility.ValidateAlpNumeric(sPIValue, Settings.GetInstance(null).address_AddtionalChar)))
                                                 {
-                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("PV_Msg_NumAlpNumAddVal"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("PV_Msg_NumAlpNumAddVal"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                                                     sSaveStatus = false;
                                                     flag = sSaveStatus;
                                                 }
@@ -289,7 +289,7 @@ namespace CalsaDex.UserControls
                                             {
                                                 if (!(cUtility.ValidateEmailAddress(sPIValue)))
                                                 {
-                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("_x2018_e_xxx_x2019__format"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("_x2018_e_xxx_x2019__format"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                                                     sSaveStatus = false;
                                                     flag = sSaveStatus;
                                                 }
@@ -421,7 +421,7 @@ namespace CalsaDex.UserControls
                                 // For a duplicate, OK keeps the user editing the cell. Any other
                                 // answer removes the row through the same deferred removal as a
                                 // blank row.
-                                dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_PI") + sPIValue + lang.cResourceManager.LoadString("PV_Msg_PIExitInPV"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_PI") + sPIValue + lang.cResourceManager.LoadString("PV_Msg_PIExitInPV"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                                 if (DialogResult.OK == dConfirm)
                                 {
                                     e.Cancel = true;
@@ -459,7 +459,7 @@ namespace CalsaDex.UserControls
                         {
                             // A row with a type but no value asks for the value. Cancel removes
                             // the row, and any other answer keeps the user in the cell.
-                            dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_PIValue"), SysConstants.App_MsgCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                            dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_PIValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                             if (dConfirm == DialogResult.Cancel)
                             {
                                 RemoveRowIndex = e.RowIndex;

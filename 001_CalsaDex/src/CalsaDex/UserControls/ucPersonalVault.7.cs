@@ -133,12 +133,12 @@ namespace CalsaDex.UserControls {
                                                 // 51-character value fails on length before the
                                                 // character test runs.
                                                 if ((inputValue.Length > 50)) {
-                                                    cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1593894189 ^ 1593887613) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213667919))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                                    cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1593894189 ^ 1593887613) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213667919))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.EOeGrOXGOQ0(inputValue) == false)) {
-                                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1798506936 + 1416528240 ^ -381986328) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772389172))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                                    if ((cGlobal.EOeGrOXGOQ0(inputValue) == false)) {
+                                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1798506936 + 1416528240 ^ -381986328) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772389172))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                         isValid = false;
                                                     }
                                                     else {
@@ -153,12 +153,12 @@ namespace CalsaDex.UserControls {
                                                 // the value fails when mbyGrWt469E returns true,
                                                 // which is the reverse polarity of the 0/1 test.
                                                 if ((inputValue.Length > 50)) {
-                                                    cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495423093) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616448631))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                                    cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495423093) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616448631))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(inputValue) == true)) {
-                                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(188250615 + -337073321) ^ -148829410) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827302886))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                                    if ((cGlobal.mbyGrWt469E(inputValue) == true)) {
+                                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(188250615 + -337073321) ^ -148829410) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827302886))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                         isValid = false;
                                                     }
                                                     else {
@@ -170,12 +170,12 @@ namespace CalsaDex.UserControls {
                                                 // Index 5 uses the same acceptance test as 0/1 but
                                                 // with a 20-character limit.
                                                 if ((inputValue.Length > 20)) {
-                                                    cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166799850) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-1929702896 ^ 1929686323))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                                    cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166799850) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-1929702896 ^ 1929686323))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.EOeGrOXGOQ0(inputValue) == false)) {
-                                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266012927) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604572364))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                                    if ((cGlobal.EOeGrOXGOQ0(inputValue) == false)) {
+                                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266012927) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604572364))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                         isValid = false;
                                                     }
                                                     else {
@@ -192,17 +192,17 @@ namespace CalsaDex.UserControls {
                                                 // tTGi0D2nho. The row is still marked invalid
                                                 // whatever the user picks.
                                                 if ((inputValue.Length > 100)) {
-                                                    this.tTGi0D2nho = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827438918) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271892720))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+                                                    this.tTGi0D2nho = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827438918) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271892720))), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(inputValue) == true)) {
-                                                        this.tTGi0D2nho = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813917775) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623790979))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+                                                    if ((cGlobal.mbyGrWt469E(inputValue) == true)) {
+                                                        this.tTGi0D2nho = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813917775) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623790979))), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                                                         isValid = false;
                                                     }
                                                     else {
-                                                        if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.nmUGrJ89ZY8(inputValue) == false)) {
-                                                            this.tTGi0D2nho = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710860137) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 418980083))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+                                                        if ((cGlobal.nmUGrJ89ZY8(inputValue) == false)) {
+                                                            this.tTGi0D2nho = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710860137) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 418980083))), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                                                             isValid = false;
                                                         }
                                                         else {
@@ -216,12 +216,12 @@ namespace CalsaDex.UserControls {
                                                 // characters but use only the mbyGrWt469E test, with
                                                 // an informational OK box.
                                                 if ((inputValue.Length > 100)) {
-                                                    cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1301403935 - -1158032033 ^ -143360046) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1200797821 ^ 1200814397))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                                    cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1301403935 - -1158032033 ^ -143360046) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1200797821 ^ 1200814397))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(inputValue) == true)) {
-                                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830246938) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(788179915 + 964235362 ^ 1752432011))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                                    if ((cGlobal.mbyGrWt469E(inputValue) == true)) {
+                                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830246938) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(788179915 + 964235362 ^ 1752432011))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                         isValid = false;
                                                     }
                                                     else {
@@ -231,12 +231,12 @@ namespace CalsaDex.UserControls {
                                                 break;
                                             case 8:
                                                 if ((inputValue.Length > 100)) {
-                                                    cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002472339) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-2119952576 - 1272256115) ^ 902775181))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                                    cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002472339) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-2119952576 - 1272256115) ^ 902775181))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(inputValue) == true)) {
-                                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271888384) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1253318777 ^ -1253335519))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                                    if ((cGlobal.mbyGrWt469E(inputValue) == true)) {
+                                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271888384) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1253318777 ^ -1253335519))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                         isValid = false;
                                                     }
                                                     else {
@@ -256,12 +256,12 @@ namespace CalsaDex.UserControls {
                                 // 200 characters, and mbyGrWt469E must be false.
                                 if ((isChecked == false)) {
                                     if ((inputValue.Length > 200)) {
-                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75605705) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413490063))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                        cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75605705) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413490063))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                         isValid = false;
                                     }
                                     else {
-                                        if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.mbyGrWt469E(inputValue) == true)) {
-                                            cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993266632) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266007305))), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
+                                        if ((cGlobal.mbyGrWt469E(inputValue) == true)) {
+                                            cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993266632) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266007305))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                             isValid = false;
                                         }
                                         else {
@@ -387,13 +387,13 @@ namespace CalsaDex.UserControls {
                                             tb.MaxLength = 50;
                                             // For indexes 3 and 4, a key is rejected when
                                             // qpFGrUYtKlN returns true.
-                                            if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.qpFGrUYtKlN(e.KeyChar) == true)) {
+                                            if ((cGlobal.qpFGrUYtKlN(e.KeyChar) == true)) {
                                                 e.Handled = true;
                                             }
                                             break;
                                         case 4:
                                             tb.MaxLength = 100;
-                                            if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.qpFGrUYtKlN(e.KeyChar) == true)) {
+                                            if ((cGlobal.qpFGrUYtKlN(e.KeyChar) == true)) {
                                                 e.Handled = true;
                                             }
                                             break;
@@ -403,13 +403,13 @@ namespace CalsaDex.UserControls {
                                             // For indexes 5 to 7, a key is rejected unless
                                             // RsIGrEcJ1b1 returns true, so this test lists the
                                             // allowed keys rather than the forbidden ones.
-                                            if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RsIGrEcJ1b1(e.KeyChar) == false)) {
+                                            if ((cGlobal.RsIGrEcJ1b1(e.KeyChar) == false)) {
                                                 e.Handled = true;
                                             }
                                             break;
                                         case 7:
                                             tb.MaxLength = 20;
-                                            if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RsIGrEcJ1b1(e.KeyChar) == false)) {
+                                            if ((cGlobal.RsIGrEcJ1b1(e.KeyChar) == false)) {
                                                 e.Handled = true;
                                             }
                                             break;

@@ -35,7 +35,7 @@ namespace CalsaDex.UserControls
                         bool blDeleteState = ((DataGridViewImageButtonAddCell)PvGvDetails.Rows[e.RowIndex].Cells[7]).DeleteState;
                         if (blDeleteState)
                         {
-                            bool DeleteConfirmation = (cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strWarningPVDelete"), cAppGlobals.AppTitle, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, ParentForm) == DialogResult.Yes);
+                            bool DeleteConfirmation = (cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strWarningPVDelete"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, ParentForm) == DialogResult.Yes);
                             if (DeleteConfirmation)
                             {
                                 // For a custom profile only the grid row is removed; otherwise
@@ -171,7 +171,7 @@ namespace CalsaDex.UserControls
                 // to get the master id passed to Delete.
                 if (PvCboName.SelectedIndex != -1)
                 {
-                    bool retValue = (cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_Delete_Profile_Warning"), cAppGlobals.AppTitle, cMessageBox.CMButtons.YesNo,
+                    bool retValue = (cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_Delete_Profile_Warning"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo,
                          cMessageBox.CMIcon.Question, ParentForm) == DialogResult.Yes);
                     if (retValue)
                     {
@@ -200,7 +200,7 @@ namespace CalsaDex.UserControls
                                 PvCboName.Text = string.Empty;
                             }
                             
-                            cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ProfileDeleted"), cAppGlobals.AppTitle, cMessageBox.CMButtons.OK,
+                            cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ProfileDeleted"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                               cMessageBox.CMIcon.Information, ParentForm);
                         }
                     }
@@ -263,7 +263,7 @@ namespace CalsaDex.UserControls
                     // Whitespace-only names count as empty and are refused.
                     if (string.IsNullOrEmpty(Ss6iNl7bZ3.Text.Trim()))
                     {
-                        cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_EnterProfileName"), cAppGlobals.AppTitle, cMessageBox.CMButtons.OK,
+                        cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_EnterProfileName"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                          cMessageBox.CMIcon.Information, ParentForm);
                     }
                     else
@@ -275,14 +275,14 @@ namespace CalsaDex.UserControls
                         // other value means the name is taken and nothing is saved.
                         if (master_id != -1)
                         {
-                            cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ProfileNameAlreadyExist"), cAppGlobals.AppTitle, cMessageBox.CMButtons.OK,
+                            cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ProfileNameAlreadyExist"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                               cMessageBox.CMIcon.Information, ParentForm);
                         }
                         else
                         {
                             if (personalinfo.Save())
                             {
-                                cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ProfileCreated"), cAppGlobals.AppTitle, cMessageBox.CMButtons.OK,
+                                cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ProfileCreated"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                  cMessageBox.CMIcon.Information, ParentForm);
                            
                                 // The name is read before the refresh so the new profile can be
@@ -444,7 +444,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                cAppGlobals.Logger.WriteLog("CheckBox_CheckedChanged:" + ex.Message);
+                cGlobal.Logger.WriteLog("CheckBox_CheckedChanged:" + ex.Message);
             }
         }
 
@@ -508,7 +508,7 @@ namespace CalsaDex.UserControls
                         if (objLimitReminder.TracesLeft == 0)
                         {
                             cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_NoTracesToMove"),
-                                cAppGlobals.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             dgv_Result = DialogResult.Abort;
                         }
                         else
@@ -527,7 +527,7 @@ namespace CalsaDex.UserControls
                         if (!flag)
                         {
                             DialogResult dialogResult = cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strWarningSetMasterPassword"),
-                                cAppGlobals.AppTitle, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
 
                             if (DialogResult.Yes == dialogResult)
                             {
@@ -547,9 +547,9 @@ namespace CalsaDex.UserControls
                             frmResetMasterPwd frm = new frmResetMasterPwd();
                             // The reset dialog is shown from the main form when one exists,
                             // otherwise from this control.
-                            if (cAppGlobals.MainForm != null)
+                            if (cGlobal.MainForm != null)
                             {
-                                cAppGlobals.MainForm.ShowExternalForm(frm, true);
+                                cGlobal.MainForm.ShowExternalForm(frm, true);
                             }
                             else
                             {
@@ -681,7 +681,7 @@ namespace CalsaDex.UserControls
                     if (string.IsNullOrEmpty(strStoreAnalyIds))
                     {
                         cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strWarningSelectOneProfile"),
-                            cAppGlobals.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Information);
+                            cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Information);
                         RuliWtEwND.Enabled = false;
                         RuliWtEwND.Invalidate();
                         return;
@@ -689,7 +689,7 @@ namespace CalsaDex.UserControls
                 }
 
                 bool retValue = (cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ConfirmDeleteProfile"),
-                    cAppGlobals.AppTitle, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes);
+                    cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes);
                 if (retValue)
                 {
                     cPersonalInformationVault PVCollection = new cPersonalInformationVault();
@@ -729,7 +729,7 @@ namespace CalsaDex.UserControls
                     }
 
                     AQni4exCYu.CancelEdit(false);
-                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ProfileDeleted"), cAppGlobals.AppTitle,
+                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ProfileDeleted"), cGlobal.GetProductName(),
                         cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 
                     // After a delete, the first remaining row becomes the selection and its

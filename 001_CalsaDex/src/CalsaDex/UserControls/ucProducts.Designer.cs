@@ -81,7 +81,7 @@ namespace CalsaDex.UserControls
             // lnkPrivacy
             // 
             this.lnkPrivacy.AutoSize = true;
-            this.lnkPrivacy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 11F, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.lnkPrivacy.Font = new Font(ElreTia.cGlobal.AppFontNormalRegular.FontFamily.Name, 11F, FontStyle.Bold, GraphicsUnit.Pixel);
             this.lnkPrivacy.Location = new Point(186, 3);
             this.lnkPrivacy.Name = "lnkPrivacy";
             this.lnkPrivacy.Size = new Size(76, 13);
@@ -93,7 +93,7 @@ namespace CalsaDex.UserControls
             // lbland
             // 
             this.lbland.AutoSize = true;
-            this.lbland.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 11F, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.lbland.Font = new Font(ElreTia.cGlobal.AppFontNormalRegular.FontFamily.Name, 11F, FontStyle.Bold, GraphicsUnit.Pixel);
             this.lbland.ForeColor = Color.DimGray;
             this.lbland.Location = new Point(164, 3);
             this.lbland.Name = "lbland";
@@ -104,7 +104,7 @@ namespace CalsaDex.UserControls
             // linkEULA
             // 
             this.linkEULA.AutoSize = true;
-            this.linkEULA.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 11F, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.linkEULA.Font = new Font(ElreTia.cGlobal.AppFontNormalRegular.FontFamily.Name, 11F, FontStyle.Bold, GraphicsUnit.Pixel);
             this.linkEULA.Location = new Point(135, 3);
             this.linkEULA.Name = "linkEULA";
             this.linkEULA.Size = new Size(33, 13);
@@ -117,7 +117,7 @@ namespace CalsaDex.UserControls
             // 
             this.lblPrivacyPolicy.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             this.lblPrivacyPolicy.AutoSize = true;
-            this.lblPrivacyPolicy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 11F, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.lblPrivacyPolicy.Font = new Font(ElreTia.cGlobal.AppFontNormalRegular.FontFamily.Name, 11F, FontStyle.Bold, GraphicsUnit.Pixel);
             this.lblPrivacyPolicy.ForeColor = Color.DimGray;
             this.lblPrivacyPolicy.Location = new Point(2, 1);
             this.lblPrivacyPolicy.Name = "lblPrivacyPolicy";
@@ -141,7 +141,7 @@ namespace CalsaDex.UserControls
             // lblKey3
             // 
             this.lblKey3.AutoSize = true;
-            this.lblKey3.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 13.75F, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.lblKey3.Font = new Font(ElreTia.cGlobal.AppFontNormalRegular.FontFamily.Name, 13.75F, FontStyle.Bold, GraphicsUnit.Pixel);
             this.lblKey3.ForeColor = Color.DimGray;
             this.lblKey3.Location = new Point(15, 50);
             this.lblKey3.Name = "lblKey3";
@@ -161,7 +161,7 @@ namespace CalsaDex.UserControls
             // lblKey2
             // 
             this.lblKey2.AutoSize = true;
-            this.lblKey2.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 13.75F, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.lblKey2.Font = new Font(ElreTia.cGlobal.AppFontNormalRegular.FontFamily.Name, 13.75F, FontStyle.Bold, GraphicsUnit.Pixel);
             this.lblKey2.ForeColor = Color.DimGray;
             this.lblKey2.Location = new Point(15, 27);
             this.lblKey2.Name = "lblKey2";
@@ -181,7 +181,7 @@ namespace CalsaDex.UserControls
             // lblKey1
             // 
             this.lblKey1.AutoSize = true;
-            this.lblKey1.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 13.75F, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.lblKey1.Font = new Font(ElreTia.cGlobal.AppFontNormalRegular.FontFamily.Name, 13.75F, FontStyle.Bold, GraphicsUnit.Pixel);
             this.lblKey1.ForeColor = Color.DimGray;
             this.lblKey1.Location = new Point(15, 3);
             this.lblKey1.Name = "lblKey1";
@@ -214,7 +214,7 @@ namespace CalsaDex.UserControls
             // 
             this.lblTitle.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             this.lblTitle.AutoSize = true;
-            this.lblTitle.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 14.75F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            this.lblTitle.Font = new Font(ElreTia.cGlobal.AppFontNormalRegular.FontFamily.Name, 14.75F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
             this.lblTitle.ForeColor = Color.DimGray;
             this.lblTitle.Location = new Point(179, 63);
             this.lblTitle.MaximumSize = new Size(440, 50);
@@ -227,7 +227,7 @@ namespace CalsaDex.UserControls
             // 
             this.lblKeybenefits.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             this.lblKeybenefits.AutoSize = true;
-            this.lblKeybenefits.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblKeybenefits.Font = new Font(ElreTia.cGlobal.AppFontNormalRegular.FontFamily.Name, 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.lblKeybenefits.ForeColor = Color.FromArgb(71, 142, 25);
             this.lblKeybenefits.Location = new Point(128, 33);
             this.lblKeybenefits.MaximumSize = new Size(440, 50);
@@ -240,7 +240,7 @@ namespace CalsaDex.UserControls
             // 
             this.lblname.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             this.lblname.AutoSize = true;
-            this.lblname.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 15F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblname.Font = new Font(ElreTia.cGlobal.AppFontNormalRegular.FontFamily.Name, 15F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.lblname.Location = new Point(127, 5);
             this.lblname.MaximumSize = new Size(440, 50);
             this.lblname.Name = "lblname";

@@ -47,56 +47,56 @@ namespace CalsaDex.UserControls
             {
                 if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_ru - 1).ToString() || oScanSettings.LanguageCode == "11")
                 {
-                    lblPrivacyPolicy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                    linkEULA.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    lblPrivacyPolicy.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    linkEULA.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
                 }
                 else if (oScanSettings.LanguageCode == "2" || oScanSettings.LanguageCode == "3")
                 {
                     if (oLogger.IsWindowsXP())
                     {
-                        lblPrivacyPolicy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 8.75F, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                        linkEULA.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 8.75F, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                        lblPrivacyPolicy.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 8.75F, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                        linkEULA.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 8.75F, FontStyle.Regular, GraphicsUnit.Pixel, 0);
                     }
                     else
                     {
-                        lblPrivacyPolicy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                        linkEULA.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                        lblPrivacyPolicy.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                        linkEULA.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
                     }
                 }
                 else if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_fr - 1).ToString())
                 {
-                    lblPrivacyPolicy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                    linkEULA.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    lblPrivacyPolicy.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    linkEULA.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
                 }
                 else if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_it - 1).ToString() ||
                          oScanSettings.LanguageCode == ((int)eLangHandle.LangId_nl - 1).ToString() ||
                          oScanSettings.LanguageCode == ((int)eLangHandle.LangId_pl - 1).ToString() ||
                          oScanSettings.LanguageCode == ((int)eLangHandle.LangId_pt - 1).ToString())
                 {
-                    lblPrivacyPolicy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                    linkEULA.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    lblPrivacyPolicy.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    linkEULA.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
                 }
                 else if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_de - 1).ToString())
                 {
-                    lblPrivacyPolicy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                    linkEULA.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    lblPrivacyPolicy.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    linkEULA.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
                 }
             }
             else
             {
                 if (oScanSettings.LanguageCode == "2" || oScanSettings.LanguageCode == "11")
                 {
-                    lblPrivacyPolicy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                    linkEULA.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                    lbland.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                    lnkPrivacy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    lblPrivacyPolicy.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    linkEULA.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    lbland.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    lnkPrivacy.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 10, FontStyle.Regular, GraphicsUnit.Pixel, 0);
                 }
                 else if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_ru - 1).ToString())
                 {
-                    lblPrivacyPolicy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                    linkEULA.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                    lbland.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                    lnkPrivacy.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    lblPrivacyPolicy.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    linkEULA.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    lbland.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                    lnkPrivacy.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Regular, GraphicsUnit.Pixel, 0);
                 }
             }
             if (!oUtilitiesDetails.IsInstalled)
@@ -121,7 +121,7 @@ namespace CalsaDex.UserControls
                 lnkPrivacy.Visible = false;
                 cBtnInstall.BackColor = Color.FromArgb(17, 155, 227);
             }
-            Font cfont = new Font(mdlConstant.DefaultFontFamily.ToString(), 11);
+            Font cfont = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 11);
             cBtnInstall.Font = cfont;
             cfont = null;
             lblname.Text = oUtilitiesDetails.ProductName;
@@ -144,11 +144,11 @@ namespace CalsaDex.UserControls
                 Font cfont2 = null;
                 if (oLogger.IsWindowsXP())
                 {
-                    cfont2 = new Font(mdlConstant.DefaultFontFamily.ToString(), 6.75F, FontStyle.Bold);
+                    cfont2 = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 6.75F, FontStyle.Bold);
                 }
                 else
                 {
-                    cfont2 = new Font(mdlConstant.DefaultFontFamily.ToString(), 8.5F, FontStyle.Bold);
+                    cfont2 = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 8.5F, FontStyle.Bold);
                 }
                 lblKey1.Font = cfont2;
                 lblKey2.Font = cfont2;
@@ -160,11 +160,11 @@ namespace CalsaDex.UserControls
                 Font cfont2 = null;
                 if (oLogger.IsWindowsXP() && (oScanSettings.LanguageCode == "17" || oScanSettings.LanguageCode == ((int)eLangHandle.LangId_fr - 1).ToString()))
                 {
-                    cfont2 = new Font(mdlConstant.DefaultFontFamily.ToString(), 6.75F, FontStyle.Bold);
+                    cfont2 = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 6.75F, FontStyle.Bold);
                 }
                 else
                 {
-                    cfont2 = new Font(mdlConstant.DefaultFontFamily.ToString(), 9, FontStyle.Bold);
+                    cfont2 = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9, FontStyle.Bold);
                 }
                 lblKey1.Font = cfont2;
                 lblKey2.Font = cfont2;
@@ -180,11 +180,11 @@ namespace CalsaDex.UserControls
                 Font cfont2 = null;
                 if (oLogger.IsWindowsXP() && (oScanSettings.LanguageCode == "17" || oScanSettings.LanguageCode == ((int)eLangHandle.LangId_fr - 1).ToString()))
                 {
-                    cfont2 = new Font(mdlConstant.DefaultFontFamily.ToString(), 6.75F, FontStyle.Bold);
+                    cfont2 = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 6.75F, FontStyle.Bold);
                 }
                 else
                 {
-                    cfont2 = new Font(mdlConstant.DefaultFontFamily.ToString(), 8.5F, FontStyle.Bold);
+                    cfont2 = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 8.5F, FontStyle.Bold);
                 }
                 lblKey1.Font = cfont2;
                 lblKey2.Font = cfont2;
@@ -196,11 +196,11 @@ namespace CalsaDex.UserControls
                 Font cfont2 = null;
                 if (oLogger.IsWindowsXP())
                 {
-                    cfont2 = new Font(mdlConstant.DefaultFontFamily.ToString(), 7F, FontStyle.Bold);
+                    cfont2 = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 7F, FontStyle.Bold);
                 }
                 else
                 {
-                    cfont2 = new Font(mdlConstant.DefaultFontFamily.ToString(), 10, FontStyle.Bold);
+                    cfont2 = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 10, FontStyle.Bold);
                 }
                 lblKey1.Font = cfont2;
                 lblKey2.Font = cfont2;
@@ -211,7 +211,7 @@ namespace CalsaDex.UserControls
             {
                 if (oScanSettings.LanguageCode != ((int)eLangHandle.LangId_gr - 1).ToString())
                 {
-                    Font cfont2 = new Font(mdlConstant.DefaultFontFamily.ToString(), 9.5F, FontStyle.Bold);
+                    Font cfont2 = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9.5F, FontStyle.Bold);
                     lblKey1.Font = cfont2;
                     lblKey2.Font = cfont2;
                     lblKey3.Font = cfont2;
@@ -222,60 +222,60 @@ namespace CalsaDex.UserControls
             nPrivacyPolicy = oUtilitiesDetails.PrivacyPolicy;
             if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_ja - 1).ToString())
             {
-                lblTitle.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 8);
-                var cfont2T = new Font(mdlConstant.DefaultFontFamily.ToString(), 9.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+                lblTitle.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 8);
+                var cfont2T = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
                 cBtnInstall.Font = cfont2T;
                 cfont2T = null;
             }
             else if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_ru - 1).ToString() || oScanSettings.LanguageCode == "11" || oScanSettings.LanguageCode == "17" || oScanSettings.LanguageCode == "20")
             {
-                lblTitle.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9);
-                var cfont2T = new Font(mdlConstant.DefaultFontFamily.ToString(), 10.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+                lblTitle.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9);
+                var cfont2T = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 10.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
                 cBtnInstall.Font = cfont2T;
                 cfont2T = null;
             }
             else if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_zh - 1).ToString())
             {
-                lblTitle.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9);
-                var cfont2T = new Font(mdlConstant.DefaultFontFamily.ToString(), 9.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+                lblTitle.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9);
+                var cfont2T = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
                 cBtnInstall.Font = cfont2T;
                 cfont2T = null;
             }
             else if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_gr - 1).ToString())
             {
-                lblTitle.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 12, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                var cfont2T = new Font(mdlConstant.DefaultFontFamily.ToString(), 10.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+                lblTitle.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 12, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                var cfont2T = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 10.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
                 cBtnInstall.Font = cfont2T;
                 cfont2T = null;
             }
             else if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_no - 1).ToString())
             {
-                lblTitle.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 8.1F);
+                lblTitle.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 8.1F);
             }
             else if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_tr - 1).ToString())
             {
-                lblTitle.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 7.5f);
-                var cfont2T = new Font(mdlConstant.DefaultFontFamily.ToString(), 9.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+                lblTitle.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 7.5f);
+                var cfont2T = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
                 cBtnInstall.Font = cfont2T;
                 cfont2T = null;
             }
             else if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_vn - 1).ToString())
             {
-                lblTitle.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 9);
-                var cfont2T = new Font(mdlConstant.DefaultFontFamily.ToString(), 10.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+                lblTitle.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9);
+                var cfont2T = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 10.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
                 cBtnInstall.Font = cfont2T;
                 cfont2T = null;
             }
             else if (oScanSettings.LanguageCode == ((int)eLangHandle.LangId_kr - 1).ToString())
             {
-                lblTitle.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 12, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-                var cfont2T = new Font(mdlConstant.DefaultFontFamily.ToString(), 9.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+                lblTitle.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 12, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                var cfont2T = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 9.75F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
                 cBtnInstall.Font = cfont2T;
                 cfont2T = null;
             }
             else
             {
-                lblTitle.Font = new Font(mdlConstant.DefaultFontFamily.ToString(), 12.5F, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+                lblTitle.Font = new Font(cGlobal.AppFontNormalRegular.FontFamily.Name, 12.5F, FontStyle.Regular, GraphicsUnit.Pixel, 0);
             }
             lblKeybenefits.Text = LoadString(mdlConstant.DEFNKEY12.ToString());
         }
@@ -463,7 +463,7 @@ namespace CalsaDex.UserControls
                             try
                             {
                                 Process.Start("Explorer", string.Format("\"{0}\"", nCompletePath));
-                                frmMainsHolder.Instance.MainForm.FireEventTrackingPixelInThread("SysDashboardBtnClicked", eUTM_BTN_TYPE.UIUtilityTab.ToString(), string.Format("Launch_{0}", sproducct));
+                                cGlobal.MainForm.FireEventTrackingPixelInThread("SysDashboardBtnClicked", eUTM_BTN_TYPE.UIUtilityTab.ToString(), string.Format("Launch_{0}", sproducct));
                             }
                             catch
                             {
@@ -478,7 +478,7 @@ namespace CalsaDex.UserControls
                             oStartInfo.FileName = nCompletePath;
                             oStartInfo.Arguments = nArgument;
                             Process.Start(oStartInfo);
-                            frmMainsHolder.Instance.MainForm.FireEventTrackingPixelInThread("SysDashboardBtnClicked", eUTM_BTN_TYPE.UIUtilityTab.ToString(), string.Format("Install_{0}", sproducct));
+                            cGlobal.MainForm.FireEventTrackingPixelInThread("SysDashboardBtnClicked", eUTM_BTN_TYPE.UIUtilityTab.ToString(), string.Format("Install_{0}", sproducct));
                         }
                         catch
                         {
@@ -505,7 +505,7 @@ namespace CalsaDex.UserControls
                         try
                         {
                             var sFileAbldNm = Path.GetFileNameWithoutExtension(nDownloadURL);
-                            frmMainsHolder.Instance.MainForm.FireEventTrackingPixelInThread("SysDashboardBtnClicked", eUTM_BTN_TYPE.UIUtilityTab.ToString(), string.Format("Activate_{0}", sFileAbldNm));
+                            cGlobal.MainForm.FireEventTrackingPixelInThread("SysDashboardBtnClicked", eUTM_BTN_TYPE.UIUtilityTab.ToString(), string.Format("Activate_{0}", sFileAbldNm));
                         }
                         catch
                         {
@@ -533,7 +533,7 @@ namespace CalsaDex.UserControls
         {
             Process.Start(nPrivacyPolicy);
             var sproducct = Path.GetFileNameWithoutExtension(nCompletePath);
-            frmMainsHolder.Instance.MainForm.FireEventTrackingPixelInThread("SysDashboardBtnClicked", eUTM_BTN_TYPE.UIUtilityTab.ToString(), string.Format("Privacy_Policy_Link_{0}", sproducct));
+            cGlobal.MainForm.FireEventTrackingPixelInThread("SysDashboardBtnClicked", eUTM_BTN_TYPE.UIUtilityTab.ToString(), string.Format("Privacy_Policy_Link_{0}", sproducct));
             sproducct = string.Empty;
         }
 
@@ -542,7 +542,7 @@ namespace CalsaDex.UserControls
             var surl = string.Format("&LangCode={0}", oScanSettings.LanguageCode);
             Process.Start(string.Format("{0}{1}", nEULAurl, surl));
             var sproducct = Path.GetFileNameWithoutExtension(nCompletePath);
-            frmMainsHolder.Instance.MainForm.FireEventTrackingPixelInThread("SysDashboardBtnClicked", eUTM_BTN_TYPE.UIUtilityTab.ToString(), string.Format("EULA_Link_{0}", sproducct));
+            cGlobal.MainForm.FireEventTrackingPixelInThread("SysDashboardBtnClicked", eUTM_BTN_TYPE.UIUtilityTab.ToString(), string.Format("EULA_Link_{0}", sproducct));
             sproducct = string.Empty;
         }
     }

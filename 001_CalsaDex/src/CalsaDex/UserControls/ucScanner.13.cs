@@ -37,11 +37,11 @@ namespace CalsaDex.UserControls
                         return;
                     }
                 }
-                else if (FormHelpers.oIdSecureMainForm != null)
+                else if (cGlobal.MainForm != null)
                 {
-                    if (FormHelpers.oIdSecureMainForm.InvokeRequired)
+                    if (cGlobal.MainForm.InvokeRequired)
                     {
-                        FormHelpers.oIdSecureMainForm.Invoke(new MethodInvoker(PostScanTask));
+                        cGlobal.MainForm.Invoke(new MethodInvoker(PostScanTask));
                         return;
                     }
                 }
@@ -68,7 +68,7 @@ namespace CalsaDex.UserControls
 
                 // Internet Explorer is not checked for installation, only for whether the user
                 // chose it.
-                if (cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer)
+                if (cGlobal.oWhat2Search.ScanOptions.InternetExplorer)
                 {
                     btnIEResult.Enabled = true;
                     // Major version 10 gets the Edge icon. Applications without a Windows 10
@@ -123,7 +123,7 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.Firefox)
+                    if (cGlobal.oWhat2Search.ScanOptions.Firefox)
                     {
                         btnFirefoxResult.Enabled = true;
                         btnFirefoxResult.DownIcon = btnFirefoxResult.HoverIcon = btnFirefoxResult.NormalIcon =
@@ -147,7 +147,7 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.Chrome)
+                    if (cGlobal.oWhat2Search.ScanOptions.Chrome)
                     {
                         btnChromeResult.Enabled = true;
                         btnChromeResult.DownIcon = btnChromeResult.HoverIcon = btnChromeResult.NormalIcon =
@@ -172,7 +172,7 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.Opera)
+                    if (cGlobal.oWhat2Search.ScanOptions.Opera)
                     {
                         btnOperaResult.Enabled = true;
                         btnOperaResult.DownIcon = btnOperaResult.HoverIcon = btnOperaResult.NormalIcon =
@@ -194,7 +194,7 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.Outlook)
+                    if (cGlobal.oWhat2Search.ScanOptions.Outlook)
                     {
                         btnMSOutlookResult.Enabled = true;
                         btnMSOutlookResult.DownIcon = btnMSOutlookResult.HoverIcon = btnMSOutlookResult.NormalIcon =
@@ -212,7 +212,7 @@ namespace CalsaDex.UserControls
 
                 // The file system and the registry are always present, so only the user's option
                 // decides these two tabs.
-                if (cGlobalOptions.oWhat2Search.ScanOptions.FileSystem)
+                if (cGlobal.oWhat2Search.ScanOptions.FileSystem)
                 {
                     btnFileSystemResult.Enabled = true;
                     btnFileSystemResult.DownIcon = btnFileSystemResult.HoverIcon = btnFileSystemResult.NormalIcon =
@@ -229,7 +229,7 @@ namespace CalsaDex.UserControls
 
                 #region RegistrySearch
 
-                if (cGlobalOptions.oWhat2Search.ScanOptions.Registry)
+                if (cGlobal.oWhat2Search.ScanOptions.Registry)
                 {
                     btnRegistryResult.Enabled = true;
                     btnRegistryResult.DownIcon = btnRegistryResult.HoverIcon = btnRegistryResult.NormalIcon =
@@ -261,8 +261,8 @@ namespace CalsaDex.UserControls
                 // Clearing bScanRunning and the status strings here is duplicated in EnableTab.
                 // Both paths must reset the same state.
                 YrEGMpYhS8j = false;
-                FormHelpers.bScanRunning = false;
-                odnGMb3KU8u = FormHelpers.strScanStatus = FormHelpers.strCurrentScanItem =
+                cGlobal.bScanRunning = false;
+                odnGMb3KU8u = cGlobal.strScanStatus = cGlobal.strCurrentScanItem =
                     string.Empty;
 
                 IdVG0t4U84S.Visible = false;
@@ -396,11 +396,11 @@ namespace CalsaDex.UserControls
                         return;
                     }
                 }
-                else if (FormHelpers.oIdSecureMainForm != null)
+                else if (cGlobal.MainForm != null)
                 {
-                    if (FormHelpers.oIdSecureMainForm.InvokeRequired)
+                    if (cGlobal.MainForm.InvokeRequired)
                     {
-                        FormHelpers.oIdSecureMainForm.Invoke(new MethodInvoker(EnableTab));
+                        cGlobal.MainForm.Invoke(new MethodInvoker(EnableTab));
                         return;
                     }
                 }
@@ -410,8 +410,8 @@ namespace CalsaDex.UserControls
                 QthG0mDJkGc.Visible = false;
                 cpScanResItemCount.Visible = true;
                 YrEGMpYhS8j = false;
-                FormHelpers.bScanRunning = false;
-                odnGMb3KU8u = FormHelpers.strScanStatus = FormHelpers.strCurrentScanItem =
+                cGlobal.bScanRunning = false;
+                odnGMb3KU8u = cGlobal.strScanStatus = cGlobal.strCurrentScanItem =
                     string.Empty;
 
                 IdVG0t4U84S.Visible = false;

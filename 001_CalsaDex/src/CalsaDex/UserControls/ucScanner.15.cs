@@ -12,7 +12,6 @@ using CalsaDex.lang;
 using CalsaDex.Properties;
 using CalsaDex.UserControls;
 using VNraKUGj81yW3FBhml0D;
-using rrOKugGrXphHaHKHntka;
 
 namespace CalsaDex.UserControls
 {
@@ -99,7 +98,7 @@ namespace CalsaDex.UserControls
                 }
                 // Any answer other than Yes, including closing the box, is treated as No and
                 // undoes the changes made above.
-                if (cMessageBox.Show(text, yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) != DialogResult.Yes)
+                if (cMessageBox.Show(text, cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) != DialogResult.Yes)
                 {
                     // Cancelled: the button, the progress image and each panel hidden above are
                     // put back, so the scan carries on as if Stop was never pressed.

@@ -39,7 +39,7 @@ namespace CalsaDex.UserControls
                 // and nothing is cleaned.
                 if (i != 21 && showmsg && tihG0R55uNs.GetStatus() == 0)
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("allowRCMRtofinish"), utils.CommonTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("allowRCMRtofinish"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
                 else
                 {
@@ -48,7 +48,7 @@ namespace CalsaDex.UserControls
                         if (i != 21 && showmsg)
                         {
                             // Cancel here returns before the scan starts or the log is touched.
-                            if (cMessageBox.Show(lang.cResourceManager.LoadString("MakeSureCloseAllWebPage"), utils.CommonTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
+                            if (cMessageBox.Show(lang.cResourceManager.LoadString("MakeSureCloseAllWebPage"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
                             {
                                 return;
                             }
@@ -260,16 +260,16 @@ namespace CalsaDex.UserControls
                             {
                                 if (cleanClicked)
                                 {
-                                    cMessageBox.Show(lang.cResourceManager.LoadString("AllTrackingInformationHasBeenDeleted"), utils.CommonTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("AllTrackingInformationHasBeenDeleted"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 }
                                 else
                                 {
-                                    cMessageBox.Show(lang.cResourceManager.LoadString("NoTrackingInformationHasBeenFoundMsg"), utils.CommonTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("NoTrackingInformationHasBeenFoundMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 }
                             }
                             else
                             {
-                                cMessageBox.Show(lang.cResourceManager.LoadString("ProcessStopByUser"), utils.CommonTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(lang.cResourceManager.LoadString("ProcessStopByUser"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             }
                         }
                         // Runs whether the pass finished or was stopped, so the clean log matches
@@ -286,7 +286,7 @@ namespace CalsaDex.UserControls
                     {
                         if (i != 21 && showmsg)
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString("NothingToClean"), utils.CommonTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("NothingToClean"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         }
                     }
                 }

@@ -19,8 +19,8 @@ namespace CalsaDex.UserControls
             {
 
                 if (this.IsAllFroceScan
-                    || cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer
-                    || cGlobalOptions.oWhat2Search.ScanOptions.Everything)
+                    || cGlobal.oWhat2Search.ScanOptions.InternetExplorer
+                    || cGlobal.oWhat2Search.ScanOptions.Everything)
                 {
                     cInternetExplorer oIExplorer = new cInternetExplorer();
 
@@ -33,7 +33,7 @@ namespace CalsaDex.UserControls
                     oIExplorer.ShowProgress += new ElreTia.cInternetExplorer.delShowProgress(OIExplorer_ShowProgress);
                     oIExplorer.ItemFoundProgress += new cInternetExplorer.delItemFoundProgress(OIExplorer_ItemFoundProgress);
 
-                    oIExplorer.What2Search = cGlobalOptions.oWhat2Search;
+                    oIExplorer.What2Search = cGlobal.oWhat2Search;
                     // Blocks until the scan ends; the handlers below receive its events meanwhile.
                     oIExplorer.Scan();
                 }

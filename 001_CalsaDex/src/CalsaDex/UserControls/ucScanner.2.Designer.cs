@@ -24,11 +24,11 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    if (ScanNow.oScanNow.moDime != null)
+                    if (cGlobal.MainForm != null)
                     {
-                        if (ScanNow.oScanNow.moDime.InvokeRequired)
+                        if (cGlobal.MainForm.InvokeRequired)
                         {
-                            ScanNow.oScanNow.moDime.Invoke(new MethodInvoker(EnableDisableButtons_PostScan));
+                            cGlobal.MainForm.Invoke(new MethodInvoker(EnableDisableButtons_PostScan));
                             return;
                         }
                     }
@@ -39,7 +39,7 @@ namespace CalsaDex.UserControls
                 R0tG0DKjQIK.Enabled = pDcG0VIijA9.Enabled = hQ6GhSFjR18.Enabled = sYVGh1YX5k0.Enabled = KfSGhFrAGE0.Enabled = RjPGhap8KUE.Enabled = ymnGhdO1DBL.Enabled = W8ZGhsWwYbs.Enabled = zUXGhgY3fFK.Enabled = Gr5GhhhvULQ.Enabled = true;
                 vSEGhL8nLL0.Enabled = X66GhDgSnZh.Enabled = true;
                 Ow1G0Fu3waH.Enabled = PJGG05PQlV8.Enabled = true;
-                if (cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer)
+                if (cGlobal.oWhat2Search.ScanOptions.InternetExplorer)
                 {
                     if (Environment.OSVersion.Version.Major == 10)
                     {
@@ -85,7 +85,7 @@ namespace CalsaDex.UserControls
                     btnFirefoxResult.HoverIcon = (Image)Properties.Resources.dis_fireFox;
                     DisableResultTabBtn(btnFirefoxResult);
                 }
-                else if (cGlobalOptions.oWhat2Search.ScanOptions.Firefox)
+                else if (cGlobal.oWhat2Search.ScanOptions.Firefox)
                 {
                     btnFirefoxResult.Enabled = true;
                     btnFirefoxResult.NormalIcon = (Image)Properties.Resources.fireFox;
@@ -108,7 +108,7 @@ namespace CalsaDex.UserControls
                     btnChromeResult.HoverIcon = (Image)Properties.Resources.dis_Chrome_icon;
                     DisableResultTabBtn(btnChromeResult);
                 }
-                else if (cGlobalOptions.oWhat2Search.ScanOptions.Chrome)
+                else if (cGlobal.oWhat2Search.ScanOptions.Chrome)
                 {
                     btnChromeResult.Enabled = true;
                     btnChromeResult.NormalIcon = (Image)Properties.Resources.Chrome_icon;
@@ -131,7 +131,7 @@ namespace CalsaDex.UserControls
                     btnOperaResult.HoverIcon = (Image)Properties.Resources.dis_opera;
                     DisableResultTabBtn(btnOperaResult);
                 }
-                else if (cGlobalOptions.oWhat2Search.ScanOptions.Opera)
+                else if (cGlobal.oWhat2Search.ScanOptions.Opera)
                 {
                     btnOperaResult.Enabled = true;
                     btnOperaResult.NormalIcon = (Image)Properties.Resources.opera;
@@ -153,7 +153,7 @@ namespace CalsaDex.UserControls
                     btnMSOutlookResult.HoverIcon = (Image)Properties.Resources.dis_MSoutlook;
                     DisableResultTabBtn(btnMSOutlookResult);
                 }
-                else if (cGlobalOptions.oWhat2Search.ScanOptions.Outlook)
+                else if (cGlobal.oWhat2Search.ScanOptions.Outlook)
                 {
                     btnMSOutlookResult.Enabled = true;
                     btnMSOutlookResult.NormalIcon = (Image)Properties.Resources.MSoutlook;
@@ -169,7 +169,7 @@ namespace CalsaDex.UserControls
                     DisableResultTabBtn(btnMSOutlookResult);
                 }
 
-                if (cGlobalOptions.oWhat2Search.ScanOptions.FileSystem)
+                if (cGlobal.oWhat2Search.ScanOptions.FileSystem)
                 {
                     btnFileSystemResult.Enabled = true;
                     btnFileSystemResult.NormalIcon = (Image)Properties.Resources.fileSystem;
@@ -184,7 +184,7 @@ namespace CalsaDex.UserControls
                     DisableResultTabBtn(btnFileSystemResult);
                 }
 
-                if (cGlobalOptions.oWhat2Search.ScanOptions.Registry)
+                if (cGlobal.oWhat2Search.ScanOptions.Registry)
                 {
                     btnRegistryResult.Enabled = true;
                     btnRegistryResult.NormalIcon = (Image)Properties.Resources.registry_icon1;

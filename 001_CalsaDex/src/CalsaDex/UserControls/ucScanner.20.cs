@@ -31,7 +31,7 @@ namespace CalsaDex.UserControls
                 {
                     // Nothing selected to fix.
                     cMessageBox.Show(cResourceManager.LoadString("ScanNoItemSelectedToFix")
-                        , Constants.sApplicationTitle
+                        , cGlobal.GetProductName()
                         , cMessageBox.CMButtons.OK
                         , cMessageBox.CMIcon.Information);
                     return;
@@ -43,7 +43,7 @@ namespace CalsaDex.UserControls
                     {
                         // Ask user for Show and Continue
                         DialogResult oDialogResult = cMessageBox.Show(cResourceManager.LoadString("btn14Fix_ConfirmToContinue")
-                                    , Constants.sApplicationTitle
+                                    , cGlobal.GetProductName()
                                     , cMessageBox.CMButtons.OKCancel
                                     , cMessageBox.CMIcon.Question);
                         if (oDialogResult == DialogResult.Cancel)
@@ -127,7 +127,7 @@ namespace CalsaDex.UserControls
                                     // Progress text is localized only when a language is set and
                                     // it differs from the default code. Otherwise the default
                                     // display is used.
-                                    if (sLCode != Constants.sDefaultLangCode)
+                                    if (sLCode != cGlobal.cGLOBAL_CODE_EN)
                                     {
                                         ControlExtensions.UIThread(this, delegate { ShowLocalizedFixProgress(rowIndex, rCount); });
                                     }
@@ -231,7 +231,7 @@ namespace CalsaDex.UserControls
                         if (YAmGMZFbvJc)
                         {
                             cMessageBox.Show(cResourceManager.LoadString("ScanCancelled_Firefox")
-                                , Constants.sApplicationTitle
+                                , cGlobal.GetProductName()
                                 , cMessageBox.CMButtons.OK
                                 , cMessageBox.CMIcon.Information);
                         }
@@ -239,14 +239,14 @@ namespace CalsaDex.UserControls
                         {
                             // Inconsistency Scan is completed. Thanks For using our Software.
                             cMessageBox.Show(cResourceManager.LoadString("ScanCompleted_ThanksForUsingProtector")
-                                , Constants.sApplicationTitle
+                                , cGlobal.GetProductName()
                                 , cMessageBox.CMButtons.OK
                                 , cMessageBox.CMIcon.Information);
                         }
                         else
                         {
                             cMessageBox.Show(cResourceManager.LoadString("ScanNoItemSelectedToFix")
-                                , Constants.sApplicationTitle
+                                , cGlobal.GetProductName()
                                 , cMessageBox.CMButtons.OK
                                 , cMessageBox.CMIcon.Information);
                         }
@@ -270,7 +270,7 @@ namespace CalsaDex.UserControls
                     {
                         //No records present in Db
                         cMessageBox.Show(cResourceManager.LoadString("ScanNoDataFound_Firefox")
-                            , Constants.sApplicationTitle
+                            , cGlobal.GetProductName()
                             , cMessageBox.CMButtons.OK
                             , cMessageBox.CMIcon.Information);
                     }
@@ -305,7 +305,7 @@ namespace CalsaDex.UserControls
                 {
                     // Nothing selected to fix.
                     cMessageBox.Show(cResourceManager.LoadString("ScanNoItemSelectedToFix")
-                        , Constants.sApplicationTitle
+                        , cGlobal.GetProductName()
                         , cMessageBox.CMButtons.OK
                         , cMessageBox.CMIcon.Information);
                     return;
@@ -320,7 +320,7 @@ namespace CalsaDex.UserControls
                         // to the caller.
                         if (IsProcessRunning("Replaston") == true)
                         {
-                            cMessageBox.Show(cResourceManager.LoadString("REPLASTONVISHINGASA"), Constants.sApplicationTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(cResourceManager.LoadString("REPLASTONVISHINGASA"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 
                             this.a3JGMXOGNNV = true;
                             return;
@@ -328,7 +328,7 @@ namespace CalsaDex.UserControls
 
                         // Ask user for Show and Continue
                         DialogResult oDialogResult = cMessageBox.Show(cResourceManager.LoadString("btn14Fix_ConfirmToContinueDamagedSoftware")
-                                , Constants.sApplicationTitle
+                                , cGlobal.GetProductName()
                                 , cMessageBox.CMButtons.OKCancel
                                 , cMessageBox.CMIcon.Question);
                         if (oDialogResult == DialogResult.Cancel)
@@ -397,7 +397,7 @@ namespace CalsaDex.UserControls
                                 if (cGlobalSettings.oScanSettings.CurrentLangSettings != null)
                                 {
                                     string sLCode = cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
-                                    if (sLCode != Constants.sDefaultLangCode)
+                                    if (sLCode != cGlobal.cGLOBAL_CODE_EN)
                                     {
                                         ControlExtensions.UIThread(this, delegate { ShowLocalizedFixProgress(rowIndex, rCount); });
                                     }
@@ -495,7 +495,7 @@ namespace CalsaDex.UserControls
                         if (YAmGMZFbvJc)
                         {
                             cMessageBox.Show(cResourceManager.LoadString("ScanCancelled_Chrome")
-                                , Constants.sApplicationTitle
+                                , cGlobal.GetProductName()
                                 , cMessageBox.CMButtons.OK
                                 , cMessageBox.CMIcon.Information);
                         }
@@ -503,14 +503,14 @@ namespace CalsaDex.UserControls
                         {
                             // Inconsistency Scan is completed. Thanks For using our Software.
                             cMessageBox.Show(cResourceManager.LoadString("ScanCompleted_ThanksForUsingProtector")
-                                , Constants.sApplicationTitle
+                                , cGlobal.GetProductName()
                                 , cMessageBox.CMButtons.OK
                                 , cMessageBox.CMIcon.Information);
                         }
                         else
                         {
                             cMessageBox.Show(cResourceManager.LoadString("ScanNoItemSelectedToFix")
-                                , Constants.sApplicationTitle
+                                , cGlobal.GetProductName()
                                 , cMessageBox.CMButtons.OK
                                 , cMessageBox.CMIcon.Information);
                         }
@@ -534,7 +534,7 @@ namespace CalsaDex.UserControls
                     {
                         //No records present in Db
                         cMessageBox.Show(cResourceManager.LoadString("ScanNoDataFound_Replaston")
-                            , Constants.sApplicationTitle
+                            , cGlobal.GetProductName()
                             , cMessageBox.CMButtons.OK
                             , cMessageBox.CMIcon.Information);
 

@@ -29,7 +29,7 @@ namespace CalsaDex.UserControls
                 {
                     if (DO7G0OR9D7S.RowCount == 0)
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
                     }
                 }
@@ -42,11 +42,11 @@ namespace CalsaDex.UserControls
                         // told and nothing is changed.
                         if (IsProcessRunning("chrome") == true)
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB001"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB001"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             return;
                         }
 
-                        if (cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB007"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel)
+                        if (cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB007"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel)
                         {
                             return;
                         }
@@ -191,13 +191,13 @@ namespace CalsaDex.UserControls
                     if (nScanType != 21)
                     {
                         if (YAmGMZFbvJc == true)
-                            cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB001"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB001"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         else
                         {
                             if (bHasError)
-                                cMessageBox.Show("stDGS000002", cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show("stDGS000002", cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             else
-                                cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE005"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE005"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         }
                     }
 
@@ -217,7 +217,7 @@ namespace CalsaDex.UserControls
                 else
                 {
                     if (nScanType != 21)
-                        cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
             }
             catch (Exception ex)
@@ -246,7 +246,7 @@ namespace CalsaDex.UserControls
                 {
                     if (O8HG0xtdShY.RowCount == 0)
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
                     }
                 }
@@ -257,7 +257,7 @@ namespace CalsaDex.UserControls
                     {
                         if (IsProcessRunning("chrome") == true)
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB001"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB001"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             // Set on both early exits, when the browser is running and when the
                             // user cancels, but not when the removal goes ahead.
                             a3JGMXOGNNV = true;
@@ -265,7 +265,7 @@ namespace CalsaDex.UserControls
                         }
                         else
                         {
-                            if (cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB007"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel)
+                            if (cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB007"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel)
                             {
                                 a3JGMXOGNNV = true;
                                 return;
@@ -418,13 +418,13 @@ namespace CalsaDex.UserControls
                     if (nScanType != 21)
                     {
                         if (YAmGMZFbvJc == true)
-                            cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB001"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB001"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         else
                         {
                             if (bHasError)
-                                cMessageBox.Show(lang.cResourceManager.LoadString("stDGS000002"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(lang.cResourceManager.LoadString("stDGS000002"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             else
-                                cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE005"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE005"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         }
                     }
 
@@ -444,7 +444,7 @@ namespace CalsaDex.UserControls
                 else
                 {
                     if (nScanType != 21)
-                        cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cAppInfo.MessageTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
             }
             catch (Exception ex)

@@ -11,7 +11,6 @@ using Microsoft.Win32.TaskScheduler;
 
 using Xceed.Compression;
 using Xceed.FileSystem;
-using rrOKugGrXphHaHKHntka;
 using System.Data.SqlClient;
 using ElreTia;
 
@@ -70,7 +69,7 @@ namespace CalsaDex.UserControls
                     if (yByG01U51Fu.sA7XGV3jxt() == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("strPIIValidationFailed"),
-                            rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb,
+                            cGlobal.GetProductName(),
                             cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
                     }
@@ -94,13 +93,13 @@ namespace CalsaDex.UserControls
                             cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118970327)))
                         {
                             cMessageBox.Show(lang.cResourceManager.LoadString("strValidationFailedSubProcess"),
-                                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                 cMessageBox.CMIcon.Information);
                             return;
                         }
 
                         if (cMessageBox.Show(lang.cResourceManager.LoadString("strWarningMainBoxWindow"),
-                            rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel,
+                            cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel,
                             cMessageBox.CMIcon.Question) == DialogResult.Cancel)
                             return;
                     }
@@ -311,13 +310,13 @@ namespace CalsaDex.UserControls
                             if (YAmGMZFbvJc)
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString("strValidationAborted"),
-                                    rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                    cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                     cMessageBox.CMIcon.Information);
                             }
                             else
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString("strPIIFilesDetected"),
-                                    rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                    cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                     cMessageBox.CMIcon.Information);
                             }
 
@@ -332,7 +331,7 @@ namespace CalsaDex.UserControls
                         if (p_IsCalledFromBOX != 21)
                         {
                             cMessageBox.Show(lang.cResourceManager.LoadString("strPIIValidationFailed"),
-                                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                 cMessageBox.CMIcon.Information);
 
                         }
@@ -363,7 +362,7 @@ namespace CalsaDex.UserControls
                     if (p_IsCalledFromBOX != 21)
                     {
                         if (cMessageBox.Show(lang.cResourceManager.LoadString("strWarningMainBoxWindow"),
-                            rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel,
+                            cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel,
                             cMessageBox.CMIcon.Question) == DialogResult.Cancel)
                             return;
                     }
@@ -500,13 +499,13 @@ namespace CalsaDex.UserControls
                             if (YAmGMZFbvJc)
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString("strValidationAborted"),
-                                    rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                    cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                     cMessageBox.CMIcon.Information);
                             }
                             else
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString("strPIIFilesDetected"),
-                                    rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb,
+                                    cGlobal.GetProductName(),
                                     cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             }
 
@@ -521,7 +520,7 @@ namespace CalsaDex.UserControls
                         {
 
                             cMessageBox.Show(lang.cResourceManager.LoadString("strPIIValidationFailed"),
-                                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                 cMessageBox.CMIcon.Information);
                         }
 

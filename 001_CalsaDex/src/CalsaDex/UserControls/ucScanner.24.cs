@@ -48,11 +48,11 @@ namespace CalsaDex.UserControls
                     if (SOwG0IcAkcq.ShowSelectedCounter() == 0)
                     {
                         cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1475153100)),
-                            cProductInfo.Title, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
                     }
                     else if (cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1410014765)),
-                        cProductInfo.Title, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel)
+                        cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel)
                     {
                         // User has canceled. 
                         return;
@@ -261,12 +261,12 @@ namespace CalsaDex.UserControls
                         if (YAmGMZFbvJc)
                         {
                             cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(150024)),
-                                cProductInfo.Title, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         }
                         else
                         {
                             cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(150080)),
-                                cProductInfo.Title, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         }
                     }
                     // Results are refreshed only when at least one row was processed; with no
@@ -276,7 +276,7 @@ namespace CalsaDex.UserControls
                 else if (CallerID != 21)
                 {
                     cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(150646)),
-                        cProductInfo.Title, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
                 ResetCommandState();
                 UpdateSelectionCounter(SOwG0IcAkcq);

@@ -33,7 +33,7 @@ namespace CalsaDex.UserControls
                     // With nothing selected the run ends before any shredder is created.
                     if (bPTG0lj6vKb.GetSelectedItemCount() == 0)
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString("msgSelectOneItem"), AppGlobals.AppTitle,
+                        cMessageBox.Show(lang.cResourceManager.LoadString("msgSelectOneItem"), cGlobal.GetProductName(),
                             cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
                     }
@@ -44,7 +44,7 @@ namespace CalsaDex.UserControls
                     // Cancelling here returns before any UI state is changed.
                     if (
                         cMessageBox.Show(lang.cResourceManager.LoadString("msgScanMsg"),
-                            AppGlobals.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) ==
+                            cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) ==
                         DialogResult.Cancel)
                         return;
                 }
@@ -264,8 +264,8 @@ namespace CalsaDex.UserControls
                                                 "\r\n\r\n" +
                                                 sFilePath + "\r\n\r\n" +
                                                 lang.cResourceManager.LoadString("lblUpdApplyWarningCaption1"),
-                                                AppGlobals.AppTitle,
-                                                cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, AppGlobals.MainForm);
+                                                cGlobal.GetProductName(),
+                                                cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, cGlobal.MainForm);
                                             // Choosing apply to all stops further prompts for
                                             // files that cannot be shredded now. Each path is
                                             // prompted at most once either way.
@@ -296,8 +296,8 @@ namespace CalsaDex.UserControls
                                             "\r\n\r\n" +
                                             sFilePath + "\r\n\r\n" +
                                             lang.cResourceManager.LoadString("lblUpdApplyWarningCaption2"),
-                                            AppGlobals.AppTitle,
-                                            cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, AppGlobals.MainForm);
+                                            cGlobal.GetProductName(),
+                                            cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, cGlobal.MainForm);
                                         // Choosing apply to all stops further prompts for missing
                                         // files for the rest of this run.
                                         GetExcel = cMessageBox.bApplyToAll;
@@ -379,7 +379,7 @@ namespace CalsaDex.UserControls
                         if (!YAmGMZFbvJc)
                         {
                             cMessageBox.Show(lang.cResourceManager.LoadString("msgDlgUpdate"),
-                                            AppGlobals.AppTitle,
+                                            cGlobal.GetProductName(),
                                             cMessageBox.CMButtons.OK,
                                             cMessageBox.CMIcon.Information);
                         }
@@ -388,14 +388,14 @@ namespace CalsaDex.UserControls
                             if (apply)
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString("lblUpdApplyWarningCaption1"),
-                                                AppGlobals.AppTitle,
+                                                cGlobal.GetProductName(),
                                                 cMessageBox.CMButtons.OK,
                                                 cMessageBox.CMIcon.Information);
                             }
                             else
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString("msgScanCancel"),
-                                                AppGlobals.AppTitle,
+                                                cGlobal.GetProductName(),
                                                 cMessageBox.CMButtons.OK,
                                                 cMessageBox.CMIcon.Information);
                             }
@@ -411,7 +411,7 @@ namespace CalsaDex.UserControls
                     if (MalwareScan != 21)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("msgDlgUpdate"),
-                                       AppGlobals.AppTitle,
+                                       cGlobal.GetProductName(),
                                        cMessageBox.CMButtons.OK,
                                        cMessageBox.CMIcon.Information);
                     }

@@ -7,7 +7,6 @@ using ElreTia;
 using ElreTia.FileShredder;
 using Microsoft.Win32;
 using CalsaDex.bsLib;
-using rrOKugGrXphHaHKHntka;
 
 namespace CalsaDex.UserControls
 {
@@ -40,14 +39,14 @@ namespace CalsaDex.UserControls
                     if (uPHG0Uj5iYR.sA7XGV3jxt() == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-735545536 ^ -735429834)),
-                            yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                            cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                             cMessageBox.CMIcon.Information);
 
                         return;
                     }
 
                     if (DialogResult.Cancel == cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312776069)),
-                            yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel,
+                            cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel,
                             cMessageBox.CMIcon.Question))
                     {
                         return;
@@ -172,13 +171,13 @@ namespace CalsaDex.UserControls
                         if (YAmGMZFbvJc)
                         {
                             cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223845936)),
-                                yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                 cMessageBox.CMIcon.Information);
                         }
                         else
                         {
                             cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1100376648)),
-                                yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                 cMessageBox.CMIcon.Information);
                         }
                     }
@@ -190,7 +189,7 @@ namespace CalsaDex.UserControls
                     if (status != 21)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488763543)),
-                            yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                            cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                             cMessageBox.CMIcon.Information);
                     }
                 }
@@ -232,8 +231,8 @@ namespace CalsaDex.UserControls
                          string.Format(
                          lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364751450))
                          ,
-                         yiQybsGrojPSclAoao1I.R5AGQh1o8tb)
-                         , yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question));
+                         cGlobal.GetProductName())
+                         , cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question));
                     if (check == true)
                     {
                         bool elevated;
@@ -243,7 +242,7 @@ namespace CalsaDex.UserControls
                         {
                             // The flag is set before exiting, so shutdown code reading it can see
                             // that the exit was for elevation.
-                            yiQybsGrojPSclAoao1I.RL2GQ98OZA7 = true;
+                            cGlobal.bCleanInProgress = true;
 
                             Application.Exit();
 
@@ -260,8 +259,8 @@ namespace CalsaDex.UserControls
                          string.Format(
                          lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993278602))
                          ,
-                         yiQybsGrojPSclAoao1I.R5AGQh1o8tb)
-                         , yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                         cGlobal.GetProductName())
+                         , cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
             }
         }
@@ -425,7 +424,7 @@ namespace CalsaDex.UserControls
                         // process exits inside CheckElevation.
                         noFilesFound = ymnGhdO1DBL.RowCount <= 0; if (noFilesFound == false) { CheckElevation(); }
 
-                        if (DialogResult.Cancel == cMessageBox.Show(message, yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question))
+                        if (DialogResult.Cancel == cMessageBox.Show(message, cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question))
                         {
                             // Returning from inside the try also skips the cleanup at the end of
                             // this method, so the labels keep their text.
@@ -450,7 +449,7 @@ namespace CalsaDex.UserControls
                             if (IsProcessRunning(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925764199)))
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1255159509 + 2039823160) ^ -999864999)),
-                                    yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK,
+                                    cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                     cMessageBox.CMIcon.Information);
 
                                 return;
@@ -501,7 +500,7 @@ namespace CalsaDex.UserControls
 
                         summary = summary + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964332515);
 
-                        cMessageBox.Show(summary, yiQybsGrojPSclAoao1I.R5AGQh1o8tb,
+                        cMessageBox.Show(summary, cGlobal.GetProductName(),
                             cMessageBox.CMButtons.OK,
                             cMessageBox.CMIcon.Question);
                         break;

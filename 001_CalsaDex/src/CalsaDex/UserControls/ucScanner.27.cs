@@ -47,7 +47,7 @@ namespace CalsaDex.UserControls
                     {
                         if (m_OutlookHelper.CheckAttachementExtractor() == 0)
                         {
-                            cMessageBox.Show(cResourceManager.LoadString("str_RequiredAttachementExtractor"), cGlobal.MsgBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(cResourceManager.LoadString("str_RequiredAttachementExtractor"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             return;
                         }
 
@@ -56,11 +56,11 @@ namespace CalsaDex.UserControls
                         bool _procr = IsProcessRunning("OUTLOOK");
                         if (_procr)
                         {
-                            cMessageBox.Show(cResourceManager.LoadString("str_OutlookAppWarning"), cGlobal.MsgBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(cResourceManager.LoadString("str_OutlookAppWarning"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             return;
                         }
 
-                        if (cMessageBox.Show(strConfirm, cGlobal.MsgBoxCaption, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.No)
+                        if (cMessageBox.Show(strConfirm, cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.No)
                             return;
                     }
 
@@ -334,16 +334,16 @@ namespace CalsaDex.UserControls
                             {
                                 if (bIsExtractAttachmentFailed == true)
                                 {
-                                    cMessageBox.Show(cResourceManager.LoadString("str_RedactionProcessEndswithsomeMismatch"), cGlobal.MsgBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                    cMessageBox.Show(cResourceManager.LoadString("str_RedactionProcessEndswithsomeMismatch"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 }
                                 else
                                 {
-                                    cMessageBox.Show(cResourceManager.LoadString("str_RedactionProcessEndswithsomeErrors"), cGlobal.MsgBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                    cMessageBox.Show(cResourceManager.LoadString("str_RedactionProcessEndswithsomeErrors"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 }
                             }
                             else
                             {
-                                cMessageBox.Show(cResourceManager.LoadString("str_RedactionCompleted"), cGlobal.MsgBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(cResourceManager.LoadString("str_RedactionCompleted"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             }
                         }
                         Choice_(2, (DataTable)dgvRecord.DataSource);
@@ -352,7 +352,7 @@ namespace CalsaDex.UserControls
                     {
                         if (rtype != 21)
                         {
-                            cMessageBox.Show(cResourceManager.LoadString("str_CSelectRecord"), cGlobal.MsgBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(cResourceManager.LoadString("str_CSelectRecord"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         }
                     }
 
@@ -371,11 +371,11 @@ namespace CalsaDex.UserControls
                     {
                         if (m_OutlookHelper.CheckAttachementExtractor() == 0)
                         {
-                            cMessageBox.Show(cResourceManager.LoadString("str_RequiredAttachementExtractor"), cGlobal.MsgBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(cResourceManager.LoadString("str_RequiredAttachementExtractor"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             return;
                         }
 
-                        if (cMessageBox.Show(strConfirm, cGlobal.MsgBoxCaption, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.No)
+                        if (cMessageBox.Show(strConfirm, cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.No)
                             return;
                     }
 
@@ -583,11 +583,11 @@ namespace CalsaDex.UserControls
                         {
                             if (m_IsUserClosed == false)
                             {
-                                cMessageBox.Show(cResourceManager.LoadString("str_RedactionProcessEndswithsomeErrors"), cGlobal.MsgBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(cResourceManager.LoadString("str_RedactionProcessEndswithsomeErrors"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             }
                             else
                             {
-                                cMessageBox.Show(cResourceManager.LoadString("str_RedactionCompleted"), cGlobal.MsgBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(cResourceManager.LoadString("str_RedactionCompleted"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             }
                         }
                         Choice_(2, (DataTable)dgvRecord.DataSource);
@@ -596,7 +596,7 @@ namespace CalsaDex.UserControls
                     {
                         if (rtype != 21)
                         {
-                            cMessageBox.Show(cResourceManager.LoadString("str_CSelectRecord"), cGlobal.MsgBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(cResourceManager.LoadString("str_CSelectRecord"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         }
                     }
 

@@ -38,7 +38,7 @@ namespace CalsaDex.UserControls
 					{
 						cMessageBox.Show(
 							CalsaDex.lang.cResourceManager.LoadString("SC__SCAN_SELECT_ROW"),
-							cGlobal.ApplicationName,
+							cGlobal.GetProductName(),
 							cMessageBox.CMButtons.OK,
 							cMessageBox.CMIcon.Information);
 
@@ -48,7 +48,7 @@ namespace CalsaDex.UserControls
 					CheckElevation();
 
 					// Answering No leaves before any state is reset or any file is touched.
-					if (cMessageBox.Show(productDescription3, cGlobal.ApplicationName, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.No)
+					if (cMessageBox.Show(productDescription3, cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.No)
 					{
 						return;
 					}
@@ -293,7 +293,7 @@ namespace CalsaDex.UserControls
 											{
 												cMessageBox.Show(
 													$"{CalsaDex.lang.cResourceManager.LoadString("SC__ERROR_MESSAGE_1")} {strFilePathName} {CalsaDex.lang.cResourceManager.LoadString("SC__ERROR_MESSAGE_2")}",
-													cGlobal.ApplicationName,
+													cGlobal.GetProductName(),
 													cMessageBox.CMButtons.OK,
 													cMessageBox.CMIcon.Information,
 													cGlobal.MainForm);
@@ -314,7 +314,7 @@ namespace CalsaDex.UserControls
 										{
 											cMessageBox.Show(
 												$"{CalsaDex.lang.cResourceManager.LoadString("SC__ERROR_MESSAGE_1")} {strFilePathName} {CalsaDex.lang.cResourceManager.LoadString("SC__ERROR_FILE_READONLY")}",
-												cGlobal.ApplicationName,
+												cGlobal.GetProductName(),
 												cMessageBox.CMButtons.OK,
 												cMessageBox.CMIcon.Information,
 												null,
@@ -337,7 +337,7 @@ namespace CalsaDex.UserControls
 									{
 										cMessageBox.Show(
 											$"{CalsaDex.lang.cResourceManager.LoadString("SC__ERROR_MESSAGE_1")} {strFilePathName} {CalsaDex.lang.cResourceManager.LoadString("SC__ERROR_FILE_NO_AVAILABLE")}",
-											cGlobal.ApplicationName,
+											cGlobal.GetProductName(),
 											cMessageBox.CMButtons.OK,
 											cMessageBox.CMIcon.Information,
 											null,
@@ -361,7 +361,7 @@ namespace CalsaDex.UserControls
 									
 									cMessageBox.Show(
 										$"{CalsaDex.lang.cResourceManager.LoadString("SC__ERROR_MESSAGE_1")} {dataGridView1.Rows[i].Cells[5].Value.ToString()} {Environment.NewLine}, {CalsaDex.lang.cResourceManager.LoadString("SC__ERROR_MESSAGE_2")}",
-										cGlobal.ApplicationName,
+										cGlobal.GetProductName(),
 										cMessageBox.CMButtons.OK,
 										cMessageBox.CMIcon.Information,
 										null,
@@ -419,7 +419,7 @@ namespace CalsaDex.UserControls
 							{
 								cMessageBox.Show(
 									CalsaDex.lang.cResourceManager.LoadString("SC__SCAN_COMPLETE_ERORRS"),
-									cGlobal.ApplicationName,
+									cGlobal.GetProductName(),
 									cMessageBox.CMButtons.OK,
 									cMessageBox.CMIcon.Information);
 							}
@@ -427,7 +427,7 @@ namespace CalsaDex.UserControls
 							{
 								cMessageBox.Show(
 									CalsaDex.lang.cResourceManager.LoadString("SC__SCAN_COMPLETE"),
-									cGlobal.ApplicationName,
+									cGlobal.GetProductName(),
 									cMessageBox.CMButtons.OK,
 									cMessageBox.CMIcon.Information);
 							}
@@ -436,7 +436,7 @@ namespace CalsaDex.UserControls
 						{
 							cMessageBox.Show(
 								CalsaDex.lang.cResourceManager.LoadString("SC__SCAN_STOP_REDACTION"),
-								cGlobal.ApplicationName,
+								cGlobal.GetProductName(),
 								cMessageBox.CMButtons.OK,
 								cMessageBox.CMIcon.Information);
 						}
@@ -450,7 +450,7 @@ namespace CalsaDex.UserControls
 				{
 					cMessageBox.Show(
 						CalsaDex.lang.cResourceManager.LoadString("SC__SCAN_SELECT_ROW"),
-						cGlobal.ApplicationName,
+						cGlobal.GetProductName(),
 						cMessageBox.CMButtons.OK,
 						cMessageBox.CMIcon.Information);
 				}

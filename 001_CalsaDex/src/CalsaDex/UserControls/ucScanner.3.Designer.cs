@@ -117,24 +117,24 @@ namespace CalsaDex.UserControls
                     Save_LastScanSummary();
 
                     YrEGMpYhS8j = false;
-                    rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Ep4GQmw5jQL = string.Empty;
+                    ElreTia.cGlobal.Ep4GQmw5jQL = string.Empty;
 
-                    if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK == null)
+                    if (ElreTia.cGlobal.MainForm == null)
                     {
-                        rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK = new CalsaDex.frmMains();
+                        ElreTia.cGlobal.MainForm = new CalsaDex.frmMains();
                     }
 
-                    if ((rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.ag4GQKiTSFd == false) && (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.eVTGQo035M5 == false))
+                    if ((ElreTia.cGlobal.ag4GQKiTSFd == false) && (ElreTia.cGlobal.eVTGQo035M5 == false))
                     {
                         if (m_TotalItemCount <= 0)
                         {
-                            cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_BlankScanResult"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb,
+                            cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_BlankScanResult"), ElreTia.cGlobal.GetProductName(),
                                 cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information,
-                                (System.Windows.Forms.Form)rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK);
+                                (System.Windows.Forms.Form)ElreTia.cGlobal.MainForm);
                         }
                     }
                     
-                    rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK.ShowScreen(1, 1, 0);
+                    ElreTia.cGlobal.MainForm.ShowScreen(1, 1, 0);
                 }
                 else
                 {
@@ -165,7 +165,7 @@ namespace CalsaDex.UserControls
                 {
                     if (DataObj.OpenDatabase())
                     {
-                        if (!DataObj.IsTableExists(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.KH8GQ7t1PIm.ToString()))
+                        if (!DataObj.IsTableExists(ElreTia.cGlobal.KH8GQ7t1PIm.ToString()))
                         {
                             string strCreateTable = "Create Table last_scan_summary (item_count INTEGER, del_item_count INTEGER, " +
                                 "redact_item_count INTEGER, enc_item_count INTEGER, date_time TEXT, exc_item_count INTEGER)";
@@ -173,7 +173,7 @@ namespace CalsaDex.UserControls
                             DataObj.oSQLitecommand.ExecuteNonQuery();
                         }
 
-                        if (DataObj.IsTableExists(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Mjf4d5u8nS6.ToString()))
+                        if (DataObj.IsTableExists(ElreTia.cGlobal.Mjf4d5u8nS6.ToString()))
                         {
                             string strCreateTable = "Create Table last_scan_summary_path (id INTEGER, path TEXT, icon_type INTEGER)";
                             DataObj.oSQLitecommand.CommandText = strCreateTable;
@@ -187,7 +187,7 @@ namespace CalsaDex.UserControls
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@del_item_count", m_DeletedItemCount);
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@redact_item_count", m_RedactedItemCount);
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@enc_item_count", m_EncryptedItemCount);
-                            DataObj.oSQLitecommand.Parameters.AddWithValue("@date_time", dtScanDateTime.ToString( rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.KH8GQ7t1PIm));
+                            DataObj.oSQLitecommand.Parameters.AddWithValue("@date_time", dtScanDateTime.ToString( ElreTia.cGlobal.KH8GQ7t1PIm));
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@exc_item_count", m_ExclusionItemCount);
                             DataObj.oSQLitecommand.ExecuteNonQuery();
                             DataObj.oSQLitecommand.Parameters.Clear();
@@ -229,7 +229,7 @@ namespace CalsaDex.UserControls
                 {
                     if (DataObj.OpenDatabase())
                     {
-                        if (DataObj.IsTableExists(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.cRf4WUfaQBV.ToString()))
+                        if (DataObj.IsTableExists(ElreTia.cGlobal.cRf4WUfaQBV.ToString()))
                         {
                             string strDelete = "Delete From last_scan_summary";
                             DataObj.oSQLitecommand.CommandText = strDelete;
@@ -277,7 +277,7 @@ namespace CalsaDex.UserControls
                 {
                     if (DataObj.OpenDatabase())
                     {
-                        if (DataObj.IsTableExists(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.ZSxGQ3SCdZj.ToString()))
+                        if (DataObj.IsTableExists(ElreTia.cGlobal.ZSxGQ3SCdZj.ToString()))
                         {
                             string strQuery = "Select del_item_count,item_count,redact_item_count,enc_item_count,date_time,exc_item_count From last_scan_summary";
 
@@ -333,7 +333,7 @@ namespace CalsaDex.UserControls
                 btnFileSystemResult.SubHeading =
                 btnRegistryResult.SubHeading =
                 btnThunderbirdResult.SubHeading =
-                btnChromeResult.SubHeading = rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.KH8GQ7t1PIm;
+                btnChromeResult.SubHeading = ElreTia.cGlobal.KH8GQ7t1PIm;
 
                 if (EwLG0SDHIcN != null)
                 {
@@ -414,7 +414,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RbSGQcO5kcS.WriteLog("ClearGridHashValue", ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog("ClearGridHashValue", ex.Message);
             }
         }
 

@@ -75,14 +75,14 @@ namespace CalsaDex.UserControls
             try {
                 vVNGMu2TOEn.Start();
 
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.H8SGQNSsTJt = true;
+                cGlobal.H8SGQNSsTJt = true;
                 xMjGc4Bdi1L();
 
                 // An empty delegate run on the UI thread. It returns only after earlier queued UI
                 // work has been processed.
                 this.UIThread((() => { }));
 
-                if (!XxKGMB1FoSd && (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer)) {
+                if (!XxKGMB1FoSd && (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.InternetExplorer)) {
                     ShowHideImage(d33G0GcAeV0, true);
                     x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 0);
                     x2xGMadYLkr.SetControlPropertyValue(btnIEResult, "Permanent", true);
@@ -111,7 +111,7 @@ namespace CalsaDex.UserControls
                     }
 
                     if (oFireFox.Installed) {
-                        if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.Firefox) {
+                        if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Firefox) {
 
                             ShowHideImage(WlCG0AlfFip, true);
                             x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 1);
@@ -137,7 +137,7 @@ namespace CalsaDex.UserControls
                 if (!XxKGMB1FoSd) {
                     oChrome = new ElreTia.cGoogleChrome();
                     if (oChrome.Installed) {
-                        if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.Chrome) {
+                        if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Chrome) {
                             ShowHideImage(LJtGhzYfr7E, true);
                             // Tab indices follow the tab layout, not the stage order. Chrome uses
                             // 7 and Opera uses 6.
@@ -165,7 +165,7 @@ namespace CalsaDex.UserControls
                 if (!XxKGMB1FoSd) {
                     oOpera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
                     if (oOpera.csXGzoQVwPj()) {
-                        if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.Opera) {
+                        if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Opera) {
                             ShowHideImage(TYtG0ujY25s, true);
                             x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 6);
                             x2xGMadYLkr.SetControlPropertyValue(btnOperaResult, "Permanent", true);
@@ -203,7 +203,7 @@ namespace CalsaDex.UserControls
                 if (scanMail && !XxKGMB1FoSd) {
 
                     if (ElreTia.cOutlook.IsOutlookInstalled()) {
-                        if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.Outlook) {
+                        if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Outlook) {
                             ShowHideImage(wtoGhjts5nk, true);
                             x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 3);
                             x2xGMadYLkr.SetControlPropertyValue(btnMSOutlookResult, "Permanent", true);
@@ -229,7 +229,7 @@ namespace CalsaDex.UserControls
                 x2xGMadYLkr.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
 
                 if (!XxKGMB1FoSd) {
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.FileSystem) {
+                    if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.FileSystem) {
                         ShowHideImage(x7KGh3o1mOx, true);
                         x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 4);
                         x2xGMadYLkr.SetControlPropertyValue(btnFileSystemResult, "Permanent", true);
@@ -246,7 +246,7 @@ namespace CalsaDex.UserControls
                 x2xGMadYLkr.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
 
                 if (!XxKGMB1FoSd) {
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.Registry) {
+                    if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Registry) {
                         ShowHideImage(LJ8GhfLRYIA, true);
                         x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 5);
                         x2xGMadYLkr.SetControlPropertyValue(btnRegistryResult, "Permanent", true);
@@ -412,10 +412,10 @@ namespace CalsaDex.UserControls
                 C37G0HLVFJy = new cInternetExplorer();
                 C37G0HLVFJy.ShowIEProgress += RU7GcsN2iWZ;
                 C37G0HLVFJy.ItemFoundProgress += sfYGcMXKgL1;
-                C37G0HLVFJy.What2Search = cGlobalOptions.oWhat2Search;
+                C37G0HLVFJy.What2Search = cGlobal.oWhat2Search;
                 // StartScan already checks this same condition. The repeat keeps the method
                 // correct when it is called on its own.
-                if (cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer || cGlobalOptions.oWhat2Search.ScanOptions.Everything) {
+                if (cGlobal.oWhat2Search.ScanOptions.InternetExplorer || cGlobal.oWhat2Search.ScanOptions.Everything) {
                     C37G0HLVFJy.Scan();
                 }
                 Application.DoEvents();

@@ -37,10 +37,10 @@ namespace CalsaDex.UserControls
                 {
                     if (uPHG0Uj5iYR.sA7XGV3jxt() == 0)
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString("RedactionSelectionMsg"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("RedactionSelectionMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
                     }
-                    if (cMessageBox.Show(sRedactConfirmationMsg, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.No)
+                    if (cMessageBox.Show(sRedactConfirmationMsg, cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.No)
                         return;
                 }
 
@@ -233,9 +233,9 @@ namespace CalsaDex.UserControls
                     if (Window != 21)
                     {
                         if(!YAmGMZFbvJc)
-                            cMessageBox.Show(lang.cResourceManager.LoadString("RedactionResultProcessCompleteSuccessMsg"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("RedactionResultProcessCompleteSuccessMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         else
-                            cMessageBox.Show(lang.cResourceManager.LoadString("RedactionAbortMsg"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("RedactionAbortMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     }
                     // A summary is refreshed only when something was ticked. When the run is
                     // aborted, the summary covers the rows redacted before the stop.
@@ -245,7 +245,7 @@ namespace CalsaDex.UserControls
                 {
                     if (Window != 21)
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString("RedactionNoSelectedItemMsg"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("RedactionNoSelectedItemMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     }
                 }
 

@@ -538,7 +538,7 @@ namespace CalsaDex.UserControls
 
                             if (!string.IsNullOrEmpty(Msg))
                             {
-                                if (cMessageBox.Show(Msg, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel)
+                                if (cMessageBox.Show(Msg, cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel)
                                 {
                                     // Choosing Cancel returns before the common refresh and before
                                     // the panel and labels are cleared at the end, so they stay as
@@ -570,7 +570,7 @@ namespace CalsaDex.UserControls
                                     Msg = Msg + cResourceManager.LoadString("str_IfScanToVaultmsg");
                                 }
                                 Msg = Msg + "  ";
-                                cMessageBox.Show(Msg, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(Msg, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             }
                             break;
                         }

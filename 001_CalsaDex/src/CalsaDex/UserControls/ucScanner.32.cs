@@ -42,11 +42,11 @@ namespace CalsaDex.UserControls
 					RtnbVal = SOwG0IcAkcq.RowCount == 0;
 					if (RtnbVal)
 					{
-                        cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTVALID"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTVALID"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						return;
 					}
 
-                    RtnbVal = cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOUTLOOK"), cApplication.sAppTitie, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel;
+                    RtnbVal = cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOUTLOOK"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel;
 					if (RtnbVal)
 					{
 						return;
@@ -74,7 +74,7 @@ namespace CalsaDex.UserControls
 				}
 
 				KRiG0qgxg2E.EncryptProgress += EncryptOutlook_Progress;
-                KRiG0qgxg2E.What2Search = cGlobalOptions.oWhat2Search;
+                KRiG0qgxg2E.What2Search = cGlobal.oWhat2Search;
 
 
                 dTable = new DataTable();
@@ -256,7 +256,7 @@ namespace CalsaDex.UserControls
 						RtnbVal = bAbort;
 						if (RtnbVal)
 						{
-                            cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOPRABORT"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOPRABORT"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						}
 						else
 						{
@@ -266,16 +266,16 @@ namespace CalsaDex.UserControls
 								RtnbVal = bFileExt;
 								if (RtnbVal)
 								{
-                                    cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTFILESKIPPED"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTFILESKIPPED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 								}
 								else
 								{
-                                    cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOPRSUCCESS"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOPRSUCCESS"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 								}
 							}
 							else
 							{
-                                cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOPRCANCELLED"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTOPRCANCELLED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 							}
 						}
 					}
@@ -288,7 +288,7 @@ namespace CalsaDex.UserControls
 					RtnbVal = callee == 21;
 					if ((!(RtnbVal)))
 					{
-                        cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTNONE"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTNONE"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 					}
 				}
 
@@ -326,14 +326,14 @@ namespace CalsaDex.UserControls
                 {
                     if (bPTG0lj6vKb.RowCount == 0)
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTVALID"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTVALID"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						return;
 					}
 
 					// Elevation is checked only on the interactive path.
 					CheckElevation();
 
-                    if (cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOUTLOOK"), cApplication.sAppTitie, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel)
+                    if (cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOUTLOOK"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question) == DialogResult.Cancel)
 					{
 						return;
 					}
@@ -342,7 +342,7 @@ namespace CalsaDex.UserControls
 				// One object serves every row; its names, password and attributes are overwritten
 				// per file.
 				ElreTia.cEncryptionType eType = new ElreTia.cEncryptionType();
-				eType.EncryptionType = cGlobalOptions.oWhat2Search.ScanOptions.EncryptionType;
+				eType.EncryptionType = cGlobal.oWhat2Search.ScanOptions.EncryptionType;
 				YAmGMZFbvJc = false;
                 RxwGhOvFHTr.Text = lang.cResourceManager.LoadString("sSTATUS") + ":";
 				AmTGhIxnQ0t.Text = string.Empty;
@@ -393,14 +393,14 @@ namespace CalsaDex.UserControls
                             bool bSkipped = false;
                             // The target name uses the configured archive extension in the source
                             // file's folder.
-                            sDecryptedFile = GetConvertedOutlookItemName(Path.GetDirectoryName(sDecryptedFile), Path.GetFileNameWithoutExtension(sDecryptedFile), @"." + cGlobalOptions.oWhat2Search.ScanOptions.ArchiveExtension, bSkipped);
+                            sDecryptedFile = GetConvertedOutlookItemName(Path.GetDirectoryName(sDecryptedFile), Path.GetFileNameWithoutExtension(sDecryptedFile), @"." + cGlobal.oWhat2Search.ScanOptions.ArchiveExtension, bSkipped);
                             if (bSkipped)
                             {
                                 // When apply-to-all was ticked, the last answer is reused for
                                 // every later row. No skips the row, and Cancel ends the loop.
                                 if (bApplyToAllItems == false)
                                 {
-                                    dr = cMessageBox.Show(eType.SourceFileName + Microsoft.VisualBasic.Constants.vbCrLf + Microsoft.VisualBasic.Constants.vbCrLf + @"Do you want to decrypt  """ + sDecryptedFile + @""" ?", cApplication.sAppTitie, cMessageBox.CMButtons.YesNoCancel, cMessageBox.CMIcon.Question, null, true, "");
+                                    dr = cMessageBox.Show(eType.SourceFileName + Microsoft.VisualBasic.Constants.vbCrLf + Microsoft.VisualBasic.Constants.vbCrLf + @"Do you want to decrypt  """ + sDecryptedFile + @""" ?", cGlobal.GetProductName(), cMessageBox.CMButtons.YesNoCancel, cMessageBox.CMIcon.Question, null, true, "");
                                     bApplyToAllItems = cMessageBox.bApplyToAll;
                                 }
 
@@ -447,7 +447,7 @@ namespace CalsaDex.UserControls
 
                                             if ((!(RtnbVal)))
                                             {
-                                                cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTEDFILEEXTNOTFOUND1") + sFileName + lang.cResourceManager.LoadString("sENCRYPTEDFILEEXTNOTFOUND2"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, cApplication.MainForm);
+                                                cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTEDFILEEXTNOTFOUND1") + sFileName + lang.cResourceManager.LoadString("sENCRYPTEDFILEEXTNOTFOUND2"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, cGlobal.MainForm);
                                                 bExtAbort = cMessageBox.bApplyToAll;
                                                 extNotSupportedList.Add(sFileName);
 
@@ -543,7 +543,7 @@ namespace CalsaDex.UserControls
                                         RtnbVal = lstAlreadyProcessedFiles.Contains(sFileName);
                                         if ((!(RtnbVal)))
                                         {
-                                            cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOUTLOOKFILENOTFOUND0") + sFileName + lang.cResourceManager.LoadString("sDECRYPTOUTLOOKFILENOTFOUND1"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, null, true, lang.cResourceManager.LoadString("sOK"));
+                                            cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOUTLOOKFILENOTFOUND0") + sFileName + lang.cResourceManager.LoadString("sDECRYPTOUTLOOKFILENOTFOUND1"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, null, true, lang.cResourceManager.LoadString("sOK"));
                                             bAbort = cMessageBox.bApplyToAll;
                                             lstAlreadyProcessedFiles.Add(sFileName);
                                         }
@@ -582,25 +582,25 @@ namespace CalsaDex.UserControls
                         RtnbVal = bPasswordAbort;
                         if ((RtnbVal))
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOPRABORT"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOPRABORT"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         }
                         else
                         {
                             RtnbVal = YAmGMZFbvJc;
                             if (RtnbVal)
                             {
-                                cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOPRCANCELLED"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOPRCANCELLED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             }
                             else
                             {
                                 RtnbVal = bFileExtSkipped;
                                 if ((RtnbVal))
                                 {
-                                    cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTEDFILESSKIPPED"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTEDFILESSKIPPED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 }
                                 else
                                 {
-                                    cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOPRSUCCESS"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOPRSUCCESS"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 }
                             }
                         }
@@ -615,7 +615,7 @@ namespace CalsaDex.UserControls
 
                     if ((!(RtnbVal)))
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTNONE"), cApplication.sAppTitie, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTNONE"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     }
                 }
 

@@ -470,7 +470,7 @@ namespace CalsaDex.UserControls
 							YXIGM6JAE4E.MenuItems[5].Enabled = hasItems;
 							YXIGM6JAE4E.MenuItems[4].Visible = hasItems;
 							YXIGM6JAE4E.MenuItems[5].Visible = hasItems;
-							if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.kQDGQwiaZQO)
+							if (cGlobal.kQDGQwiaZQO)
 							{
 								YXIGM6JAE4E.MenuItems[4].Enabled = false;
 								YXIGM6JAE4E.MenuItems[5].Enabled = false;

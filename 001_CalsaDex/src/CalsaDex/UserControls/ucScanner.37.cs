@@ -71,8 +71,8 @@ namespace CalsaDex.UserControls
                             // "3", always with an ascending sort.
                             odnGMb3KU8u = "1";
 
-                            frmMains.oDataPass.CfFGQnQpSfh = odnGMb3KU8u;
-                            frmMains.oDataPass.Ep4GQmw5jQL = "Ascending";
+                            cGlobal.CfFGQnQpSfh = odnGMb3KU8u;
+                            cGlobal.Ep4GQmw5jQL = "Ascending";
 
                             this.ISnG0gP17YP.RunWorkerAsync();
 
@@ -86,16 +86,16 @@ namespace CalsaDex.UserControls
                             // allowed on the one-time email setup when the free app is registered,
                             // or when the trial allows cleaning, and only while IsFreeCleanDone is
                             // 0.
-                            if ((cGlobal.TmSTAetIYO3 == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER) && ((frmMains.oDataPass.HdpGQZICfHU.GetFreeAppRegistered() == 1) && (frmMains.oDataPass.HdpGQZICfHU.IsFreeCleanDone == 0)))
+                            if ((cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER) && ((cGlobal.oSQLiteDB.GetFreeAppRegistered() == 1) && (cGlobal.oSQLiteDB.IsFreeCleanDone == 0)))
                             {
                                 // The cleaned-item count is read before the worker starts so the
                                 // worker sees the current value.
-                                cGlobal.cRegDetails.CurrentFreeCleanItems_NL = frmMains.oDataPass.HdpGQZICfHU.GetNLItemCleaned();
+                                cGlobal.cRegDetails.CurrentFreeCleanItems_NL = cGlobal.oSQLiteDB.GetNLItemCleaned();
                                 this.ISnG0gP17YP.RunWorkerAsync();
                             }
-                            else if ((frmMains.oDataPass.HdpGQZICfHU.IsCleaninngAllowInTrail() == 1) && (frmMains.oDataPass.HdpGQZICfHU.IsFreeCleanDone == 0))
+                            else if ((cGlobal.oSQLiteDB.IsCleaninngAllowInTrail() == 1) && (cGlobal.oSQLiteDB.IsFreeCleanDone == 0))
                             {
-                                cGlobal.cRegDetails.CurrentFreeCleanItems_NL = frmMains.oDataPass.HdpGQZICfHU.GetNLItemCleaned();
+                                cGlobal.cRegDetails.CurrentFreeCleanItems_NL = cGlobal.oSQLiteDB.GetNLItemCleaned();
                                 this.ISnG0gP17YP.RunWorkerAsync();
                             }
                             else
@@ -121,8 +121,8 @@ namespace CalsaDex.UserControls
 
                             odnGMb3KU8u = "1";
 
-                            frmMains.oDataPass.CfFGQnQpSfh = odnGMb3KU8u;
-                            frmMains.oDataPass.Ep4GQmw5jQL = "Ascending";
+                            cGlobal.CfFGQnQpSfh = odnGMb3KU8u;
+                            cGlobal.Ep4GQmw5jQL = "Ascending";
 
                             this.QthG0mDJkGc.Visible = true;
                             this.QthG0mDJkGc.Enabled = true;
@@ -151,8 +151,8 @@ namespace CalsaDex.UserControls
 
                         odnGMb3KU8u = "3";
 
-                        frmMains.oDataPass.CfFGQnQpSfh = odnGMb3KU8u;
-                        frmMains.oDataPass.Ep4GQmw5jQL = "Ascending";
+                        cGlobal.CfFGQnQpSfh = odnGMb3KU8u;
+                        cGlobal.Ep4GQmw5jQL = "Ascending";
 
                         this.QthG0mDJkGc.Visible = true;
                         this.QthG0mDJkGc.Enabled = true;
@@ -174,8 +174,8 @@ namespace CalsaDex.UserControls
                         QcwGhv9sKS1.Visible = true;
                         odnGMb3KU8u = "1";
 
-                        frmMains.oDataPass.CfFGQnQpSfh = odnGMb3KU8u;
-                        frmMains.oDataPass.Ep4GQmw5jQL = "Ascending";
+                        cGlobal.CfFGQnQpSfh = odnGMb3KU8u;
+                        cGlobal.Ep4GQmw5jQL = "Ascending";
 
                         this.ISnG0gP17YP.RunWorkerAsync();
 
@@ -195,10 +195,10 @@ namespace CalsaDex.UserControls
                 // done any work. A worker therefore cannot read odnGMb3KU8u, CfFGQnQpSfh or
                 // Ep4GQmw5jQL after it starts.
                 YrEGMpYhS8j = false;
-                frmMains.oDataPass.aKPGQgxsnT0 = false;
+                cGlobal.aKPGQgxsnT0 = false;
                 odnGMb3KU8u = string.Empty;                
-                frmMains.oDataPass.CfFGQnQpSfh = string.Empty;
-                frmMains.oDataPass.Ep4GQmw5jQL = string.Empty;
+                cGlobal.CfFGQnQpSfh = string.Empty;
+                cGlobal.Ep4GQmw5jQL = string.Empty;
                 CH7GM0Q6ldx = false;
             }
             return bRetVal;
@@ -265,7 +265,7 @@ namespace CalsaDex.UserControls
                 if (!colExcludedExts.Exists(A6iG6M5w6TH))
                 {
 
-                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strsErrorCleanExApp"), frmMains.oDataPass.R5AGQh1o8tb,
+                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strsErrorCleanExApp"), cGlobal.GetProductName(),
                                         cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 
                     return;
@@ -283,11 +283,11 @@ namespace CalsaDex.UserControls
 
                     if (!cGlobal.cRegDetails.IsRegistered)
                     {
-                        if (cGlobal.TmSTAetIYO3 == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                        if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
                             // The string "yes" marks the one-time clean as already used, so only
                             // the after-24-hours screen is shown.
-                            if (frmMains.oDataPass.HdpGQZICfHU.OneTimeFreeCleaning == "yes")
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "yes")
                             {
                                 showAfter24HoursFreeClean();
                             }
@@ -316,7 +316,7 @@ namespace CalsaDex.UserControls
 
                             bool IsPDFFile = isPdfFileSelected(out iSelectedFilesCount);
                             frm24HoursFreeClean frmF24HrsFreeClean = new frm24HoursFreeClean(iSelectedFilesCount, IsPDFFile);
-                            frmF24HrsFreeClean.TracesLeft = frmMains.oDataPass.H8WGrVLMmAO();
+                            frmF24HrsFreeClean.TracesLeft = cGlobal.H8WGrVLMmAO();
 
                             frmF24HrsFreeClean.StartFreeClean = false;
                             frmF24HrsFreeClean.ShowRegistration = false;
@@ -327,7 +327,7 @@ namespace CalsaDex.UserControls
                             {
                                 // The registration form is opened before the free-clean check, so
                                 // both can happen after one dialog.
-                                frmMains.oDataPass.HN2GQsNBqMK.b8nGNJ2xhJ4(null, null);
+                                cGlobal.MainForm.b8nGNJ2xhJ4(null, null);
                             }
 
                             if (frmF24HrsFreeClean.StartFreeClean)
@@ -381,9 +381,9 @@ namespace CalsaDex.UserControls
                     // path, which only checks IsRegistered.
                     if (!((cGlobal.cRegDetails.IsRegistered) && (!cGlobal.cRegDetails.IsExpired)))
                     {
-                        if (cGlobal.TmSTAetIYO3 == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
+                        if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
-                            if (frmMains.oDataPass.HdpGQZICfHU.OneTimeFreeCleaning == "yes")
+                            if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "yes")
                             {
                                 showAfter24HoursFreeClean();
                             }
@@ -392,7 +392,7 @@ namespace CalsaDex.UserControls
 
                                 bool IsPDFFile = isPdfFileSelected(out iSelectedFilesCount);
                                 frm24HoursFreeClean frmF24HrsFreeClean = new frm24HoursFreeClean(iSelectedFilesCount, IsPDFFile);
-                                frmF24HrsFreeClean.TracesLeft = frmMains.oDataPass.H8WGrVLMmAO();
+                                frmF24HrsFreeClean.TracesLeft = cGlobal.H8WGrVLMmAO();
 
                                 frmF24HrsFreeClean.StartFreeClean = false;
                                 frmF24HrsFreeClean.ShowRegistration = false;
@@ -465,8 +465,8 @@ namespace CalsaDex.UserControls
             {
                 // An empty or null clean time returns 0 hours, which callers treat as inside the
                 // 24-hour window.
-                if (frmMains.oDataPass.HdpGQZICfHU.OneTimeCleanDateTime == "" ||
-                    frmMains.oDataPass.HdpGQZICfHU.OneTimeCleanDateTime == null)
+                if (cGlobal.oSQLiteDB.OneTimeCleanDateTime == "" ||
+                    cGlobal.oSQLiteDB.OneTimeCleanDateTime == null)
                 {
                     return hours;
                 }
@@ -477,7 +477,7 @@ namespace CalsaDex.UserControls
                     // The stored value is "date|seconds|timezone". Only the date part is used; the
                     // other two are read and dropped. If the split fails, strDate stays empty and
                     // ParseExact below throws into the fallback.
-                    string[] sessionDetails = frmMains.oDataPass.HdpGQZICfHU.OneTimeCleanDateTime.Split('|');
+                    string[] sessionDetails = cGlobal.oSQLiteDB.OneTimeCleanDateTime.Split('|');
                     strDate = sessionDetails[0];
                     int sessionTimeOutInSecond = Convert.ToInt32(sessionDetails[1]);
                     string sTimeZone = sessionDetails[2];
@@ -504,7 +504,7 @@ namespace CalsaDex.UserControls
                 {
                     // The fallback reparses the raw stored string, separators and all. If that
                     // fails too, hours stays 0.
-                    hours = ParseDateToTimeInHours(frmMains.oDataPass.HdpGQZICfHU.OneTimeCleanDateTime);
+                    hours = ParseDateToTimeInHours(cGlobal.oSQLiteDB.OneTimeCleanDateTime);
                 }
                 catch (Exception ex1)
                 {
@@ -808,7 +808,7 @@ namespace CalsaDex.UserControls
             try
             {
 
-                DialogResult Vmsg = cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strsmolestscan"), frmMains.oDataPass.R5AGQh1o8tb,
+                DialogResult Vmsg = cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strsmolestscan"), cGlobal.GetProductName(),
                                     cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
 
                 // Only Yes sets YAmGMZFbvJc. No or a closed box leaves it unchanged rather than

@@ -393,7 +393,7 @@ namespace CalsaDex.UserControls
                 {
                     this.diJG0BmCQ6f.Enabled = false;
                     this.oa3GZD42Ct0();
-                    cMessageBox.Show(this.odnGMb3KU8u, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                    cMessageBox.Show(this.odnGMb3KU8u, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     this.AHvGZVLBi44();
                     this.diJG0BmCQ6f.Enabled = true;
                 }
@@ -419,7 +419,7 @@ namespace CalsaDex.UserControls
         {
             if (this.JKQGMmRENCv)
             {
-                cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964455675)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK);
+                cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964455675)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, cGlobal.MainForm);
                 this.JKQGMmRENCv = false;
             }
         }
@@ -462,7 +462,7 @@ namespace CalsaDex.UserControls
                 // source. The list length does not depend on the OS version.
                 if (Environment.OSVersion.Version.Major >= 10)
                 {
-                    if (!cGlobalOptions.oWhat2Search.ScanOptions.MicrosftEdge && cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer)
+                    if (!cGlobal.oWhat2Search.ScanOptions.MicrosftEdge && cGlobal.oWhat2Search.ScanOptions.InternetExplorer)
                     {
                         if ((this.Gr5GhhhvULQ.RowCount > 0) && (this.tihG0R55uNs != null))
                         {

@@ -66,7 +66,7 @@ namespace CalsaDex.UserControls
                         }
                         catch (Exception ex)
                         {
-                            cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer Data Row",
+                            ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer Data Row",
                                 ex.Message);
                         }
                         try
@@ -90,7 +90,7 @@ namespace CalsaDex.UserControls
                         }
                         catch (Exception ex)
                         {
-                            cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Download Data Row",
+                            ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Download Data Row",
                                 ex.Message);
                         }
                         try
@@ -114,7 +114,7 @@ namespace CalsaDex.UserControls
                         }
                         catch (Exception ex)
                         {
-                            cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                            ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                                 ex.Message);
                         }
                         try
@@ -138,7 +138,7 @@ namespace CalsaDex.UserControls
                         }
                         catch (Exception ex)
                         {
-                            cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                            ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                                 ex.Message);
                         }
                         try
@@ -162,7 +162,7 @@ namespace CalsaDex.UserControls
                         }
                         catch (Exception ex)
                         {
-                            cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                            ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                                 ex.Message);
                         }
                         try
@@ -186,7 +186,7 @@ namespace CalsaDex.UserControls
                         }
                         catch (Exception ex)
                         {
-                            cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                            ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                                 ex.Message);
                         }
                         try
@@ -210,7 +210,7 @@ namespace CalsaDex.UserControls
                         }
                         catch (Exception ex)
                         {
-                            cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                            ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                                 ex.Message);
                         }
                         try
@@ -234,7 +234,7 @@ namespace CalsaDex.UserControls
                         }
                         catch (Exception ex)
                         {
-                            cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                            ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                                 ex.Message);
                         }
                     });
@@ -267,7 +267,7 @@ namespace CalsaDex.UserControls
                     }
                     catch (Exception ex)
                     {
-                        cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer Data Row",
+                        ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer Data Row",
                             ex.Message);
                     }
                     try
@@ -291,7 +291,7 @@ namespace CalsaDex.UserControls
                     }
                     catch (Exception ex)
                     {
-                        cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Download Data Row",
+                        ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Download Data Row",
                             ex.Message);
                     }
                     try
@@ -315,7 +315,7 @@ namespace CalsaDex.UserControls
                     }
                     catch (Exception ex)
                     {
-                        cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                        ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                             ex.Message);
                     }
                     try
@@ -339,7 +339,7 @@ namespace CalsaDex.UserControls
                     }
                     catch (Exception ex)
                     {
-                        cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                        ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                             ex.Message);
                     }
                     try
@@ -363,7 +363,7 @@ namespace CalsaDex.UserControls
                     }
                     catch (Exception ex)
                     {
-                        cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                        ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                             ex.Message);
                     }
                     try
@@ -387,7 +387,7 @@ namespace CalsaDex.UserControls
                     }
                     catch (Exception ex)
                     {
-                        cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                        ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                             ex.Message);
                     }
                     try
@@ -411,7 +411,7 @@ namespace CalsaDex.UserControls
                     }
                     catch (Exception ex)
                     {
-                        cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                        ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                             ex.Message);
                     }
                     try
@@ -435,7 +435,7 @@ namespace CalsaDex.UserControls
                     }
                     catch (Exception ex)
                     {
-                        cAppContext.Instance.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
+                        ElreTia.cGlobal.Logger.WriteLog("While Attempting to Clear Temp Internet Explorer 10 Data Row",
                             ex.Message);
                     }
                 }
@@ -444,7 +444,7 @@ namespace CalsaDex.UserControls
             {
                 // Errors are logged and swallowed, so callers cannot tell whether the grids were
                 // actually cleared.
-                cAppContext.Instance.Logger.WriteLog("ClearAllDataGrids", ex.Message);
+                ElreTia.cGlobal.Logger.WriteLog("ClearAllDataGrids", ex.Message);
             }
         }
 
@@ -563,7 +563,7 @@ namespace CalsaDex.UserControls
             {
                 // The optional relaunch-and-refresh runs before the view reset. It depends only on
                 // the RefreshOnComplete setting, not on the item count.
-                if (cAppContext.Instance.RefreshOnComplete)
+                if (ElreTia.cGlobal.RefreshOnComplete)
                 {
                     RC4GMgTMo6C.LaunchAndRefresh();
                 }
@@ -622,10 +622,10 @@ namespace CalsaDex.UserControls
                 // next screen is shown. A new job started from that screen then finds a clean
                 // state.
                 YrEGMpYhS8j = false;
-                cAppContext.Instance.IsBusy = false;
+                ElreTia.cGlobal.bScanRunning = false;
                 odnGMb3KU8u = "";
-                cAppContext.Instance.LastTabLabel = "";
-                cAppContext.Instance.StatusText = "";
+                ElreTia.cGlobal.LastTabLabel = "";
+                ElreTia.cGlobal.StatusText = "";
                 CH7GM0Q6ldx = false;
 
                 // The exclude path always ends on this screen. Registration and a3JGMXOGNNV play
@@ -734,7 +734,7 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (cAppContext.Instance.RefreshOnComplete)
+                if (ElreTia.cGlobal.RefreshOnComplete)
                 {
                     RC4GMgTMo6C.LaunchAndRefresh();
                 }
@@ -783,10 +783,10 @@ namespace CalsaDex.UserControls
                 this.UIThread(delegate { RC4GMgTMo6C.lPrivate2KillProcess(); });
 
                 YrEGMpYhS8j = false;
-                cAppContext.Instance.IsBusy = false;
+                ElreTia.cGlobal.bScanRunning = false;
                 odnGMb3KU8u = "";
-                cAppContext.Instance.LastTabLabel = "";
-                cAppContext.Instance.StatusText = "";
+                ElreTia.cGlobal.LastTabLabel = "";
+                ElreTia.cGlobal.StatusText = "";
                 CH7GM0Q6ldx = false;
 
                 // a3JGMXOGNNV alone picks the next screen for shred. Registration is not checked
@@ -932,7 +932,7 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (cAppContext.Instance.RefreshOnComplete)
+                if (ElreTia.cGlobal.RefreshOnComplete)
                 {
                     RC4GMgTMo6C.LaunchAndRefresh();
                 }
@@ -981,10 +981,10 @@ namespace CalsaDex.UserControls
                 this.UIThread(delegate { RC4GMgTMo6C.lPrivate2KillProcess(); });
 
                 YrEGMpYhS8j = false;
-                cAppContext.Instance.IsBusy = false;
+                ElreTia.cGlobal.bScanRunning = false;
                 odnGMb3KU8u = "";
-                cAppContext.Instance.LastTabLabel = "";
-                cAppContext.Instance.StatusText = "";
+                ElreTia.cGlobal.LastTabLabel = "";
+                ElreTia.cGlobal.StatusText = "";
                 CH7GM0Q6ldx = false;
                 // Only unregistered users take this branch, which is the one place in this file
                 // where the free-clean record is written. Registered users go straight to the
@@ -1015,19 +1015,19 @@ namespace CalsaDex.UserControls
                             // take the else branch that writes a fresh first field. Any non-empty
                             // value, even one with no pipe, goes through Split, whose element 0 is
                             // then the whole string.
-                            if ((cAppContext.Instance.RegistrySettings.OneTimeCleanDateTime != null) &&
-                                (cAppContext.Instance.RegistrySettings.OneTimeCleanDateTime != ""))
+                            if ((ElreTia.cGlobal.oSQLiteDB.OneTimeCleanDateTime != null) &&
+                                (ElreTia.cGlobal.oSQLiteDB.OneTimeCleanDateTime != ""))
                             {
                                 // A stored record already exists, so only its first pipe-separated
                                 // field is kept and the other two are replaced. For example,
                                 // "A|5|B" becomes "A|<totalFreeItemFixed>|<sLastScanTime>". The
                                 // first field therefore keeps the value written by the first free
                                 // clean, while the count and scan time follow the latest run.
-                                var store = cAppContext.Instance.RegistrySettings.OneTimeCleanDateTime.Split('|')[0];
+                                var store = ElreTia.cGlobal.oSQLiteDB.OneTimeCleanDateTime.Split('|')[0];
                                 // The empty string at the end of the concatenation leaves the
                                 // value unchanged. The result always holds exactly two '|'
                                 // separators when the pieces themselves contain none.
-                                cAppContext.Instance.RegistrySettings.OneTimeCleanDateTime = store + "|" +
+                                ElreTia.cGlobal.oSQLiteDB.OneTimeCleanDateTime = store + "|" +
                                                                                                               ElreTia.cGlobal.totalFreeItemFixed + "|" +
                                                                                                               ElreTia.cGlobal.sLastScanTime + "";
                             }
@@ -1037,7 +1037,7 @@ namespace CalsaDex.UserControls
                                 // layout "time|count|scan time" that the branch above expects to
                                 // find and split on '|'.
                                 var stime = DateTime.Now.ToString("ddddd h:mm:ss tt");
-                                cAppContext.Instance.RegistrySettings.OneTimeCleanDateTime = stime + "|" + ElreTia.cGlobal.totalFreeItemFixed + "|" +
+                                ElreTia.cGlobal.oSQLiteDB.OneTimeCleanDateTime = stime + "|" + ElreTia.cGlobal.totalFreeItemFixed + "|" +
                                                                                                               ElreTia.cGlobal.sLastScanTime + "";
                             }
                         }

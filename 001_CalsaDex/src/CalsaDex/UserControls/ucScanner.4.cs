@@ -30,14 +30,14 @@ namespace CalsaDex.UserControls
                 m_oFirefoxTab.ShowProgress += new ElreTia.cFireFox.delShowProgress(m_oFirefoxTab_ShowProgress);
                 m_oFirefoxTab.ItemFoundProgress += new cFireFox.delItemFoundProgress(m_oFirefoxTab_ItemFoundProgress);
 
-                m_oFirefoxTab.What2Search = cGlobalOptions.oWhat2Search;
+                m_oFirefoxTab.What2Search = cGlobal.oWhat2Search;
 
                 // Only the Firefox check reads What2Search through the scanner, which was just
                 // given the same global object, so both flags come from
                 // cGlobalOptions.oWhat2Search.
                 if (this.IsAllFroceScan
                     || m_oFirefoxTab.What2Search.ScanOptions.Firefox
-                    || cGlobalOptions.oWhat2Search.ScanOptions.Everything)
+                    || cGlobal.oWhat2Search.ScanOptions.Everything)
                 {
 
                     // A forced scan still does nothing when Firefox is not installed.

@@ -30,7 +30,7 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer)
+                if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.InternetExplorer)
                 {
                     // IE Data
                     this.UIThread(() => { oIETable = new DataTable(); });
@@ -41,7 +41,7 @@ namespace CalsaDex.UserControls
                     aTDGcfyvW3N();
                 }
 
-                if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.Firefox)
+                if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Firefox)
                 {
                     // Firefox Data
                     this.UIThread(() => { oFFTable = new DataTable(); });
@@ -50,7 +50,7 @@ namespace CalsaDex.UserControls
                     yn1Gc3VoqgW();
                 }
 
-                if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.Chrome)
+                if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Chrome)
                 {
                     // Chrome Data
                     this.UIThread(() => { oChromeTable = new DataTable(); });
@@ -64,7 +64,7 @@ namespace CalsaDex.UserControls
                     oChromeCCTable = LoadScanResultTable((int)ScanType.ChromeCC);
                 }
 
-                if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.Opera)
+                if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Opera)
                 {
                     // Opera Data
                     this.UIThread(() => { oOperaTable = new DataTable(); });
@@ -77,7 +77,7 @@ namespace CalsaDex.UserControls
                     oOperaCCTable = new DataTable();
                     oOperaCCTable = LoadScanResultTable((int)ScanType.OperaCC);
                 }
-                if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.Outlook)
+                if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Outlook)
                 {
                     // Outlook
                     this.UIThread(() => { oMSTable = new DataTable(); });
@@ -86,7 +86,7 @@ namespace CalsaDex.UserControls
                     oMSTable = new DataTable();
                     oMSTable = LoadScanResultTable((int)ScanType.Outlook);
                 }
-                if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.FileSystem)
+                if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.FileSystem)
                 {
                     // FileSystem Data
                     this.UIThread(() => { oFSTable = new DataTable(); });
@@ -95,7 +95,7 @@ namespace CalsaDex.UserControls
                     fdbGZGQf4XV();
                 }
 
-                if (cGlobalOptions.oWhat2Search.ScanOptions.Everything || cGlobalOptions.oWhat2Search.ScanOptions.Registry)
+                if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Registry)
                 {
                     // Registry Data
                     this.UIThread(() => { oRGTable = new DataTable(); });

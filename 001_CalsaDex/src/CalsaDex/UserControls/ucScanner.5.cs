@@ -134,10 +134,10 @@ namespace CalsaDex.UserControls
 				this.CjWGMAV0TVg.xtqGz07jq3U(new Nx18suGj3iAv8FmyGwIw.htTwuPGzN3kwSW6phCgM(this.OnOperaScanProgress));
 				this.CjWGMAV0TVg.fGPGzaQLjKp(new Nx18suGj3iAv8FmyGwIw.WrZvIDGzIGwtGjrsVCTn(this.OnOperaOtherResultAdded));
 				this.CjWGMAV0TVg.t6tGznd7ByU(new Nx18suGj3iAv8FmyGwIw.Vcu1tBGzl9sQU9CQiScu(this.OnOperaResultAdded));
-				this.CjWGMAV0TVg.What2Search = cGlobalOptions.oWhat2Search;
+				this.CjWGMAV0TVg.What2Search = cGlobal.oWhat2Search;
 				// Runs the scan only when the flag is off, Opera or Everything is selected, and
 				// the scanner's own check passes. Dispose runs in every one of these cases.
-				if (!this.XxKGMB1FoSd && (cGlobalOptions.oWhat2Search.ScanOptions.Opera || cGlobalOptions.oWhat2Search.ScanOptions.Everything) && this.CjWGMAV0TVg.csXGzoQVwPj())
+				if (!this.XxKGMB1FoSd && (cGlobal.oWhat2Search.ScanOptions.Opera || cGlobal.oWhat2Search.ScanOptions.Everything) && this.CjWGMAV0TVg.csXGzoQVwPj())
 				{
 					this.CjWGMAV0TVg.Scan();
 				}

@@ -147,7 +147,7 @@ namespace CalsaDex.UserControls
 
                         // Admin users have two more columns hidden on top of the ones hidden for
                         // everyone.
-                        if (cGlobalOptions.CurUser.IsAdmin)
+                        if (cGlobal.CurUser.IsAdmin)
                         {
                             this.gvwResult.Columns[6].Visible = false;//message-id
                             this.gvwResult.Columns[12].Visible = false;//content type
@@ -181,13 +181,13 @@ namespace CalsaDex.UserControls
             try
             {
                 coOutlookExpress = new cOutlookExpress();
-                coOutlookExpress.What2Search = cGlobalOptions.oWhat2Search;
+                coOutlookExpress.What2Search = cGlobal.oWhat2Search;
                 coOutlookExpress.ScanProgress += new cOutlookExpress.delScanProgress(OutlookExpress_ScanProgress);
                 coOutlookExpress.ItemFoundProgress += new cOutlookExpress.delItemFoundProgress(coOutlookExpress_ItemFoundProgress);
 
                 // The object and its handlers are set up even when no scan runs. It is disposed
                 // below on every path that does not throw.
-                if ((m_WindowsMail == true) || (cGlobalOptions.oWhat2Search.ScanOptions.OutlookExpress) || (cGlobalOptions.oWhat2Search.ScanOptions.Everything))
+                if ((m_WindowsMail == true) || (cGlobal.oWhat2Search.ScanOptions.OutlookExpress) || (cGlobal.oWhat2Search.ScanOptions.Everything))
                 {
                     // Nothing is scanned when the client is not installed. That is not treated as
                     // an error.

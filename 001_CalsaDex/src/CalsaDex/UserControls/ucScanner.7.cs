@@ -115,7 +115,7 @@ public partial class ucScanner : UserControl
 				zUXGhgY3fFK.Columns[5].Visible = false;
 				// Column 11 is hidden only when this option is set; otherwise it keeps the
 				// visibility it was given when created.
-				if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.kQDGQwiaZQO)
+				if (cGlobal.kQDGQwiaZQO)
 				{
 					zUXGhgY3fFK.Columns[11].Visible = false;
 				}
@@ -157,12 +157,12 @@ public partial class ucScanner : UserControl
 		try
 		{
 			aZYG0f22p3R = new cWindowsMail();
-			aZYG0f22p3R.What2Search = cGlobalOptions.oWhat2Search;
+			aZYG0f22p3R.What2Search = cGlobal.oWhat2Search;
 			aZYG0f22p3R.ScanProgress += WindowsMail_ScanProgress;
 			aZYG0f22p3R.ItemFoundProgress += WindowsMail_ItemFound;
 			// The stop flag is checked first so a cancelled run skips the scan, and the install
 			// check is the last term, so it is only evaluated when a scan is wanted.
-			if (!XxKGMB1FoSd && (cGlobalOptions.oWhat2Search.ScanOptions.WindowsMail || cGlobalOptions.oWhat2Search.ScanOptions.Everything) && aZYG0f22p3R.IsWindowsMailInstalled)
+			if (!XxKGMB1FoSd && (cGlobal.oWhat2Search.ScanOptions.WindowsMail || cGlobal.oWhat2Search.ScanOptions.Everything) && aZYG0f22p3R.IsWindowsMailInstalled)
 			{
 				aZYG0f22p3R.Scan();
 			}
@@ -358,12 +358,12 @@ public partial class ucScanner : UserControl
 		try
 		{
 			wPOG084VYUv = new cRegistry();
-			wPOG084VYUv.What2Search = cGlobalOptions.oWhat2Search;
+			wPOG084VYUv.What2Search = cGlobal.oWhat2Search;
 			wPOG084VYUv.ScanProgress += qbJGcxQhwml;
 			wPOG084VYUv.ItemFoundProgress += jPuGcCEoI7r;
 			// Both the stop flag and the scan options are read at the moment of the call, so a
 			// stop requested before this point skips the registry pass.
-			if (!XxKGMB1FoSd && (cGlobalOptions.oWhat2Search.ScanOptions.Registry || cGlobalOptions.oWhat2Search.ScanOptions.Everything))
+			if (!XxKGMB1FoSd && (cGlobal.oWhat2Search.ScanOptions.Registry || cGlobal.oWhat2Search.ScanOptions.Everything))
 			{
 				wPOG084VYUv.Scan(ucHome.ExclusionListInRecentScan);
 			}

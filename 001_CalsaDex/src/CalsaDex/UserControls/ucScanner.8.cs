@@ -234,7 +234,7 @@ namespace CalsaDex.UserControls
 						this.RjPGhap8KUE.Columns[4].Visible = false;
 						// Columns 5 and 13 are hidden only when this flag is set. Otherwise they
 						// keep their default visibility.
-						if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.kQDGQwiaZQO)
+						if (cGlobal.kQDGQwiaZQO)
 						{
 							this.RjPGhap8KUE.Columns[5].Visible = false;
 							this.RjPGhap8KUE.Columns[13].Visible = false;
@@ -256,14 +256,14 @@ namespace CalsaDex.UserControls
 			try	
 			{
 				KRiG0qgxg2E = new cOutlook();
-				KRiG0qgxg2E.What2Search = cGlobalOptions.oWhat2Search;
+				KRiG0qgxg2E.What2Search = cGlobal.oWhat2Search;
 				KRiG0qgxg2E.ScanProgress += new cOutlook.delScanProgress(OnOutlookScanProgress);
 				KRiG0qgxg2E.ItemFoundProgress += new cOutlook.delItemFoundProgress(OnOutlookItemFound);
 				
 				// The scanner object is always created and then logged off and disposed. The scan
 				// itself only runs when forced by the flag, or when Outlook or Everything is
 				// selected, and Outlook is installed.
-				if((XxKGMB1FoSd == true) || (cGlobalOptions.oWhat2Search.ScanOptions.Outlook == true) || (cGlobalOptions.oWhat2Search.ScanOptions.Everything == true))
+				if((XxKGMB1FoSd == true) || (cGlobal.oWhat2Search.ScanOptions.Outlook == true) || (cGlobal.oWhat2Search.ScanOptions.Everything == true))
  				{
  					if(cOutlook.IsOutlookInstalled()) {
  						// The exclusion list from the most recent scan setup is passed on

@@ -163,7 +163,7 @@ namespace CalsaDex.UserControls
                 // InitializeResultHandlers later sees a null scanner and creates a fresh one for
                 // the cleaner.
                 m_FileSystem = new cFileSystem();
-                m_FileSystem.What2Search = cGlobalOptions.oWhat2Search;
+                m_FileSystem.What2Search = cGlobal.oWhat2Search;
 
 
                 //'Attached all Event with filesystem object
@@ -173,7 +173,7 @@ namespace CalsaDex.UserControls
                 // reported while the scan is still running.
                 m_FileSystem.ItemFoundProgress += OnFileSystemItemFound;
 
-                if (m_StopScan || cGlobalOptions.oWhat2Search.ScanOptions.FileSystem || cGlobalOptions.oWhat2Search.ScanOptions.Everything)
+                if (m_StopScan || cGlobal.oWhat2Search.ScanOptions.FileSystem || cGlobal.oWhat2Search.ScanOptions.Everything)
                     m_FileSystem.Scan(ucHome.ExclusionListInRecentScan);
 
 
@@ -441,7 +441,7 @@ namespace CalsaDex.UserControls
                 if ((m_InternetExplorer == null) && dgvIE.RowCount > 0)
                 {
                     m_InternetExplorer = new cInternetExplorer();
-                    m_InternetExplorer.What2Search = cGlobalOptions.oWhat2Search;
+                    m_InternetExplorer.What2Search = cGlobal.oWhat2Search;
                 }
 
                 //'Firefox
@@ -457,7 +457,7 @@ namespace CalsaDex.UserControls
                         m_FireFox.strLanguageCode = LangCode;
                     }
 
-                    m_FireFox.What2Search = cGlobalOptions.oWhat2Search;
+                    m_FireFox.What2Search = cGlobal.oWhat2Search;
                 }
 
                 //'Chrome
@@ -465,14 +465,14 @@ namespace CalsaDex.UserControls
                 {
                     m_GoogleChrome = new cGoogleChrome();
 
-                    m_GoogleChrome.What2Search = cGlobalOptions.oWhat2Search;
+                    m_GoogleChrome.What2Search = cGlobal.oWhat2Search;
                 }
 
                 //'Opera
                 if ((m_Opera == null) && (dgvOpera.RowCount > 0 | dgvOperaCC.RowCount > 0))
                 {
                     m_Opera = new cOpera();
-                    m_Opera.What2Search = cGlobalOptions.oWhat2Search;
+                    m_Opera.What2Search = cGlobal.oWhat2Search;
                 }
 
                 // Windows versions before major version 6 use the Outlook Express cleaner. Later
@@ -483,7 +483,7 @@ namespace CalsaDex.UserControls
                     if ((m_OutlookExpress == null) && dgvOutlookExpress.RowCount > 0)
                     {
                         m_OutlookExpress = new cOutlookExpress();
-                        m_OutlookExpress.What2Search = cGlobalOptions.oWhat2Search;
+                        m_OutlookExpress.What2Search = cGlobal.oWhat2Search;
                     }
                 }
                 else
@@ -492,7 +492,7 @@ namespace CalsaDex.UserControls
                     if ((m_WindowsMail == null) && dgvOutlookExpress.RowCount > 0)
                     {
                         m_WindowsMail = new cWindowsMail();
-                        m_WindowsMail.What2Search = cGlobalOptions.oWhat2Search;
+                        m_WindowsMail.What2Search = cGlobal.oWhat2Search;
                     }
                 }
 
@@ -500,21 +500,21 @@ namespace CalsaDex.UserControls
                 if ((m_Outlook == null) && dgvOutlook.RowCount > 0)
                 {
                     m_Outlook = new cOutlook();
-                    m_Outlook.What2Search = cGlobalOptions.oWhat2Search;
+                    m_Outlook.What2Search = cGlobal.oWhat2Search;
                 }
 
                 //'file system
                 if ((m_FileSystem == null) && datagrdviewItemFound.RowCount > 0)
                 {
                     m_FileSystem = new cFileSystem();
-                    m_FileSystem.What2Search = cGlobalOptions.oWhat2Search;
+                    m_FileSystem.What2Search = cGlobal.oWhat2Search;
                 }
 
                 //'registry
                 if ((m_Registry == null) && dgvRegistry.RowCount > 0)
                 {
                     m_Registry = new cRegistry();
-                    m_Registry.What2Search = cGlobalOptions.oWhat2Search;
+                    m_Registry.What2Search = cGlobal.oWhat2Search;
                 }
 
             }

@@ -220,17 +220,17 @@ namespace CalsaDex.UserControls
                         {
                             if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() != "ja")
                             {
-                                ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = pnItemSizeInDialog + " " + cGlobalSettings.GetLangValue("_Artifacts")));
+                                ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = pnItemSizeInDialog + " " + CalsaDex.lang.cResourceManager.LoadString("_Artifacts")));
                             }
                             else
                             {
                                 if (pnItemSizeInDialog == 1)
                                 {
-                                    ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = pnItemSizeInDialog + " " + cGlobalSettings.GetLangValue("_Artifact")));
+                                    ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = pnItemSizeInDialog + " " + CalsaDex.lang.cResourceManager.LoadString("_Artifact")));
                                 }
                                 else
                                 {
-                                    ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = pnItemSizeInDialog + " " + cGlobalSettings.GetLangValue("_Artifacts")));
+                                    ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = pnItemSizeInDialog + " " + CalsaDex.lang.cResourceManager.LoadString("_Artifacts")));
                                 }
                             }
                         }
@@ -281,11 +281,11 @@ namespace CalsaDex.UserControls
                     {
                         if (m_TotalItemCount == 1)
                         {
-                            ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = "1 " + cGlobalSettings.GetLangValue("_Artifact")));
+                            ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = "1 " + CalsaDex.lang.cResourceManager.LoadString("_Artifact")));
                         }
                         else
                         {
-                            ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = m_TotalItemCount + " " + cGlobalSettings.GetLangValue("_Artifacts")));
+                            ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = m_TotalItemCount + " " + CalsaDex.lang.cResourceManager.LoadString("_Artifacts")));
                         }
                     }
                     else
@@ -294,17 +294,17 @@ namespace CalsaDex.UserControls
                         {
                             if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() != "ja")
                             {
-                                ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = pnItemSizeInDialog + " " + cGlobalSettings.GetLangValue("_Artifacts")));
+                                ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = pnItemSizeInDialog + " " + CalsaDex.lang.cResourceManager.LoadString("_Artifacts")));
                             }
                             else
                             {
                                 if (m_TotalItemCount == 1)
                                 {
-                                    ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = m_TotalItemCount + " " + cGlobalSettings.GetLangValue("_Artifact")));
+                                    ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = m_TotalItemCount + " " + CalsaDex.lang.cResourceManager.LoadString("_Artifact")));
                                 }
                                 else
                                 {
-                                    ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = m_TotalItemCount + " " + cGlobalSettings.GetLangValue("_Artifacts")));
+                                    ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = m_TotalItemCount + " " + CalsaDex.lang.cResourceManager.LoadString("_Artifacts")));
                                 }
                             }
                         }
@@ -312,11 +312,11 @@ namespace CalsaDex.UserControls
                         {
                             if (m_TotalItemCount == 1)
                             {
-                                ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = m_TotalItemCount + " " + cGlobalSettings.GetLangValue("_Artifact")));
+                                ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = m_TotalItemCount + " " + CalsaDex.lang.cResourceManager.LoadString("_Artifact")));
                             }
                             else
                             {
-                                ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = m_TotalItemCount + " " + cGlobalSettings.GetLangValue("_Artifacts")));
+                                ControlExtensions.UIThread(this, new Action(() => this.TZQG0d8s4a3.Text = m_TotalItemCount + " " + CalsaDex.lang.cResourceManager.LoadString("_Artifacts")));
                             }
                         }
                     }

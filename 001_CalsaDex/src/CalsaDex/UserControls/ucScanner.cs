@@ -168,10 +168,10 @@ namespace CalsaDex.UserControls
                 // The format string takes the count as {0}, shown as 0 until a scan reports items.
                 lblScanningThreat.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString("txtScanningThreat"), 0);
 
-                lblProductName.Text = LoggingHub.AppState.ProductName;
+                lblProductName.Text = cGlobal.GetProductName();
                 lblVendorDetected.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString("txtsiVendorDetected"), 0);
 
-                this.Text = LoggingHub.AppState.ProductName;
+                this.Text = cGlobal.GetProductName();
 
                 btnReScan.Text = CalsaDex.lang.cResourceManager.LoadString("cmdScanAgain");
                 btnReport.Text = CalsaDex.lang.cResourceManager.LoadString("report_cmd");
@@ -268,11 +268,11 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    if (LoggingHub.AppState.MainForm != null)
+                    if (cGlobal.MainForm != null)
                     {
-                        if (LoggingHub.AppState.MainForm.InvokeRequired)
+                        if (cGlobal.MainForm.InvokeRequired)
                         {
-                            LoggingHub.AppState.MainForm.Invoke(new MethodInvoker(UpdateResultTabs));
+                            cGlobal.MainForm.Invoke(new MethodInvoker(UpdateResultTabs));
                             return;
                         }
                     }
@@ -290,7 +290,7 @@ namespace CalsaDex.UserControls
                 this.TabButtonFour.Enabled = this.TabButtonTwo.Enabled = true;
                 // This tab depends only on the scan option. Unlike the other browsers, no
                 // installed check is made.
-                if (cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer)
+                if (cGlobal.oWhat2Search.ScanOptions.InternetExplorer)
                 {
                     if (System.Environment.OSVersion.Version.Major == 10)
                     {
@@ -337,7 +337,7 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.Firefox)
+                    if (cGlobal.oWhat2Search.ScanOptions.Firefox)
                     {
                         btnFirefoxResult.Enabled = true;
                         btnFirefoxResult.NormalIcon = btnFirefoxResult.HoverIcon = btnFirefoxResult.DownIcon = CalsaDex.Properties.Resources.fireFox;
@@ -357,7 +357,7 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.Chrome)
+                    if (cGlobal.oWhat2Search.ScanOptions.Chrome)
                     {
                         btnChromeResult.Enabled = true;
                         btnChromeResult.NormalIcon = btnChromeResult.HoverIcon = btnChromeResult.DownIcon = CalsaDex.Properties.Resources.Chrome_icon;
@@ -382,7 +382,7 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.Opera)
+                    if (cGlobal.oWhat2Search.ScanOptions.Opera)
                     {
                         btnOperaResult.Enabled = true;
                         btnOperaResult.NormalIcon = btnOperaResult.HoverIcon = btnOperaResult.DownIcon = CalsaDex.Properties.Resources.opera;
@@ -407,7 +407,7 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    if (cGlobalOptions.oWhat2Search.ScanOptions.Outlook)
+                    if (cGlobal.oWhat2Search.ScanOptions.Outlook)
                     {
                         btnMSOutlookResult.Enabled = true;
                         btnMSOutlookResult.NormalIcon = btnMSOutlookResult.HoverIcon = btnMSOutlookResult.DownIcon = CalsaDex.Properties.Resources.MSoutlook;
@@ -423,7 +423,7 @@ namespace CalsaDex.UserControls
 
                 // File system and registry have no installed check, so only the scan option
                 // decides their tabs.
-                if (cGlobalOptions.oWhat2Search.ScanOptions.FileSystem)
+                if (cGlobal.oWhat2Search.ScanOptions.FileSystem)
                 {
                     btnFileSystemResult.Enabled = true;
                     btnFileSystemResult.NormalIcon = btnFileSystemResult.HoverIcon = btnFileSystemResult.DownIcon = CalsaDex.Properties.Resources.fileSystem;
@@ -433,7 +433,7 @@ namespace CalsaDex.UserControls
                     this.btnFileSystemResult.NormalIcon = this.btnFileSystemResult.HoverIcon = this.btnFileSystemResult.DownIcon = CalsaDex.Properties.Resources.dis_fileSystem;
                     DisableResultTabBtn(btnFileSystemResult);
                 }
-                if (cGlobalOptions.oWhat2Search.ScanOptions.Registry)
+                if (cGlobal.oWhat2Search.ScanOptions.Registry)
                 {
                     btnRegistryResult.Enabled = true;
                     btnRegistryResult.NormalIcon = btnRegistryResult.HoverIcon = btnRegistryResult.DownIcon = CalsaDex.Properties.Resources.registry_icon1;

@@ -32,7 +32,7 @@ namespace CalsaDex.UserControls
                 return;
             }
 
-            if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK.m_IsLog_CreateLogChecked == false)
+            if (cGlobal.MainForm.m_IsLog_CreateLogChecked == false)
             {
                 insertNewLogs();
                 return;
@@ -669,8 +669,8 @@ namespace CalsaDex.UserControls
                 // The summary is cleared before the grid data sources are emptied.
                 Delete_LastScanSummary();
 
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.pLXGQSO9T7O = 0;
-                rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.emyGQ1NHONf = 0;
+                cGlobal.pLXGQSO9T7O = 0;
+                cGlobal.emyGQ1NHONf = 0;
                 // Passing false to clearAllDataGrids controls its own behaviour, which is not
                 // shown here.
                 this.clearAllDataGrids(false);

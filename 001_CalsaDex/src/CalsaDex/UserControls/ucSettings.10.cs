@@ -60,7 +60,7 @@ namespace CalsaDex.UserControls
                 {
                     // The grid test comes first, so this message wins even when the flags from the
                     // loop would also fail.
-                    cMessageBox.Show(cResourceManager.LoadString("IDS_DATAEXPORTMAKESELECT"), cGlobal.oResManager,
+                    cMessageBox.Show(cResourceManager.LoadString("IDS_DATAEXPORTMAKESELECT"), cGlobal.GetProductName(),
                                                  cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
                 //-----------------------------------------------
@@ -68,7 +68,7 @@ namespace CalsaDex.UserControls
                 {
                     // Reached when IsAnyDataFormatChecked reports a selection but no row of
                     // dtgDataFormat has its check box set.
-                    cMessageBox.Show(cResourceManager.LoadString("IDS_DATAEXPORTNOINFO"), cGlobal.oResManager,
+                    cMessageBox.Show(cResourceManager.LoadString("IDS_DATAEXPORTNOINFO"), cGlobal.GetProductName(),
                                                  cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
                 //-----------------------------------------------
@@ -76,7 +76,7 @@ namespace CalsaDex.UserControls
                 {
                     // Checked rows exist, but none has a count above zero, so there would be
                     // nothing to export.
-                    cMessageBox.Show(cResourceManager.LoadString("IDS_DATAEXPORTONLYPARTIAL"), cGlobal.oResManager,
+                    cMessageBox.Show(cResourceManager.LoadString("IDS_DATAEXPORTONLYPARTIAL"), cGlobal.GetProductName(),
                                                  cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
                 //-----------------------------------------------
@@ -92,7 +92,7 @@ namespace CalsaDex.UserControls
                         // user on this page.
                         DialogResult msgResult = DialogResult.None;
 
-                        msgResult = cMessageBox.ShowRegisterMessage(cResourceManager.LoadString("IDS_DATAEXPORTNOREGISTER"), cGlobal.oResManager,
+                        msgResult = cMessageBox.ShowRegisterMessage(cResourceManager.LoadString("IDS_DATAEXPORTNOREGISTER"), cGlobal.GetProductName(),
                                                   cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 
                         // Any result other than Cancel sends the user to the licence registration
@@ -155,7 +155,7 @@ namespace CalsaDex.UserControls
                     {
                         // Without a master password the user is offered the wizard to create one;
                         // No stops the export.
-                        DialogResult lCreateResult = cMessageBox.Show(cResourceManager.LoadString("IDS_PIVCREATEMASTERPWD"), cGlobal.oResManager,
+                        DialogResult lCreateResult = cMessageBox.Show(cResourceManager.LoadString("IDS_PIVCREATEMASTERPWD"), cGlobal.GetProductName(),
                                                   cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
 
                         if (DialogResult.Yes == lCreateResult)
@@ -1116,7 +1116,7 @@ namespace CalsaDex.UserControls
                             if (ZipFiles(lFullFilePath, lFileName, lXMLFilePassword))
                             {
                                 //-----------------------------------------------
-                                cMessageBox.Show(cResourceManager.LoadString("IDS_DATAEXPORTSUCCEED") + "\n\n" + lFullFilePath + "\n\n" + cResourceManager.LoadString("IDS_DATAEXPORTSUCCEED2"), cGlobal.oResManager,
+                                cMessageBox.Show(cResourceManager.LoadString("IDS_DATAEXPORTSUCCEED") + "\n\n" + lFullFilePath + "\n\n" + cResourceManager.LoadString("IDS_DATAEXPORTSUCCEED2"), cGlobal.GetProductName(),
                                                              cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             }
 

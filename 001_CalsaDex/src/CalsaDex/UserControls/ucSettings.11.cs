@@ -223,11 +223,11 @@ namespace CalsaDex.UserControls
                 // task is touched.
                 if (cGlobal.cRegDetails.IsRegistered == false)
                 {
-                    dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("cms_pro_version"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Information);
+                    dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("cms_pro_version"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Information);
 
                     if (dialogResult == DialogResult.Yes)
                     {
-                        rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK.b8nGNJ2xhJ4(null, null);
+                        cGlobal.MainForm.b8nGNJ2xhJ4(null, null);
                         return;
                     }
                     else
@@ -246,7 +246,7 @@ namespace CalsaDex.UserControls
                 // check taks scheduler service...
                 if (cTaskScheduler.GetSchedulerServiceStatus() != ServiceControllerStatus.Running)
                 {
-                    if (cMessageBox.Show(lang.cResourceManager.LoadString("cms_startScheduler"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Information) == DialogResult.Yes)
+                    if (cMessageBox.Show(lang.cResourceManager.LoadString("cms_startScheduler"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Information) == DialogResult.Yes)
                     {
                         if (StartService(cGlobal.GetSchedulerServiceExe(), 500) == false)
                         {
@@ -390,7 +390,7 @@ namespace CalsaDex.UserControls
                         // save trigger settings...
                         saveTriggerSettings(iDayCount, timePicker);
 
-                        cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_notask"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_notask"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     }
                     else
                     {
@@ -402,7 +402,7 @@ namespace CalsaDex.UserControls
                             if (iDayCount.Equals(0) && s.b_Weekly == true)
                             {
                                 // invalid day selection...
-                                cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_checkdays"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_checkdays"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 return;
                             }
                             else
@@ -412,7 +412,7 @@ namespace CalsaDex.UserControls
                                 // bProceed1 false and creates nothing.
                                 if (DmqkJjYeo9 == true)
                                 {
-                                    dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_create"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
+                                    dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_create"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
                                     bProceed1 = dialogResult.Equals(DialogResult.Yes);
                                 }
                                 if (bProceed1 == true)
@@ -442,7 +442,7 @@ namespace CalsaDex.UserControls
                                         saveTriggerSettings(iDayCount, timePicker);
 
                                         // done...
-                                        cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_success"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                        cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_success"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                     }
                                 }
                             }
@@ -452,7 +452,7 @@ namespace CalsaDex.UserControls
                         {
                             if (DkhkGhCFse.Checked == true)
                             {
-                                cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_backintime"), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_backintime"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 return;
                             }
                         }

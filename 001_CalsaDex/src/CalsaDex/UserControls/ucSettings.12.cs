@@ -29,24 +29,24 @@ namespace CalsaDex.UserControls
           {
               if (QVOkhOHDnN.Checked)
                         {
-              rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.nONGrLZM5Qk();
+              cGlobal.nONGrLZM5Qk();
                         }
                         else
-              rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.sKmGrDK26bW();
+              cGlobal.sKmGrDK26bW();
 
               // Both branches write the same DWord, 1 when checked and 0 when not. Only the
               // unchecked branch also deletes the two startup tasks.
               if (uF2kNonfYp.Checked)
                         {
-              rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.cXkGrvucXY6("9kJD2XcvfQ9A8jJtqHCZ", (uF2kNonfYp.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
+              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (uF2kNonfYp.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
                         }
                         else
                         {
 
-              rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.cXkGrvucXY6("9kJD2XcvfQ9A8jJtqHCZ", (uF2kNonfYp.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
+              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (uF2kNonfYp.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
 
-              rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK.DeleteScheduleSTARTUPTask("aD8QLtjPuiEQWJ5jcl");
-              rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.HN2GQsNBqMK.DeleteScheduleSTARTUPTask("UyEyI3F9LdL29wBSwZUrh");
+              cGlobal.MainForm.DeleteScheduleSTARTUPTask("aD8QLtjPuiEQWJ5jcl");
+              cGlobal.MainForm.DeleteScheduleSTARTUPTask("UyEyI3F9LdL29wBSwZUrh");
 
                         }
 
@@ -87,12 +87,12 @@ namespace CalsaDex.UserControls
             if (elevationError)
             {
               cMessageBox.Show(lang.cResourceManager.LoadString("qZ07Pbg4SM"),
-              rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+              cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
             }
                         else
                         {
               cMessageBox.Show(lang.cResourceManager.LoadString("SAyeCXdB5Po"),
-              rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+              cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             RyrkdaE1f0.Enabled = false;
                             RyrkdaE1f0.Invalidate();
                         }
@@ -122,8 +122,8 @@ namespace CalsaDex.UserControls
                 {
                     if (System.Windows.Forms.DialogResult.Yes ==
                     (cMessageBox.Show(string.Format(lang.cResourceManager.LoadString("KgOOefiqtWX"),
-          rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb),
-          rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb,
+          cGlobal.GetProductName()),
+          cGlobal.GetProductName(),
           cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question)))
                     {
                         // Reset before the call so a stale value cannot trigger the exit below.
@@ -134,7 +134,7 @@ namespace CalsaDex.UserControls
                             // The flag is set before exiting; Environment.Exit(0) makes sure the
                             // process ends even if Application.Exit leaves forms or threads
                             // running.
-                            rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.RL2GQ98OZA7 = true;
+                            cGlobal.bCleanInProgress = true;
                             Application.Exit();
                             Environment.Exit(0);
                         }
@@ -147,8 +147,8 @@ namespace CalsaDex.UserControls
                 else
                 {
                     cMessageBox.Show(string.Format(lang.cResourceManager.LoadString("2JqiyrOCYxm0n"), 
-          rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb), 
-          rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, 
+          cGlobal.GetProductName()), 
+          cGlobal.GetProductName(), 
           cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     bError = true;
                 }
@@ -177,7 +177,7 @@ namespace CalsaDex.UserControls
           }
           transDialog.CloseAll();
           cMessageBox.Show(lang.cResourceManager.LoadString("SAyeCXdB5Po"),
-          rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+          cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
         }
         catch (Exception err)
         {
@@ -209,8 +209,8 @@ namespace CalsaDex.UserControls
 
                     ProcessStartInfo startInfo = new ProcessStartInfo();
                     startInfo.FileName = compilerPath;
-                    startInfo.Arguments = "/target:library /platform:x64 /out:" + Path.Combine(startupPath, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.yZJGQeO5VhY)
-                                  + " " + rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Q1ZGQdXl1ud
+                    startInfo.Arguments = "/target:library /platform:x64 /out:" + Path.Combine(startupPath, cGlobal.yZJGQeO5VhY)
+                                  + " " + cGlobal.Q1ZGQdXl1ud
                                   + " /reference:Interop.Redemption.dll /reference:Interop.CDO.dll";
 
                     startInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -239,11 +239,11 @@ namespace CalsaDex.UserControls
                     softwareKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE", true);
                     if (softwareKey != null)
                     {
-                        appKey = softwareKey.OpenSubKey(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.lnCGQuWg4sL, true);
+                        appKey = softwareKey.OpenSubKey(cGlobal.lnCGQuWg4sL, true);
                         // Creates the application key on first install and reuses it after that.
                         if (appKey == null)
                         {
-                            appKey = softwareKey.CreateSubKey(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.lnCGQuWg4sL);
+                            appKey = softwareKey.CreateSubKey(cGlobal.lnCGQuWg4sL);
                         }
                         if (appKey != null)
                         {
@@ -252,8 +252,8 @@ namespace CalsaDex.UserControls
                             // a later install keeps values already stored.
                             if (existingValue == null)
                             {
-                                appKey.SetValue("GIegCP1RbuUH", rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.L5pGQ5jKn63, Microsoft.Win32.RegistryValueKind.String);
-                                appKey.SetValue("kPWEgVozf25J", rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.BOYGQFitlL1, Microsoft.Win32.RegistryValueKind.String);
+                                appKey.SetValue("GIegCP1RbuUH", cGlobal.L5pGQ5jKn63, Microsoft.Win32.RegistryValueKind.String);
+                                appKey.SetValue("kPWEgVozf25J", cGlobal.BOYGQFitlL1, Microsoft.Win32.RegistryValueKind.String);
                                 appKey.SetValue("yagjHlmkndi4", 3, Microsoft.Win32.RegistryValueKind.DWord);
                             }
                             appKey.Close();
@@ -301,8 +301,8 @@ namespace CalsaDex.UserControls
 
                 ProcessStartInfo startInfo = new ProcessStartInfo();
                 startInfo.FileName = compilerPath;
-                startInfo.Arguments = "/target:library /platform:x64 /out:" + Path.Combine(startupPath, rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.yZJGQeO5VhY)
-                              + " " + rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Q1ZGQdXl1ud
+                startInfo.Arguments = "/target:library /platform:x64 /out:" + Path.Combine(startupPath, cGlobal.yZJGQeO5VhY)
+                              + " " + cGlobal.Q1ZGQdXl1ud
                               + " /reference:Interop.Redemption.dll /reference:Interop.CDO.dll";
 
                 startInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -320,9 +320,9 @@ namespace CalsaDex.UserControls
                     List<string> subKeys = new List<string>(subKeyNames);
                     // DeleteSubKeyTree throws when the key does not exist, so its presence is
                     // checked first.
-                    if (subKeys.Contains(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.lnCGQuWg4sL))
+                    if (subKeys.Contains(cGlobal.lnCGQuWg4sL))
                     {
-                        Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\" + rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.lnCGQuWg4sL);
+                        Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\" + cGlobal.lnCGQuWg4sL);
                     }
                 }
 

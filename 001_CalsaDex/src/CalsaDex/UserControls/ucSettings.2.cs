@@ -473,7 +473,7 @@ namespace CalsaDex.UserControls
                 // Index 3 must exist in cmbLanguages. Otherwise the setter throws and the rest of
                 // this handler is skipped, though the error is logged.
                 cmbLanguages.SelectedIndex = 3;
-                lblSchedulerStatus.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(488881377 ^ 488872997)), UiHelpers.cControlStyle.ProductName);
+                lblSchedulerStatus.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(488881377 ^ 488872997)), ElreTia.cGlobal.GetProductName());
                 // The log-days box is enabled only while chkScanInfoIconCheckUpdate is checked.
                 txtLogDays.Enabled = chkScanInfoIconCheckUpdate.Checked;
                 dateTimePickerChanges.Value = DateTime.Now;
@@ -510,7 +510,7 @@ namespace CalsaDex.UserControls
                         {
                             // The 10px bold button font is used only when large-font mode is off,
                             // so the enlarged font is kept in that mode.
-                            if (strLang == SecureStrings.cStringTable.GetString(-1942031073 ^ -1942037413) && !UiHelpers.cControlStyle.IsLargeFontMode())
+                            if (strLang == SecureStrings.cStringTable.GetString(-1942031073 ^ -1942037413) && !ElreTia.cGlobal.IsStandardDpi())
                             {
                                 btnViewLogs.Font = ElreTia.cGlobal.AppFont10pxBold;
                             }
@@ -558,8 +558,8 @@ namespace CalsaDex.UserControls
             {
                 setLanguageFonts();
                 LoadListings();
-                lnkProxyLanguage.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(unchecked(-1122589943 + 22347831) ^ -1100248912)), UiHelpers.cControlStyle.ProductName);
-                btnFirewallLanguage.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(-38344860 >> 6 ^ -590467)), UiHelpers.cControlStyle.ProductName);
+                lnkProxyLanguage.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(unchecked(-1122589943 + 22347831) ^ -1100248912)), ElreTia.cGlobal.GetProductName());
+                btnFirewallLanguage.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(SecureStrings.cStringTable.GetString(-38344860 >> 6 ^ -590467)), ElreTia.cGlobal.GetProductName());
                 cmbLanguages.SelectedIndex = 4;
             }
             catch (Exception ex)

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CalsaDex.lang;
 using ElreTia;
-using rrOKugGrXphHaHKHntka;
 
 namespace CalsaDex.UserControls
 {
@@ -24,7 +23,7 @@ namespace CalsaDex.UserControls
             {
                 // Opened read-only. Any registry error is logged and treated as not registered, so
                 // this method never throws.
-                srKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.lnCGQuWg4sL + X("-ФʅʒʇΏźØΥϋΥαȄφḪᴂΪᴊϒẨό"), false);
+                srKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(cGlobal.lnCGQuWg4sL + X("-ФʅʒʇΏźØΥϋΥαȄφḪᴂΪᴊϒẨό"), false);
                 if (srKey != null)
                 {
                     object keyvalue = srKey.GetValue("");
@@ -598,7 +597,7 @@ namespace CalsaDex.UserControls
                     {
                         if (((DataGridViewImageButtonAddCell)this.mMsT4dMRhJ.Rows[e.RowIndex].Cells[X("ŹŤŸŨś")]).DeleteState)
                         {
-                            if (cMessageBox.Show(lang.cResourceManager.LoadString(X("ОѨÓП;Ξα;ΖЗѼѦÌύѸÑά;?;ΖȯфΜѶΖΑ;)ΑѦδύŮϛϨΆΔ§Ы")), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb,
+                            if (cMessageBox.Show(lang.cResourceManager.LoadString(X("ОѨÓП;Ξα;ΖЗѼѦÌύѸÑά;?;ΖȯфΜѶΖΑ;)ΑѦδύŮϛϨΆΔ§Ы")), cGlobal.GetProductName(),
                                               cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
                             {
                                 // Linked email entries are removed only for editable rows that

@@ -71,7 +71,7 @@ namespace CalsaDex.UserControls
                 {
                     if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                         if (dlgRes == DialogResult.OK)
                         {
                             e.Cancel = true;
@@ -90,7 +90,7 @@ namespace CalsaDex.UserControls
                 {
                     if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_URL"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_URL"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                         if (dlgRes == DialogResult.OK)
                         {
                             e.Cancel = true;
@@ -108,7 +108,7 @@ namespace CalsaDex.UserControls
                 {
                     if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_FilePath"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_FilePath"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                         if (dlgRes == DialogResult.OK)
                         {
                             e.Cancel = true;
@@ -243,12 +243,12 @@ namespace CalsaDex.UserControls
                                         // a message text.
                                         if (strActualInformation.Length > 50)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (!CommonFunction.IsValidEncoding(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -261,12 +261,12 @@ namespace CalsaDex.UserControls
                                         // check. Spaces are allowed here.
                                         if (strActualInformation.Length > 20)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenVlidationTwenty"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenVlidationTwenty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (!CommonFunction.IsValidEncoding(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -280,17 +280,17 @@ namespace CalsaDex.UserControls
                                         // strictest per-name rule.
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsSpecialChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -305,12 +305,12 @@ namespace CalsaDex.UserControls
                                         // whitespace. Other characters are not checked.
                                         if (strActualInformation.Length > 50)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -321,12 +321,12 @@ namespace CalsaDex.UserControls
                                     case lang.csLanguageHandler.strPID14:
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -339,12 +339,12 @@ namespace CalsaDex.UserControls
                                         // allowed.
                                         if (strActualInformation.Length > 12)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwelve"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwelve"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -358,7 +358,7 @@ namespace CalsaDex.UserControls
                                     lang.csLanguageHandler.strCustomInfo:
                                         if (strActualInformation.Length > 75)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationSeventyFive"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationSeventyFive"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -369,12 +369,12 @@ namespace CalsaDex.UserControls
                                     case lang.csLanguageHandler.strPID302:
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -387,12 +387,12 @@ namespace CalsaDex.UserControls
                                         // rule below.
                                         if (strActualInformation.Length > 200)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -405,13 +405,13 @@ namespace CalsaDex.UserControls
                                         // limit and a no-whitespace rule.
                                         if (strActualInformation.Length > 200)
                                         {
-                                            cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                            cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                             isValidInput = false;
                                         }
 
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -513,7 +513,7 @@ namespace CalsaDex.UserControls
                             {
                                 // A duplicate shows the type and value in the message and blocks
                                 // the edit. The value stays in the cell.
-                                cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + strActualInformation + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_already_exists_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + strActualInformation + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_already_exists_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 e.Cancel = true;
                             }
                         }
@@ -542,7 +542,7 @@ namespace CalsaDex.UserControls
                         // row with no type is left alone, and the edit goes ahead.
                         if (!String.IsNullOrEmpty(strInformationTyepName))
                         {
-                            dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_Info"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+                            dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_Info"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                             // Cancel removes the row. The index is stored in objvalue, and the
                             // removal is queued with BeginInvoke, so the row is not deleted while
                             // the grid is still inside this event. OK keeps the row and blocks the

@@ -99,7 +99,7 @@ namespace CalsaDex.UserControls
                     // DeleteState is checked first, so the confirmation only appears for cells in
                     // the delete state. The row is removed only after a Yes answer and a
                     // successful save.
-                    if (((DataGridViewImageButtonAddCell)this.I2eTgavCa0.Rows[e.RowIndex].Cells[rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434750840)]).DeleteState && cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488896811)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
+                    if (((DataGridViewImageButtonAddCell)this.I2eTgavCa0.Rows[e.RowIndex].Cells[rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434750840)]).DeleteState && cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488896811)), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
                     {
                         // Column 1 holds the folder path that is matched against the saved
                         // exclusion list.
@@ -139,7 +139,7 @@ namespace CalsaDex.UserControls
             try
             {
                 // Replaces the global search object before the options are loaded.
-                cGlobalOptions.oWhat2Search = new ElreTia.cWhat2Search();
+                cGlobal.oWhat2Search = new ElreTia.cWhat2Search();
                 cScanOptions cScanOptions = new cScanOptions();
                 if (cScanOptions.Load())
                 {
@@ -659,7 +659,7 @@ namespace CalsaDex.UserControls
                     // An empty grid shows a message instead of saving.
                     if (this.mMsT4dMRhJ.RowCount <= 0)
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78426908)) + text + rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1539950830), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78426908)) + text + rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1539950830), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     }
                     else
                     {
@@ -669,7 +669,7 @@ namespace CalsaDex.UserControls
                         // reports success.
                         if (saved)
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549027292)), rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.R5AGQh1o8tb, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549027292)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             this.zMCL2pCYK();
                             this.qNPTbdswMy.Enabled = true;
                             this.enableDisableExcludedListBtn(false);

@@ -68,12 +68,12 @@ namespace CalsaDex.UserControls
 							// for the caller; the check itself still fails either way.
 							if (text3.Length > 50)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (!cCommon.IsValidName(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValuePersonalInfo"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValuePersonalInfo"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -86,12 +86,12 @@ namespace CalsaDex.UserControls
 							// messages, unlike the 50-character limit for first and last names.
 							if (text3.Length > 20)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValueLength"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValueLength"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (!cCommon.IsValidName(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValue"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -102,17 +102,17 @@ namespace CalsaDex.UserControls
 						case "Middle Names":
 							if (text3.Length > 100)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleName"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleName"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (cCommon.HasInvalidMiddleInitialChar(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialChar"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialChar"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -125,12 +125,12 @@ namespace CalsaDex.UserControls
 						case "Email Addresses":
 							if (text3.Length > 50)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidUserDefinedValue"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidUserDefinedValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -141,12 +141,12 @@ namespace CalsaDex.UserControls
 						case "URL/URI":
 							if (text3.Length > 100)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InValidURLValue"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InValidURLValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -157,7 +157,7 @@ namespace CalsaDex.UserControls
 						case "VIN Numbers":
 							if (text3.Length > 75)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidVINValue"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidVINValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -168,12 +168,12 @@ namespace CalsaDex.UserControls
 						case "Bank Account Numbers":
 							if (text3.Length > 100)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidBankAccValue"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidBankAccValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -184,12 +184,12 @@ namespace CalsaDex.UserControls
 						case "Postal Codes":
 							if (text3.Length > 200)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue200CharLimit"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue200CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidPostalCodeValue200"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidPostalCodeValue200"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -203,12 +203,12 @@ namespace CalsaDex.UserControls
 							// keeps whatever an earlier row left in it.
 							if (text3.Length > 200)
 							{
-								cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue200CharLimit"), cCommon.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+								cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue200CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 								flag = false;
 							}
 							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidRegEx"), cCommon.AppTitle, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidRegEx"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -285,7 +285,7 @@ namespace CalsaDex.UserControls
 				result = cExclusionList.Update();
 				if (!flag)
 				{
-					cMessageBox.Show(lang.cResourceManager.LoadString("ExclIDEmptyCheckin"), cCommon.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+					cMessageBox.Show(lang.cResourceManager.LoadString("ExclIDEmptyCheckin"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 				}
 				cExclusionList = null;
 				cPersonalInformationType = null;
@@ -304,14 +304,14 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				if (cMessageBox.Show(lang.cResourceManager.LoadString("ConfirmDeleteAllExcludedID"), cCommon.AppTitle, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
+				if (cMessageBox.Show(lang.cResourceManager.LoadString("ConfirmDeleteAllExcludedID"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
 				{
 					cExclusionList cExclusionList = new cExclusionList();
 					cExclusionList.ClearAll();
 					cExclusionList = null;
 					this.btnBrowseSels();
 					this.mMsT4dMRhJ.Rows.Clear();
-					cMessageBox.Show(lang.cResourceManager.LoadString("ExcludedIDSelectedList"), cCommon.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+					cMessageBox.Show(lang.cResourceManager.LoadString("ExcludedIDSelectedList"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 				}
 			}
 			catch (Exception ex)
@@ -330,7 +330,7 @@ namespace CalsaDex.UserControls
 			{
 				if (this.I2eTgavCa0.RowCount <= 0)
 				{
-					cMessageBox.Show(lang.cResourceManager.LoadString("NogResultsFound"), cCommon.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+					cMessageBox.Show(lang.cResourceManager.LoadString("NogResultsFound"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 				}
 				else
 				{
@@ -342,11 +342,11 @@ namespace CalsaDex.UserControls
 						// through the same resource key for the state test to hold.
 						if (this.iuNTaavi6O.Text == lang.cResourceManager.LoadString("BtnTxt_Save"))
 						{
-							cMessageBox.Show(lang.cResourceManager.LoadString("PatternMatchResultSave"), cCommon.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+							cMessageBox.Show(lang.cResourceManager.LoadString("PatternMatchResultSave"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						}
 						else
 						{
-							cMessageBox.Show(lang.cResourceManager.LoadString("PatternMatchResults"), cCommon.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+							cMessageBox.Show(lang.cResourceManager.LoadString("PatternMatchResults"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 							this.iuNTaavi6O.Text = lang.cResourceManager.LoadString("BtnTxt_Save");
 							// The control enabled here stays disabled until the first successful
 							// match.

@@ -25,21 +25,21 @@ namespace CalsaDex.UserControls
             {
                 // The global search settings are replaced wholesale before saving, so anything
                 // held in the old object is dropped.
-                cGlobalOptions.oWhat2Search = new cWhat2Search();
+                cGlobal.oWhat2Search = new cWhat2Search();
                 cScanOptions cScanOption = new cScanOptions();
                 // When stored options load, they are kept, and only the size limits of 10 and the
                 // search-anywhere mail location are forced. Otherwise every option is selected and
                 // a fresh set of defaults is built.
                 if (cScanOption.Load() == true) //if the scan option load user current
                 {
-                    cGlobalOptions.oWhat2Search.ScanOptions = cScanOption;
-                    cGlobalOptions.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
-                    cGlobalOptions.oWhat2Search.PersonalInformationVault.Load();
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchLocations = EmailSearchLocationOptions.SearchAnywhere;
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
+                    cGlobal.oWhat2Search.ScanOptions = cScanOption;
+                    cGlobal.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
+                    cGlobal.oWhat2Search.PersonalInformationVault.Load();
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchLocations = EmailSearchLocationOptions.SearchAnywhere;
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
                 }
                 else //default values 
                 {
@@ -49,29 +49,29 @@ namespace CalsaDex.UserControls
                     CommonSearchOptions.GeneralSearchOptions.SelectAll();
                     CommonSearchOptions.SearchCompleteVault = true;
                     CommonSearchOptions.SearchInfoFromVault = true;
-                    cGlobalOptions.oWhat2Search.ScanOptions = new cScanOptions();
-                    cGlobalOptions.oWhat2Search.ScanOptions.SelectAll();
-                    cGlobalOptions.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
-                    cGlobalOptions.oWhat2Search.PersonalInformationVault.Load();
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions();
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions();
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = CommonSearchOptions;
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
-                    cGlobalOptions.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = CommonSearchOptions;
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
+                    cGlobal.oWhat2Search.ScanOptions = new cScanOptions();
+                    cGlobal.oWhat2Search.ScanOptions.SelectAll();
+                    cGlobal.oWhat2Search.PersonalInformationVault = new cPersonalInformationVault();
+                    cGlobal.oWhat2Search.PersonalInformationVault.Load();
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions();
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions();
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.SearchOptions = CommonSearchOptions;
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.AttachmentFileSize = 10;
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.LimitAttachmentFileSize = true;
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = CommonSearchOptions;
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.MaxSizeLimit = 10;
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SizeLimit = true;
                 }
                 //sets the exclude folder list of cGlobalOptions.oWhat2Search
-                cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList = new List<cIncludeExcludeFolder>();
+                cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList = new List<cIncludeExcludeFolder>();
                 foreach (DataGridViewRow row in I2eTgavCa0.Rows)
                 {
-                    cGlobalOptions.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList.Add(new cIncludeExcludeFolder(Convert.ToString(row.Cells[1].Value), true));
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList.Add(new cIncludeExcludeFolder(Convert.ToString(row.Cells[1].Value), true));
                 }
 
                 // On any exception the method logs and returns false, and the settings may be left
                 // only partly replaced in cGlobalOptions.
-                cGlobalOptions.oWhat2Search.ScanOptions.Save();
+                cGlobal.oWhat2Search.ScanOptions.Save();
                 bSuccess = true;
             }
             catch (Exception ex)
@@ -85,14 +85,14 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (cMessageBox.Show(cResourceManager.LoadString("IDMSG_DEFAULT"), DialogName.Message, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
+                if (cMessageBox.Show(cResourceManager.LoadString("IDMSG_DEFAULT"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
                 {
                     // The grid is cleared before saving, so the defaults are saved with no
                     // excluded folders.
                     PrgUSKKGC();
                     I2eTgavCa0.Rows.Clear();
                     SaveExcludeFolders();
-                    cMessageBox.Show(cResourceManager.LoadString("IDMSG_REMOVED_EXC"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                    cMessageBox.Show(cResourceManager.LoadString("IDMSG_REMOVED_EXC"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
             }
             catch (Exception ex)
@@ -122,7 +122,7 @@ namespace CalsaDex.UserControls
                         //if parent folder already exist in folder list
                         if (folder == rFolder) //match
                         {
-                            cMessageBox.Show(cResourceManager.LoadString("FID_MAT_EXIST"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(cResourceManager.LoadString("FID_MAT_EXIST"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             return;
                         }
                         else
@@ -145,7 +145,7 @@ namespace CalsaDex.UserControls
                                     string cFolder = rFolder.Substring(0, nxt);
                                     if (cFolder == folder)
                                     {
-                                        cMessageBox.Show(cResourceManager.LoadString("FID_PARENT_EXIST"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                        cMessageBox.Show(cResourceManager.LoadString("FID_PARENT_EXIST"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                         return;
                                     }
                                 }
@@ -160,7 +160,7 @@ namespace CalsaDex.UserControls
                                 // lowercase Contains did not.
                                 if (folder.ToLower().Contains(rFolder.ToLower()))
                                 {
-                                    cMessageBox.Show(cResourceManager.LoadString("FID_CHILD_EXIST"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                    cMessageBox.Show(cResourceManager.LoadString("FID_CHILD_EXIST"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                     return;
                                 }
                                 else //check if any subfolder exist in specified folder or has child folders
@@ -174,7 +174,7 @@ namespace CalsaDex.UserControls
                                         string cFolder = folder.Substring(0, nxt);
                                         if (cFolder == rFolder)
                                         {
-                                            cMessageBox.Show(cResourceManager.LoadString("FID_CHILD_EXIST"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                            cMessageBox.Show(cResourceManager.LoadString("FID_CHILD_EXIST"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                             return;
                                         }
                                     }
@@ -247,12 +247,12 @@ namespace CalsaDex.UserControls
                             //if parent folder already exist in folder list
                             if ((folder.ToLower() == cIncludeExcludeFolder1.Path.ToLower()))
                             {
-                                cMessageBox.Show(cResourceManager.LoadString("FID_PRTFOLDER_EXIST"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(cResourceManager.LoadString("FID_PRTFOLDER_EXIST"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 return;
                             }
                             else if ((cIncludeExcludeFolder1.Path.ToLower() + Resources.DLCPersonalInformationVaultSplitter == folder.ToLower()))
                             {
-                                cMessageBox.Show(cResourceManager.LoadString("FID_PRTFOLDER_EXIST1"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(cResourceManager.LoadString("FID_PRTFOLDER_EXIST1"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 return;
                             }
                             else
@@ -286,7 +286,7 @@ namespace CalsaDex.UserControls
                                         string cFolder = cValue.Substring(0, nxt);
                                         if (cFolder.ToLower() == m_folder.ToLower())
                                         {
-                                            cMessageBox.Show(cResourceManager.LoadString("FID_PRTFOLDER_EXIST2"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                            cMessageBox.Show(cResourceManager.LoadString("FID_PRTFOLDER_EXIST2"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                             return;
                                         }
                                     }
@@ -305,7 +305,7 @@ namespace CalsaDex.UserControls
                                         string cFolder = folder.ToLower().Substring(0, nxt);
                                         if (cFolder.ToLower() == cValue.ToLower())
                                         {
-                                            cMessageBox.Show(cResourceManager.LoadString("FID_PRTFOLDER_EXIST1"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
+                                            cMessageBox.Show(cResourceManager.LoadString("FID_PRTFOLDER_EXIST1"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
                                             return;
                                         }
                                     }
@@ -330,7 +330,7 @@ namespace CalsaDex.UserControls
                 bSetting = SaveExcludeFolders();
                 if (bSetting == true)
                 {
-                    cMessageBox.Show(cResourceManager.LoadString("FMSG_CM_EXC_REMOVED"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                    cMessageBox.Show(cResourceManager.LoadString("FMSG_CM_EXC_REMOVED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     this.MmHTsUBRWZ.Enabled = (true);
                     VcCJAZWZd();
                 }
@@ -355,10 +355,10 @@ namespace CalsaDex.UserControls
                 }
                 if (!bRowFound)
                 {
-                    cMessageBox.Show(cResourceManager.LoadString("FECP_DELETE"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                    cMessageBox.Show(cResourceManager.LoadString("FECP_DELETE"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     return;
                 }
-                DialogResult dialogResult = cMessageBox.Show(cResourceManager.LoadString("FMSG_DELETE_INFORMATION"), DialogName.Message, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
+                DialogResult dialogResult = cMessageBox.Show(cResourceManager.LoadString("FMSG_DELETE_INFORMATION"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
                 // Any answer other than No or Cancel goes on to delete.
                 if (dialogResult == DialogResult.No || dialogResult == DialogResult.Cancel)
                 {
@@ -431,7 +431,7 @@ namespace CalsaDex.UserControls
                     // below run either way.
                     fjsC2i82D();
                 }
-                cMessageBox.Show(cResourceManager.LoadString("FMSG_DELETE_SELECTED_INFO"), DialogName.Message, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                cMessageBox.Show(cResourceManager.LoadString("FMSG_DELETE_SELECTED_INFO"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 localCData.CloseDatabase();
                 kb7x2VVwT(false);
             }

@@ -146,7 +146,7 @@ namespace CalsaDex.UserControls
                 // The loaded text is a format string and receives cGlobal.sAppName as {0}. If the
                 // resource has no placeholder, the name is dropped. A placeholder above {0} throws
                 // FormatException, which ends the loop of assignments here.
-                jfUkKIqYef.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString("Default_Text"), cGlobal.sAppName);
+                jfUkKIqYef.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString("Default_Text"), cGlobal.GetProductName());
                 oWdkkK0hEG.Text = CalsaDex.lang.cResourceManager.LoadString("Security_Text");
                 CfaTzYMy0J.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityBasic_Text");
                 DkhkGhCFse.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityAdvanced_Text");

@@ -18,7 +18,7 @@ namespace CalsaDex.UserControls
         #region Constructor
         public ucVault()
         {
-            ElreTia.cGlobal.cCheckCltHndle();
+            TwZcDvTeptn5qH3Tjxaw.iGbp2iTeBD3QcQNq4oyG.KcaTdrT2pFd();
             oMainFrm = null;
             oUtility = null;
 

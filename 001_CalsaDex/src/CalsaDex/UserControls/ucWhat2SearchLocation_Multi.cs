@@ -75,7 +75,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 		}
 
@@ -117,7 +117,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 		}
 
@@ -141,7 +141,7 @@ namespace CalsaDex.UserControls
 						{
 							cMessageBox.Show(
 								lang.cResourceManager.LoadString("cue_CustomScan_InvalidSearchLocation"),
-								UIHelper.MessageBoxTitle,
+								cGlobal.GetProductName(),
 								cMessageBox.CMButtons.OK,
 								cMessageBox.CMIcon.Information,
 								this.ParentForm);
@@ -161,7 +161,7 @@ namespace CalsaDex.UserControls
 							{
 								cMessageBox.Show(
 									lang.cResourceManager.LoadString("cue_CustomScan_AlreadyExist"),
-									UIHelper.MessageBoxTitle,
+									cGlobal.GetProductName(),
 									cMessageBox.CMButtons.OK,
 									cMessageBox.CMIcon.Information,
 									this.ParentForm);
@@ -185,7 +185,7 @@ namespace CalsaDex.UserControls
 									{
 										cMessageBox.Show(
 											lang.cResourceManager.LoadString("cue_CustomScan_ParentExist"),
-											UIHelper.MessageBoxTitle,
+											cGlobal.GetProductName(),
 											cMessageBox.CMButtons.OK,
 											cMessageBox.CMIcon.Information,
 											this.ParentForm);
@@ -211,7 +211,7 @@ namespace CalsaDex.UserControls
 								{
 									cMessageBox.Show(
 										lang.cResourceManager.LoadString("cue_CustomScan_HasBeenExcluded"),
-										UIHelper.MessageBoxTitle,
+										cGlobal.GetProductName(),
 										cMessageBox.CMButtons.OK,
 										cMessageBox.CMIcon.Information,
 										this.ParentForm);
@@ -222,7 +222,7 @@ namespace CalsaDex.UserControls
 								{
 									cMessageBox.Show(
 										lang.cResourceManager.LoadString("cue_CustomScan_HasBeenExcluded"),
-										UIHelper.MessageBoxTitle,
+										cGlobal.GetProductName(),
 										cMessageBox.CMButtons.OK,
 										cMessageBox.CMIcon.Information,
 										this.ParentForm);
@@ -246,7 +246,7 @@ namespace CalsaDex.UserControls
 											{
 												cMessageBox.Show(
 													lang.cResourceManager.LoadString("cue_CustomScan_ParentExcludeWSubFolder"),
-													UIHelper.MessageBoxTitle,
+													cGlobal.GetProductName(),
 													cMessageBox.CMButtons.OK,
 													cMessageBox.CMIcon.Information,
 													this.ParentForm);
@@ -269,7 +269,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion
@@ -296,7 +296,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion
@@ -347,7 +347,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 		}
 
@@ -482,7 +482,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion
@@ -506,7 +506,7 @@ namespace CalsaDex.UserControls
 				{
 					cMessageBox.Show(
 						lang.cResourceManager.LoadString("cue_CustomScan_InvalidSearchLocation"),
-						UIHelper.MessageBoxTitle,
+						cGlobal.GetProductName(),
 						cMessageBox.CMButtons.OK,
 						cMessageBox.CMIcon.Information,
 						this.ParentForm);
@@ -529,7 +529,7 @@ namespace CalsaDex.UserControls
 				{
 					cMessageBox.Show(
 						lang.cResourceManager.LoadString("cue_CustomScan_ScanLocationAreEmpty"),
-						UIHelper.MessageBoxTitle,
+						cGlobal.GetProductName(),
 						cMessageBox.CMButtons.OK,
 						cMessageBox.CMIcon.Information,
 						this.ParentForm);
@@ -583,7 +583,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion
@@ -614,7 +614,7 @@ namespace CalsaDex.UserControls
 					{
 						cMessageBox.Show(
 							lang.cResourceManager.LoadString("cue_CustomScan_InvalidSearchLocation"),
-							UIHelper.MessageBoxTitle,
+							cGlobal.GetProductName(),
 							cMessageBox.CMButtons.OK,
 							cMessageBox.CMIcon.Information,
 							this.ParentForm);
@@ -632,7 +632,7 @@ namespace CalsaDex.UserControls
 						{
 							cMessageBox.Show(
 								lang.cResourceManager.LoadString("cue_CustomScan_AlreadyExist"),
-								UIHelper.MessageBoxTitle,
+								cGlobal.GetProductName(),
 								cMessageBox.CMButtons.OK,
 								cMessageBox.CMIcon.Information,
 								this.ParentForm);
@@ -656,7 +656,7 @@ namespace CalsaDex.UserControls
 								{
 									cMessageBox.Show(
 										lang.cResourceManager.LoadString("cue_CustomScan_ParentExist"),
-										UIHelper.MessageBoxTitle,
+										cGlobal.GetProductName(),
 										cMessageBox.CMButtons.OK,
 										cMessageBox.CMIcon.Information,
 										this.ParentForm);
@@ -682,7 +682,7 @@ namespace CalsaDex.UserControls
 							{
 								cMessageBox.Show(
 									lang.cResourceManager.LoadString("cue_CustomScan_HasBeenExcluded"),
-									UIHelper.MessageBoxTitle,
+									cGlobal.GetProductName(),
 									cMessageBox.CMButtons.OK,
 									cMessageBox.CMIcon.Information,
 									this.ParentForm);
@@ -692,7 +692,7 @@ namespace CalsaDex.UserControls
 							{
 								cMessageBox.Show(
 									lang.cResourceManager.LoadString("cue_CustomScan_HasBeenExcluded"),
-									UIHelper.MessageBoxTitle,
+									cGlobal.GetProductName(),
 									cMessageBox.CMButtons.OK,
 									cMessageBox.CMIcon.Information,
 									this.ParentForm);
@@ -712,7 +712,7 @@ namespace CalsaDex.UserControls
 										{
 											cMessageBox.Show(
 												lang.cResourceManager.LoadString("cue_CustomScan_ParentExcludeWSubFolder"),
-												UIHelper.MessageBoxTitle,
+												cGlobal.GetProductName(),
 												cMessageBox.CMButtons.OK,
 												cMessageBox.CMIcon.Information,
 												this.ParentForm);
@@ -735,7 +735,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion
@@ -766,7 +766,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion

@@ -6,7 +6,6 @@ using Microsoft.Win32;
 using System.Security.Principal;
 
 using ElreTia;
-using ElreTia.Utilities;
 
 namespace CalsaDex.lang
 {
@@ -129,12 +128,11 @@ namespace CalsaDex.lang
         }
 
         /// <summary>
-        /// Registry.SetValue needs the hive at the start of the key name. This key has none, so the
-        /// call only works if the hive is added first.
+        /// Writes under the current user's hive, where cScanSettings reads the same key.
         /// </summary>
         public static void SetUserAppDataRegistryValue(String name, Object value, RegistryValueKind kind)
         {
-            Registry.SetValue(UserAppDataRegistryKey, name, value, kind);
+            Registry.SetValue(@"HKEY_CURRENT_USER\" + UserAppDataRegistryKey, name, value, kind);
         }
 
 
@@ -259,7 +257,7 @@ namespace CalsaDex.lang
             }
             catch (Exception Exc)
             {
-                cLogger.WriteLog(string.Format("2) KSKreOHCNS.getSupportedOS() got an error {0}", Exc.Message));
+                cGlobal.Logger.WriteLog(string.Format("2) KSKreOHCNS.getSupportedOS() got an error {0}", Exc.Message));
             }
         }
 

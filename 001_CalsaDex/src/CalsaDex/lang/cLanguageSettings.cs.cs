@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using Telbetix_Reports;
 
 namespace CalsaDex.lang
 {

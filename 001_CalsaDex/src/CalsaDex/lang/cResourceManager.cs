@@ -11,11 +11,8 @@ using System.Data;
 using System.IO;
 
 
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Security.Cryptography;
-using Microsoft.Win32.TaskScheduler;
 using Newtonsoft.Json;
-using CalsaDex.Licences;
 
 namespace CalsaDex.lang
 {
