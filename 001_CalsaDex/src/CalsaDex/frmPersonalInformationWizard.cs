@@ -374,9 +374,9 @@ namespace CalsaDex
                 btnBack.Font = cGlobal.AppFont16pxSemibold;
                 btnCancel.Font = cGlobal.AppFont16pxSemibold;
                 linkValidatePersInfo.Font = cGlobal.AppFontNormalRegular;
-                cModernUI.CloseButtonNormal(btnFinish, cGlobal.AppFontBoldBig);
+                cGlobal.SetButtonFont(btnFinish, cGlobal.AppFontBoldBig);
                 linkPersonalInfoHelp.Font = cGlobal.AppFontBoldBig;
-                cModernUI.CloseButtonNormal(btnMarkAsSensitive, cGlobal.AppFontUKTitleSmallReg);
+                cGlobal.SetButtonFont(btnMarkAsSensitive, cGlobal.AppFontUKTitleSmallReg);
                 cmbPersonalInfoSensitive.Font = cGlobal.AppFontBigRegular;
                 lblPersonal.Font = cGlobal.AppFontUKTitleSmallBold;
                 lblRecommended.Font = cGlobal.AppFontUKTitleSmallReg;
@@ -399,7 +399,7 @@ namespace CalsaDex
                 lblPersonalInformation.Font = cGlobal.AppFontUKTitleSmallReg;
                 txtPersonalInfoOther.Font = cGlobal.AppFontUKTitleSmallReg;
                 txtPersonalInfoName.Font = cGlobal.AppFontUKTitleSmallReg;
-                cModernUI.CloseButtonNormal(BtnPersonalInformationTool, cGlobal.AppFontBoldBig);
+                cGlobal.SetButtonFont(BtnPersonalInformationTool, cGlobal.AppFontBoldBig);
                 lblYCDI.Font = cGlobal.AppFontUKTitleSmallReg;
                 lblPersonalInformationLabel.Font = cGlobal.AppFontUKTitleSmallBold;
                 lbstrPersonalInformation.Font = cGlobal.AppFontUKTitleSmallReg;
@@ -419,8 +419,8 @@ namespace CalsaDex
                     // so that the longer labels fit on the two buttons.
                     if ((langCode == "es") || (langCode == "it"))
                     {
-                        cModernUI.CloseButtonNormal(BtnPersonalInformationToolFinish, cGlobal.AppFontNormalBold);
-                        cModernUI.CloseButtonNormal(btnClearAll, cGlobal.AppFontNormalBold);
+                        cGlobal.SetButtonFont(BtnPersonalInformationToolFinish, cGlobal.AppFontNormalBold);
+                        cGlobal.SetButtonFont(btnClearAll, cGlobal.AppFontNormalBold);
                         BtnPersonalInformationToolFinish.TextTop = 6.0F;
                         btnClearAll.TextTop = 6.0F;
 
@@ -428,8 +428,8 @@ namespace CalsaDex
                     // For Korean, the smallest bold font is used on both buttons.
                     if ((langCode == "ko"))
                     {
-                        cModernUI.CloseButtonNormal(BtnPersonalInformationToolFinish, cGlobal.AppFontSmallBold);
-                        cModernUI.CloseButtonNormal(btnClearAll, cGlobal.AppFontSmallBold);
+                        cGlobal.SetButtonFont(BtnPersonalInformationToolFinish, cGlobal.AppFontSmallBold);
+                        cGlobal.SetButtonFont(btnClearAll, cGlobal.AppFontSmallBold);
 
                     }
                     if ((langCode == "en"))
@@ -440,7 +440,7 @@ namespace CalsaDex
                     // standard.
                     if (langCode == "zh" && !cFunctionsIdSecure.IsStandardDpi())
                     {
-                        cModernUI.CloseButtonNormal(btnClearAll, cGlobal.AppFontSmallRegular);
+                        cGlobal.SetButtonFont(btnClearAll, cGlobal.AppFontSmallRegular);
                     }
 
 

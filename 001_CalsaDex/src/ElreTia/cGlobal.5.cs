@@ -184,7 +184,7 @@ namespace ElreTia
         #endregion
 
         #region UI helpers
-        public static void SetButtonFont(Control oControl, Font oFont)
+        public static void SetButtonFont(this Control oControl, Font oFont)
         {
             oControl.Font = oFont;
         }

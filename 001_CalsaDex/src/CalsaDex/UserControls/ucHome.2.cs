@@ -73,9 +73,9 @@ namespace CalsaDex.UserControls
                 cNBLiveUpdate.Font = cGlobal.AppFontUKTitleSmallReg;
                 cNBTools.Font = cGlobal.AppFontUKTitleSmallReg;
                 lblComputerStatus.Font = cGlobal.AppFontMoreBigRegular;
-                RegistryUtils.FontHelper.SetNavigationFont(cNBResult, cGlobal.AppFontUKTitleSmallBold);
-                RegistryUtils.FontHelper.SetNavigationFont(cNBScanning, cGlobal.AppFontUKTitleSmallBold);
-                RegistryUtils.FontHelper.SetNavigationFont(cNBSummary, cGlobal.AppFontUKTitleSmallBold);
+                cGlobal.SetButtonFont(cNBResult, cGlobal.AppFontUKTitleSmallBold);
+                cGlobal.SetButtonFont(cNBScanning, cGlobal.AppFontUKTitleSmallBold);
+                cGlobal.SetButtonFont(cNBSummary, cGlobal.AppFontUKTitleSmallBold);
                 linkThings2Search.Font = cGlobal.AppFontMoreBiggerBold;
                 lblScanningResults.Font = cGlobal.AppFontMoreBigBold;
                 linkTotIdReported.Font = cGlobal.AppFont13pxSemibold;
@@ -392,9 +392,9 @@ namespace CalsaDex.UserControls
                                 // The navigation tabs go through FontHelper, like at lines 70-72,
                                 // not through a plain Font assignment. Any change to their font
                                 // should use the same call.
-                                RegistryUtils.FontHelper.SetNavigationFont(cNBResult, cGlobal.AppFont12pxSemibold);
-                                RegistryUtils.FontHelper.SetNavigationFont(cNBScanning, cGlobal.AppFont12pxSemibold);
-                                RegistryUtils.FontHelper.SetNavigationFont(cNBSummary, cGlobal.AppFont12pxSemibold);
+                                cGlobal.SetButtonFont(cNBResult, cGlobal.AppFont12pxSemibold);
+                                cGlobal.SetButtonFont(cNBScanning, cGlobal.AppFont12pxSemibold);
+                                cGlobal.SetButtonFont(cNBSummary, cGlobal.AppFont12pxSemibold);
                                 cNBIdentityProtectorBenefits.Font = cGlobal.AppFontNormalRegular;
                                 cNBIdentityProtectorSettings.Font = cGlobal.AppFontNormalRegular;
                                 cNBIdentityProtectorKeepUpdated.Font = cGlobal.AppFontNormalRegular;

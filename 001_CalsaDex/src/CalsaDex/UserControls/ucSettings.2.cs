@@ -15,10 +15,10 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                UiHelpers.cControlStyle.SetTitleFont(lblGeneral, ElreTia.cGlobal.AppFontBoldBig);
-                UiHelpers.cControlStyle.SetTitleFont(lblUpdate, ElreTia.cGlobal.AppFontBoldBig);
-                UiHelpers.cControlStyle.SetTitleFont(lblLanguages, ElreTia.cGlobal.AppFontBoldBig);
-                UiHelpers.cControlStyle.SetTitleFont(lblLogs, ElreTia.cGlobal.AppFontBoldBig);
+                ElreTia.cGlobal.SetButtonFont(lblGeneral, ElreTia.cGlobal.AppFontBoldBig);
+                ElreTia.cGlobal.SetButtonFont(lblUpdate, ElreTia.cGlobal.AppFontBoldBig);
+                ElreTia.cGlobal.SetButtonFont(lblLanguages, ElreTia.cGlobal.AppFontBoldBig);
+                ElreTia.cGlobal.SetButtonFont(lblLogs, ElreTia.cGlobal.AppFontBoldBig);
 
                 
                 chkAutoStart.Font = ElreTia.cGlobal.AppFontBigRegular;                
@@ -49,8 +49,8 @@ namespace CalsaDex.UserControls
                 btnViewLogs.Font = ElreTia.cGlobal.AppFontBigRegular;
                 lbResultScan.Font = ElreTia.cGlobal.AppFont14pxSemibold;
                 lbResultUpdate.Font = ElreTia.cGlobal.AppFont14pxSemibold;                
-                UiHelpers.cControlStyle.SetTitleFont(lblScanSchedulerTime, ElreTia.cGlobal.AppFontBoldBig);
-                UiHelpers.cControlStyle.SetTitleFont(lblUpdaterSchedulerTime, ElreTia.cGlobal.AppFontBoldBig);
+                ElreTia.cGlobal.SetButtonFont(lblScanSchedulerTime, ElreTia.cGlobal.AppFontBoldBig);
+                ElreTia.cGlobal.SetButtonFont(lblUpdaterSchedulerTime, ElreTia.cGlobal.AppFontBoldBig);
                 lnkUpdateLanguage.Font = ElreTia.cGlobal.AppFontNormalRegular;
                 lnkScanLanguage.Font = ElreTia.cGlobal.AppFontUKTitleSmallBold;
                 lnkFirefoxLanguage.Font = ElreTia.cGlobal.AppFontNormalRegular;
@@ -82,12 +82,12 @@ namespace CalsaDex.UserControls
                 chkNotifyUser.Font = ElreTia.cGlobal.AppFontBigRegular;                
                 lblScanner.Font = ElreTia.cGlobal.AppFontBigRegular;                                
                 dateTimePickerChanges.Font = ElreTia.cGlobal.AppFontBigRegular;
-                UiHelpers.cControlStyle.SetTitleFont(lblWebGuard, ElreTia.cGlobal.AppFontBoldBig);
-                UiHelpers.cControlStyle.SetLinkFont(lblBrowserPhishDesc, ElreTia.cGlobal.AppFont10pxBold);
-                UiHelpers.cControlStyle.SetLinkFont(chkWebGuardStatus, ElreTia.cGlobal.AppFont10pxBold);
-                UiHelpers.cControlStyle.SetLinkFont(lbResultUpdate, ElreTia.cGlobal.AppFont10pxBold);
-                UiHelpers.cControlStyle.SetLinkFont(lbResultScan, ElreTia.cGlobal.AppFont10pxBold);
-                UiHelpers.cControlStyle.SetLinkFont(lnkSCDefenceStatus, ElreTia.cGlobal.AppFont10pxBold);
+                ElreTia.cGlobal.SetButtonFont(lblWebGuard, ElreTia.cGlobal.AppFontBoldBig);
+                ElreTia.cGlobal.SetButtonFont(lblBrowserPhishDesc, ElreTia.cGlobal.AppFont10pxBold);
+                ElreTia.cGlobal.SetButtonFont(chkWebGuardStatus, ElreTia.cGlobal.AppFont10pxBold);
+                ElreTia.cGlobal.SetButtonFont(lbResultUpdate, ElreTia.cGlobal.AppFont10pxBold);
+                ElreTia.cGlobal.SetButtonFont(lbResultScan, ElreTia.cGlobal.AppFont10pxBold);
+                ElreTia.cGlobal.SetButtonFont(lnkSCDefenceStatus, ElreTia.cGlobal.AppFont10pxBold);
 
                 // With no language settings loaded, only the base fonts above apply.
                 if (CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null)
@@ -103,7 +103,7 @@ namespace CalsaDex.UserControls
 
                         if (strLang == SecureStrings.cStringTable.GetString(-471369783 ^ -471376131) || strLang == SecureStrings.cStringTable.GetString(1413506705 ^ 1413500845) || strLang == SecureStrings.cStringTable.GetString(unchecked(-1301403935 - -1158032033) ^ -143361850))
                         {
-                            UiHelpers.cControlStyle.SetLinkFont(lbResultUpdate, ElreTia.cGlobal.AppFontNormalBold);
+                            ElreTia.cGlobal.SetButtonFont(lbResultUpdate, ElreTia.cGlobal.AppFontNormalBold);
                             lblScanner.Font = ElreTia.cGlobal.AppFontNormalRegular;
                         }
 
@@ -172,12 +172,12 @@ namespace CalsaDex.UserControls
                         lblBrowserPhishDesc.Font = ElreTia.cGlobal.AppFont14pxSemibold;
                         chkWebGuardStatus.Font = ElreTia.cGlobal.AppFont14pxSemibold;
 
-                        UiHelpers.cControlStyle.SetLinkFont(lblBrowserPhishDesc, ElreTia.cGlobal.AppFontUKTitleSmallReg);
-                        UiHelpers.cControlStyle.SetLinkFont(chkWebGuardStatus, ElreTia.cGlobal.AppFontUKTitleSmallReg);
+                        ElreTia.cGlobal.SetButtonFont(lblBrowserPhishDesc, ElreTia.cGlobal.AppFontUKTitleSmallReg);
+                        ElreTia.cGlobal.SetButtonFont(chkWebGuardStatus, ElreTia.cGlobal.AppFontUKTitleSmallReg);
 
-                        UiHelpers.cControlStyle.SetLinkFont(lbResultUpdate, ElreTia.cGlobal.AppFontUKTitleSmallReg);
-                        UiHelpers.cControlStyle.SetLinkFont(lbResultScan, ElreTia.cGlobal.AppFontUKTitleSmallReg);
-                        UiHelpers.cControlStyle.SetLinkFont(lnkSCDefenceStatus, ElreTia.cGlobal.AppFontUKTitleSmallReg);
+                        ElreTia.cGlobal.SetButtonFont(lbResultUpdate, ElreTia.cGlobal.AppFontUKTitleSmallReg);
+                        ElreTia.cGlobal.SetButtonFont(lbResultScan, ElreTia.cGlobal.AppFontUKTitleSmallReg);
+                        ElreTia.cGlobal.SetButtonFont(lnkSCDefenceStatus, ElreTia.cGlobal.AppFontUKTitleSmallReg);
                     }
 
                 }
@@ -518,24 +518,24 @@ namespace CalsaDex.UserControls
                             if (strLang == SecureStrings.cStringTable.GetString(1637274717 ^ 1637285145))
                             {
                                 chkScanInfoIconCheckUpdate.Font = ElreTia.cGlobal.AppFontBigRegular;
-                                UiHelpers.cControlStyle.SetLinkFont(lblBrowserPhishDesc, ElreTia.cGlobal.AppFontNormalBold);
-                                UiHelpers.cControlStyle.SetLinkFont(chkWebGuardStatus, ElreTia.cGlobal.AppFontNormalBold);
-                                UiHelpers.cControlStyle.SetLinkFont(lbResultUpdate, ElreTia.cGlobal.AppFontNormalBold);
-                                UiHelpers.cControlStyle.SetLinkFont(lbResultScan, ElreTia.cGlobal.AppFontNormalBold);
-                                UiHelpers.cControlStyle.SetLinkFont(lnkSCDefenceStatus, ElreTia.cGlobal.AppFontNormalBold);
+                                ElreTia.cGlobal.SetButtonFont(lblBrowserPhishDesc, ElreTia.cGlobal.AppFontNormalBold);
+                                ElreTia.cGlobal.SetButtonFont(chkWebGuardStatus, ElreTia.cGlobal.AppFontNormalBold);
+                                ElreTia.cGlobal.SetButtonFont(lbResultUpdate, ElreTia.cGlobal.AppFontNormalBold);
+                                ElreTia.cGlobal.SetButtonFont(lbResultScan, ElreTia.cGlobal.AppFontNormalBold);
+                                ElreTia.cGlobal.SetButtonFont(lnkSCDefenceStatus, ElreTia.cGlobal.AppFontNormalBold);
                             }
 
                             if (strLang == SecureStrings.cStringTable.GetString(unchecked(-1444905710 - -316521794) ^ -1128393880))
                             {
-                                UiHelpers.cControlStyle.SetLinkFont(lblBrowserPhishDesc, ElreTia.cGlobal.AppFont10pxBold);
-                                UiHelpers.cControlStyle.SetLinkFont(chkWebGuardStatus, ElreTia.cGlobal.AppFont10pxBold);
-                                UiHelpers.cControlStyle.SetLinkFont(lbResultUpdate, ElreTia.cGlobal.AppFont10pxBold);
-                                UiHelpers.cControlStyle.SetLinkFont(lbResultScan, ElreTia.cGlobal.AppFont10pxBold);
-                                UiHelpers.cControlStyle.SetLinkFont(lnkSCDefenceStatus, ElreTia.cGlobal.AppFont10pxBold);
+                                ElreTia.cGlobal.SetButtonFont(lblBrowserPhishDesc, ElreTia.cGlobal.AppFont10pxBold);
+                                ElreTia.cGlobal.SetButtonFont(chkWebGuardStatus, ElreTia.cGlobal.AppFont10pxBold);
+                                ElreTia.cGlobal.SetButtonFont(lbResultUpdate, ElreTia.cGlobal.AppFont10pxBold);
+                                ElreTia.cGlobal.SetButtonFont(lbResultScan, ElreTia.cGlobal.AppFont10pxBold);
+                                ElreTia.cGlobal.SetButtonFont(lnkSCDefenceStatus, ElreTia.cGlobal.AppFont10pxBold);
                             }
 
-                            UiHelpers.cControlStyle.SetTitleFont(lblLanguages, ElreTia.cGlobal.AppFontBigBold);
-                            UiHelpers.cControlStyle.SetTitleFont(lblLogs, ElreTia.cGlobal.AppFontBigBold);
+                            ElreTia.cGlobal.SetButtonFont(lblLanguages, ElreTia.cGlobal.AppFontBigBold);
+                            ElreTia.cGlobal.SetButtonFont(lblLogs, ElreTia.cGlobal.AppFontBigBold);
                             // TextTop 7f moves the title text to fit the AppFontBigBold font set
                             // just above.
                             lblLanguages.TextTop = 7f;

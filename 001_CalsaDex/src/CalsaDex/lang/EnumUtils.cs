@@ -46,6 +46,14 @@ namespace CalsaDex.lang
             return value.ToString();
         }
 
+        public static String DescriptionValueOf(Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            var attribs = (System.ComponentModel.DescriptionAttribute[])field.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false);
+            if (attribs.Length > 0) return attribs[0].Description;
+            return value.ToString();
+        }
+
         public static String URLValueOf(Enum value)
         {
             var field = value.GetType().GetField(value.ToString());
