@@ -183,7 +183,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41712), this.Name, exception.ToString()));
+                cGlobal.Logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41712), this.Name, exception.ToString()));
             }
         }
 
@@ -208,7 +208,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41804) + exception.Message);
+                cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41804) + exception.Message);
             }
         }
 
@@ -219,7 +219,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41866) + exception.Message);
+                cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41866) + exception.Message);
             }
         }
 
@@ -233,14 +233,14 @@ namespace CalsaDex
                 this.lblCallUs.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41962));
                 this.lblPhoneNumber.Text = frmMains.getPhoneNo();
                 this.lblDescription.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41980));
-                this.lblSupportInfo.Text = Convert.ToString(cGlobal.GetSettingValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41998), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42028)));
+                this.lblSupportInfo.Text = Convert.ToString(cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41998), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42028)));
                 this.lblPhoneNumberBottom.Text = frmMains.getPhoneNo();
                 this.lblSubHeading.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42072));
                 this.lblNote.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42090));
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42108) + exception.Message);
+                cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42108) + exception.Message);
             }
         }
 
@@ -259,7 +259,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42162) + exception.Message);
+                cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42162) + exception.Message);
             }
         }
 
@@ -281,7 +281,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42250) + exception.Message);
+                cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42250) + exception.Message);
             }
         }
 
@@ -303,7 +303,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42344) + exception.Message);
+                cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42344) + exception.Message);
             }
         }
 
@@ -327,7 +327,7 @@ namespace CalsaDex
             }
             catch (Exception exception)
             {
-                cLogWriter.Instance.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42452) + exception.Message);
+                cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(42452) + exception.Message);
             }
         }
 

@@ -108,7 +108,7 @@ namespace CalsaDex {
             InitializeComponent();
             setControlsTexts();
             setFonts();
-            lblProductName.Text = Common.cUIHelper.ProductName;
+            lblProductName.Text = cGlobal.GetProductName();
             lblCopyright.Text = ElreTia.cGlobal.GetCopyrightInformation() +
                                 Environment.NewLine +
                                               string.Format(lang.cResourceManager.LoadString("key_not_for_resell"), global::CalsaDex.Common.cUIHelper.ProductName);
@@ -163,7 +163,7 @@ namespace CalsaDex {
         }
 
         private void AppMain_Paint(object b, PaintEventArgs c) {
-            Common.cUIHelper.PaintFormBorder(this, c);
+            cGlobal.DrawFormBorder(this, c);
         }
 
         /// <summary>

@@ -178,7 +178,7 @@ namespace CalsaDex
 						flag = (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER);
 						if (flag)
 						{
-							flag = (cAppState.Settings.OneTimeFreeCleaning == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-317918245 - -1739461530) ^ 1421552617));
+							flag = (cGlobal.oSQLiteDB.OneTimeFreeCleaning == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-317918245 - -1739461530) ^ 1421552617));
 							if (flag)
 							{
 								lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-140622897 ^ 140734898));
@@ -269,7 +269,7 @@ namespace CalsaDex
 					flag = (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER);
 					if (flag)
 					{
-						flag = (cAppState.Settings.OneTimeFreeCleaning == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056169641));
+						flag = (cGlobal.oSQLiteDB.OneTimeFreeCleaning == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056169641));
 						if (flag)
 						{
 							lblTitle.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126650961));
@@ -338,7 +338,7 @@ namespace CalsaDex
 									flag = (text == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546413450));
 									if (flag)
 									{
-										flag = cAppState.IsDefaultLayout();
+										flag = cGlobal.IsStandardDpi();
 										if (!flag)
 										{
 											btnAction.SetButtonFont(cGlobal.AppFont14pxSemibold);
@@ -419,7 +419,7 @@ namespace CalsaDex
 				// not both act on the closing pop-up.
 				StoptmrClose();
 				StartHideTimer();
-				cAppState.MainForm.BrowserStartupCountNag();
+				cGlobal.MainForm.BrowserStartupCountNag();
 				// Resets the same two DWord flags that btnAction_Click resets.
 				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1505074975 ^ 1505048637), 0, RegistryValueKind.DWord);
 				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986030358), 0, RegistryValueKind.DWord);
@@ -439,12 +439,12 @@ namespace CalsaDex
 		{
 			try
 			{
-				cAppState.IsPopupActive = false;
+				cGlobal.IsPopupActive = false;
 				tmrHide.Enabled = false;
 				tmrHide.Stop();
-				cAppState.IsStartupScan = false;
-				cAppState.IsHiddenToTray = true;
-				cAppState.MainForm.Hide();
+				cGlobal.IsStartupScan = false;
+				cGlobal.bHiddenToTray = true;
+				cGlobal.MainForm.Hide();
 			}
 			catch (Exception ex)
 			{
@@ -487,7 +487,7 @@ namespace CalsaDex
 				{
 					value = 0;
 				}
-				cAppState.WriteRegistryValue(text, value, RegistryValueKind.DWord);
+				cGlobal.SetRegistryValue(text, value, RegistryValueKind.DWord);
 			}
 			catch (Exception ex)
 			{
@@ -503,12 +503,12 @@ namespace CalsaDex
 		{
 			try
 			{
-				cAppState.UserActed = true;
+				cGlobal.UserActed = true;
 				StoptmrClose();
 				bool flag = cGlobal.cRegDetails.IsRegistered;
 				if (!flag)
 				{
-					System.Diagnostics.Process.Start(cAppState.BuildUrl(AppLinks.cLinks.UpgradeUrl, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521721424)));
+					System.Diagnostics.Process.Start(cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521721424)));
 					cGlobal.isStartupUpgradeNow = true;
 					// Both branches return OK, so for unregistered users the caller cannot tell
 					// whether items were found.
@@ -541,7 +541,7 @@ namespace CalsaDex
 					}
 				}
 				// Runs after Close, so these registry writes happen while the form is closing.
-				cAppState.MainForm.BrowserStartupCountNag();
+				cGlobal.MainForm.BrowserStartupCountNag();
 				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546379160), 0, RegistryValueKind.DWord);
 				cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917912512), 0, RegistryValueKind.DWord);
 			}

@@ -25,6 +25,9 @@ namespace NativeInterop
         [DllImport("shlwapi.dll", EntryPoint="UrlCanonicalize", CharSet=CharSet.Ansi, SetLastError=true, ExactSpelling=true)]
         public static extern int UrlCanonicalize([MarshalAs(UnmanagedType.VBByRefStr)] ref string url, StringBuilder canonicalized, ref int length, NativeMethods.UrlCanonicalizeFlags flags);
 
+        [Flags]
+        public enum UrlCanonicalizeFlags : uint { Unescape = 0x10000000 }
+
         public static string CanonicalizeUrl(string path, NativeMethods.UrlCanonicalizeFlags flags)
         {
             // Starts with a 260-character buffer. A non-zero result leads to a retry: length then

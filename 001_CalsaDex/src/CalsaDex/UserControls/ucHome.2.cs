@@ -425,7 +425,7 @@ namespace CalsaDex.UserControls
                                 // When large fonts are not supported, Spanish falls back to the
                                 // normal regular font for the three benefit headings. This
                                 // overrides the big font set just above.
-                                if (!RegistryUtils.FontHelper.IsLargeFontSupported())
+                                if (!cGlobal.IsStandardDpi())
                                 {
                                     cNBIdentityProtectorBenefits.Font = cGlobal.AppFontNormalRegular;
                                     cNBIdentityProtectorSettings.Font = cGlobal.AppFontNormalRegular;

@@ -72,7 +72,7 @@ namespace CalsaDex.UserControls
                 {
                     if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                         if (dlgRes == DialogResult.OK)
                         {
                             e.Cancel = true;
@@ -91,7 +91,7 @@ namespace CalsaDex.UserControls
                 {
                     if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_URL"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_URL"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                         if (dlgRes == DialogResult.OK)
                         {
                             e.Cancel = true;
@@ -109,7 +109,7 @@ namespace CalsaDex.UserControls
                 {
                     if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_FilePath"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_FilePath"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                         if (dlgRes == DialogResult.OK)
                         {
                             e.Cancel = true;
@@ -244,12 +244,12 @@ namespace CalsaDex.UserControls
                                         // a message text.
                                         if (strActualInformation.Length > 50)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (!CommonFunction.IsValidEncoding(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -262,12 +262,12 @@ namespace CalsaDex.UserControls
                                         // check. Spaces are allowed here.
                                         if (strActualInformation.Length > 20)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenVlidationTwenty"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenVlidationTwenty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (!CommonFunction.IsValidEncoding(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -281,17 +281,17 @@ namespace CalsaDex.UserControls
                                         // strictest per-name rule.
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsSpecialChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -306,12 +306,12 @@ namespace CalsaDex.UserControls
                                         // whitespace. Other characters are not checked.
                                         if (strActualInformation.Length > 50)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -322,12 +322,12 @@ namespace CalsaDex.UserControls
                                     case lang.csLanguageHandler.strPID14:
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -340,12 +340,12 @@ namespace CalsaDex.UserControls
                                         // allowed.
                                         if (strActualInformation.Length > 12)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwelve"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwelve"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -359,7 +359,7 @@ namespace CalsaDex.UserControls
                                     lang.csLanguageHandler.strCustomInfo:
                                         if (strActualInformation.Length > 75)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationSeventyFive"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationSeventyFive"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -370,12 +370,12 @@ namespace CalsaDex.UserControls
                                     case lang.csLanguageHandler.strPID302:
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -388,12 +388,12 @@ namespace CalsaDex.UserControls
                                         // rule below.
                                         if (strActualInformation.Length > 200)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -406,13 +406,13 @@ namespace CalsaDex.UserControls
                                         // limit and a no-whitespace rule.
                                         if (strActualInformation.Length > 200)
                                         {
-                                            cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                            cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                             isValidInput = false;
                                         }
 
                                         else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -514,7 +514,7 @@ namespace CalsaDex.UserControls
                             {
                                 // A duplicate shows the type and value in the message and blocks
                                 // the edit. The value stays in the cell.
-                                cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + strActualInformation + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_already_exists_msg"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + strActualInformation + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_already_exists_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 e.Cancel = true;
                             }
                         }
@@ -543,7 +543,7 @@ namespace CalsaDex.UserControls
                         // row with no type is left alone, and the edit goes ahead.
                         if (!String.IsNullOrEmpty(strInformationTyepName))
                         {
-                            dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_Info"), CommonFunction.strMessageBoxCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+                            dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_Info"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                             // Cancel removes the row. The index is stored in objvalue, and the
                             // removal is queued with BeginInvoke, so the row is not deleted while
                             // the grid is still inside this event. OK keeps the row and blocks the
