@@ -2,9 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
 
-using SysIdSecure;
 using System.ServiceProcess;
-using FolderSelect;
 using System.Net.NetworkInformation;
 using System.Security.Principal;
 using System.Reflection.Emit;
@@ -12,7 +10,6 @@ using System.Resources;
 using Microsoft.Win32.TaskScheduler;
 using Microsoft.VisualBasic.FileIO;
 using CalsaDex;
-using SysIdSecurityBLL;
 namespace CalsaDex
 {
     public partial class frmLanguages : Form

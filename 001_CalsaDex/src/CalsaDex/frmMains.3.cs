@@ -163,7 +163,7 @@ namespace CalsaDex
         /// <summary>
         /// Registers a one-off task that runs this executable with argument b at dtScanDateTime.
         /// dtScanDateTime must be set before the call. The date is rebuilt without milliseconds.
-        /// The argument "/U", "/U:2" or "/U:3" selects the scheduler base name, and any other value
+        /// The argument "/U" or "/U:2" selects the scheduler base name, and any other value
         /// uses the startup name. The suffix c is appended in both cases. Every failure is
         /// swallowed, so the caller cannot tell whether a task was created.
         /// </summary>
@@ -174,9 +174,9 @@ namespace CalsaDex
             bool flag = true;
             try
             {
-                // The non-short-circuit | evaluates all three comparisons. With bools the result
+                // The non-short-circuit | evaluates both comparisons. With bools the result
                 // is the same as ||.
-                if (b == "/U" | b == "/U:2" | b == "/U:3")
+                if (b == "/U" | b == "/U:2")
                 {
                     text = cGlobal.GetSchedulerName() + c;
                 }
@@ -197,7 +197,7 @@ namespace CalsaDex
                 }
                 cTaskScheduler cTaskScheduler = new cTaskScheduler();
                 cTaskScheduler.timePicker = scanStartTime;
-                cTaskScheduler.TriggerSettings t = default(cTaskScheduler.TriggerSettings);
+                cTaskScheduler.TriggerSettings t = new cTaskScheduler.TriggerSettings();
                 t.OneTimeOnly.Active = true;
                 t.OneTimeOnly.Date = scanStartTime;
                 t.b_Once = true;

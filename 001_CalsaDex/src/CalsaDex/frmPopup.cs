@@ -47,8 +47,8 @@ namespace CalsaDex
             InitializeComponent();
             setFonts();
             AddScanItemsToCombo();
-            lblVer.Text = GlobalApplication.DlgTitle;
-            this.Text = GlobalApplication.DlgTitle;
+            lblVer.Text = cGlobal.GetProductName();
+            this.Text = cGlobal.GetProductName();
             FillLoggingDetails();
             setLocalizationText();
             // This must come after the DataSource is set, so index 0 is the "call now" entry and a
@@ -166,7 +166,7 @@ namespace CalsaDex
                 lbl_automaticScan.Font = cGlobal.AppFontBigBold;
                 cLabel4.Font = cGlobal.AppFontBigRegular;
                 cmbCustomScanTime.Font = cGlobal.AppFontBigRegular;
-                GlobalApplication.SetBackGroudImageIfRetina(cMultiResButton4, cGlobal.AppFontBoldBig);
+                cGlobal.SetButtonFont(cMultiResButton4, cGlobal.AppFontBoldBig);
                 lblVer.Font = cGlobal.AppFontUKTitleSmallBold;
             }
             catch (System.Exception Ex)

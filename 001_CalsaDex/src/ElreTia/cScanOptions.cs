@@ -822,12 +822,8 @@ namespace ElreTia
                                     string includeFolders = dr.ItemArray[9].ToString();
                                     foreach (string sf in includeFolders.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries))
                                     {
-                                        // Only the first two parts of the split are used. For
-                                        // "C:\x:True" the parts are "C", "\x" and "True", so the
-                                        // flag is read from "\x" and Convert.ToBoolean throws. A
-                                        // part without any ":" also throws, at index 1.
-                                        string[] strSplitInfo = sf.Split(new[] { ":" }, StringSplitOptions.None);
-                                        cIncludeExcludeFolder oInclude = new cIncludeExcludeFolder(strSplitInfo[0], System.Convert.ToBoolean(strSplitInfo[1]));
+                                        int nSplit = sf.LastIndexOf(':');
+                                        cIncludeExcludeFolder oInclude = new cIncludeExcludeFolder(sf.Substring(0, nSplit), System.Convert.ToBoolean(sf.Substring(nSplit + 1)));
                                         oScanOptionsFileSystem.IncludeFolderList.Add(oInclude);
                                     }
                                 }
@@ -836,8 +832,8 @@ namespace ElreTia
                                     string excludeFolders = dr.ItemArray[10].ToString();
                                     foreach (string sf in excludeFolders.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries))
                                     {
-                                        string[] strSplitInfo = sf.Split(new[] { ":" }, StringSplitOptions.None);
-                                        cIncludeExcludeFolder oExclude = new cIncludeExcludeFolder(strSplitInfo[0], Convert.ToBoolean(strSplitInfo[1]));
+                                        int nSplit = sf.LastIndexOf(':');
+                                        cIncludeExcludeFolder oExclude = new cIncludeExcludeFolder(sf.Substring(0, nSplit), Convert.ToBoolean(sf.Substring(nSplit + 1)));
                                         oScanOptionsFileSystem.ExcludeFolderList.Add(oExclude);
                                     }
                                 }
@@ -1049,6 +1045,11 @@ namespace ElreTia
         /// Each option table is written only if it already exists. The database file is created
         /// when missing, but the tables are not.
         /// </summary>
+        private static string CreateTableSql(string sTable, params string[] sFields)
+        {
+            return "CREATE TABLE " + sTable + " (" + string.Join(",", sFields) + ")";
+        }
+
         public bool Save()
         {
             bool bSaved = false;
@@ -1065,11 +1066,9 @@ namespace ElreTia
 
                 string strSql = String.Empty;
 
-                // Same pattern as the other tables. The table is never created here, so the block
-                // that follows runs only if the table already exists in the database.
                 if (oData.IsTableExists(ElreTia.Resources.TABLE_NAME_OUTLOOK_SEARCH_OPTIONS) == false)
                 {
-                    strSql = "DROP TABLE IF EXISTS " + ElreTia.Resources.TABLE_NAME_OUTLOOK_SEARCH_OPTIONS;
+                    strSql = CreateTableSql(ElreTia.Resources.TABLE_NAME_OUTLOOK_SEARCH_OPTIONS, ElreTia.Resources.FIELD_NAME_General_Options, ElreTia.Resources.FIELD_NAME_OnlyCheckNewerMails, ElreTia.Resources.FIELD_NAME_CheckDate, ElreTia.Resources.FIELD_NAME_FileType, ElreTia.Resources.FIELD_NAME_LimitAttachmentSize, ElreTia.Resources.FIELD_NAME_AttachmentSize, ElreTia.Resources.FIELD_NAME_InclusionFilter, ElreTia.Resources.FIELD_NAME_ExclusionFilter, ElreTia.Resources.FIELD_NAME_SearchLocationOptions, ElreTia.Resources.FIELD_NAME_SearchFolders, ElreTia.Resources.FIELD_NAME_ScanAttachment, ElreTia.Resources.FIELD_NAME_VAULT_SEARCH_OPTIONS, ElreTia.Resources.FIELD_NAME_Reserved_1);
                     oData.oSQLitecommand.CommandText = strSql;
                     oData.oSQLitecommand.ExecuteNonQuery();
                 }
@@ -1154,7 +1153,7 @@ namespace ElreTia
 
                 if (oData.IsTableExists(ElreTia.Resources.TABLE_NAME_FILESYSTEM_SEARCH_OPTIONS) == false)
                 {
-                    strSql = "DROP TABLE IF EXISTS " + ElreTia.Resources.TABLE_NAME_FILESYSTEM_SEARCH_OPTIONS;
+                    strSql = CreateTableSql(ElreTia.Resources.TABLE_NAME_FILESYSTEM_SEARCH_OPTIONS, ElreTia.Resources.FIELD_NAME_General_Options, ElreTia.Resources.FIELD_NAME_CheckNewFilesOnly, ElreTia.Resources.FIELD_NAME_CheckDate, ElreTia.Resources.FIELD_NAME_FileType, ElreTia.Resources.FIELD_NAME_LimitSize, ElreTia.Resources.FIELD_NAME_MaxSize, ElreTia.Resources.FIELD_NAME_InclusionFilter, ElreTia.Resources.FIELD_NAME_ExclusionFilter, ElreTia.Resources.FIELD_NAME_SearchLocationOptions, ElreTia.Resources.FIELD_NAME_IncludeFolders, ElreTia.Resources.FIELD_NAME_ExcludeFolders, ElreTia.Resources.FIELD_NAME_VAULT_SEARCH_OPTIONS, ElreTia.Resources.FIELD_NAME_Reserved_1);
                     oData.oSQLitecommand.CommandText = strSql;
                     oData.oSQLitecommand.ExecuteNonQuery();
                 }
@@ -1183,10 +1182,8 @@ namespace ElreTia
 
 
                     nFilterEmailsbyOutlookOptions = oScanOptionsFileSystem.SearchOptions.SearchInfoFromVault == true ? 1 : 0;
-                    // Folders are serialised as "path:IncludeSubDirectory" and joined with ";".
-                    // For example, two entries become "C\Docs:True;D\Work:False". Load splits
-                    // first on ";" and then on ":", so a path that contains ":" (such as
-                    // "C:\Docs") or ";" would not round-trip.
+                    // Folders are serialised as "path:IncludeSubDirectory" and joined with ";";
+                    // Load splits on ";" and then on the last ":".
                     foreach (cIncludeExcludeFolder oInclude in oScanOptionsFileSystem.IncludeFolderList)
                     {
                         if (string.IsNullOrEmpty(strIncludeFolders))
@@ -1236,12 +1233,9 @@ namespace ElreTia
 
                 }
 
-                // DROP IF EXISTS runs only when the table is reported missing, so it changes
-                // nothing. Nothing here creates the table: if it is absent, this whole block is
-                // skipped and nothing is saved for it.
                 if (oData.IsTableExists(ElreTia.Resources.TABLE_NAME_MiscOptions) == false)
                 {
-                    strSql = "DROP TABLE IF EXISTS " + ElreTia.Resources.TABLE_NAME_MiscOptions;
+                    strSql = CreateTableSql(ElreTia.Resources.TABLE_NAME_MiscOptions, ElreTia.Resources.FIELD_NAME_All, ElreTia.Resources.FIELD_NAME_FIREFOX, ElreTia.Resources.FIELD_NAME_IE, ElreTia.Resources.FIELD_NAME_OUTLOOK, ElreTia.Resources.FIELD_NAME_Filesystem, ElreTia.Resources.FIELD_NAME_OUTLOOKEXPRESS, ElreTia.Resources.FIELD_NAME_WINDOWSMAIL, ElreTia.Resources.FIELD_NAME_Registry, ElreTia.Resources.FIELD_NAME_THUNDERBIRD, ElreTia.Resources.FIELD_NAME_CHROME, ElreTia.Resources.FIELD_NAME_Safari, ElreTia.Resources.FIELD_NAME_Reserved_1, ElreTia.Resources.FIELD_NAME_ID + " INTEGER PRIMARY KEY");
                     oData.oSQLitecommand.CommandText = strSql;
                     oData.oSQLitecommand.ExecuteNonQuery();
                 }
@@ -1324,7 +1318,7 @@ namespace ElreTia
 
                 if (oData.IsTableExists(ElreTia.Resources.TABLE_NAME_VaultOption) == false)
                 {
-                    strSql = "DROP TABLE IF EXISTS " + ElreTia.Resources.TABLE_NAME_VaultOption;
+                    strSql = CreateTableSql(ElreTia.Resources.TABLE_NAME_VaultOption, ElreTia.Resources.FIELD_NAME_VAULT_SEARCH_OPTIONS);
                     oData.oSQLitecommand.CommandText = strSql;
                     oData.oSQLitecommand.ExecuteNonQuery();
                 }
@@ -1459,7 +1453,7 @@ namespace ElreTia
                 oData.OpenDatabase();
                 if (oData.IsTableExists(ElreTia.Resources.TABLE_NAME_VaultOption) == false)
                 {
-                    strSql = "DROP TABLE IF EXISTS " + ElreTia.Resources.TABLE_NAME_VaultOption;
+                    strSql = CreateTableSql(ElreTia.Resources.TABLE_NAME_VaultOption, ElreTia.Resources.FIELD_NAME_VAULT_SEARCH_OPTIONS);
                     oData.oSQLitecommand.CommandText = strSql;
                     oData.oSQLitecommand.ExecuteNonQuery();
                 }
@@ -1504,15 +1498,13 @@ namespace ElreTia
             bool bResult = false;
             SQLiteTransaction oTransaction;
 
-            // If the table is missing, the DROP changes nothing and the table is not created. The
-            // second check below then skips all writes, and the method returns false.
             if (oData.IsTableExists(ElreTia.Resources.TABLE_NAME_SearchOptions) == false)
             {
                 oTransaction = oData.oSQLiteConnection.BeginTransaction();
                 oData.oSQLitecommand.Transaction = oTransaction;
                 try
                 {
-                    strSql = "DROP TABLE IF EXISTS " + ElreTia.Resources.TABLE_NAME_SearchOptions;
+                    strSql = CreateTableSql(ElreTia.Resources.TABLE_NAME_SearchOptions, ElreTia.Resources.FIELD_NAME_ID, ElreTia.Resources.FIELD_NAME_CallingModuleID, ElreTia.Resources.FIELD_NAME_ISearch, ElreTia.Resources.FIELD_NAME_ICallingModule);
                     oData.oSQLitecommand.CommandText = strSql;
                     oData.oSQLitecommand.ExecuteNonQuery();
                     oTransaction.Commit();
@@ -1621,7 +1613,7 @@ namespace ElreTia
                 oData.oSQLitecommand.Transaction = oTransaction;
                 try
                 {
-                    strSql = "DROP TABLE IF EXISTS " + ElreTia.Resources.TABLE_NAME_SearchOptions;
+                    strSql = CreateTableSql(ElreTia.Resources.TABLE_NAME_SearchOptions, ElreTia.Resources.FIELD_NAME_ID, ElreTia.Resources.FIELD_NAME_CallingModuleID, ElreTia.Resources.FIELD_NAME_ISearch, ElreTia.Resources.FIELD_NAME_ICallingModule);
                     oData.oSQLitecommand.CommandText = strSql;
                     oData.oSQLitecommand.ExecuteNonQuery();
                     oTransaction.Commit();

@@ -1,4 +1,3 @@
-using CalsaDex.CustomClasses;
 using CalsaDex.Properties;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,7 +1,5 @@
 using ElreTia;
 using Newtonsoft.Json.Linq;
-using CalsaDex.cControls;
-using CalsaDex.CustomClasses;
 using CalsaDex.Properties;
 using System;
 using System.ComponentModel;
@@ -13,7 +11,6 @@ using System.Net;
 using System.Windows.Forms;
 using static ElreTia.cEnums;
 using static ElreTia.cGlobal;
-using static CalsaDex.Globals;
 using static CalsaDex.lang.cGlobalSettings;
 using static CalsaDex.lang.cResourceManager;
 using static CalsaDex.UserControls.ucUtilityKit;
@@ -308,7 +305,7 @@ namespace CalsaDex.UserControls
                 var downloadadfile = DownloadFile(nDownloadURL, DownldNamefile, ref nDownloaded);
                 if (downloadadfile == eDownloadStatus.DownloadError)
                 {
-                    MessageBox.Show(this, LoadString(mdlConstant.DEFNKEY21.ToString()), ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(this, LoadString(mdlConstant.DEFNKEY21.ToString()), GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     IsUtilityDownloading = false;
                     return;
                 }
@@ -491,7 +488,7 @@ namespace CalsaDex.UserControls
                     if (oScanSettings.CurrentLangSettings.NameAbbv.ToString() == ((int)eLangHandle.LangId_nk - 1).ToString())
                     {
                         resulltmbx = DialogResult.Cancel;
-                        resulltmbx = MessageBox.Show(this, string.Format(LoadString(mdlConstant.DEFNKEY25.ToString()), nProductName), ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                        resulltmbx = MessageBox.Show(this, string.Format(LoadString(mdlConstant.DEFNKEY25.ToString()), nProductName), GetProductName(), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                     }
                     if (resulltmbx != DialogResult.OK)
                     {

@@ -101,20 +101,13 @@ namespace CalsaDex.UserControls
                         {
                             // The parent is cast to frmMains only when no reference is held yet;
                             // an earlier reference is reused as it is.
-                            if (rMainFrom == null)
+                            if (mainForm == null)
                             {
-                                rMainFrom = (frmMains)this.Parent;
+                                mainForm = (frmMains)this.Parent;
                             }
 
-                            // The menu item is checked before its click handler runs, so the main
-                            // form shows that page as selected.
-                            rMainFrom.newToolStripMenuItem.Checked = true;
-                            rMainFrom.NewToolStripMenuItem_Click(null, null);
-
-                            // The licence page is opened through its own handler, with both
-                            // arguments null, in the same way as the main menu item.
-                            licenceRegistrationToolStripMenuItem.Checked = true;
-                            LicenceRegistrationToolStripMenuItem_Click(null, null);
+                            // The main form opens its licence page.
+                            mainForm.b8nGNJ2xhJ4(null, null);
                         }
 
                         // A trial install never reaches the export, whatever the user chose in the
@@ -145,7 +138,7 @@ namespace CalsaDex.UserControls
                         // The form is shown modally (second argument true), so its DialogResult
                         // below is final when read.
                         frmResetMasterPwd rfrmResetMasterPwd = new frmResetMasterPwd();
-                        rMainFrom.ShowExternalForm(rfrmResetMasterPwd, true);
+                        mainForm.ShowExternalForm(rfrmResetMasterPwd, true);
 
                         // Only OK from this form lets the export go on; any other result ends the
                         // method quietly.
@@ -164,7 +157,7 @@ namespace CalsaDex.UserControls
                             // parent, and is shown modally like the reset form.
                             frmPersonalInformationWizard rfrmWizard = new frmPersonalInformationWizard(false, false);
                             rfrmWizard.StartPosition = FormStartPosition.CenterParent;
-                            rMainFrom.ShowExternalForm(rfrmWizard, true);
+                            mainForm.ShowExternalForm(rfrmWizard, true);
 
                             // The export goes on only when the wizard closes with OK.
                             lResult = rfrmWizard.DialogResult;
@@ -214,13 +207,13 @@ namespace CalsaDex.UserControls
                             lFullFilePath = lSaveFileDialog.FileName;
 
                             //-----------------------------------------------
-                            SecurityPassword.frmPassword rfrmPassword = new SecurityPassword.frmPassword(rMainFrom.Location, this.Size);
+                            frmPassword rfrmPassword = new frmPassword(mainForm.Location, this.Size);
                             // This export has a single archive, so the option to apply the
                             // password to all files is hidden.
                             rfrmPassword.ShowApplyForAll = false;
 
                             // Shown modally; its result and Password are read after it closes.
-                            rMainFrom.ShowExternalForm(rfrmPassword, true);
+                            mainForm.ShowExternalForm(rfrmPassword, true);
 
                             // Only Abort cancels at this point; any other result goes on with
                             // whatever password was entered, which may be empty.
@@ -1134,7 +1127,7 @@ namespace CalsaDex.UserControls
                 //-----------------------------------------------
                 // Write Errog Log
                 //-----------------------------------------------
-                oErrorLog.WriteLog("DataExportImportDialog", ex.Message);
+                logger.WriteLog("DataExportImportDialog", ex.Message);
                 //-----------------------------------------------
             }
         }

@@ -27,7 +27,7 @@ namespace CalsaDex.UserControls
           // logged inside SaveSettings.
           if (SaveSettings())
           {
-              if (QVOkhOHDnN.Checked)
+              if (chkAdvancedOption2.Checked)
                         {
               cGlobal.nONGrLZM5Qk();
                         }
@@ -36,14 +36,14 @@ namespace CalsaDex.UserControls
 
               // Both branches write the same DWord, 1 when checked and 0 when not. Only the
               // unchecked branch also deletes the two startup tasks.
-              if (uF2kNonfYp.Checked)
+              if (chkOption1.Checked)
                         {
-              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (uF2kNonfYp.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
+              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (chkOption1.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
                         }
                         else
                         {
 
-              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (uF2kNonfYp.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
+              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (chkOption1.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
 
               cGlobal.MainForm.DeleteScheduleSTARTUPTask("aD8QLtjPuiEQWJ5jcl");
               cGlobal.MainForm.DeleteScheduleSTARTUPTask("UyEyI3F9LdL29wBSwZUrh");
@@ -52,9 +52,9 @@ namespace CalsaDex.UserControls
 
                         bool elevationError = false;
                         // The integration is touched only when the checkbox differs from the state
-                        // zK8SFYNdP reports. Saving again without changing it neither asks for
+                        // IsContextMenuHandlerRegistered reports. Saving again without changing it neither asks for
                         // elevation nor reinstalls anything.
-                        if (kUVk0WYgnF.Checked != zK8SFYNdP())
+                        if (chkOption2.Checked != IsContextMenuHandlerRegistered())
                         {
                             // If elevation succeeds, CheckElevation ends this process and restarts
                             // it elevated, so execution continues here only when already elevated
@@ -64,7 +64,7 @@ namespace CalsaDex.UserControls
                             {
                                 frmShowTransDialog transDialog = new frmShowTransDialog();
                 transDialog.Show((IWin32Window)this, lang.cResourceManager.LoadString("gLAiXeZAiY"));
-                                if (kUVk0WYgnF.Checked)
+                                if (chkOption2.Checked)
                                 {
                                     InstallOutlookIntegration();
                                 }
@@ -78,7 +78,7 @@ namespace CalsaDex.UserControls
                             {
                                 // Puts the checkbox back to the actual state so the panel does not
                                 // show an integration change that never happened.
-                                kUVk0WYgnF.Checked = zK8SFYNdP();
+                                chkOption2.Checked = IsContextMenuHandlerRegistered();
                             }
                         }
 
@@ -93,8 +93,8 @@ namespace CalsaDex.UserControls
                         {
               cMessageBox.Show(lang.cResourceManager.LoadString("SAyeCXdB5Po"),
               cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
-                            RyrkdaE1f0.Enabled = false;
-                            RyrkdaE1f0.Invalidate();
+                            btnApply.Enabled = false;
+                            btnApply.Invalidate();
                         }
 
 
@@ -102,7 +102,7 @@ namespace CalsaDex.UserControls
         }
         catch (Exception err)
         {
-          eiJkIRXMfl.WriteLog("RsrzDRxUqYg0k6OBsZUyg", err.Message);
+          logger.WriteLog("RsrzDRxUqYg0k6OBsZUyg", err.Message);
         }
         finally
         {
@@ -162,12 +162,12 @@ namespace CalsaDex.UserControls
       {
         // The timer is stopped first so this tick runs only once, even if the work below is slow
         // or throws.
-        p5lk5niJbx.Enabled = false;
+        timer.Enabled = false;
         try
         {
           frmShowTransDialog transDialog = new frmShowTransDialog();
           transDialog.Show((IWin32Window)this, "6fnEQtYg");
-          if (kUVk0WYgnF.Checked)
+          if (chkOption2.Checked)
           {
             InstallOutlookIntegration();
           }
@@ -181,7 +181,7 @@ namespace CalsaDex.UserControls
         }
         catch (Exception err)
         {
-          eiJkIRXMfl.WriteLog("tKsDuyTgdpIfPmUgE2Jf7", err.Message);
+          logger.WriteLog("tKsDuyTgdpIfPmUgE2Jf7", err.Message);
         }
       }
 
@@ -239,11 +239,11 @@ namespace CalsaDex.UserControls
                     softwareKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE", true);
                     if (softwareKey != null)
                     {
-                        appKey = softwareKey.OpenSubKey(cGlobal.lnCGQuWg4sL, true);
+                        appKey = softwareKey.OpenSubKey(cGlobal.GetProductName(), true);
                         // Creates the application key on first install and reuses it after that.
                         if (appKey == null)
                         {
-                            appKey = softwareKey.CreateSubKey(cGlobal.lnCGQuWg4sL);
+                            appKey = softwareKey.CreateSubKey(cGlobal.GetProductName());
                         }
                         if (appKey != null)
                         {
@@ -264,7 +264,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception err)
             {
-                eiJkIRXMfl.WriteLog("InstallOutlookIntegration", err.Message);
+                logger.WriteLog("InstallOutlookIntegration", err.Message);
             }
             finally
             {
@@ -320,9 +320,9 @@ namespace CalsaDex.UserControls
                     List<string> subKeys = new List<string>(subKeyNames);
                     // DeleteSubKeyTree throws when the key does not exist, so its presence is
                     // checked first.
-                    if (subKeys.Contains(cGlobal.lnCGQuWg4sL))
+                    if (subKeys.Contains(cGlobal.GetProductName()))
                     {
-                        Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\" + cGlobal.lnCGQuWg4sL);
+                        Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\" + cGlobal.GetProductName());
                     }
                 }
 
@@ -330,7 +330,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception err)
             {
-                eiJkIRXMfl.WriteLog("fgqTjuSg8qIexvatM8DYw", err.Message);
+                logger.WriteLog("fgqTjuSg8qIexvatM8DYw", err.Message);
 
                 if (softwareKey != null)
                 {
@@ -396,15 +396,21 @@ namespace CalsaDex.UserControls
                                 data.oSQLitecommand.CommandText = sql;
                                 data.oSQLitecommand.ExecuteNonQuery();
                             }
+                            if (!data.IsFieldExists("Settings", "PdfElement"))
+                            {
+                sql = "ALTER TABLE Settings ADD COLUMN PdfElement BOOL DEFAULT 0;";
+                                data.oSQLitecommand.CommandText = sql;
+                                data.oSQLitecommand.ExecuteNonQuery();
+                            }
 
                 // Report, XML and PDF flags are kept in a single row named 'XmlFlag'. Each flag is
                 // stored as 1 or 0.
                 sql = "SELECT COUNT(*) FROM Settings WHERE Name = 'XmlFlag';";
                             data.oSQLitecommand.CommandText = sql;
                             object count = data.oSQLitecommand.ExecuteScalar();
-                            int reportFlag = (QVOkhOHDnN.Checked ? 1 : 0);
-              int xmlFlag = (nHgkwjpDJi.Checked? 1 : 0);
-              int pdfFlag = (sdckSVGNbj.Checked? 1 : 0);
+                            int reportFlag = (chkAdvancedOption2.Checked ? 1 : 0);
+              int xmlFlag = (chkAdvancedOption3.Checked? 1 : 0);
+              int pdfFlag = (chkAdvancedOption4.Checked? 1 : 0);
                             if (count != null)
                             {
                                 // An existing row is updated; otherwise the first row is inserted.
@@ -431,7 +437,7 @@ namespace CalsaDex.UserControls
                 sql = "SELECT COUNT(*) FROM smsSettings WHERE id = 1;";
                             data.oSQLitecommand.CommandText = sql;
                             object count = data.oSQLitecommand.ExecuteScalar();
-                int smsFlag = (bO2ksGQ8fN.Checked ? 1 : 0);
+                int smsFlag = (chkAdvancedOption1.Checked ? 1 : 0);
                             if (count != null)
                             {
                                 if (Convert.ToInt32(count) > 0)
@@ -456,7 +462,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception err)
                 {
-          eiJkIRXMfl.WriteLog("ajm6r0Q9XASP2PsZL", err.Message);
+          logger.WriteLog("ajm6r0Q9XASP2PsZL", err.Message);
                     if (inTransaction)
                     {
                         data.oSQLiteTransaction.Rollback();
@@ -488,50 +494,50 @@ namespace CalsaDex.UserControls
             {
         if (b)
         {
-                    zALkcrqHML.Enabled = true;
+                    btnSaveSchedule.Enabled = true;
                 }
                 else
                 {
-                    zALkcrqHML.Enabled = false;
+                    btnSaveSchedule.Enabled = false;
                 }
 
-                zALkcrqHML.Invalidate();
+                btnSaveSchedule.Invalidate();
             }
             catch (Exception err)
             {
-        eiJkIRXMfl.WriteLog("Th9jugmr7GcRcjcTq0WTP", err.Message);
+        logger.WriteLog("Th9jugmr7GcRcjcTq0WTP", err.Message);
             }
         }
 
         /// <summary>
-        /// Default scheduling clears every day checkbox and checks only iQGTqc315T, then disables
+        /// Default scheduling clears every day checkbox and checks only chkSaturday, then disables
         /// the three scheduling controls.
         /// </summary>
         private void rbDefaultScheduling_Click(object b, EventArgs c)
         {
             try
             {
-                if (CfaTzYMy0J.Checked)
+                if (rbFrequency5.Checked)
                 {
-          LsLTiRxS8D.Enabled = pClk4LKXak.Enabled = Dc7kybnHOF.Enabled = false;
-                    kW9THnRTkk.Checked = erYTfseanJ.Checked = iQGTqc315T.Checked = q45TQfJxfW.Checked = YBOT2P7Kh1.Checked = V9hT3dkqWy.Checked = DgITrQZJ3V.Checked = false;
-          iQGTqc315T.Checked = true;
+          grpScheduleDays.Enabled = dtpStartTime.Enabled = dtpStartDate.Enabled = false;
+                    chkThursday.Checked = chkFriday.Checked = chkSaturday.Checked = chkSunday.Checked = chkWednesday.Checked = chkTuesday.Checked = chkMonday.Checked = false;
+          chkSaturday.Checked = true;
                     // Rebuilt from its parts so the time keeps whole seconds and drops
                     // milliseconds, for example 14:03:27.512 becomes 14:03:27.
-                    pClk4LKXak.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+                    dtpStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
                 }
 
-        aCckBxqCDG.Enabled = true;
-        c3XkZFwe9c.Enabled = true;
+        rbScheduleOn.Enabled = true;
+        rbScheduleOff.Enabled = true;
         SetScheduleButtonEnabled(true);
       }
       catch (Exception err)
       {
-        eiJkIRXMfl.WriteLog("udJOmmD5E2RavKVJAxchib", err.Message);
+        logger.WriteLog("udJOmmD5E2RavKVJAxchib", err.Message);
       }
     }
     /// <summary>
-    /// Custom scheduling enables the time and Dc7kybnHOF controls and clears every day checkbox,
+    /// Custom scheduling enables the time and dtpStartDate controls and clears every day checkbox,
     /// leaving the choice of days to the user.
     /// </summary>
     private void rbOtherScheduling_Click(object b, EventArgs c)
@@ -539,23 +545,23 @@ namespace CalsaDex.UserControls
       try
       {
         SetScheduleButtonEnabled(true);
-        if (DkhkGhCFse.Checked)
+        if (rbFrequency2.Checked)
         {
-                    LsLTiRxS8D.Enabled = false;
-                    Dc7kybnHOF.Enabled = pClk4LKXak.Enabled = true;
-                    q45TQfJxfW.Checked = iQGTqc315T.Checked = erYTfseanJ.Checked = kW9THnRTkk.Checked = YBOT2P7Kh1.Checked = V9hT3dkqWy.Checked = DgITrQZJ3V.Checked = false;
+                    grpScheduleDays.Enabled = false;
+                    dtpStartDate.Enabled = dtpStartTime.Enabled = true;
+                    chkSunday.Checked = chkSaturday.Checked = chkFriday.Checked = chkThursday.Checked = chkWednesday.Checked = chkTuesday.Checked = chkMonday.Checked = false;
                     // Starts the proposed time five minutes ahead, for example 14:03 becomes
                     // 14:08, so it does not fall in the past before the user saves.
-                    pClk4LKXak.Value = DateTime.Now.AddMinutes(5);
+                    dtpStartTime.Value = DateTime.Now.AddMinutes(5);
                 }
 
-        aCckBxqCDG.Enabled = true;
-        c3XkZFwe9c.Enabled = true;
+        rbScheduleOn.Enabled = true;
+        rbScheduleOff.Enabled = true;
         SetScheduleButtonEnabled(true);
       }
       catch (Exception err)
       {
-        eiJkIRXMfl.WriteLog("tlIQ7pIeGsGSo6cwvkQjvO", err.Message);
+        logger.WriteLog("tlIQ7pIeGsGSo6cwvkQjvO", err.Message);
       }
     }
   }

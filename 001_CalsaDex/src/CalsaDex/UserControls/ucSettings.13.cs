@@ -37,74 +37,74 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (cYHkTNKpP2.Checked == true)
+                if (rbFrequency3.Checked == true)
                 {
-                    LsLTiRxS8D.Enabled = false;
-                    Dc7kybnHOF.Enabled = false;
-                    pClk4LKXak.Enabled = true;
+                    grpScheduleDays.Enabled = false;
+                    dtpStartDate.Enabled = false;
+                    dtpStartTime.Enabled = true;
 
-                    q45TQfJxfW.Checked = false;
-                    iQGTqc315T.Checked = false;
-                    erYTfseanJ.Checked = false;
-                    kW9THnRTkk.Checked = false;
-                    YBOT2P7Kh1.Checked = false;
-                    V9hT3dkqWy.Checked = false;
-                    DgITrQZJ3V.Checked = false;
+                    chkSunday.Checked = false;
+                    chkSaturday.Checked = false;
+                    chkFriday.Checked = false;
+                    chkThursday.Checked = false;
+                    chkWednesday.Checked = false;
+                    chkTuesday.Checked = false;
+                    chkMonday.Checked = false;
 
-                    pClk4LKXak.Value = DateTime.Now;
+                    dtpStartTime.Value = DateTime.Now;
                 }
 
                 // These two controls are enabled whatever the checked state, so they stay on after
                 // this option is unchecked. The weekly handler is the only one that turns them
                 // off.
-                aCckBxqCDG.Enabled = true;
-                c3XkZFwe9c.Enabled = true;
+                rbScheduleOn.Enabled = true;
+                rbScheduleOff.Enabled = true;
 
                 // Called even when the option was just unchecked, because unchecking one radio
                 // raises this event as well as checking another.
-                timeForAutoScan(true);
+                SetScheduleButtonEnabled(true);
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
+                logger.WriteLog("Schedule Option", ex.Message);
             }
         }
 
         /// <summary>
-        /// Daily option: the picker and LsLTiRxS8D are enabled and Dc7kybnHOF is disabled, so only
+        /// Daily option: the picker and grpScheduleDays are enabled and dtpStartDate is disabled, so only
         /// the time matters and the seven day boxes are cleared.
         /// </summary>
         private void scheduleOptionDaily(object sender, EventArgs e)
         {
             try
             {
-                if (Cu9kA1UX2W.Checked == true)
+                if (rbFrequency4.Checked == true)
                 {
-                    pClk4LKXak.Enabled = true;
-                    LsLTiRxS8D.Enabled = true;
-                    Dc7kybnHOF.Enabled = false;
+                    dtpStartTime.Enabled = true;
+                    grpScheduleDays.Enabled = true;
+                    dtpStartDate.Enabled = false;
 
-                    pClk4LKXak.Value = DateTime.Now;
+                    dtpStartTime.Value = DateTime.Now;
 
-                    q45TQfJxfW.Checked = false;
-                    iQGTqc315T.Checked = false;
-                    erYTfseanJ.Checked = false;
-                    kW9THnRTkk.Checked = false;
-                    YBOT2P7Kh1.Checked = false;
-                    V9hT3dkqWy.Checked = false;
-                    DgITrQZJ3V.Checked = false;
+                    chkSunday.Checked = false;
+                    chkSaturday.Checked = false;
+                    chkFriday.Checked = false;
+                    chkThursday.Checked = false;
+                    chkWednesday.Checked = false;
+                    chkTuesday.Checked = false;
+                    chkMonday.Checked = false;
 
-                    pClk4LKXak.Value = DateTime.Now;
+                    dtpStartTime.Value = DateTime.Now;
                 }
 
-                aCckBxqCDG.Enabled = true;
-                c3XkZFwe9c.Enabled = true;
+                rbScheduleOn.Enabled = true;
+                rbScheduleOff.Enabled = true;
 
-                timeForAutoScan(true);
+                SetScheduleButtonEnabled(true);
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
+                logger.WriteLog("Schedule Option", ex.Message);
             }
         }
 
@@ -116,44 +116,44 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (pAkTjvNsAn.Checked == true)
+                if (rbFrequency1.Checked == true)
                 {
-                    pClk4LKXak.Enabled = false;
-                    Dc7kybnHOF.Enabled = false;
-                    LsLTiRxS8D.Enabled = false;
+                    dtpStartTime.Enabled = false;
+                    dtpStartDate.Enabled = false;
+                    grpScheduleDays.Enabled = false;
 
-                    q45TQfJxfW.Checked = false;
-                    iQGTqc315T.Checked = false;
-                    erYTfseanJ.Checked = false;
-                    kW9THnRTkk.Checked = false;
-                    YBOT2P7Kh1.Checked = false;
-                    V9hT3dkqWy.Checked = false;
-                    DgITrQZJ3V.Checked = false;
+                    chkSunday.Checked = false;
+                    chkSaturday.Checked = false;
+                    chkFriday.Checked = false;
+                    chkThursday.Checked = false;
+                    chkWednesday.Checked = false;
+                    chkTuesday.Checked = false;
+                    chkMonday.Checked = false;
 
-                    pClk4LKXak.Value = DateTime.Now;
+                    dtpStartTime.Value = DateTime.Now;
                 }
 
                 // Runs on both check and uncheck. If weekly is unchecked, these stay off until
                 // another option's handler enables them again.
-                aCckBxqCDG.Enabled = false;
-                c3XkZFwe9c.Enabled = false;
+                rbScheduleOn.Enabled = false;
+                rbScheduleOff.Enabled = false;
 
-                timeForAutoScan(true);
+                SetScheduleButtonEnabled(true);
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
+                logger.WriteLog("Schedule Option", ex.Message);
             }
         }
 
         private void autoskedTime(object sender, EventArgs e)
         {
-            timeForAutoScan(true);
+            SetScheduleButtonEnabled(true);
         }
 
         private void autoScanDayCB(object sender, EventArgs e)
         {
-            timeForAutoScan(true);
+            SetScheduleButtonEnabled(true);
         }
 
         #endregion Radio option
@@ -166,21 +166,21 @@ namespace CalsaDex.UserControls
             {
                 // Only a click in column index 2 turns the exclusion buttons on. Clicks in other
                 // columns leave them in their current state.
-                if (mMsT4dMRhJ.CurrentCell.ColumnIndex == 2)
+                if (dgvGeneral.CurrentCell.ColumnIndex == 2)
                 {
                     enableDisableExcludedListBtn(true);
                 }
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("Exclusion List Grid", ex.Message);
+                logger.WriteLog("Exclusion List Grid", ex.Message);
             }
         }
 
         private void btnRemoveFromList_Click(object sender, EventArgs e)
         {
             // Passes null event args, so the remove handler must not read them.
-            excludeFolders_gvExclusionRemoveRow(sender, null);
+            myGridView_UserDeletingRow(sender, null);
         }
 
         #endregion Exclusion list grid

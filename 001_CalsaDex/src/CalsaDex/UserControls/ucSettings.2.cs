@@ -187,7 +187,7 @@ namespace CalsaDex.UserControls
         }
                      
         /// <summary>
-        /// Toggles the check box in column 0 of every row of workOnGV1 and keeps oldSelect's
+        /// Toggles the check box in column 0 of every row of qv0TEPUeDy and keeps settings's
         /// selected count in step with it. Only selectRow == -1 picks a grid; for any other value
         /// _gvUpdate stays null and nothing happens. Both flag values flip each row, so true and
         /// false differ only in branch order, not in effect: a checked row is cleared and an
@@ -201,13 +201,13 @@ namespace CalsaDex.UserControls
             // All four menu handlers pass -1, so this is the only path that reaches the loop.
             if (selectRow == -1)
             {
-                if (workOnGV1 != null && workOnGV1.Rows.Count > 0)
+                if (qv0TEPUeDy != null && qv0TEPUeDy.Rows.Count > 0)
                 {
-                    _gvUpdate = workOnGV1;
-                    // Reads the oldSelect field, which may be null. If it is null, the count
+                    _gvUpdate = qv0TEPUeDy;
+                    // Reads the settings field, which may be null. If it is null, the count
                     // updates at 219 and 239 are outside a try, so they throw out of this method
                     // and the caller's catch logs it.
-                    _oldSelect = oldSelect;
+                    _oldSelect = settings;
                 }
             }
             if (_gvUpdate != null && _gvUpdate.Rows.Count > 0)
@@ -315,7 +315,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511993056), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511993056), ex.Message);
             }
         }
 
@@ -331,7 +331,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052042081), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052042081), ex.Message);
             }
         }
 
@@ -343,7 +343,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579269704), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579269704), ex.Message);
             }
         }
 
@@ -355,7 +355,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495421897), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495421897), ex.Message);
             }
         }
 
@@ -370,12 +370,12 @@ namespace CalsaDex.UserControls
             {
                 // MenuItems.Add appends to the menu, so running Load a second time would add a
                 // second set of four items.
-                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1444905756 ^ -1444900762)), new EventHandler(_SelectCurrentDGVMenuItemClick));
-                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-316520960 ^ -316513720)), new EventHandler(_SelectAllDGVMenuItemClick));
-                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1758407022 - -1170571554) ^ -588100239)), new EventHandler(_UnselectCurrentDGVMenuItemClick));
-                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344845 >> 6 ^ -599449)), new EventHandler(_UnselectAllDGVMenuItemClick));
+                contextMenu.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1444905756 ^ -1444900762)), new EventHandler(_SelectCurrentDGVMenuItemClick));
+                contextMenu.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-316520960 ^ -316513720)), new EventHandler(_SelectAllDGVMenuItemClick));
+                contextMenu.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1758407022 - -1170571554) ^ -588100239)), new EventHandler(_UnselectCurrentDGVMenuItemClick));
+                contextMenu.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344845 >> 6 ^ -599449)), new EventHandler(_UnselectAllDGVMenuItemClick));
 
-                if (CalsaDex.cGlobalsSysIdSecure.ShowTestCodes == true)
+                if (ElreTia.cGlobal.ShowTestCodes == true)
                 {
                     lnkTestCode.Visible = true;
                 }
@@ -392,7 +392,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128394496), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128394496), ex.Message);
             }
         }
 
@@ -452,7 +452,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970914924), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970914924), ex.Message);
             }
         }
 
@@ -468,7 +468,7 @@ namespace CalsaDex.UserControls
             {
 
                 dateTimePickerChanges.Value = DateTime.Now;
-                CheckedEmailLabelApply(false);
+                enableDisableExcludedListBtn(false);
                 chkWebGuardStatus.Checked = true;
                 // Index 3 must exist in cmbLanguages. Otherwise the setter throws and the rest of
                 // this handler is skipped, though the error is logged.
@@ -484,11 +484,11 @@ namespace CalsaDex.UserControls
 
                 setLanguageFonts();
 
-                CheckedEmailLabelApply(false);
+                enableDisableExcludedListBtn(false);
             }
             catch (Exception ex)
             {
-                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672590534), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672590534), ex.Message);
             }
         }
 
@@ -557,14 +557,14 @@ namespace CalsaDex.UserControls
             try
             {
                 setLanguageFonts();
-                LoadListings();
+                LoadExclusionTable();
                 lnkProxyLanguage.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1100248912)), ElreTia.cGlobal.GetProductName());
                 btnFirewallLanguage.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -590467)), ElreTia.cGlobal.GetProductName());
                 cmbLanguages.SelectedIndex = 4;
             }
             catch (Exception ex)
             {
-                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625869937), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625869937), ex.Message);
             }
         }
                 
@@ -580,11 +580,11 @@ namespace CalsaDex.UserControls
             Microsoft.Win32.TaskScheduler.TaskService tasksvc = new Microsoft.Win32.TaskScheduler.TaskService();
             try
             {
-                TaskScheduleExistsChecked();
+                ScheduleLoad();
             }
             catch (Exception ex)
             {
-                oError.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143360568), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143360568), ex.Message);
             }
             finally
             {

@@ -25,34 +25,27 @@ namespace CalsaDex.UserControls
         private void LoadGeneralSettings()
         {
       // Disabled at load. Each CheckChanged handler below enables it again.
-      RyrkdaE1f0.Enabled = false;
+      btnApply.Enabled = false;
       // These defaults stay in place when the database, table or field is missing, or when a query
       // fails.
-      bO2ksGQ8fN.Checked = true;
-      QVOkhOHDnN.Checked = true;
-      nHgkwjpDJi.Checked = true;
-      sdckSVGNbj.Checked = true;
+      chkAdvancedOption1.Checked = true;
+      chkAdvancedOption2.Checked = true;
+      chkAdvancedOption3.Checked = true;
+      chkAdvancedOption4.Checked = true;
 
-      // Only a stored "0" checks this box. A missing value falls back to 1, which leaves it
-      // unchecked.
-      if (Convert.ToString(SystemIdSecure.Helpers.ConfigHelper.getValue(SystemIdSecure.Definitions.cGlobal.SCAN_PERMISSION_IS_CHECKED_AT_USER_LEVEL, 1)) == "0")
+      // Only a stored 1, as btnSaveSettings_Click writes it, checks this box.
+      if (Convert.ToString(cGlobal.GetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", 0)) == "1")
       {
-        uF2kNonfYp.Checked = true;
+        chkOption1.Checked = true;
       }
       else
       {
-        uF2kNonfYp.Checked = false;
+        chkOption1.Checked = false;
       }
 
-      bool IsScheduleShouldEnabled = GetScheduleShouldEnabled();
+      bool IsScheduleShouldEnabled = IsContextMenuHandlerRegistered();
 
-      // When the config flag is set, it inverts the result of GetScheduleShouldEnabled.
-      if (SystemIdSecure.Helpers.ConfigHelper.SchedulerShouldBeEnabled)
-      {
-        IsScheduleShouldEnabled = !IsScheduleShouldEnabled;
-      }
-
-      kUVk0WYgnF.Checked = IsScheduleShouldEnabled;
+      chkOption2.Checked = IsScheduleShouldEnabled;
 
       ElreTia.cData oData = new ElreTia.cData();
       string SQL = string.Empty;
@@ -65,24 +58,25 @@ namespace CalsaDex.UserControls
 
           if (status)
           {
-            if (oData.IsTableExists(ElreTia.cGlobal.RE_SYS_SETTINGS_TABLENAME))
+            // The tables and columns read here are the ones SaveSettings writes.
+            if (oData.IsTableExists("smsSettings"))
             {
               // Only the first row's value is used. A null result keeps the default set above.
-              SQL = "SELECT [intLogException] FROM [" + ElreTia.cGlobal.RE_SYS_SETTINGS_TABLENAME + "]";
+              SQL = "SELECT [smsFlag] FROM [smsSettings]";
               oData.oSQLitecommand.CommandText = SQL;
 
               object oValue = oData.oSQLitecommand.ExecuteScalar();
 
               if (oValue != null)
               {
-                bO2ksGQ8fN.Checked = Convert.ToBoolean(oValue);
+                chkAdvancedOption1.Checked = Convert.ToBoolean(oValue);
               }
             }
-            if (oData.IsTableExists(ElreTia.cGlobal.APP_SETTINGS_TABLENAME))
+            if (oData.IsTableExists("Settings"))
             {
-              if (oData.IsFieldExists(ElreTia.cGlobal.APP_SETTINGS_TABLENAME, ElreTia.cGlobal.APP_SETTINGS_COLUMNNAME_SHOW_SCAN_COMPLETION_NOTIFICATION))
+              if (oData.IsFieldExists("Settings", "PdfElement"))
               {
-                SQL = "SELECT [intScanCompletionNotification] FROM [" + ElreTia.cGlobal.APP_SETTINGS_TABLENAME + "]";
+                SQL = "SELECT [Value], [XmlElement], [PdfElement] FROM [Settings] WHERE [Name] = 'XmlFlag'";
                 oData.oSQLitecommand.CommandText = SQL;
 
                 SQLiteDataAdapter da = new SQLiteDataAdapter(oData.oSQLitecommand);
@@ -97,9 +91,9 @@ namespace CalsaDex.UserControls
                   {
                     // The first row's values are compared with 1, so any other value unchecks the
                     // box. A DBNull value throws, and the exception is logged by the outer catch.
-                    QVOkhOHDnN.Checked =  (Convert.ToInt32(dt.Rows[0].ItemArray[0]) == 1);
-                    nHgkwjpDJi.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[1]) == 1);
-                    sdckSVGNbj.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[2]) == 1);
+                    chkAdvancedOption2.Checked =  (Convert.ToInt32(dt.Rows[0].ItemArray[0]) == 1);
+                    chkAdvancedOption3.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[1]) == 1);
+                    chkAdvancedOption4.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[2]) == 1);
                   }
                   dt.Dispose();
                   dt = null;
@@ -111,7 +105,7 @@ namespace CalsaDex.UserControls
       }
       catch (Exception ex)
       {
-        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
       finally
       {
@@ -132,50 +126,50 @@ namespace CalsaDex.UserControls
     /// </summary>
     protected void chkAutoStart_CheckChanged(object sender, System.EventArgs e)
     {
-      RyrkdaE1f0.Enabled = true;
-      RyrkdaE1f0.Invalidate();
-      RyrkdaE1f0.Focus();
+      btnApply.Enabled = true;
+      btnApply.Invalidate();
+      btnApply.Focus();
     }
 
     protected void chkAutoUpdater_CheckChanged(object sender, System.EventArgs e)
     {
-      RyrkdaE1f0.Enabled = true;
-      RyrkdaE1f0.Invalidate();
-      RyrkdaE1f0.Focus();
+      btnApply.Enabled = true;
+      btnApply.Invalidate();
+      btnApply.Focus();
     }
 
     protected void Log_CreateLog_CheckChanged(object sender, System.EventArgs e)
     {
-      RyrkdaE1f0.Enabled = true;
-      RyrkdaE1f0.Invalidate();
-      RyrkdaE1f0.Focus();
+      btnApply.Enabled = true;
+      btnApply.Invalidate();
+      btnApply.Focus();
     }
 
 		protected void chkMinimizeToTray_CheckChanged(object sender, System.EventArgs e)
 		{
-      RyrkdaE1f0.Enabled = true;
-      RyrkdaE1f0.Invalidate();
-      RyrkdaE1f0.Focus();
+      btnApply.Enabled = true;
+      btnApply.Invalidate();
+      btnApply.Focus();
 		}
 
 		protected void chkProductNotifications_CheckChanged(object sender, System.EventArgs e)
 		{
-      RyrkdaE1f0.Enabled = true;
-      RyrkdaE1f0.Invalidate();
-      RyrkdaE1f0.Focus();
+      btnApply.Enabled = true;
+      btnApply.Invalidate();
+      btnApply.Focus();
 		}
 
     private void ScheduleLoad()
 		{ 
 		  int ScheduleType = 0;
-			pAkTjvNsAn.Checked = true;
-      aCckBxqCDG.Checked = true;
+			rbFrequency1.Checked = true;
+      rbScheduleOn.Checked = true;
 
       ElreTia.cData oSystem = new ElreTia.cData();
 			try
 			{
-				aCckBxqCDG.Enabled = true;
-				c3XkZFwe9c.Enabled = true;
+				rbScheduleOn.Enabled = true;
+				rbScheduleOff.Enabled = true;
 				
 				if (oSystem.IsDatabaseExists())
 				{
@@ -183,9 +177,10 @@ namespace CalsaDex.UserControls
 
           if (status)
           {
-            if (oSystem.IsTableExists(ElreTia.cGlobal.SYSTEM_TABLENAME))
+            // Reads the row saveTriggerSettings writes; rowid makes the type column index 1.
+            if (oSystem.IsTableExists("SCHEDULE"))
             {
-              string SQL = "SELECT chvMode, intEnabled, intType, intDays, StartTime FROM System";
+              string SQL = "SELECT rowid, * FROM SCHEDULE";
               oSystem.oSQLitecommand.CommandText = SQL;
 
               SQLiteDataReader reader = oSystem.oSQLitecommand.ExecuteReader();
@@ -199,61 +194,61 @@ namespace CalsaDex.UserControls
                   // the switch.
                   if (ScheduleType > 0)
                   {
-                    DmqkJjYeo9 = true;
+                    isInitialized = true;
                   }
                   switch (ScheduleType)
                   {
                     case 1:
-                      DkhkGhCFse.Checked = true;
+                      rbFrequency2.Checked = true;
                       break;
                     case 2:
-                      cYHkTNKpP2.Checked = true;
+                      rbFrequency3.Checked = true;
                       break;
                     case 3:
-                      Cu9kA1UX2W.Checked = true;
+                      rbFrequency4.Checked = true;
                       break;
                     default:
-                      CfaTzYMy0J.Checked = true;
+                      rbFrequency5.Checked = true;
                       break;
                   }
                 }
                 int Days = 0;
-                if (Cu9kA1UX2W.Checked == true)
+                if (rbFrequency4.Checked == true)
                 {
                   if (reader[2] != null)
                   {
-                    DgITrQZJ3V.Checked = (Convert.ToInt32(reader[2]) == 1);
+                    chkMonday.Checked = (Convert.ToInt32(reader[2]) == 1);
                   }
                   if (reader[3] != null)
                   {
-                    V9hT3dkqWy.Checked = (Convert.ToInt32(reader[3]) == 1);
+                    chkTuesday.Checked = (Convert.ToInt32(reader[3]) == 1);
                   }
                   if (reader[4] != null)
                   {
-                    YBOT2P7Kh1.Checked = (Convert.ToInt32(reader[4]) == 1);
+                    chkWednesday.Checked = (Convert.ToInt32(reader[4]) == 1);
                   }
                   if (reader[5] != null)
                   {
-                    kW9THnRTkk.Checked = (Convert.ToInt32(reader[5]) == 1);
+                    chkThursday.Checked = (Convert.ToInt32(reader[5]) == 1);
                   }
                   if (reader[6] != null)
                   {
-                    erYTfseanJ.Checked = (Convert.ToInt32(reader[6]) == 1);
+                    chkFriday.Checked = (Convert.ToInt32(reader[6]) == 1);
                   }
                   if (reader[7] != null)
                   {
-                    iQGTqc315T.Checked = (Convert.ToInt32(reader[7]) == 1);
+                    chkSaturday.Checked = (Convert.ToInt32(reader[7]) == 1);
                   }
                   if (reader[8] != null)
                   {
-                    q45TQfJxfW.Checked = (Convert.ToInt32(reader[8]) == 1);
+                    chkSunday.Checked = (Convert.ToInt32(reader[8]) == 1);
                   }
                   Days = Convert.ToInt32(reader[9]);
                 }
                 if (reader[10] != null)
                 {
                   // A stored 1 leaves this box unchecked, and any other value checks it.
-                  c3XkZFwe9c.Checked = (Convert.ToInt32(reader[10]) != 1);
+                  rbScheduleOff.Checked = (Convert.ToInt32(reader[10]) != 1);
                 }
                 DateTime dtScheduleTime = DateTime.Now;
                 try
@@ -261,13 +256,13 @@ namespace CalsaDex.UserControls
                   if (reader[11] != null)
                   {
                     dtScheduleTime = Convert.ToDateTime(reader[11]);
-                    Dc7kybnHOF.Value = dtScheduleTime;
-                    pClk4LKXak.Value = dtScheduleTime;
+                    dtpStartDate.Value = dtScheduleTime;
+                    dtpStartTime.Value = dtScheduleTime;
                   }
                 }
                 catch (Exception ex)
                 {
-                  eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_ERROR, ex.Message);
+                  logger.WriteLog(ElreTia.cGlobal.LOG_ERROR, ex.Message);
                   // If the stored time cannot be read for a one-time schedule, the pickers default
                   // to five minutes from now. For example, 10:00 becomes 10:05. Other types keep
                   // the current time.
@@ -275,11 +270,11 @@ namespace CalsaDex.UserControls
                   {
                     DateTime dtInit = System.DateTime.Now;
                     dtScheduleTime = dtInit.AddMinutes(5);
-                    Dc7kybnHOF.Value = dtScheduleTime;
-                    pClk4LKXak.Value = dtScheduleTime;
+                    dtpStartDate.Value = dtScheduleTime;
+                    dtpStartTime.Value = dtScheduleTime;
                   }
                 }
-                c1AkpcntD5.Text = GetScheduleMessageByState(ScheduleType, Days, dtScheduleTime) + " " + ElreTia.cGlobal.iTPALanzador + " " + ElreTia.cGlobal.iTDP;
+                lblScheduleStatus.Text = GetScheduleDescription(ScheduleType, Days, dtScheduleTime) + " " + ElreTia.cGlobal.iTPALanzador + " " + ElreTia.cGlobal.iTDP;
 
                 if (ScheduleType == 1)
                 {
@@ -291,12 +286,12 @@ namespace CalsaDex.UserControls
                     string SchedulerName = ElreTia.cGlobal.GetSchedulerName();
                     oScheduler.DeleteSchedule(SchedulerName);
 
-                    DmqkJjYeo9 = false;
-                    pAkTjvNsAn.Checked = true;
+                    isInitialized = false;
+                    rbFrequency1.Checked = true;
                     // Setting the type back to 0 makes the check after the loop show the
                     // not-available message and disable the schedule controls.
                     ScheduleType = 0;
-                    aCckBxqCDG.Checked = true;
+                    rbScheduleOn.Checked = true;
 
                     oScheduler = null;
                     SchedulerName = null;
@@ -310,16 +305,16 @@ namespace CalsaDex.UserControls
 				// an expired one-time task was removed.
 				if (ScheduleType == 0)
 				{
-          c1AkpcntD5.Text = CalsaDex.lang.cResourceManager.LoadString("SCHEDULE_NOT_AVAILABLE");
-          aCckBxqCDG.Enabled = false;
-          c3XkZFwe9c.Enabled = false;
+          lblScheduleStatus.Text = CalsaDex.lang.cResourceManager.LoadString("SCHEDULE_NOT_AVAILABLE");
+          rbScheduleOn.Enabled = false;
+          rbScheduleOff.Enabled = false;
 				}
 				// Schedule components start hidden, whatever was loaded.
-				ShowHideScheduleComponents(false);
+				SetScheduleButtonEnabled(false);
 			}
 			catch (Exception ex)
 			{
-				eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+				logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
 			}
 			finally
 			{
@@ -343,11 +338,11 @@ namespace CalsaDex.UserControls
 		{
 			try 
 			{
-        SetLocation();
+        InitBeautyControls();
 
         // On tab 0, this only focuses the masking button. Otherwise the grid and schedule view are
         // rebuilt, and both tab controls go back to index 0.
-        if (EbaTcEHCh3.SelectedIndex == 0)
+        if (tabSettings.SelectedIndex == 0)
         {
           lA2kDCTWuU.Select();
         }
@@ -360,33 +355,33 @@ namespace CalsaDex.UserControls
           }
           catch (Exception ex)
           {
-            eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+            logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
           }
 
-          showScheduledSettings();
+          ScheduleLoad();
 
           // The masking controls are enabled only when the exclusion grid has rows.
-          if (mMsT4dMRhJ.Rows.Count > 0)
+          if (dgvGeneral.Rows.Count > 0)
           {
             qqAkVCQFIP.Enabled = true;
             lA2kDCTWuU.Text = CalsaDex.lang.cResourceManager.LoadString("btnMasking");
-            qNPTbdswMy.Enabled = true;
+            chkGeneral.Enabled = true;
 
             enableDisableExcludedListBtn(false);
           }
           else
           {
-            qNPTbdswMy.Enabled = false;
+            chkGeneral.Enabled = false;
             lA2kDCTWuU.Enabled = false;
           }
 
-          K4VTYSA99m.SelectedIndex = 0;
-          EbaTcEHCh3.SelectedIndex = 0;
+          tabGeneralOptions.SelectedIndex = 0;
+          tabSettings.SelectedIndex = 0;
         }
 			}
       catch (Exception ex)
       {
-        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
     }
 		
@@ -401,13 +396,13 @@ namespace CalsaDex.UserControls
       }
       catch (Exception ex)
       {
-        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
     }
 
       private bool LoadDataGridView()
       {
-        mMsT4dMRhJ.RowCount = 0;
+        dgvGeneral.RowCount = 0;
         bool status = false;
 
         try
@@ -426,11 +421,11 @@ namespace CalsaDex.UserControls
                 {
                   // Growing RowCount by one appends a row, so RowCount - 1 is always the index of
                   // the row being filled.
-                  mMsT4dMRhJ.RowCount = mMsT4dMRhJ.RowCount + 1;
+                  dgvGeneral.RowCount = dgvGeneral.RowCount + 1;
                   string chvData = Convert.ToString(dr[1]);
                   // Column 2 holds the raw value and column 3 holds its masked form. Only one of
                   // the two is visible at a time.
-                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[2].Value = chvData;
+                  dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[2].Value = chvData;
 
                   // Column 4 is read as the information category and must hold an integer. A
                   // non-numeric value throws, and the exception is logged by the catch below.
@@ -439,13 +434,13 @@ namespace CalsaDex.UserControls
                   string chvMaskedValue;
 
                   chvMaskedValue = ElreTia.cGlobal.returnMaskedValue(chvData);
-                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].Value = chvMaskedValue;
+                  dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[3].Value = chvMaskedValue;
 
                   chvData = null;
                   chvMaskedValue = null;
-                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].ReadOnly = true;
+                  dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[3].ReadOnly = true;
                   // The row id from column 0 of the table is kept in the masked cell's Tag.
-                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].Tag = Convert.ToInt32(dr[0]);
+                  dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[3].Tag = Convert.ToInt32(dr[0]);
 
                   if (CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null)
                   {
@@ -459,42 +454,42 @@ namespace CalsaDex.UserControls
                       switch (InformationCategory)
                       {
                           case ElreTia.ePersonalInformationCategory.Aba:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[5]);
+                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[5]);
                           break;
 
                           case ElreTia.ePersonalInformationCategory.CreditCardNum:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[6]);
+                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[6]);
                           break;
                           case ElreTia.ePersonalInformationCategory.DateofBirth:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[7]);
+                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[7]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Email:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[8]);
+                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[8]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Iban:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[9]);
+                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[9]);
                           break;
                           case ElreTia.ePersonalInformationCategory.NationalIDs:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[10]);
+                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[10]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Phone:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[11]);
+                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[11]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Swift:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[12]);
+                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[12]);
                           break;
                       }
                     }
                     else
                     {
-                      mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = dr[3].ToString();
+                      dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = dr[3].ToString();
                     }
                   }
                   else
                   {
-                    mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = dr[3].ToString();
+                    dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = dr[3].ToString();
                   }
-                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].ReadOnly = true;
+                  dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].ReadOnly = true;
                 }
               }
             }
@@ -503,7 +498,7 @@ namespace CalsaDex.UserControls
         }
         catch (Exception ex)
         {
-          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+          logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
         }
         
         return status;
@@ -513,37 +508,37 @@ namespace CalsaDex.UserControls
     {
       try
       {
-        if (qNPTbdswMy.Checked == true)
+        if (chkGeneral.Checked == true)
         {
           AlertOnShowPass oAlert = new AlertOnShowPass();
           DialogResult DlgRes = DialogResult.No;
-          TThkCnxXVZ.ShowExternalForm(oAlert, true);
+          mainForm.ShowExternalForm(oAlert, true);
           DlgRes = oAlert.DialogResult;
 
           if (DlgRes == DialogResult.Yes)
           {
             // Clear values are shown only after the user answers Yes. The masked column 3 is
             // hidden and the raw column 2 is shown in its place.
-            mMsT4dMRhJ.Columns[3].Visible = false;
-            mMsT4dMRhJ.Columns[2].Visible = true;
+            dgvGeneral.Columns[3].Visible = false;
+            dgvGeneral.Columns[2].Visible = true;
           }
           else
           {
             // Any answer other than Yes unchecks the box, so the checkbox matches the grid, which
             // stays masked.
-            qNPTbdswMy.Checked = false;
+            chkGeneral.Checked = false;
           }
         }
         else
         {
           // This is the default view: masked values are visible and raw values are hidden.
-          mMsT4dMRhJ.Columns[3].Visible = true;
-          mMsT4dMRhJ.Columns[2].Visible = false;
+          dgvGeneral.Columns[3].Visible = true;
+          dgvGeneral.Columns[2].Visible = false;
         }
       }
       catch (Exception ex)
       {
-        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
     }
 		#endregion
@@ -555,34 +550,34 @@ namespace CalsaDex.UserControls
         {
           // The image column is added first so that it is column 0. The text columns then take
           // indexes 1 to 4.
-          mMsT4dMRhJ.Columns.Clear();
+          dgvGeneral.Columns.Clear();
           AddImageButtonColumn();
 
-          mMsT4dMRhJ.Columns.Add("colLine", CalsaDex.lang.cResourceManager.LoadString("colLine"));
-          mMsT4dMRhJ.Columns.Add("colSysAppFormat", CalsaDex.lang.cResourceManager.LoadString("colSysAppFormat"));
-          mMsT4dMRhJ.Columns.Add("colMask", CalsaDex.lang.cResourceManager.LoadString("colMask"));
-          mMsT4dMRhJ.Columns.Add("colCountry", CalsaDex.lang.cResourceManager.LoadString("colCountry"));
+          dgvGeneral.Columns.Add("colLine", CalsaDex.lang.cResourceManager.LoadString("colLine"));
+          dgvGeneral.Columns.Add("colSysAppFormat", CalsaDex.lang.cResourceManager.LoadString("colSysAppFormat"));
+          dgvGeneral.Columns.Add("colMask", CalsaDex.lang.cResourceManager.LoadString("colMask"));
+          dgvGeneral.Columns.Add("colCountry", CalsaDex.lang.cResourceManager.LoadString("colCountry"));
 
-          mMsT4dMRhJ.Columns[0].Width = 20;
-          mMsT4dMRhJ.Columns[1].Width = 153;
-          mMsT4dMRhJ.Columns[1].DefaultCellStyle.BackColor = Color.White;
-          mMsT4dMRhJ.Columns[1].ReadOnly = true;
+          dgvGeneral.Columns[0].Width = 20;
+          dgvGeneral.Columns[1].Width = 153;
+          dgvGeneral.Columns[1].DefaultCellStyle.BackColor = Color.White;
+          dgvGeneral.Columns[1].ReadOnly = true;
           // Column 4 is kept hidden.
-          mMsT4dMRhJ.Columns[4].Width = 10;
-          mMsT4dMRhJ.Columns[4].Visible = false;
+          dgvGeneral.Columns[4].Width = 10;
+          dgvGeneral.Columns[4].Visible = false;
 
           // Raw values start hidden until masking is applied.
-          mMsT4dMRhJ.Columns[2].Visible = false;
+          dgvGeneral.Columns[2].Visible = false;
           // Column 2 takes the width left after columns 0 and 1, minus one pixel per column for
           // borders. For example, a 600-pixel grid with 5 columns gives 600 - 20 - 153 - 5 = 422,
           // and column 3 then gets 424.
-          mMsT4dMRhJ.Columns[2].Width = mMsT4dMRhJ.Width - mMsT4dMRhJ.Columns[0].Width - mMsT4dMRhJ.Columns[1].Width - mMsT4dMRhJ.ColumnCount;
+          dgvGeneral.Columns[2].Width = dgvGeneral.Width - dgvGeneral.Columns[0].Width - dgvGeneral.Columns[1].Width - dgvGeneral.ColumnCount;
 
-          mMsT4dMRhJ.Columns[3].Width = mMsT4dMRhJ.Columns[2].Width + 2;
+          dgvGeneral.Columns[3].Width = dgvGeneral.Columns[2].Width + 2;
         }
         catch (Exception ex)
         {
-          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+          logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
         }
       }
 
@@ -594,11 +589,11 @@ namespace CalsaDex.UserControls
           oColumn.Name = "RemoveLine";
           oColumn.HeaderText = "";
 
-          mMsT4dMRhJ.Columns.Add(oColumn);
+          dgvGeneral.Columns.Add(oColumn);
         }
         catch (Exception ex)
         {
-          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+          logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
         }
       }
     #endregion

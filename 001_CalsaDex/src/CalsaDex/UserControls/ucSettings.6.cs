@@ -62,18 +62,18 @@ namespace CalsaDex.UserControls
             try
             {
                 // Read-only rows are not validated, and the edit is not cancelled here.
-                if (gvExclusionlist.Rows[e.RowIndex].ReadOnly)
+                if (dgvGeneral.Rows[e.RowIndex].ReadOnly)
                 {
                     return;
                 }
                 // An empty e-mail cell always blocks the edit. The message has only an OK button,
                 // so both outcomes below cancel.
-                if (gvExclusionlist.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
+                if (dgvGeneral.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
                 {
-                    if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
+                    if (String.IsNullOrEmpty(Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
-                        if (dlgRes == DialogResult.OK)
+                        dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        if (dialogResult == DialogResult.OK)
                         {
                             e.Cancel = true;
                             return;
@@ -86,13 +86,13 @@ namespace CalsaDex.UserControls
                     }
                 }
                 // Same rule for the domain/URL column, with its own message.
-                if (gvExclusionlist.Columns[e.ColumnIndex].Name ==
+                if (dgvGeneral.Columns[e.ColumnIndex].Name ==
                     "colDomainName")
                 {
-                    if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
+                    if (String.IsNullOrEmpty(Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_URL"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
-                        if (dlgRes == DialogResult.OK)
+                        dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_URL"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        if (dialogResult == DialogResult.OK)
                         {
                             e.Cancel = true;
                             return;
@@ -105,12 +105,12 @@ namespace CalsaDex.UserControls
                     }
                 } 
                 // Same rule for the folder path column, with its own message.
-                if (gvExclusionlist.Columns[e.ColumnIndex].Name == "grdColExclFolderPath")
+                if (dgvGeneral.Columns[e.ColumnIndex].Name == "grdColExclFolderPath")
                 {
-                    if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
+                    if (String.IsNullOrEmpty(Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_FilePath"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
-                        if (dlgRes == DialogResult.OK)
+                        dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_FilePath"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        if (dialogResult == DialogResult.OK)
                         {
                             e.Cancel = true;
                             return;
@@ -124,11 +124,11 @@ namespace CalsaDex.UserControls
                 }
                 // Only these three columns go through the type-specific validation below. Edits in
                 // any other column pass through untouched.
-                if (gvExclusionlist.Columns[e.ColumnIndex].Name == "colDomainName" || gvExclusionlist.Columns[e.ColumnIndex].Name == "grdColExclFolderPath" || gvExclusionlist.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
+                if (dgvGeneral.Columns[e.ColumnIndex].Name == "colDomainName" || dgvGeneral.Columns[e.ColumnIndex].Name == "grdColExclFolderPath" || dgvGeneral.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
                 {
                     // Column 1 holds the information type name. It picks the category and, for
                     // uncategorised types, the per-name rules further down.
-                    string strInformationTyepName = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[1].Value);
+                    string strInformationTyepName = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[1].Value);
                     string strActualInformation = string.Empty;
                     // Stays enumOther when the type table is missing or has no matching id. The
                     // input then falls through to the per-name checks in the default branch.
@@ -155,46 +155,46 @@ namespace CalsaDex.UserControls
                     // Columns 2 and 3 hold the same value in two forms, and whichever one is
                     // editable is the source. The value is copied into the other cell so that
                     // validation and the duplicate scan see one value.
-                    if (gvExclusionlist.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
+                    if (dgvGeneral.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
                     {
-                        if (!gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
+                        if (!dgvGeneral.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
                         {
                             // The editable cell 3 is copied into cell 2 before validation.
-                            strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[3].Value);
-                            gvExclusionlist.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
+                            strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[3].Value);
+                            dgvGeneral.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
                         }
                         else
                         {
-                            strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[2].Value);
+                            strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[2].Value);
                         }
                     }
-                    else if (gvExclusionlist.Columns[e.ColumnIndex].Name == "colDomainName")
+                    else if (dgvGeneral.Columns[e.ColumnIndex].Name == "colDomainName")
                     {
-                        strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[2].Value);
-                        if (!gvExclusionlist.Rows[e.RowIndex].Cells[3].ReadOnly)
+                        strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[2].Value);
+                        if (!dgvGeneral.Rows[e.RowIndex].Cells[3].ReadOnly)
                         {
-                            gvExclusionlist.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
+                            dgvGeneral.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
                         }
                     }
-                    else if (gvExclusionlist.Columns[e.ColumnIndex].Name ==
+                    else if (dgvGeneral.Columns[e.ColumnIndex].Name ==
                     "grdColExclFolderPath")
                     {
                         // For folder paths, the regular-expression checkbox decides which cell is
                         // the source. When it is unchecked, cell 3 is the source. When it is
                         // checked, cell 2 is the source and is mirrored into cell 3.
-                        if (!gvExclusionlist.Rows[e.RowIndex].Cells[3].ReadOnly)
+                        if (!dgvGeneral.Rows[e.RowIndex].Cells[3].ReadOnly)
                         {
                             if (chkRegularExpression.Checked == false)
                             {
-                                strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[3].Value);
-                                gvExclusionlist.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
+                                strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[3].Value);
+                                dgvGeneral.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
                             }
                             else
                             {
-                                strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[2].Value);
-                                if (!gvExclusionlist.Rows[e.RowIndex].Cells[3].ReadOnly)
+                                strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[2].Value);
+                                if (!dgvGeneral.Rows[e.RowIndex].Cells[3].ReadOnly)
                                 {
-                                    gvExclusionlist.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
+                                    dgvGeneral.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
                                 }
                             }
                         }
@@ -202,7 +202,7 @@ namespace CalsaDex.UserControls
                         {
                             // If cell 3 is read-only, cell 2 is the only source and nothing is
                             // copied.
-                            strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[2].Value);
+                            strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[2].Value);
                         }
                     }
 
@@ -211,25 +211,25 @@ namespace CalsaDex.UserControls
                     if (!string.IsNullOrEmpty(strActualInformation.Trim()))
                     {
                         bool isValidInput = false;
-                        // The four known categories use format checkers, which may set dlgRes.
+                        // The four known categories use format checkers, which may set dialogResult.
                         // Every other category is checked by type name against a length limit and
                         // character rules.
                         switch (enumPersonalInformationCategory)
                         {
                             case ePersonalInformationCategory.enumSocialSecurityNo:
-                                isValidInput = CommonFunction.IsValidSSN(strActualInformation, ref dlgRes);
+                                isValidInput = utility.IsValidSSN(strActualInformation, ref dialogResult);
                                 break;
                             case ePersonalInformationCategory.enumCreditCard:
-                                isValidInput = CommonFunction.IsValidCreditCard(strActualInformation, ref dlgRes);
+                                isValidInput = utility.IsValidCreditCard(strActualInformation, ref dialogResult);
                                 break;
                             case ePersonalInformationCategory.enumTelephoneNo:
-                                isValidInput = CommonFunction.IsValidTelephoneNo(strActualInformation, ref dlgRes);
+                                isValidInput = utility.IsValidTelephoneNo(strActualInformation, ref dialogResult);
                                 break;
                             case ePersonalInformationCategory.enumDate:
                                 // The date checker takes the value by ref and may rewrite it. The
                                 // rewritten form is stored back into the cells once the value is
                                 // accepted.
-                                isValidInput = CommonFunction.IsValidDate(ref strActualInformation, ref dlgRes);
+                                isValidInput = utility.IsValidDate(ref strActualInformation, ref dialogResult);
                                 break;
                             default:
                                 // The rules are checked in order: length limit first, then spaces
@@ -244,12 +244,12 @@ namespace CalsaDex.UserControls
                                         // a message text.
                                         if (strActualInformation.Length > 50)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
-                                        else if (!CommonFunction.IsValidEncoding(strActualInformation))
+                                        else if (!utility.IsValidEncoding(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -262,12 +262,12 @@ namespace CalsaDex.UserControls
                                         // check. Spaces are allowed here.
                                         if (strActualInformation.Length > 20)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenVlidationTwenty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenVlidationTwenty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
-                                        else if (!CommonFunction.IsValidEncoding(strActualInformation))
+                                        else if (!utility.IsValidEncoding(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -281,17 +281,17 @@ namespace CalsaDex.UserControls
                                         // strictest per-name rule.
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
-                                        else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
+                                        else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
-                                        else if (CommonFunction.IsSpecialChar(strActualInformation))
+                                        else if (IsSpecialChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -306,12 +306,12 @@ namespace CalsaDex.UserControls
                                         // whitespace. Other characters are not checked.
                                         if (strActualInformation.Length > 50)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
-                                        else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
+                                        else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -322,12 +322,12 @@ namespace CalsaDex.UserControls
                                     case lang.csLanguageHandler.strPID14:
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
-                                        else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
+                                        else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -340,12 +340,12 @@ namespace CalsaDex.UserControls
                                         // allowed.
                                         if (strActualInformation.Length > 12)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwelve"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwelve"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
-                                        else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
+                                        else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -359,7 +359,7 @@ namespace CalsaDex.UserControls
                                     lang.csLanguageHandler.strCustomInfo:
                                         if (strActualInformation.Length > 75)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationSeventyFive"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationSeventyFive"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -370,12 +370,12 @@ namespace CalsaDex.UserControls
                                     case lang.csLanguageHandler.strPID302:
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
-                                        else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
+                                        else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -388,12 +388,12 @@ namespace CalsaDex.UserControls
                                         // rule below.
                                         if (strActualInformation.Length > 200)
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
-                                        else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
+                                        else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -406,13 +406,13 @@ namespace CalsaDex.UserControls
                                         // limit and a no-whitespace rule.
                                         if (strActualInformation.Length > 200)
                                         {
-                                            cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                            cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                             isValidInput = false;
                                         }
 
-                                        else if (CommonFunction.IsWhiteSpaceChar(strActualInformation))
+                                        else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dlgRes = cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -431,10 +431,10 @@ namespace CalsaDex.UserControls
                             // checked.
                             if (enumPersonalInformationCategory == ePersonalInformationCategory.enumDate)
                             {
-                                gvExclusionlist.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
-                                if (!gvExclusionlist.Rows[e.RowIndex].Cells[3].ReadOnly)
+                                dgvGeneral.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
+                                if (!dgvGeneral.Rows[e.RowIndex].Cells[3].ReadOnly)
                                 {
-                                    gvExclusionlist.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
+                                    dgvGeneral.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
                                 }
                             }
 
@@ -443,7 +443,7 @@ namespace CalsaDex.UserControls
                             // an entry does not count as a duplicate of itself.
                             bool isDuplicate = false;
 
-                            foreach (DataGridViewRow row in gvExclusionlist.Rows)
+                            foreach (DataGridViewRow row in dgvGeneral.Rows)
                             {
                                 // Rows whose type cell is null are skipped. This includes the
                                 // blank new-entry row.
@@ -497,14 +497,14 @@ namespace CalsaDex.UserControls
                                 // throw on Rows[-1] or Cells[-1].
                                 if (e.RowIndex > -1 && e.ColumnIndex > -1)
                                 {
-                                    DataGridViewImageButtonCell imgCell = (DataGridViewImageButtonCell)(gvExclusionlist.Rows[e.RowIndex].Cells[0]);
-                                    if (!((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(gvExclusionlist.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).DeleteState)
+                                    DataGridViewImageButtonCell imgCell = (DataGridViewImageButtonCell)(dgvGeneral.Rows[e.RowIndex].Cells[0]);
+                                    if (!((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(dgvGeneral.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).DeleteState)
                                     {
                                         if (imgCell.Enabled)
                                         {
-                                            ((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(gvExclusionlist.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).LoadOtherImages(Resources.icon_delete, Resources.icon_delete, Resources.icon_delete);
+                                            ((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(dgvGeneral.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).LoadOtherImages(Resources.icon_delete, Resources.icon_delete, Resources.icon_delete);
                                             // The grid is redrawn so the new icon shows at once.
-                                            gvExclusionlist.Invalidate();
+                                            dgvGeneral.Invalidate();
                                         }
                                     }
 
@@ -514,7 +514,7 @@ namespace CalsaDex.UserControls
                             {
                                 // A duplicate shows the type and value in the message and blocks
                                 // the edit. The value stays in the cell.
-                                cMessageBox.Show(strInformationTyepName + CommonFunction.UIMessageFormat + strActualInformation + CommonFunction.UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_already_exists_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                                cMessageBox.Show(strInformationTyepName + UIMessageFormat + strActualInformation + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_already_exists_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 e.Cancel = true;
                             }
                         }
@@ -526,13 +526,13 @@ namespace CalsaDex.UserControls
                             // event finishes, because this event is cancelling the current edit.
                             if (chkRegularExpression.Checked)
                             {
-                                CommonFunction.SetControlPropertyValue(gvExclusionlist, "CurrentCell", gvExclusionlist.Rows[e.RowIndex].Cells[2]);
-                                gvExclusionlist.BeginInvoke((MethodInvoker)delegate { gvExclusionlist.BeginEdit(true); });
+                                utility.SetControlPropertyValue(dgvGeneral, "CurrentCell", dgvGeneral.Rows[e.RowIndex].Cells[2]);
+                                dgvGeneral.BeginInvoke((MethodInvoker)delegate { dgvGeneral.BeginEdit(true); });
                             }
                             else
                             {
-                                CommonFunction.SetControlPropertyValue(gvExclusionlist, "CurrentCell", gvExclusionlist.Rows[e.RowIndex].Cells[3]);
-                                gvExclusionlist.BeginInvoke((MethodInvoker)delegate { gvExclusionlist.BeginEdit(true); });
+                                utility.SetControlPropertyValue(dgvGeneral, "CurrentCell", dgvGeneral.Rows[e.RowIndex].Cells[3]);
+                                dgvGeneral.BeginInvoke((MethodInvoker)delegate { dgvGeneral.BeginEdit(true); });
                             }
                             e.Cancel = true;
                         }
@@ -543,15 +543,15 @@ namespace CalsaDex.UserControls
                         // row with no type is left alone, and the edit goes ahead.
                         if (!String.IsNullOrEmpty(strInformationTyepName))
                         {
-                            dlgRes = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_Info"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+                            dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_Info"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                             // Cancel removes the row. The index is stored in objvalue, and the
                             // removal is queued with BeginInvoke, so the row is not deleted while
                             // the grid is still inside this event. OK keeps the row and blocks the
                             // edit.
-                            if (dlgRes == DialogResult.Cancel)
+                            if (dialogResult == DialogResult.Cancel)
                             {
                                 objvalue = e.RowIndex;
-                                gvExclusionlist.BeginInvoke(new delExclusionlist_gvExclusionRemoveRow(gvExclusionlist_gvExclusionRemoveRow));
+                                dgvGeneral.BeginInvoke(new delExclusionlist_gvExclusionRemoveRow(gvExclusionlist_gvExclusionRemoveRow));
                             }
                             else
                                 e.Cancel = true;
@@ -563,7 +563,7 @@ namespace CalsaDex.UserControls
             {
                 // Any exception is only logged. e.Cancel keeps whatever it held when the exception
                 // was thrown, so the edit may still go ahead.
-                objLogFile.WriteLog("rs_eng_gvExclusionList_CellBeginEdit", ex.Message);
+                logger.WriteLog("rs_eng_gvExclusionList_CellBeginEdit", ex.Message);
             }
         }
     }

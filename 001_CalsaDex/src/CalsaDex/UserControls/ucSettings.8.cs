@@ -19,7 +19,7 @@ namespace CalsaDex.UserControls
 			bool flag = false;
 			try
 			{
-				foreach (DataGridViewRow value in this.mMsT4dMRhJ.Rows)
+				foreach (DataGridViewRow value in this.dgvGeneral.Rows)
 				{
 					// Convert.ToString turns a null cell into an empty string, so a fresh row with
 					// no category or value does not throw here.
@@ -51,29 +51,29 @@ namespace CalsaDex.UserControls
 						switch (text)
 						{
 						case "Credit Card Numbers":
-							flag = this.b3ckvDUcfB.IsValidCreditCard(text3, ref dialogResult);
+							flag = this.utility.IsValidCreditCard(text3, ref dialogResult);
 							break;
 						case "Dates of Birth (DOB)":
-							flag = this.b3ckvDUcfB.IsValidDate(ref text3, ref dialogResult);
+							flag = this.utility.IsValidDate(ref text3, ref dialogResult);
 							break;
 						case "Social Security Numbers (SSNs)":
-							flag = this.b3ckvDUcfB.IsValidSSN(text3, ref dialogResult);
+							flag = this.utility.IsValidSSN(text3, ref dialogResult);
 							break;
 						case "Telephone Numbers":
-							flag = this.b3ckvDUcfB.IsValidTelephoneNo(text3, ref dialogResult);
+							flag = this.utility.IsValidTelephoneNo(text3, ref dialogResult);
 							break;
 						case "First Names":
 						case "Last Names":
-							// Each failing branch stores the user's OK/Cancel answer in wfSkqDKtWX
+							// Each failing branch stores the user's OK/Cancel answer in dialogResult
 							// for the caller; the check itself still fails either way.
 							if (text3.Length > 50)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
-							else if (!cCommon.IsValidName(text3))
+							else if (!IsValidName(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValuePersonalInfo"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValuePersonalInfo"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -86,12 +86,12 @@ namespace CalsaDex.UserControls
 							// messages, unlike the 50-character limit for first and last names.
 							if (text3.Length > 20)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValueLength"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValueLength"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
-							else if (!cCommon.IsValidName(text3))
+							else if (!IsValidName(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -102,17 +102,17 @@ namespace CalsaDex.UserControls
 						case "Middle Names":
 							if (text3.Length > 100)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
-							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
+							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleName"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleName"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
-							else if (cCommon.HasInvalidMiddleInitialChar(text3))
+							else if (HasInvalidMiddleInitialChar(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialChar"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialChar"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -125,12 +125,12 @@ namespace CalsaDex.UserControls
 						case "Email Addresses":
 							if (text3.Length > 50)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
-							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
+							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidUserDefinedValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidUserDefinedValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -141,12 +141,12 @@ namespace CalsaDex.UserControls
 						case "URL/URI":
 							if (text3.Length > 100)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
-							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
+							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InValidURLValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InValidURLValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -157,7 +157,7 @@ namespace CalsaDex.UserControls
 						case "VIN Numbers":
 							if (text3.Length > 75)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidVINValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidVINValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -168,12 +168,12 @@ namespace CalsaDex.UserControls
 						case "Bank Account Numbers":
 							if (text3.Length > 100)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
-							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
+							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidBankAccValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidBankAccValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -184,12 +184,12 @@ namespace CalsaDex.UserControls
 						case "Postal Codes":
 							if (text3.Length > 200)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue200CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue200CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
-							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
+							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidPostalCodeValue200"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidPostalCodeValue200"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -199,16 +199,16 @@ namespace CalsaDex.UserControls
 							break;
 						default:
 							// Unlisted categories allow up to 200 characters. The over-length
-							// message here is OK-only and its answer is not stored, so wfSkqDKtWX
+							// message here is OK-only and its answer is not stored, so dialogResult
 							// keeps whatever an earlier row left in it.
 							if (text3.Length > 200)
 							{
 								cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue200CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 								flag = false;
 							}
-							else if (cCommon.HasAnInvalidSpecialCharacter(text3))
+							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidRegEx"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidRegEx"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -236,7 +236,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.eiJkIRXMfl.WriteLog("ComboBoxMiddleMaiden_SelectedIndexChanged", ex.Message);
+				this.logger.WriteLog("ComboBoxMiddleMaiden_SelectedIndexChanged", ex.Message);
 				// On an exception the last row's outcome is returned, which may be true if the
 				// failure came after a passing row.
 				result = flag;
@@ -256,7 +256,7 @@ namespace CalsaDex.UserControls
 				cPersonalInformationType cPersonalInformationType = new cPersonalInformationType();
 				cPersonalInformationType.Load(true);
 				cExclusionList cExclusionList = new cExclusionList();
-				foreach (DataGridViewRow value in this.mMsT4dMRhJ.Rows)
+				foreach (DataGridViewRow value in this.dgvGeneral.Rows)
 				{
 					int num = -1;
 					string text = Convert.ToString(value.Cells[2].Value);
@@ -292,7 +292,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.eiJkIRXMfl.WriteLog("UpdateExclusionListEx", ex.Message);
+				this.logger.WriteLog("UpdateExclusionListEx", ex.Message);
 			}
 			return result;
 		}
@@ -309,18 +309,18 @@ namespace CalsaDex.UserControls
 					cExclusionList cExclusionList = new cExclusionList();
 					cExclusionList.ClearAll();
 					cExclusionList = null;
-					this.btnBrowseSels();
-					this.mMsT4dMRhJ.Rows.Clear();
+					this.ResetUserListControls();
+					this.dgvGeneral.Rows.Clear();
 					cMessageBox.Show(lang.cResourceManager.LoadString("ExcludedIDSelectedList"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 				}
 			}
 			catch (Exception ex)
 			{
-				this.eiJkIRXMfl.WriteLog("BtnClearValues_Click", ex.Message);
+				this.logger.WriteLog("BtnClearValues_Click", ex.Message);
 			}
 		}
 		/// <summary>
-		/// Acts only when the result grid has rows and they pass ValidatePatternMatchRows. The
+		/// Acts only when the result grid has rows and they pass SaveExcludeFolders. The
 		/// button caption works as a two-step state: the first successful click announces the
 		/// results and switches the caption to Save, then later clicks show the save message.
 		/// </summary>
@@ -328,14 +328,14 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				if (this.I2eTgavCa0.RowCount <= 0)
+				if (this.dgvLocations.RowCount <= 0)
 				{
 					cMessageBox.Show(lang.cResourceManager.LoadString("NogResultsFound"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 				}
 				else
 				{
 					bool flag = false;
-					flag = this.ValidatePatternMatchRows();
+					flag = this.SaveExcludeFolders();
 					if (flag)
 					{
 						// This compares against the localized string, so the caption must be set
@@ -350,16 +350,16 @@ namespace CalsaDex.UserControls
 							this.iuNTaavi6O.Text = lang.cResourceManager.LoadString("BtnTxt_Save");
 							// The control enabled here stays disabled until the first successful
 							// match.
-							this.MmHTsUBRWZ.Enabled = true;
+							this.btnRemoveLocation.Enabled = true;
 						}
-						this.RefreshValues();
+						this.LoadExcludedFolders();
 						this.enableDisableExcludedFoldeBtn(false);
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				this.eiJkIRXMfl.WriteLog("btnMatchCase_Click", ex.Message);
+				this.logger.WriteLog("btnMatchCase_Click", ex.Message);
 			}
 		}
 	}

@@ -35,6 +35,8 @@ namespace CalsaDex.UserControls
 
 		private string languageName;
 
+		public static bool IsUtilityDownloading;
+
 		public ucUtilityKit()
 		{
 			this.components = null;

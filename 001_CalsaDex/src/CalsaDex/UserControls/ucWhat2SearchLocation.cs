@@ -85,7 +85,7 @@ namespace CalsaDex.UserControls
             try
             {
                 lblHeaderStep.Font = ElreTia.cGlobal.AppFontUKTitleSmallBold;
-                CalsaDex.Core.CalsaDex_Global.FormatMultiResBtnFont(btnPreviousStep, ElreTia.cGlobal.AppFontBoldBig);
+                cGlobal.SetButtonFont(btnPreviousStep, ElreTia.cGlobal.AppFontBoldBig);
                 chkScanSubFolder.Font = ElreTia.cGlobal.AppFontBigRegular;
                 lblFilterFileType.Font = ElreTia.cGlobal.AppFontUKTitleSmallBold;
                 lblSelectionCriteria.Font = ElreTia.cGlobal.AppFontBigRegular;
@@ -311,12 +311,12 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                // The first 12 characters of FullPath are dropped to turn the tree path into a
-                // file-system path, so this offset has to match the root node's text plus the
-                // tree's path separator. Level 0 is the root itself and has no path to expand.
-                if (e.Node.Level != 0 && e.Node.FullPath.Length > 12)
+                // The root node's text and the tree's path separator are dropped from FullPath to
+                // turn the tree path into a file-system path. Level 0 is the root itself and has
+                // no path to expand.
+                if (e.Node.Level != 0)
                 {
-                    string path = e.Node.FullPath.Substring(12);
+                    string path = e.Node.FullPath.Substring(RootPathLength);
                     // Drive nodes show as "C:" (see LoadDrive), so the trailing backslash is
                     // needed to get "C:\", the drive root, rather than "C:", which means the
                     // current directory on that drive.
@@ -335,6 +335,8 @@ namespace CalsaDex.UserControls
             }
         }
 
+        private int RootPathLength => tvSearch.Nodes[0].Text.Length + tvSearch.PathSeparator.Length;
+
         private void btnAdd_Click(object sender, EventArgs e)
         {
             try
@@ -342,9 +344,8 @@ namespace CalsaDex.UserControls
                 if (tvSearch.SelectedNode != null)
                 {
                     string text = tvSearch.SelectedNode.FullPath;
-                    // This uses the same 12-character prefix strip as tvSearch_BeforeExpand, so
-                    // both places must change together.
-                    text = text.Substring(12);
+                    // This uses the same root prefix strip as tvSearch_BeforeExpand.
+                    text = text.Substring(RootPathLength);
                     if (Directory.Exists(text))
                     {
                         foreach (ListViewItem item in lstWhereToScan.Items)
@@ -354,7 +355,7 @@ namespace CalsaDex.UserControls
                             // cases give different messages.
                             if (text == text2)
                             {
-                                cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_FOLDER_ALREADY_ADDED"), CalsaDex.Core.CalsaDex_Global.AppName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
+                                cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_FOLDER_ALREADY_ADDED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
                                 return;
                             }
                             // This detects an already-listed ancestor. For example, with text
@@ -368,7 +369,7 @@ namespace CalsaDex.UserControls
                                 int value = text.IndexOf("\\", text2.Length);
                                 if (value != -1 && text.Substring(0, value) == text2)
                                 {
-                                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_PARENT_FOLDER_ALREADY_INCLUDED"), CalsaDex.Core.CalsaDex_Global.AppName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
+                                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_PARENT_FOLDER_ALREADY_INCLUDED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
                                     return;
                                 }
                             }
@@ -383,7 +384,7 @@ namespace CalsaDex.UserControls
                             {
                                 if (excludeFolder.Path == text)
                                 {
-                                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_FOLDER_ALREADY_EXCLUDED"), CalsaDex.Core.CalsaDex_Global.AppName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
+                                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_FOLDER_ALREADY_EXCLUDED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
                                     return;
                                 }
                                 // An exclusion stored with a trailing backslash is reported as a
@@ -391,7 +392,7 @@ namespace CalsaDex.UserControls
                                 // folder itself.
                                 if (excludeFolder.Path == text + "\\")
                                 {
-                                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_SUBFOLDER_ALREADY_EXCLUDED"), CalsaDex.Core.CalsaDex_Global.AppName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
+                                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_SUBFOLDER_ALREADY_EXCLUDED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
                                     return;
                                 }
                                 string path = excludeFolder.Path;
@@ -400,7 +401,7 @@ namespace CalsaDex.UserControls
                                 // that contains it.
                                 if (num != -1 && text.Contains(path) && excludeFolder.IncludeSubDirectory)
                                 {
-                                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_PARENT_FOLDER_ALREADY_EXCLUDED"), CalsaDex.Core.CalsaDex_Global.AppName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
+                                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_PARENT_FOLDER_ALREADY_EXCLUDED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
                                     return;
                                 }
                             }
@@ -410,7 +411,7 @@ namespace CalsaDex.UserControls
                     }
                     else
                     {
-                        cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_FOLDER_NOT_EXIST"), CalsaDex.Core.CalsaDex_Global.AppName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
+                        cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_FOLDER_NOT_EXIST"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
                     }
                 }
             }
@@ -494,7 +495,7 @@ namespace CalsaDex.UserControls
             {
                 if (lstWhereToScan.Items.Count == 0)
                 {
-                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_MSG_SELECT_ANY_LOCATION"), CalsaDex.Core.CalsaDex_Global.AppName, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
+                    cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("str_id_MSG_SELECT_ANY_LOCATION"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, ParentForm);
                     return;
                 }
                 ElreTia.cScanOptions cScanOptions = new ElreTia.cScanOptions();

@@ -10,9 +10,7 @@ namespace CalsaDex.UserControls
 
 	using ElreTia;
 
-	using CalsaDex.DataClasses.Utility;
 
-	using UIHelpers;
 
 	/// <summary>
 	/// Settings panel that collects the folders for a custom scan and writes them, with the
