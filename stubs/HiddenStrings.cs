@@ -5,6 +5,7 @@ namespace cMGCcLTn6CnneXGbCHKn
     {
         public static string i1RTn12l1QK(int key) => "S" + key;
         public static string i1RTn12l1QK(ulong a, ulong b) => "S" + a + "_" + b;
+        public static string i1RTn12l1QK(string key) => "S" + key;
     }
 }
 

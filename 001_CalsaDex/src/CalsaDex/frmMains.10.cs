@@ -65,7 +65,7 @@ namespace CalsaDex
 
 
       
-        private void btnDonate_Click(object sender, EventArgs e)
+        public void btnDonate_Click(object sender, EventArgs e)
         {
             string sTemp = ElreTia.cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488840131), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417056990)).ToString();
             if (sTemp == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955219547))
@@ -96,7 +96,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364597156), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364597156), ex.Message);
             }
         }
 
@@ -117,7 +117,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 954959503), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 954959503), ex.Message);
             }
         }
 
@@ -130,7 +130,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1395056690), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1395056690), ex.Message);
             }
         }
 
@@ -161,7 +161,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561525527), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561525527), ex.Message);
             }
         }
 
@@ -188,13 +188,13 @@ namespace CalsaDex
 
                 oCurrentScreen = eScreenName.idTabButtonLoadLastScan;
                 this.UIThread(() => { oScannerUI.lbScanStatus.Visible = false; });
-                YfuGUeHDHlO.UIThread(() => { YfuGUeHDHlO.Checked = true; });
+                cRegister.UIThread(() => { cRegister.Checked = true; });
 
                 f_DisableScanResultControls(false);
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236619164), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236619164), ex.Message);
             }
         }
 
@@ -206,7 +206,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1624083757), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1624083757), ex.Message);
             }
         }
 
@@ -224,7 +224,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121525184), this.Name, ex.Message));
+                logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121525184), this.Name, ex.Message));
             }
         }
 
@@ -237,7 +237,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143620030), this.Name, ex.Message));
+                logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143620030), this.Name, ex.Message));
             }
         }
 
@@ -262,7 +262,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129578724), this.Name, ex.Message));
+                logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129578724), this.Name, ex.Message));
             }
         }
 
@@ -290,7 +290,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1204842984)) ^ -1205120482), this, ex.Message));
+                logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1204842984)) ^ -1205120482), this, ex.Message));
             }
         }
 
@@ -301,7 +301,7 @@ namespace CalsaDex
 
                 // Opens the settings menu anchored 265 pixels in from the right edge, 30 pixels
                 // down.
-                bZ8GU1dHuE7.Show(this, this.Width - 265, 30);
+                contextMenuLanguage.Show(this, this.Width - 265, 30);
 
             }
             catch (Exception ex) { ElreTia.cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143614374) + ex.Message); }
@@ -312,7 +312,7 @@ namespace CalsaDex
         {
             try
             {
-                bZ8GU1dHuE7.Hide();
+                contextMenuLanguage.Hide();
 
                 string sClikedMenuOption = e.ClickedItem.Text;
 
@@ -355,9 +355,9 @@ namespace CalsaDex
             try
             {
                 // The button is shifted to y=3 while the menu is shown, then returned to y=1.
-                yr5GUIcthAl.Location = new System.Drawing.Point(706, 3);
-                bZ8GU1dHuE7.Show(this, this.Width - 265, 30);
-                yr5GUIcthAl.Location = new System.Drawing.Point(706, 1);
+                picLanguageArrow.Location = new System.Drawing.Point(706, 3);
+                contextMenuLanguage.Show(this, this.Width - 265, 30);
+                picLanguageArrow.Location = new System.Drawing.Point(706, 1);
             }
             catch (Exception ex) { ElreTia.cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971135178) + ex.Message); }
         }
@@ -376,10 +376,10 @@ namespace CalsaDex
             }
 
             // A check that is already running is not started a second time.
-            if (QSNGURppHZD.IsBusy)
+            if (oBgWorker2.IsBusy)
                 return;
 
-            j1xGUluSvOQ.Checked = true;
+            cUtilityKit.Checked = true;
             ShowScreen(9, 9, 0);
         }
 
@@ -395,7 +395,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 199169793), this.Name, ex.Message));
+                logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 199169793), this.Name, ex.Message));
             }
         }
 
@@ -406,11 +406,11 @@ namespace CalsaDex
                 // Opens the page in the default browser, then raises the handler with null
                 // arguments.
                 System.Diagnostics.Process.Start(ElreTia.cGlobal.BuildUrl(ElreTia.cGlobal.Pn2wMTs2jp, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495156443)));
-                ElreTia.cGlobal.MainForm.b8nGNJ2xhJ4(null, null);
+                ElreTia.cGlobal.MainForm.btnDonate_Click(null, null);
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24410231), this.Name, ex.Message));
+                logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24410231), this.Name, ex.Message));
             }
         }
 
@@ -418,18 +418,18 @@ namespace CalsaDex
         {
             // The flags value is passed by reference and starts at zero. Only the returned bool is
             // used.
-            bpYc55GUQosI99a4vsl0 flags = 0;
+            int flags = 0;
 
-            return mWfGInSg9KT(ref flags, 0);
+            return InternetGetConnectedState(ref flags, 0);
         }
 
         protected override void Dispose(bool disposing)
         {
             // Disposes the extra component held by this form before the base form releases its own
             // resources.
-            if (disposing && (tvrGUaIdiQp != null))
+            if (disposing && (components != null))
             {
-                tvrGUaIdiQp.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

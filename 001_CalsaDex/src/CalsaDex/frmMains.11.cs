@@ -4,18 +4,9 @@ using System.Drawing;
 using ElreTia;
 using System.Diagnostics;
 using Microsoft.Win32;
-using SQLiteProcessing;
-using PDFProcessing;
 using System.Windows.Forms.VisualStyles;
-using WinPeFileProcessing;
 using CalsaDex.lang;
-using EmailProcessing;
-using KeyloggerDetection;
 using Microsoft.Win32.TaskScheduler;
-using lib_idsecure;
-using StatusChecking;
-using ZipExtractor;
-using UimsultiSystemService;
 
 namespace CalsaDex
 {
@@ -99,7 +90,7 @@ namespace CalsaDex
 			// Each language shows as its display name with its flag image. Calling this twice for
 			// the same language adds a duplicate item.
 			ToolStripMenuItem value = new ToolStripMenuItem(oLS.DisplayName, oLS.ImageFlag);
-			this.bZ8GU1dHuE7.Items.Add(value);
+			this.contextMenuLanguage.Items.Add(value);
 		}
 
 		/// <summary>
@@ -242,7 +233,7 @@ namespace CalsaDex
 		/// </summary>
 		private void ResetNavOptionColor1()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void CheckWelcome1()
@@ -252,77 +243,77 @@ namespace CalsaDex
 
 		private void ResetNavOptionColor2()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor3()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor4()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor5()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor6()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor7()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor8()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor9()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor10()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor11()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor12()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor13()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor14()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void CheckNavResults1()
 		{
-			this.q8vGUDBrXVx.Checked = true;
+			this.cScanner.Checked = true;
 		}
 
 		private void ResetNavOptionColor15()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void SetWelcomeColorWhite()
@@ -337,12 +328,12 @@ namespace CalsaDex
 
 		private void ResetNavOptionColor16()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ShowRunningStatus()
 		{
-			this.WuyGUSWYP7P.Text = cResourceManager.LoadString("GLOBAL_RUNNINGSYSIDSECURE");
+			this.lblInfoLine1.Text = cResourceManager.LoadString("GLOBAL_RUNNINGSYSIDSECURE");
 		}
 
 		private void ShowScanner()
@@ -352,7 +343,7 @@ namespace CalsaDex
 
 		private void CheckNavResults2()
 		{
-			this.q8vGUDBrXVx.Checked = true;
+			this.cScanner.Checked = true;
 		}
 
 		private void EnableRescan()
@@ -372,7 +363,7 @@ namespace CalsaDex
 
 		private void ResetNavOptionColor17()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		/// <summary>
@@ -387,7 +378,7 @@ namespace CalsaDex
 
 		private void DisableNavExtra()
 		{
-			this.j1xGUluSvOQ.Enabled = false;
+			this.cUtilityKit.Enabled = false;
 		}
 
 		private void DisableSecureVault()
@@ -402,27 +393,27 @@ namespace CalsaDex
 
 		private void DisableNavOption()
 		{
-			this.YfuGUeHDHlO.Enabled = false;
+			this.cRegister.Enabled = false;
 		}
 
 		private void DisableActionButton()
 		{
-			this.KYpGUVyNBm8.Enabled = false;
+			this.btnHeaderAction.Enabled = false;
 		}
 
 		private void DisableFirstPicture()
 		{
-			this.jX8GUNmB4vW.Enabled = false;
+			this.picLanguageFlag.Enabled = false;
 		}
 
 		private void DisableSecondPicture()
 		{
-			this.yr5GUIcthAl.Enabled = false;
+			this.picLanguageArrow.Enabled = false;
 		}
 
 		private void DisableNavResults()
 		{
-			this.q8vGUDBrXVx.Enabled = false;
+			this.cScanner.Enabled = false;
 		}
 
 		/// <summary>
@@ -475,7 +466,7 @@ namespace CalsaDex
 
 		private void EnableNavExtra()
 		{
-			this.j1xGUluSvOQ.Enabled = true;
+			this.cUtilityKit.Enabled = true;
 		}
 
 		private void EnableSecureVault()
@@ -490,27 +481,27 @@ namespace CalsaDex
 
 		private void EnableNavOption()
 		{
-			this.YfuGUeHDHlO.Enabled = true;
+			this.cRegister.Enabled = true;
 		}
 
 		private void EnableActionButton()
 		{
-			this.KYpGUVyNBm8.Enabled = true;
+			this.btnHeaderAction.Enabled = true;
 		}
 
 		private void EnableFirstPicture()
 		{
-			this.jX8GUNmB4vW.Enabled = true;
+			this.picLanguageFlag.Enabled = true;
 		}
 
 		private void EnableSecondPicture()
 		{
-			this.yr5GUIcthAl.Enabled = true;
+			this.picLanguageArrow.Enabled = true;
 		}
 
 		private void EnableNavResults()
 		{
-			this.q8vGUDBrXVx.Enabled = true;
+			this.cScanner.Enabled = true;
 		}
 
 		private void ShowScannerGrid()
@@ -525,32 +516,32 @@ namespace CalsaDex
 
 		private void ResetNavOptionColor18()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor19()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor20()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor21()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor22()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		private void ResetNavOptionColor23()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 
 		/// <summary>
@@ -574,7 +565,7 @@ namespace CalsaDex
 
 		private void UncheckNavExtra()
 		{
-			this.j1xGUluSvOQ.Checked = false;
+			this.cUtilityKit.Checked = false;
 		}
 
 		private void EnableWelcome2()
@@ -594,17 +585,17 @@ namespace CalsaDex
 
 		private void EnableNavExtra2()
 		{
-			this.j1xGUluSvOQ.Enabled = true;
+			this.cUtilityKit.Enabled = true;
 		}
 
 		private void CheckNavResults3()
 		{
-			this.q8vGUDBrXVx.Checked = true;
+			this.cScanner.Checked = true;
 		}
 
 		private void ResetNavOptionColor24()
 		{
-			this.YfuGUeHDHlO.NormalForeColor = Color.Black;
+			this.cRegister.NormalForeColor = Color.Black;
 		}
 	}
 }

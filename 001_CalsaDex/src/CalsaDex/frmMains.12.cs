@@ -8,7 +8,6 @@ using System.ServiceProcess;
 using System.Timers;
 using System.Windows.Forms;
 using ElreTia;
-using CalsaDex.resX;
 using System.Web;
 using CalsaDex.lang;
 using System.Web.Services.Protocols;
@@ -96,9 +95,9 @@ namespace CalsaDex
         {
             if (show == true)
             {
-                if (uu8GUMA1CPb == null)
+                if (loader == null)
                 {
-                    uu8GUMA1CPb = new ucLoader();
+                    loader = new ucLoader();
                 }
                 // Nothing is shown or locked when oScannerUI is null; only the loader instance
                 // gets created in that case.
@@ -136,7 +135,7 @@ namespace CalsaDex
                     });
                     this.UIThread(delegate
                     {
-                        j1xGUluSvOQ.Enabled = false;
+                        cUtilityKit.Enabled = false;
 
                     });
 
@@ -144,34 +143,34 @@ namespace CalsaDex
                     // the loader is shown without it.
                     if (cGlobal.IsStandardDpi() == false)
                     {
-                        uu8GUMA1CPb.PlayScanningAvi(uu8GUMA1CPb.pictureBoxAVI.Handle);
+                        loader.PlayScanningAvi(loader.pictureBoxAVI.Handle);
                     }
                     // Fixed size and position inside the scanner screen, in pixels.
-                    uu8GUMA1CPb.Size = new Size(453, 250);
-                    uu8GUMA1CPb.Location = new Point(260, 110);
+                    loader.Size = new Size(453, 250);
+                    loader.Location = new Point(260, 110);
                     // Adding an already added control to the same collection does not duplicate
                     // it, so repeated show calls are harmless here.
-                    oScannerUI.Controls.Add(uu8GUMA1CPb);
-                    uu8GUMA1CPb.Visible = true;
-                    uu8GUMA1CPb.BringToFront();
-                    uu8GUMA1CPb.Show();
+                    oScannerUI.Controls.Add(loader);
+                    loader.Visible = true;
+                    loader.BringToFront();
+                    loader.Show();
                 }
 
 
             }
 
-            else if (uu8GUMA1CPb != null && oScannerUI != null)
+            else if (loader != null && oScannerUI != null)
             {
                 // The animation is stopped before the loader is removed. Only the bottom panel and
                 // the Go button are re-enabled here; the result buttons and navigation controls
                 // disabled above are left as they are.
-                uu8GUMA1CPb.StopScanningAvi();
-                uu8GUMA1CPb.Visible = false;
-                oScannerUI.Controls.Remove(uu8GUMA1CPb);
+                loader.StopScanningAvi();
+                loader.Visible = false;
+                oScannerUI.Controls.Remove(loader);
                 oScannerUI.cplScanningBottom.Enabled = true;
                 oScannerUI.Scan_Result_btnGo.Enabled = true;
                 oScannerUI.Scan_Result_btnGo.Invalidate();
-                uu8GUMA1CPb.Hide();
+                loader.Hide();
             }
         }
     }

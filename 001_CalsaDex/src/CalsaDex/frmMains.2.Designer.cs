@@ -62,19 +62,19 @@ namespace CalsaDex
             // notifyIconForSystray
             // 
             resources.ApplyResources(this.notifyIconForSystray, "notifyIconForSystray");
-            this.notifyIconForSystray.BalloonTipClicked += new System.EventHandler(this.notifyIconForSystray_BalloonTipClicked);
-            this.notifyIconForSystray.DoubleClick += new System.EventHandler(this.notifyIconForSystray_DoubleClick);
+            this.notifyIconForSystray.BalloonTipClicked += new System.EventHandler(this.btnDonate_Click);
+            this.notifyIconForSystray.DoubleClick += new System.EventHandler(this.LaunchIdSecureToolStripMenuItem_Click);
             // 
             // picCompanyLogo
             // 
             this.picCompanyLogo.BackColor = System.Drawing.Color.Transparent;
             this.picCompanyLogo.BackgroundImage = global::CalsaDex.Properties.Resources.company_logo;
             this.picCompanyLogo.Cursor = System.Windows.Forms.Cursors.Hand;
-            resources.ApplyResources(this.picCompanyLogo, "IE7GUnQYUrY");
+            resources.ApplyResources(this.picCompanyLogo, "picCompanyLogo");
             this.picCompanyLogo.InitialImage = global::CalsaDex.Properties.Resources.company_logo;
-            this.picCompanyLogo.Name = "IE7GUnQYUrY";
+            this.picCompanyLogo.Name = "picCompanyLogo";
             this.picCompanyLogo.TabStop = false;
-            this.picCompanyLogo.Click += new System.EventHandler(this.picCompanyLogo_Click);
+            this.picCompanyLogo.Click += new System.EventHandler(this.showVideoGuidePageToolStripMenuItem_Click);
             // 
             // contextMenuForSystray
             // 
@@ -87,20 +87,20 @@ namespace CalsaDex
             // 
             // systrayOpenMenuItem
             // 
-            this.systrayOpenMenuItem.Name = "CRaGUdBF4hi";
-            resources.ApplyResources(this.systrayOpenMenuItem, "CRaGUdBF4hi");
-            this.systrayOpenMenuItem.Click += new System.EventHandler(this.systrayOpenMenuItem_Click);
+            this.systrayOpenMenuItem.Name = "systrayOpenMenuItem";
+            resources.ApplyResources(this.systrayOpenMenuItem, "systrayOpenMenuItem");
+            this.systrayOpenMenuItem.Click += new System.EventHandler(this.notifyIcon_Open);
             // 
             // systrayExitMenuItem
             // 
-            this.systrayExitMenuItem.Name = "z7TGUuli4vf";
-            resources.ApplyResources(this.systrayExitMenuItem, "z7TGUuli4vf");
-            this.systrayExitMenuItem.Click += new System.EventHandler(this.systrayExitMenuItem_Click);
+            this.systrayExitMenuItem.Name = "systrayExitMenuItem";
+            resources.ApplyResources(this.systrayExitMenuItem, "systrayExitMenuItem");
+            this.systrayExitMenuItem.Click += new System.EventHandler(this.mnuExit_Click);
             // 
             // oBgWorker1
             // 
-            this.oBgWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.oBgWorker1_DoWork);
-            this.oBgWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.oBgWorker1_RunWorkerCompleted);
+            this.oBgWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.RunWorkerSearch);
+            this.oBgWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.RunWorkerCompleted);
             // 
             // lblPhone
             // 
@@ -108,63 +108,63 @@ namespace CalsaDex
             resources.ApplyResources(this.lblPhone, "lblPhone");
             this.lblPhone.ForeColor = System.Drawing.Color.White;
             this.lblPhone.Name = "lblPhone";
-            this.lblPhone.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblPhone_MouseDown);
+            this.lblPhone.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblSupportTitle_MouseDown);
             // 
             // oBgWorker2
             // 
-            this.oBgWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.oBgWorker2_DoWork);
-            this.oBgWorker2.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.oBgWorker2_RunWorkerCompleted);
+            this.oBgWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.loadLastScanWorker_DoWork);
+            this.oBgWorker2.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.loadLastScanWorker_RunWorkerCompleted);
             // 
             // oBgCheckForUpdate
             // 
-            this.oBgCheckForUpdate.DoWork += new System.ComponentModel.DoWorkEventHandler(this.oBgCheckForUpdate_DoWork);
-            this.oBgCheckForUpdate.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.oBgCheckForUpdate_RunWorkerCompleted);
+            this.oBgCheckForUpdate.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwUpdateCheck_DoWork);
+            this.oBgCheckForUpdate.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwUpdateCheck_RunWorkerCompleted);
             // 
             // pnlHeader
             // 
             this.pnlHeader.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.pnlHeader, "REVGULdqcTH");
+            resources.ApplyResources(this.pnlHeader, "pnlHeader");
             this.pnlHeader.Controls.Add(this.lblPhone);
             this.pnlHeader.Controls.Add(this.lblHeaderTitle);
             this.pnlHeader.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pnlHeader.Name = "REVGULdqcTH";
-            this.pnlHeader.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pnlHeader_MouseDown);
-            this.pnlHeader.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pnlHeader_MouseMove);
+            this.pnlHeader.Name = "pnlHeader";
+            this.pnlHeader.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel2_MouseDown);
+            this.pnlHeader.MouseMove += new System.Windows.Forms.MouseEventHandler(this.showLiveSupportNagToolStripMenuItem_Click);
             // 
             // oBgWorker3
             // 
-            this.oBgWorker3.DoWork += new System.ComponentModel.DoWorkEventHandler(this.oBgWorker3_DoWork);
-            this.oBgWorker3.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.oBgWorker3_RunWorkerCompleted);
+            this.oBgWorker3.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwRegValidator_DoWork);
+            this.oBgWorker3.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwRegValidator_RunWorkerCompleted);
             // 
             // contextMenuLanguage
             // 
-            resources.ApplyResources(this.contextMenuLanguage, "bZ8GU1dHuE7");
-            this.contextMenuLanguage.Name = "bZ8GU1dHuE7";
-            this.contextMenuLanguage.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.contextMenuLanguage_ItemClicked);
+            resources.ApplyResources(this.contextMenuLanguage, "contextMenuLanguage");
+            this.contextMenuLanguage.Name = "contextMenuLanguage";
+            this.contextMenuLanguage.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.popUpMenu_ItemClicked);
             // 
             // picLanguageFlag
             // 
             this.picLanguageFlag.BackColor = System.Drawing.Color.Transparent;
             this.picLanguageFlag.Cursor = System.Windows.Forms.Cursors.Hand;
             this.picLanguageFlag.Image = global::CalsaDex.Properties.Resources.english_flag;
-            resources.ApplyResources(this.picLanguageFlag, "jX8GUNmB4vW");
-            this.picLanguageFlag.Name = "jX8GUNmB4vW";
+            resources.ApplyResources(this.picLanguageFlag, "picLanguageFlag");
+            this.picLanguageFlag.Name = "picLanguageFlag";
             this.picLanguageFlag.TabStop = false;
-            this.picLanguageFlag.Click += new System.EventHandler(this.picLanguageFlag_Click);
+            this.picLanguageFlag.Click += new System.EventHandler(this.settingsClick);
             // 
             // picLanguageArrow
             // 
             this.picLanguageArrow.BackColor = System.Drawing.Color.Transparent;
             this.picLanguageArrow.Cursor = System.Windows.Forms.Cursors.Hand;
             this.picLanguageArrow.Image = global::CalsaDex.Properties.Resources.down_arrow;
-            resources.ApplyResources(this.picLanguageArrow, "yr5GUIcthAl");
-            this.picLanguageArrow.Name = "yr5GUIcthAl";
+            resources.ApplyResources(this.picLanguageArrow, "picLanguageArrow");
+            this.picLanguageArrow.Name = "picLanguageArrow";
             this.picLanguageArrow.TabStop = false;
-            this.picLanguageArrow.Click += new System.EventHandler(this.picLanguageArrow_Click);
+            this.picLanguageArrow.Click += new System.EventHandler(this.settings_btn2_Click);
             // 
             // oBgWorker4
             // 
-            this.oBgWorker4.DoWork += new System.ComponentModel.DoWorkEventHandler(this.oBgWorker4_DoWork);
+            this.oBgWorker4.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_DoWork);
             // 
             // lnkLabelMain
             // 
@@ -172,14 +172,14 @@ namespace CalsaDex
             this.lnkLabelMain.BackColor = System.Drawing.Color.Transparent;
             this.lnkLabelMain.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lnkLabelMain.DisabledLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(180)))), ((int)(((byte)(0)))));
-            resources.ApplyResources(this.lnkLabelMain, "TsiGUEIUyex");
+            resources.ApplyResources(this.lnkLabelMain, "lnkLabelMain");
             this.lnkLabelMain.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(180)))), ((int)(((byte)(0)))));
             this.lnkLabelMain.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(180)))), ((int)(((byte)(0)))));
-            this.lnkLabelMain.Name = "TsiGUEIUyex";
+            this.lnkLabelMain.Name = "lnkLabelMain";
             this.lnkLabelMain.TabStop = true;
             this.lnkLabelMain.UseCompatibleTextRendering = true;
             this.lnkLabelMain.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(180)))), ((int)(((byte)(0)))));
-            this.lnkLabelMain.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkLabelMain_LinkClicked);
+            this.lnkLabelMain.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.updatePDLink_LinkClicked);
             // 
             // cUtilityKit
             // 
@@ -195,30 +195,30 @@ namespace CalsaDex
             this.cUtilityKit.DownForeColor = System.Drawing.Color.White;
             this.cUtilityKit.DownHeight = 36;
             this.cUtilityKit.DownImage = global::CalsaDex.Properties.Resources.utility_kit_down;
-            resources.ApplyResources(this.cUtilityKit, "j1xGUluSvOQ");
+            resources.ApplyResources(this.cUtilityKit, "cUtilityKit");
             this.cUtilityKit.ForeColor = System.Drawing.Color.White;
             this.cUtilityKit.GroupName = "MainMenu";
             this.cUtilityKit.HoverFont = null;
             this.cUtilityKit.HoverForeColor = System.Drawing.Color.White;
             this.cUtilityKit.HoverImage = global::CalsaDex.Properties.Resources.utility_kit_hover;
             this.cUtilityKit.MinimumFontSize = 7F;
-            this.cUtilityKit.Name = "j1xGUluSvOQ";
+            this.cUtilityKit.Name = "cUtilityKit";
             this.cUtilityKit.NormalFont = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.cUtilityKit.NormalForeColor = System.Drawing.Color.White;
             this.cUtilityKit.NormalHeight = 36;
             this.cUtilityKit.NormalImage = global::CalsaDex.Properties.Resources.utility_kit_normal;
             this.cUtilityKit.TabStop = false;
-            this.cUtilityKit.Click += new System.EventHandler(this.cUtilityKit_Click);
+            this.cUtilityKit.Click += new System.EventHandler(this.checkForUpdateToolStripMenuItem_Click);
             // 
             // lblInfoLine1
             // 
             this.lblInfoLine1.AlternateFont = null;
             this.lblInfoLine1.AutoEllipsis = true;
             this.lblInfoLine1.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.lblInfoLine1, "WuyGUSWYP7P");
+            resources.ApplyResources(this.lblInfoLine1, "lblInfoLine1");
             this.lblInfoLine1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(206)))), ((int)(((byte)(206)))));
             this.lblInfoLine1.MainFont = null;
-            this.lblInfoLine1.Name = "WuyGUSWYP7P";
+            this.lblInfoLine1.Name = "lblInfoLine1";
             // 
             // btnHeaderAction
             // 
@@ -233,20 +233,20 @@ namespace CalsaDex
             this.btnHeaderAction.DownFont = null;
             this.btnHeaderAction.DownForeColor = System.Drawing.Color.Empty;
             this.btnHeaderAction.DownIcon = null;
-            this.btnHeaderAction.DownImage = ((System.Drawing.Image)(resources.GetObject("KYpGUVyNBm8.DownImage")));
+            this.btnHeaderAction.DownImage = ((System.Drawing.Image)(resources.GetObject("btnHeaderAction.DownImage")));
             this.btnHeaderAction.HoverFont = null;
             this.btnHeaderAction.HoverForeColor = System.Drawing.Color.Empty;
             this.btnHeaderAction.HoverIcon = null;
-            this.btnHeaderAction.HoverImage = ((System.Drawing.Image)(resources.GetObject("KYpGUVyNBm8.HoverImage")));
+            this.btnHeaderAction.HoverImage = ((System.Drawing.Image)(resources.GetObject("btnHeaderAction.HoverImage")));
             this.btnHeaderAction.IconLeft = 0F;
             this.btnHeaderAction.IconTop = 0F;
-            resources.ApplyResources(this.btnHeaderAction, "KYpGUVyNBm8");
+            resources.ApplyResources(this.btnHeaderAction, "btnHeaderAction");
             this.btnHeaderAction.MinimumFontSize = 7F;
-            this.btnHeaderAction.Name = "KYpGUVyNBm8";
+            this.btnHeaderAction.Name = "btnHeaderAction";
             this.btnHeaderAction.NormalFont = null;
             this.btnHeaderAction.NormalForeColor = System.Drawing.Color.Empty;
             this.btnHeaderAction.NormalIcon = null;
-            this.btnHeaderAction.NormalImage = ((System.Drawing.Image)(resources.GetObject("KYpGUVyNBm8.NormalImage")));
+            this.btnHeaderAction.NormalImage = ((System.Drawing.Image)(resources.GetObject("btnHeaderAction.NormalImage")));
             this.btnHeaderAction.TabStop = false;
             this.btnHeaderAction.TextLeft = 0F;
             this.btnHeaderAction.TextTop = 0F;
@@ -254,17 +254,17 @@ namespace CalsaDex
             this.btnHeaderAction.UseIconTop = false;
             this.btnHeaderAction.UseTextLeft = false;
             this.btnHeaderAction.UseTextTop = false;
-            this.btnHeaderAction.Click += new System.EventHandler(this.btnHeaderAction_Click);
+            this.btnHeaderAction.Click += new System.EventHandler(this.btnHelp_Click);
             // 
             // lblHeaderTitle
             // 
             this.lblHeaderTitle.AlternateFont = null;
             this.lblHeaderTitle.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.lblHeaderTitle, "KuhGU9DesaJ");
+            resources.ApplyResources(this.lblHeaderTitle, "lblHeaderTitle");
             this.lblHeaderTitle.ForeColor = System.Drawing.Color.White;
             this.lblHeaderTitle.MainFont = null;
-            this.lblHeaderTitle.Name = "KuhGU9DesaJ";
-            this.lblHeaderTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblHeaderTitle_MouseDown);
+            this.lblHeaderTitle.Name = "lblHeaderTitle";
+            this.lblHeaderTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblSupportTitle_MouseDown);
             // 
             // cScanner
             // 
@@ -279,14 +279,14 @@ namespace CalsaDex
             this.cScanner.DownForeColor = System.Drawing.Color.Black;
             this.cScanner.DownHeight = 36;
             this.cScanner.DownImage = global::CalsaDex.Properties.Resources.tab_d;
-            resources.ApplyResources(this.cScanner, "q8vGUDBrXVx");
+            resources.ApplyResources(this.cScanner, "cScanner");
             this.cScanner.ForeColor = System.Drawing.Color.White;
             this.cScanner.GroupName = "MainMenu";
             this.cScanner.HoverFont = null;
             this.cScanner.HoverForeColor = System.Drawing.Color.White;
             this.cScanner.HoverImage = global::CalsaDex.Properties.Resources.tab_h;
             this.cScanner.MinimumFontSize = 7F;
-            this.cScanner.Name = "q8vGUDBrXVx";
+            this.cScanner.Name = "cScanner";
             this.cScanner.NormalFont = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.cScanner.NormalForeColor = System.Drawing.Color.White;
             this.cScanner.NormalHeight = 36;
@@ -308,30 +308,30 @@ namespace CalsaDex
             this.cRegister.DownForeColor = System.Drawing.Color.Black;
             this.cRegister.DownHeight = 36;
             this.cRegister.DownImage = global::CalsaDex.Properties.Resources.register_down;
-            resources.ApplyResources(this.cRegister, "YfuGUeHDHlO");
+            resources.ApplyResources(this.cRegister, "cRegister");
             this.cRegister.ForeColor = System.Drawing.Color.Black;
             this.cRegister.GroupName = "MainMenu";
             this.cRegister.HoverFont = null;
             this.cRegister.HoverForeColor = System.Drawing.Color.Black;
             this.cRegister.HoverImage = global::CalsaDex.Properties.Resources.register_hover;
             this.cRegister.MinimumFontSize = 7F;
-            this.cRegister.Name = "YfuGUeHDHlO";
+            this.cRegister.Name = "cRegister";
             this.cRegister.NormalFont = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.cRegister.NormalForeColor = System.Drawing.Color.Black;
             this.cRegister.NormalHeight = 36;
             this.cRegister.NormalImage = global::CalsaDex.Properties.Resources.register_normal;
             this.cRegister.TabStop = false;
-            this.cRegister.Click += new System.EventHandler(this.cRegister_Click);
+            this.cRegister.Click += new System.EventHandler(this.NavigationItemChanged);
             // 
             // lblInfoLine2
             // 
             this.lblInfoLine2.AlternateFont = null;
             this.lblInfoLine2.AutoEllipsis = true;
             this.lblInfoLine2.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.lblInfoLine2, "SfsGUmNghgG");
+            resources.ApplyResources(this.lblInfoLine2, "lblInfoLine2");
             this.lblInfoLine2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(206)))), ((int)(((byte)(206)))));
             this.lblInfoLine2.MainFont = null;
-            this.lblInfoLine2.Name = "SfsGUmNghgG";
+            this.lblInfoLine2.Name = "lblInfoLine2";
             // 
             // cSetting
             // 
@@ -359,7 +359,7 @@ namespace CalsaDex
             this.cSetting.NormalHeight = 36;
             this.cSetting.NormalImage = global::CalsaDex.Properties.Resources.tab_n;
             this.cSetting.TabStop = false;
-            this.cSetting.Click += new System.EventHandler(this.cSetting_Click);
+            this.cSetting.Click += new System.EventHandler(this.Settings_Click);
             // 
             // btnMin
             // 
@@ -381,9 +381,9 @@ namespace CalsaDex
             this.btnMin.HoverImage = global::CalsaDex.Properties.Resources.btn_Min_h;
             this.btnMin.IconLeft = 0F;
             this.btnMin.IconTop = 0F;
-            resources.ApplyResources(this.btnMin, "O79GUwF4r1d");
+            resources.ApplyResources(this.btnMin, "btnMin");
             this.btnMin.MinimumFontSize = 7F;
-            this.btnMin.Name = "O79GUwF4r1d";
+            this.btnMin.Name = "btnMin";
             this.btnMin.NormalFont = null;
             this.btnMin.NormalForeColor = System.Drawing.Color.Empty;
             this.btnMin.NormalIcon = null;
@@ -395,7 +395,7 @@ namespace CalsaDex
             this.btnMin.UseIconTop = false;
             this.btnMin.UseTextLeft = false;
             this.btnMin.UseTextTop = false;
-            this.btnMin.Click += new System.EventHandler(this.Btn_Min_Click);
+            this.btnMin.Click += new System.EventHandler(this.btnMinimize_Click);
             // 
             // btnClose
             // 
@@ -417,9 +417,9 @@ namespace CalsaDex
             this.btnClose.HoverImage = global::CalsaDex.Properties.Resources.btn_CloseWithMin_h;
             this.btnClose.IconLeft = 0F;
             this.btnClose.IconTop = 0F;
-            resources.ApplyResources(this.btnClose, "DTcGUgRrkja");
+            resources.ApplyResources(this.btnClose, "btnClose");
             this.btnClose.MinimumFontSize = 7F;
-            this.btnClose.Name = "DTcGUgRrkja";
+            this.btnClose.Name = "btnClose";
             this.btnClose.NormalFont = null;
             this.btnClose.NormalForeColor = System.Drawing.Color.Empty;
             this.btnClose.NormalIcon = null;
@@ -459,7 +459,7 @@ namespace CalsaDex
             this.cNBWelcome.NormalHeight = 36;
             this.cNBWelcome.NormalImage = global::CalsaDex.Properties.Resources.tab_n;
             this.cNBWelcome.TabStop = false;
-            this.cNBWelcome.Click += new System.EventHandler(this.cNBWelcome_Click);
+            this.cNBWelcome.Click += new System.EventHandler(this.HomeNavigationItemChanged);
             // 
             // cSecureValut
             // 
@@ -487,7 +487,7 @@ namespace CalsaDex
             this.cSecureValut.NormalHeight = 36;
             this.cSecureValut.NormalImage = global::CalsaDex.Properties.Resources.tab_n;
             this.cSecureValut.TabStop = false;
-            this.cSecureValut.Click += new System.EventHandler(this.cSecureValut_Click);
+            this.cSecureValut.Click += new System.EventHandler(this.SecureValut_Click);
             // 
             // frmMains
             // 
@@ -515,11 +515,11 @@ namespace CalsaDex
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "frmMains";
             this.TransparencyKey = System.Drawing.Color.LightGoldenrodYellow;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMains_FormClosing);
             this.Load += new System.EventHandler(this.frmMain_Load);
-            this.VisibleChanged += new System.EventHandler(this.frmMain_VisibleChanged);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmMain_MouseDown);
-            this.Move += new System.EventHandler(this.frmMain_Move);
+            this.VisibleChanged += new System.EventHandler(this.notifyIconForSystray_MouseHover);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmMains_MouseDown);
+            this.Move += new System.EventHandler(this.frmMain_Deactivate);
             ((System.ComponentModel.ISupportInitialize)(this.picCompanyLogo)).EndInit();
             this.contextMenuForSystray.ResumeLayout(false);
             this.pnlHeader.ResumeLayout(false);

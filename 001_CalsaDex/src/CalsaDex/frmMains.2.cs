@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Win32.TaskScheduler;
 using CalsaDex.lang;
 using CalsaDex.Nags;
-using CalsaDex.RegResults;
 using CalsaDex.UserControls;
-using CalsaDex.Welcome;
-using CalsaDex.WindowDefender;
 using ElreTia;
 using System.Configuration;
 using System.Collections.Generic;
@@ -17,43 +14,25 @@ using Microsoft.Win32;
 using System.Drawing;
 using System.Linq;
 using System.ServiceProcess;
-using CalsaDex.BloatWare;
 using System.Security;
 using Xceed.FileSystem;
 
-using CalsaDex.LoadingUtil;
 
 using Newtonsoft.Json;
-using ElreTia.Polo;
-using ElreTia.Data_File_Structures;
 using Xceed.Compression;
 using System.Web;
 
-using Scanner.Engine;
 
 namespace CalsaDex
 {
     public partial class frmMains : Form
     {
 
-        #region " Local Variable "
-        private int m_RedactedItemCount = 0;
-
-        private int m_DeletedItemCount = 0;
-        #endregion
-
-        #region "Onetime free cleanup Variables"
-
-        int m_EncryptedItemCount = 0;
-        int m_ExclusionItemCount = 0;
-
-        #endregion
-
         #region "Variables, Events and Threads"
 
         public frmMains()
         {
-            cLogger = new cLogger();
+            logger = new cLogger();
             LATEST_SNAPSHOT_UPDATED = false;
             TaskError = string.Empty;
             oTaskScheduler = null;
@@ -76,7 +55,7 @@ namespace CalsaDex
             m_EncryptedItemCount = 0;
             m_ExclusionItemCount = 0;
             bWecomeScreenFirstTime = true;
-            oHelpForm = new frmHelp();
+            helpForm = new frmHelp();
             activationTimer = new System.Timers.Timer();
             autoScanTimer = new System.Timers.Timer();
             toolTip = new ToolTip();
@@ -95,7 +74,7 @@ namespace CalsaDex
             eLastUploadResult = null;
             sLeastSPCount = null;
             sStatusMessage = string.Empty;
-            oFrmOfferDownloadProgress = null;
+            offerDownloadProgress = null;
             bSetminimizedToTray = true;
             sFilenameToBeOpened = null;
             eFirstInstallLanguage = false;
@@ -121,16 +100,14 @@ namespace CalsaDex
                 // Every language loses its default flag here, so none is marked default until
                 // something later sets one.
                 lstLangDs.ForEach(delegate (cLanguageSettings lang) { lang.DefaultLangFlag = false; });
-                setLangButtonImage(cGlobalSettings.oScanSettings.CurrentLangSettings.HTMLImageName);
-
-                newLanCode = cGlobalSettings.oScanSettings.GetLanguageFromRegistry();
-                // First() throws when no language entry matches. The exception goes to the outer
-                // catch, so the rest of setup is skipped, including the panels, the nags and
-                // InitTimer.
+                cGlobalSettings.oScanSettings.GetLanguageFromRegistry();
+                newLanCode = cGlobalSettings.oScanSettings.LanguageCode;
+                // An unknown code keeps the language Program.Main chose.
                 if (string.IsNullOrEmpty(cGlobalSettings.oScanSettings.LanguageCode))
-                    cGlobalSettings.oScanSettings.CurrentLangSettings = cGlobalSettings.oScanSettings.LanguageDetails.Where(lang => lang.NameAbbv == "en-us").First();
+                    cGlobalSettings.oScanSettings.CurrentLangSettings = cGlobalSettings.oScanSettings.LanguageDetails.Where(lang => lang.NameAbbv == cGlobal.cGLOBAL_CODE_EN).First();
                 else
-                    cGlobalSettings.oScanSettings.CurrentLangSettings = cGlobalSettings.oScanSettings.LanguageDetails.Where(lang => lang.Code == newLanCode).First();
+                    cGlobalSettings.oScanSettings.CurrentLangSettings = cGlobalSettings.oScanSettings.LanguageDetails.Where(lang => lang.NameAbbv == newLanCode).FirstOrDefault() ?? cGlobalSettings.oScanSettings.CurrentLangSettings;
+                SetLanguageFlag(cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv);
 
                 setFonts();
                 
@@ -163,9 +140,8 @@ namespace CalsaDex
                 this.oUtilityKit.Size = this.oHomeUI.Size;
                 this.Controls.Add(this.oUtilityKit);
 
-                // Both global references point at this form before any nag or offer form is built,
-                // since those reach back through mainFormReference.
-                cGlobal.MainForm = this;
+                // The global reference points at this form before any nag or offer form is built,
+                // since those reach back through it.
                 cGlobal.MainForm = this;
 
                 // The support nag is given this form as its owner and the phone number looked up
@@ -195,16 +171,13 @@ namespace CalsaDex
                 // autoScanTimer is enabled only on an update launch that carries the auto-scan
                 // parameter.
                 activationTimer.Interval = cGlobal.ACTIVATION_TIMER_INTERVAL;
-                activationTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.onActivationTimerElapse);
+                activationTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.oTIDataWatcherForNag_Elapsed);
 
                 autoScanTimer.Interval = cGlobal.AUTO_SCAN_INTERVAL;
                 autoScanTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimedEvent);
 
 
 
-                // Request-file parameters are read before the launch-mode branches, because the
-                // first-install and free-cleanup checks read values from oRequestFile.
-                GetPMParameterFromRequestFile(); //Get UTM btn type and sremaining es and eshighlight
                 cGlobal.oSQLiteDB.GetSetupType();
                 ShowInTaskbar = true;
 
@@ -228,7 +201,7 @@ namespace CalsaDex
                         // when the key is absent, so a missing key still shows the nag.
                         if (Convert.ToString(cGlobal.GetRegistryValue("WELCOME_NAG_KEY", 1)) == "1")
                         {
-                            showWelcomeNag();
+                            ShowDefaultUserControl();
                         }
                     }
                 }
@@ -262,7 +235,7 @@ namespace CalsaDex
                         }
 
                         isEnglishLanguageFound = false;
-                        if (cGlobalSettings.oScanSettings.CurrentLangSettings != null && cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == "en-us")
+                        if (cGlobalSettings.oScanSettings.CurrentLangSettings != null && cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == cGlobal.cGLOBAL_CODE_EN)
                         {
                             isEnglishLanguageFound = true;
                         }
@@ -282,8 +255,8 @@ namespace CalsaDex
                                 cGlobal.MainForm.FireEventTrackingPixelInThread("UPDATE_OFFER_EVENT", new object[] { cEnums.eUTM_BTN_TYPE.AfterUpdateOfferShow_tryitnow_new_fifteen.ToString(), "APC_OFFER_LABEL" });
                                 cGlobal.bAPCOfferAccepted = true;
                                 sDownloadUrl = Convert.ToString(ConfigurationManager.AppSettings["APC_DOWNLOAD_URL"]);
-                                oFrmOfferDownloadProgress = new frmOfferDownloadProgress(sDownloadUrl, cGlobal.eUpdateOffer.APCOffer);
-                                ShowExternalForm(oFrmOfferDownloadProgress, true);
+                                offerDownloadProgress = new frmOfferDownloadProgress(sDownloadUrl, cGlobal.eUpdateOffer.APCOffer);
+                                ShowExternalForm(offerDownloadProgress, true);
                             }
                             else
                             {
@@ -302,8 +275,8 @@ namespace CalsaDex
                                     cGlobal.MainForm.FireEventTrackingPixelInThread("UPDATE_OFFER_EVENT", new object[] { cEnums.eUTM_BTN_TYPE.AfterUpdateOfferShow_tryitnow_new_fifteen.ToString(), "ASP_OFFER_LABEL" });
                                     cGlobal.bASPOfferAccepted = true;
                                     sDownloadUrl = Convert.ToString(ConfigurationManager.AppSettings["ASP_DOWNLOAD_URL"]);
-                                    oFrmOfferDownloadProgress = new frmOfferDownloadProgress(sDownloadUrl, cGlobal.eUpdateOffer.ASPOffer);
-                                    ShowExternalForm(oFrmOfferDownloadProgress, true);
+                                    offerDownloadProgress = new frmOfferDownloadProgress(sDownloadUrl, cGlobal.eUpdateOffer.ASPOffer);
+                                    ShowExternalForm(offerDownloadProgress, true);
                                 }
                                 else
                                 {
@@ -322,8 +295,8 @@ namespace CalsaDex
                                         cGlobal.MainForm.FireEventTrackingPixelInThread("UPDATE_OFFER_EVENT", new object[] { cEnums.eUTM_BTN_TYPE.AfterUpdateOfferShow_tryitnow_new_fifteen.ToString(), "PR_OFFER_LABEL" });
                                         cGlobal.bPROfferAccepted = true;
                                         sDownloadUrl = Convert.ToString(ConfigurationManager.AppSettings["PR_DOWNLOAD_URL"]);
-                                        oFrmOfferDownloadProgress = new frmOfferDownloadProgress(sDownloadUrl, cGlobal.eUpdateOffer.PROffer);
-                                        ShowExternalForm(oFrmOfferDownloadProgress, true);
+                                        offerDownloadProgress = new frmOfferDownloadProgress(sDownloadUrl, cGlobal.eUpdateOffer.PROffer);
+                                        ShowExternalForm(offerDownloadProgress, true);
                                     }
                                     else
                                     {
@@ -338,7 +311,6 @@ namespace CalsaDex
                         // scanning.
                         if (cGlobal.IsOldBuild)
                         {
-                            cGlobal.migrateOldSettings();
                             oPersonalInformationVault = new cPersonalInformationVault();
                             oPersonalInformationVault.loadfromOldDBAndInsertInNew();
                             startScanFromschdeule();
@@ -367,7 +339,7 @@ namespace CalsaDex
 
                 // Free-cleanup prompts are handled only for en-us. Every other language hides the
                 // button and clears bOnlyScan25Per first.
-                if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == "en-us")
+                if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == cGlobal.cGLOBAL_CODE_EN)
                 {
                     //Show welcome and free clean nag. First time only.1
                     
@@ -377,7 +349,7 @@ namespace CalsaDex
                         // when no minimized start happened.
                         if (cGlobal.PARAM_LIST != null && cGlobal.PARAM_LIST.Contains(cGlobal.PARAM_FIRSTINSTALL))
                         {
-                            showWelcomeNag();
+                            ShowDefaultUserControl();
                         }
                         // Every path here leaves btnFreeCleanup hidden. Only its caption changes
                         // with the setup type and the cleanup state.
@@ -486,31 +458,31 @@ namespace CalsaDex
             {
                 if (bRegistered == true)
                 {
-                    btnUtilityKit.Size = new System.Drawing.Size(102, 36);
-                    btnUtilityKit.Location = new System.Drawing.Point(704, 47);
+                    cUtilityKit.Size = new System.Drawing.Size(102, 36);
+                    cUtilityKit.Location = new System.Drawing.Point(704, 47);
                     // All three images are cleared first, so no image from the other layout stays
                     // visible while the new ones are assigned.
-                    btnUtilityKit.HoverImage = btnUtilityKit.DownImage = btnUtilityKit.NormalImage = null;
-                    btnUtilityKit.HoverImage = CalsaDex.Properties.Resources.utility_hover;
-                    btnUtilityKit.DownImage = CalsaDex.Properties.Resources.utility_down;
-                    btnUtilityKit.NormalImage = CalsaDex.Properties.Resources.utility_normal;
-                    btnUtilityKit.Text = lang.cResourceManager.LoadString("frmMains_Utility_Kit");
-                    btnUtilityKit.HoverForeColor = btnUtilityKit.NormalForeColor = btnUtilityKit.DownForeColor = Color.White;
+                    cUtilityKit.HoverImage = cUtilityKit.DownImage = cUtilityKit.NormalImage = null;
+                    cUtilityKit.HoverImage = CalsaDex.Properties.Resources.utility_hover;
+                    cUtilityKit.DownImage = CalsaDex.Properties.Resources.utility_down;
+                    cUtilityKit.NormalImage = CalsaDex.Properties.Resources.utility_normal;
+                    cUtilityKit.Text = lang.cResourceManager.LoadString("frmMains_Utility_Kit");
+                    cUtilityKit.HoverForeColor = cUtilityKit.NormalForeColor = cUtilityKit.DownForeColor = Color.White;
                     // Invalidate followed by Refresh repaints at once, so the new size and images
                     // show without waiting for the next paint.
-                    btnUtilityKit.Invalidate();
-                    btnUtilityKit.Refresh();
+                    cUtilityKit.Invalidate();
+                    cUtilityKit.Refresh();
                     lblUtilityKit.Visible = false;
                     pnlUtilityKitRegistered.Visible = true;
                 }
                 else
                 {
-                    btnUtilityKit.Size = new System.Drawing.Size(50, 36);
-                    btnUtilityKit.Location = new System.Drawing.Point(755, 46);
-                    btnUtilityKit.HoverImage = CalsaDex.Properties.Resources.utility_kit_hover;
-                    btnUtilityKit.DownImage = CalsaDex.Properties.Resources.utility_kit_down;
-                    btnUtilityKit.NormalImage = CalsaDex.Properties.Resources.utility_kit_normal;
-                    btnUtilityKit.DownForeColor = btnUtilityKit.HoverForeColor = btnUtilityKit.NormalForeColor = Color.White;
+                    cUtilityKit.Size = new System.Drawing.Size(50, 36);
+                    cUtilityKit.Location = new System.Drawing.Point(755, 46);
+                    cUtilityKit.HoverImage = CalsaDex.Properties.Resources.utility_kit_hover;
+                    cUtilityKit.DownImage = CalsaDex.Properties.Resources.utility_kit_down;
+                    cUtilityKit.NormalImage = CalsaDex.Properties.Resources.utility_kit_normal;
+                    cUtilityKit.DownForeColor = cUtilityKit.HoverForeColor = cUtilityKit.NormalForeColor = Color.White;
                     lblUtilityKit.Text = lang.cResourceManager.LoadString("frmMains_Utility_Kit");
                     lblUtilityKit.Visible = true;
                     pnlUtilityKitRegistered.Visible = false;
@@ -520,7 +492,7 @@ namespace CalsaDex
             {
                 // Failures here are only logged. The button may be left partly switched between
                 // the two layouts.
-                cLogger.WriteLog("Error:ur", ex.Message);
+                logger.WriteLog("Error:ur", ex.Message);
             }
             return;
         }

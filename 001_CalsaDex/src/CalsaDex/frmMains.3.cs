@@ -1,16 +1,12 @@
-using IdSecure;
-using IdSecureEntity;
 using ElreTia;
 using Microsoft.Win32;
 using Microsoft.Win32.TaskScheduler;
 using Newtonsoft.Json;
-using CalsaDex.Entity;
 using CalsaDex.lang;
 using CalsaDex.Nags;
 using CalsaDex.Properties;
 using Resources = CalsaDex.Properties.Resources;
 using CalsaDex.UserControls;
-using CalsaDex.XmlScan;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -24,7 +20,7 @@ namespace CalsaDex
     public partial class frmMains : Form
     {
         /// <summary>
-        /// Opens screen 13 with the URL on the UI thread. bCallBrowserSet is not read here.
+        /// Fires the URL silently on the UI thread. bCallBrowserSet is not read here.
         /// </summary>
         public void SilentUrlfire(string url, bool bCallBrowserSet = false)
         {
@@ -32,12 +28,12 @@ namespace CalsaDex
             {
                 ControlExtensions.UIThread(this, delegate
                 {
-                    this.ShowScreen(13, 1, 0, false, url);
+                    this.FireEventTrackingPixel(url);
                 });
             }
             catch (Exception ex)
             {
-                this.NKcGlHGClTi.WriteLog(string.Format("Error while calling Browser: {0}, {1}", this, ex.Message));
+                this.logger.WriteLog(string.Format("Error while calling Browser: {0}, {1}", this, ex.Message));
             }
         }
 
@@ -56,12 +52,12 @@ namespace CalsaDex
                 this.ShowExternalForm(afterFree24HoursCleanNag, true);
                 if (afterFree24HoursCleanNag.ShowRegistrationForm)
                 {
-                    cGlobal.MainForm.btnRegister_Click(null, null);
+                    cGlobal.MainForm.NavigationItemChanged(null, null);
                 }
             }
             catch (Exception ex)
             {
-                this.NKcGlHGClTi.WriteLog("Free_Scan.cs.10.064", ex.Message);
+                this.logger.WriteLog("Free_Scan.cs.10.064", ex.Message);
             }
         }
 
@@ -79,12 +75,12 @@ namespace CalsaDex
                 this.ShowExternalForm(afterFree24HoursCleaningNag, true);
                 if (afterFree24HoursCleaningNag.ShowRegistrationForm)
                 {
-                    cGlobal.MainForm.btnRegister_Click(null, null);
+                    cGlobal.MainForm.NavigationItemChanged(null, null);
                 }
             }
             catch (Exception ex)
             {
-                this.NKcGlHGClTi.WriteLog("Free_Scan.cs.10.064", ex.Message);
+                this.logger.WriteLog("Free_Scan.cs.10.064", ex.Message);
             }
         }
 
@@ -139,7 +135,7 @@ namespace CalsaDex
                     image = Resources.english_flag;
                     break;
             }
-            this.jX8GUNmB4vW.Image = image;
+            this.picLanguageFlag.Image = image;
         }
 
         /// <summary>
@@ -150,10 +146,10 @@ namespace CalsaDex
             try
             {
                 this.cNBWelcome.Text = cResourceManager.LoadString("txtChangeLang");
-                this.q8vGUDBrXVx.Text = cResourceManager.LoadString("txtMarkAsDeleted");
+                this.cScanner.Text = cResourceManager.LoadString("txtMarkAsDeleted");
                 this.cSecureValut.Text = cResourceManager.LoadString("txtSecureVault");
                 this.cSetting.Text = cResourceManager.LoadString("txtSettings");
-                this.KuhGU9DesaJ.Text = cResourceManager.LoadString("txtVersion");
+                this.lblHeaderTitle.Text = cResourceManager.LoadString("txtVersion");
             }
             catch (Exception)
             {
@@ -229,7 +225,7 @@ namespace CalsaDex
             try
             {
                 this.DeleteScheduleSTARTUPTask("_Startup");
-                this.NKcGlHGClTi.WriteLog("clsSendAlert BrowserStartupCountNag start");
+                this.logger.WriteLog("clsSendAlert BrowserStartupCountNag start");
                 // The next line overwrites this value.
                 this.dtScanDateTime = DateTime.Now;
                 this.dtScanDateTime = DateTime.Now.AddMinutes((double)cGlobal.GetNotificationDelay());
@@ -239,7 +235,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                this.NKcGlHGClTi.WriteLog("clsSendAlert BrowserStartupCountNag", ex.Message);
+                this.logger.WriteLog("clsSendAlert BrowserStartupCountNag", ex.Message);
             }
         }
 
@@ -249,10 +245,10 @@ namespace CalsaDex
         /// </summary>
         public void InitTimer()
         {
-            this.ci9GU0xg96q = new Timer();
-            this.ci9GU0xg96q.Tick += new EventHandler(this.tmrCheck_Tick);
-            this.ci9GU0xg96q.Interval = 1000;
-            this.ci9GU0xg96q.Start();
+            this.uiTimer = new Timer();
+            this.uiTimer.Tick += new EventHandler(this.tmrCheck_Tick);
+            this.uiTimer.Interval = 1000;
+            this.uiTimer.Start();
         }
 
         private void tmrCheck_Tick(object sender, EventArgs e)
@@ -298,31 +294,31 @@ namespace CalsaDex
                     // one in the list. Reading StartTime can throw for a process that has exited
                     // or cannot be accessed. The outer catch then logs it and skips every later
                     // browser.
-                    Process.GetProcesses().Where(IsFirefoxProcess).ToList().ForEach(process => firefoxTime = process.StartTime);
+                    Process.GetProcesses().Where(IsFirefoxRunning).ToList().ForEach(process => firefoxTime = process.StartTime);
                     isFirefoxRunning = true;
                     result = true;
                 }
                 if (Process.GetProcesses().Where(IsOperaRunning).ToList().Count() > 0)
                 {
-                    Process.GetProcesses().Where(IsOperaProcess).ToList().ForEach(process => operaTime = process.StartTime);
+                    Process.GetProcesses().Where(IsOperaRunning).ToList().ForEach(process => operaTime = process.StartTime);
                     isOperaRunning = true;
                     result = true;
                 }
                 if (Process.GetProcesses().Where(IsIERunning).ToList().Count() > 0)
                 {
-                    Process.GetProcesses().Where(IsIEProcess).ToList().ForEach(process => ieTime = process.StartTime);
+                    Process.GetProcesses().Where(IsIERunning).ToList().ForEach(process => ieTime = process.StartTime);
                     isIERunning = true;
                     result = true;
                 }
                 if (Process.GetProcesses().Where(IsEdgeRunning).ToList().Count() > 0)
                 {
-                    Process.GetProcesses().Where(IsEdgeProcess).ToList().ForEach(process => edgeTime = process.StartTime);
+                    Process.GetProcesses().Where(IsEdgeRunning).ToList().ForEach(process => edgeTime = process.StartTime);
                     isEdgeRunning = true;
                     result = true;
                 }
                 if (Process.GetProcesses().Where(IsChromeRunning).ToList().Count() > 0)
                 {
-                    Process.GetProcesses().Where(IsChromeProcess).ToList().ForEach(process => chromeTime = process.StartTime);
+                    Process.GetProcesses().Where(IsChromeRunning).ToList().ForEach(process => chromeTime = process.StartTime);
                     isChromeRunning = true;
                     result = true;
                 }
@@ -425,13 +421,13 @@ namespace CalsaDex
                 this.dtScanDateTime = DateTime.Now;
                 if (cGlobal.IsIndividual1Block)
                 {
-                    this.SetDefault4BrowserModule();
+                    this.SetDefaultScanOptions();
                     browserSlctChange = 0;
                     ucHome.IsLastScannedDefault = true;
                 }
                 else
                 {
-                    this.SetIndivudual1BlockedModule();
+                    this.LoadSavedScanOptions();
                     browserSlctChange = 1;
                     ucHome.IsLastScannedDefault = false;
                 }
@@ -440,9 +436,9 @@ namespace CalsaDex
                     this.oHomeUI.SaveUISetting_Custom(browserSlctChange);
                 }
                 this.ShowScreen(5, 5, 0);
-                if (!this.N2fGUF13jKp.IsBusy)
+                if (!this.oBgWorker1.IsBusy)
                 {
-                    this.N2fGUF13jKp.RunWorkerAsync();
+                    this.oBgWorker1.RunWorkerAsync();
                 }
                 Application.Run(this);
                 Application.DoEvents();
@@ -461,25 +457,25 @@ namespace CalsaDex
         {
             try
             {
-                this.KuhGU9DesaJ.Font = cGlobal.AppFontSmallRegular;
+                this.lblHeaderTitle.Font = cGlobal.AppFontSmallRegular;
                 this.lblPhone.Font = cGlobal.AppFont13pxSemibold;
-                this.KYpGUVyNBm8.Font = cGlobal.AppFontSmallRegular;
+                this.btnHeaderAction.Font = cGlobal.AppFontSmallRegular;
                 this.cNBWelcome.Font = cGlobal.AppFont13pxSemibold;
-                this.q8vGUDBrXVx.Font = cGlobal.AppFont13pxSemibold;
+                this.cScanner.Font = cGlobal.AppFont13pxSemibold;
                 this.cSecureValut.Font = cGlobal.AppFont13pxSemibold;
                 this.cSetting.Font = cGlobal.AppFont13pxSemibold;
-                this.YfuGUeHDHlO.Font = cGlobal.AppFont13pxSemibold;
-                this.SfsGUmNghgG.Font = cGlobal.AppFontSmallRegular;
-                this.WuyGUSWYP7P.Font = cGlobal.AppFontNormalBold;
+                this.cRegister.Font = cGlobal.AppFont13pxSemibold;
+                this.lblInfoLine2.Font = cGlobal.AppFontSmallRegular;
+                this.lblInfoLine1.Font = cGlobal.AppFontNormalBold;
                 if (cGlobalSettings.oScanSettings.CurrentLangSettings != null)
                 {
                     if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() != "en")
                     {
-                        this.q8vGUDBrXVx.Font = cGlobal.AppFont12pxSemibold;
+                        this.cScanner.Font = cGlobal.AppFont12pxSemibold;
                     }
                     if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == "en")
                     {
-                        this.WuyGUSWYP7P.Font = cGlobal.AppFontSmallBold;
+                        this.lblInfoLine1.Font = cGlobal.AppFontSmallBold;
                     }
                 }
             }
@@ -512,7 +508,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                this.NKcGlHGClTi.WriteLog(string.Format("Error in setting Minimize App To Tray: {0}, {1}", base.Name, ex.Message));
+                this.logger.WriteLog(string.Format("Error in setting Minimize App To Tray: {0}, {1}", base.Name, ex.Message));
             }
         }
 
@@ -527,7 +523,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                this.NKcGlHGClTi.WriteLog(string.Format("Error in setting Minimize App To Tray: {0}, {1}", base.Name, ex.Message));
+                this.logger.WriteLog(string.Format("Error in setting Minimize App To Tray: {0}, {1}", base.Name, ex.Message));
             }
         }
     }

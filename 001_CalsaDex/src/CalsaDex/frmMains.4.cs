@@ -1,4 +1,5 @@
 using System;
+using ElreTia;
 using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
@@ -6,7 +7,6 @@ using System.Resources;
 using System.Data;
 using System.Data.SQLite;
 using CalsaDex.UserControls;
-using CalsaDex.CommunicationServiceProxy;
 
 namespace CalsaDex
 {
@@ -22,10 +22,10 @@ namespace CalsaDex
             if (oResultPopupExpired != null)
                 oResultPopupExpired.closeDialog();
 
-            if (uITGUo9Lk4y != null)
-                uITGUo9Lk4y.closeDialog();
-            if (L8xGUPM4T0Y != null)
-                L8xGUPM4T0Y.closeDialog();
+            if (startUpCountNag != null)
+                startUpCountNag.closeDialog();
+            if (startUpOfferNag != null)
+                startUpOfferNag.closeDialog();
 
             if (cGlobal.LaunchFullScreenApp)
             {
@@ -45,7 +45,7 @@ namespace CalsaDex
                 }
                 catch (Exception ex)
                 {
-                    NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653516330), ex.Message);
+                    logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-554371741 - 1098864669) ^ -1653516330), ex.Message);
                 }
                 finally
                 {
@@ -114,7 +114,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(2035691302)) ^ -2035475914), Name, ex.Message));
+                logger.WriteLog(string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(2035691302)) ^ -2035475914), Name, ex.Message));
             }
 
         }
@@ -130,7 +130,7 @@ namespace CalsaDex
             {
                 // RunWorkerAsync throws if the worker is still busy. That case is only logged, so
                 // an overlapping tick is dropped.
-                as2GU5dIVPG.RunWorkerAsync();
+                oBgWorker3.RunWorkerAsync();
             }
             catch (Exception ex)
             {
@@ -144,8 +144,8 @@ namespace CalsaDex
             {
                 // Disabling the timer before marshalling makes the nag fire once per arming. The
                 // nag runs on the UI thread through UIThread.
-                HlMGUbB9Hcg.Enabled = false;
-                this.UIThread(new Action(ShowNagFromTimer));
+                nagTimer.Enabled = false;
+                this.UIThread(new Action(ExecuteNag));
             }
             catch (Exception ex)
             {
@@ -167,11 +167,11 @@ namespace CalsaDex
                 // hours when LaunchCountResult runs.
                 dtScanDateTime = System.DateTime.Now;
                 this.dtScanDateTime = System.DateTime.Now.AddHours(2);
-                LaunchCountResult("Go_Full_Scan", sArg);
+                CreateOneTimeSchedule(sArg, "Go_Full_Scan");
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("Go_Full_EXCEPTION", ex.Message);
+                logger.WriteLog("Go_Full_EXCEPTION", ex.Message);
             }
         }
 
@@ -185,11 +185,11 @@ namespace CalsaDex
             {
                 dtScanDateTime = System.DateTime.Now;
                 this.dtScanDateTime = System.DateTime.Now.AddHours(2);
-                LaunchCountResult("Quick_Scan_Hit_Count", sArg);
+                CreateOneTimeSchedule(sArg, "Quick_Scan_Hit_Count");
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("Go_Quick_EXCEPTION", ex.Message);
+                logger.WriteLog("Go_Quick_EXCEPTION", ex.Message);
             }
         }
 
@@ -204,14 +204,14 @@ namespace CalsaDex
                 // The delay is the data-watcher interval in minutes. After the popup call returns,
                 // dtScanDateTime is reset to default(DateTime).
                 this.dtScanDateTime = System.DateTime.Now.AddMinutes(ElreTia.cGlobal.GetNotificationInterval());
-                LaunchCountResult("Auto_Scan", "");
+                CreateOneTimeSchedule("", "Auto_Scan");
                 // Resetting here means an auto scan leaves no pending scan time behind, unlike the
                 // prompted scans, which keep theirs.
                 dtScanDateTime = new DateTime();
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("Go_Auto_EXCEPTION", ex.Message);
+                logger.WriteLog("Go_Auto_EXCEPTION", ex.Message);
             }
         }
 
@@ -226,11 +226,11 @@ namespace CalsaDex
                 // Expired-result checks set a 30-minute window instead of the two hours used by
                 // the scan prompts.
                 this.dtScanDateTime = System.DateTime.Now.AddMinutes(30);
-                LaunchCountResult("Auto_Check_Result", "");
+                CreateOneTimeSchedule("", "Auto_Check_Result");
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("Auto_Check_Result_EXCEPTION", ex.Message);
+                logger.WriteLog("Auto_Check_Result_EXCEPTION", ex.Message);
             }
         }
 
@@ -284,7 +284,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("On Timer elapsed ", ex.Message);
+                logger.WriteLog("On Timer elapsed ", ex.Message);
             }
         }
 
@@ -298,7 +298,7 @@ namespace CalsaDex
             try
             {
                 SetPhoneNo();
-                as2GU5dIVPG.RunWorkerAsync();
+                oBgWorker3.RunWorkerAsync();
                 this.SetupHooks();
 
                 notifyIconForSystray.Icon = Icon;
@@ -309,8 +309,8 @@ namespace CalsaDex
                 notifyIconForSystray.Text = cGlobal.GetProductName();
 
 
-                CRaGUdBF4hi.Text = string.Format(lang.cResourceManager.LoadString("SHOW_APP_NAME"), cGlobal.GetProductName());
-                z7TGUuli4vf.Text = lang.cResourceManager.LoadString("FULLYSCAN_TITLE");
+                systrayOpenMenuItem.Text = string.Format(lang.cResourceManager.LoadString("SHOW_APP_NAME"), cGlobal.GetProductName());
+                systrayExitMenuItem.Text = lang.cResourceManager.LoadString("FULLYSCAN_TITLE");
 
 
                 //Force the FirstRun Instance
@@ -345,7 +345,7 @@ namespace CalsaDex
                 {
                     // A pending expiry nag is handled by calling the Activated handler directly,
                     // instead of waiting for the form to be activated.
-                    frmMain_Activated(sender, new EventArgs());
+                    DoToggleIsVisibleExpire();
                 }
                 else if (ElreTia.cGlobal.PARAM_LIST != null &&
                         ElreTia.cGlobal.PARAM_LIST.Contains(ElreTia.cGlobal.PARAM_FIRSTINSTALL) &&
@@ -359,7 +359,7 @@ namespace CalsaDex
                         // when this is under 24.00, so only within the first day.
                         if (UserControls.ucScanner.ParseDateToTimeInHours() < 24.00)
                         {
-                            HlMGUbB9Hcg.Enabled = true;
+                            nagTimer.Enabled = true;
                         }
                     }
                 }
@@ -373,12 +373,12 @@ namespace CalsaDex
                     {
                         if (!(ElreTia.cGlobal.cRegDetails.IsRegistered && !ElreTia.cGlobal.cRegDetails.IsExpired))
                         {
-                            HlMGUbB9Hcg.Enabled = true;
+                            nagTimer.Enabled = true;
                         }
                     }
                 }
 
-                xosGUUbVaRG.RunWorkerAsync();
+                oBgWorker4.RunWorkerAsync();
 
                 if (ElreTia.cGlobal.PARAM_LIST != null &&
                             ElreTia.cGlobal.PARAM_LIST.Contains(ElreTia.cGlobal.PARAM_FIRSTINSTALL))
@@ -386,14 +386,14 @@ namespace CalsaDex
                     CalsaDex.Nags.AlertOnShowPass.bShowBewareAlert = true;
                     // The timer is held off while the first-install alert is shown, so the nag
                     // cannot overlap it. It is re-armed only for auto-scan launches.
-                    HlMGUbB9Hcg.Enabled = false;
+                    nagTimer.Enabled = false;
                     CalsaDex.Nags.AlertOnShowPass alert = new CalsaDex.Nags.AlertOnShowPass();
                     ShowExternalForm(alert, true);
                     // This sleep blocks the UI thread for 456 ms after the alert is shown.
                     System.Threading.Thread.Sleep(456);
                     if (ElreTia.cGlobal.PARAM_LIST.Contains(ElreTia.cGlobal.PARAM_AUTOSCAN))
                     {
-                        HlMGUbB9Hcg.Enabled = true;
+                        nagTimer.Enabled = true;
                     }
 
                 }
@@ -402,7 +402,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("On form load ", ex.Message);
+                logger.WriteLog("On form load ", ex.Message);
             }
         }
 
@@ -455,7 +455,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("On Checking for classic version ", ex.Message);
+                logger.WriteLog("On Checking for classic version ", ex.Message);
             }
             finally
             {
@@ -570,7 +570,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78133100), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78133100), ex.Message);
             }
         }
 
@@ -590,12 +590,12 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("support nag mouse down ", ex.Message);
+                logger.WriteLog("support nag mouse down ", ex.Message);
             }
         }
 
 
-        private void LaunchIdSecureToolStripMenuItem_Click(object sender, EventArgs e)
+        public void LaunchIdSecureToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -652,7 +652,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 89879547), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 89879547), ex.Message);
             }
         }
     }

@@ -21,13 +21,13 @@ namespace CalsaDex
         {
             try
             {
-                if (nqQGUy0Nj67 != null)
+                if (fullPriceNag != null)
                 {
-                    nqQGUy0Nj67.Close();
-                    nqQGUy0Nj67.Dispose();
-                    nqQGUy0Nj67 = null;
-                    // Only one nag is handled per call: the first non-null of nqQGUy0Nj67,
-                    // KMCGUYQkpCk, dDfGUKBxhkX, checked in that order, is closed and the rest are
+                    fullPriceNag.Close();
+                    fullPriceNag.Dispose();
+                    fullPriceNag = null;
+                    // Only one nag is handled per call: the first non-null of fullPriceNag,
+                    // noTracesNag, halfPriceNag, checked in that order, is closed and the rest are
                     // left open.
                     int intNLNagCount = cGlobal.oSQLiteDB.Get_NL_ProtectNowNagCount();
                     intNLNagCount = intNLNagCount + 1;
@@ -45,25 +45,25 @@ namespace CalsaDex
                     // culture's short date format staying the same between runs.
                     if (intNLNagCount != 2 && intNLNagCount < 4 && cGlobal.oSQLiteDB.Get_NL_Date() != DateTime.Now.ToShortDateString())
                     {
-                        cppGNFKUuJW(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604803088));
+                        LaunchFullScreenFirst(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604803088));
                     }
                 }
                 else
                 {
-                    if (KMCGUYQkpCk != null)
+                    if (noTracesNag != null)
                     {
-                        KMCGUYQkpCk.Close();
-                        KMCGUYQkpCk.Dispose();
-                        KMCGUYQkpCk = null;
+                        noTracesNag.Close();
+                        noTracesNag.Dispose();
+                        noTracesNag = null;
                         this.DeleteScheduleNLTask(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712563738));
                     }
                     else
                     {
-                        if (dDfGUKBxhkX != null)
+                        if (halfPriceNag != null)
                         {
-                            dDfGUKBxhkX.Close();
-                            dDfGUKBxhkX.Dispose();
-                            dDfGUKBxhkX = null;
+                            halfPriceNag.Close();
+                            halfPriceNag.Dispose();
+                            halfPriceNag = null;
                             // This mirrors the block above but uses the separate 50Per counter and
                             // date, so the two nags advance on independent schedules.
                             int intNLNagCount2 = cGlobal.oSQLiteDB.Get_NL_50PerNagCount();
@@ -77,7 +77,7 @@ namespace CalsaDex
                             }
                             if (intNLNagCount2 != 2 && intNLNagCount2 < 4 && cGlobal.oSQLiteDB.Get_50PerNL_Date() != DateTime.Now.ToShortDateString())
                             {
-                                vv2GN5lXlEN(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1460491776 >> 1 ^ 729966012));
+                                Launch100PerOfferResult(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1460491776 >> 1 ^ 729966012));
                             }
                         }
                     }
@@ -87,7 +87,7 @@ namespace CalsaDex
             {
                 // Any failure, including one in the settings store, is only logged. The counter
                 // may already have been raised even though the task was not rescheduled.
-                this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1612843881 - -396432345 ^ 2009584018), ex.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1612843881 - -396432345 ^ 2009584018), ex.Message);
             }
         }
 
@@ -107,13 +107,13 @@ namespace CalsaDex
 				{
 					this.oResultPopupExpired.closeDialog();
 				}
-				if (this.uITGUo9Lk4y != null)
+				if (this.startUpCountNag != null)
 				{
-					this.uITGUo9Lk4y.closeDialog();
+					this.startUpCountNag.closeDialog();
 				}
-				if (this.L8xGUPM4T0Y != null)
+				if (this.startUpOfferNag != null)
 				{
-					this.L8xGUPM4T0Y.closeDialog();
+					this.startUpOfferNag.closeDialog();
 				}
 				// The window may have been hidden, taken out of the taskbar or made fully
 				// transparent elsewhere, so all three states are reset before it is shown.
@@ -137,7 +137,7 @@ namespace CalsaDex
                 // The screen is not switched while the background worker is busy, a scheduled scan
                 // is running, or RL2GQ98OZA7 is set, so switching views cannot interrupt that
                 // work.
-                if (!this.N2fGUF13jKp.IsBusy && !cGlobal.bScheduleStarted && !cGlobal.bCleanInProgress)
+                if (!this.oBgWorker1.IsBusy && !cGlobal.bScheduleStarted && !cGlobal.bCleanInProgress)
 				{
 					// zDPGQRZSNGn is a one-shot request: it is cleared once screen (6, 6, 3) has
 					// been shown, and later restores then fall through to the other branches.
@@ -165,7 +165,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575345889), ex.Message);
+				this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575345889), ex.Message);
 			}
 		}
 
@@ -200,7 +200,7 @@ namespace CalsaDex
 				base.TopMost = topMost;
                 cGlobal.bHiddenToTray = false;
                 cGlobal.I2tGQlpLBbJ = false;
-                if (!this.N2fGUF13jKp.IsBusy && !cGlobal.bScheduleStarted && !cGlobal.bCleanInProgress)
+                if (!this.oBgWorker1.IsBusy && !cGlobal.bScheduleStarted && !cGlobal.bCleanInProgress)
 				{
 					if (this.m_TotalItemCount > 0 && cGlobal.zDPGQRZSNGn)
 					{
@@ -215,7 +215,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1627715613 ^ -1627404007), ex.Message);
+				this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1627715613 ^ -1627404007), ex.Message);
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712563492), ex.Message);
+				this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712563492), ex.Message);
 			}
 		}
 
@@ -266,22 +266,22 @@ namespace CalsaDex
 						return;
 					}
 				}
-				// While Id4GlqM67Qs is set, a message is shown and the form stays open. Otherwise
-				// a2EGUt6dxkm is set first so the closing logic can tell that this exit was
+				// While isProcessing is set, a message is shown and the form stays open. Otherwise
+				// isClosing is set first so the closing logic can tell that this exit was
 				// requested.
-				if (this.Id4GlqM67Qs)
+				if (this.isProcessing)
 				{
-					cMessageBox.Show(this.QrnGl28WJ8Z, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+					cMessageBox.Show(this.statusMessage, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 				}
 				else
 				{
-					this.a2EGUt6dxkm = true;
+					this.isClosing = true;
 					base.Close();
 				}
 			}
 			catch (Exception ex)
 			{
-				this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121527758), ex.Message);
+				this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121527758), ex.Message);
 			}
 		}
 
@@ -337,10 +337,10 @@ namespace CalsaDex
 			{
 				// The help window is reused unless it was never created or has been disposed,
 				// which happens for example when the user closed it.
-				bool flag = this.kl8GUB4F2MU != null && !this.kl8GUB4F2MU.IsDisposed;
+				bool flag = this.helpForm != null && !this.helpForm.IsDisposed;
 				if (!flag)
 				{
-					this.kl8GUB4F2MU = new frmHelp();
+					this.helpForm = new frmHelp();
 				}
 				Point location = this.Location;
 				int x = location.X;
@@ -348,9 +348,9 @@ namespace CalsaDex
 				int y = location.Y;
 				// The help window is placed 640 px right and 30 px down from the main form's
 				// top-left corner. For a form at (100, 50) that gives (740, 80).
-				this.kl8GUB4F2MU.Location = new Point(x + 580 + 60, y + 30);
+				this.helpForm.Location = new Point(x + 580 + 60, y + 30);
 				Application.DoEvents();
-				this.kl8GUB4F2MU.Show();
+				this.helpForm.Show();
 			}
 			catch (Exception ex)
 			{
@@ -364,11 +364,11 @@ namespace CalsaDex
 
 			try
 			{
-				// Navigation is ignored while the QSNGURppHZD worker is busy.
-				bool flag = this.QSNGURppHZD.IsBusy;
+				// Navigation is ignored while the oBgWorker2 worker is busy.
+				bool flag = this.oBgWorker2.IsBusy;
 				if (!flag)
 				{
-                    this.q8vGUDBrXVx.NormalForeColor = System.Drawing.Color.White;
+                    this.cScanner.NormalForeColor = System.Drawing.Color.White;
                     this.cSecureValut.NormalForeColor = System.Drawing.Color.White;
                     this.cSetting.NormalForeColor = System.Drawing.Color.White;
                     // A null sender means the call came from code rather than a click. In that
@@ -390,18 +390,18 @@ namespace CalsaDex
 					{
 						this.cNBWelcome.NormalForeColor = System.Drawing.Color.White;
 					}
-					flag = this.Id4GlqM67Qs;
-					// When Id4GlqM67Qs is false, every navigation click opens registration and
-					// marks YfuGUeHDHlO as the active item.
+					flag = this.isProcessing;
+					// When isProcessing is false, every navigation click opens registration and
+					// marks cRegister as the active item.
 					if (!flag)
 					{
 						DialogResult dialogResult = DialogResult.None;
-						this.YfuGUeHDHlO.Checked = true;
+						this.cRegister.Checked = true;
 						this.cNBWelcome.NormalForeColor = System.Drawing.Color.White;
-						this.q8vGUDBrXVx.NormalForeColor = System.Drawing.Color.White;
+						this.cScanner.NormalForeColor = System.Drawing.Color.White;
 						this.cSecureValut.NormalForeColor = System.Drawing.Color.White;
 						this.cSetting.NormalForeColor = System.Drawing.Color.White;
-						this.YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.Black;
+						this.cRegister.NormalForeColor = System.Drawing.Color.Black;
 						frmRegistration frmRegistration = new frmRegistration();
 						this.ShowExternalForm(frmRegistration, true);
 						dialogResult = frmRegistration.DialogResult;
@@ -411,12 +411,12 @@ namespace CalsaDex
 						if (flag)
 						{
 							this.cNBWelcome.NormalForeColor = System.Drawing.Color.White;
-							this.YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.Black;
-							this.q8vGUDBrXVx.Invalidate();
+							this.cRegister.NormalForeColor = System.Drawing.Color.Black;
+							this.cScanner.Invalidate();
 							this.cSecureValut.Invalidate();
 							this.cSetting.Invalidate();
 							this.cNBWelcome.Invalidate();
-							this.YfuGUeHDHlO.Invalidate();
+							this.cRegister.Invalidate();
 							switch (this.oCurrentScreen)
 							{
 								case frmMains.eScreenName.idTabButtonHome:
@@ -429,10 +429,10 @@ namespace CalsaDex
 									this.cSetting.Checked = true;
 									break;
 								case frmMains.eScreenName.idTabButtonScanner:
-									this.q8vGUDBrXVx.Checked = true;
+									this.cScanner.Checked = true;
 									break;
 								case frmMains.eScreenName.idTabUtilitiesKit:
-									this.j1xGUluSvOQ.Checked = true;
+									this.cUtilityKit.Checked = true;
 									break;
 								default:
 									this.cNBWelcome.Checked = true;
@@ -494,7 +494,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				this.NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1063958894 ^ -1063919934), ex.Message);
+				this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1063958894 ^ -1063919934), ex.Message);
 			}
 		}
 
@@ -521,7 +521,7 @@ namespace CalsaDex
 				}
 				else
 				{
-					bool flag = this.QSNGURppHZD.IsBusy;
+					bool flag = this.oBgWorker2.IsBusy;
 					if (!flag)
 					{
 						this.cNBWelcome.Checked = true;

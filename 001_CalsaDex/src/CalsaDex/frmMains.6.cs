@@ -9,11 +9,8 @@ using System.IO;
 
 using Microsoft.Win32;
 using CalsaDex.UserControls;
-using CalsaDex.Helpers;
 
-using ElreTia.AIP_Logic;
 using static ElreTia.cEnums;
-using static ElreTia.cApp_Name;
 using Xceed.Compression;
 using CalsaDex.lang;
 using Microsoft.Win32.TaskScheduler;
@@ -69,9 +66,9 @@ namespace CalsaDex
 
                     if (sTableIdToShow.Equals(1))
                     {
-                        this.YfuGUeHDHlO.UIThread(delegate  () {
+                        this.cRegister.UIThread(delegate  () {
 
-                            this.YfuGUeHDHlO.Location = new Point(3, this.YfuGUeHDHlO.Location.Y);
+                            this.cRegister.Location = new Point(3, this.cRegister.Location.Y);
                         
 	                    });
                     
@@ -113,13 +110,13 @@ namespace CalsaDex
                             this.cNBWelcome.Visible = false;
                         });
                        
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg; // Set Top Selected Tab Image Color
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg; // Set Top Selected Tab Image Color
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                         #endregion
 
@@ -127,11 +124,11 @@ namespace CalsaDex
                     else if (sTableIdToShow.Equals(7))
                     {
                         #region #Screen - Privacy Summary 
-                        this.YfuGUeHDHlO.UIThread(delegate () {
+                        this.cRegister.UIThread(delegate () {
                         
                             // The summary screen places this control at x = 13, while the home
                             // screen uses x = 3.
-                            this.YfuGUeHDHlO.Location = new Point(13, this.YfuGUeHDHlO.Location.Y);
+                            this.cRegister.Location = new Point(13, this.cRegister.Location.Y);
                         });
                       
                         if (oSettingsUI != null) { oSettingsUI.Visible = false; }
@@ -168,14 +165,14 @@ namespace CalsaDex
 
 
 
-                        q8vGUDBrXVx.Checked = true;
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        cScanner.Checked = true;
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                         #endregion
                     }
@@ -186,13 +183,13 @@ namespace CalsaDex
                         // screen was opened.
                         cGlobal.bScanScreenOpened = true;
                       
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                         
 
@@ -241,22 +238,22 @@ namespace CalsaDex
                         // log that.
                         if (!cGlobal.bSkipAutoScan)
                         {
-                            N2fGUF13jKp.RunWorkerAsync();
+                            oBgWorker1.RunWorkerAsync();
                         }
                         #region #213
                         oCurrentScreen = eScreenName.idTabButtonLoadLastScan;
                         #endregion
                         cNBWelcome.Checked = false;
 
-                        q8vGUDBrXVx.Checked = true;
+                        cScanner.Checked = true;
 
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                         #endregion
                     }
@@ -266,13 +263,13 @@ namespace CalsaDex
                         //#213
                         oCurrentScreen = eScreenName.idTabButtonLoadLastScan;
 
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                         
                         if (oSettingsUI != null) { oSettingsUI.Visible = false; }
@@ -298,9 +295,7 @@ namespace CalsaDex
                         // Results loaded here are shown, not kept silent.
                         oScannerUI.m_ScanSilently = false;
 
-                        q8vGUDBrXVx.Checked = true;
-                        //06/14/2018: TP-2782 Bug - A comma is displayed in the statistics reports for number and types of items scanned
-                        UpdateStatisticsFormat();                       
+                        cScanner.Checked = true;
                         IsLog_CreateLogChecked = bCreateLog;
                         // Selected indices 1 and 3 keep the scanner's own counts. Any other index
                         // copies the form's stored counts and scan time onto the scanner.
@@ -317,13 +312,13 @@ namespace CalsaDex
                             oScannerUI.dtScanDateTime = dtScanDateTime;
                         }
 
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                         cNBWelcome.NormalForeColor = System.Drawing.Color.White;
                         cNBWelcome.Invalidate();
@@ -343,32 +338,32 @@ namespace CalsaDex
 
                         // The worker is started only when idle, so reopening this screen during a
                         // load does not throw.
-                        if (QSNGURppHZD.IsBusy != true)
+                        if (oBgWorker2.IsBusy != true)
                         {
-                            QSNGURppHZD.RunWorkerAsync();
+                            oBgWorker2.RunWorkerAsync();
                         }
 
                         /*Bug#1427: Advanced Identity Protector - Incorrect total item count in Load Last Scan (#246) - End*/
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                         #endregion
                     }
                     else if (sTableIdToShow.Equals(3))
                     {
                         #region #Screen - Settings
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
 
 
@@ -395,26 +390,26 @@ namespace CalsaDex
                         oSettingsUI.BringToFront();
                         oCurrentScreen = eScreenName.idTabButtonSettings;
 
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                         #endregion
                     }
                     else if (sTableIdToShow.Equals(2))
                     {
                         #region #Screen - Secure Sets
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                        
                 
@@ -439,13 +434,13 @@ namespace CalsaDex
                         //#213
                         oCurrentScreen = eScreenName.idTabButtonSecureVault;
 
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                         #endregion
                     }
@@ -455,13 +450,13 @@ namespace CalsaDex
                         //#213
                         oCurrentScreen = eScreenName.idTabButtonLoadLastScan;
 
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                         if (oSettingsUI != null) { oSettingsUI.Visible = false; }
                         if (oHomeUI != null) { oHomeUI.Visible = false; }
@@ -489,16 +484,16 @@ namespace CalsaDex
                         oOneDayAfterCleanUI.BringToFront();
                         oOneDayAfterCleanUI.Visible = true;
 
-                        this.q8vGUDBrXVx.UIThread(delegate () {
-                            q8vGUDBrXVx.Checked = true;
+                        this.cScanner.UIThread(delegate () {
+                            cScanner.Checked = true;
                         });
-                        this.YfuGUeHDHlO.UIThread(delegate () {
-                            YfuGUeHDHlO.BackColor = System.Drawing.Color.Transparent;
-                            YfuGUeHDHlO.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
-                            YfuGUeHDHlO.ApplyResources();
-                            YfuGUeHDHlO.ForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.NormalForeColor = System.Drawing.Color.White;
-                            YfuGUeHDHlO.Invalidate();
+                        this.cRegister.UIThread(delegate () {
+                            cRegister.BackColor = System.Drawing.Color.Transparent;
+                            cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
+                            cRegister.ApplyResources();
+                            cRegister.ForeColor = System.Drawing.Color.White;
+                            cRegister.NormalForeColor = System.Drawing.Color.White;
+                            cRegister.Invalidate();
                         });
                         #endregion
                     }
@@ -541,11 +536,11 @@ namespace CalsaDex
                         {
                             cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701312241)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             
-                            j1xGUluSvOQ.Checked = false;
+                            cUtilityKit.Checked = false;
                             
-                            // Called with null sender and arguments, so HomeTab_Click must not
+                            // Called with null sender and arguments, so HomeNavigationItemChanged must not
                             // rely on them.
-                            this.HomeTab_Click(null, null);
+                            this.HomeNavigationItemChanged(null, null);
                         }
                         #endregion
                     }
@@ -622,7 +617,7 @@ namespace CalsaDex
                     // Minimising to the tray cancels the close, so the process and icon stay
                     // alive. bHiddenToTray is read further down to choose between LaunchAndRefresh
                     // and RestoreMainWindow.
-                    if (this.ShouldMinimizeToTray())
+                    if (this.IsTrialUser())
                     {
                         cGlobal.bHiddenToTray = true;
                         this.Hide();
@@ -630,10 +625,10 @@ namespace CalsaDex
                         return;
                     }
 
-                    // Running work blocks the close only when a2EGUt6dxkm is also set.
+                    // Running work blocks the close only when isClosing is also set.
                     // bExitRequested is reset so the next close starts from the normal checks
                     // again instead of the skip path.
-                    if (cGlobal.bProcessRunning && a2EGUt6dxkm)
+                    if (cGlobal.bProcessRunning && isClosing)
                     {
                         c.Cancel = true;
                         cMessageBox.Show(cGlobal.sProcessRunningMessage, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
@@ -657,7 +652,7 @@ namespace CalsaDex
                     if (cGlobal.GetRemainingNagCount() > 0)
                     {
                         // 07/19/2018 Open Upgrade Diag
-                        this.RestoreMainWindow();
+                        this.DoToggleIsVisible();
 
                         DialogResult diagResult = DialogResult.Cancel;
 
@@ -697,7 +692,7 @@ namespace CalsaDex
 
                 // Applies the same running-work block on the skip path, which bypassed the first
                 // one.
-                if (cGlobal.bProcessRunning && a2EGUt6dxkm)
+                if (cGlobal.bProcessRunning && isClosing)
                 {
                     c.Cancel = true;
                     cMessageBox.Show(cGlobal.sProcessRunningMessage, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
@@ -706,9 +701,9 @@ namespace CalsaDex
                     return;
                 }
 
-                // This nag branch runs only when Id4GlqM67Qs is false and a2EGUt6dxkm is true.
+                // This nag branch runs only when isProcessing is false and isClosing is true.
                 // Registered copies and the Modern setup mode close without a prompt.
-                if (Id4GlqM67Qs.Equals(false) && a2EGUt6dxkm)
+                if (isProcessing.Equals(false) && isClosing)
                 {
 
                     if (cGlobal.cRegDetails.IsRegistered == true && !cGlobal.cRegDetails.IsExpired /* TP_1025 No Log: Loging Display*/||
@@ -729,7 +724,7 @@ namespace CalsaDex
                         {
                             if (cGlobal.SetupType == eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                             {
-                                RestoreMainWindow();
+                                DoToggleIsVisible();
 
                                 // Other open windows are closed first so the modal dialog is the
                                 // only one in front.
@@ -774,7 +769,7 @@ namespace CalsaDex
                                 }
                                 else
                                 {
-                                    RestoreMainWindow();
+                                    DoToggleIsVisible();
                                 }
 
                                 DialogResult diagResult = DialogResult.Cancel;
@@ -830,7 +825,7 @@ namespace CalsaDex
             {
                 // An exception leaves c.Cancel as it was at that moment. The form then closes
                 // unless an earlier step had already cancelled.
-                NKcGlHGClTi.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -914681), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -914681), ex.Message);
             }
         }
 
@@ -856,7 +851,7 @@ namespace CalsaDex
                 // Both flags are set before Close so FormClosing treats this as a requested exit
                 // and skips minimising to the tray.
                 cGlobal.bExitRequested = true;
-                a2EGUt6dxkm = true;
+                isClosing = true;
 
                 Close();
 
@@ -880,7 +875,7 @@ namespace CalsaDex
                 return;
             }
 
-            this.RestoreMainWindow();
+            this.DoToggleIsVisible();
         }
     }
 }

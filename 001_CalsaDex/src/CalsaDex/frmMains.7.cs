@@ -35,7 +35,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("RunWorkerSearch", ex.Message);
+                logger.WriteLog("RunWorkerSearch", ex.Message);
             }
         }
 
@@ -59,17 +59,17 @@ namespace CalsaDex
                 {
                     oScannerUI.UIThread(() => oScannerUI.Invalidate());
                     DiableEnableControls(false);
-                    q8vGUDBrXVx.UIThread(() => q8vGUDBrXVx.Invalidate());
+                    cScanner.UIThread(() => cScanner.Invalidate());
                     // The UIThread call above may only queue the repaint, so a second Invalidate
                     // follows; it is a direct call and assumes this handler runs on the UI thread.
-                    q8vGUDBrXVx.Invalidate();
+                    cScanner.Invalidate();
 
                     this.UIThread(() => { this.Refresh(); });
 
                     // The scheduled task is removed only when a scan found items; when nothing was
                     // found it stays in place.
                     if (cGlobal.SetupType == cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
-                        DeleteScheduleNLTask(cAppData.GetString("L12LN3CySn"));
+                        DeleteScheduleNLTask(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("L12LN3CySn"));
 
                     // The register screen appears at most once per session, because the flag is
                     // cleared only after it is shown. If the user is already registered and not
@@ -79,7 +79,7 @@ namespace CalsaDex
                     {
                         if (!cGlobal.cRegDetails.IsRegistered || cGlobal.cRegDetails.IsExpired)
                         {
-                            ShowRegisterScreen();
+                            NavigationItemChanged(null, null);
                             cGlobal.bFirstDashboardScreenDisplay = false;
                         }
                     }
@@ -87,7 +87,7 @@ namespace CalsaDex
                 else // No profile scan results found
                 {
                     oScannerUI.UIThread(() => oScannerUI.Invalidate());
-                    Welcome_Click(null, null);
+                    HomeNavigationItemChanged(null, null);
                     DiableEnableControls(false);
                     cNBWelcome.UIThread(() => cNBWelcome.Checked = true);
 
@@ -100,7 +100,7 @@ namespace CalsaDex
                         //To verify that Nag 30 Mins.screeen is shown only to INSTALL UseCase and when user is not Trial/Registered
                         if (ElreTia.cGlobal.PARAM_LIST_FOR_NL != null &&
                             ElreTia.cGlobal.PARAM_LIST_FOR_NL.Contains(ElreTia.cGlobal.PARAM_FIRSTINSTALL) &&
-                            ElreTia.cGlobal.PARAM_LIST_FOR_NL.Contains(cAppData.GetString("L5KLNAbnKf")))
+                            ElreTia.cGlobal.PARAM_LIST_FOR_NL.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("L5KLNAbnKf")))
                         {
                             if (ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                             {
@@ -115,14 +115,14 @@ namespace CalsaDex
 
                 // Focus goes to this button on both paths, after the controls have been switched
                 // back.
-                YfuGUeHDHlO.UIThread(() => YfuGUeHDHlO.Focus());
+                cRegister.UIThread(() => cRegister.Focus());
 
                 // Delete outlook cache files from the application data folder
                 DeleteOutlookFilesFromAppdata();
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("RunWorkerCompleted", ex.Message);
+                logger.WriteLog("RunWorkerCompleted", ex.Message);
             }
         }
 
@@ -140,7 +140,7 @@ namespace CalsaDex
                 {
                     // GetFiles takes a wildcard pattern, not a full name, so it can match several
                     // files.
-                    FileInfo[] fileList = di.GetFiles(cAppData.GetString("L2nVA9iN2c"));
+                    FileInfo[] fileList = di.GetFiles(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("L2nVA9iN2c"));
 
                     foreach (FileInfo fi in fileList)
                     {
@@ -155,13 +155,13 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("DeleteOutlookFilesFromAppdata", ex.Message);
+                logger.WriteLog("DeleteOutlookFilesFromAppdata", ex.Message);
             }
         }
 
         /// <summary>
-        /// The argument goes unchanged to Enabled. Besides that, true shows the stop picture and
-        /// stop link and hides the result, about and website links; false only hides the stop
+        /// true disables the navigation, shows the stop picture and stop link and hides the
+        /// result, about and website links; false enables the navigation and hides the stop
         /// picture and stop link.
         /// </summary>
         public void DiableEnableControls(bool Disable)
@@ -170,16 +170,16 @@ namespace CalsaDex
             {
                 if (Disable)
                 {
-                    cNBWelcome.UIThread(() => cNBWelcome.Enabled = Disable);
-                    j1xGUluSvOQ.UIThread(() => j1xGUluSvOQ.Enabled = Disable);
-                    cSecureValut.UIThread(() => cSecureValut.Enabled = Disable);
-                    cSetting.UIThread(() => cSetting.Enabled = Disable);
-                    YfuGUeHDHlO.UIThread(() => YfuGUeHDHlO.Enabled = Disable);
+                    cNBWelcome.UIThread(() => cNBWelcome.Enabled = !Disable);
+                    cUtilityKit.UIThread(() => cUtilityKit.Enabled = !Disable);
+                    cSecureValut.UIThread(() => cSecureValut.Enabled = !Disable);
+                    cSetting.UIThread(() => cSetting.Enabled = !Disable);
+                    cRegister.UIThread(() => cRegister.Enabled = !Disable);
 
-                    KYpGUVyNBm8.UIThread(() => KYpGUVyNBm8.Enabled = Disable);
-                    jX8GUNmB4vW.UIThread(() => jX8GUNmB4vW.Enabled = Disable);
-                    yr5GUIcthAl.UIThread(() => yr5GUIcthAl.Enabled = Disable);
-                    q8vGUDBrXVx.UIThread(() => q8vGUDBrXVx.Enabled = Disable);
+                    btnHeaderAction.UIThread(() => btnHeaderAction.Enabled = !Disable);
+                    picLanguageFlag.UIThread(() => picLanguageFlag.Enabled = !Disable);
+                    picLanguageArrow.UIThread(() => picLanguageArrow.Enabled = !Disable);
+                    cScanner.UIThread(() => cScanner.Enabled = !Disable);
 
                     oScannerUI.UIThread(() => oScannerUI.showPictureStop = true);
                     oScannerUI.UIThread(() => oScannerUI.showLnkLabelShowResults = false);
@@ -190,16 +190,16 @@ namespace CalsaDex
                 }
                 else
                 {
-                    cNBWelcome.UIThread(() => cNBWelcome.Enabled = Disable);
-                    j1xGUluSvOQ.UIThread(() => j1xGUluSvOQ.Enabled = Disable);
-                    cSecureValut.UIThread(() => cSecureValut.Enabled = Disable);
-                    cSetting.UIThread(() => cSetting.Enabled = Disable);
-                    YfuGUeHDHlO.UIThread(() => YfuGUeHDHlO.Enabled = Disable);
+                    cNBWelcome.UIThread(() => cNBWelcome.Enabled = !Disable);
+                    cUtilityKit.UIThread(() => cUtilityKit.Enabled = !Disable);
+                    cSecureValut.UIThread(() => cSecureValut.Enabled = !Disable);
+                    cSetting.UIThread(() => cSetting.Enabled = !Disable);
+                    cRegister.UIThread(() => cRegister.Enabled = !Disable);
 
-                    KYpGUVyNBm8.UIThread(() => KYpGUVyNBm8.Enabled = Disable);
-                    jX8GUNmB4vW.UIThread(() => jX8GUNmB4vW.Enabled = Disable);
-                    yr5GUIcthAl.UIThread(() => yr5GUIcthAl.Enabled = Disable);
-                    q8vGUDBrXVx.UIThread(() => q8vGUDBrXVx.Enabled = Disable);
+                    btnHeaderAction.UIThread(() => btnHeaderAction.Enabled = !Disable);
+                    picLanguageFlag.UIThread(() => picLanguageFlag.Enabled = !Disable);
+                    picLanguageArrow.UIThread(() => picLanguageArrow.Enabled = !Disable);
+                    cScanner.UIThread(() => cScanner.Enabled = !Disable);
 
                     oScannerUI.UIThread(() => oScannerUI.showPictureStop = false);
                     oScannerUI.UIThread(() => oScannerUI.showLnkLabelStopScan = false);
@@ -208,7 +208,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("DiableEnableControls", ex.Message);
+                logger.WriteLog("DiableEnableControls", ex.Message);
             }
         }
 
@@ -218,10 +218,10 @@ namespace CalsaDex
             {
                 // The balloon stays up for 5000 ms and appears 100 ms after hover. ShowAlways lets
                 // tips show even when the form is not the active window.
-                KCyGU4QHxNc.AutoPopDelay = 5000;
-                KCyGU4QHxNc.InitialDelay = 100;
-                KCyGU4QHxNc.IsBalloon = true;
-                KCyGU4QHxNc.ShowAlways = true;
+                toolTip.AutoPopDelay = 5000;
+                toolTip.InitialDelay = 100;
+                toolTip.IsBalloon = true;
+                toolTip.ShowAlways = true;
             }
             catch (Exception ex)
             {
@@ -235,19 +235,19 @@ namespace CalsaDex
             {
                 // Navigation is ignored while the search worker is running, so the screen cannot
                 // change under a running scan.
-                if (!QSNGURppHZD.IsBusy)
+                if (!oBgWorker2.IsBusy)
                 {
-                    YfuGUeHDHlO.UIThread(() => YfuGUeHDHlO.Checked = false);
+                    cRegister.UIThread(() => cRegister.Checked = false);
                     // The button is unchecked both before and after ShowScreen, in case ShowScreen
                     // checks it again.
                     ShowScreen(3, 3, 0);
                     cSetting.Checked = true;
-                    YfuGUeHDHlO.UIThread(() => YfuGUeHDHlO.Checked = false);
+                    cRegister.UIThread(() => cRegister.Checked = false);
                 }
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("Settings_Click", ex.Message);
+                logger.WriteLog("Settings_Click", ex.Message);
             }
         }
 
@@ -281,7 +281,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("CheckLog", ex.Message);
+                logger.WriteLog("CheckLog", ex.Message);
             }
             finally
             {
@@ -307,7 +307,7 @@ namespace CalsaDex
                 // prompts below are shown.
                 if (oCurrentScreen != eScreenName.idTabButtonSecureVault)
                 {
-                    if (!QSNGURppHZD.IsBusy)
+                    if (!oBgWorker2.IsBusy)
                     {
                         cPersonalInformationVault oPersonalVault = new cPersonalInformationVault();
                         oPersonalVault.Load();
@@ -340,17 +340,13 @@ namespace CalsaDex
                                 }
                                 else
                                 {
-                                    // DiableEnableControls passes its own argument straight to
-                                    // Enabled, so true disables nothing: during a scan the
-                                    // navigation buttons are set Enabled = true, and after it they
-                                    // are set Enabled = false.
                                     oLimitReminder.Description = lang.cResourceManager.LoadString("idlimitreminderBodylblTodayDescription");
                                 }
-                                YfuGUeHDHlO.UIThread(() => YfuGUeHDHlO.Checked = false);
+                                cRegister.UIThread(() => cRegister.Checked = false);
                                 ShowExternalForm(oLimitReminder, true);
                                 DialogResult = DialogResult.Abort;
                             }
-                            YfuGUeHDHlO.UIThread(() => YfuGUeHDHlO.Checked = false);
+                            cRegister.UIThread(() => cRegister.Checked = false);
                         }
                         else
                         {
@@ -397,7 +393,7 @@ namespace CalsaDex
                         {
                             // On Abort or Cancel the tab check is moved back to the button for the
                             // current screen. Admin setup and result screens map to Welcome;
-                            // buy-now and about map to q8vGUDBrXVx.
+                            // buy-now and about map to cScanner.
                             switch (oCurrentScreen)
                             {
                                 case eScreenName.idTabButtonHome:
@@ -421,25 +417,25 @@ namespace CalsaDex
                                     break;
 
                                 case eScreenName.idTabButtonBuyNow:
-                                    q8vGUDBrXVx.Checked = true;
+                                    cScanner.Checked = true;
                                     break;
 
                                 case eScreenName.idTabButtonAbout:
-                                    q8vGUDBrXVx.Checked = true;
+                                    cScanner.Checked = true;
                                     break;
 
                                 default:
                                     cNBWelcome.Checked = true;
                                     break;
                             }
-                            YfuGUeHDHlO.UIThread(() => YfuGUeHDHlO.Checked = false);
+                            cRegister.UIThread(() => cRegister.Checked = false);
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("SecureValut_Click", ex.Message);
+                logger.WriteLog("SecureValut_Click", ex.Message);
             }
         }
 
@@ -475,18 +471,16 @@ namespace CalsaDex
                     }
                     if (string.IsNullOrEmpty(PhoneNo))
                     {
-                        PhoneNo = cAppData.GetString("L1V2VIgHNc");
+                        PhoneNo = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("L1V2VIgHNc");
                     }
                     lblPhone.Text = PhoneNo;
                 }
                 catch (Exception ex)
                 {
-                    NKcGlHGClTi.WriteLog("lnkWebsite_statuscode", ex.Message);
+                    logger.WriteLog("lnkWebsite_statuscode", ex.Message);
                 }
             }
         }
-
-        delegate void delPhoneno(cPhoneNoDetails PhoneDetails);
 
         private void bgwRegValidator_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -497,7 +491,7 @@ namespace CalsaDex
                 oArmideolHelper = new cArmadilloHelper();
 
                 // Expired keys are checked online too, not only registered ones. A nonzero result
-                // disables fgmGUpSUKAv, and when the key action requires it, the key is marked
+                // disables activationTimer, and when the key action requires it, the key is marked
                 // expired and the application restarts.
                 if (cGlobal.cRegDetails.IsRegistered || cGlobal.cRegDetails.IsExpired)
                 {
@@ -508,13 +502,13 @@ namespace CalsaDex
                     int hResult;
                     
                     // The key is masked with asterisks in the log, so it is never written out.
-                    NKcGlHGClTi.WriteLog(String.Format(cAppData.GetString("LpiNCfkm23KHhJGJ"), "********"));
+                    logger.WriteLog(String.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("LpiNCfkm23KHhJGJ"), "********"));
                     hResult = oArmideolHelper.ActivateOnline(cGlobal.cRegDetails.Key, REF, 33,
                                     cEnums.eVerificationTime.AppLaunch,
                                     out KeyActionToTake, out VaultTotalFeature, out IsLocal);
-                    if (hResult == 0)
+                    if (hResult == 1)
                     {
-                        fgmGUpSUKAv.Enabled = true;
+                        activationTimer.Enabled = true;
                     }
                     else
                     {
@@ -523,13 +517,13 @@ namespace CalsaDex
                             oArmideolHelper.SetExpireKey();
                             RestartApplication();
                         }
-                        fgmGUpSUKAv.Enabled = false;
+                        activationTimer.Enabled = false;
                     }
                 }
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog(String.Format("Class:{0},Function:{1}",
+                logger.WriteLog(String.Format("Class:{0},Function:{1}",
                             this.Name, ex.Message));
             }
             oArmideolHelper = null;
@@ -562,7 +556,7 @@ namespace CalsaDex
                             DataSet ds = cUpdatorOnline.LsUpdates.ToDataSet();
                             if (ds != null && ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
                             {
-                                ShowNewUpdateWindow();
+                                InvokeMethod();
                             }
                         }
                         break;
@@ -631,7 +625,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("bgwUpdateCheck_DoWork", ex.Message);
+                logger.WriteLog("bgwUpdateCheck_DoWork", ex.Message);
             }
         }
 

@@ -31,7 +31,7 @@ frm.Dispose();
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog("", ex.Message);
+logger.WriteLog("", ex.Message);
 }
 }
 private void ShowScheduler(bool bComplete)
@@ -68,7 +68,7 @@ if (!(oHomeUI == null))
 {
 oHomeUI.SaveUISetting_Custom(nUstom);
 }
-NRUGNrmgutN();
+CheckLog();
 ShowScreen(5, 5, 0);
 IsLog_CreateLogChecked = bCreateLog;
 oHomeUI.UpdateSummaryPage();
@@ -77,24 +77,24 @@ return;
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog("", ex.Message);
+logger.WriteLog("", ex.Message);
 }
 }
 private void ShowNoTracesNag(bool b)
 {
 try
 {
-KMCGUYQkpCk = new CalsaDex.Nags.frmNL_NoTraces_Nag_OneTime();
+noTracesNag = new CalsaDex.Nags.frmNL_NoTraces_Nag_OneTime();
 // The tray icon is hidden while the modal dialog is open. The NL_Nags task is deleted whatever the
 // result, and Abort skips the scan setup.
 this.notifyIconForSystray.Visible = false;
 System.Windows.Forms.DialogResult result;
-result = KMCGUYQkpCk.ShowDialog();
+result = noTracesNag.ShowDialog();
 this.notifyIconForSystray.Visible = true;
 DeleteScheduleNLTask("IdProtSchedNL_Nags");
 if (result != DialogResult.Abort)
 {
-KMCGUYQkpCk.Close();
+noTracesNag.Close();
 this.Visible = true;
 int nUstom = 0;
 //'We need to close other windows since here Outlook Advanced Setup may be open
@@ -113,18 +113,18 @@ if (!(oHomeUI == null))
 {
 oHomeUI.SaveUISetting_Custom(nUstom);
 }
-NRUGNrmgutN();
+CheckLog();
 IsLog_CreateLogChecked = bCreateLog;
 oHomeUI.UpdateSummaryPage();
 ShowScreen(5, 5, 0);
 // The worker is started only when idle, because RunWorkerAsync throws if it is already busy.
-if (!N2fGUF13jKp.IsBusy)
-N2fGUF13jKp.RunWorkerAsync();
+if (!oBgWorker1.IsBusy)
+oBgWorker1.RunWorkerAsync();
 }
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog("", ex.Message);
+logger.WriteLog("", ex.Message);
 }
 }
 private void ShowProtectNowResults(bool b)
@@ -132,12 +132,12 @@ private void ShowProtectNowResults(bool b)
 try
 {
 ElreTia.cGlobal.wW7GQprYCAZ = true;
-int l = ElreTia.cGlobal.H8WGrVLMmAO();
+int l = ElreTia.cGlobal.GetTracesLeft();
 ShowResultRoaster(l, true);
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog("", ex.Message);
+logger.WriteLog("", ex.Message);
 }
 }
 private void ShowHalfProtectedResults(bool b)
@@ -145,12 +145,12 @@ private void ShowHalfProtectedResults(bool b)
 try
 {
 ElreTia.cGlobal.fiuGQb6FGLs = true;
-int l = ElreTia.cGlobal.H8WGrVLMmAO();
+int l = ElreTia.cGlobal.GetTracesLeft();
 ShowResultRoaster(l, true);
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog("", ex.Message);
+logger.WriteLog("", ex.Message);
 }
 }
 private void SetDefaultScanOptions()
@@ -210,7 +210,7 @@ ElreTia.cGlobal.oWhat2Search.ScanOptions.ArchiveExtension = ".advid";
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog("", ex.Message);
+logger.WriteLog("", ex.Message);
 }
 }
 private void LoadSavedScanOptions()
@@ -235,7 +235,7 @@ ElreTia.cGlobal.oWhat2Search.PersonalInformationVault.Load();
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog("", ex.Message);
+logger.WriteLog("", ex.Message);
 }
 }
 private void showDiscountNag()
@@ -255,14 +255,14 @@ System.Windows.Forms.Application.Exit();
 }
 else
 {
-b8nGNJ2xhJ4(null, null);
+btnDonate_Click(null, null);
 System.Windows.Forms.Application.Run(this);
 }
 }
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog("", ex.Message);
+logger.WriteLog("", ex.Message);
 }
 }
 private void InvokeMethod()
@@ -290,7 +290,7 @@ ShowExternalForm(updNag, true);
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog("", ex.Message);
+logger.WriteLog("", ex.Message);
 }
 finally
 {
@@ -302,7 +302,7 @@ oHomeUI.PvTimer.Enabled = true;
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog("", ex.Message);
+logger.WriteLog("", ex.Message);
 }
 }
 public void RestartApplication()
@@ -318,19 +318,19 @@ oArm = null;
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog(string.Format("Frm Id [{0}]. Error {1}", this.Name, ex.Message));
+logger.WriteLog(string.Format("Frm Id [{0}]. Error {1}", this.Name, ex.Message));
 }
 }
 protected override void WndProc(ref Message m)
 {
 try
 {
-// 0x10 is WM_CLOSE. It reaches the default handler only while Id4GlqM67Qs is false; otherwise the
+// 0x10 is WM_CLOSE. It reaches the default handler only while isProcessing is false; otherwise the
 // close request is swallowed.
 if (m.Msg == 0x10)
 {
 // 'WM_CLOSE
-if (Id4GlqM67Qs.Equals(false))
+if (isProcessing.Equals(false))
 {
 base.WndProc(ref m);
 }
@@ -342,7 +342,7 @@ base.WndProc(ref m);
 if (m.Msg.Equals(WindowMessaging.WindowMessages.MessageId1))
 {
 // 'WM_SETRUNSCAN
-pDDGNIjSNTx();
+LaunchAndRefresh();
 base.WndProc(ref m);
 }
 else if (m.Msg.Equals(WindowMessaging.WindowMessages.MessageId2))
@@ -430,11 +430,11 @@ int nag100 = ElreTia.cGlobal.oSQLiteDB.Get_NL_ProtectNowNagCount();
 // differs from today's. A count below 1 uses the first-time key; otherwise the repeat key is used.
 if (nag100 < 1 && ElreTia.cGlobal.oSQLiteDB.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
 {
-cppGNFKUuJW("NAG_NL");
+LaunchFullScreenFirst("NAG_NL");
 }
 else if (nag100 >= 1 && ElreTia.cGlobal.oSQLiteDB.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
 {
-cppGNFKUuJW("NAG_NLDTE");
+LaunchFullScreenFirst("NAG_NLDTE");
 }
 }
 return;
@@ -456,11 +456,11 @@ int nag50 = ElreTia.cGlobal.oSQLiteDB.Get_NL_50PerNagCount();
 // or more picks the dated key, but only on a day other than the stored one.
 if (nag50 < 1 && ElreTia.cGlobal.oSQLiteDB.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
 {
-vv2GN5lXlEN("NL_NAG_50_PERC");
+Launch100PerOfferResult("NL_NAG_50_PERC");
 }
 else if (nag50 >= 1 && ElreTia.cGlobal.oSQLiteDB.Get_NL_Date() != System.DateTime.Now.ToShortDateString())
 {
-vv2GN5lXlEN("NL_NAG_50_PERCDTE");
+Launch100PerOfferResult("NL_NAG_50_PERCDTE");
 }
 }
 return;
@@ -474,7 +474,7 @@ HideLiveSupportNag();
 }
 catch (Exception ex)
 {
-NKcGlHGClTi.WriteLog("", ex.Message);
+logger.WriteLog("", ex.Message);
 }
 }
 }

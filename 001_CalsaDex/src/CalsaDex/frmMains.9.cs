@@ -9,7 +9,6 @@ using ElreTia;
 using CalsaDex.UserControls;
 using CalsaDex.Nags;
 using System.Windows.Forms.VisualStyles;
-using CalsaDex.Diagonstics;
 using System.Security.Principal;
 using System.ServiceProcess;
 using static CalsaDex.frmMains;
@@ -24,12 +23,12 @@ namespace CalsaDex
         {
             try
             {
-                sShGUXarUFy = new StartUpBrowserNag();
-                sShGUXarUFy.ShowRegistration = false;
+                startUpBrowserNag = new StartUpBrowserNag();
+                startUpBrowserNag.ShowRegistration = false;
                 // A missing setting gives 100, which matches no case below, so no reminder is
                 // shown and nothing else happens.
                 int iFirstBrowserType = Convert.ToInt32(cGlobal.GetRegistryValue(cGlobal.FirstBrowserType_Key, 100));
-                NKcGlHGClTi.WriteLog("yvsGled6AYG_Key", iFirstBrowserType.ToString());
+                logger.WriteLog("yvsGled6AYG_Key", iFirstBrowserType.ToString());
                 // The stored integer is cast without checking, so an unknown value simply falls
                 // through the switch.
                 BrowserType eFirstBrowserType = (BrowserType)iFirstBrowserType;
@@ -39,48 +38,48 @@ namespace CalsaDex
                     // list.
                     case BrowserType.IE:
                     case BrowserType.EDGE:
-                        NKcGlHGClTi.WriteLog("BrowserType.EDGE");
-                        sShGUXarUFy.dtBrowserList = ElreTia.cGlobal.GetScanCleanLog(0);
-                        NKcGlHGClTi.WriteLog("BrowserType.IE Row count" + sShGUXarUFy.dtBrowserList.Rows.Count);
+                        logger.WriteLog("BrowserType.EDGE");
+                        startUpBrowserNag.dtBrowserList = ElreTia.cGlobal.GetScanCleanLog(0);
+                        logger.WriteLog("BrowserType.IE Row count" + startUpBrowserNag.dtBrowserList.Rows.Count);
                         // The reminder is shown only when the first browser's log has at least one
                         // row; an empty log shows nothing.
-                        if (sShGUXarUFy.dtBrowserList.Rows.Count > 0)
+                        if (startUpBrowserNag.dtBrowserList.Rows.Count > 0)
                         {
-                            showBNag(sShGUXarUFy);
+                            showBNag(startUpBrowserNag);
                         }
                         break;
                     case BrowserType.CHROME:
-                        NKcGlHGClTi.WriteLog("BrowserType.CHROME");
-                        sShGUXarUFy.dtBrowserList = ElreTia.cGlobal.GetScanCleanLog(7);
-                        NKcGlHGClTi.WriteLog("dtChromeList Row count" + sShGUXarUFy.dtBrowserList.Rows.Count);
-                        if (sShGUXarUFy.dtBrowserList.Rows.Count > 0)
+                        logger.WriteLog("BrowserType.CHROME");
+                        startUpBrowserNag.dtBrowserList = ElreTia.cGlobal.GetScanCleanLog(7);
+                        logger.WriteLog("dtChromeList Row count" + startUpBrowserNag.dtBrowserList.Rows.Count);
+                        if (startUpBrowserNag.dtBrowserList.Rows.Count > 0)
                         {
-                            showBNag(sShGUXarUFy);
+                            showBNag(startUpBrowserNag);
                         }
                         break;
                     case BrowserType.OPERA:
-                        NKcGlHGClTi.WriteLog("BrowserType.OPERA");
-                        sShGUXarUFy.dtBrowserList = ElreTia.cGlobal.GetScanCleanLog(9);
-                        NKcGlHGClTi.WriteLog("dtOperaList Row count" + sShGUXarUFy.dtBrowserList.Rows.Count);
-                        if (sShGUXarUFy.dtBrowserList.Rows.Count > 0)
+                        logger.WriteLog("BrowserType.OPERA");
+                        startUpBrowserNag.dtBrowserList = ElreTia.cGlobal.GetScanCleanLog(9);
+                        logger.WriteLog("dtOperaList Row count" + startUpBrowserNag.dtBrowserList.Rows.Count);
+                        if (startUpBrowserNag.dtBrowserList.Rows.Count > 0)
                         {
-                            showBNag(sShGUXarUFy);
+                            showBNag(startUpBrowserNag);
                         }
                         break;
                     case BrowserType.FIREFOX:
-                        NKcGlHGClTi.WriteLog("BrowserType.FIREFOX");
-                        sShGUXarUFy.dtBrowserList = ElreTia.cGlobal.GetScanCleanLog(1);
-                        NKcGlHGClTi.WriteLog("dtFireFoxList Row count" + sShGUXarUFy.dtBrowserList.Rows.Count);
-                        if (sShGUXarUFy.dtBrowserList.Rows.Count > 0)
+                        logger.WriteLog("BrowserType.FIREFOX");
+                        startUpBrowserNag.dtBrowserList = ElreTia.cGlobal.GetScanCleanLog(1);
+                        logger.WriteLog("dtFireFoxList Row count" + startUpBrowserNag.dtBrowserList.Rows.Count);
+                        if (startUpBrowserNag.dtBrowserList.Rows.Count > 0)
                         {
-                            showBNag(sShGUXarUFy);
+                            showBNag(startUpBrowserNag);
                         }
                         break;
                 }
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("Show_NewStartupNag Exception", ex.Message);
+                logger.WriteLog("Show_NewStartupNag Exception", ex.Message);
             }
         }
         public void Show_BrowserStartupNag()
@@ -89,7 +88,7 @@ namespace CalsaDex
             {
                 
                 bool isStartupRun = false;
-                NKcGlHGClTi.WriteLog("Application_StartupNextInstance");
+                logger.WriteLog("Application_StartupNextInstance");
                 string sWelcomeFlagValue = "";
              
                 
@@ -103,7 +102,7 @@ namespace CalsaDex
                     // this only writes a log entry.
                     if (sWelcomeFlagValue == cGlobal.StartupNagFlag_Default)
                     {
-                        NKcGlHGClTi.WriteLog("cGlobal.zsITAOLdnUP_Key empty in Show_BrowserStartupNag");
+                        logger.WriteLog("cGlobal.zsITAOLdnUP_Key empty in Show_BrowserStartupNag");
                     }
                     else
                     {
@@ -123,7 +122,7 @@ namespace CalsaDex
                         }
                         catch (Exception ex)
                         {
-                            NKcGlHGClTi.WriteLog("Application_StartupNextInstance Form Close exception", ex.Message);
+                            logger.WriteLog("Application_StartupNextInstance Form Close exception", ex.Message);
                         }
                        
                         #endregion
@@ -163,7 +162,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("Show_BrowserStartupNag", ex.Message);
+                logger.WriteLog("Show_BrowserStartupNag", ex.Message);
             }
         }
         public void Show_NewStartupNag()
@@ -177,15 +176,15 @@ namespace CalsaDex
                 {
                     return;
                 }
-                L8xGUPM4T0Y = new StartUpOfferNag();
-                L8xGUPM4T0Y.dtChrome = ElreTia.cGlobal.GetScanCleanLog(7);
-                L8xGUPM4T0Y.dtFireFox = ElreTia.cGlobal.GetScanCleanLog(1);
-                L8xGUPM4T0Y.dtOpera = ElreTia.cGlobal.GetScanCleanLog(9);
-                L8xGUPM4T0Y.dtIE = ElreTia.cGlobal.GetScanCleanLog(0);
+                startUpOfferNag = new StartUpOfferNag();
+                startUpOfferNag.dtChrome = ElreTia.cGlobal.GetScanCleanLog(7);
+                startUpOfferNag.dtFireFox = ElreTia.cGlobal.GetScanCleanLog(1);
+                startUpOfferNag.dtOpera = ElreTia.cGlobal.GetScanCleanLog(9);
+                startUpOfferNag.dtIE = ElreTia.cGlobal.GetScanCleanLog(0);
 
                 // With no results in any of the four browser logs, the plain startup reminder is
                 // shown instead of the offer.
-                if (!(L8xGUPM4T0Y.dtChrome.Rows.Count > 0 || L8xGUPM4T0Y.dtFireFox.Rows.Count > 0 || L8xGUPM4T0Y.dtOpera.Rows.Count > 0 || L8xGUPM4T0Y.dtIE.Rows.Count > 0))
+                if (!(startUpOfferNag.dtChrome.Rows.Count > 0 || startUpOfferNag.dtFireFox.Rows.Count > 0 || startUpOfferNag.dtOpera.Rows.Count > 0 || startUpOfferNag.dtIE.Rows.Count > 0))
                 {
                     ShowStartupNag();
                     BrowserStartupCountNag();
@@ -227,9 +226,9 @@ namespace CalsaDex
                 {
                     // This repeats the check at the top, which already returned when every log was
                     // empty.
-                    if ((L8xGUPM4T0Y.dtChrome.Rows.Count > 0 || L8xGUPM4T0Y.dtFireFox.Rows.Count > 0 || L8xGUPM4T0Y.dtOpera.Rows.Count > 0 || L8xGUPM4T0Y.dtIE.Rows.Count > 0))
+                    if ((startUpOfferNag.dtChrome.Rows.Count > 0 || startUpOfferNag.dtFireFox.Rows.Count > 0 || startUpOfferNag.dtOpera.Rows.Count > 0 || startUpOfferNag.dtIE.Rows.Count > 0))
                     {
-                        DialogResult dr = L8xGUPM4T0Y.ShowDialog();
+                        DialogResult dr = startUpOfferNag.ShowDialog();
                         // The scheduled task is removed once the dialog has been shown, whatever
                         // the user answers.
                         DeleteScheduleSTARTUPTask("_StartNAG");
@@ -242,10 +241,8 @@ namespace CalsaDex
                         }
                         else if (dr == DialogResult.OK)
                         {
-                            // OK grants the discount time and then runs the main form's Shown
-                            // handler directly to bring up the main screen.
-                            AddDiscountTime();
-                            cGlobal.MainForm.frmMains_Shown(null, null);
+                            // OK brings up the main screen.
+                            cGlobal.MainForm.LaunchIdSecureToolStripMenuItem_Click(null, null);
                         }
                         BrowserStartupCountNag();
                     }
@@ -261,15 +258,15 @@ namespace CalsaDex
                 }
                 else
                 {
-                    uITGUo9Lk4y = new StartUpCountNag();
-                    uITGUo9Lk4y.ShowRegistration = false;
-                    uITGUo9Lk4y.dtChrome = ElreTia.cGlobal.GetScanCleanLog(7);
-                    uITGUo9Lk4y.dtFireFox = ElreTia.cGlobal.GetScanCleanLog(1);
-                    uITGUo9Lk4y.dtOpera = ElreTia.cGlobal.GetScanCleanLog(9);
-                    uITGUo9Lk4y.dtIE = ElreTia.cGlobal.GetScanCleanLog(0);
-                    if ((uITGUo9Lk4y.dtChrome.Rows.Count > 0 || uITGUo9Lk4y.dtFireFox.Rows.Count > 0 || uITGUo9Lk4y.dtOpera.Rows.Count > 0 || uITGUo9Lk4y.dtIE.Rows.Count > 0))
+                    startUpCountNag = new StartUpCountNag();
+                    startUpCountNag.ShowRegistration = false;
+                    startUpCountNag.dtChrome = ElreTia.cGlobal.GetScanCleanLog(7);
+                    startUpCountNag.dtFireFox = ElreTia.cGlobal.GetScanCleanLog(1);
+                    startUpCountNag.dtOpera = ElreTia.cGlobal.GetScanCleanLog(9);
+                    startUpCountNag.dtIE = ElreTia.cGlobal.GetScanCleanLog(0);
+                    if ((startUpCountNag.dtChrome.Rows.Count > 0 || startUpCountNag.dtFireFox.Rows.Count > 0 || startUpCountNag.dtOpera.Rows.Count > 0 || startUpCountNag.dtIE.Rows.Count > 0))
                     {
-                        DialogResult dr = uITGUo9Lk4y.ShowDialog();
+                        DialogResult dr = startUpCountNag.ShowDialog();
                         DeleteScheduleSTARTUPTask(cGlobal.StartupCountNag_sTaskName);
                         if (dr == DialogResult.Abort)
                         {
@@ -277,15 +274,13 @@ namespace CalsaDex
                             Application.Exit();
                             System.Environment.Exit(0);
                         }
-                        else if (uITGUo9Lk4y.ShowRegistration == true)
+                        else if (startUpCountNag.ShowRegistration == true)
                         {
-                            AddDiscountTime();
 
-                            cGlobal.MainForm.frmMains_Shown(null, null);
+                            cGlobal.MainForm.LaunchIdSecureToolStripMenuItem_Click(null, null);
                         }
                         else if (dr == DialogResult.OK)
                         {
-                            AddDiscountTime();
 
                             // A message loop is started on this form here; the code after it runs
                             // only when that loop ends.
@@ -325,7 +320,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("DeleteScheduleNLTask", ex.Message);
+                logger.WriteLog("DeleteScheduleNLTask", ex.Message);
             }
         }
         public void DeleteScheduleSTARTUPTask(string NLScheduleName)
@@ -341,7 +336,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("DeleteScheduleSTARTUPTask", ex.Message);
+                logger.WriteLog("DeleteScheduleSTARTUPTask", ex.Message);
             }
         }
         #endregion
@@ -407,8 +402,8 @@ namespace CalsaDex
                 {
                   // When stored results exist, a full scan starts at once instead of going through
                   // the scan choice.
-                  q8vGUDBrXVx.Checked = true;
-                  YfuGUeHDHlO.UIThread(delegate
+                  cScanner.Checked = true;
+                  cRegister.UIThread(delegate
                   {
                   });
 
@@ -443,7 +438,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("cBtnPrivacyIdScan_Click", ex.Message);
+                logger.WriteLog("cBtnPrivacyIdScan_Click", ex.Message);
             }
         }
         #endregion
@@ -492,7 +487,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("TotalItems", ex.Message);
+                logger.WriteLog("TotalItems", ex.Message);
             }
             finally
             {
@@ -532,9 +527,7 @@ namespace CalsaDex
                         {
                             frmUnRegisteredNagDayOne frmone = new frmUnRegisteredNagDayOne();
                             DialogResult dr = frmone.ShowDialog();
-                            // This writes the start key, not the appear count, so the choice of
-                            // dialog depends on the count being changed somewhere else.
-                            cGlobal.SetRegistryValue(cGlobal.WelcomeScreenStart_key, 1, RegistryValueKind.String);
+                            cGlobal.SetRegistryValue(cGlobal.WelcomeAppearCount_key, 1, RegistryValueKind.DWord);
                             if (dr != DialogResult.OK)
                             {
                                 // Any answer other than OK ends the application; OK shows the main
@@ -544,7 +537,7 @@ namespace CalsaDex
                             }
                             else
                             {
-                                frmMains_Shown(null, null);
+                                LaunchIdSecureToolStripMenuItem_Click(null, null);
                                 Application.Run(this);
                             }
                         }
@@ -552,7 +545,7 @@ namespace CalsaDex
                         {
                             frmUnRegisteredNagDayTwo frmtwo = new frmUnRegisteredNagDayTwo();
                             DialogResult dr = frmtwo.ShowDialog();
-                            cGlobal.SetRegistryValue(cGlobal.WelcomeScreenStart_key, 2, RegistryValueKind.String);
+                            cGlobal.SetRegistryValue(cGlobal.WelcomeAppearCount_key, 2, RegistryValueKind.DWord);
                             if (dr != DialogResult.OK)
                             {
                                 Application.Exit();
@@ -560,7 +553,7 @@ namespace CalsaDex
                             }
                             else
                             {
-                                frmMains_Shown(null, null);
+                                LaunchIdSecureToolStripMenuItem_Click(null, null);
                                 Application.Run(this);
                             }
                         }
@@ -568,7 +561,7 @@ namespace CalsaDex
                         {
                             frmUnRegisteredNagDayThree frmthree = new frmUnRegisteredNagDayThree();
                             DialogResult dr = frmthree.ShowDialog();
-                            cGlobal.SetRegistryValue(cGlobal.WelcomeScreenStart_key, 3, RegistryValueKind.String);
+                            cGlobal.SetRegistryValue(cGlobal.WelcomeAppearCount_key, 3, RegistryValueKind.DWord);
                             if (dr != DialogResult.OK)
                             {
                                 Application.Exit();
@@ -576,7 +569,7 @@ namespace CalsaDex
                             }
                             else
                             {
-                                frmMains_Shown(null, null);
+                                LaunchIdSecureToolStripMenuItem_Click(null, null);
                                 Application.Run(this);
                             }
                         }

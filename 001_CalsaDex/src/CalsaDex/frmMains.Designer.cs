@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using CalsaDex.Helpers;
 using CalsaDex.UserControls;
 using System;
 using System.Data;
@@ -23,12 +22,10 @@ namespace CalsaDex
           
             if (bComplete)
             {
-                SetNextFullScanDateTime();
                 flag = 0;
             }
             else
             {
-                SetNextQuickScanDateTime();
                 flag = 1;
             }
             if (oHomeUI != null)
@@ -49,145 +46,145 @@ namespace CalsaDex
                 DataTable operaccTable = new DataTable();
                 DataTable edgeTable = new DataTable();
                 //Internet Explorer
-                q7tGlrAgeYd = new ElreTia.cInternetExplorer();
-                q7tGlrAgeYd.What2Search = cGlobal.oWhat2Search;
+                internetExplorer = new ElreTia.cInternetExplorer();
+                internetExplorer.What2Search = cGlobal.oWhat2Search;
                 if (!(cGlobal.oWhat2Search.ScanOptions.InternetExplorer == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
-                    q7tGlrAgeYd.Scan();
+                    internetExplorer.Scan();
 
                 }
 
-                if (q7tGlrAgeYd.ScanResult != null)
+                if (internetExplorer.ScanResult != null)
                 {
-                    ieTable = q7tGlrAgeYd.ScanResult.Copy();
+                    ieTable = internetExplorer.ScanResult.Copy();
                 }
-                q7tGlrAgeYd = null;
+                internetExplorer = null;
 
                 if ((Environment.OSVersion.Version.Major == 10))
                 {
-                    q7tGlrAgeYd = new ElreTia.cInternetExplorer();
-                    q7tGlrAgeYd.What2Search = cGlobal.oWhat2Search;
+                    internetExplorer = new ElreTia.cInternetExplorer();
+                    internetExplorer.What2Search = cGlobal.oWhat2Search;
                     if (!(cGlobal.oWhat2Search.ScanOptions.MicrosftEdge == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                     {
-                        q7tGlrAgeYd.Scan();
+                        internetExplorer.Scan();
 
                     }
-                    if (q7tGlrAgeYd.ScanResult != null)
+                    if (internetExplorer.ScanResult != null)
                     {
-                        edgeTable = q7tGlrAgeYd.ScanResult.Copy();
+                        edgeTable = internetExplorer.ScanResult.Copy();
                     }
-                    q7tGlrAgeYd = null;
+                    internetExplorer = null;
 
                 }
 
 
-                GrKGl39XHuQ = new ElreTia.cFireFox();
-                GrKGl39XHuQ.What2Search = cGlobal.oWhat2Search;
-                if (!(rD3GUkub01e == true || cGlobal.oWhat2Search.ScanOptions.Firefox == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
+                fireFox = new ElreTia.cFireFox();
+                fireFox.What2Search = cGlobal.oWhat2Search;
+                if (!(isScanCancelled == true || cGlobal.oWhat2Search.ScanOptions.Firefox == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
-                    if (GrKGl39XHuQ.Installed)
+                    if (fireFox.Installed)
                     {
-                        GrKGl39XHuQ.Scan();
+                        fireFox.Scan();
                     }
 
                 }
 
 
-                if (GrKGl39XHuQ.ScanResult != null)
+                if (fireFox.ScanResult != null)
                 {
-                    ffTable = GrKGl39XHuQ.ScanResult.Copy();
+                    ffTable = fireFox.ScanResult.Copy();
                 }
 
-                GrKGl39XHuQ.Dispose();
-                GrKGl39XHuQ = null;
+                fireFox.Dispose();
+                fireFox = null;
 
 
 
-                DwXGUGoU7U0 = new ElreTia.cGoogleChrome();
-                DwXGUGoU7U0.What2Search = cGlobal.oWhat2Search;
-                if (!(rD3GUkub01e == true || cGlobal.oWhat2Search.ScanOptions.Chrome == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
+                googleChrome = new ElreTia.cGoogleChrome();
+                googleChrome.What2Search = cGlobal.oWhat2Search;
+                if (!(isScanCancelled == true || cGlobal.oWhat2Search.ScanOptions.Chrome == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
-                    if (DwXGUGoU7U0.Installed)
+                    if (googleChrome.Installed)
                     {
-                        DwXGUGoU7U0.Scan();
+                        googleChrome.Scan();
                     }
                 }
 
 
 
-                if (DwXGUGoU7U0.ScanResult != null)
+                if (googleChrome.ScanResult != null)
                 {
-                    chromeTable = DwXGUGoU7U0.ScanResult.Copy();
+                    chromeTable = googleChrome.ScanResult.Copy();
                 }
 
 
-                if (DwXGUGoU7U0.ScanResultCC != null)
+                if (googleChrome.ScanResultCC != null)
                 {
-                    chromeccTable = DwXGUGoU7U0.ScanResultCC.Copy();
+                    chromeccTable = googleChrome.ScanResultCC.Copy();
                 }
-                DwXGUGoU7U0.Dispose();
-                DwXGUGoU7U0 = null;
+                googleChrome.Dispose();
+                googleChrome = null;
 
-                K6uGUTnci8D = new Opera();
-                K6uGUTnci8D.What2Search = cGlobal.oWhat2Search;
+                opera = new Opera();
+                opera.What2Search = cGlobal.oWhat2Search;
 
-                if (!(rD3GUkub01e == true || cGlobal.oWhat2Search.ScanOptions.Opera == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
+                if (!(isScanCancelled == true || cGlobal.oWhat2Search.ScanOptions.Opera == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
-                    if (K6uGUTnci8D.IsInstalled())
+                    if (opera.IsInstalled())
                     {
-                        K6uGUTnci8D.Scan();
+                        opera.Scan();
                     }
                 }
 
 
-                if (K6uGUTnci8D.ScanResult != null)
+                if (opera.ScanResult != null)
                 {
-                    operaTable = K6uGUTnci8D.ScanResult.Copy();
+                    operaTable = opera.ScanResult.Copy();
                 }
 
 
 
-                if (K6uGUTnci8D.GetScanResultCC() != null)
+                if (opera.GetScanResultCC() != null)
                 {
-                    operaccTable = K6uGUTnci8D.GetScanResultCC().Copy();
+                    operaccTable = opera.GetScanResultCC().Copy();
                 }
-                K6uGUTnci8D.Dispose();
-                K6uGUTnci8D = null;
+                opera.Dispose();
+                opera = null;
 
 
-                YQ9GlzKxH02 = new ElreTia.cFileSystem();
-                YQ9GlzKxH02.What2Search = cGlobal.oWhat2Search;
-                if (!(rD3GUkub01e == true || cGlobal.oWhat2Search.ScanOptions.FileSystem == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
+                fileSystem = new ElreTia.cFileSystem();
+                fileSystem.What2Search = cGlobal.oWhat2Search;
+                if (!(isScanCancelled == true || cGlobal.oWhat2Search.ScanOptions.FileSystem == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
-                    YQ9GlzKxH02.Scan(null);
+                    fileSystem.Scan(null);
 
-                }
-
-                if (YQ9GlzKxH02.ScanResult != null)
-                {
-                    fsTable = YQ9GlzKxH02.ScanResult.Copy();
                 }
 
-                YQ9GlzKxH02.Dispose();
-                YQ9GlzKxH02 = null;
-
-
-                ineGUAobuXP = new ElreTia.cRegistry();
-                ineGUAobuXP.What2Search = cGlobal.oWhat2Search;
-
-                if (!(rD3GUkub01e == true || cGlobal.oWhat2Search.ScanOptions.Registry == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
+                if (fileSystem.ScanResult != null)
                 {
-                    ineGUAobuXP.Scan(ucHome.ExclusionListInRecentScan);
-
-                }
-                if (ineGUAobuXP.ScanResult != null)
-                {
-                    rgTable = ineGUAobuXP.ScanResult.Copy();
+                    fsTable = fileSystem.ScanResult.Copy();
                 }
 
+                fileSystem.Dispose();
+                fileSystem = null;
 
-                ineGUAobuXP.Dispose();
-                ineGUAobuXP = null;
+
+                registry = new ElreTia.cRegistry();
+                registry.What2Search = cGlobal.oWhat2Search;
+
+                if (!(isScanCancelled == true || cGlobal.oWhat2Search.ScanOptions.Registry == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
+                {
+                    registry.Scan(ucHome.ExclusionListInRecentScan);
+
+                }
+                if (registry.ScanResult != null)
+                {
+                    rgTable = registry.ScanResult.Copy();
+                }
+
+
+                registry.Dispose();
+                registry = null;
 
                 m_TotalItemCount = ieTable.Rows.Count + ffTable.Rows.Count + oeTable.Rows.Count + msTable.Rows.Count + fsTable.Rows.Count + rgTable.Rows.Count + chromeTable.Rows.Count + chromeccTable.Rows.Count;
 
@@ -209,7 +206,7 @@ namespace CalsaDex
                 oScannerUI.oOperaTable = operaTable;
                 oScannerUI.oOperaCCTable = operaccTable;
                 oScannerUI.dtScanDateTime = dtScanDateTime;
-                approve();
+                CheckLog();
 
                 IsLog_CreateLogChecked = bCreateLog;
 
@@ -222,7 +219,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("9000", ex.Message);
+                logger.WriteLog("9000", ex.Message);
             }
         }
         public void ShowResultRoaster(int nItemsCnt, bool bComplete)
@@ -243,13 +240,11 @@ namespace CalsaDex
                 }
                 if (bIsCustomScan)
                 {
-                    SetNextQuickScanDateTime();
                     flag = 1;
 
                 }
                 else
                 {
-                    SetNextFullScanDateTime();
                     flag = 0;
                 }
 
@@ -380,7 +375,7 @@ namespace CalsaDex
                 oScannerUI.oOperaTable = operadt;
                 oScannerUI.oOperaCCTable = operaccdt;
                 oScannerUI.dtScanDateTime = dtScanDateTime;
-                approve();
+                CheckLog();
                 IsLog_CreateLogChecked = bCreateLog;
 
                 if (!ElreTia.cGlobal.IsstartupStatus)
@@ -411,7 +406,7 @@ namespace CalsaDex
                     }
                     else
                     {
-                        ShowPrvFree();
+                        DoToggleIsVisibleExpire();
                         Application.Run(this);
                     }
                 }
@@ -421,7 +416,7 @@ namespace CalsaDex
                     {
                         try
                         {
-                            NKcGlHGClTi.WriteLog("Free Privacy cleaner Window pop up status");
+                            logger.WriteLog("Free Privacy cleaner Window pop up status");
 
                             frmBeforeFreeClean freePC = new frmBeforeFreeClean();
                             freePC.StartFreeClean = false;
@@ -437,8 +432,8 @@ namespace CalsaDex
                             freePC.ShowDialog();
                             if (freePC.ShowRegistration)
                             {
-                                ShowRegistrationScreen();
-                                cGlobal.MainForm.bShowPrivacyWindow(null, null);
+                                NavigationItemChanged(null, null);
+                                cGlobal.MainForm.LaunchIdSecureToolStripMenuItem_Click(null, null);
                             }
                             else
                             {
@@ -448,7 +443,7 @@ namespace CalsaDex
                         }
                         catch (Exception ex)
                         {
-                            NKcGlHGClTi.WriteLog("Free Privacy cleaner Window pop up Error:", ex.Message);
+                            logger.WriteLog("Free Privacy cleaner Window pop up Error:", ex.Message);
                         }
                     }
                 }
@@ -458,7 +453,7 @@ namespace CalsaDex
                     {
                         try
                         {
-                            NKcGlHGClTi.WriteLog("Free Privacy cleaner Window pop up status");
+                            logger.WriteLog("Free Privacy cleaner Window pop up status");
 
                             frmBeforeFreeClean freePC = new frmBeforeFreeClean();
                             freePC.StartFreeClean = false;
@@ -472,13 +467,13 @@ namespace CalsaDex
                             freePC.ShowDialog();
                             if (freePC.ShowRegistration)
                             {
-                                ShowRegistrationScreen();
-                                cGlobal.MainForm.bShowPrivacyWindow(null, null);
+                                NavigationItemChanged(null, null);
+                                cGlobal.MainForm.LaunchIdSecureToolStripMenuItem_Click(null, null);
                             }
                         }
                         catch (Exception ex)
                         {
-                            NKcGlHGClTi.WriteLog("Free Privacy cleaner Window pop up Error:", ex.Message);
+                            logger.WriteLog("Free Privacy cleaner Window pop up Error:", ex.Message);
                         }
                     }
 
@@ -491,7 +486,7 @@ namespace CalsaDex
                             oResultPopup = new frmResultRoaster();
                         }
 
-                        CRaGUdBF4hi.Text = string.Format(lang.cResourceManager.LoadString("Issues_Found"), cGlobal.GetProductName());
+                        systrayOpenMenuItem.Text = string.Format(lang.cResourceManager.LoadString("Issues_Found"), cGlobal.GetProductName());
                         oResultPopup.IdentityCount = m_TotalItemCount;
                         DialogResult result = oResultPopup.ShowDialog();
                         switch (result)
@@ -529,12 +524,12 @@ namespace CalsaDex
                                 }
                                 if (!ElreTia.cGlobal.cRegDetails.IsRegistered)
                                 {
-                                    ShowRegistrationScreen();
+                                    NavigationItemChanged(null, null);
                                 }
                                 else
                                 {
                                     //Proceed for upgrad purchase if Registered
-                                    ShowPrvFree();
+                                    DoToggleIsVisibleExpire();
                                 }
 
 
@@ -573,7 +568,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("Show result roaster error:", ex.StackTrace);
+                logger.WriteLog("Show result roaster error:", ex.StackTrace);
             }
         }
 
@@ -589,7 +584,7 @@ namespace CalsaDex
                         {
                             oResultPopup = new frmResultRoaster();
                         }
-                        CRaGUdBF4hi.Text = string.Format(lang.cResourceManager.LoadString("Issues_Found"), cGlobal.GetProductName());
+                        systrayOpenMenuItem.Text = string.Format(lang.cResourceManager.LoadString("Issues_Found"), cGlobal.GetProductName());
                         oResultPopup.IdentityCount = m_TotalItemCount;
                         DialogResult result = oResultPopup.ShowDialog();
 
@@ -639,7 +634,7 @@ namespace CalsaDex
                                     this.TopMost = curValue;
                                     cGlobal.m_blnCleanerWinPopup = false;
                                     cGlobal.bShowPrvOrOpt = false;
-                                    if (!N2fGUF13jKp.IsBusy && !ElreTia.cGlobal.bScheduleStarted && !cGlobal.bCleanInProgress)
+                                    if (!oBgWorker1.IsBusy && !ElreTia.cGlobal.bScheduleStarted && !cGlobal.bCleanInProgress)
                                     {
                                         {
                                             if (m_TotalItemCount > 0)
@@ -648,17 +643,17 @@ namespace CalsaDex
                                                 {
                                                     ShowScreen(1, 1, 0);
                                                     cGlobal.bShowResultPopup = false;
-                                                    cGlobal.MainForm.bShowPrivacyWindow(null, null);
+                                                    cGlobal.MainForm.LaunchIdSecureToolStripMenuItem_Click(null, null);
                                                 }
                                                 else {
                                                     ShowScreen(1, 1, 0);
-                                                    cGlobal.MainForm.bShowPrivacyWindow(null, null);
+                                                    cGlobal.MainForm.LaunchIdSecureToolStripMenuItem_Click(null, null);
                                                 }
                                             }
                                             else
                                             {
                                                 ShowScreen(1, 1, 0);
-                                                cGlobal.MainForm.bShowPrivacyWindow(null, null);
+                                                cGlobal.MainForm.LaunchIdSecureToolStripMenuItem_Click(null, null);
                                             }
                                         }
                                     
@@ -668,7 +663,7 @@ namespace CalsaDex
                                 else
                                 {
                                     //Proceed for upgrad purchase if Registered
-                                    ShowPrvFree();
+                                    DoToggleIsVisibleExpire();
                                 }
                                 break;
 
@@ -702,14 +697,14 @@ namespace CalsaDex
                     }
                     else if (objBrowserNag.ShowRegistration)
                     {
-                        ShowPrvFree();
-                        cGlobal.MainForm.bShowPrivacyWindow(null, null);
+                        DoToggleIsVisibleExpire();
+                        cGlobal.MainForm.LaunchIdSecureToolStripMenuItem_Click(null, null);
                     }
                     else
                     {
                         if (drBN == DialogResult.OK)
                         {
-                            ShowPrvFree();
+                            DoToggleIsVisibleExpire();
                             Application.Run(this);
                         }
                     }
@@ -717,7 +712,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                NKcGlHGClTi.WriteLog("Start up nag: ", ex.Message);
+                logger.WriteLog("Start up nag: ", ex.Message);
             }
         }
 

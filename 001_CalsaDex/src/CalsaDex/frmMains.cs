@@ -16,7 +16,6 @@ using System.Text;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using VNraKUGj81yW3FBhml0D;
 using Xceed.FileSystem;
 using Timer = System.Timers.Timer;
 
@@ -43,7 +42,7 @@ namespace CalsaDex
         private cFileSystem fileSystem;
         private cRegistry registry;
         private cGoogleChrome googleChrome;
-        private Nx18suGj3iAv8FmyGwIw helper;
+        private Opera opera;
         private bool isScanRunning = false;
         private bool isScanCancelled = false;
         public bool bCreateLog = false;
@@ -62,7 +61,7 @@ namespace CalsaDex
         /// <summary>
         /// This is static, so every instance of this form shares the same current step.
         /// </summary>
-        public static enumSetps oCurrentStep = enumSetps.Welcome;
+        public static enumSetps oCurrentStep = enumSetps.enumSWelcome;
         /// <summary>
         /// With no interval given this timer uses the default of 100 ms. Like nagTimer, it raises
         /// its events off the UI thread.
@@ -98,35 +97,48 @@ namespace CalsaDex
         public bool bSetminimizedToTray;
         private ucLoader loader;
         private bool isLoaded = false;
-        private System.ComponentModel.IContainer components;
         public System.Windows.Forms.cRadioButton cSecureValut;
         private System.Windows.Forms.cButton btnClose;
-        private System.Windows.Forms.cButton btnMinimize;
+        private System.Windows.Forms.cButton btnMin;
         public System.Windows.Forms.cRadioButton cSetting;
-        private System.Windows.Forms.PictureBox picLogo;
-        private System.Windows.Forms.cLabel lblTitle;
+        private System.Windows.Forms.PictureBox picCompanyLogo;
+        private System.Windows.Forms.cLabel lblHeaderTitle;
         internal System.Windows.Forms.cRadioButton cScanner;
-        private System.Windows.Forms.ToolStripMenuItem openMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
-        private System.ComponentModel.BackgroundWorker bgScanWorker;
+        private System.Windows.Forms.ToolStripMenuItem systrayOpenMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem systrayExitMenuItem;
+        private System.ComponentModel.BackgroundWorker oBgWorker1;
         public System.Windows.Forms.Label lblPhone;
-        private System.ComponentModel.BackgroundWorker bgCleanWorker;
-        private System.Windows.Forms.cLabel lblVersion;
+        private System.ComponentModel.BackgroundWorker oBgWorker4;
+        private System.Windows.Forms.cLabel lblInfoLine2;
         private System.Windows.Forms.Panel pnlContainer;
         private System.Windows.Forms.cRadioButton cUtilityKit;
         public System.Windows.Forms.NotifyIcon notifyIconForSystray;
         public System.Windows.Forms.cRadioButton cNBWelcome;
-        private System.Windows.Forms.cButton btnHelp;
-        private System.ComponentModel.BackgroundWorker bgLoadWorker;
+        private System.Windows.Forms.cButton btnHeaderAction;
+        private System.ComponentModel.BackgroundWorker oBgWorker2;
         public System.Windows.Forms.ContextMenuStrip contextMenuForSystray;
-        private System.Windows.Forms.cLabel lblStatus;
+        private System.Windows.Forms.cLabel lblInfoLine1;
         private System.Windows.Forms.ContextMenuStrip contextMenuHelp;
         private System.Windows.Forms.PictureBox picHeader;
         private System.Windows.Forms.PictureBox picFooter;
         public BackgroundWorker oBgCheckForUpdate;
         internal System.Windows.Forms.cRadioButton cResults;
-        private System.ComponentModel.BackgroundWorker bgStartupWorker;
-        private CalsaDex.UserControls.LnkLabel lnkSupport;
+        private System.ComponentModel.BackgroundWorker oBgWorker3;
+        private CalsaDex.UserControls.LnkLabel lnkLabelMain;
+        private System.Windows.Forms.Panel pnlHeader;
+        private System.Windows.Forms.ContextMenuStrip contextMenuLanguage;
+        private System.Windows.Forms.PictureBox picLanguageFlag, picLanguageArrow;
+        internal System.Windows.Forms.cRadioButton cRegister;
+        private System.Windows.Forms.Label lblUtilityKit = new System.Windows.Forms.Label(), lblcurrentProductName = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Panel pnlUtilityKitRegistered = new System.Windows.Forms.Panel();
+        private System.Windows.Forms.cButton btnFreeCleanup = new System.Windows.Forms.cButton(), btnUpgrade = new System.Windows.Forms.cButton();
+        private System.Timers.Timer activationTimer, autoScanTimer;
+        private bool LbMGUsooveK, LATEST_SNAPSHOT_UPDATED, bLoadSignaturesComplete, isCleanInprogressAfterDownload, bWecomeScreenFirstTime, eFirstInstallLanguage;
+        private string TaskError, sStatusMessage;
+        private int m_nTaskValue;
+        private object oTaskScheduler, nTask, iTaskValue, m_oProcessPanel, m_oCompleteScanPanel, m_oScanDetailsPanel, m_oExclusionPanel, oLanguagePopup,
+            oAfterCleanAndRestartNag, ooneDayTimer, oFrmPrivacyReportDetailsResult, oFrmDefenderResult, oFrmVirusTotal, phoneNumberLang, eLastUploadResult,
+            sLeastSPCount, sFilenameToBeOpened, oFrmUpdateOffer_ASP;
         /// <summary>
         /// These cached filter delegates start as null. Code that uses them must create them before
         /// the first use.
@@ -165,7 +177,7 @@ namespace CalsaDex
         /// connection kind. The reserved argument must be 0.
         /// </summary>
         [DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState", CharSet = CharSet.Auto)]
-        private static extern bool InternetGetConnectedState(ref bpYc55GUQosI99a4vsl0 flags, int reserved);
+        private static extern bool InternetGetConnectedState(ref int flags, int reserved);
 
         protected override CreateParams CreateParams
         {

@@ -164,12 +164,12 @@ namespace CalsaDex
             {
                 // cLabel_Title is hidden by the designer, so this text only matters if the label
                 // is made visible elsewhere.
-                this.cLabel_Title.Text = Convert.ToString(cGlobal.H8WGrVLMmAO());
+                this.cLabel_Title.Text = Convert.ToString(cGlobal.GetTracesLeft());
 
                 // The count is read again here, not taken from the title label. The three labels
                 // are added only when it is above zero. At zero or below, flowLayoutPanelTitle
                 // stays empty.
-                if (cGlobal.H8WGrVLMmAO() > 0)
+                if (cGlobal.GetTracesLeft() > 0)
                 {
                     var label = new System.Windows.Forms.Label();
                     label.Text = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955095635));
@@ -183,7 +183,7 @@ namespace CalsaDex
                     this.flowLayoutPanelTitle.Controls.Add(label);
 
                     var label2 = new System.Windows.Forms.Label();
-                    label2.Text = Convert.ToString( cGlobal.H8WGrVLMmAO());
+                    label2.Text = Convert.ToString( cGlobal.GetTracesLeft());
                     label2.ForeColor = Color.Red;
                     label2.Font = cGlobal.AppFontBigBold;
                     label2.AutoSize = true;

@@ -316,7 +316,7 @@ namespace CalsaDex.UserControls
 
                             bool IsPDFFile = isPdfFileSelected(out iSelectedFilesCount);
                             frm24HoursFreeClean frmF24HrsFreeClean = new frm24HoursFreeClean(iSelectedFilesCount, IsPDFFile);
-                            frmF24HrsFreeClean.TracesLeft = cGlobal.H8WGrVLMmAO();
+                            frmF24HrsFreeClean.TracesLeft = cGlobal.GetTracesLeft();
 
                             frmF24HrsFreeClean.StartFreeClean = false;
                             frmF24HrsFreeClean.ShowRegistration = false;
@@ -327,7 +327,7 @@ namespace CalsaDex.UserControls
                             {
                                 // The registration form is opened before the free-clean check, so
                                 // both can happen after one dialog.
-                                cGlobal.MainForm.b8nGNJ2xhJ4(null, null);
+                                cGlobal.MainForm.btnDonate_Click(null, null);
                             }
 
                             if (frmF24HrsFreeClean.StartFreeClean)
@@ -392,7 +392,7 @@ namespace CalsaDex.UserControls
 
                                 bool IsPDFFile = isPdfFileSelected(out iSelectedFilesCount);
                                 frm24HoursFreeClean frmF24HrsFreeClean = new frm24HoursFreeClean(iSelectedFilesCount, IsPDFFile);
-                                frmF24HrsFreeClean.TracesLeft = cGlobal.H8WGrVLMmAO();
+                                frmF24HrsFreeClean.TracesLeft = cGlobal.GetTracesLeft();
 
                                 frmF24HrsFreeClean.StartFreeClean = false;
                                 frmF24HrsFreeClean.ShowRegistration = false;

@@ -227,7 +227,7 @@ namespace CalsaDex.UserControls
 
                     if (dialogResult == DialogResult.Yes)
                     {
-                        cGlobal.MainForm.b8nGNJ2xhJ4(null, null);
+                        cGlobal.MainForm.btnDonate_Click(null, null);
                         return;
                     }
                     else

@@ -317,6 +317,10 @@ namespace CalsaDex.lang
 			this.ImagePosition = nImagePosition;
 		}
 
+		public bool DefaultLangFlag { get; set; }
+
+		public string CountryAbbv { get; set; }
+
 		public string NameAbbv
 		{
 			get
