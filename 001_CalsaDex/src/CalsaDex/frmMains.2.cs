@@ -175,6 +175,7 @@ namespace CalsaDex
 
                 autoScanTimer.Interval = cGlobal.AUTO_SCAN_INTERVAL;
                 autoScanTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimedEvent);
+                nagTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.oTIDataWatcher_Elapsed);
 
 
 
