@@ -44,7 +44,7 @@ namespace CalsaDex
         private cGoogleChrome googleChrome;
         private Opera opera;
         private bool isScanRunning = false;
-        private bool isScanCancelled = false;
+        internal bool isScanCancelled = false;
         public bool bCreateLog = false;
         private int totalItemCount = 0;
         public int m_DeletedItemCount = 0;

@@ -422,7 +422,7 @@ namespace CalsaDex.UserControls
                 FormRunOptions();
                 // The cancel flag is reset so a cancel from an earlier scan does not stop this
                 // one.
-                cGlobal.MainForm.bIsScanCancelled = false;
+                cGlobal.MainForm.isScanCancelled = false;
                 cNBResult.Enabled = false;
                 cNBScanning.Enabled = false;
                 cNBSummary.Enabled = true;

@@ -142,7 +142,7 @@ namespace CalsaDex.UserControls
                 if (fNewMain == null)
                     fNewMain = (frmMains)this.Parent;
 
-                fNewMain.ShowHomePage(null, null);
+                fNewMain.HomeNavigationItemChanged(null, null);
             }
             catch (Exception ex)
             {
