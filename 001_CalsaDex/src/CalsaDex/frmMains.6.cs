@@ -503,7 +503,7 @@ namespace CalsaDex
                         // The utilities screen opens only with a network connection. Offline, a
                         // message is shown, the tab is unchecked and the home screen is shown
                         // instead.
-                        if (IsInternetConnected())
+                        if (cWin32APIs.IsInternetConnected())
                         {
                             // This file only once download
 
