@@ -4,7 +4,7 @@ namespace ElreTia
     /// Order matters: the values are numbered from zero in declaration order, so inserting or
     /// reordering members changes any stored or compared numbers.
     /// </summary>
-    public enum ePersonalInformationCategory { enumSocialSecurityNo, enumCreditCard, enumTelephoneNo, enumDate, enumOther, enumPassword };
+    public enum ePersonalInformationCategory { enumSocialSecurityNo, enumCreditCard, enumTelephoneNo, enumDate, enumOther, enumPassword, Aba, Email, Iban, Swift };
     /// <summary>
     /// Explicit values start at one, so a zero or default value matches no member.
     /// </summary>

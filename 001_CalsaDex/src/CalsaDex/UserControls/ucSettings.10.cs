@@ -13,7 +13,6 @@ using ElreTia;
 
 namespace CalsaDex.UserControls
 {
-    [ComVisible(true)]
     [PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
 
     //-----------------------------------------------
@@ -107,7 +106,7 @@ namespace CalsaDex.UserControls
                             }
 
                             // The main form opens its licence page.
-                            mainForm.b8nGNJ2xhJ4(null, null);
+                            mainForm.btnDonate_Click(null, null);
                         }
 
                         // A trial install never reaches the export, whatever the user chose in the
@@ -351,7 +350,7 @@ namespace CalsaDex.UserControls
                                                 {
                                                     // Values are decrypted in place before the table is
                                                     // added, so the report holds clear text.
-                                                    SetClearTextOnColumn(ldtTemp, oDecrypt);
+                                                    decryptTable(ldtTemp, oDecrypt);
 
                                                     // The TableName becomes the element name in the XML
                                                     // report and the name the log writer uses for this
@@ -379,7 +378,7 @@ namespace CalsaDex.UserControls
                                                 {
                                                     // The same decrypt-then-add order as for credit
                                                     // cards applies to every directly exported table.
-                                                    SetClearTextOnColumn(ldtTemp, oDecrypt);
+                                                    decryptTable(ldtTemp, oDecrypt);
 
                                                     ldtTemp.TableName = "Drive Location";
                                                     ldsXML.Tables.Add(ldtTemp);
@@ -404,7 +403,7 @@ namespace CalsaDex.UserControls
                                                 {
                                                     // Email messages are exported with their stored
                                                     // columns as they are, with no reshaping.
-                                                    SetClearTextOnColumn(ldtTemp, oDecrypt);
+                                                    decryptTable(ldtTemp, oDecrypt);
 
                                                     ldtTemp.TableName = "Email Message";
                                                     ldsXML.Tables.Add(ldtTemp);
@@ -429,7 +428,7 @@ namespace CalsaDex.UserControls
                                                 {
                                                     // Decryption runs before the column rename below, so
                                                     // it works on the stored column names.
-                                                    SetClearTextOnColumn(ldtTemp, oDecrypt);
+                                                    decryptTable(ldtTemp, oDecrypt);
 
                                                     ldtTemp.TableName = "Browser Credit Card";
                                                     // The column is renamed so the log writer finds the
@@ -466,7 +465,7 @@ namespace CalsaDex.UserControls
                                                 {
                                                     // Browser passwords are decrypted in place like the
                                                     // other direct tables before they are written.
-                                                    SetClearTextOnColumn(ldtTemp, oDecrypt);
+                                                    decryptTable(ldtTemp, oDecrypt);
 
                                                     ldtTemp.TableName = "Browser Password";
                                                     ldsXML.Tables.Add(ldtTemp);
@@ -489,7 +488,7 @@ namespace CalsaDex.UserControls
 
                                                 if (ldtTemp.Rows.Count > 0)
                                                 {
-                                                    SetClearTextOnColumn(ldtTemp, oDecrypt);
+                                                    decryptTable(ldtTemp, oDecrypt);
 
                                                     ldtTemp.TableName = "Browser Autofill Card";
                                                     // Autofill cards use the same renamed column and
@@ -525,7 +524,7 @@ namespace CalsaDex.UserControls
                                                 {
                                                     // Plain autofill entries keep their stored columns
                                                     // and need no labels of their own.
-                                                    SetClearTextOnColumn(ldtTemp, oDecrypt);
+                                                    decryptTable(ldtTemp, oDecrypt);
 
                                                     ldtTemp.TableName = "Browser Autofill";
                                                     ldsXML.Tables.Add(ldtTemp);
@@ -685,11 +684,11 @@ namespace CalsaDex.UserControls
                                                         {
                                                             // For a non-English language the localized helper is
                                                             // used on the rebuilt table.
-                                                            SetClearTextOnLocalizedColumn(ldtTemp2, oDecrypt);
+                                                            decryptTable(ldtTemp2, oDecrypt);
                                                         }
                                                         else
                                                         {
-                                                            SetClearTextOnColumn(ldtTemp2, oDecrypt);
+                                                            decryptTable(ldtTemp2, oDecrypt);
                                                         }
                                                     }
 
@@ -851,11 +850,11 @@ namespace CalsaDex.UserControls
                                                     {
                                                         if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() != cGlobal.cGLOBAL_CODE_EN)
                                                         {
-                                                            SetClearTextOnLocalizedColumn(ldtTemp2, oDecrypt);
+                                                            decryptTable(ldtTemp2, oDecrypt);
                                                         }
                                                         else
                                                         {
-                                                            SetClearTextOnColumn(ldtTemp2, oDecrypt);
+                                                            decryptTable(ldtTemp2, oDecrypt);
                                                         }
                                                     }
 
@@ -894,7 +893,7 @@ namespace CalsaDex.UserControls
                                                 {
                                                     // Email attachments are decrypted and exported with
                                                     // their stored columns, with no reshaping.
-                                                    SetClearTextOnColumn(ldtTemp, oDecrypt);
+                                                    decryptTable(ldtTemp, oDecrypt);
 
                                                     ldtTemp.TableName = "Email Attachment";
                                                     ldsXML.Tables.Add(ldtTemp);
@@ -1028,11 +1027,11 @@ namespace CalsaDex.UserControls
                                                     {
                                                         if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() != cGlobal.cGLOBAL_CODE_EN)
                                                         {
-                                                            SetClearTextOnLocalizedColumn(ldtTemp2, oDecrypt);
+                                                            decryptTable(ldtTemp2, oDecrypt);
                                                         }
                                                         else
                                                         {
-                                                            SetClearTextOnColumn(ldtTemp2, oDecrypt);
+                                                            decryptTable(ldtTemp2, oDecrypt);
                                                         }
                                                     }
 

@@ -10,13 +10,11 @@ using Microsoft.Win32.TaskScheduler;
 
 using ElreTia;
 using ElreTia.DTO;
-using CalsaDex.Dialogs;
 
 using Task = Microsoft.Win32.TaskScheduler.Task;
 
 namespace CalsaDex.UserControls
 {
-    [ComVisible(true)]
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
     public partial class ucSettings : UserControl
     {

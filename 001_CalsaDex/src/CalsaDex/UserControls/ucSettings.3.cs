@@ -13,7 +13,6 @@ using System.Security.Permissions;
 using System.Resources;
 using System.Security.Principal;
 using System.ServiceModel;
-using CalsaDex.ServiceHelper;
 using CalsaDex.Nags;
 using System.ServiceProcess;
 
@@ -457,10 +456,10 @@ namespace CalsaDex.UserControls
                           dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[5]);
                           break;
 
-                          case ElreTia.ePersonalInformationCategory.CreditCardNum:
+                          case ElreTia.ePersonalInformationCategory.enumCreditCard:
                           dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[6]);
                           break;
-                          case ElreTia.ePersonalInformationCategory.DateofBirth:
+                          case ElreTia.ePersonalInformationCategory.enumDate:
                           dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[7]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Email:
@@ -469,10 +468,10 @@ namespace CalsaDex.UserControls
                           case ElreTia.ePersonalInformationCategory.Iban:
                           dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[9]);
                           break;
-                          case ElreTia.ePersonalInformationCategory.NationalIDs:
+                          case ElreTia.ePersonalInformationCategory.enumSocialSecurityNo:
                           dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[10]);
                           break;
-                          case ElreTia.ePersonalInformationCategory.Phone:
+                          case ElreTia.ePersonalInformationCategory.enumTelephoneNo:
                           dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[11]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Swift:

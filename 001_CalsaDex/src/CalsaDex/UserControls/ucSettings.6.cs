@@ -19,7 +19,6 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 using Newtonsoft.Json;
 using CalsaDex.Properties;
 using Resources = CalsaDex.Properties.Resources;
-using CalsaDex.Forms;
 using Xceed.FileSystem;
 using System.Net.Security;
 using System.Web;
@@ -27,7 +26,6 @@ using System.Text.RegularExpressions;
 using org.apache.pdfbox.pdmodel;
 using org.apache.pdfbox.util;
 using ElreTia;
-using service = CalsaDex.FingerPrintService.Service1;
 using lang = CalsaDex.lang;
 using System.Linq;
 
@@ -247,7 +245,7 @@ namespace CalsaDex.UserControls
                                             dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
-                                        else if (!utility.IsValidEncoding(strActualInformation))
+                                        else if (!IsValidEncoding(strActualInformation))
                                         {
                                             dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
@@ -265,7 +263,7 @@ namespace CalsaDex.UserControls
                                             dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenVlidationTwenty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
-                                        else if (!utility.IsValidEncoding(strActualInformation))
+                                        else if (!IsValidEncoding(strActualInformation))
                                         {
                                             dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;

@@ -64,7 +64,7 @@ namespace CalsaDex.UserControls
                     this.utility.SetControlPropertyValue(this.dgvGeneral, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1638456244 ^ 1638440884), this.dgvGeneral.Rows[num].Cells[2]);
                     // BeginInvoke defers editing until this event finishes, so the current-cell
                     // change lands first. Passing true selects all of the cell text.
-                    this.dgvGeneral.BeginInvoke(new zaspGTk3kirbhaRHrkt(this.dgvGeneral.BeginEdit), new object[]
+                    this.dgvGeneral.BeginInvoke(new delBoolCallback(this.dgvGeneral.BeginEdit), new object[]
                     {
                         true
                     });
@@ -72,7 +72,7 @@ namespace CalsaDex.UserControls
                 else
                 {
                     this.utility.SetControlPropertyValue(this.dgvGeneral, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052047011), this.dgvGeneral.Rows[num].Cells[3]);
-                    this.dgvGeneral.BeginInvoke(new zaspGTk3kirbhaRHrkt(this.dgvGeneral.BeginEdit), new object[]
+                    this.dgvGeneral.BeginInvoke(new delBoolCallback(this.dgvGeneral.BeginEdit), new object[]
                     {
                         true
                     });

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ElreTia;
-using CalsaDex.Common;
 namespace CalsaDex.UserControls
 {
 	public partial class ucSettings : UserControl

@@ -1,5 +1,6 @@
 using CodeVendor.Controls;
 using System.ComponentModel;
+using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Web;
@@ -132,6 +133,20 @@ namespace CalsaDex.UserControls
         private DialogResult dialogResult;
         private int currentIndex;
         private DataGridViewCellCancelEventArgs cellCancelEventArgs;
+        private Label wTVTXksYrt, G6qkLSfa7F, fSpTpuYKNG, qWiT0vKYRd, EF8k92fcNX, jAjTwUrZyV, qfSTWeHpFY, irjTF62iA6, iIwT9kW045, wkwTvP0ZJ1, jfUkKIqYef, oWdkkK0hEG, PdFkYrYamW, lahT7nVat0, mJSkujgcl5, MrBknOfZBs, i13kaeICBQ, O2lkgf2ler, KokGzCEQrS, lilTknTRUl, pM3TT9U83l, CkATGPjEvR, XvYTARiUcs, LZ9kb7il7R, iG9kRpIuHm, mCwk1b32TL, lbResultUpdate, lblBrowserPhishDesc, lbResultScan, lblSchedulerStatus, lblScanner, lblWebGuard, lblUpdaterSchedulerTime, lblUpdate, lblScanSchedulerTime, lblMode, lblLanguageNote, lblGeneral, lbLogSettings, lbLogResult, ucSettingsUpdater;
+        private cMultiResButton lblDays, lblLogs, lblLanguages;
+        private CheckBox QNyTRqLCth, yv4TDEQcht, GXSTIbfLRN, fuyT1ddUiZ, Lx0Tl7bmFW, Lf1TNb2B4U, gKWTVvjOjY, ffMTSA7UsJ, chkScanInfoIconCheckUpdate, chkWebGuardStatus, chkUpdateProgramm, chkUpdateFileInfoIcon, chkThunderbirdAntiPhishScan, chkOutlookMailRules, chkMozFirefoxAntiPhishScan, chkGoogleChromeAntiPhishScan, chkUpdateFilesOfProducts, chkDeleteLogs, chkAutoUpdater, chkAutoStart, chkWindowsMailAntiPhishScan, chkUseProxy, chkTLS1_1, chkSilentMode, chkShowScanSummary, chkSendScanResult, chkScanInfoIcon, chkScanAtStartup, chkProductNotifications, chkOutlookExpressAntiPhishScan, chkNotifyUser, chkMinimizeToTray, chkExcludeSystemFolders, chkCreateLogs, chkCheckUpdateOnStart, chkBackupBeforeClean, chkAllUsersUserControllerAccount, chkAllUsersUntrustedSite;
+        private Button btnViewLogs, btnFirewallLanguage, btnUpdaterNow, btnUpdateOtherSettingsManage, btnUpdateAndScanSettingsChange, btnSchedulerTimeUpdater, btnSchedulerTimeScan, btnSchedulerTimeSCDefenceInfo, btnScanSchedulerChange, lA2kDCTWuU, qqAkVCQFIP, iuNTaavi6O, s9oTdqiR3l, nNFTuVUZqg;
+        private LinkLabel lnkSCDefenceStatus, lnkProxyLanguage, lnkUpdateOtherSettings, lnkUpdateLanguage, lnkTestCode, lnkScanLanguageInform, lnkScanLanguage, lnkSCRLanguage, lnkFirefoxLanguage;
+        private ComboBox cmbLanguages, cmbProductLanguages;
+        private TextBox txtLogDays, txtLogFileSize;
+        private DateTimePicker dateTimePickerChanges;
+        private DataGridView qv0TEPUeDy, dtgDataFormat;
+        private CheckBox chkRegularExpression;
+        private System.ComponentModel.CancelEventArgs _frmGridTooltip;
+        private bool _bCancelExclusionListForCellBegin;
+        private int objvalue;
+        private object vkvG3FFheJ;
 
         [DllImport("User32.dll", EntryPoint="FindWindow")]
         private static extern int FindWindow(string className, string windowName);
@@ -153,6 +168,162 @@ namespace CalsaDex.UserControls
                 this.components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        private static T Put<T>(T oControl, Control oParent, int x, int y, int w, int h) where T : Control
+        {
+            oControl.SetBounds(x, y, w, h);
+            oParent.Controls.Add(oControl);
+            return oControl;
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            SuspendLayout();
+            pnlMenu = Put(new CustomPanel(), this, 0, 0, 803, 30);
+            rbGeneral = Put(new cRadioButton(), pnlMenu, 0, 0, 160, 30); rbLocations = Put(new cRadioButton(), pnlMenu, 160, 0, 160, 30);
+            rbSearch = Put(new cRadioButton(), pnlMenu, 320, 0, 160, 30); rbSchedule = Put(new cRadioButton(), pnlMenu, 480, 0, 160, 30);
+            rbAdvanced = Put(new cRadioButton(), pnlMenu, 640, 0, 160, 30);
+            tabSettings = Put(new cTab(), this, 0, 30, 803, 458);
+            tabPageGeneral = new TabPage(); tabPageLocations = new TabPage(); tabPageSearch = new TabPage(); tabPageSchedule = new TabPage(); tabPageAdvanced = new TabPage();
+            tabSettings.TabPages.AddRange(new[] { tabPageGeneral, tabPageLocations, tabPageSearch, tabPageSchedule, tabPageAdvanced });
+            // Exclusion values
+            lnkGeneral = Put(new cLinkLabel(), tabPageGeneral, 10, 8, 250, 20); chkGeneral = Put(new cCheckBox(), tabPageGeneral, 270, 6, 250, 22);
+            dgvGeneral = Put(new cDataGridView(), tabPageGeneral, 10, 32, 770, 320);
+            lA2kDCTWuU = Put(new Button(), tabPageGeneral, 10, 360, 120, 28); qqAkVCQFIP = Put(new Button(), tabPageGeneral, 140, 360, 120, 28);
+            chkRegularExpression = Put(new CheckBox(), tabPageGeneral, 270, 362, 250, 22);
+            // Excluded folders
+            lnkLocations = Put(new cLinkLabel(), tabPageLocations, 10, 8, 250, 20); dgvLocations = Put(new cDataGridView(), tabPageLocations, 10, 32, 770, 320);
+            btnRemoveLocation = Put(new cMultiResButton(), tabPageLocations, 10, 360, 120, 28); iuNTaavi6O = Put(new Button(), tabPageLocations, 140, 360, 120, 28);
+            // History and data export
+            qv0TEPUeDy = Put(new DataGridView(), tabPageSearch, 10, 8, 770, 220); dtgDataFormat = Put(new DataGridView(), tabPageSearch, 10, 235, 770, 115);
+            s9oTdqiR3l = Put(new Button(), tabPageSearch, 10, 360, 120, 28); nNFTuVUZqg = Put(new Button(), tabPageSearch, 140, 360, 120, 28);
+            // Scheduled scan
+            rbFrequency1 = Put(new RadioButton(), tabPageSchedule, 10, 10, 180, 22); rbFrequency2 = Put(new RadioButton(), tabPageSchedule, 10, 35, 180, 22);
+            rbFrequency3 = Put(new RadioButton(), tabPageSchedule, 10, 60, 180, 22); rbFrequency4 = Put(new RadioButton(), tabPageSchedule, 10, 85, 180, 22);
+            rbFrequency5 = Put(new RadioButton(), tabPageSchedule, 10, 110, 180, 22);
+            grpScheduleDays = Put(new Grouper(), tabPageSchedule, 200, 5, 330, 130);
+            chkMonday = Put(new CheckBox(), grpScheduleDays, 10, 20, 150, 22); chkTuesday = Put(new CheckBox(), grpScheduleDays, 10, 45, 150, 22);
+            chkWednesday = Put(new CheckBox(), grpScheduleDays, 10, 70, 150, 22); chkThursday = Put(new CheckBox(), grpScheduleDays, 10, 95, 150, 22);
+            chkFriday = Put(new CheckBox(), grpScheduleDays, 170, 20, 150, 22); chkSaturday = Put(new CheckBox(), grpScheduleDays, 170, 45, 150, 22);
+            chkSunday = Put(new CheckBox(), grpScheduleDays, 170, 70, 150, 22);
+            dtpStartDate = Put(new DateTimePicker(), tabPageSchedule, 10, 145, 200, 22); dtpStartTime = Put(new DateTimePicker(), tabPageSchedule, 220, 145, 120, 22);
+            dtpStartTime.Format = DateTimePickerFormat.Time;
+            dtpStartTime.ShowUpDown = true;
+            pnlScheduleButtons = Put(new CustomPanel(), tabPageSchedule, 10, 175, 520, 30);
+            rbScheduleOn = Put(new RadioButton(), pnlScheduleButtons, 0, 4, 250, 22); rbScheduleOff = Put(new RadioButton(), pnlScheduleButtons, 260, 4, 250, 22);
+            lblScheduleStatus = Put(new cLabel(), tabPageSchedule, 10, 215, 770, 40);
+            btnSaveSchedule = Put(new cMultiResButton(), tabPageSchedule, 10, 360, 120, 28);
+            // General options
+            grpAdvanced = Put(new Grouper(), tabPageAdvanced, 10, 5, 770, 110);
+            chkAdvancedOption1 = Put(new cCheckBox(), grpAdvanced, 10, 20, 250, 22); chkAdvancedOption2 = Put(new cCheckBox(), grpAdvanced, 10, 45, 250, 22);
+            chkAdvancedOption3 = Put(new cCheckBox(), grpAdvanced, 10, 70, 250, 22); chkAdvancedOption4 = Put(new cCheckBox(), grpAdvanced, 270, 20, 250, 22);
+            chkOption1 = Put(new cCheckBox(), grpAdvanced, 270, 45, 250, 22); chkOption2 = Put(new cCheckBox(), grpAdvanced, 270, 70, 250, 22);
+            btnApply = Put(new cMultiResButton(), grpAdvanced, 640, 70, 120, 28);
+            tabGeneralOptions = Put(new cTab(), tabPageAdvanced, 10, 120, 770, 300);
+            tabPageGeneralOptions = new TabPage();
+            tabGeneralOptions.TabPages.Add(tabPageGeneralOptions);
+            folderBrowserDialog = new FolderBrowserDialog();
+            timer = new Timer(components);
+            wTVTXksYrt = new Label(); G6qkLSfa7F = new Label(); fSpTpuYKNG = new Label(); qWiT0vKYRd = new Label();
+            EF8k92fcNX = new Label(); jAjTwUrZyV = new Label(); qfSTWeHpFY = new Label(); irjTF62iA6 = new Label();
+            iIwT9kW045 = new Label(); wkwTvP0ZJ1 = new Label(); jfUkKIqYef = new Label(); oWdkkK0hEG = new Label();
+            PdFkYrYamW = new Label(); lahT7nVat0 = new Label(); mJSkujgcl5 = new Label(); MrBknOfZBs = new Label();
+            i13kaeICBQ = new Label(); O2lkgf2ler = new Label(); KokGzCEQrS = new Label(); lilTknTRUl = new Label();
+            pM3TT9U83l = new Label(); CkATGPjEvR = new Label(); XvYTARiUcs = new Label(); LZ9kb7il7R = new Label();
+            iG9kRpIuHm = new Label(); mCwk1b32TL = new Label(); lbResultUpdate = new Label(); lblBrowserPhishDesc = new Label();
+            lbResultScan = new Label(); lblSchedulerStatus = new Label(); lblScanner = new Label(); lblWebGuard = new Label();
+            lblUpdaterSchedulerTime = new Label(); lblUpdate = new Label(); lblScanSchedulerTime = new Label(); lblMode = new Label();
+            lblLanguageNote = new Label(); lblGeneral = new Label(); lbLogSettings = new Label(); lbLogResult = new Label();
+            ucSettingsUpdater = new Label();
+            lblDays = new cMultiResButton(); lblLogs = new cMultiResButton(); lblLanguages = new cMultiResButton();
+            QNyTRqLCth = new CheckBox(); yv4TDEQcht = new CheckBox(); GXSTIbfLRN = new CheckBox(); fuyT1ddUiZ = new CheckBox();
+            Lx0Tl7bmFW = new CheckBox(); Lf1TNb2B4U = new CheckBox(); gKWTVvjOjY = new CheckBox(); ffMTSA7UsJ = new CheckBox();
+            chkScanInfoIconCheckUpdate = new CheckBox(); chkWebGuardStatus = new CheckBox(); chkUpdateProgramm = new CheckBox(); chkUpdateFileInfoIcon = new CheckBox();
+            chkThunderbirdAntiPhishScan = new CheckBox(); chkOutlookMailRules = new CheckBox(); chkMozFirefoxAntiPhishScan = new CheckBox(); chkGoogleChromeAntiPhishScan = new CheckBox();
+            chkUpdateFilesOfProducts = new CheckBox(); chkDeleteLogs = new CheckBox(); chkAutoUpdater = new CheckBox(); chkAutoStart = new CheckBox();
+            chkWindowsMailAntiPhishScan = new CheckBox(); chkUseProxy = new CheckBox(); chkTLS1_1 = new CheckBox(); chkSilentMode = new CheckBox();
+            chkShowScanSummary = new CheckBox(); chkSendScanResult = new CheckBox(); chkScanInfoIcon = new CheckBox(); chkScanAtStartup = new CheckBox();
+            chkProductNotifications = new CheckBox(); chkOutlookExpressAntiPhishScan = new CheckBox(); chkNotifyUser = new CheckBox(); chkMinimizeToTray = new CheckBox();
+            chkExcludeSystemFolders = new CheckBox(); chkCreateLogs = new CheckBox(); chkCheckUpdateOnStart = new CheckBox(); chkBackupBeforeClean = new CheckBox();
+            chkAllUsersUserControllerAccount = new CheckBox(); chkAllUsersUntrustedSite = new CheckBox();
+            btnViewLogs = new Button(); btnFirewallLanguage = new Button(); btnUpdaterNow = new Button(); btnUpdateOtherSettingsManage = new Button();
+            btnUpdateAndScanSettingsChange = new Button(); btnSchedulerTimeUpdater = new Button(); btnSchedulerTimeScan = new Button(); btnSchedulerTimeSCDefenceInfo = new Button();
+            btnScanSchedulerChange = new Button();
+            lnkSCDefenceStatus = new LinkLabel(); lnkProxyLanguage = new LinkLabel(); lnkUpdateOtherSettings = new LinkLabel(); lnkUpdateLanguage = new LinkLabel();
+            lnkTestCode = new LinkLabel(); lnkScanLanguageInform = new LinkLabel(); lnkScanLanguage = new LinkLabel(); lnkSCRLanguage = new LinkLabel();
+            lnkFirefoxLanguage = new LinkLabel();
+            cmbLanguages = new ComboBox(); cmbProductLanguages = new ComboBox();
+            txtLogDays = new TextBox(); txtLogFileSize = new TextBox();
+            dateTimePickerChanges = new DateTimePicker();
+            Control[] oOthers = { wTVTXksYrt, G6qkLSfa7F, fSpTpuYKNG, qWiT0vKYRd, EF8k92fcNX, jAjTwUrZyV, qfSTWeHpFY, irjTF62iA6, iIwT9kW045, wkwTvP0ZJ1, jfUkKIqYef, oWdkkK0hEG, PdFkYrYamW, lahT7nVat0, mJSkujgcl5, MrBknOfZBs, i13kaeICBQ, O2lkgf2ler, KokGzCEQrS, lilTknTRUl, pM3TT9U83l, CkATGPjEvR, XvYTARiUcs, LZ9kb7il7R, iG9kRpIuHm, mCwk1b32TL, lbResultUpdate, lblBrowserPhishDesc, lbResultScan, lblSchedulerStatus, lblScanner, lblWebGuard, lblUpdaterSchedulerTime, lblUpdate, lblScanSchedulerTime, lblMode, lblLanguageNote, lblGeneral, lbLogSettings, lbLogResult, ucSettingsUpdater, lblDays, lblLogs, lblLanguages, QNyTRqLCth, yv4TDEQcht, GXSTIbfLRN, fuyT1ddUiZ, Lx0Tl7bmFW, Lf1TNb2B4U, gKWTVvjOjY, ffMTSA7UsJ, chkScanInfoIconCheckUpdate, chkWebGuardStatus, chkUpdateProgramm, chkUpdateFileInfoIcon, chkThunderbirdAntiPhishScan, chkOutlookMailRules, chkMozFirefoxAntiPhishScan, chkGoogleChromeAntiPhishScan, chkUpdateFilesOfProducts, chkDeleteLogs, chkAutoUpdater, chkAutoStart, chkWindowsMailAntiPhishScan, chkUseProxy, chkTLS1_1, chkSilentMode, chkShowScanSummary, chkSendScanResult, chkScanInfoIcon, chkScanAtStartup, chkProductNotifications, chkOutlookExpressAntiPhishScan, chkNotifyUser, chkMinimizeToTray, chkExcludeSystemFolders, chkCreateLogs, chkCheckUpdateOnStart, chkBackupBeforeClean, chkAllUsersUserControllerAccount, chkAllUsersUntrustedSite, btnViewLogs, btnFirewallLanguage, btnUpdaterNow, btnUpdateOtherSettingsManage, btnUpdateAndScanSettingsChange, btnSchedulerTimeUpdater, btnSchedulerTimeScan, btnSchedulerTimeSCDefenceInfo, btnScanSchedulerChange, lnkSCDefenceStatus, lnkProxyLanguage, lnkUpdateOtherSettings, lnkUpdateLanguage, lnkTestCode, lnkScanLanguageInform, lnkScanLanguage, lnkSCRLanguage, lnkFirefoxLanguage, cmbLanguages, cmbProductLanguages, txtLogDays, txtLogFileSize, dateTimePickerChanges };
+            for (int i = 0; i < oOthers.Length; i++)
+            {
+                Put(oOthers[i], tabPageGeneralOptions, 5 + i % 4 * 190, 5 + i / 4 * 24, 185, 22);
+            }
+            rbGeneral.Click += LoadInitialSettings;
+            rbLocations.Click += ExcludedFoldersTab_Click;
+            rbSearch.Click += HistoryTab_Click;
+            rbSchedule.Click += (s, e) => tabSettings.SelectedIndex = 3;
+            rbAdvanced.Click += (s, e) => tabSettings.SelectedIndex = 4;
+            lnkGeneral.LinkClicked += lnkAddKeyword_LinkClicked;
+            chkGeneral.Click += (s, e) => LoadExclusionTable();
+            dgvGeneral.CellClick += UserGrid_CellClick;
+            dgvGeneral.CellClick += excludeFolders_gvExclusion_ItemClick;
+            dgvGeneral.CellMouseDown += myGridView_CellMouseDown;
+            dgvGeneral.CellMouseEnter += myGridView_CellMouseEnter;
+            dgvGeneral.CellMouseLeave += myGridView_CellMouseLeave;
+            dgvGeneral.CellMouseUp += myGridView_CellMouseUp;
+            dgvGeneral.CellPainting += myGridView_CellPainting;
+            dgvGeneral.CellValueChanged += myGridView_CellValueChanged;
+            dgvGeneral.CurrentCellDirtyStateChanged += myGridView_CurrentCellDirtyStateChanged;
+            dgvGeneral.DataError += myGridView_DataError;
+            dgvGeneral.UserDeletingRow += myGridView_UserDeletingRow;
+            dgvGeneral.RowsAdded += gridView_RowsAdded;
+            dgvGeneral.CellBeginEdit += gvExclusionlist_CellBeginEdit;
+            lA2kDCTWuU.Click += SaveKeywords_Click;
+            qqAkVCQFIP.Click += BtnClearValues_Click;
+            lnkLocations.LinkClicked += AddExcludeFolder_LinkClicked;
+            dgvLocations.CellClick += ExcludedFoldersGrid_CellClick;
+            dgvLocations.CellMouseDown += ExcludedFoldersGrid_CellMouseDown;
+            dgvLocations.CellMouseEnter += ExcludedFoldersGrid_CellMouseEnter;
+            dgvLocations.CellMouseLeave += ExcludedFoldersGrid_CellMouseLeave;
+            dgvLocations.CellMouseUp += ExcludedFoldersGrid_CellMouseUp;
+            dgvLocations.CellPainting += ExcludedFoldersGrid_CellPainting;
+            dgvLocations.RowsAdded += ExcludedFoldersGrid_RowsAdded;
+            btnRemoveLocation.Click += RestoreDefaults_Click;
+            iuNTaavi6O.Click += btnMatchCase_Click;
+            qv0TEPUeDy.CellClick += CheckGrid_CellClick;
+            qv0TEPUeDy.CellPainting += CheckGrid_CellPainting;
+            qv0TEPUeDy.ColumnHeaderMouseClick += CheckGrid_ColumnHeaderMouseClick;
+            qv0TEPUeDy.MouseUp += CheckGrid_MouseUp;
+            qv0TEPUeDy.DataSourceChanged += CheckGrid_Changed;
+            s9oTdqiR3l.Click += DeleteSelectedInformation_Click;
+            nNFTuVUZqg.Click += btnDataExport_Click;
+            rbFrequency1.CheckedChanged += scheduleOptionWeekly;
+            rbFrequency2.Click += rbOtherScheduling_Click;
+            rbFrequency3.CheckedChanged += radioSelectionForSchedule;
+            rbFrequency4.CheckedChanged += scheduleOptionDaily;
+            rbFrequency5.Click += rbDefaultScheduling_Click;
+            foreach (CheckBox oDay in new[] { chkMonday, chkTuesday, chkWednesday, chkThursday, chkFriday, chkSaturday, chkSunday })
+            {
+                oDay.CheckedChanged += autoScanDayCB;
+            }
+            dtpStartDate.ValueChanged += autoskedTime;
+            dtpStartTime.ValueChanged += autoskedTime;
+            rbScheduleOn.CheckedChanged += autoskedTime;
+            btnSaveSchedule.Click += ucSettings_Save;
+            foreach (CheckBox oOption in new[] { chkAdvancedOption1, chkAdvancedOption2, chkAdvancedOption3, chkAdvancedOption4, chkOption1, chkOption2 })
+            {
+                oOption.Click += chkAutoStart_CheckChanged;
+            }
+            btnApply.Click += btnSaveSettings_Click;
+            timer.Tick += tmrApplyOutlook_Tick;
+            Load += ucSettings_Load;
+            Name = "ucSettings";
+            Size = new Size(803, 488);
+            ResumeLayout(false);
         }
     }
 }

@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ElreTia;
+
+namespace CalsaDex.UserControls
+{
+    public partial class ucSettings
+    {
+        private const string UIMessageFormat = "\n\n";
+
+        /// <summary>
+        /// Collects the localised names of the days GetWeekDaysString splits from the day flags.
+        /// </summary>
+        private sealed class a
+        {
+            public System.Collections.Generic.List<string> lroTh0vELHo;
+
+            public bool SAGThhHwqtn(string sDay)
+            {
+                lroTh0vELHo.Add(lang.cResourceManager.LoadString(sDay.Trim()));
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Fills the screen when it is shown: general options, excluded values and the schedule.
+        /// </summary>
+        private void hvtnTvXBu(object sender, EventArgs e)
+        {
+            LoadGeneralSettings();
+            SetTheDataGridView();
+            LoadExclusionTable();
+            ScheduleLoad();
+        }
+
+        /// <summary>
+        /// Re-reads the licence state from the licence library before a licensed tab opens.
+        /// </summary>
+        private void ValidateLicenseAndShowFileSystemScan()
+        {
+            cGlobal.cRegDetails.IsRegistered = new cArmadilloHelper().IsRegistered();
+        }
+
+        private void CheckUnCheckedRow(bool bCheck, int nRowIndex)
+        {
+            DataGridViewRow oRow = qv0TEPUeDy.CurrentRow;
+            if (oRow != null && Convert.ToBoolean(oRow.Cells[0].Value) != bCheck)
+            {
+                ToggleRowCheck(qv0TEPUeDy, settings, 0, oRow.Index);
+            }
+        }
+
+        private void gvExclusionlist_gvExclusionRemoveRow()
+        {
+            RemoveRowAt(objvalue);
+        }
+
+        /// <summary>
+        /// Inline hidden strings: a token made from the key, as the hidden-string stand-in gives.
+        /// </summary>
+        private static string X(string sKey)
+        {
+            int nKey = 0;
+            foreach (char c in sKey)
+            {
+                nKey = unchecked(nKey * 31 + c);
+            }
+            return cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(nKey);
+        }
+
+        private static bool IsValidEncoding(string sText) => !sText.Any(char.IsControl);
+
+        private static bool IsWhiteSpaceChar(string sText) => sText.Any(char.IsWhiteSpace);
+
+        private static bool IsSpecialChar(string sText) => sText.Any(c => !char.IsLetterOrDigit(c) && !char.IsWhiteSpace(c));
+
+        private static bool IsValidName(string sText) => sText.All(c => char.IsLetter(c) || " .'-".IndexOf(c) >= 0);
+
+        private static bool HasInvalidMiddleInitialChar(string sText) => !IsValidName(sText);
+
+        private static bool HasAnInvalidSpecialCharacter(string sText) => sText.IndexOfAny("<>\"|;".ToCharArray()) >= 0 || !IsValidEncoding(sText);
+
+        private bool IsAnyDataFormatChecked() => dtgDataFormat.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToBoolean(r.Cells[0].Value));
+
+        /// <summary>
+        /// Packs the exported file, written beside the target under sFileName, into the target
+        /// archive with the password, and removes the plain file.
+        /// </summary>
+        private bool ZipFiles(string sTarget, string sFileName, string sPassword)
+        {
+            string sSource = Path.Combine(Path.GetDirectoryName(sTarget), sFileName);
+            bool bZipped = new cXceedZip { SourceFileName = sSource, ArchiveFileName = sTarget, Password = sPassword }.CreateArchive();
+            File.Delete(sSource);
+            return bZipped;
+        }
+    }
+}
