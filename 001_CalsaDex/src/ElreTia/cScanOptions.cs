@@ -1040,16 +1040,15 @@ namespace ElreTia
             return bSaved;
         }
 
-        /// <summary>
-        /// Writes the mail, file-system, source-flag and vault tables, then the queued filter rows.
-        /// Each option table is written only if it already exists. The database file is created
-        /// when missing, but the tables are not.
-        /// </summary>
         private static string CreateTableSql(string sTable, params string[] sFields)
         {
             return "CREATE TABLE " + sTable + " (" + string.Join(",", sFields) + ")";
         }
 
+        /// <summary>
+        /// Writes the mail, file-system, source-flag and vault tables, then the queued filter rows.
+        /// The database file and each missing option table are created first.
+        /// </summary>
         public bool Save()
         {
             bool bSaved = false;

@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CalsaDex.UserControls;
+using ElreTia;
+using Xunit;
+
+namespace CalsaDex.Tests
+{
+    public class SettingsTests
+    {
+        internal static T Field<T>(object o, string sName) => (T)o.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        internal static object Call(object o, string sName, params object[] args) => o.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+
+        [Fact]
+        public void ScanOptionsKeepDrivePathsAcrossSaveAndLoad()
+        {
+            var o = new cScanOptions();
+            o.Load();
+            o.FileSystemScanOptions.SearchLocationOptions = FileSearchLocationOptions.SearchInCustomLocations;
+            o.FileSystemScanOptions.IncludeFolderList = new[] { new cIncludeExcludeFolder(@"C:\Docs", true), new cIncludeExcludeFolder(@"D:\Work\Sub", false) }.ToList();
+            o.FileSystemScanOptions.ExcludeFolderList = new[] { new cIncludeExcludeFolder(@"C:\Docs\Private", true) }.ToList();
+            Assert.True(o.Save());
+
+            var r = new cScanOptions();
+            Assert.True(r.Load());
+            Assert.Equal(FileSearchLocationOptions.SearchInCustomLocations, r.FileSystemScanOptions.SearchLocationOptions);
+            Assert.Equal(new[] { @"C:\Docs:True", @"D:\Work\Sub:False" }, r.FileSystemScanOptions.IncludeFolderList.Select(f => f.Path + ":" + f.IncludeSubDirectory));
+            Assert.Equal(@"C:\Docs\Private", r.FileSystemScanOptions.ExcludeFolderList.Single().Path);
+        }
+
+        [Fact]
+        public void FolderChosenInThePickerIsTheNextScansLocation()
+        {
+            string sDir = Path.Combine(Path.GetTempPath(), "pick-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sDir);
+            using (var f = new Form())
+            {
+                var uc = new ucWhat2SearchLocation();
+                f.Controls.Add(uc);
+                var tv = Field<TreeView>(uc, "tvSearch");
+                var lst = Field<ListView>(uc, "lstWhereToScan");
+                lst.Items.Clear();
+                tv.SelectedNode = tv.Nodes[0].Nodes.Add(sDir, sDir);
+                Call(uc, "btnAdd_Click", null, EventArgs.Empty);
+                Call(uc, "btnPreviousStep_Click", null, EventArgs.Empty);
+            }
+
+            var o = new cScanOptions();
+            Assert.True(o.Load());
+            Assert.Equal(FileSearchLocationOptions.SearchInCustomLocations, o.FileSystemScanOptions.SearchLocationOptions);
+            Assert.Equal(sDir, o.FileSystemScanOptions.IncludeFolderList.Single().Path);
+            using (var f = new Form())
+            {
+                var uc = new ucWhat2SearchLocation();
+                f.Controls.Add(uc);
+                Assert.Equal(new[] { sDir }, Field<ListView>(uc, "lstWhereToScan").Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
+        }
+    }
+}
