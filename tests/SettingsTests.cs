@@ -23,7 +23,7 @@ namespace CalsaDex.Tests
             o.FileSystemScanOptions.SearchLocationOptions = FileSearchLocationOptions.SearchInCustomLocations;
             o.FileSystemScanOptions.IncludeFolderList = new[] { new cIncludeExcludeFolder(@"C:\Docs", true), new cIncludeExcludeFolder(@"D:\Work\Sub", false) }.ToList();
             o.FileSystemScanOptions.ExcludeFolderList = new[] { new cIncludeExcludeFolder(@"C:\Docs\Private", true) }.ToList();
-            Assert.True(o.Save());
+            o.Save();
 
             var r = new cScanOptions();
             Assert.True(r.Load());

@@ -247,6 +247,7 @@ namespace ElreTia
 
                                         sQuery = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838318852);
                                         oData.oSQLitecommand.CommandText = sQuery;
+                                        oData.oSQLitecommand.Parameters.Clear();
                                         oData.oSQLitecommand.Parameters.AddWithValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312579513), nBid);
                                         oData.oSQLitecommand.Parameters.AddWithValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 198896235), sValue);
                                         oData.oSQLitecommand.Parameters.AddWithValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827343962), kv.Key);
@@ -459,6 +460,7 @@ namespace ElreTia
 
                                         sQuery = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1963998447);
                                         oData.oSQLitecommand.CommandText = sQuery;
+                                        oData.oSQLitecommand.Parameters.Clear();
                                         oData.oSQLitecommand.Parameters.AddWithValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312579513), nBid);
                                         oData.oSQLitecommand.Parameters.AddWithValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236538377), sValue);
                                         oData.oSQLitecommand.Parameters.AddWithValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579338190), kv.Key);

@@ -581,8 +581,8 @@ namespace CalsaDex.UserControls
                             c.oSQLitecommand.Parameters.AddWithValue("@p6", cs);
                             c.oSQLitecommand.Parameters.AddWithValue("@p7", cu);
                             c.oSQLitecommand.Parameters.AddWithValue("@p8", DayCount);
-                            c.oSQLitecommand.Parameters.AddWithValue("@p9", bb);
-                            c.oSQLitecommand.Parameters.AddWithValue("@p10", TriggerTime.ToString(cGlobal.dateDBFormat));
+                            c.oSQLitecommand.Parameters.AddWithValue("@p9", TriggerTime.ToString(cGlobal.dateDBFormat));
+                            c.oSQLitecommand.Parameters.AddWithValue("@p10", bb);
                             c.oSQLitecommand.ExecuteNonQuery();
                         }
                     }

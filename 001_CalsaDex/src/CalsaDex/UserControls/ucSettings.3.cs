@@ -176,10 +176,10 @@ namespace CalsaDex.UserControls
 
           if (status)
           {
-            // Reads the row saveTriggerSettings writes; rowid makes the type column index 1.
+            // Reads the row saveTriggerSettings writes, in the order the indexes below expect.
             if (oSystem.IsTableExists("SCHEDULE"))
             {
-              string SQL = "SELECT rowid, * FROM SCHEDULE";
+              string SQL = "SELECT rowid, scheduleType, m, t, w, th, f, s, u, taskidInsert, Active, timePick FROM SCHEDULE";
               oSystem.oSQLitecommand.CommandText = SQL;
 
               SQLiteDataReader reader = oSystem.oSQLitecommand.ExecuteReader();

@@ -199,6 +199,10 @@ namespace CalsaDex.UserControls
             // History and data export
             qv0TEPUeDy = Put(new DataGridView(), tabPageSearch, 10, 8, 770, 220); dtgDataFormat = Put(new DataGridView(), tabPageSearch, 10, 235, 770, 115);
             s9oTdqiR3l = Put(new Button(), tabPageSearch, 10, 360, 120, 28); nNFTuVUZqg = Put(new Button(), tabPageSearch, 140, 360, 120, 28);
+            foreach (DataGridView oGrid in new DataGridView[] { dgvGeneral, dgvLocations, qv0TEPUeDy, dtgDataFormat })
+            {
+                oGrid.AllowUserToAddRows = false;
+            }
             // Scheduled scan
             rbFrequency1 = Put(new RadioButton(), tabPageSchedule, 10, 10, 180, 22); rbFrequency2 = Put(new RadioButton(), tabPageSchedule, 10, 35, 180, 22);
             rbFrequency3 = Put(new RadioButton(), tabPageSchedule, 10, 60, 180, 22); rbFrequency4 = Put(new RadioButton(), tabPageSchedule, 10, 85, 180, 22);

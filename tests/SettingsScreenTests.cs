@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CalsaDex.UserControls;
+using ElreTia;
+using Xunit;
+using static CalsaDex.Tests.SettingsTests;
+
+namespace CalsaDex.Tests
+{
+    public class SettingsScreenTests
+    {
+        static T Show<T>(Form f, T uc) where T : Control
+        {
+            f.Controls.Add(uc);
+            return uc;
+        }
+
+        static Timer Answer(DialogResult r)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) => Application.OpenForms.OfType<cMessageBox>().ToList().ForEach(m => m.DialogResult = r);
+            t.Start();
+            return t;
+        }
+
+        static string[] Folders(ucSettings uc)
+        {
+            Call(uc, "ExcludedFoldersTab_Click", null, EventArgs.Empty);
+            return Field<DataGridView>(uc, "dgvLocations").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
+        }
+
+        [Fact]
+        public void ExcludedFoldersStayAfterReloadUntilRemoved()
+        {
+            using (var f = new Form())
+            {
+                var uc = Show(f, new ucSettings());
+                var g = Field<DataGridView>(uc, "dgvLocations");
+                Folders(uc);
+                g.RowCount++;
+                g.Rows[g.RowCount - 1].Cells[1].Value = @"C:\Excluded";
+                Assert.True((bool)Call(uc, "SaveExcludeFolders"));
+                Assert.Contains(@"C:\Excluded", Folders(Show(f, new ucSettings())));
+                Assert.True((bool)Call(uc, "RemoveExcludedFolder", @"C:\Excluded"));
+                Assert.DoesNotContain(@"C:\Excluded", Folders(Show(f, new ucSettings())));
+            }
+        }
+
+        [Fact]
+        public void GeneralOptionsSaveAndLoad()
+        {
+            using (var f = new Form())
+            using (Answer(DialogResult.OK))
+            {
+                var uc = Show(f, new ucSettings());
+                Call(uc, "LoadGeneralSettings");
+                bool[] bWanted = { false, true, false, true, true };
+                string[] sBoxes = { "chkAdvancedOption1", "chkAdvancedOption2", "chkAdvancedOption3", "chkAdvancedOption4", "chkOption1" };
+                for (int i = 0; i < sBoxes.Length; i++)
+                {
+                    Field<CheckBox>(uc, sBoxes[i]).Checked = bWanted[i];
+                }
+                Call(uc, "btnSaveSettings_Click", null, EventArgs.Empty);
+
+                var r = Show(f, new ucSettings());
+                Call(r, "LoadGeneralSettings");
+                Assert.Equal(bWanted, sBoxes.Select(s => Field<CheckBox>(r, s).Checked));
+            }
+        }
+
+        [Fact]
+        public void ScheduleIsRefusedUnregisteredAndItsSettingsRoundTrip()
+        {
+            Environment.SetEnvironmentVariable("TASKSCHEDULER_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sched-" + Guid.NewGuid().ToString("N")));
+            using (var f = new Form())
+            using (Answer(DialogResult.No))
+            {
+                var uc = Show(f, new ucSettings());
+                Field<RadioButton>(uc, "rbFrequency3").Checked = true;
+                Call(uc, "ucSettings_Save", null, EventArgs.Empty);
+                Assert.False(Field<Control>(uc, "btnSaveSchedule").Enabled);
+                Assert.Empty(new Microsoft.Win32.TaskScheduler.TaskService().RootFolder.Tasks);
+
+                Field<RadioButton>(uc, "rbFrequency4").Checked = true;
+                Field<CheckBox>(uc, "chkMonday").Checked = Field<CheckBox>(uc, "chkWednesday").Checked = true;
+                Call(uc, "saveTriggerSettings", 2 + 8, new DateTime(2030, 1, 7, 10, 30, 0));
+                var r = Show(f, new ucSettings());
+                Call(r, "ScheduleLoad");
+                Assert.True(Field<RadioButton>(r, "rbFrequency4").Checked);
+                Assert.Equal(new[] { true, false, true }, new[] { "chkMonday", "chkTuesday", "chkWednesday" }.Select(s => Field<CheckBox>(r, s).Checked));
+                Assert.Equal(new DateTime(2030, 1, 7, 10, 30, 0), Field<DateTimePicker>(r, "dtpStartTime").Value);
+
+                Field<RadioButton>(uc, "rbFrequency1").Checked = true;
+                Call(uc, "saveTriggerSettings", 0, DateTime.Now);
+                r = Show(f, new ucSettings());
+                Call(r, "ScheduleLoad");
+                Assert.True(Field<RadioButton>(r, "rbFrequency1").Checked);
+                Assert.False(Field<RadioButton>(r, "rbFrequency4").Checked);
+            }
+        }
+    }
+}
