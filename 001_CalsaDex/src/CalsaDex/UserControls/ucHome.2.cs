@@ -5,20 +5,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using ElreTia;
 using CalsaDex.lang;
-using OutlookHandler;
-using ThunderbirdHandler;
-using ChromeHandler;
-using IEHandler;
-using OutlookExpressHandle;
-using FirefoxHandler;
-using AdvancedIdentityProtectorDatabase;
 using System.Data.SQLite;
 using System.Timers;
 using System.IO.Compression;
-using PrivacyKnight;
 using System.Security.Principal;
-using ListViewEmbeddedControls;
-using NClamLib;
 using System.Xml.Serialization;
 using System.Net.Mail;
 
@@ -50,7 +40,7 @@ namespace CalsaDex.UserControls
 
                 // Buttons and navigation items get their font through FontHelper, not through a
                 // direct Font assignment. Changes to these controls should keep using the helper.
-                cBtnStartScan.SetButtonFont(cGlobal.AppFontBiggestBold);
+                cbtnStartScan.SetButtonFont(cGlobal.AppFontBiggestBold);
                 cbtnBack.SetButtonFont(cGlobal.AppFontBoldBig);
                 cBtnRestartScan.SetButtonFont(cGlobal.AppFontBoldBig);
                 lblCurrentLocation.Font = cGlobal.AppFontMoreBiggerBold;
@@ -181,9 +171,9 @@ namespace CalsaDex.UserControls
                             // A non-empty result gets the taller 150 px label, and no result gets
                             // 75 px. A result with zero items matches neither test, so the label
                             // keeps whatever height it already had.
-                            if (oResult != null)
+                            if (cGlobal.MainForm != null)
                             {
-                                if (oResult.m_TotalItemCount > 0)
+                                if (cGlobal.MainForm.m_TotalItemCount > 0)
                                 {
                                     lblPCStatus.Size = new System.Drawing.Size(238, 150);
                                 }

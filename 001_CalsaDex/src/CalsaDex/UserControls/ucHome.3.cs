@@ -60,7 +60,7 @@ namespace CalsaDex.UserControls
             {
                 // A failure here is only logged, so the control still loads and may flicker
                 // instead of stopping startup.
-                juQj6lI5nc.WriteLog(cGlobal.sLOG_STARTEND_PREFIX + ex.Message);
+                cGlobal.Logger.WriteLog(cGlobal.sLOG_STARTEND_PREFIX + ex.Message);
             }
         }
         #endregion
@@ -79,9 +79,9 @@ namespace CalsaDex.UserControls
                 // The parent form is resolved once, on the first call. Later calls reuse it, so
                 // this control must already sit directly inside frmMains when InitControl first
                 // runs, or the cast throws and only the log entry is left.
-                if (pLdjhmIuBx == null)
+                if (cGlobal.MainForm == null)
                 {
-                    pLdjhmIuBx = (frmMains)this.Parent;
+                    cGlobal.MainForm = (frmMains)this.Parent;
                 }
                 // The last scan summary is loaded before the layout checks below, so the count
                 // they test reflects the latest scan history.
@@ -89,13 +89,13 @@ namespace CalsaDex.UserControls
                 String CurrentLang = null;
                 // A nonzero count switches the scan type selection on, and zero switches it off.
                 // Negative values count as off as well.
-                if ((ssaj0TSyUg > 0))
+                if ((totalIDCount > 0))
                 {
-                    SetScanTypeSelect(true);
+                    hideBtnFix(true);
                 }
                 else
                 {
-                    SetScanTypeSelect(false);
+                    hideBtnFix(false);
                 }
                 P4sGAayARkw.BringToFront();
 
@@ -125,7 +125,7 @@ namespace CalsaDex.UserControls
 
 
                             // if count exist
-                            if (ssaj0TSyUg > 0)
+                            if (totalIDCount > 0)
                             {
                                 // With a nonzero count, every non-Hungarian language gets the
                                 // short layout (y 74, height 26). The language-specific blocks
@@ -141,7 +141,7 @@ namespace CalsaDex.UserControls
                                 CurrentLang == "lat" | CurrentLang == "de")
                             {
                                 // if no count exsists
-                                if (ssaj0TSyUg == 0)
+                                if (totalIDCount == 0)
                                 {
                                     // This zero-count layout (y 48, height 55) is overwritten
                                     // right away by the next block for the same languages, because
@@ -157,7 +157,7 @@ namespace CalsaDex.UserControls
                             if (CurrentLang == "de" | CurrentLang == "lat" | CurrentLang == "es-sp" |
                                 CurrentLang == "sv-se" | CurrentLang == "fr" | CurrentLang == "pl" | CurrentLang == "sg")
                             {
-                                if (ssaj0TSyUg == 0)
+                                if (totalIDCount == 0)
                                 {
                                     YhfjHBSBX3.Location = new System.Drawing.Point(172, 74);
                                     YhfjHBSBX3.Size = new System.Drawing.Size(345, 26);
@@ -200,7 +200,7 @@ namespace CalsaDex.UserControls
                                 CurrentLang == "fr" | CurrentLang == "de" | CurrentLang == "pl" | CurrentLang == "sg")
                             {
                                 // if split count exists 
-                                if (ssaj0TSyUg > 0)
+                                if (totalIDCount > 0)
                                 {
                                     YhfjHBSBX3.Location = new System.Drawing.Point(172, 74);
                                     YhfjHBSBX3.Size = new System.Drawing.Size(345, 26);
@@ -222,7 +222,7 @@ namespace CalsaDex.UserControls
                             if (CurrentLang == "sv-se" | CurrentLang == "es-sp" |
                                 CurrentLang == "fr" | CurrentLang == "lat" | CurrentLang == "de" | CurrentLang == "sg")
                             {
-                                if (ssaj0TSyUg == 0)
+                                if (totalIDCount == 0)
                                 {
                                     YhfjHBSBX3.Location = new System.Drawing.Point(172, 74);
                                     YhfjHBSBX3.Size = new System.Drawing.Size(345, 26);
@@ -274,9 +274,9 @@ namespace CalsaDex.UserControls
                     pbOkalert.Visible = true;
                     cplFooterMain.Visible = true;
                     cplFooterMain.BringToFront();
-                    ISbz9O9GyK.Visible = false;
-                    D1Qz58UYDE.Visible = true;
-                    qVwzDWQV0s.Visible = false;
+                    cbtnStartScan.Visible = false;
+                    cBtnCompleteScan.Visible = true;
+                    cBtnPrivacyIdScan.Visible = false;
 
 
                 }
@@ -356,7 +356,7 @@ namespace CalsaDex.UserControls
                 // A new content form is created on every click.
                 frmContent frm = new frmContent();
                 // Any failure opening the read-more form is ignored.
-                this.pLdjhmIuBx.ShowExternalForm(frm, true);
+                cGlobal.MainForm.ShowExternalForm(frm, true);
             }
             catch (Exception)
             {
@@ -387,14 +387,14 @@ namespace CalsaDex.UserControls
                             if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "FC-PR")
                             {
                                 // show Nag if free cleaning has been done but not registrered
-                                pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
+                                cGlobal.MainForm.showAfterOneTimeFreeCleanNag();
                                 return;
                             }
                         }
                         else if (ucScanner.ParseDateToTimeInHours() > 24)
                         {
                             // show Nag if free cleaning has been done but not registrered
-                            pLdjhmIuBx.showAfterFreeCleanNag();
+                            cGlobal.MainForm.showAfterFreeCleanNag();
                             return;
                         }
                     }
@@ -406,7 +406,7 @@ namespace CalsaDex.UserControls
                         if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "FC-PR")
                         {
                             // show Nag if free cleaning has been done but not registrered
-                            pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
+                            cGlobal.MainForm.showAfterOneTimeFreeCleanNag();
                             return;
                         }
                     }
@@ -432,18 +432,18 @@ namespace CalsaDex.UserControls
                 lblScanIdentitiesText.Visible = false;
                 linkReadMore.Visible = false;
                 cNBSummary.Selected = true;
-                RefreshWhat2Search();
+                loadPreferences();
                 cplFooterMain.Visible = true;
-                pLdjhmIuBx.bIsFixScreen = false;
+                cGlobal.MainForm.bIsFixScreen = false;
                 // ShowScreen is called with the same arguments as in final_timer_Tick.
-                pLdjhmIuBx.ShowScreen(6, 6, 0);
+                cGlobal.MainForm.ShowScreen(6, 6, 0);
                 cbgjsSWe7f = true;
                 UpdateSummaryPage();
                 btnWelcomeFixNow.Enabled = true;
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
+                cGlobal.Logger.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
             }
 
         }
@@ -488,7 +488,7 @@ namespace CalsaDex.UserControls
             catch (Exception ex)
             {
 
-                juQj6lI5nc.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
+                cGlobal.Logger.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
             }
 
         }
@@ -520,7 +520,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
+                cGlobal.Logger.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
             }
         }
         #endregion
@@ -603,7 +603,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
+                cGlobal.Logger.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
             }
         }
         #endregion
@@ -645,7 +645,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
+                cGlobal.Logger.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
             }
             finally
             {
@@ -688,13 +688,13 @@ namespace CalsaDex.UserControls
                 // Both timers are disabled first so this tick runs once.
                 timer1.Enabled = false;
                 PvTimer.Enabled = false;
-                pLdjhmIuBx.ShowScreen(6, 6, 0);
+                cGlobal.MainForm.ShowScreen(6, 6, 0);
                 UpdateSummaryPage();
                 btnWelcomeFixNow.Enabled = true;
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
+                cGlobal.Logger.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
             }
 
         }
@@ -710,7 +710,7 @@ namespace CalsaDex.UserControls
                 FillSummaryDetails();
                 // The welcome step is shown when the start-scan page is requested or when no items
                 // were found; otherwise the summary and finish step is shown.
-                if (cGlobal.MainForm.blnStartScanPage || pLdjhmIuBx.m_TotalItemCount == 0)
+                if (cGlobal.MainForm.blnStartScanPage || cGlobal.MainForm.m_TotalItemCount == 0)
                 {
                     SetContinueButtonText();
                     cTabControl.SelectedIndex = 0;
@@ -719,11 +719,11 @@ namespace CalsaDex.UserControls
                     // matches what is on screen.
                     frmMains.oCurrentStep = frmMains.enumSetps.enumSWelcome;
                     cbtnBack.Visible = false;
-                    qVwzDWQV0s.Visible = false;
-                    D1Qz58UYDE.Visible = false;
-                    ISbz9O9GyK.Visible = true;
+                    cBtnPrivacyIdScan.Visible = false;
+                    cBtnCompleteScan.Visible = false;
+                    cbtnStartScan.Visible = true;
                     cbtnBack.Refresh();
-                    ISbz9O9GyK.Text = cResourceManager.LoadString("txtContinue");
+                    cbtnStartScan.Text = cResourceManager.LoadString("txtContinue");
                 }
                 else
                 {
@@ -733,17 +733,17 @@ namespace CalsaDex.UserControls
                     // Index 3 is the summary tab, the same one InitControl checks.
                     ScanChildTab.SelectedIndex = 3;
                     cbtnBack.Visible = false;
-                    qVwzDWQV0s.Visible = false;
-                    D1Qz58UYDE.Visible = true;
+                    cBtnPrivacyIdScan.Visible = false;
+                    cBtnCompleteScan.Visible = true;
                     //Finish
-                    ISbz9O9GyK.Text = cResourceManager.LoadString("txtFinish");
+                    cbtnStartScan.Text = cResourceManager.LoadString("txtFinish");
                     cNBWhatToSearch.Selected = true;
                 }
 
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
+                cGlobal.Logger.WriteLog(cGlobal.sLOG_STARTEND_PREFIX, ex.Message);
             }
         }
         #endregion

@@ -1,4 +1,3 @@
-using CalsaDex.Common;
 using System;
 using System.Data.SQLite;
 using System.Diagnostics;
@@ -11,7 +10,7 @@ namespace CalsaDex.UserControls
     public partial class ucHome : UserControl
     {
         /// <summary>
-        /// Rebuilds the home summary from the first Setting row: scan date label, found/fixed
+        /// Rebuilds the home summary from the first last_scan_summary row: scan date label, found/fixed
         /// counts and the fix-now button layout. Any exception is logged and the labels keep
         /// whatever was set before it; the database connection is always closed in the finally
         /// block.
@@ -39,9 +38,9 @@ namespace CalsaDex.UserControls
                 {
                     if (db.OpenDatabase())
                     {
-                        if (db.IsTableExists(clsConst.TABLE_NAME))
+                        if (db.IsTableExists(cGlobal.TABLE_LAST_SCAN_SUMMARY))
                         {                     
-                            string sqlString = @"Select * from Setting LIMIT 1";
+                            string sqlString = @"Select rowid, * from last_scan_summary LIMIT 1";
                             db.oSQLitecommand.CommandText = sqlString;
                             SQLiteDataReader reader = db.oSQLitecommand.ExecuteReader();
 
@@ -59,13 +58,13 @@ namespace CalsaDex.UserControls
                                 totalFreePII = Convert.ToInt32(reader[2]) + Convert.ToInt32(reader[3]) + Convert.ToInt32(reader[4]);
                                 cGlobal.totalFreeItemFixed = totalFreePII;
                                 totalIDCount =  Convert.ToInt32(reader[1]);
-                                if (myParent != null)
+                                if (cGlobal.MainForm != null)
                                 {
-                                    myParent.m_TotalItemCount = Convert.ToInt32(reader[1]);
-                                    myParent.m_DeletedItemCount = Convert.ToInt32(reader[2]);
-                                    myParent.m_RedactedItemCount = Convert.ToInt32(reader[3]);
-                                    myParent.m_EncryptedItemCount = Convert.ToInt32(reader[4]);
-                                    myParent.m_ExclusionItemCount = Convert.ToInt32(reader[6]);
+                                    cGlobal.MainForm.m_TotalItemCount = Convert.ToInt32(reader[1]);
+                                    cGlobal.MainForm.m_DeletedItemCount = Convert.ToInt32(reader[2]);
+                                    cGlobal.MainForm.m_RedactedItemCount = Convert.ToInt32(reader[3]);
+                                    cGlobal.MainForm.m_EncryptedItemCount = Convert.ToInt32(reader[4]);
+                                    cGlobal.MainForm.m_ExclusionItemCount = Convert.ToInt32(reader[6]);
 
                                     try
                                     {
@@ -74,8 +73,8 @@ namespace CalsaDex.UserControls
                                        tempScanTime = Convert.ToString(reader[5]);
                                         if (!string.IsNullOrEmpty(tempScanTime))
                                         {
-                                            myParent.dtScanDateTime = Convert.ToDateTime(tempScanTime);
-                                            tempScanTime = myParent.dtScanDateTime.ToString(clsConst.CONFIG_SHORT_DATE_FORMAT);
+                                            cGlobal.MainForm.dtScanDateTime = Convert.ToDateTime(tempScanTime);
+                                            tempScanTime = cGlobal.MainForm.dtScanDateTime.ToString(cGlobal.CONFIG_SHORT_DATE_FORMAT);
                                         }
                                     }
                                     catch (Exception ex)
@@ -85,7 +84,7 @@ namespace CalsaDex.UserControls
                                         // back to today at midnight, so the label then shows the
                                         // "today" header. The round trip through the short date
                                         // string drops the time part.
-                                        myParent.dtScanDateTime = Convert.ToDateTime(DateTime.Today.ToString("d"));
+                                        cGlobal.MainForm.dtScanDateTime = Convert.ToDateTime(DateTime.Today.ToString("d"));
                                     }
 
                                 }
@@ -110,13 +109,13 @@ namespace CalsaDex.UserControls
                     string sYesterDay = DateTime.Today.AddDays(-1).ToString("d");
 
 
-                    if (myParent != null)
+                    if (cGlobal.MainForm != null)
                     {
                         // Today, yesterday and the scan date are all compared as short-date
                         // strings in the current culture, so only the calendar day matters, not
                         // the time.
-                        string sPassScanDateTime = myParent.dtScanDateTime.ToString("d");
-                        DateTime dPassScanDateTime = myParent.dtScanDateTime;
+                        string sPassScanDateTime = cGlobal.MainForm.dtScanDateTime.ToString("d");
+                        DateTime dPassScanDateTime = cGlobal.MainForm.dtScanDateTime;
                         cGlobal.sLastScanTime = sPassScanDateTime;
                         if (cGlobal.bOnlyScan25Per)
                         {
@@ -170,13 +169,13 @@ namespace CalsaDex.UserControls
                                     // The short date pattern is used only for Simplified Chinese
                                     // with a non-default date format. Every other case uses a
                                     // fixed US-style pattern with a 12-hour time.
-                                    if ((CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == "zh-cn") && !cGlobalSettings.UseDefaultDateFormat())
+                                    if ((CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == "zh-cn") && !cGlobal.UseDefaultDateFormat())
                                     {
-                                        lblTotalID.Text = lang.cResourceManager.LoadString("Strings.Header1") +"\n"  + myParent.dtScanDateTime.ToString("d");
+                                        lblTotalID.Text = lang.cResourceManager.LoadString("Strings.Header1") +"\n"  + cGlobal.MainForm.dtScanDateTime.ToString("d");
                                     }
                                     else
                                     {
-                                        lblTotalID.Text = lang.cResourceManager.LoadString("Strings.Header1") +"\n"  + myParent.dtScanDateTime.ToString("MM/d/yyyy hh:mm tt");
+                                        lblTotalID.Text = lang.cResourceManager.LoadString("Strings.Header1") +"\n"  + cGlobal.MainForm.dtScanDateTime.ToString("MM/d/yyyy hh:mm tt");
                                     }
 
 
@@ -184,7 +183,7 @@ namespace CalsaDex.UserControls
                                 }
                                 else if (sYesterDay == sPassScanDateTime)
                                 {
-                                    lblTotalID.Text =  lang.cResourceManager.LoadString("Strings.Header2") +"\n" + myParent.dtScanDateTime.ToString("MM/d/yyyy hh:mm tt");
+                                    lblTotalID.Text =  lang.cResourceManager.LoadString("Strings.Header2") +"\n" + cGlobal.MainForm.dtScanDateTime.ToString("MM/d/yyyy hh:mm tt");
                                 }
                                 else if (tempScanTime == lang.cResourceManager.LoadString("Strings.NoScanPerformed"))
                                 {
@@ -202,19 +201,19 @@ namespace CalsaDex.UserControls
                         {
                             if (sTodayDate == sPassScanDateTime)
                             {
-                                if ((CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == "zh-cn") && !cGlobalSettings.UseDefaultDateFormat())
+                                if ((CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == "zh-cn") && !cGlobal.UseDefaultDateFormat())
                                 {
-                                    lblTotalID.Text = lang.cResourceManager.LoadString("Strings.Header1") +"\n"  + myParent.dtScanDateTime.ToString("d");
+                                    lblTotalID.Text = lang.cResourceManager.LoadString("Strings.Header1") +"\n"  + cGlobal.MainForm.dtScanDateTime.ToString("d");
                                 }
                                 else
                                 {
-                                    lblTotalID.Text = lang.cResourceManager.LoadString("Strings.Header1") + "\n"  + myParent.dtScanDateTime.ToString("MM/d/yyyy hh:mm tt");
+                                    lblTotalID.Text = lang.cResourceManager.LoadString("Strings.Header1") + "\n"  + cGlobal.MainForm.dtScanDateTime.ToString("MM/d/yyyy hh:mm tt");
                                 }
                                 
                             }
                             else if (sYesterDay == sPassScanDateTime)
                             {
-                                lblTotalID.Text =  lang.cResourceManager.LoadString("Strings.Header2")+ "\n" + myParent.dtScanDateTime.ToString("MM/d/yyyy hh:mm tt");
+                                lblTotalID.Text =  lang.cResourceManager.LoadString("Strings.Header2")+ "\n" + cGlobal.MainForm.dtScanDateTime.ToString("MM/d/yyyy hh:mm tt");
                             }
                             else
                             {
@@ -235,12 +234,12 @@ namespace CalsaDex.UserControls
                        
                 }
 
-                if (myParent != null)
+                if (cGlobal.MainForm != null)
                 {
                     int totalPICCount = 0;
                     // Exclusions are included here, unlike in the fixed-item total, so a scan
                     // where items were only excluded still takes the "found and handled" wording.
-                    totalPICCount = myParent.m_DeletedItemCount + myParent.m_RedactedItemCount + myParent.m_EncryptedItemCount + myParent.m_ExclusionItemCount;
+                    totalPICCount = cGlobal.MainForm.m_DeletedItemCount + cGlobal.MainForm.m_RedactedItemCount + cGlobal.MainForm.m_EncryptedItemCount + cGlobal.MainForm.m_ExclusionItemCount;
                     
                     if (totalIDCount > 0)
                     {

@@ -24,7 +24,7 @@ namespace CalsaDex.UserControls
         {
             // Logging defaults to on; only a non-null, non-DBNull 'CreateLog' value in
             // tbUsageHistory overrides it, so a missing database, table or row leaves it true.
-            this.pLdjhmIuBx.bCreateLog = true;
+            cGlobal.MainForm.bCreateLog = true;
             cData data = new cData();
             try
             {
@@ -37,14 +37,14 @@ namespace CalsaDex.UserControls
                         object obj2 = data.oSQLitecommand.ExecuteScalar();
                         if ((obj2 != null) && !Convert.IsDBNull(obj2))
                         {
-                            this.pLdjhmIuBx.bCreateLog = Convert.ToBoolean(obj2);
+                            cGlobal.MainForm.bCreateLog = Convert.ToBoolean(obj2);
                         }
                     }
                 }
             }
             catch (Exception exception)
             {
-                this.juQj6lI5nc.WriteLog(Resource.GetError(Resource.Errors.DATABASE_CHECK_EXIST_ERROR), exception.Message);
+                cGlobal.Logger.WriteLog(Resource.GetError(Resource.Errors.DATABASE_CHECK_EXIST_ERROR), exception.Message);
             }
             finally
             {
@@ -71,9 +71,9 @@ namespace CalsaDex.UserControls
                 int num5;
                 // The parent control is cast to frmMains on first use; any other parent throws an
                 // InvalidCastException, which the catch below only logs.
-                if (this.pLdjhmIuBx == null)
+                if (cGlobal.MainForm == null)
                 {
-                    this.pLdjhmIuBx = (frmMains) base.Parent;
+                    cGlobal.MainForm = (frmMains) base.Parent;
                 }
                 identitiesFound = 0;
                 num2 = 0;
@@ -81,8 +81,8 @@ namespace CalsaDex.UserControls
                 // num4 sums every outcome the parent form tracks (deleted, redacted, encrypted,
                 // excluded); only whether it is positive is used, to pick the "not removed"
                 // wording.
-                int num4 = (this.pLdjhmIuBx.m_DeletedItemCount + this.pLdjhmIuBx.m_RedactedItemCount) + this.pLdjhmIuBx.m_EncryptedItemCount + this.pLdjhmIuBx.m_ExclusionItemCount;
-                int totalItemCount = this.pLdjhmIuBx.m_TotalItemCount;
+                int num4 = (cGlobal.MainForm.m_DeletedItemCount + cGlobal.MainForm.m_RedactedItemCount) + cGlobal.MainForm.m_EncryptedItemCount + cGlobal.MainForm.m_ExclusionItemCount;
+                int totalItemCount = cGlobal.MainForm.m_TotalItemCount;
                 ucScanner.FindTotalIdentitiesCount(out num2, out identitiesFound);
                 if (totalItemCount > 0)
                 {
@@ -170,9 +170,9 @@ namespace CalsaDex.UserControls
                         // Only the part of identitiesFound above the previously stored email count
                         // is reported here; for example 7 found with 5 stored gives 2. Otherwise
                         // the heading falls back to num2.
-                        if (identitiesFound > cScanner.iScanTaskEmailsProcessed)
+                        if (identitiesFound > cGlobal.iScanTaskEmailsProcessed)
                         {
-                            int num3 = Math.Abs(identitiesFound - cScanner.iScanTaskEmailsProcessed);
+                            int num3 = Math.Abs(identitiesFound - cGlobal.iScanTaskEmailsProcessed);
                             if (num3 == 1)
                             {
                                 this.clblIdentityTracesHeading.Text = string.Format(cResourceManager.LoadString("lblidentityTracesHeadingEmailFound"), num3);
@@ -196,7 +196,7 @@ namespace CalsaDex.UserControls
                         }
                         // The warning state wins over the text set just above when neither the
                         // new-email difference nor num2 is positive.
-                        if (((identitiesFound - cScanner.iScanTaskEmailsProcessed) <= 0) && (num2 <= 0))
+                        if (((identitiesFound - cGlobal.iScanTaskEmailsProcessed) <= 0) && (num2 <= 0))
                         {
                             this.clblIdentityTracesHeading.Text = string.Format(cResourceManager.LoadString("lblIdentityTracesHeadingFoundNF"), new object[0]);
                             this.pbOkalert.Image = Resources.warning_icon;
@@ -216,12 +216,12 @@ namespace CalsaDex.UserControls
                     this.clblIdentityTracesHeading.Text = cResourceManager.LoadString("recomm_fix");
                     // This branch dereferences CurrentLangSettings without the null check used
                     // above, so it needs language settings to be loaded.
-                    if ((identitiesFound - cScanner.iScanTaskEmailsProcessed) > 0)
+                    if ((identitiesFound - cGlobal.iScanTaskEmailsProcessed) > 0)
                     {
                         string langAbbv = cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
                         if (langAbbv == "ru")
                         {
-                            if (cScanner.ShouldApplySmallerfont())
+                            if (!cGlobal.IsStandardDpi())
                             {
                                 this.YhfjHBSBX3.Font = cGlobal.AppFont13pxSemibold;
                             }
@@ -248,7 +248,7 @@ namespace CalsaDex.UserControls
                         string str4 = cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
                         if (str4 == "ru")
                         {
-                            if (cScanner.ShouldApplySmallerfont())
+                            if (!cGlobal.IsStandardDpi())
                             {
                                 this.YhfjHBSBX3.Font = cGlobal.AppFont13pxSemibold;
                             }
@@ -261,19 +261,19 @@ namespace CalsaDex.UserControls
                     // The outer branch only runs when totalItemCount is 0 or less, and
                     // m_TotalItemCount is the same source, so this block only matters if the
                     // parent's count changes between the two reads.
-                    if (this.pLdjhmIuBx.m_TotalItemCount > 0)
+                    if (cGlobal.MainForm.m_TotalItemCount > 0)
                     {
                         this.clblIdentityTracesHeading.Visible = true;
                         this.pbOkalert.Visible = true;
-                        if (this.pLdjhmIuBx.m_ExclusionItemCount > 0)
+                        if (cGlobal.MainForm.m_ExclusionItemCount > 0)
                         {
-                            if (this.pLdjhmIuBx.m_ExclusionItemCount == 1)
+                            if (cGlobal.MainForm.m_ExclusionItemCount == 1)
                             {
-                                this.clblIdentityTracesHeading.Text = string.Format(cResourceManager.LoadString("lblIdentityTracesHeadingSKIPPED"), this.pLdjhmIuBx.m_ExclusionItemCount);
+                                this.clblIdentityTracesHeading.Text = string.Format(cResourceManager.LoadString("lblIdentityTracesHeadingSKIPPED"), cGlobal.MainForm.m_ExclusionItemCount);
                             }
                             else
                             {
-                                this.clblIdentityTracesHeading.Text = string.Format(cResourceManager.LoadString("lblIdentityTracesHeadingSKIPPED1"), this.pLdjhmIuBx.m_ExclusionItemCount);
+                                this.clblIdentityTracesHeading.Text = string.Format(cResourceManager.LoadString("lblIdentityTracesHeadingSKIPPED1"), cGlobal.MainForm.m_ExclusionItemCount);
                             }
                         }
                         else
@@ -285,30 +285,30 @@ namespace CalsaDex.UserControls
                 // The counter label shows deleted items when the email difference is non-zero,
                 // skipped items when only num2 is non-zero, and otherwise deleted items under the
                 // "redacted" caption.
-                if (Math.Abs(identitiesFound - cScanner.iScanTaskEmailsProcessed) > 0)
+                if (Math.Abs(identitiesFound - cGlobal.iScanTaskEmailsProcessed) > 0)
                 {
                     this.VLRjWdij3K.Text = cResourceManager.LoadString("lblDeleted");
-                    this.wDVj7ImvXf.Text = this.pLdjhmIuBx.m_DeletedItemCount.ToString();
-                    num5 = this.pLdjhmIuBx.m_DeletedItemCount;
+                    this.wDVj7ImvXf.Text = cGlobal.MainForm.m_DeletedItemCount.ToString();
+                    num5 = cGlobal.MainForm.m_DeletedItemCount;
                 }
                 else if (Math.Abs(num2) > 0)
                 {
-                    this.wDVj7ImvXf.Text = this.pLdjhmIuBx.m_ExclusionItemCount.ToString();
-                    num5 = this.pLdjhmIuBx.m_ExclusionItemCount;
+                    this.wDVj7ImvXf.Text = cGlobal.MainForm.m_ExclusionItemCount.ToString();
+                    num5 = cGlobal.MainForm.m_ExclusionItemCount;
                     this.VLRjWdij3K.Text = cResourceManager.LoadString("lblSkipped");
                 }
                 else
                 {
                     this.VLRjWdij3K.Text = cResourceManager.LoadString("lblRedacted");
-                    this.wDVj7ImvXf.Text = this.pLdjhmIuBx.m_DeletedItemCount.ToString();
-                    num5 = this.pLdjhmIuBx.m_DeletedItemCount;
+                    this.wDVj7ImvXf.Text = cGlobal.MainForm.m_DeletedItemCount.ToString();
+                    num5 = cGlobal.MainForm.m_DeletedItemCount;
                 }
                 // These statics are overwritten with this pass's counts, so every earlier
-                // comparison against cScanner.iScanTaskEmailsProcessed used the value stored by
+                // comparison against cGlobal.iScanTaskEmailsProcessed used the value stored by
                 // the previous call. Calling this twice in a row changes what the second call
                 // shows.
-                cScanner.iScanTaskEmailsProcessed = identitiesFound;
-                cScanner.iScanTaskInfectedFiles = num2;
+                cGlobal.iScanTaskEmailsProcessed = identitiesFound;
+                cGlobal.iScanTaskInfectedFiles = num2;
                 this.ltczUCcoHq.Text = totalItemCount.ToString();
                 // The total shown adds the chosen counter to the found count; for example 4 found
                 // with 3 deleted shows 7.
@@ -317,7 +317,7 @@ namespace CalsaDex.UserControls
                 // Registered copies with days remaining, or the NoTrialString mode, hide
                 // wSKjUkXa7q, move jLvjlA6e8k into its place and set U6PjEbJkyu to a fixed height
                 // of 260.
-                if ((cGlobal.cRegDetails.IsRegistered && (cGlobal.cRegDetails.DaysLeft != 0)) || (cScanner.AppMode == cEnums.AppMode.NoTrialString))
+                if ((cGlobal.cRegDetails.IsRegistered && (cGlobal.cRegDetails.DaysLeft != 0)) || (cGlobal.AppMode == cEnums.AppMode.NoTrialString))
                 {
                     this.wSKjUkXa7q.Visible = false;
                     this.jLvjlA6e8k.Location = this.wSKjUkXa7q.Location;
@@ -340,24 +340,24 @@ namespace CalsaDex.UserControls
             }
             catch (Exception exception)
             {
-                this.juQj6lI5nc.WriteLog(Resource.GetError(Resource.Errors.HOME_UPDATE_ERROR), exception.Message);
+                cGlobal.Logger.WriteLog(Resource.GetError(Resource.Errors.HOME_UPDATE_ERROR), exception.Message);
             }
         }
 
         /// <summary>
-        /// The footer is hidden, and the continue control is shown only when ssaj0TSyUg is
+        /// The footer is hidden, and the continue control is shown only when totalIDCount is
         /// positive.
         /// </summary>
         private void MakeFooterVisible()
         {
             this.cplFooterMain.Visible = false;
-            if (this.ssaj0TSyUg <= 0)
+            if (this.totalIDCount <= 0)
             {
-                this.MakeContinueVisible(false);
+                this.hideBtnFix(false);
             }
             else
             {
-                this.MakeContinueVisible(true);
+                this.hideBtnFix(true);
             }
         }
 
@@ -383,14 +383,14 @@ namespace CalsaDex.UserControls
             if ((vault.VaultMasterTable != null) && (vault.VaultMasterTable.Rows.Count > 0))
             {
                 frmResetMasterPwd resetForm = new frmResetMasterPwd();
-                this.pLdjhmIuBx.ShowExternalForm(resetForm, true);
+                cGlobal.MainForm.ShowExternalForm(resetForm, true);
                 abort = resetForm.DialogResult;
             }
             else
             {
                 frmPersonalInformationWizard form = new frmPersonalInformationWizard(false, false);
                 form.StartPosition = FormStartPosition.CenterParent;
-                this.pLdjhmIuBx.ShowExternalForm(form, true);
+                cGlobal.MainForm.ShowExternalForm(form, true);
                 abort = form.DialogResult;
             }
             // The vault is released before the result is checked, so nothing after this point
@@ -405,9 +405,9 @@ namespace CalsaDex.UserControls
                 {
                     return;
                 }
-                this.pLdjhmIuBx.ShowScreen(2, 2, 0);
-                this.pLdjhmIuBx.cSecureValut.Checked = true;
-                this.Hhczkd2ytV.f_RefreshData();
+                cGlobal.MainForm.ShowScreen(2, 2, 0);
+                cGlobal.MainForm.cSecureValut.Checked = true;
+                this.ucPersonalVault1.f_RefreshData();
             }
         }
     }

@@ -29,13 +29,13 @@ namespace CalsaDex.UserControls
                     {
                         if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "ONE_TIME_FREE_CLEAN_USED")
                         {
-                            pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
+                            cGlobal.MainForm.showAfterOneTimeFreeCleanNag();
                             return;
                         }
                     }
                     else if (ucScanner.ParseDateToTimeInHours() > 24d)
                     {
-                        pLdjhmIuBx.showAfterFreeCleanNag();
+                        cGlobal.MainForm.showAfterFreeCleanNag();
                         return;
                     }
                 }
@@ -44,7 +44,7 @@ namespace CalsaDex.UserControls
                 && ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER
                 && cGlobal.oSQLiteDB.OneTimeFreeCleaning == "ONE_TIME_FREE_CLEAN_USED")
             {
-                pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
+                cGlobal.MainForm.showAfterOneTimeFreeCleanNag();
                 return;
             }
 
@@ -90,7 +90,7 @@ namespace CalsaDex.UserControls
                         // branch sets it back to 0.
                         clujrnoCO5.SelectedIndex = 1;
 
-                        IZb8JYSpOI();
+                        MakeHomeScreenVisible();
 
                         // Loads saved options after the panels are shown, so the checkboxes
                         // reflect installed applications and the stored choices.
@@ -104,14 +104,14 @@ namespace CalsaDex.UserControls
 
                         cbtnBack.Enabled = true;
                         cbtnBack.Visible = true;
-                        D1Qz58UYDE.Visible = false;
+                        cBtnCompleteScan.Visible = false;
                         cbtnBack.Refresh();
-                        ISbz9O9GyK.Text = lang.cResourceManager.LoadString("IDS_SYS_START_SCAN");
+                        cbtnStartScan.Text = lang.cResourceManager.LoadString("txtContinue");
                         is5z6MvIZd.Checked = true;
                         cTabControl.SelectedIndex = 1;
                         cplFooterMain.Visible = true;
                         cplFooterMain.BringToFront();
-                        zhi82RYJr7();
+                        SelectionChange();
                         // Lets the form repaint before a possible automatic scan starts.
                         Application.DoEvents();
                         // Autoscan fires only when the start parameter is present and the click
@@ -132,7 +132,7 @@ namespace CalsaDex.UserControls
                         cNBSummary.Enabled = true;
                         cNBSummary.Visible = true;
 
-                        IZb8JYSpOI();
+                        MakeHomeScreenVisible();
                         lblScanIdentities.Visible = false;
                         lblScanIdentitiesText.Visible = false;
                         linkReadMore.Visible = false;
@@ -149,9 +149,9 @@ namespace CalsaDex.UserControls
                             U1Wz4ux5tE.Visible = false;
                             // Saves the vault grid using the same sender and arguments as this
                             // click.
-                            Hhczkd2ytV.PvCbtnSave_Click(sender, e);
+                            ucPersonalVault1.PvCbtnSave_Click(sender, e);
 
-                            this.CjF8EXREBC();
+                            this.applyScanAreaSelections();
                             LoadLastScanSummary();
                             FillSummaryDetails();
 
@@ -160,7 +160,7 @@ namespace CalsaDex.UserControls
                             frmMains.oCurrentStep = frmMains.enumSetps.enumSFinish;
                             cbtnBack.Visible = false;
                             BGlzL6tQPa.Visible = false;
-                            ISbz9O9GyK.Text = lang.cResourceManager.LoadString("IDS_SYS_CLOSE");
+                            cbtnStartScan.Text = lang.cResourceManager.LoadString("IDS_SYS_CLOSE");
                         }
                         break;
 
@@ -174,7 +174,7 @@ namespace CalsaDex.UserControls
                         cNBSummary.Enabled = false;
                         cNBSummary.Visible = true;
 
-                        IZb8JYSpOI();
+                        MakeHomeScreenVisible();
                         lblScanIdentities.Visible = false;
                         lblScanIdentitiesText.Visible = false;
                         linkReadMore.Visible = false;
@@ -190,19 +190,19 @@ namespace CalsaDex.UserControls
                         cNBScanning.Selected = true;
                         cTabControl.SelectedIndex = 1;
                         clujrnoCO5.SelectedIndex = 0;
-                        ISbz9O9GyK.Visible = false;
-                        qVwzDWQV0s.Visible = true;
+                        cbtnStartScan.Visible = false;
+                        cBtnPrivacyIdScan.Visible = true;
 
                         // Removed-data entries from an earlier pass are cleared before the vault
                         // grid is refreshed, so they don't carry into a new custom scan.
                         ElreTia.cPersonalInformationVault.mRemovedData.Clear();
-                        Hhczkd2ytV.isCustom = true;
+                        ucPersonalVault1.isCustom = true;
                         // The grid is hidden while refreshing and shown again afterwards.
-                        Hhczkd2ytV.PvGvDetails.Visible = false;
-                        Hhczkd2ytV.f_RefreshData();
-                        Hhczkd2ytV.PvGvDetails.Visible = true;
+                        ucPersonalVault1.PvGvDetails.Visible = false;
+                        ucPersonalVault1.f_RefreshData();
+                        ucPersonalVault1.PvGvDetails.Visible = true;
 
-                        Hhczkd2ytV.I8MiF7uSRc.Checked = false;
+                        ucPersonalVault1.I8MiF7uSRc.Checked = false;
 
                         frmMains.oCurrentStep = frmMains.enumSetps.enumSScanType;
                         // Step becomes scan-type, so the next click saves the custom settings.
@@ -241,7 +241,7 @@ namespace CalsaDex.UserControls
                         lblScanIdentities.Visible = true;
                         lblScanIdentitiesText.Visible = true;
                         linkReadMore.Visible = true;
-                        MXg8WERtem();
+                        MakeFooterVisible();
                         cTabControl.SelectedIndex = 0;
                         ScanChildTab.SelectedIndex = 0;
                         // Finish loops back to the scan-area step, not to welcome, so the next
@@ -249,10 +249,10 @@ namespace CalsaDex.UserControls
                         frmMains.oCurrentStep = frmMains.enumSetps.enumSScanArea;
                         cbtnBack.Visible = false;
                         cbtnBack.Refresh();
-                        qVwzDWQV0s.Visible = false;
-                        D1Qz58UYDE.Visible = true;
-                        ISbz9O9GyK.Visible = true;
-                        ISbz9O9GyK.Text = lang.cResourceManager.LoadString("IDS_STARTSCANONLY");
+                        cBtnPrivacyIdScan.Visible = false;
+                        cBtnCompleteScan.Visible = true;
+                        cbtnStartScan.Visible = true;
+                        cbtnStartScan.Text = lang.cResourceManager.LoadString("IDS_STARTSCANONLY");
                         break;
                 }
             }
@@ -260,7 +260,7 @@ namespace CalsaDex.UserControls
             {
                 // Any failure in a step is logged and the click ends; the step may be left partly
                 // applied.
-                juQj6lI5nc.WriteLog("cbtnContinue_Click()", ex.Message);
+                cGlobal.Logger.WriteLog("cbtnContinue_Click()", ex.Message);
             }
         }
 
@@ -273,7 +273,7 @@ namespace CalsaDex.UserControls
             try
             {
                 this.checkInstalledApplications();
-                this.b1x8qfVMkq();
+                this.PopulateVault();
 
                 ElreTia.cScanOptions oScanOptions = new ElreTia.cScanOptions();
 
@@ -334,20 +334,20 @@ namespace CalsaDex.UserControls
                     // Vault-related controls follow the vault-search checkbox loaded above.
                     if (qHNzB2ScDO.Checked)
                     {
-                        this.CYY8QiCdvt(true);
-                        FZb88TVqRA(true);
+                        this.do_EnableDisabled(true);
+                        setExcludeAll(true);
                     }
                     else
                     {
-                        this.CYY8QiCdvt(false);
-                        FZb88TVqRA(false);
+                        this.do_EnableDisabled(false);
+                        setExcludeAll(false);
                     }
 
                     // Saved vault rows are matched to grid rows by the numeric value in cell 2;
                     // rows with no value or no match keep their current cell 4.
                     if (oScanOptions.FileSystemScanOptions.SearchOptions.VaultSearchOptions != null)
                     {
-                        foreach (DataGridViewRow dgRow in K4azboR0jF.Rows)
+                        foreach (DataGridViewRow dgRow in dgvResults.Rows)
                         {
                             if (dgRow.Cells[2].Value != null)
                             {
@@ -361,16 +361,16 @@ namespace CalsaDex.UserControls
                             }
                         }
                     }
-                    this.MAYjAj718c();
+                    this.Vaultchk();
                 }
                 oScanOptions = null;
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog("frmScanWhatToSearch.cs", ex.Message);
+                cGlobal.Logger.WriteLog("frmScanWhatToSearch.cs", ex.Message);
             }
             // Runs even when loading the options failed or threw.
-            this.M8x8z3iWLv();
+            this.setMailOptionState();
         }
 
         /// <summary>
@@ -475,7 +475,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog("frmScanWhatToSearch.cs", ex.Message);
+                cGlobal.Logger.WriteLog("frmScanWhatToSearch.cs", ex.Message);
             }
         }
 
@@ -535,7 +535,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog("clsAdvanceIdentitySecureV3.frmScanProcess.cs", ex.Message);
+                cGlobal.Logger.WriteLog("clsAdvanceIdentitySecureV3.frmScanProcess.cs", ex.Message);
             }
             return bRetVal;
         }
@@ -546,16 +546,16 @@ namespace CalsaDex.UserControls
         /// </summary>
         public void saveCustomVaultInformation()
         {
-            if (Hhczkd2ytV == null)
+            if (ucPersonalVault1 == null)
                 return;
 
-            if (Hhczkd2ytV.PvGvDetails != null)
+            if (ucPersonalVault1.PvGvDetails != null)
             {
 
                 cCustomInformationVault customInformation = new cCustomInformationVault();
                 customInformation.Load();
                 DataTable customTable = new DataTable();
-                foreach (DataGridViewRow kRow in Hhczkd2ytV.PvGvDetails.Rows)
+                foreach (DataGridViewRow kRow in ucPersonalVault1.PvGvDetails.Rows)
                 {
 
                     // Rows with DeleteState false are skipped entirely, so only flagged rows reach

@@ -137,7 +137,7 @@ namespace CalsaDex.UserControls
                         cGlobal.oWhat2Search.ScanOptions.AddToVault = wG9z0EslBT.Checked;
                     }
 
-                    oCSO.SearchInfoFromVault = Hhczkd2ytV.I8MiF7uSRc.Checked;
+                    oCSO.SearchInfoFromVault = ucPersonalVault1.I8MiF7uSRc.Checked;
                     oCSO.GeneralSearchOptions.SocialSecNo = QmmzpUdQ5c.Checked;
                     oCSO.GeneralSearchOptions.CreditCard = U1Wz4ux5tE.Checked;
                     oCSO.GeneralSearchOptions.Telephone = r0uzyvdnpc.Checked;
@@ -146,7 +146,7 @@ namespace CalsaDex.UserControls
                     // Each grid row yields one personal-information type: column 4 is the checked
                     // flag (empty counts as 0), column 2 holds the type id, and column 3 holds the
                     // name used to look the id up when no id has been stored yet.
-                    foreach (DataGridViewRow row in K4azboR0jF.Rows)
+                    foreach (DataGridViewRow row in dgvResults.Rows)
                     {
                         if (row.IsNewRow == false)
                         {
@@ -189,7 +189,7 @@ namespace CalsaDex.UserControls
 
                     // This repeats the vault flag set before the grid loop, so the object assigned
                     // to both option sets below carries the current checkbox state.
-                    oCSO.SearchInfoFromVault = Hhczkd2ytV.I8MiF7uSRc.Checked;
+                    oCSO.SearchInfoFromVault = ucPersonalVault1.I8MiF7uSRc.Checked;
 
                     cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments = EREzwWVITP.Checked;
                     // Both targets receive the same options instance, so a later change made
@@ -212,7 +212,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception ex)
                 {
-                    juQj6lI5nc.WriteLog("ucHome-savecustomscansetting", ex.Message);
+                    cGlobal.Logger.WriteLog("ucHome-savecustomscansetting", ex.Message);
                     retVal = false;
                 }
             }
@@ -253,13 +253,13 @@ namespace CalsaDex.UserControls
                 bool bl__chkVault = false;                
                 // Searching from the vault counts as a personal-data choice only when the vault
                 // holds at least one row.
-                bl__chkVault = Hhczkd2ytV.I8MiF7uSRc.Checked;
+                bl__chkVault = ucPersonalVault1.I8MiF7uSRc.Checked;
 
                 if (bl__chkVault == true)
                 {
                     bl__chkVault = false;
 
-                    if (Hhczkd2ytV.GetVaultDetailRowCount() > 0)
+                    if (ucPersonalVault1.GetVaultDetailRowCount() > 0)
                     {
                         bl__chkVault = true;
                     }
@@ -280,10 +280,10 @@ namespace CalsaDex.UserControls
                     }
                 }
 
-                if (Hhczkd2ytV.I8MiF7uSRc.Checked)
+                if (ucPersonalVault1.I8MiF7uSRc.Checked)
                 {
                     retVal = false;
-                    foreach (DataGridViewRow row in K4azboR0jF.Rows)
+                    foreach (DataGridViewRow row in dgvResults.Rows)
                     {
                         if (row.IsNewRow == false)
                         {
@@ -350,7 +350,7 @@ namespace CalsaDex.UserControls
             }
             catch(Exception x)
             {
-                juQj6lI5nc.WriteLog("ucHome-valid_SelectCategoryStep2", x.Message);
+                cGlobal.Logger.WriteLog("ucHome-valid_SelectCategoryStep2", x.Message);
             }
             return retVal;
         }
@@ -367,31 +367,31 @@ namespace CalsaDex.UserControls
                 oInformationType.Load(true);
                 // The grid is cleared and rebuilt from the type table: column 2 is the id, column
                 // 3 the name and column 1 the value from the third table column.
-                K4azboR0jF.Rows.Clear();
+                dgvResults.Rows.Clear();
                 foreach (DataRow row in oInformationType.PersonalInformationTypeTable.Rows)
                 {
-                    K4azboR0jF.RowCount++;
+                    dgvResults.RowCount++;
                     int intId = Convert.ToInt32(row[0]);
-                    K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[2].Value = intId;
-                    K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[3].Value = row[1];
-                    K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[1].Value = Convert.ToInt32(row[2]);
+                    dgvResults.Rows[dgvResults.RowCount - 1].Cells[2].Value = intId;
+                    dgvResults.Rows[dgvResults.RowCount - 1].Cells[3].Value = row[1];
+                    dgvResults.Rows[dgvResults.RowCount - 1].Cells[1].Value = Convert.ToInt32(row[2]);
                     // Predefined types get a disabled button that cannot delete and read-only
                     // cells; user-defined types keep an enabled button that can delete.
                     if (oInformationType.IsPredefinedPersonalInformationType(intId))
                     {
-                        (K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).Enabled = false;
-                        (K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Disabled;
-                        (K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).DeleteState = false;
-                        K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[2].ReadOnly = true;
-                        K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[3].ReadOnly = true;
-                        K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[1].ReadOnly = true;
-                        K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[0].ReadOnly = true;
+                        (dgvResults.Rows[dgvResults.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).Enabled = false;
+                        (dgvResults.Rows[dgvResults.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Disabled;
+                        (dgvResults.Rows[dgvResults.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).DeleteState = false;
+                        dgvResults.Rows[dgvResults.RowCount - 1].Cells[2].ReadOnly = true;
+                        dgvResults.Rows[dgvResults.RowCount - 1].Cells[3].ReadOnly = true;
+                        dgvResults.Rows[dgvResults.RowCount - 1].Cells[1].ReadOnly = true;
+                        dgvResults.Rows[dgvResults.RowCount - 1].Cells[0].ReadOnly = true;
                     }
                     else
                     {
-                        (K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).DeleteState = true;
-                        (K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).Enabled = true;
-                        (K4azboR0jF.Rows[K4azboR0jF.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Normal;
+                        (dgvResults.Rows[dgvResults.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).DeleteState = true;
+                        (dgvResults.Rows[dgvResults.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).Enabled = true;
+                        (dgvResults.Rows[dgvResults.RowCount - 1].Cells[0] as DataGridViewImageButtonAddCell).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Normal;
                     }
                 }
 
@@ -399,7 +399,7 @@ namespace CalsaDex.UserControls
             }
             catch(Exception x)
             {
-                juQj6lI5nc.WriteLog("ucHome-PopulateVault", x.Message);
+                cGlobal.Logger.WriteLog("ucHome-PopulateVault", x.Message);
             }
         }
         private void SelectionChange() 
@@ -411,8 +411,8 @@ namespace CalsaDex.UserControls
                 // exist and refreshes the file-system options.
                 if (e9tzmqwfJG.Checked) 
                 {
-                    qVwzDWQV0s.Visible = true;
-                    ISbz9O9GyK.Visible = false;
+                    cBtnPrivacyIdScan.Visible = true;
+                    cbtnStartScan.Visible = false;
                     YkwzeTNvWq.Enabled = true;
                     what2search_chkInternetExplorer.Enabled = false;
                     what2search_chkFirefox.Enabled = false;
@@ -433,8 +433,8 @@ namespace CalsaDex.UserControls
                 else 
                 {
                     IsCopyFilesPresent();
-                    qVwzDWQV0s.Visible = false;
-                    ISbz9O9GyK.Visible = true;
+                    cBtnPrivacyIdScan.Visible = false;
+                    cbtnStartScan.Visible = true;
                     YkwzeTNvWq.Enabled = false;
                     qOSzhGQEQd.Enabled = true;
                     YKazavsZk4.Enabled = true;
@@ -444,8 +444,8 @@ namespace CalsaDex.UserControls
                     what2search_chkFileSystem.Enabled = true;
                     what2Search_chkRegsitry.Enabled = true;
                     EREzwWVITP.Enabled = true;
-                    CheckAvailableEmailClient();
-                    CheckAvailableBrowsers();
+                    checkInstalledApplications();
+                    checkInstalledApplications();
                     // The handler is called directly so that controls depending on the file-system
                     // checkbox match its current state.
                     what2search_chkFileSystem_CheckedChanged(what2search_chkFileSystem, new EventArgs());
@@ -453,7 +453,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception x)
             {
-                juQj6lI5nc.WriteLog("ucHome-SelectionChange", x.Message);
+                cGlobal.Logger.WriteLog("ucHome-SelectionChange", x.Message);
             }
         }
 
@@ -468,8 +468,8 @@ namespace CalsaDex.UserControls
                 if (is5z6MvIZd.Checked)
                 {
                     IsCopyFilesPresent();
-                    qVwzDWQV0s.Visible = false;
-                    ISbz9O9GyK.Visible = true;
+                    cBtnPrivacyIdScan.Visible = false;
+                    cbtnStartScan.Visible = true;
                     YkwzeTNvWq.Enabled = false;
                     qOSzhGQEQd.Enabled = true;
                     YKazavsZk4.Enabled = true;
@@ -479,14 +479,14 @@ namespace CalsaDex.UserControls
                     what2search_chkFileSystem.Enabled = true;
                     what2Search_chkRegsitry.Enabled = true;
                     EREzwWVITP.Enabled = true;
-                    CheckAvailableEmailClient();
-                    CheckAvailableBrowsers();
+                    checkInstalledApplications();
+                    checkInstalledApplications();
                     what2search_chkFileSystem_CheckedChanged(what2search_chkFileSystem, new EventArgs());
                 }
             }
             catch(Exception x)
             {
-                juQj6lI5nc.WriteLog("ucHome-isSelectStanderd_CheckedChanged", x.Message);
+                cGlobal.Logger.WriteLog("ucHome-isSelectStanderd_CheckedChanged", x.Message);
             }
         }
 
@@ -548,7 +548,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception Ex)
             {
-                juQj6lI5nc.WriteLog("ucHome-SaveUiSetting", Ex.Message);
+                cGlobal.Logger.WriteLog("ucHome-SaveUiSetting", Ex.Message);
             }
             finally
             {
@@ -616,7 +616,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception Ex)
             {
-                juQj6lI5nc.WriteLog("ucHome-SaveUiSetting_Custom", Ex.Message);
+                cGlobal.Logger.WriteLog("ucHome-SaveUiSetting_Custom", Ex.Message);
             }
             finally
             {
@@ -636,15 +636,15 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                this.K4azboR0jF.Enabled = b;
+                this.dgvResults.Enabled = b;
                 // The scroll bars are switched off and back on so the grid lays them out again
                 // after being enabled or disabled.
-                this.K4azboR0jF.ScrollBars = ScrollBars.None;
-                this.K4azboR0jF.ScrollBars = ScrollBars.Both;
+                this.dgvResults.ScrollBars = ScrollBars.None;
+                this.dgvResults.ScrollBars = ScrollBars.Both;
             }
             catch (Exception Ex)
             {
-                juQj6lI5nc.WriteLog("ucHome-PopulateVault", Ex.Message);
+                cGlobal.Logger.WriteLog("ucHome-PopulateVault", Ex.Message);
             }
         }
 

@@ -1,7 +1,6 @@
 using ElreTia;
 using Microsoft.Win32.TaskScheduler;
 using CalsaDex.lang;
-using CalsaDex.uiLogic;
 using System;
 using System.Data;
 using System.Drawing;
@@ -18,8 +17,8 @@ namespace CalsaDex.UserControls
         /// </summary>
         public static DataTable ExclusionListInRecentScan
         {
-            get { return tcqjajeGMZ; }
-            set { tcqjajeGMZ = value; }
+            get { return dtSpyFixEngineItems; }
+            set { dtSpyFixEngineItems = value; }
         }
 
 
@@ -47,7 +46,7 @@ namespace CalsaDex.UserControls
                             // ahead.
                             if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "false")
                             {
-                                pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
+                                cGlobal.MainForm.showAfterOneTimeFreeCleanNag();
                                 // Returning here shows the upgrade prompt and skips the whole
                                 // scan, including the reset of the exclusion list further down.
                                 return;
@@ -55,7 +54,7 @@ namespace CalsaDex.UserControls
                         }
                         else if (ucScanner.ParseDateToTimeInHours() >24)
                         {
-                            pLdjhmIuBx.showAfterFreeCleanNag();
+                            cGlobal.MainForm.showAfterFreeCleanNag();
                             return;
                         }
                     }
@@ -71,7 +70,7 @@ namespace CalsaDex.UserControls
                             if (cGlobal.oSQLiteDB.OneTimeFreeCleaning == "true")
                             {
 
-                                pLdjhmIuBx.showAfterOneTimeFreeCleanNag();
+                                cGlobal.MainForm.showAfterOneTimeFreeCleanNag();
                                 return;
                             }
                         }
@@ -93,7 +92,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog("Error In registeration check", ex.ToString());
+                cGlobal.Logger.WriteLog("Error In registeration check", ex.ToString());
             }
 
            
@@ -111,8 +110,8 @@ namespace CalsaDex.UserControls
                     // full-scan branch instead of the custom-scan branch.
                     if (cGlobal.PARAM_LIST.Contains(cGlobal.PARAM_AUTOSCAN) || (btnSender != null && btnSender.Name == "cBtnCompleteScan") || (cGlobal.PARAM_LIST.Contains(cGlobal.PARAM_FIRSTINSTALL) && cGlobal.PARAM_LIST.Contains("RerunSilently")))
                     {
-                        IZb8JYSpOI();
-                        RZi8CRxwJT();
+                        MakeHomeScreenVisible();
+                        AddBeatenScannerTracesEntry();
                         cGlobal.ujfGQDPdxQ0 = false;
                         frmMains.oCurrentStep = frmMains.enumSetps.enumSScanArea;
                         cNBResult.Enabled = false;
@@ -127,13 +126,13 @@ namespace CalsaDex.UserControls
                         lblScanIdentitiesText.Visible = false;
                         linkReadMore.Visible = false;
                         e9tzmqwfJG.Checked = true;
-                        zhi82RYJr7();
+                        SelectionChange();
 
                     }
                 }
                 catch (Exception ex)
                 {
-                    juQj6lI5nc.WriteLog("Error In cBtnCompleteScan_Click while **auto cicking start scan btn " + ex.Message);
+                    cGlobal.Logger.WriteLog("Error In cBtnCompleteScan_Click while **auto cicking start scan btn " + ex.Message);
                 }
 
                 // The step read here may have just been changed to enumSScanArea by the block
@@ -152,7 +151,7 @@ namespace CalsaDex.UserControls
 
                         try
                         {
-                            pLdjhmIuBx.LOG__CREATE_LOG_FIRST_TIME = true;
+                            cGlobal.MainForm.LOG__CREATE_LOG_FIRST_TIME = true;
                             IsLastScannedDefault = false;
                             // A custom scan goes on only if its settings are saved. Otherwise
                             // nothing else in this branch runs.
@@ -162,12 +161,12 @@ namespace CalsaDex.UserControls
 
                                 // The exclusion list is taken before row validation, so it is set
                                 // even when validation fails and the method returns early.
-                                ExclusionListInRecentScan = Hhczkd2ytV.excludeItemsList();
+                                ExclusionListInRecentScan = ucPersonalVault1.excludeItemsList();
 
 
-                                if (Hhczkd2ytV.I8MiF7uSRc.Checked == true)
+                                if (ucPersonalVault1.I8MiF7uSRc.Checked == true)
                                 {
-                                    bool scanSelectedItemsCheck = Hhczkd2ytV.RowsValidate();
+                                    bool scanSelectedItemsCheck = ucPersonalVault1.RowsValidate();
                                     if (scanSelectedItemsCheck == false)
                                     {
                                         // Returning here leaves IsAllowFromCustome_Vault
@@ -183,9 +182,9 @@ namespace CalsaDex.UserControls
                                 {
 
                                     startScanning();
-                                    pLdjhmIuBx.ShowScreen(5, 5, 0);
+                                    cGlobal.MainForm.ShowScreen(5, 5, 0);
 
-                                    pLdjhmIuBx.IsLog_CreateLogChecked = pLdjhmIuBx.bCreateLog;
+                                    cGlobal.MainForm.IsLog_CreateLogChecked = cGlobal.MainForm.bCreateLog;
                                     UpdateSummaryPage();
 
                                 }
@@ -197,7 +196,7 @@ namespace CalsaDex.UserControls
                         }
                         catch (Exception ex)
                         {
-                            juQj6lI5nc.WriteLog("Error In cBtnCompleteScan_Click while set LOG__CREATE_LOG_FIRST_TIME ", ex.Message);
+                            cGlobal.Logger.WriteLog("Error In cBtnCompleteScan_Click while set LOG__CREATE_LOG_FIRST_TIME ", ex.Message);
                         }
                         break;
                     #endregion
@@ -206,19 +205,19 @@ namespace CalsaDex.UserControls
                     case frmMains.enumSetps.enumSScanArea:
                         try
                         {
-                            if (pLdjhmIuBx == null)
+                            if (cGlobal.MainForm == null)
                             {
                                 // The parent form is resolved lazily here, because ShowScreen and
                                 // the log flags below need it. If the parent is not a frmMains,
                                 // the calls after the try block throw and are caught by the outer
                                 // handler.
-                                pLdjhmIuBx = this.Parent as frmMains;
+                                cGlobal.MainForm = this.Parent as frmMains;
                             }
-                            pLdjhmIuBx.LOG__CREATE_LOG_FIRST_TIME = true;
+                            cGlobal.MainForm.LOG__CREATE_LOG_FIRST_TIME = true;
                         }
                         catch (Exception ex)
                         {
-                            juQj6lI5nc.WriteLog("Error In cBtnCompleteScan_Click  ", ex.Message);
+                            cGlobal.Logger.WriteLog("Error In cBtnCompleteScan_Click  ", ex.Message);
                         }
 
 
@@ -227,10 +226,10 @@ namespace CalsaDex.UserControls
                         // Full-scan setup has to run before startScanning, and SaveUISetting runs
                         // only after the scan screen is shown. IsLastScannedDefault marks this
                         // scan as the default (non-custom) kind.
-                        uk3jtrovkB();
+                        LoadDefaultScanLocations();
                         startScanning();
-                        pLdjhmIuBx.ShowScreen(5, 5, 0);
-                        pLdjhmIuBx.IsLog_CreateLogChecked = pLdjhmIuBx.bCreateLog;
+                        cGlobal.MainForm.ShowScreen(5, 5, 0);
+                        cGlobal.MainForm.IsLog_CreateLogChecked = cGlobal.MainForm.bCreateLog;
                         SaveUISetting();
                         break;
                     #endregion
@@ -250,7 +249,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog("Error In cBtnCompleteScan_Click ", ex.Message);
+                cGlobal.Logger.WriteLog("Error In cBtnCompleteScan_Click ", ex.Message);
             }
             #endregion
         }
@@ -324,7 +323,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog("Error oninitialize ucHome User Control hideBtnFix" + ex.Message);
+                cGlobal.Logger.WriteLog("Error oninitialize ucHome User Control hideBtnFix" + ex.Message);
             }
 
 
@@ -335,39 +334,39 @@ namespace CalsaDex.UserControls
             {
                 // Balloon tooltips stay up for 5 s, appear after 0.1 s and reshow after 0.5 s.
                 // ShowAlways keeps them working when the control is not focused.
-                WiZjM2s432.AutoPopDelay = 5000;
-                WiZjM2s432.InitialDelay = 100;
-                WiZjM2s432.ReshowDelay = 500;
-                WiZjM2s432.IsBalloon = true;
-                WiZjM2s432.ShowAlways = true;
+                toolTip1.AutoPopDelay = 5000;
+                toolTip1.InitialDelay = 100;
+                toolTip1.ReshowDelay = 500;
+                toolTip1.IsBalloon = true;
+                toolTip1.ShowAlways = true;
                 // Windows 10 reports major version 10, and there the Internet Explorer checkbox
                 // gets the Edge tooltip text. Earlier versions keep the Internet Explorer text.
                 if (System.Environment.OSVersion.Version.Major == 10)
                 {
-                    WiZjM2s432.SetToolTip(this.what2search_chkInternetExplorer, cResourceManager.LoadString("ucHome_what2search_chkEdge_tooltip"));
+                    toolTip1.SetToolTip(this.what2search_chkInternetExplorer, cResourceManager.LoadString("ucHome_what2search_chkEdge_tooltip"));
                 }
                 else
                 {
-                    WiZjM2s432.SetToolTip(this.what2search_chkInternetExplorer, cResourceManager.LoadString("ucHome_what2search_chkInternetExplorer_tooltip"));
+                    toolTip1.SetToolTip(this.what2search_chkInternetExplorer, cResourceManager.LoadString("ucHome_what2search_chkInternetExplorer_tooltip"));
                 }
 
-                WiZjM2s432.SetToolTip(this.what2search_chkFirefox, cResourceManager.LoadString("ucHome_what2search_chkFirefox_tooltip"));
-                WiZjM2s432.SetToolTip(this.what2search_chkChrome, cResourceManager.LoadString("ucHome_what2search_chkChrome_tooltip"));
+                toolTip1.SetToolTip(this.what2search_chkFirefox, cResourceManager.LoadString("ucHome_what2search_chkFirefox_tooltip"));
+                toolTip1.SetToolTip(this.what2search_chkChrome, cResourceManager.LoadString("ucHome_what2search_chkChrome_tooltip"));
 
-                WiZjM2s432.SetToolTip(this.what2search_chkOpera, cResourceManager.LoadString("ucHome_what2search_chkOpera_tooltip"));
-                WiZjM2s432.SetToolTip(this.what2search_chkMicrosoftOutlook, cResourceManager.LoadString("ucHome_what2search_chkOutLook_tooltip"));
-                WiZjM2s432.SetToolTip(this.what2search_chkFileSystem, cResourceManager.LoadString("ucHome_what2search_chkFileSystem_tooltip"));
-                WiZjM2s432.SetToolTip(this.what2Search_chkRegsitry, cResourceManager.LoadString("ucHome_what2Search_chkRegsitry_tooltip"));
-                WiZjM2s432.SetToolTip(this.EREzwWVITP, cResourceManager.LoadString("chk_CrtSidedMesg_tooltip"));
-                WiZjM2s432.SetToolTip(this.U1Wz4ux5tE, cResourceManager.LoadString("ucHome_EnableSummaryAfterCompleting_tooltip"));
-                WiZjM2s432.SetToolTip(this.QmmzpUdQ5c, cResourceManager.LoadString("chkExcludeCritical_tooltip"));
-                WiZjM2s432.SetToolTip(this.r0uzyvdnpc, cResourceManager.LoadString("CheckScheduleIfFound_tooltip"));
-                WiZjM2s432.SetToolTip(this.qHNzB2ScDO, cResourceManager.LoadString("ucHome_cCheck_tooltip"));
-                WiZjM2s432.SetToolTip(this.wG9z0EslBT, cResourceManager.LoadString("chk_ShredWipe_tooltip"));
+                toolTip1.SetToolTip(this.what2search_chkOpera, cResourceManager.LoadString("ucHome_what2search_chkOpera_tooltip"));
+                toolTip1.SetToolTip(this.what2search_chkMicrosoftOutlook, cResourceManager.LoadString("ucHome_what2search_chkOutLook_tooltip"));
+                toolTip1.SetToolTip(this.what2search_chkFileSystem, cResourceManager.LoadString("ucHome_what2search_chkFileSystem_tooltip"));
+                toolTip1.SetToolTip(this.what2Search_chkRegsitry, cResourceManager.LoadString("ucHome_what2Search_chkRegsitry_tooltip"));
+                toolTip1.SetToolTip(this.EREzwWVITP, cResourceManager.LoadString("chk_CrtSidedMesg_tooltip"));
+                toolTip1.SetToolTip(this.U1Wz4ux5tE, cResourceManager.LoadString("ucHome_EnableSummaryAfterCompleting_tooltip"));
+                toolTip1.SetToolTip(this.QmmzpUdQ5c, cResourceManager.LoadString("chkExcludeCritical_tooltip"));
+                toolTip1.SetToolTip(this.r0uzyvdnpc, cResourceManager.LoadString("CheckScheduleIfFound_tooltip"));
+                toolTip1.SetToolTip(this.qHNzB2ScDO, cResourceManager.LoadString("ucHome_cCheck_tooltip"));
+                toolTip1.SetToolTip(this.wG9z0EslBT, cResourceManager.LoadString("chk_ShredWipe_tooltip"));
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog("Error oninitialize ucHome User Control", ex.Message);
+                cGlobal.Logger.WriteLog("Error oninitialize ucHome User Control", ex.Message);
             }
         }
 
@@ -384,9 +383,9 @@ namespace CalsaDex.UserControls
 
                 cplFooterMain.Visible = false;
                 LoadLastScanSummary();
-                // ssaj0TSyUg is read after LoadLastScanSummary, so that call must come first. A
+                // totalIDCount is read after LoadLastScanSummary, so that call must come first. A
                 // value below 1 hides the fix button.
-                if (ssaj0TSyUg < 1)
+                if (totalIDCount < 1)
                 {
                     hideBtnFix(false);
                 }
@@ -399,7 +398,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog("Error oninitialize ucHome User Control", ex.Message);
+                cGlobal.Logger.WriteLog("Error oninitialize ucHome User Control", ex.Message);
             }
 
         }
@@ -438,15 +437,15 @@ namespace CalsaDex.UserControls
                         cNBWhatToSearch.Enabled = true;
                         cNBWhatToSearch.Visible = true;
 
-                        IZb8JYSpOI();
+                        MakeHomeScreenVisible();
                         cTabControl.SelectedIndex = 1;
                         clujrnoCO5.SelectedIndex = 1;
                         frmMains.oCurrentStep = frmMains.enumSetps.enumSScanArea;
                         cNBResult.Selected = true;
                         cbtnBack.Visible = true;
 
-                        ISbz9O9GyK.Visible = true;
-                        qVwzDWQV0s.Visible = false;
+                        cbtnStartScan.Visible = true;
+                        cBtnPrivacyIdScan.Visible = false;
 
 
                         break;
@@ -468,7 +467,7 @@ namespace CalsaDex.UserControls
                         lblScanIdentitiesText.Visible = true;
                         linkReadMore.Visible = true;
 
-                        MXg8WERtem();
+                        MakeFooterVisible();
 
                         cTabControl.SelectedIndex = 0;
                         clujrnoCO5.SelectedIndex = 0;
@@ -476,8 +475,8 @@ namespace CalsaDex.UserControls
                         frmMains.oCurrentStep = frmMains.enumSetps.enumSWelcome;
                         cbtnBack.Visible = false;
                         cbtnBack.Refresh();
-                        ISbz9O9GyK.Visible = true;
-                        qVwzDWQV0s.Visible = false;
+                        cbtnStartScan.Visible = true;
+                        cBtnPrivacyIdScan.Visible = false;
                         break;
                     #endregion
 
@@ -514,7 +513,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                juQj6lI5nc.WriteLog("Error In Onclick cNavigateButton ", ex.Message);
+                cGlobal.Logger.WriteLog("Error In Onclick cNavigateButton ", ex.Message);
             }
         }
 
@@ -532,7 +531,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception err)
             {
-                juQj6lI5nc.WriteLog("Error In what2search_chkFileSystem_CheckedChanged ", err.Message);
+                cGlobal.Logger.WriteLog("Error In what2search_chkFileSystem_CheckedChanged ", err.Message);
             }
         }
         /// <summary>
@@ -545,14 +544,14 @@ namespace CalsaDex.UserControls
             {
                 if (bExclude == false)
                 {
-                    foreach (DataGridViewRow row in K4azboR0jF.Rows)
+                    foreach (DataGridViewRow row in dgvResults.Rows)
                     {
                         row.Cells[4].Value = 0;
                     }
                 }
                 else
                 {
-                    foreach (DataGridViewRow row in K4azboR0jF.Rows)
+                    foreach (DataGridViewRow row in dgvResults.Rows)
                     {
                         row.Cells[4].Value = 1;
                     }
@@ -562,7 +561,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception err)
             {
-                juQj6lI5nc.WriteLog("Error In cRadioButton1_CheckedChanged ", err.Message);
+                cGlobal.Logger.WriteLog("Error In cRadioButton1_CheckedChanged ", err.Message);
             }
         }
 
@@ -576,12 +575,12 @@ namespace CalsaDex.UserControls
                 // Columns are cleared first so that calling this again does not duplicate them.
                 // The resulting order is Add(0), SensitivityLevel(1), srchPath(2), Type(3),
                 // Checkex(4), and other code indexes cells by these positions.
-                K4azboR0jF.Columns.Clear();
+                dgvResults.Columns.Clear();
                 DataGridViewImageButtonAddColumn check = new DataGridViewImageButtonAddColumn();
 
                 check.Name = "Add";
                 check.HeaderText = "";
-                K4azboR0jF.Columns.Add(check);
+                dgvResults.Columns.Add(check);
                 check.Width = 20;
                 DataGridViewComboBoxColumn com = new DataGridViewComboBoxColumn();
                 com.Name = "SensitivityLevel";
@@ -591,24 +590,24 @@ namespace CalsaDex.UserControls
                 com.ValueMember = "Value";
 
 
-                K4azboR0jF.Columns.Add(com);
+                dgvResults.Columns.Add(com);
                 com.Width = 130;
                 com.Visible = false;
                 int c = -1;
-                c = K4azboR0jF.Columns.Add("srchPath", "srchPath");
-                K4azboR0jF.Columns[c].Visible = false;
-                c = K4azboR0jF.Columns.Add("Type", "Identity Categories");
-                K4azboR0jF.Columns[c].Width = 382;
+                c = dgvResults.Columns.Add("srchPath", "srchPath");
+                dgvResults.Columns[c].Visible = false;
+                c = dgvResults.Columns.Add("Type", "Identity Categories");
+                dgvResults.Columns[c].Width = 382;
                 DataGridViewCheckBoxColumn Chk = new DataGridViewCheckBoxColumn();
                 Chk.Name = "Checkex";
                 Chk.HeaderText = "Exclude";
                 Chk.Width = 68;
-                K4azboR0jF.Columns.Add(Chk);
+                dgvResults.Columns.Add(Chk);
             }
             catch (Exception e)
             {
 
-                juQj6lI5nc.WriteLog("dataGridViewSetting", e.Message);
+                cGlobal.Logger.WriteLog("dataGridViewSetting", e.Message);
             }
         }
         private DataTable cmbDatasource()
@@ -651,7 +650,7 @@ namespace CalsaDex.UserControls
             catch (Exception e)
             {
 
-                juQj6lI5nc.WriteLog("cmbDatasource", e.Message);
+                cGlobal.Logger.WriteLog("cmbDatasource", e.Message);
             }
             // If building the table fails partway, the table is still returned with whatever rows
             // were added before the failure.
@@ -687,7 +686,7 @@ namespace CalsaDex.UserControls
             catch (Exception e)
             {
 
-                juQj6lI5nc.WriteLog("GetLastSetting1", e.Message);
+                cGlobal.Logger.WriteLog("GetLastSetting1", e.Message);
             }
         }
         #endregion
@@ -712,7 +711,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception err)
             {
-                juQj6lI5nc.WriteLog("Error In setMailOptionState ", err.Message);
+                cGlobal.Logger.WriteLog("Error In setMailOptionState ", err.Message);
             }
         }
         #endregion

@@ -80,7 +80,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oLogger.WriteLog("Exception LoadDefaultScanLocations (Main Form)", ex.Message);
+                cGlobal.Logger.WriteLog("Exception LoadDefaultScanLocations (Main Form)", ex.Message);
             }
         }
 
@@ -92,7 +92,7 @@ namespace CalsaDex.UserControls
         {
             this.rdFileSystemOnlyHome.CheckedChanged -= rdFileSystemOnlyHome_CheckedChanged;
             rdFileSystemOnlyHome.Checked = false;
-            lblWhat2SearchLocation_LinkClicked();
+            lblWhat2SearchLocation_LinkClicked(null, null);
             this.rdFileSystemOnlyHome.CheckedChanged += rdFileSystemOnlyHome_CheckedChanged;
         }
 
@@ -104,7 +104,7 @@ namespace CalsaDex.UserControls
         {
             this.rdDesktopOnlyHome.CheckedChanged -= rdDesktopOnlyHome_CheckedChanged;
             rdDesktopOnlyHome.Checked = false;
-            lblWhat2SearchLocation_LinkClicked();
+            lblWhat2SearchLocation_LinkClicked(null, null);
             this.rdDesktopOnlyHome.CheckedChanged += rdDesktopOnlyHome_CheckedChanged;
         }
 
@@ -117,17 +117,17 @@ namespace CalsaDex.UserControls
                 if (CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == "EN")
                 {
                     var What2SearchLocation = new frmWhat2SearchLocation();
-                    fNewMain.ShowExternalForm(What2SearchLocation, true);
+                    cGlobal.MainForm.ShowExternalForm(What2SearchLocation, true);
                 }
                 else
                 {
                     var What2SearchLocation_multi = new frmWhat2SearchLocation_Multi();
-                    fNewMain.ShowExternalForm(What2SearchLocation_multi, true);
+                    cGlobal.MainForm.ShowExternalForm(What2SearchLocation_multi, true);
                 }
             }
             catch (Exception ex)
             {
-                oLogger.WriteLog("Exception lblWhat2SearchLocation_LinkClicked", ex.Message);
+                cGlobal.Logger.WriteLog("Exception lblWhat2SearchLocation_LinkClicked", ex.Message);
             }
         } //lblWhat2SearchLocation_LinkClicked
 
@@ -136,13 +136,13 @@ namespace CalsaDex.UserControls
             try
             {
                 // Starts a new copy of the application with the /Settings switch, then sends this
-                // window back to its home page. If fNewMain is still unset, the parent control is
+                // window back to its home page. If cGlobal.MainForm is still unset, the parent control is
                 // used in its place.
-                System.Diagnostics.Process.Start(GlobalModule.BuildCommand(Application.ExecutablePath, "/Settings"));
-                if (fNewMain == null)
-                    fNewMain = (frmMains)this.Parent;
+                System.Diagnostics.Process.Start(cGlobal.BuildCommand(Application.ExecutablePath, "/Settings"));
+                if (cGlobal.MainForm == null)
+                    cGlobal.MainForm = (frmMains)this.Parent;
 
-                fNewMain.ShowHomePage(null, null);
+                cGlobal.MainForm.ShowHomePage(null, null);
             }
             catch (Exception ex)
             {
@@ -152,8 +152,8 @@ namespace CalsaDex.UserControls
 
         private void lnkCurrentScanSettings_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            fNewMain.ShowScreen(3, (int)CalsaDex.frmMains.eMainPageTabOption.OPTIONSETTINGS, (int)CalsaDex.frmMains.eSettingSubpage.PROGRAMSETTINGSSCAN);
-            fNewMain.cSetting.Checked = true;
+            cGlobal.MainForm.ShowScreen(3, (int)CalsaDex.frmMains.eMainPageTabOption.OPTIONSETTINGS, (int)CalsaDex.frmMains.eSettingSubpage.PROGRAMSETTINGSSCAN);
+            cGlobal.MainForm.cSetting.Checked = true;
         } //lnkCurrentScanSettings_LinkClicked
 
         private void cmdHomePageScan_Click(object sender, EventArgs e)
@@ -161,13 +161,13 @@ namespace CalsaDex.UserControls
 
             // The scan runs in a separate process, so this click returns without waiting for the
             // scan to end.
-            System.Diagnostics.Process.Start(GlobalModule.BuildFilePath(Application.ExecutablePath, "SCAN_COMMAND"));
+            System.Diagnostics.Process.Start(cGlobal.BuildCommand(Application.ExecutablePath, "SCAN_COMMAND"));
 
         } //cmdHomePageScan_Click
 
         private void cmdHomePageScanWhatsAppDB_Click(object sender, EventArgs e)
         {
-            fNewMain.cScan_Click(null, null);
+            cGlobal.MainForm.cScan_Click(null, null);
         }
 
         private void ucHome_Paint(object sender, PaintEventArgs e)
@@ -183,14 +183,14 @@ namespace CalsaDex.UserControls
 
         private void rdSystemIdentitiesfiles_CheckedChanged(object sender, EventArgs e)
         {
-            UpdateScanLocationOptions();
+            what2search_chkFileSystem_CheckedChanged(sender, e);
         }
 
         
 
         private void rdMSOutlook_CheckedChanged(object sender, EventArgs e)
         {
-            UpdateScanLocationOptions();
+            what2search_chkFileSystem_CheckedChanged(sender, e);
         }
 
         protected override void Dispose(bool disposing)

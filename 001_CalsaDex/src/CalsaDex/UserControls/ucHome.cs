@@ -219,7 +219,7 @@ namespace CalsaDex.UserControls
             // Fonts are applied before the grid is set up and before the texts are loaded, so
             // these steps work on fully created controls.
             setFonts();
-            InitGrid();
+            dataGridViewSetting();
             this.setUpgradePanelImages();
             // Both tab controls start on their first page, so the control always opens on the home
             // page and the scan welcome page, whatever the designer last had selected.
