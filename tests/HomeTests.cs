@@ -1,0 +1,93 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using CalsaDex.UserControls;
+using ElreTia;
+using Xunit;
+
+namespace CalsaDex.Tests
+{
+    public class HomeTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        static void Click(Control c) => typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
+
+        static frmMains Main()
+        {
+            cGlobal.InitFonts();
+            cGlobal.bSkipAutoScan = true;
+            frmMains main = new frmMains();
+            main.Show();
+            main.ShowScreen(1, 1, 0);
+            return main;
+        }
+
+        static frmMains Home()
+        {
+            frmMains main = Main();
+            Click(Get<Control>(main.oHomeUI, "btnHomeScan"));
+            Assert.Equal(frmMains.enumSetps.enumSScanArea, frmMains.oCurrentStep);
+            return main;
+        }
+
+        [Fact]
+        public void WizardSavesTheChosenAreasThroughScanOptions()
+        {
+            frmMains main = Home();
+            ucHome home = main.oHomeUI;
+            home.what2search_chkInternetExplorer.Checked = false;
+            home.what2search_chkMicrosoftOutlook.Checked = false;
+            home.what2search_chkFileSystem.Checked = true;
+            home.what2Search_chkRegsitry.Checked = true;
+            Click(Get<Control>(home, "cbtnStartScan"));
+            Assert.Equal(frmMains.enumSetps.enumSScanType, frmMains.oCurrentStep);
+            Get<CheckBox>(home, "U1Wz4ux5tE").Checked = true;
+            Assert.True(home.SaveCustomScanSettings());
+            cScanOptions saved = new cScanOptions();
+            Assert.True(saved.Load());
+            Assert.True(saved.FileSystem && saved.Registry);
+            Assert.False(saved.InternetExplorer || saved.Outlook);
+            main.Close();
+        }
+
+        [Fact]
+        public void ScanHandsOverToTheScanner()
+        {
+            frmMains main = Home();
+            Get<RadioButton>(main.oHomeUI, "e9tzmqwfJG").Checked = true;
+            Click(Get<Control>(main.oHomeUI, "cBtnPrivacyIdScan"));
+            Assert.NotNull(cGlobal.oWhat2Search.ScanOptions);
+            Assert.True(main.oScannerUI.Visible);
+            Assert.False(main.oHomeUI.Visible);
+            main.Close();
+        }
+
+        [Fact]
+        public void LastScanSummaryShowsAfterAScan()
+        {
+            frmMains main = Main();
+            using (cData db = new cData())
+            {
+                if (!db.IsDatabaseExists()) db.CreateDatabase();
+                db.OpenDatabase();
+                db.oSQLitecommand.CommandText = "Create Table If Not Exists last_scan_summary (item_count INTEGER, del_item_count INTEGER, redact_item_count INTEGER, enc_item_count INTEGER, date_time TEXT, exc_item_count INTEGER)";
+                db.oSQLitecommand.ExecuteNonQuery();
+                db.oSQLitecommand.CommandText = "Delete From last_scan_summary";
+                db.oSQLitecommand.ExecuteNonQuery();
+                db.oSQLitecommand.CommandText = "Insert Into last_scan_summary Values (@n, 1, 0, 0, @d, 0)";
+                db.oSQLitecommand.Parameters.AddWithValue("@n", 3);
+                db.oSQLitecommand.Parameters.AddWithValue("@d", DateTime.Now.ToString(cGlobal.dateDBFormat));
+                db.oSQLitecommand.ExecuteNonQuery();
+                db.oSQLiteConnection.Close();
+            }
+            main.ShowScreen(1, 1, 1);
+            ucHome home = main.oHomeUI;
+            Assert.Equal(3, main.m_TotalItemCount);
+            Assert.Equal(string.Format(lang.cResourceManager.LoadString("Strings.Summarytextid"), 3), Get<Label>(home, "lblSummary").Text);
+            Assert.Equal(3, home.ScanChildTab.SelectedIndex);
+            Assert.True(home.clblIdentityTracesHeading.Visible);
+            main.Close();
+        }
+    }
+}
