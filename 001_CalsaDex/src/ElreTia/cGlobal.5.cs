@@ -117,7 +117,7 @@ namespace ElreTia
             bLoading, bLaunchRefresh, bFirstDashboardScreenDisplay = true, bCleanInProgress, bScanRunning, RefreshOnComplete,
             IsPopupActive, IsStartupScan, UserActed, bOnlyScan25Per, bAPCOfferAccepted, bASPOfferAccepted, bPROfferAccepted,
             bCanShowFreeEditionPrompt, bFreeEditionApplied, bRegistrationChanged, bIsPBUtilitiesPresent, bIsRedemptionDllUnRegistered,
-            giBTAI3SEMw, vgDTAu55OTC, bSuppressJavaScriptError = true, IsAllowFromCustome_Vault, IsDeleteFromVaut, IsSME, bSNG,
+            giBTAI3SEMw, vgDTAu55OTC, bSuppressJavaScriptError = true, IsAllowFromCustome_Vault = true, IsDeleteFromVaut, IsSME, bSNG,
             FirstTimeCustomClick = true, ShowInformation, IsIndividual1Block, bPreview, bSilent, bShowResultPopup, bCleanerOptionsOnly,
             m_ExitCleaner, m_LoadGlaseCleanerOptions, m_ShowIconInSystemTray, m_MinimizeToTray, m_blnCleanerWinPopup, bShowPrvOrOpt,
             I2tGQlpLBbJ, zDPGQRZSNGn, ujfGQDPdxQ0, eVTGQo035M5, H8SGQNSsTJt, fiuGQb6FGLs, wW7GQprYCAZ, aKPGQgxsnT0, kQDGQwiaZQO,

@@ -13,14 +13,13 @@ namespace CalsaDex.UserControls
         }
 
         /// <summary>
-        /// Readies the scan that ShowScreen(5, 5, 0) runs from cGlobal.oWhat2Search.
+        /// Marks the scan that ShowScreen(5, 5, 0) runs from cGlobal.oWhat2Search as running; the
+        /// scanner clears the mark when it ends. The vault prompt waits meanwhile.
         /// </summary>
         private void startScanning()
         {
             PvTimer.Stop();
-            cGlobal.bSkipAutoScan = false;
-            if (cGlobal.oWhat2Search == null)
-                LoadDefaultScanLocations();
+            cGlobal.bScanRunning = true;
         }
 
         /// <summary>

@@ -52,8 +52,9 @@ namespace CalsaDex.UserControls
                 
                 // Inserted at index 0, so the saved exclusions come ahead of any folders already
                 // in the list; each call of this method inserts them again, and repeated calls can
-                // leave duplicate entries.
-                cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList.InsertRange(0, oTempScanOptions.FileSystemScanOptions.ExcludeFolderList);
+                // leave duplicate entries. Nothing saved yet leaves nothing to insert.
+                if (oTempScanOptions.FileSystemScanOptions != null)
+                    cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList.InsertRange(0, oTempScanOptions.FileSystemScanOptions.ExcludeFolderList);
                 oTempScanOptions.Dispose();
                 oTempScanOptions = null;
 
