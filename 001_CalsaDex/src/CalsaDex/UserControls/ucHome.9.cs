@@ -143,7 +143,7 @@ namespace CalsaDex.UserControls
                 if (cGlobal.MainForm == null)
                     cGlobal.MainForm = (frmMains)this.Parent;
 
-                cGlobal.MainForm.ShowHomePage(null, null);
+                cGlobal.MainForm.HomeNavigationItemChanged(null, null);
             }
             catch (Exception ex)
             {
