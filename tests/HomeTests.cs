@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using CalsaDex.UserControls;
@@ -13,9 +14,18 @@ namespace CalsaDex.Tests
         static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         static void Click(Control c) => typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
 
+        // Readies language and fonts as Program.Main does, with the INI beside the tests.
         static frmMains Main()
         {
-            cGlobal.InitFonts();
+            lang.cScanSettings oScan = lang.cGlobalSettings.oScanSettings;
+            if (oScan.CurrentLangSettings == null)
+            {
+                oScan.CurrentLangSettings = new lang.cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "English.ini"),
+                    "English", "Arial", 0, lang.cLanguageSettings.LanguageIdentifier.Lang_English, null, "english_flag") { CountryAbbv = "us" };
+                oScan.LanguageDetails.Add(oScan.CurrentLangSettings);
+                lang.cResourceManager.LoadStringsFromIni(oScan.CurrentLangSettings);
+                cGlobal.InitFonts();
+            }
             cGlobal.bSkipAutoScan = true;
             frmMains main = new frmMains();
             main.Show();
