@@ -122,7 +122,7 @@ namespace ElreTia
         {
             m_oLogger.Logging = cGlobal.Logging;
             m_oLogger.Area = cGlobal.Area;
-            m_oLogger.ClassName = cConstants.rl2yr4l5DnW("+2" +
+            m_oLogger.ClassName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("+2" +
                                                           "1@>;0F:" +
                                                           "38B:5="); 
         }
@@ -160,7 +160,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                m_oLogger.WriteLog(cConstants.rl2yr4l5DnW("X1W\\eaY\\]q"),
+                m_oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("X1W\\eaY\\]q"),
                     ex.Message);
             }
         }
@@ -228,7 +228,7 @@ namespace ElreTia
                         mergeString = Regex.Escape(aContent);
                         if (!string.IsNullOrEmpty(mergePattern))
                         {
-                            mergePattern = mergePattern + cConstants.rl2yr4l5DnW("x") + mergeString;
+                            mergePattern = mergePattern + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("x") + mergeString;
                         }
                         else
                         {
@@ -338,7 +338,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                m_oLogger.WriteLog(cConstants.rl2yr4l5DnW("80B=5=XK3;8H:FX3:="),
+                m_oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("80B=5=XK3;8H:FX3:="),
                           ex.Message);
                 success = false;
             }
@@ -412,7 +412,7 @@ namespace ElreTia
                         // repeated calls on one instance extend the earlier pattern.
                         if (!string.IsNullOrEmpty(this.mergePattern))
                         {
-                            this.mergePattern = this.mergePattern + cConstants.rl2yr4l5DnW("x") + mergeString;
+                            this.mergePattern = this.mergePattern + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("x") + mergeString;
                         }
                         else
                         {
@@ -428,7 +428,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                m_oLogger.WriteLog(cConstants.rl2yr4l5DnW("vqrr~kxky0_~~oq:5=9>FX6>F"),
+                m_oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("vqrr~kxky0_~~oq:5=9>FX6>F"),
                     ex.Message);
                 success = false;
             }
@@ -451,8 +451,8 @@ namespace ElreTia
                 xmlDocument.PreserveWhitespace = true;
                 xmlDocument.Load(m_filePathName);
                 XmlNamespaceManager xmlNamespaceManager = new XmlNamespaceManager(xmlDocument.NameTable);
-                xmlNamespaceManager.AddNamespace(cConstants.rl2yr4l5DnW("w"), cConstants.rl2yr4l5DnW("wDD0>2eB:<>2<tgX3Vj^1BSZ|X=?|D1"));
-                XmlNode xmlNode = xmlDocument.DocumentElement.SelectSingleNode(cConstants.rl2yr4l5DnW("_0Rssu_23342:"), xmlNamespaceManager);
+                xmlNamespaceManager.AddNamespace(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("w"), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("wDD0>2eB:<>2<tgX3Vj^1BSZ|X=?|D1"));
+                XmlNode xmlNode = xmlDocument.DocumentElement.SelectSingleNode(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("_0Rssu_23342:"), xmlNamespaceManager);
                 if (xmlNode == null)
                 {
                     return false;
@@ -465,7 +465,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                m_oLogger.WriteLog(cConstants.rl2yr4l5DnW("X1W\\eaY\\][h]Wb\\VaabQ"),
+                m_oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("X1W\\eaY\\][h]Wb\\VaabQ"),
                     ex.Message);
                 flag = false;
             }
@@ -550,7 +550,7 @@ namespace ElreTia
                 }
                 catch (Exception ex)
                 {
-                    m_oLogger.WriteLog(cConstants.rl2yr4l5DnW("x4~{4}5{8EjCA?3FCtm="),
+                    m_oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("x4~{4}5{8EjCA?3FCtm="),
                         ex.Message);
                     success = false;
                 }
@@ -576,7 +576,7 @@ namespace ElreTia
                         // This branch runs for the last child of its parent when that child has
                         // the given local name. It flushes the text gathered so far before that
                         // node is handled.
-                        if (xmlNode.LocalName.Equals(cConstants.rl2yr4l5DnW("x4~{4}5{8EjG9@6:GBYt")) && xmlNode.NodeType == XmlNodeType.Element && xmlNode.NextSibling == null)
+                        if (xmlNode.LocalName.Equals(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("x4~{4}5{8EjG9@6:GBYt")) && xmlNode.NodeType == XmlNodeType.Element && xmlNode.NextSibling == null)
                         {
                             progresscount++;
                             if (this.m_oRelative != null)
@@ -595,7 +595,7 @@ namespace ElreTia
                         if (xmlNode.NodeType == XmlNodeType.Element)
                         {
                             string localName = xmlNode.LocalName;
-                            if (localName == cConstants.rl2yr4l5DnW("@2{xwv~tq3ue"))
+                            if (localName == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("@2{xwv~tq3ue"))
                             {
                                 // The paragraph text is the concatenation of its pieces, and
                                 // lstData keeps each piece separately in document order.
@@ -606,7 +606,7 @@ namespace ElreTia
                                 // children are rewritten once the collected text is redacted.
                                 this.m_oRelative = oParent.ParentNode;
                             }
-                            else if (localName == cConstants.rl2yr4l5DnW("=dwqtek~0z") || localName == cConstants.rl2yr4l5DnW("epqr~})*"))
+                            else if (localName == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("=dwqtek~0z") || localName == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("epqr~})*"))
                             {
                                 // Line and tab style elements add a placeholder piece. This keeps
                                 // the character offsets of the concatenated text aligned with the
@@ -614,12 +614,12 @@ namespace ElreTia
                                 this.documentXmlData = this.documentXmlData + Environment.NewLine;
                                 this.lstData.Add(Environment.NewLine);
                             }
-                            else if (localName == cConstants.rl2yr4l5DnW("~3}rs}20"))
+                            else if (localName == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("~3}rs}20"))
                             {
-                                this.documentXmlData = this.documentXmlData + cConstants.rl2yr4l5DnW(" ");
-                                this.lstData.Add(cConstants.rl2yr4l5DnW(" "));
+                                this.documentXmlData = this.documentXmlData + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(" ");
+                                this.lstData.Add(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(" "));
                             }
-                            else if (localName == cConstants.rl2yr4l5DnW("0tvu1t3r6w"))
+                            else if (localName == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("0tvu1t3r6w"))
                             {
                                 this.progresscount++;
                                 if (this.m_oRelative != null)
@@ -647,7 +647,7 @@ namespace ElreTia
                 }
                 catch (Exception ex)
                 {
-                    m_oLogger.WriteLog(cConstants.rl2yr4l5DnW("s=\"F"),
+                    m_oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("s=\"F"),
                         ex.Message);
                 }
             }
@@ -669,7 +669,7 @@ namespace ElreTia
                     if (xmlNode.NodeType == XmlNodeType.Element)
                     {
                         string localName = xmlNode.LocalName;
-                        if (localName == cConstants.rl2yr4l5DnW("r1c`ah_edUWhh]%$$.&0+-2+01\"$2562/") || localName == cConstants.rl2yr4l5DnW("k<fgfaibF@poqf*))&/*-,01+"))
+                        if (localName == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("r1c`ah_edUWhh]%$$.&0+-2+01\"$2562/") || localName == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("k<fgfaibF@poqf*))&/*-,01+"))
                         {
                             string newLine = Environment.NewLine;
                             // A node is overwritten only when the stored piece equals what the
@@ -684,16 +684,16 @@ namespace ElreTia
                             // TraverseNode added pieces.
                             this.count++;
                         }
-                        else if (localName == cConstants.rl2yr4l5DnW("~59"))
+                        else if (localName == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("~59"))
                         {
-                            string space = cConstants.rl2yr4l5DnW(" ");
+                            string space = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(" ");
                             if (this.lstData[count] == space && this.lstData[count] != this.d_Data[count])
                             {
                                 xmlNode.InnerText = this.d_Data[count];
                             }
                             this.count++;
                         }
-                        else if (localName == cConstants.rl2yr4l5DnW("0tvu1t3r6w"))
+                        else if (localName == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("0tvu1t3r6w"))
                         {
                             if (this.lstData[count] == xmlNode.InnerText && this.lstData[count] != d_Data[count])
                             {
@@ -710,7 +710,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                m_oLogger.WriteLog(cConstants.rl2yr4l5DnW("X~asxu3se{07/svzzk\"k3svyyub2tr|zy6"),
+                m_oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("X~asxu3se{07/svzzk\"k3svyyub2tr|zy6"),
                     ex.Message);
             }
             // Exceptions are logged and swallowed here, so callers always receive true.
@@ -774,7 +774,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
-                m_oLogger.WriteLog(cConstants.rl2yr4l5DnW("b_c`e0gfdd{xt*%w`}~ac\"$"),
+                m_oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK("b_c`e0gfdd{xt*%w`}~ac\"$"),
                     ex.Message);
             }
             return success;

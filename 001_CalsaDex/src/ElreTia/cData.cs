@@ -335,8 +335,8 @@ namespace ElreTia
             try
             {
                 // Path.Combine throws on a null part. That is caught, so the method returns false
-                // instead of throwing.
-                sFilepathName = Path.Combine(m_DatabasePath, m_DatabaseName);
+                // instead of throwing. The suffix is the one the connection string adds.
+                sFilepathName = Path.Combine(m_DatabasePath, m_DatabaseName) + m_ConnectionString;
                 bReturn = IsDatabaseExists(sFilepathName);
             }
             catch (Exception ex)
@@ -784,10 +784,12 @@ namespace ElreTia
         #endregion
 
         /// <summary>
-        /// The flag is not used, so finalization and explicit disposal release the same members.
+        /// Finalization leaves the members to their own finalizers: callers may have disposed the
+        /// connection already, and closing it again from the finalizer thread would throw.
         /// </summary>
         private void Dispose(bool b)
         {
+            if (!b) return;
             if (m_oSQLiteCommand != null)
             {
                 m_oSQLiteCommand.Dispose();

@@ -1124,9 +1124,9 @@ namespace ElreTia
                 oCompress = new cFolderCompress();
                 // The entry is replaced only when this path exists inside the archive. Otherwise
                 // nothing is changed and true is returned.
-                if (System.IO.File.Exists(OutputContent_ + @"\word\document.xml"))
+                if (System.IO.File.Exists(OutputContent_ + @"\xl\sharedStrings.xml"))
                 {
-                    oContentUpdater.FilePathName = OutputContent_ + @"\word\document.xml";
+                    oContentUpdater.FilePathName = OutputContent_ + @"\xl\sharedStrings.xml";
                     oContentUpdater.RedactChar = cGlobal.RedactChar;
                     // Progress from the updater is passed on through this instance's
                     // UpdateProgress event.
@@ -1135,8 +1135,8 @@ namespace ElreTia
                     oContentUpdater.Update(olstContentFound_);
                     // The old entry is deleted before the edited copy is appended, so the archive
                     // holds only one version of it.
-                    oCompress.Delete(FilePathName, @"word\document.xml");
-                    oCompress.Append(FilePathName, OutputContent_ + @"\word\document.xml", @"word");
+                    oCompress.Delete(FilePathName, @"xl\sharedStrings.xml");
+                    oCompress.Append(FilePathName, OutputContent_ + @"\xl\sharedStrings.xml", @"xl");
                 }
                 oContentUpdater.Dispose();
                 oContentUpdater = null;
@@ -1223,7 +1223,7 @@ namespace ElreTia
             #endregion
             try
             {
-                if (System.IO.File.Exists(OutputContent_ + @"\word\document.xml"))
+                if (System.IO.File.Exists(OutputContent_ + @"\xl\sharedStrings.xml"))
                 {
                     #region Parse Xml From Document Root Location
                     ExcelReadProcessingArgs_ = new cProgressEventArg();
@@ -1232,7 +1232,7 @@ namespace ElreTia
                     ExcelReadProcessingArgs_.Path = Path.GetDirectoryName(FilePathName_);
                     ExcelReadProcessingArgs_.FileName = Path.GetFileName(FilePathName_);
 
-                    DocumentXmlFileInformation = new System.IO.FileStream(OutputContent_ + @"\word\document.xml", System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                    DocumentXmlFileInformation = new System.IO.FileStream(OutputContent_ + @"\xl\sharedStrings.xml", System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     DocumentXmlInfo = new XmlTextReader(DocumentXmlFileInformation);
                     // With the resolver set to null, no external DTD or entity is fetched while
                     // parsing.
@@ -1257,7 +1257,7 @@ namespace ElreTia
                         // Progress.
                         ExcelReadProcessingArgs_.MaxLimit = ExcelReadProcessingArgs_.Progress;
                         if (DocumentXmlInfo.NodeType == System.Xml.XmlNodeType.Element &&
-                            DocumentXmlInfo.Name.ToLower() == "w:t")//Run Element has Text
+                            DocumentXmlInfo.Name.ToLower() == "t")//Run Element has Text
                         {
                             // ReadElementString moves the reader past the element it reads. The
                             // next Read then continues after that text run.

@@ -167,13 +167,12 @@ namespace ElreTia
                 if (this.SearchOpt.GeneralSearchOptions.SocialSecNo || (this.SearchOpt.SearchInfoFromVault & this.IsVaultSearchEnabled(ePersonalInformationCategory.enumSocialSecurityNo)))
                 {
                     #region SSN
-                    // The leading \D consumes one non-digit character, so m.Value starts with that
-                    // character. A number at the very beginning of sText cannot match, because
-                    // nothing precedes it. The alternatives accept a first digit of 0-6 followed
-                    // by 8 digits, as 3-2-4 groups split by dashes, spaces or nothing, for example
-                    // "x123-45-6789". The trailing lookahead rejects a match followed by a digit
+                    // The leading (?<!\d) wants no digit before the number without taking a
+                    // character, so m.Value is the number itself. The alternatives accept a first
+                    // digit of 0-6 followed by 8 digits, as 3-2-4 groups split by dashes, spaces
+                    // or nothing, for example "123-45-6789". The trailing lookahead rejects a match followed by a digit
                     // or a dot, so "123-45-67890" and "123-45-6789.5" are skipped.
-                    _RegEx = "\\D(?!\\.)([0-6]\\d{2}-\\d{2}-\\d{4}|[0-6]\\d{2} \\d{2} \\d{4}|[0-6]\\d{2}\\d{2}\\d{4}|[0-6]\\d{2}-\\d{2}\\d{4}|[0-6]\\d{2}-\\d{6}|[0-6]\\d{2} \\d{6}|[0-6]\\d{8}|[0-6]\\d{2} \\d{2} \\d{4})(?![0-9\\.])";
+                    _RegEx = "(?<!\\d)(?!\\.)([0-6]\\d{2}-\\d{2}-\\d{4}|[0-6]\\d{2} \\d{2} \\d{4}|[0-6]\\d{2}\\d{2}\\d{4}|[0-6]\\d{2}-\\d{2}\\d{4}|[0-6]\\d{2}-\\d{6}|[0-6]\\d{2} \\d{6}|[0-6]\\d{8}|[0-6]\\d{2} \\d{2} \\d{4})(?![0-9\\.])";
                     _RegexMatches = Regex.Matches(sText, _RegEx, RegexOptions.IgnoreCase);
                     if (_RegexMatches.Count > 0)
                     {
@@ -260,7 +259,7 @@ namespace ElreTia
                                                         //check whether info from vault matched with PII // SSN
                                                         string _PROCESS_SSN = _row[1].ToString();
                                                         // SSNs are compared as exact strings, with
-                                                        // separators and the character taken by \D included.
+                                                        // separators included.
                                                         // Card and phone numbers, by contrast, are compared
                                                         // as digits only.
                                                         if (_SSN == _PROCESS_SSN)
@@ -1336,9 +1335,9 @@ namespace ElreTia
             return _RetVal;
         }
         /// <summary>
-        /// Returns true only when the characters directly before and after the match are both ASCII
-        /// letters or digits. A match at the very start or end of the text leaves that side at -1,
-        /// so it yields false. Lowercasing first folds A-Z into the 97-122 range, so only one
+        /// Returns true only when neither character directly before or after the match is an ASCII
+        /// letter or digit. A match at the very start or end of the text leaves that side at -1,
+        /// which counts as a boundary. Lowercasing first folds A-Z into the 97-122 range, so only one
         /// letter range is tested. If an exception is thrown, it is logged and the initial true is
         /// returned.
         /// </summary>
@@ -1376,7 +1375,7 @@ namespace ElreTia
                 {
                     match2 = false;
                 }
-                _RetVal = match1 && match2;
+                _RetVal = !match1 && !match2;
             }
             catch (Exception ex)
             {
@@ -1441,7 +1440,7 @@ namespace ElreTia
                 {
                     match2 = false;
                 }
-                _RetVal = match1 && match2;
+                _RetVal = !match1 && !match2;
 
                 if (_RetVal){
                     _RetVal = bCheckCardDigits(m.Value);
@@ -1455,9 +1454,9 @@ namespace ElreTia
         }
 
         /// <summary>
-        /// Checks the layout of the characters in a card match. When the first lookup finds
-        /// nothing, the second string is searched for. When neither is found, only a value made of
-        /// nothing but digits passes: "1234567812345678" passes, and "1234 5678 1234 5678" fails.
+        /// Checks the layout of the characters in a card match. A dash, else a space, must sit
+        /// between every group of four; with neither, only a value made of nothing but digits
+        /// passes: "1234567812345678" and "1234 5678 1234 5678" pass, "1234 56781234 5678" fails.
         /// Any exception is logged and gives false.
         /// </summary>
         private bool bCheckCardDigits(String param1)
@@ -1466,11 +1465,11 @@ namespace ElreTia
             try
             {
                 int num = -1;
-                String symbol = @"805";
+                String symbol = @"-";
                 num = param1.IndexOf(symbol);
                 if (num == -1)
                 {
-                symbol = "D\\.|,|;|:|\"|'|<|>|\t|\r|\n|&nbsp|\\s|[ ]|[\\t]|[\\r]|[\\n]| ";
+                symbol = " ";
                 num = param1.IndexOf(symbol);
                 }
                 if (num != -1)

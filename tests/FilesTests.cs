@@ -1,0 +1,139 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
+using ElreTia;
+using Microsoft.Win32;
+using NPOI.XSSF.UserModel;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using UglyToad.PdfPig.Writer;
+using Xunit;
+
+namespace CalsaDex.Tests
+{
+    public class FilesTests : IDisposable
+    {
+        const string SSN = "123-45-6789", Card = "4111 1111 1111 1111", Phone = "(555) 123-4567";
+        static readonly string Planted = "Name: John, SSN " + SSN + ", card " + Card + ", phone " + Phone + ".";
+        readonly string sDir = Path.Combine(Path.GetTempPath(), "filestest" + Guid.NewGuid().ToString("N"));
+
+        public FilesTests() { Directory.CreateDirectory(sDir); }
+        public void Dispose() { Directory.Delete(sDir, true); }
+
+        static cWhat2Search NewWhat2Search(string sFolder = null)
+        {
+            cWhat2Search o = new cWhat2Search();
+            o.ScanOptions = new cScanOptions();
+            o.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions();
+            o.ScanOptions.FileSystemScanOptions.SearchOptions = new cCommonSearchOptions();
+            cGeneralSearchOption g = o.ScanOptions.FileSystemScanOptions.SearchOptions.GeneralSearchOptions;
+            g.SocialSecNo = g.CreditCard = g.Telephone = true;
+            o.ScanOptions.FileSystemScanOptions.FileTypeScanOptions = SearchInFilters.SearchInAllFilesTypes;
+            o.ScanOptions.FileSystemScanOptions.SearchLocationOptions = FileSearchLocationOptions.SearchInCustomLocations;
+            if (sFolder != null) o.ScanOptions.FileSystemScanOptions.IncludeFolderList.Add(new cIncludeExcludeFolder(sFolder, true));
+            return o;
+        }
+
+        static string[] Found(string sText)
+        {
+            cFilterText oFilter = new cFilterText { What2search = NewWhat2Search() };
+            Assert.True(oFilter.ProcessText(sText));
+            return oFilter.Result.Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]).ToArray();
+        }
+
+        static void AssertAllThree(string[] aFound)
+        {
+            Assert.Contains("Social Security No=" + SSN, aFound);
+            Assert.Contains("Credit Card=" + Card, aFound);
+            Assert.Contains("Telephone No=" + Phone, aFound);
+        }
+
+        [Fact]
+        public void WholeWordHitsInOrdinaryTextAreKept() => AssertAllThree(Found(Planted));
+
+        [Fact]
+        public void SsnIsTheNumberItselfEvenAtTheStart() => Assert.Equal(new[] { "Social Security No=" + SSN }, Found(SSN + " is mine"));
+
+        [Fact]
+        public void CardGroupsSplitByDashesOrSpacesPass()
+        {
+            Assert.Contains("Credit Card=4111-1111-1111-1111", Found("card 4111-1111-1111-1111 ok"));
+            Assert.Contains("Credit Card=" + Card, Found("card " + Card + " ok"));
+            Assert.Empty(Found("card 4111 11111111-1111 ok"));
+        }
+
+        [Fact]
+        public void FileSystemScanFindsThePlantedNumbers()
+        {
+            File.WriteAllText(Path.Combine(sDir, "a.txt"), Planted);
+            cFileSystem oScan = new cFileSystem { What2Search = NewWhat2Search(sDir) };
+            Assert.True(oScan.Scan());
+            string[] aFound = oScan.ScanResult.Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]).ToArray();
+            AssertAllThree(aFound);
+            Assert.All(oScan.ScanResult.Rows.Cast<DataRow>(), r => Assert.Equal("a.txt", r[4]));
+
+            cShredder oShredder = new cShredder { FilePath = Path.Combine(sDir, "a.txt") };
+            Assert.True(oShredder.startShredder(false, null));
+            Assert.False(File.Exists(oShredder.FilePath));
+        }
+
+        // cGetText picks the reader by extension through hidden strings, so these readers are tried directly.
+        [Fact]
+        public void DocumentReadersGiveTheirText()
+        {
+            string sDocx = Path.Combine(sDir, "a.docx"), sXlsx = Path.Combine(sDir, "a.xlsx"), sPdf = Path.Combine(sDir, "a.pdf");
+            using (WordprocessingDocument oDoc = WordprocessingDocument.Create(sDocx, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+                oDoc.AddMainDocumentPart().Document = new Document(new Body(new Paragraph(new Run(new Text(Planted)))));
+            XSSFWorkbook oBook = new XSSFWorkbook();
+            oBook.CreateSheet("S").CreateRow(0).CreateCell(0).SetCellValue(Planted);
+            using (FileStream oStream = File.Create(sXlsx)) oBook.Write(oStream);
+            PdfDocumentBuilder oPdf = new PdfDocumentBuilder();
+            oPdf.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText(Planted, 10, new PdfPoint(20, 700), oPdf.AddStandard14Font(Standard14Font.Helvetica));
+            File.WriteAllBytes(sPdf, oPdf.Build());
+
+            AssertAllThree(Found(new cWord { FilePathName = sDocx }.GetText()));
+            AssertAllThree(Found(new cExcel { FilePathName = sXlsx }.GetText()));
+            AssertAllThree(Found(new cPdf2Text { PdfPath = sDir, PdfName = "a.pdf" }.ParsePdfText()));
+
+            cWord oWord = new cWord { FilePathName = sDocx };
+            oWord.olstContentFound.Add(SSN);
+            Assert.True(oWord.UpdateDOCXText());
+            Assert.Contains("SSN XXXXXXXXXXX,", oWord.GetText());
+        }
+
+        [Fact]
+        public void EncryptingLeavesAnArchiveThatOpensWithItsPassword()
+        {
+            string sFile = Path.Combine(sDir, "a.txt"), sZip = Path.Combine(sDir, "a.zip"), sOut = Path.Combine(sDir, "out");
+            File.WriteAllText(sFile, Planted);
+            Assert.True(new cEncryptionType { SourceFileName = sFile, EncryptFileName = sZip, Password = "pw1" }.Encrypt());
+            Assert.False(new cEncryptionType { SourceFileName = sZip, EncryptFileName = sOut, Password = "wrong" }.Decrypt() && File.ReadAllText(Path.Combine(sOut, "a.txt")) == Planted);
+            Assert.True(new cEncryptionType { SourceFileName = sZip, EncryptFileName = sOut, Password = "pw1" }.Decrypt());
+            Assert.Equal(Planted, File.ReadAllText(Path.Combine(sOut, "a.txt")));
+        }
+
+        [Fact]
+        public void RegistryScanFindsAPlantedValueThenRedactsAndDeletesIt()
+        {
+            using (RegistryKey oKey = Registry.CurrentUser.CreateSubKey(@"Software\FilesTest"))
+                oKey.SetValue("Note", "SSN " + SSN + " kept");
+            try
+            {
+                cRegistry oRegistry = new cRegistry { What2Search = NewWhat2Search() };
+                Assert.True(oRegistry.Scan());
+                DataRow oRow = oRegistry.ScanResult.Rows.Cast<DataRow>().Single(r => r[3].ToString().EndsWith(@"\FilesTest", StringComparison.OrdinalIgnoreCase) && (string)r[1] == SSN);
+                Assert.True(oRegistry.RedactValue((string)oRow[3], (string)oRow[5], Regex.Escape(SSN)));
+                using (RegistryKey oKey = Registry.CurrentUser.OpenSubKey(@"Software\FilesTest"))
+                    Assert.Equal("SSN XXXXXXXXXXX kept", oKey.GetValue("Note"));
+                Assert.True(oRegistry.DeleteValue((string)oRow[3], (string)oRow[5]));
+                using (RegistryKey oKey = Registry.CurrentUser.OpenSubKey(@"Software\FilesTest"))
+                    Assert.Null(oKey.GetValue("Note"));
+            }
+            finally { Registry.CurrentUser.DeleteSubKeyTree(@"Software\FilesTest", false); }
+        }
+    }
+}
