@@ -10,6 +10,20 @@ namespace CalsaDex.Tests
 {
     public class SettingsScreenTests
     {
+        // Language and fonts as Program.Main readies them, with the INI beside the tests.
+        static SettingsScreenTests()
+        {
+            lang.cScanSettings oScan = lang.cGlobalSettings.oScanSettings;
+            if (oScan.CurrentLangSettings == null)
+            {
+                oScan.CurrentLangSettings = new lang.cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "English.ini"),
+                    "English", "Arial", 0, lang.cLanguageSettings.LanguageIdentifier.Lang_English, null, "english_flag") { CountryAbbv = "us" };
+                oScan.LanguageDetails.Add(oScan.CurrentLangSettings);
+                lang.cResourceManager.LoadStringsFromIni(oScan.CurrentLangSettings);
+                cGlobal.InitFonts();
+            }
+        }
+
         static T Show<T>(Form f, T uc) where T : Control
         {
             f.Controls.Add(uc);
@@ -97,6 +111,30 @@ namespace CalsaDex.Tests
                 Call(r, "ScheduleLoad");
                 Assert.True(Field<RadioButton>(r, "rbFrequency1").Checked);
                 Assert.False(Field<RadioButton>(r, "rbFrequency4").Checked);
+            }
+        }
+        [Fact]
+        public void UtilityKitListsTheProductsOfTheUpdateServerIni()
+        {
+            string sIni = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(LocalServices.UpdateServer).Assembly.Location), "www", "utilitieskit.ini");
+            string sServed = System.IO.File.ReadAllText(sIni);
+            System.IO.File.WriteAllText(sIni, "[AUXTutilitiesSection]\r\nTotalPBUtilities=2\r\n[UtilityProductName1]\r\nValue=Disk Tidy\r\n[UtilityProductName2]\r\nValue=Web Guard\r\n");
+            LocalServices.Server.StartAll();
+            try
+            {
+                new cUpdator().Check_Utility_kit();
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(sIni, sServed);
+            }
+            using (var f = new Form())
+            {
+                var kit = Show(f, new ucUtilityKit());
+                kit.GetType().GetField("products", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(kit, new ucProducts[3]);
+                kit.RefreshDetails(true);
+                Call(kit, "ArrangeProducts");
+                Assert.Equal(new[] { "Disk Tidy", "Web Guard" }, kit.Controls.OfType<ucProducts>().Select(p => p.lblname.Text).OrderBy(s => s));
             }
         }
     }
