@@ -48,8 +48,6 @@ namespace CalsaDex
 		/// </summary>
 		public frm24HoursFreeClean(int pdfCount, bool isPDFSelected = false)
 		{
-            AdvancedIdentityProtector.cCommon.VerifyIntegrity();
-
             // Every field is reset to its default first. The two constructor arguments are only
             // copied into the PDF fields after the form controls exist.
             TracesFixed = 0;
@@ -500,6 +498,14 @@ namespace CalsaDex
 
 			return dtScanResult;
 		}
+
+        private static System.IO.MemoryStream ParseBLOBArray(SQLiteDataReader oReader)
+        {
+            for (int i = 0; i < oReader.FieldCount; i++)
+                if (oReader.GetValue(i) is byte[] aBlob)
+                    return new System.IO.MemoryStream(aBlob);
+            return null;
+        }
 
         private void btnCloseX_Click(object sender, EventArgs e)
         {

@@ -63,7 +63,7 @@ namespace CalsaDex
         private void InitLogger()
         {
             this.oLogger.Logging = cGlobal.Logging;
-            this.oLogger.Area = cStringes.sApplicationName;
+            this.oLogger.Area = cGlobal.GetProductName();
             this.oLogger.ClassName = "frmAbout";
         }
 
@@ -78,9 +78,9 @@ namespace CalsaDex
             // licence text. The later assignments to the button text and the footer therefore win.
             this.setFonts();
             this.setLanguage();
-            this.aboutLabelCopyright.Text = string.Format(cResourceManager.LoadString("ProtectorName"), (object)cStringes.sApplicationName);
-            this.aboutMainTitleLblCopyright.Text = cStringes.sApplicationName;
-            this.Text = string.Format(cResourceManager.LoadString("Email_Report_Page_Title_About"), (object)cStringes.sApplicationName);
+            this.aboutLabelCopyright.Text = string.Format(cResourceManager.LoadString("ProtectorName"), (object)cGlobal.GetProductName());
+            this.aboutMainTitleLblCopyright.Text = cGlobal.GetProductName();
+            this.Text = string.Format(cResourceManager.LoadString("Email_Report_Page_Title_About"), (object)cGlobal.GetProductName());
             this.aboutFooter.Text = cGlobal.GetCopyrightInformation();
             this.txtLblBuildNumber.Text = Application.ProductVersion;
             // The form is centred over the main window by hand. For example, a main window at
@@ -113,7 +113,7 @@ namespace CalsaDex
             if (cGlobal.cRegDetails.IsRegistered & !cGlobal.cRegDetails.IsExpired)
             {
                 this.aboutLblRegOrTrial.ForeColor = Color.FromArgb(0, (int)byte.MaxValue, 0);
-                this.aboutLblRegOrTrial.Text = cStringes.sRegistered + " #" + Convert.ToString(armadilloHelper.UserKey()) + Environment.NewLine;
+                this.aboutLblRegOrTrial.Text = cGlobal.sRegistered + " #" + Convert.ToString(armadilloHelper.UserKey()) + Environment.NewLine;
                 this.aboutLblRegOrTrial.Text = cResourceManager.LoadString("ProtetorName");
                 this.aboutLblRegOrTrial.ForeColor = Color.FromArgb(6, 88, 0);
             }
@@ -497,7 +497,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                this.oLogger.WriteLog(cStringes.sLogWrongUserValues, ex.Message);
+                this.oLogger.WriteLog(cGlobal.sLogWrongUserValues, ex.Message);
             }
         }
 
@@ -511,7 +511,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                this.oLogger.WriteLog(cStringes.sLogSetNewScanning, ex.Message);
+                this.oLogger.WriteLog(cGlobal.sLogSetNewScanning, ex.Message);
             }
         }
 
@@ -574,7 +574,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                this.oLogger.WriteLog(cStringes.sLogSetScanningSchedule, ex.Message);
+                this.oLogger.WriteLog(cGlobal.sLogSetScanningSchedule, ex.Message);
             }
         }
 
@@ -591,7 +591,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                this.oLogger.WriteLog(cStringes.sLogSetDaysInDisplayResults, ex.Message);
+                this.oLogger.WriteLog(cGlobal.sLogSetDaysInDisplayResults, ex.Message);
             }
         }
 
@@ -608,7 +608,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                this.oLogger.WriteLog(cStringes.sLogSetDaysInBackgroundScanningExclusions, ex.Message);
+                this.oLogger.WriteLog(cGlobal.sLogSetDaysInBackgroundScanningExclusions, ex.Message);
             }
         }
 
@@ -625,7 +625,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                this.oLogger.WriteLog(cStringes.sLogSetDaysInPrivacyScanningExclusions, ex.Message);
+                this.oLogger.WriteLog(cGlobal.sLogSetDaysInPrivacyScanningExclusions, ex.Message);
             }
         }
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Imaging;
 using CalsaDex.lang;
-using CalsaDex.resX;
 using ElreTia;
 
 

@@ -400,7 +400,7 @@ namespace CalsaDex
         {
             try
             {
-                System.Diagnostics.Process.Start(cUrlConstants.HelpOnlineUrl);
+                System.Diagnostics.Process.Start(cGlobal.Pn2wMTs2jp);
                 this.Close();
             }
             catch (Exception ex)
@@ -467,7 +467,7 @@ namespace CalsaDex
                                           cResourceManager.LoadString("SET_CHECK_FOR_UPDATE_MSG"),
                                           cGlobal.GetProductName()),
                                           cGlobal.DATABASE_DIR_APP_NAME,
-                                          cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, Program.g_frmDialogSysTray);
+                                          cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, cGlobal.MainForm);
                 }
                 dlgUpd = null;
             }

@@ -431,6 +431,11 @@ namespace CalsaDex
         /// error is logged). With several matching rows, each one replaces the previous, so the
         /// last row read is returned.
         /// </summary>
+        private static MemoryStream GetStreamFromReader(SQLiteDataReader reader)
+        {
+            return new MemoryStream((byte[])reader["Data"]);
+        }
+
         public DataTable LoadScanResultTable(int nType)
         {
             DataTable table = null;

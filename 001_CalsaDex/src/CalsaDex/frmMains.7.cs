@@ -333,7 +333,7 @@ namespace CalsaDex
                             {
                                 oLimitReminder.StartPosition = FormStartPosition.CenterParent;
                                 oLimitReminder.TracesFixed = 0;
-                                oLimitReminder.SetTitle(lang.cResourceManager.LoadString("idlimitreminderCaption"));
+                                oLimitReminder.Title = lang.cResourceManager.LoadString("idlimitreminderCaption");
                                 if (oLimitReminder.TracesLeft == 1)
                                 {
                                     oLimitReminder.Description = lang.cResourceManager.LoadString("idlimitreminderBodylblLastOneDescription");

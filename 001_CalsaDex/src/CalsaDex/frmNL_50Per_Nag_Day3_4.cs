@@ -89,7 +89,7 @@ namespace CalsaDex
                 // the text the designer gave it.
                 lblSubTitle.Text = lang.cResourceManager.LoadString("strFrmNag50SubTitle");
                 lblDescription.Text = lang.cResourceManager.LoadString("strFrmNag50Description");
-                lblAlreadyProtected.Text = cGlobalUI.AlreadyProtectedText;
+                lblAlreadyProtected.Text = lang.cResourceManager.LoadString("AlreadyProtectedText");
                 btnProtectNow.Text = lang.cResourceManager.LoadString("strFrmNag50ProtectNow");
             }
             catch (System.Exception)

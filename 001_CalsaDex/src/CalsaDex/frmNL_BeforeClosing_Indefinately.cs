@@ -246,7 +246,7 @@ namespace CalsaDex
                 try
                 {
                     System.Diagnostics.Process.Start(
-                        cGlobal.rxqGrrs8ERD(
+                        cGlobal.BuildUrl(
                             cGlobal.Pn2wMTs2jp,
                             cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-701457607 ^ -701344827)));
                 }

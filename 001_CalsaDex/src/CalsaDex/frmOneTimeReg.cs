@@ -10,7 +10,6 @@ using AIP.FreeTrail;
 using System.Runtime.InteropServices;
 using static ElreTia.cEnums;
 using Microsoft.Win32;
-using EbSecure;
 using CalsaDex.lang;
 
 namespace CalsaDex
@@ -327,7 +326,7 @@ namespace CalsaDex
           {
             if( cMessageBox.Show( sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this ) == DialogResult.Yes )
             {
-              Process.Start( xGlobalSettings.GetLinkWithParameter( pLinkAdresses.szWeblinkLocalizedEmail_to_Address, cSecureEnums.cDefineString.PARAMETER_MSG_SUBJECT_WHICH_LIKE_SUPPORT_REQUEST ) ); // Goto Mail program
+              Process.Start( cGlobal.BuildUrl( cGlobal.Pn2wMTs2jp, "support" ) ); // Goto Mail program
             }
           }
           else
@@ -511,24 +510,10 @@ namespace CalsaDex
             {
               if( iRetVal == 0 ) // ActivateOnline returns value 0
               {
-                if( m_oArmaHelper.InstallKey( string.Empty, sFullRegistration_KEY, true, false ) )
+                this.UIThread( new Action( () =>
                 {
-                  _restartApplication = true;
-                  this.UIThread( new Action( () =>
-                  {
-                    this.Close();
-                  } ) );
-
-                  return;
-                }
-                else
-                {
-                  this.UIThread( new Action( () =>
-                  {
-                    cMessageBox.Show( cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this ); //Show message
-                  } ) );
-
-                }
+                  cMessageBox.Show( cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this ); //Show message
+                } ) );
               } // iRetVal == 0 
 
               DisableEnableFrom( false ); //Enable From

@@ -576,9 +576,9 @@ namespace CalsaDex
 
             SetStruct();
 
-            if (cUIGlobal.frmWizard != null)
+            if (cGlobal.frmWizard != null)
             {
-                if (!cUIGlobal.frmWizard.IsDisposed)
+                if (!cGlobal.frmWizard.IsDisposed)
                 {
                     this.ShowInTaskbar = false;
                 }
@@ -646,12 +646,12 @@ namespace CalsaDex
                         if (strLang == "nb")
                         {
                             this.lblFormTitle.Font = ElreTia.cGlobal.AppFontMoreBiggerBold;
-                            if (!cUIGlobal.isOSEnglishLanguage())
+                            if (!cGlobal.isOSEnglishLanguage())
                                 this.lblFullPaymentGurrantyText.Font = ElreTia.cGlobal.AppFont10pxRegular;
                         }
                         if (strLang == "sv")
                         {
-                            if (!cUIGlobal.isOSEnglishLanguage())
+                            if (!cGlobal.isOSEnglishLanguage())
                                 this.lblFullPaymentGurrantyText.Font = ElreTia.cGlobal.AppFont10pxRegular;
                             this.lblFormTitle.Font = ElreTia.cGlobal.AppFontMoreBiggerBold;
                         }
@@ -667,14 +667,14 @@ namespace CalsaDex
                         if (strLang == "pt")
                         {
                             this.lblFormTitle.Font = ElreTia.cGlobal.AppFontMoreBigBold;
-                            if (!cUIGlobal.isOSEnglishLanguage())
+                            if (!cGlobal.isOSEnglishLanguage())
                                 this.lblFullPaymentGurrantyText.Font = ElreTia.cGlobal.AppFont10pxRegular;
                         }
                         if (strLang == "ru")
                         {
                             this.lblOneTimePayment.Font = ElreTia.cGlobal.AppFontMainBorderTitleBold;
                             this.lblFormTitle.Font = ElreTia.cGlobal.AppFontBigBold;
-                            if (!cUIGlobal.isOSEnglishLanguage())
+                            if (!cGlobal.isOSEnglishLanguage())
                                 this.lblFullPaymentGurrantyText.Font = ElreTia.cGlobal.AppFont10pxRegular;
                         }
 
@@ -833,7 +833,7 @@ namespace CalsaDex
         // onKeyPress To Chech valied only email
         private void OnEmailKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (cUIGlobal.CheckForEmailPress(e.KeyChar))
+            if (cGlobal.CheckForEmailPress(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -841,7 +841,7 @@ namespace CalsaDex
 
         private void txtRegKey_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (cUIGlobal.CheckForEmailPress(e.KeyChar))
+            if (cGlobal.CheckForEmailPress(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -1132,7 +1132,7 @@ namespace CalsaDex
         // paint event of the form
         private void frmRegistration_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            cUIGlobal.DrawControlBox(this, e);
+            cGlobal.DrawFormBorder(this, e);
         }
 
         private void lblFullPaymentGurrantyText_Click(object sender, EventArgs e)
@@ -1219,19 +1219,9 @@ namespace CalsaDex
                             }
                             else
                             {
-                                if (!oArmadilloHelper.Expired())
-                                {
-                                    ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
-                                    System.Diagnostics.Process.Start(Application.ExecutablePath);
-                                    Application.Exit();
-                                    Environment.Exit(1);
-                                }
-                                else
-                                {
-                                    System.Action action = delegate
-                                        { ShowKeyNetworkIssueDialog();                                            };
-                                    this.UIThread(action);
-                                }
+                                System.Action action = delegate
+                                    { ShowKeyNetworkIssueDialog();                                            };
+                                this.UIThread(action);
                             }
                         }
                         else
@@ -1269,42 +1259,9 @@ namespace CalsaDex
                     }
                     else if (dwCanActivate == 0)
                     {
-
-                        bool install = oArmadilloHelper.InstallKey(string.Empty, strRegKey, true, false);
-                        if (install == true)
-                        {
-                            // Save RegKey value to Registery
-                            ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_KEY, strRegKey, Microsoft.Win32.RegistryValueKind.String);
-
-                            // Indicate that the software is Registered to avoid registration at every time 
-                            ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
-
-                            // Relaunch ourselves
-                            System.Diagnostics.Process.Start(Application.ExecutablePath);
-                            Application.Exit();
-                            Environment.Exit(-1);
-                        }
-                        else
-                        {
-                            ElreTia.cArmadilloHelper oArm = new ElreTia.cArmadilloHelper();
-
-                            if (!oArm.Expired())
-                            {
-                                // Indicate that the software is Registered to avoid registration at every time 
-                                ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
-
-                                // Relaunch ourselves
-                                System.Diagnostics.Process.Start(Application.ExecutablePath);
-                                Application.Exit();
-                                Environment.Exit(-1);
-                            }
-                            else
-                            {
-                                System.Action action = delegate
-                                {    ShowKeyNetworkIssueDialog();                                    };
-                                this.UIThread(action);
-                            }
-                        }
+                        System.Action action = delegate
+                        {    ShowKeyNetworkIssueDialog();                                    };
+                        this.UIThread(action);
                     }
                 }
                 catch (Exception ex)

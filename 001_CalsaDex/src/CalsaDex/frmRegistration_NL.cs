@@ -7,8 +7,6 @@ using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
 using System.Web;
 using System.Windows.Forms;
-using Net.Sf.Jorm.Examples.Sqlite3Db;
-using UMR.SqlLib;
 using ElreTia;
 using CalsaDex.lang;
 
@@ -530,7 +528,7 @@ namespace CalsaDex
         /// </summary>
         private void txtUserName_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (cUIGlobal.IsInvalidKeyChar(e.KeyChar))
+            if (cGlobal.IsInvalidKeyChar(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -539,7 +537,7 @@ namespace CalsaDex
         private void txtKey_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
 
-            if (cUIGlobal.IsInvalidKeyChar(e.KeyChar))
+            if (cGlobal.IsInvalidKeyChar(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -589,8 +587,8 @@ namespace CalsaDex
                     cEnums.ACTIVATION_MESSAGES eActivationValue;
                     cEnums.eKeyActionToTake eActionToTake = cEnums.eKeyActionToTake.KEY_RESERVED;
                     // A result of 1 means the server answered and eActionToTake says what to do
-                    // with the key. A result of 0 goes straight to a local install. Any other
-                    // value only re-enables the form.
+                    // with the key. A result of 0 is a refusal. Any other value only re-enables
+                    // the form.
                     int res = oArmadilloHelper.ActivateOnline(sRegdKey, hWnd, 33, cEnums.eVerificationTime.Register, out eActionToTake, out ipDays, out ipHours);
 
                     if (res == 1)
@@ -638,22 +636,14 @@ namespace CalsaDex
                     }
                     else
                     {
-                        // InstallKey is called only when res is 0. The && short-circuits for any
-                        // other result.
-                        if ((res == 0) && oArmadilloHelper.InstallKey(string.Empty, sRegdKey, true, false))
+                        if (res == 0)
                         {
-
-                            RestartApplication = true;
                             this.UIThread(delegate
                             {
-                                this.Close();
+                                cMessageBox.Show(lang.cResourceManager.LoadString("ERR_REGD_KEY_NOT_VALID"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             });
                         }
-                        else
-                        {
-
-                            DisableEnableFrom(false);
-                        }
+                        DisableEnableFrom(false);
                     }
                 }
             }

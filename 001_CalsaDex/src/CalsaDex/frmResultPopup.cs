@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ElreTia;
 using System.Threading;
-using CssUtils;
-using CssUtils.Enumerations;
 
 namespace CalsaDex
 {

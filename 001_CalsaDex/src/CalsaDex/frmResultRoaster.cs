@@ -1,5 +1,4 @@
 using ElreTia;
-using AppShared;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

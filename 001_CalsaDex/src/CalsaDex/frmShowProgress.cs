@@ -31,7 +31,7 @@ namespace CalsaDex
         {
             InitializeComponent();
             setFonts();
-            this.Text = Registry.cRegistry.ProductName;
+            this.Text = cGlobal.GetProductName();
         }
 
         public void setFonts()

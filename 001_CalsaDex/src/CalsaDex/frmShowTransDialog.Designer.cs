@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using CalsaDex.Code;
 using ElreTia;
 
 

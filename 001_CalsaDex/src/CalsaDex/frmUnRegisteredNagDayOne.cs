@@ -150,7 +150,7 @@ namespace CalsaDex
             // The stored value is inverted: 0 when the user ticks "never show again", 1 while the
             // box is clear. It is rewritten on every click, so the last state of the box is the
             // one saved.
-            RegOps.Write("NJfq4x3HYe_journalDialogState", (NeverShowDialog ? 0 : 1), RegistryValueKind.DWord);
+            cGlobal.SetRegistryValue("NJfq4x3HYe_journalDialogState", (NeverShowDialog ? 0 : 1), RegistryValueKind.DWord);
         }
 
         private void btnContinue_Click(object sender, EventArgs e)
@@ -172,7 +172,7 @@ namespace CalsaDex
             {
                 // If the purchase page cannot be opened, the exception skips the lines that set OK
                 // and close, so the form stays open and the error is logged.
-                Process.Start(RegOps.ReadWebLink(Modules.JournalModule, "buyUrl"));
+                Process.Start(Convert.ToString(cGlobal.GetRegistryValue("buyUrl")));
                 DialogResult = System.Windows.Forms.DialogResult.OK;
                 this.Close();
             }

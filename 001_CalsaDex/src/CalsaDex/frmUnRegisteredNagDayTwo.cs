@@ -254,7 +254,7 @@ namespace CalsaDex
             this.bNeverShowDialog = chkDontAskAgain.Checked;
             // This writes 0 when the box is checked and 1 when it is not. Anything reading
             // nagday2.dontask must use the same meaning.
-            Registry.cRegistry.WriteKey("nagday2.dontask", this.NeverShowDialog ? 0 : 1, Microsoft.Win32.RegistryValueKind.DWord);
+            cGlobal.SetRegistryValue("nagday2.dontask", this.NeverShowDialog ? 0 : 1, Microsoft.Win32.RegistryValueKind.DWord);
         }
 
         private void btnProtectNow_Click(object sender, EventArgs e)

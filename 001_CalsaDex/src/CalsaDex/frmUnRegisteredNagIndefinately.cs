@@ -111,7 +111,7 @@ namespace CalsaDex
 
             // record this preference to registry
             int show = (!this.NeverShowDialog) ? 1 : 0;
-            BackupLocationHandler.writeToRegistryAsNecessary(IDSecure.REG_CHK_NEVER_SHOW_DIALOG_EVERY_DAY_3, show, RegistryValueKind.DWord);
+            cGlobal.SetRegistryValue("REG_CHK_NEVER_SHOW_DIALOG_EVERY_DAY_3", show, RegistryValueKind.DWord);
         }
 
         private void btnTryForFree_Click(object sender, System.EventArgs e)

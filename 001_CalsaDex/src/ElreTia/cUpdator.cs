@@ -615,7 +615,7 @@ namespace ElreTia
 
                 NewTelephoneNo = string.Empty;
 
-                string InitialUserDefinedPhoneNo = Convert.ToString(cRegistry.GetRegistryValue(cRegistry.UserDefinedPhoneNo, string.Empty));
+                string InitialUserDefinedPhoneNo = Convert.ToString(cGlobal.GetRegistryValue(cGlobal.UserDefinedPhoneNo, string.Empty));
 
                 if (string.IsNullOrEmpty(InitialUserDefinedPhoneNo) == true)
                 {
@@ -638,8 +638,8 @@ namespace ElreTia
                 if (string.IsNullOrEmpty(NewTelephoneNo) == false && InitialUserDefinedPhoneNo != NewTelephoneNo)
                 {
                     bIsSuccessfull = true;
-                    cRegistry.SetRegistryValue(cRegistry.CopiedPhoneNumber, NewTelephoneNo, RegistryValueKind.String);
-                    cRegistry.SetRegistryValue(cRegistry.UserDefinedPhoneNo, NewTelephoneNo, RegistryValueKind.String);
+                    cGlobal.SetRegistryValue(cGlobal.CopiedPhoneNumber, NewTelephoneNo, RegistryValueKind.String);
+                    cGlobal.SetRegistryValue(cGlobal.UserDefinedPhoneNo, NewTelephoneNo, RegistryValueKind.String);
                 }
 
                 return (bIsSuccessfull);

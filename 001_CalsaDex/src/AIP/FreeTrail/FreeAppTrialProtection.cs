@@ -127,7 +127,7 @@ namespace AIP.FreeTrail
                 FreeTrialKeyStatus status = PeformAction(FreeKeyAction.UpdateCleanStatus, email, key, cleanCount);
                 if (status == FreeTrialKeyStatus.SUCCESS)
                 {
-                    ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning = true;
+                    ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning = 1;
                     flag = true;
                 }
             }
@@ -151,7 +151,7 @@ namespace AIP.FreeTrail
             {
                 // Comparisons ignore case and trim only the stored values, so input with
                 // surrounding spaces never matches.
-                if ((ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning || string.Compare(ElreTia.cGlobal.oSQLiteDB.GetEmailAddress().Trim(), emailAddress, true) != 0) || (string.Compare(ElreTia.cGlobal.oSQLiteDB.FreeAppTrialKey.Trim(), FreeKey, true) != 0))
+                if ((ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning == 1 || string.Compare(ElreTia.cGlobal.oSQLiteDB.GetEmailAddress().Trim(), emailAddress, true) != 0) || (string.Compare(ElreTia.cGlobal.oSQLiteDB.FreeAppTrialKey.Trim(), FreeKey, true) != 0))
                 {
                     flag = VerifyKey(emailAddress, FreeKey, ref message);
                     if (flag)
@@ -159,23 +159,23 @@ namespace AIP.FreeTrail
                         // The first success only raises the flag and sets a message; the stored
                         // email and key stay. Later successes adopt the new email and key and
                         // reset IsFreeCleanDone.
-                        if (!ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning)
+                        if (ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning == 0)
                         {
-                            ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning = true;
+                            ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning = 1;
                             message = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136903287));
                         }
                         else
                         {
                             ElreTia.cGlobal.oSQLiteDB.SetEmailAddress(emailAddress);
                             ElreTia.cGlobal.oSQLiteDB.FreeAppTrialKey = FreeKey;
-                            ElreTia.cGlobal.oSQLiteDB.IsFreeCleanDone = false;
-                            ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning = true;
+                            ElreTia.cGlobal.oSQLiteDB.IsFreeCleanDone = 0;
+                            ElreTia.cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning = 1;
                         }
                     }
                 }
                 else
                 {
-                    ElreTia.cGlobal.oSQLiteDB.IsFreeCleanDone = true;
+                    ElreTia.cGlobal.oSQLiteDB.IsFreeCleanDone = 1;
                     message = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162751315));
                 }
             }

@@ -1217,8 +1217,6 @@ namespace CalsaDex.Nags
             cGlobal.SetRegistryValue(cGlobal.RegKeyNagCount, 1, RegistryValueKind.DWord);
             cGlobal.SetRegistryValue(cGlobal.RegKeyNagLastShownDate, cGlobal.GetCurrentDateString(), RegistryValueKind.String);
 
-            int TwentyFourHourStartUpCount = cAppManager.Instance.GetStartUpCountLast24Hours();
-            int FifteenDaysStartUpCount = cAppManager.Instance.GetStartUpCountLast15Days();
 
             // Major version 10 selects the Edge-style icon; all other versions use the IE icon.
             // InitializeIEGrid repeats the same test for the disabled icon.

@@ -1103,9 +1103,10 @@ namespace CalsaDex.Nags
             Top = screen.Height - Height + screen.Top - 1;
             Left = screen.Width - Width + screen.Left - 1;
             TopMost = true;
-            cUtility oUtility = new cUtility();
+            cUtility oUtility = new cUtility(this);
+            Form frm = this;
             // Rounding is applied after the size is final, so the corners match the form's bounds.
-            oUtility.GetRoundedCorners(this);
+            oUtility.setRoundRectCorner(ref frm);
         }
 
         /// <summary>
@@ -1121,8 +1122,6 @@ namespace CalsaDex.Nags
             ElreTia.cGlobal.SetRegistryValue("OneTimeCleanBrw", Convert.ToInt32(true), RegistryValueKind.DWord);
             ElreTia.cGlobal.SetRegistryValue("OneTimeCleanFinished", ElreTia.cGlobal.GetCurrentDateTimeString(), RegistryValueKind.String);
 
-            int junkFilesDetected = Globals.GetJunkFilesDetected();
-            int registryScanData = Globals.GetRegistryIssues();
             DataTable unWantedToolbarDataTable = new DataTable();
             DataTable unWantedToolbarDataTableIE = new DataTable();
             DataTable unWantedToolbarDataTableOpera = new DataTable();
@@ -1612,7 +1611,7 @@ namespace CalsaDex.Nags
                     // AutoGenerateColumns is off, so only these five columns appear.
                     // DataPropertyName binds each one to a table column by name.
                     ProblemsDataGridView.Columns.Insert(0, new DataGridViewTextBoxColumn());
-                    ProblemsDataGridView.Columns[0].Name = clangSettings.Colname;
+                    ProblemsDataGridView.Columns[0].Name = cGlobal.Colname;
                     ProblemsDataGridView.Columns[0].HeaderText = cResourceManager.LoadString("lblSettings");
                     ProblemsDataGridView.Columns[0].DataPropertyName = "Name";
                     ProblemsDataGridView.Columns[0].MinimumWidth = 190;
@@ -1620,14 +1619,14 @@ namespace CalsaDex.Nags
 
 
                     ProblemsDataGridView.Columns.Insert(1, new DataGridViewTextBoxColumn());
-                    ProblemsDataGridView.Columns[1].Name = clangSettings.Colpath;
+                    ProblemsDataGridView.Columns[1].Name = cGlobal.Colpath;
                     ProblemsDataGridView.Columns[1].HeaderText = cResourceManager.LoadString("lblImpact");
                     ProblemsDataGridView.Columns[1].DataPropertyName = "location";
                     ProblemsDataGridView.Columns[1].Visible = false;
                     ProblemsDataGridView.Columns[1].MinimumWidth = 100;
 
                     ProblemsDataGridView.Columns.Insert(2, new DataGridViewTextBoxColumn());
-                    ProblemsDataGridView.Columns[2].Name = clangSettings.Colloc;
+                    ProblemsDataGridView.Columns[2].Name = cGlobal.Colloc;
                     ProblemsDataGridView.Columns[2].HeaderText = cResourceManager.LoadString("lblStatus");
                     ProblemsDataGridView.Columns[2].DataPropertyName = "Ccdinfo";
                     ProblemsDataGridView.Columns[2].Visible = true;
@@ -1722,20 +1721,20 @@ namespace CalsaDex.Nags
                 {
                     fireFoxGridview.AutoGenerateColumns = false;
                     fireFoxGridview.Columns.Insert(0, new DataGridViewTextBoxColumn());
-                    fireFoxGridview.Columns[0].Name = clangSettings.Colname;
+                    fireFoxGridview.Columns[0].Name = cGlobal.Colname;
                     fireFoxGridview.Columns[0].HeaderText = cResourceManager.LoadString("lblSettings");
                     fireFoxGridview.Columns[0].DataPropertyName = "Name";
                     fireFoxGridview.Columns[0].MinimumWidth = 190;
 
                     fireFoxGridview.Columns.Insert(1, new DataGridViewTextBoxColumn());
-                    fireFoxGridview.Columns[1].Name = clangSettings.Colpath;
+                    fireFoxGridview.Columns[1].Name = cGlobal.Colpath;
                     fireFoxGridview.Columns[1].HeaderText = cResourceManager.LoadString("lblImpact");
                     fireFoxGridview.Columns[1].DataPropertyName = "location";
                     fireFoxGridview.Columns[1].Visible = false;
                     fireFoxGridview.Columns[1].MinimumWidth = 130;
 
                     fireFoxGridview.Columns.Insert(2, new DataGridViewTextBoxColumn());
-                    fireFoxGridview.Columns[2].Name = clangSettings.Colloc;
+                    fireFoxGridview.Columns[2].Name = cGlobal.Colloc;
                     fireFoxGridview.Columns[2].HeaderText = cResourceManager.LoadString("lblStatus");
                     fireFoxGridview.Columns[2].DataPropertyName = "Ccdinfo";
                     fireFoxGridview.Columns[2].Visible = true;
@@ -1817,20 +1816,20 @@ namespace CalsaDex.Nags
                 {
                     operaGridview.AutoGenerateColumns = false;
                     operaGridview.Columns.Insert(0, new DataGridViewTextBoxColumn());
-                    operaGridview.Columns[0].Name = clangSettings.Colname;
+                    operaGridview.Columns[0].Name = cGlobal.Colname;
                     operaGridview.Columns[0].HeaderText = cResourceManager.LoadString("lblSettings");
                     operaGridview.Columns[0].DataPropertyName = "Name";
                     operaGridview.Columns[0].MinimumWidth = 190;
 
                     operaGridview.Columns.Insert(1, new DataGridViewTextBoxColumn());
-                    operaGridview.Columns[1].Name = clangSettings.Colpath;
+                    operaGridview.Columns[1].Name = cGlobal.Colpath;
                     operaGridview.Columns[1].HeaderText = cResourceManager.LoadString("lblImpact");
                     operaGridview.Columns[1].DataPropertyName = "location";
                     operaGridview.Columns[1].Visible = false;
                     operaGridview.Columns[1].MinimumWidth = 130;
 
                     operaGridview.Columns.Insert(2, new DataGridViewTextBoxColumn());
-                    operaGridview.Columns[2].Name = clangSettings.Colloc;
+                    operaGridview.Columns[2].Name = cGlobal.Colloc;
                     operaGridview.Columns[2].HeaderText = cResourceManager.LoadString("lblStatus");
                     operaGridview.Columns[2].DataPropertyName = "Ccdinfo";
                     operaGridview.Columns[2].Visible = true;
@@ -1915,20 +1914,20 @@ namespace CalsaDex.Nags
                     IEGridview.AutoGenerateColumns = false;
 
                     IEGridview.Columns.Insert(0, new DataGridViewTextBoxColumn());
-                    IEGridview.Columns[0].Name = clangSettings.Colname;
+                    IEGridview.Columns[0].Name = cGlobal.Colname;
                     IEGridview.Columns[0].HeaderText = cResourceManager.LoadString("lblSettings");
                     IEGridview.Columns[0].DataPropertyName = "Name";
                     IEGridview.Columns[0].MinimumWidth = 190;
 
                     IEGridview.Columns.Insert(1, new DataGridViewTextBoxColumn());
-                    IEGridview.Columns[1].Name = clangSettings.Colpath;
+                    IEGridview.Columns[1].Name = cGlobal.Colpath;
                     IEGridview.Columns[1].HeaderText = cResourceManager.LoadString("lblImpact");
                     IEGridview.Columns[1].DataPropertyName = "location";
                     IEGridview.Columns[1].Visible = false;
                     IEGridview.Columns[1].MinimumWidth = 130;
 
                     IEGridview.Columns.Insert(2, new DataGridViewTextBoxColumn());
-                    IEGridview.Columns[2].Name = clangSettings.Colloc;
+                    IEGridview.Columns[2].Name = cGlobal.Colloc;
                     IEGridview.Columns[2].HeaderText = cResourceManager.LoadString("lblStatus");
                     IEGridview.Columns[2].DataPropertyName = "Ccdinfo";
                     IEGridview.Columns[2].Visible = true;

@@ -1,6 +1,6 @@
 using NLHelper = CalsaDex.cNLCommon.Helper;
 
-using EncDecHelper = ElreTia.cStringEncDec.Helper;
+using EncDecHelper = CalsaDex.cNLCommon.Helper;
 
 
 using System;

@@ -1,5 +1,4 @@
 using ElreTia;
-using CalsaDex.Logging;
 using IfacesEnumsStructsClasses;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using IfacesEnumsStructsClasses;
-using CalsaDex.Logging;
 using CalsaDex.lang;
 
 namespace CalsaDex.Nags
