@@ -48,7 +48,7 @@ namespace CalsaDex
 
 		private cLabel lblDescription;
 
-		private cMultiResButton btnUpgrade;
+		private cMultiResButton btnUpgrade, btnFreeClean, btnBuyNow;
 
 		private PictureBox picBullet4;
 
@@ -496,6 +496,12 @@ namespace CalsaDex
 			this.Controls.Add(this.lblNote2);
 			this.Controls.Add(this.lblNote3);
 			this.Controls.Add(this.lblNote4);
+			this.btnFreeClean = new cMultiResButton { Name = "btnFreeClean", Text = cResourceManager.LoadString("Clean_Free_Button_Text"), Location = new Point(12, 440), Size = new Size(200, 36) };
+			this.btnBuyNow = new cMultiResButton { Name = "btnBuyNow", Text = cResourceManager.LoadString("btnBuyNow"), Location = new Point(224, 440), Size = new Size(200, 36) };
+			this.btnFreeClean.Click += new EventHandler(this.btnFreeClean_Click);
+			this.btnBuyNow.Click += new EventHandler(this.btnBuyNow_Click);
+			this.Controls.Add(this.btnFreeClean);
+			this.Controls.Add(this.btnBuyNow);
 			this.DoubleBuffered = true;
 			this.FormBorderStyle = FormBorderStyle.None;
 			this.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 41083198);

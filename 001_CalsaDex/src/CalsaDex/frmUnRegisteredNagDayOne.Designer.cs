@@ -251,7 +251,7 @@ namespace CalsaDex
             btnContinue.UseIconTop = false;
             btnContinue.UseTextLeft = false;
             btnContinue.UseTextTop = false;
-            btnContinue.Click += btnBuy_Click;
+            btnContinue.Click += btnContinue_Click;
             // 
             // frmUnRegisteredNagDayOne
             // 

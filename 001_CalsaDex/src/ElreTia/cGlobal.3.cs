@@ -286,7 +286,7 @@ namespace ElreTia
         public static string getCommonAppDataApplicationPath()
         {
             string sAPPDATA_CurrentUserPath = Application.CommonAppDataPath;
-            sAPPDATA_CurrentUserPath = sAPPDATA_CurrentUserPath.Substring(0, sAPPDATA_CurrentUserPath.LastIndexOf("\\"));
+            sAPPDATA_CurrentUserPath = sAPPDATA_CurrentUserPath.Substring(0, sAPPDATA_CurrentUserPath.LastIndexOf(Path.DirectorySeparatorChar));
 
             if (!Directory.Exists(sAPPDATA_CurrentUserPath))
             {

@@ -1308,23 +1308,23 @@ namespace CalsaDex.Nags
                     var browserType = (frmMains.BrowserType)System.Convert.ToInt32(cGlobal.GetRegistryValue("HIPSKey0", "2"));
                     switch (browserType)
                     {
-                        case Nags.frmMains.BrowserType.CHROME:
+                        case frmMains.BrowserType.CHROME:
                             chromeRadioBtn_Click(null, null);
                             break;
                         // IE and Edge share the IE tab.
-                        case Nags.frmMains.BrowserType.IE:
-                        case Nags.frmMains.BrowserType.EDGE:
+                        case frmMains.BrowserType.IE:
+                        case frmMains.BrowserType.EDGE:
                             {
                                 IERadioBtn_Click(null, null);
                                 break;
                             }
-                        case Nags.frmMains.BrowserType.FIREFOX:
+                        case frmMains.BrowserType.FIREFOX:
                             {
                                 fireFoxRadioBtn_Click(null, null);
                                 break;
                             }
 
-                        case Nags.frmMains.BrowserType.OPERA:
+                        case frmMains.BrowserType.OPERA:
                             {
                                 operaRadioBtn_Click(null, null);
                                 break;
