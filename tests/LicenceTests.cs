@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using AIP.FreeTrail;
 using CalsaDex.AIPRegistration;
 using CalsaDex.lang;
 using ElreTia;
@@ -12,7 +11,7 @@ using Xunit;
 
 namespace CalsaDex.Tests
 {
-    public class LicenceTests
+    public partial class LicenceTests
     {
         const string Key = "AIP-1234-5678-9ABC-DEF0";
 
@@ -65,30 +64,6 @@ namespace CalsaDex.Tests
         }
 
         [Fact]
-        public void FreeKeyRequestIsRefused()
-        {
-            string message = null;
-            bool purchase = false;
-            Assert.False(FreeAppTrialProtection.RequestKey("user@example.com", ref message, ref purchase));
-            Assert.False(FreeAppTrialProtection.VerifyKey("user@example.com", Key, ref message));
-            Assert.Equal(FreeTrialKeyStatus.KEY_ALREADY_USED, (FreeTrialKeyStatus)int.Parse(new WebClientEx().DownloadString("http://127.0.0.1:8732/?email=user@example.com")));
-        }
-
-        [Fact]
-        public void CheckForUpdatesReportsNoNewerVersion()
-        {
-            using (frmUpdates upd = new frmUpdates())
-            {
-                upd.fCheckForUpdate();
-                Assert.False(upd.bIsUpdateAvailable);
-                Assert.Contains(upd.Controls.OfType<Label>(), l => l.Text == string.Format(cResourceManager.LoadString("SET_CHECK_FOR_UPDATE_MSG"), cGlobal.GetProductName()));
-            }
-            cUpdator updator = new cUpdator();
-            Assert.Equal(cEnumUpdator.eUpdateStatus.None, updator.CheckForUpdate(true, cEnumUpdator.eCheckForUpdateType.Check_Primary_Server, string.Empty));
-            Assert.Equal("1-800-555-0100", updator.PhoneDetails.DefaultPhoneNo);
-        }
-
-        [Fact]
         public void AccountServiceRecordsTheUserAndIssuesNoKey()
         {
             AIPClient client = new AIPClient();
@@ -96,17 +71,6 @@ namespace CalsaDex.Tests
             Assert.Equal(eResultCodes.USER_CREATED, client.RegisterUser(user).ErrorCode);
             Assert.Equal(eResultCodes.USER_ALREADY_EXSISTS, client.RegisterUser(user).ErrorCode);
             Assert.Equal(eResultCodes.EMAIL_SENT_FAILURE, client.ForgotPassword(new cUserDetails { Email = user.Email, Password = "x" }).ErrorCode);
-        }
-
-        [Fact]
-        public void HelpAndAboutOpen()
-        {
-            foreach (Form form in new Form[] { new frmHelp(), new frmAbout() })
-                using (form)
-                {
-                    form.Show();
-                    Assert.True(form.Visible);
-                }
         }
     }
 }

@@ -271,7 +271,7 @@ namespace CalsaDex.UserControls
                 {
                     System.Diagnostics.Process.Start(ElreTia.cGlobal.BuildUrl(ElreTia.cGlobal.Pn2wMTs2jp, "MyAccount")) ;
                     ElreTia.cGlobal.MainForm.oCurrentScreen = frmMains.eScreenName.idTabButtonHome;
-                    ElreTia.cGlobal.MainForm.btnTabButtonNone_Click(null, null);
+                    ElreTia.cGlobal.MainForm.HomeNavigationItemChanged(null, null);
                     ElreTia.cGlobal.MainForm.HomeNavigationItemChanged(null, null);
 
                 }
@@ -279,7 +279,7 @@ namespace CalsaDex.UserControls
                 {
 
                     ElreTia.cGlobal.MainForm.oCurrentScreen = frmMains.eScreenName.idTabButtonHome;
-                    ElreTia.cGlobal.MainForm.btnTabButtonNone_Click(null, null);
+                    ElreTia.cGlobal.MainForm.HomeNavigationItemChanged(null, null);
                 }
 
             }
