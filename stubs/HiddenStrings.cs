@@ -15,3 +15,11 @@ namespace TwZcDvTeptn5qH3Tjxaw
         public static void KcaTdrT2pFd() { }
     }
 }
+
+namespace TheBadgerGoesHere1
+{
+    public static class NadaApp
+    {
+        public static string Naa1() => "SNaa1";
+    }
+}

@@ -141,3 +141,14 @@ namespace ElreTia
 
     }
 }
+
+namespace sVb
+{
+    public static class AppConstant
+    {
+        public const string CUSTOM_INFORMATION_VAULT_TABLE = "pii_custom_vault";
+        public const string QUERY_GET_ALL_CUSTOM_INFORMATION_VAULT = "SELECT * FROM pii_custom_vault";
+        public const string QUERY_GET_CUSTOM_INFORMATION_VAULT_BY_TYPE_ID = "SELECT * FROM pii_custom_vault WHERE type_id = ";
+        public const string FIELD_DATA_VALUE_NAME = "value";
+    }
+}

@@ -482,6 +482,14 @@ namespace ElreTia
             {
                 strFilePathName = Path.Combine(m_DatabasePath, m_DatabaseName);
                 bReturn = OpenDatabase(strFilePathName, m_UserName, m_Password);
+                if (bReturn && !IsTableExists("pii_vault"))
+                {
+                    using (StreamReader oSchema = new StreamReader(typeof(cData).Assembly.GetManifestResourceStream("vault_schema.sql")))
+                    {
+                        m_oSQLiteCommand.CommandText = oSchema.ReadToEnd();
+                        m_oSQLiteCommand.ExecuteNonQuery();
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -796,7 +804,6 @@ namespace ElreTia
 
             if (m_oSQLiteConnection != null)
             {
-                m_oSQLiteConnection.Close();
                 m_oSQLiteConnection.Dispose();
                 m_oSQLiteConnection = null;
             }

@@ -58,16 +58,16 @@ namespace ElreTia
 
                 if (od1.OpenDatabase())
                 {
-                    if (!od1.IsTableExists(""))
+                    if (!od1.IsTableExists("pii_key_value_store_encrypt"))
                     {
                         string sQuery = "";
                         od1.oSQLitecommand.CommandText = sQuery;
                         od1.oSQLitecommand.ExecuteNonQuery();
                     }
 
-                    if (od1.IsTableExists(""))
+                    if (od1.IsTableExists("pii_key_value_store_encrypt"))
                     {
-                        od1.oSQLitecommand.CommandText = "";
+                        od1.oSQLitecommand.CommandText = "DELETE FROM pii_key_value_store_encrypt WHERE key = 'pii_master_pw'";
                         od1.oSQLitecommand.ExecuteNonQuery();
 
                         cEncrypt oCrypt = new cEncrypt();
@@ -77,8 +77,8 @@ namespace ElreTia
                         oCrypt.Dispose();
                         oCrypt = null;
 
-                        od1.oSQLitecommand.CommandText = ""
-                            + sEncPwd + "";
+                        od1.oSQLitecommand.CommandText = "INSERT INTO pii_key_value_store_encrypt(key, encrypted_value) VALUES('pii_master_pw', @p_value)";
+                        od1.oSQLitecommand.Parameters.AddWithValue("@p_value", sEncPwd);
                         od1.oSQLitecommand.ExecuteNonQuery();
                     }
 
@@ -232,16 +232,16 @@ namespace ElreTia
                 }
                 if (oData.OpenDatabase())
                 {
-                    if (oData.IsTableExists(""))
+                    if (oData.IsTableExists("pii_key_value_store_encrypt"))
                     {
-                        oData.oSQLitecommand.CommandText = "";
+                        oData.oSQLitecommand.CommandText = "SELECT key FROM pii_key_value_store_encrypt WHERE key = 'pii_master_pw' AND encrypted_value = @p_value";
                         cEncrypt oCrypt = new cEncrypt();
                         oCrypt.Password = cGlobal.sVaultPassword;
                         String sEncPwd = sPassword;
                         sEncPwd = oCrypt.Encrypt(sEncPwd);
                         oCrypt.Dispose();
                         oCrypt = null;
-                        oData.oSQLitecommand.Parameters.Add("", DbType.String).Value = sEncPwd;
+                        oData.oSQLitecommand.Parameters.Add("@p_value", DbType.String).Value = sEncPwd;
 
                         SQLiteDataAdapter oAd1 = new SQLiteDataAdapter(oData.oSQLitecommand);
                         DataTable oDt = new DataTable();
@@ -299,9 +299,9 @@ namespace ElreTia
                 }
                 if (oData.OpenDatabase())
                 {
-                    if (oData.IsTableExists(""))
+                    if (oData.IsTableExists("pii_key_value_store_encrypt"))
                     {
-                        oData.oSQLitecommand.CommandText = "";
+                        oData.oSQLitecommand.CommandText = "SELECT key FROM pii_key_value_store_encrypt WHERE key = 'pii_master_pw' AND encrypted_value IS NOT NULL";
                         SQLiteDataAdapter oAd1 = new SQLiteDataAdapter(oData.oSQLitecommand);
                         DataTable oDt = new DataTable();
                         oAd1.Fill(oDt);
@@ -347,16 +347,16 @@ namespace ElreTia
             {
                 if (oData.OpenDatabase())
                 {
-                    if (!oData.IsTableExists(""))
+                    if (!oData.IsTableExists("pii_key_value_store_encrypt"))
                     {
                         string sQuery = "";
                         oData.oSQLitecommand.CommandText = sQuery;
                         oData.oSQLitecommand.ExecuteNonQuery();
                     }
 
-                    if (oData.IsTableExists(""))
+                    if (oData.IsTableExists("pii_key_value_store_encrypt"))
                     {
-                        oData.oSQLitecommand.CommandText = "";
+                        oData.oSQLitecommand.CommandText = "DELETE FROM pii_key_value_store_encrypt WHERE key = 'pii_master_pw'";
                         oData.oSQLitecommand.ExecuteNonQuery();
 
                         cEncrypt oCrypt = new cEncrypt();
@@ -366,8 +366,8 @@ namespace ElreTia
                         oCrypt.Dispose();
                         oCrypt = null;
 
-                        oData.oSQLitecommand.CommandText = ""
-                            + sEncPwd + "";
+                        oData.oSQLitecommand.CommandText = "INSERT INTO pii_key_value_store_encrypt(key, encrypted_value) VALUES('pii_master_pw', @p_value)";
+                        oData.oSQLitecommand.Parameters.AddWithValue("@p_value", sEncPwd);
                         oData.oSQLitecommand.ExecuteNonQuery();
                     }
                 }

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
-using IdentityAgent;
-using ClientUtils;
 using Microsoft.Win32.TaskScheduler;
 
 namespace ElreTia

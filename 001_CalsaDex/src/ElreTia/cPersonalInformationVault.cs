@@ -454,7 +454,7 @@ namespace ElreTia
 
 		/// <summary>
 		/// Inserts a new master row and its pending values in one transaction. Nothing is written
-		/// when a pii_tab row with this name already exists.
+		/// when a pii_vault row with this name already exists.
 		/// </summary>
 		public bool Save()
 		{
@@ -503,14 +503,14 @@ namespace ElreTia
 							string commandText = string.Empty;
 							// MAX over no matching rows still returns one row holding NULL. So the
 							// DBNull check, not a null check, is what detects "name not present".
-							commandText = "SELECT MAX(id) FROM pii_tab WHERE name = @p_name";
+							commandText = "SELECT MAX(id) FROM pii_vault WHERE name = @p_name";
 							cData.oSQLitecommand.CommandText = commandText;
 							cData.oSQLitecommand.Parameters.AddWithValue("@p_name", m_Name);
 							object obj = cData.oSQLitecommand.ExecuteScalar();
 							int nTabId = -1;
 							if (obj == null || obj.GetType() == typeof(DBNull))
 							{
-								commandText = "SELECT MAX(id) FROM pii_type";
+								commandText = "SELECT MAX(id) FROM pii_vault";
 								cData.oSQLitecommand.CommandText = commandText;
 								obj = cData.oSQLitecommand.ExecuteScalar();
 								int num = 0;
@@ -704,7 +704,7 @@ namespace ElreTia
 				}
 				if (cData.OpenDatabase() && cData.IsTableExists("pii_vault"))
 				{
-					string commandText = "SELECT * FROM pii_tab";
+					string commandText = "SELECT * FROM pii_vault";
 					cData.oSQLitecommand.CommandText = commandText;
 					SQLiteDataReader sQLiteDataReader = cData.oSQLitecommand.ExecuteReader();
 					while (sQLiteDataReader.Read())
@@ -731,7 +731,7 @@ namespace ElreTia
 		}
 
 		/// <summary>
-		/// Returns column 1 of the last pii_tab row, or null when there are no rows or an error
+		/// Returns column 1 of the last pii_vault row, or null when there are no rows or an error
 		/// occurs. Exceptions are swallowed with no log.
 		/// </summary>
 		public static string Fetch()
@@ -749,7 +749,7 @@ namespace ElreTia
 				}
 				if (cData.OpenDatabase() && cData.IsTableExists("pii_vault"))
 				{
-					string commandText = "SELECT * FROM pii_tab";
+					string commandText = "SELECT * FROM pii_vault";
 					cData.oSQLitecommand.CommandText = commandText;
 					SQLiteDataReader sQLiteDataReader = cData.oSQLitecommand.ExecuteReader();
 					while (sQLiteDataReader.Read())
@@ -796,7 +796,7 @@ namespace ElreTia
 					try
 					{
 						int num = -1;
-						string commandText = "UPDATE pii_vault SET start_at = " + Id;
+						string commandText = "UPDATE pii_vault SET start_at = @Flag WHERE id = " + Id;
 						cData.oSQLitecommand.CommandText = commandText;
 						cData.oSQLitecommand.Parameters.AddWithValue("@Flag", flag);
 						num = cData.oSQLitecommand.ExecuteNonQuery();
@@ -1169,7 +1169,7 @@ namespace ElreTia
 		}
 
 		/// <summary>
-		/// An empty string deletes every pii_tab row. Any other value deletes the row with that id.
+		/// An empty string deletes every pii_vault row. Any other value deletes the row with that id.
 		/// Unlike the other methods, this one does not create a missing database.
 		/// </summary>
 		public bool DeleteAll(string nid)
@@ -1185,7 +1185,7 @@ namespace ElreTia
 					try
 					{
 						int num = -1;
-						string commandText = (!(nid != "")) ? "DELETE FROM pii_tab" : "DELETE FROM pii_tab where id=@id";
+						string commandText = (!(nid != "")) ? "DELETE FROM pii_vault" : "DELETE FROM pii_vault where id=@id";
 						cData.oSQLitecommand.CommandText = commandText;
 						cData.oSQLitecommand.Parameters.AddWithValue("@id", nid);
 						num = cData.oSQLitecommand.ExecuteNonQuery();
@@ -1245,11 +1245,11 @@ namespace ElreTia
 								paramNames.Add(paramName);
 								cData.oSQLitecommand.Parameters.AddWithValue(paramName, ids[i].Trim());
 							}
-							commandText = "DELETE FROM pii_tab WHERE id IN (" + string.Join(",", paramNames) + ")";
+							commandText = "DELETE FROM pii_vault WHERE id IN (" + string.Join(",", paramNames) + ")";
 						}
 						else if (all)
 						{
-							commandText = "DELETE FROM pii_tab";
+							commandText = "DELETE FROM pii_vault";
 						}
 						cData.oSQLitecommand.CommandText = commandText;
 						num = cData.oSQLitecommand.ExecuteNonQuery();
