@@ -21,7 +21,7 @@ namespace CalsaDex
   /// Every check returns false on failure. Exceptions are logged or swallowed rather than rethrown,
   /// except in ExecuteProcess.
   /// </summary>
-  public class cUtility
+  public partial class cUtility
   {
     #region Private Variables
 

@@ -56,13 +56,13 @@ namespace CalsaDex {
             InitializeComponent();
             setFonts();
             setControlsTexts();
-            lblProductName.Text = this.Text = global::CalsaDex.Common.cUIHelper.ProductName;
+            lblProductName.Text = this.Text = cGlobal.GetProductName();
             // This overwrites the localized title set in setControlsTexts. The other constructor
             // keeps the localized title.
-            lblTitle.Text = global::CalsaDex.Common.cUIHelper.ProductName;
+            lblTitle.Text = cGlobal.GetProductName();
             lblCopyright.Text = ElreTia.cGlobal.GetCopyrightInformation() +
                 Environment.NewLine +
-                string.Format(lang.cResourceManager.LoadString("key_not_for_resell"), global::CalsaDex.Common.cUIHelper.ProductName);
+                string.Format(lang.cResourceManager.LoadString("key_not_for_resell"), cGlobal.GetProductName());
             this.cUtility = new cUtility(this);
         }
 
@@ -111,7 +111,7 @@ namespace CalsaDex {
             lblProductName.Text = cGlobal.GetProductName();
             lblCopyright.Text = ElreTia.cGlobal.GetCopyrightInformation() +
                                 Environment.NewLine +
-                                              string.Format(lang.cResourceManager.LoadString("key_not_for_resell"), global::CalsaDex.Common.cUIHelper.ProductName);
+                                              string.Format(lang.cResourceManager.LoadString("key_not_for_resell"), cGlobal.GetProductName());
             // Manual start position is required, otherwise Windows ignores the Location assigned
             // below.
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;

@@ -208,7 +208,6 @@ namespace CalsaDex
             Close();
         }
 
-        private delegate void CallService(AIPRegistration.cUser cUserDetail);
         private void btnApply_Click(object sender, EventArgs e)
         {
             CallService svcCaller = new CallService(this.saveDataToService);

@@ -118,7 +118,7 @@ namespace CalsaDex
             case "Discover":
               // This branch rejects when the call returns false. The other issuer branches reject
               // when their call returns true.
-              if (!ElreTia.cGlobal.EOeGrOXGOQ0(rawInput))
+              if (!cUtility.ValidateAlpNumeric(rawInput))
               {
                 cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 blnValidated = false;

@@ -23,7 +23,6 @@ namespace CalsaDex
 
         #region Class Member Declarations
         private cLogger mLogger = new cLogger();
-        public static bool cShowThirdTab;
 
         /// <summary>
         /// Starts as None so that "no button pressed yet" can be told apart from an explicit OK,

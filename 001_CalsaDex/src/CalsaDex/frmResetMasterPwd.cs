@@ -88,7 +88,7 @@ namespace CalsaDex
                 lblTitle.Text = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118748979));
                 lblCopyright.Text = string.Concat(ElreTia.cGlobal.GetCopyrightInformation(), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-658146605 << 3 ^ -970196792), string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751859315)), ElreTia.cGlobal.GetProductName()));
                 showVault = PromptForVault();
-                if (cUIGlobal.SkipVaultPrompt)
+                if (ElreTia.cGlobal.SkipVaultPrompt)
                 {
                     showVault = false;
                 }
@@ -160,7 +160,7 @@ namespace CalsaDex
                 lblPassword.Font = ElreTia.cGlobal.AppFontMainBorderTitleBold;
                 lblTitle.Font = ElreTia.cGlobal.AppFontMoreBigRegular;
                 lnkResetPassword.Font = ElreTia.cGlobal.AppFontBigRegular;
-                if (!cUIGlobal.IsEnglishUI())
+                if (!ElreTia.cGlobal.IsEnglishUI())
                 {
                     lblTitle.Location = new Point(lblTitle.Location.X, lblTitle.Location.Y + 2);
                     lnkResetPassword.Font = ElreTia.cGlobal.AppFontNormalRegular;
@@ -1591,7 +1591,7 @@ namespace CalsaDex
             {
                 if (e.KeyChar != '\b' && e.KeyChar != (char)3 && e.KeyChar != (char)22)
                 {
-                    if (!cUIGlobal.IsAllowedVaultChar(e.KeyChar))
+                    if (!ElreTia.cGlobal.IsAllowedVaultChar(e.KeyChar))
                     {
                         e.Handled = true;
                         return;
@@ -1726,7 +1726,7 @@ namespace CalsaDex
         {
             try
             {
-                if (cUIGlobal.IsInvalidNameChar(e.KeyChar))
+                if (ElreTia.cGlobal.IsInvalidNameChar(e.KeyChar))
                 {
                     e.Handled = true;
                 }

@@ -161,4 +161,51 @@ namespace CalsaDex.AIPRegistration {
         [OperationContractAttribute(Action="http://tempuri.org/IAIP/ForgotPassword_ReBrand", ReplyAction="http://tempuri.org/IAIP/ForgotPassword_ReBrandResponse")]
         cRetVal ForgotPassword_ReBrand(cUserDetails cuser, ReBrandType cRebrandType);
     }
+
+    [DataContract(Name="cUser", Namespace="http://schemas.datacontract.org/2004/07/AIPWCF")]
+    public class cUser
+    {
+        [DataMember()]
+        public string Device { get; set; }
+
+        [DataMember()]
+        public string Email { get; set; }
+    }
+
+    [DataContract(Name="cUserDetails", Namespace="http://schemas.datacontract.org/2004/07/AIPWCF")]
+    public class cUserDetails
+    {
+        [DataMember()]
+        public string Email { get; set; }
+
+        [DataMember()]
+        public string Password { get; set; }
+    }
+
+    [DataContract(Name="cRetVal", Namespace="http://schemas.datacontract.org/2004/07/AIPWCF")]
+    public class cRetVal
+    {
+        [DataMember()]
+        public eResultCodes ErrorCode { get; set; }
+
+        [DataMember()]
+        public string ErrorMsg { get; set; }
+    }
+
+    public class AIPClient : ClientBase<IAIP>
+    {
+        public AIPClient() : base("BasicHttpBinding_IAIP")
+        {
+        }
+
+        public cRetVal RegisterUser(cUser cUser)
+        {
+            return Channel.RegisterUser(cUser);
+        }
+
+        public cRetVal ForgotPassword(cUserDetails cuser)
+        {
+            return Channel.ForgotPassword(cuser);
+        }
+    }
 }

@@ -129,7 +129,7 @@ namespace CalsaDex.UserControls {
                                             case 0:
                                             case 1:
                                                 // Indexes 0 and 1 allow at most 50 characters, and
-                                                // EOeGrOXGOQ0 must accept the value. For example, a
+                                                // ValidateAlpNumeric must accept the value. For example, a
                                                 // 51-character value fails on length before the
                                                 // character test runs.
                                                 if ((inputValue.Length > 50)) {
@@ -137,7 +137,7 @@ namespace CalsaDex.UserControls {
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((cGlobal.EOeGrOXGOQ0(inputValue) == false)) {
+                                                    if ((cUtility.ValidateAlpNumeric(inputValue) == false)) {
                                                         cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1798506936 + 1416528240 ^ -381986328) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772389172))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                         isValid = false;
                                                     }
@@ -174,7 +174,7 @@ namespace CalsaDex.UserControls {
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((cGlobal.EOeGrOXGOQ0(inputValue) == false)) {
+                                                    if ((cUtility.ValidateAlpNumeric(inputValue) == false)) {
                                                         cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266012927) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604572364))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                         isValid = false;
                                                     }

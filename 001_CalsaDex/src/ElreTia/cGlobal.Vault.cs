@@ -1,0 +1,30 @@
+using System.Linq;
+
+namespace ElreTia
+{
+    public static partial class cGlobal
+    {
+        public static bool SkipVaultPrompt;
+
+        public static bool IsEnglishUI()
+        {
+            return CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings == null || CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == "en";
+        }
+
+        // Vault values take any printable character; names refuse the characters a file name can't hold.
+        public static bool IsAllowedVaultChar(char c) => !char.IsControl(c);
+
+        public static bool IsInvalidNameChar(char c) => "\\/:*?\"<>|".IndexOf(c) >= 0;
+
+        // True when the text holds a character other than a letter, digit, space or '-'.
+        public static bool mbyGrWt469E(string s) => s.Any(c => !char.IsLetterOrDigit(c) && c != ' ' && c != '-');
+
+        // True when the text holds no digit.
+        public static bool nmUGrJ89ZY8(string s) => !s.Any(char.IsDigit);
+
+        // A key refused in name fields, and a key allowed in number fields.
+        public static bool qpFGrUYtKlN(char c) => !char.IsControl(c) && !char.IsLetter(c) && c != ' ' && c != '-' && c != '\'' && c != '.';
+
+        public static bool RsIGrEcJ1b1(char c) => char.IsControl(c) || char.IsDigit(c) || c == ' ' || c == '-';
+    }
+}
