@@ -15,9 +15,9 @@ namespace CalsaDex
 		private bool HFHG5HaP4rv()
 		{
 			bool isSaved = false;
-			string selectedType = cCpG9ZL9Jsr.Text;
-			string keyword = ObSG9BJxXra.Text.Trim();
-			string customTypeName = iMIG9yhsoPN.Text.Trim();
+			string selectedType = cboCategories.Text;
+			string keyword = txtKeyword.Text.Trim();
+			string customTypeName = txtComment.Text.Trim();
 			// The keyword and custom type name were trimmed when read, so an entry made only of
 			// spaces is rejected here as empty.
 			if (string.IsNullOrEmpty(System.Convert.ToString(keyword)))
@@ -91,16 +91,16 @@ namespace CalsaDex
 			switch (category)
 			{
 				case ElreTia.ePersonalInformationCategory.enumSocialSecurityNo:
-					isValid = edJG9ay3ECI.IsValidSSN(keyword, ref dialogResult, this);
+					isValid = utility.IsValidSSN(keyword, ref dialogResult, this);
 					break;
 				case ElreTia.ePersonalInformationCategory.enumCreditCard:
-					isValid = edJG9ay3ECI.IsValidCreditCard(keyword, ref dialogResult, this);
+					isValid = utility.IsValidCreditCard(keyword, ref dialogResult, this);
 					break;
 				case ElreTia.ePersonalInformationCategory.enumTelephoneNo:
-					isValid = edJG9ay3ECI.IsValidTelephoneNo(keyword, ref dialogResult);
+					isValid = utility.IsValidTelephoneNo(keyword, ref dialogResult);
 					break;
 				case ElreTia.ePersonalInformationCategory.enumDate:
-					isValid = edJG9ay3ECI.IsValidDate(ref keyword, ref dialogResult);
+					isValid = utility.IsValidDate(ref keyword, ref dialogResult);
 					break;
 				// Each named type has its own maximum length, counted after trimming: 50, 20, 50,
 				// 100, 100, 12, 75 and 100. Any other type allows 200. The first failing check
@@ -275,7 +275,7 @@ namespace CalsaDex
 			// same value that is saved.
 			if (category == ElreTia.ePersonalInformationCategory.enumDate)
 			{
-				ObSG9BJxXra.Text = keyword;
+				txtKeyword.Text = keyword;
 			}
 			cPersonalInformationVault vault = new ElreTia.cPersonalInformationVault();
 			vault.Load();
@@ -292,9 +292,9 @@ namespace CalsaDex
 			int masterId = vault.GetMasterIdFromName(masterName);
 			bool isDuplicate = false;
 			// The duplicate check against the grid ignores case.
-			if (DiXG90Fbc5w != null)
+			if (pvDetails != null)
 			{
-				foreach (DataGridViewRow row in DiXG90Fbc5w.Rows)
+				foreach (DataGridViewRow row in pvDetails.Rows)
 				{
 					string cellValue = string.Empty;
 					// When column 3 is read-only, the keyword shown in that row is taken from
@@ -319,11 +319,11 @@ namespace CalsaDex
 					}
 				}
 			}
-			// The pending list is searched only if the grid had no match. sRsG9sMYLx3 must not be
+			// The pending list is searched only if the grid had no match. keywordList must not be
 			// null, or the foreach throws.
 			if (!isDuplicate)
 			{
-				foreach (string existingKeyword in sRsG9sMYLx3)
+				foreach (string existingKeyword in keywordList)
 				{
 					if (existingKeyword.ToLower() == keyword.ToLower())
 					{
@@ -404,9 +404,9 @@ namespace CalsaDex
 			vault.Name = masterName;
 			vault.Id = masterId;
 			vault.AddValues(typeId, keyword, CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772525406)));
-			// When bWEG9Mis6e7 is set, the value is written now and success depends on
+			// When isInsertedInDB is set, the value is written now and success depends on
 			// InsertSelectedRecords. Otherwise it is only queued and counts as saved.
-			if (bWEG9Mis6e7)
+			if (isInsertedInDB)
 			{
 				isSaved = vault.InsertSelectedRecords();
 				if (isSaved)

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using ElreTia;
-using ElreTia.Utilities;
 
 namespace CalsaDex
 {
@@ -21,14 +20,14 @@ namespace CalsaDex
             // The combo box is data-bound, so each item is a DataRowView. Column 0 of the
             // underlying row holds the category id. This cast throws if nothing is selected,
             // because SelectedIndex would be -1.
-            var drvRow = (DataRowView)(cmbCategory.Items[cmbCategory.SelectedIndex]);
+            var drvRow = (DataRowView)(cboCategories.Items[cboCategories.SelectedIndex]);
             string sCategoryId = drvRow.Row.ItemArray[0].ToString();
             // The value is trimmed once here, so every later length limit counts characters
             // without leading or trailing spaces. For example, "  abc  " counts as 3.
             string sKeywordValue = txtKeyword.Text.Trim();
-            // txtCategory holds the user-typed category name. It is only checked when the "Other"
+            // txtComment holds the user-typed category name. It is only checked when the "Other"
             // category, or id "1", is chosen.
-            string sKeywordType = txtCategory.Text.Trim();
+            string sKeywordType = txtComment.Text.Trim();
             // A value that is empty or only whitespace drops to the final else branch and shows
             // the invalid-value message.
             if (!string.IsNullOrEmpty(Convert.ToString(sKeywordValue).Trim()))
@@ -42,7 +41,7 @@ namespace CalsaDex
                     // The custom-category path is chosen either by the localized display text or
                     // by id "1". Both conditions must stay in sync with the same test near the
                     // end, which decides whether a new category type is saved.
-                    if (cmbCategory.Text == CalsaDex.lang.cResourceManager.LoadString("SID_OTHER") || sCategoryId == "1")
+                    if (cboCategories.Text == CalsaDex.lang.cResourceManager.LoadString("SID_OTHER") || sCategoryId == "1")
                     {
                         // A custom category needs a name. Without one, the user is asked to type
                         // it before anything is validated or saved.
@@ -126,7 +125,7 @@ namespace CalsaDex
                         }        
                         else
                         {
-                            if (cmbCategory.Text != CalsaDex.lang.cResourceManager.LoadString("SID_OTHER"))
+                            if (cboCategories.Text != CalsaDex.lang.cResourceManager.LoadString("SID_OTHER"))
                             {
                                 oPersonalInformationType.Load();
                                 if (oPersonalInformationType.PersonalInformationTypeTable != null)
@@ -145,7 +144,7 @@ namespace CalsaDex
                     }
                     else
                     {
-                        if (cmbCategory.Text != CalsaDex.lang.cResourceManager.LoadString("SID_OTHER"))
+                        if (cboCategories.Text != CalsaDex.lang.cResourceManager.LoadString("SID_OTHER"))
                         {
                             oPersonalInformationType.Load();
                             if (oPersonalInformationType.PersonalInformationTypeTable != null)
@@ -175,17 +174,17 @@ namespace CalsaDex
                     {
                         case ePersonalInformationCategory.enumSocialSecurityNo:
                             {
-                                bValidated = cValidators.IsValidSSN(sKeywordValue, ref eAnswer, this);
+                                bValidated = utility.IsValidSSN(sKeywordValue, ref eAnswer, this);
                                 break;
                             }
                         case ePersonalInformationCategory.enumCreditCard:
                             {
-                                bValidated = cValidators.IsValidCreditCard(sKeywordValue, ref eAnswer, this);
+                                bValidated = utility.IsValidCreditCard(sKeywordValue, ref eAnswer, this);
                                 break;
                             }
                         case ePersonalInformationCategory.enumTelephoneNo:
                             {
-                                bValidated = cValidators.IsValidTelephoneNo(sKeywordValue, ref eAnswer);
+                                bValidated = utility.IsValidTelephoneNo(sKeywordValue, ref eAnswer);
                                 break;
                             }
                         case ePersonalInformationCategory.enumDate:
@@ -193,7 +192,7 @@ namespace CalsaDex
                                 // IsValidDate takes the value by ref and may rewrite it into a
                                 // normalized form. That form is written back to the text box
                                 // further down and is what gets saved.
-                                bValidated = cValidators.IsValidDate(ref sKeywordValue, ref eAnswer);
+                                bValidated = utility.IsValidDate(ref sKeywordValue, ref eAnswer);
                                 break;
                             }
                         default:
@@ -214,7 +213,7 @@ namespace CalsaDex
                                             // value passes.
                                             if (sKeywordValue.Length > 50)
                                             {
-                                                cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_50_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_50_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 bValidated = false;
                                             }
                                             else
@@ -222,9 +221,9 @@ namespace CalsaDex
                                                 // The outcome is reversed here compared with the
                                                 // FilterFromAlphnumeric cases. A false result from
                                                 // FilterFromNumeric means the value was rejected.
-                                                if (!commonUtils.FilterFromNumeric(sKeywordValue))
+                                                if (!cUtility.ValidateAlpNumeric(sKeywordValue))
                                                 {
-                                                    cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_NO_NUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                    cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_NO_NUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
                                                 }
                                                 else
@@ -238,14 +237,14 @@ namespace CalsaDex
                                         {
                                             if (sKeywordValue.Length > 20)
                                             {
-                                                cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_20_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_20_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 bValidated = false;
                                             }
                                             else
                                             {
-                                                if (!commonUtils.FilterFromNumeric(sKeywordValue))
+                                                if (!cUtility.ValidateAlpNumeric(sKeywordValue))
                                                 {
-                                                    cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_NO_NUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                    cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_NO_NUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
                                                 }
                                                 else
@@ -261,16 +260,16 @@ namespace CalsaDex
                                         {
                                             if (sKeywordValue.Length > 50)
                                             {
-                                                cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_50_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_50_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 bValidated = false;
                                             }
                                             else
                                             {
                                                 // A true result from FilterFromAlphnumeric means the
                                                 // value is rejected.
-                                                if (commonUtils.FilterFromAlphnumeric(sKeywordValue))
+                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
                                                 {
-                                                    cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                    cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
                                                 }
                                                 else
@@ -284,14 +283,14 @@ namespace CalsaDex
                                         {
                                             if (sKeywordValue.Length > 100)
                                             {
-                                                cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_100_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_100_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 bValidated = false;
                                             }
                                             else
                                             {
-                                                if (commonUtils.FilterFromAlphnumeric(sKeywordValue))
+                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
                                                 {
-                                                    cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                    cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
                                                 }
                                                 else
@@ -306,21 +305,21 @@ namespace CalsaDex
                                         {
                                             if (sKeywordValue.Length > 100)
                                             {
-                                                cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_100_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_100_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 bValidated = false;
                                             }
                                             else
                                             {
-                                                if (commonUtils.FilterFromAlphnumeric(sKeywordValue))
+                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
                                                 {
-                                                    cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                    cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
                                                 }
                                                 else
                                                 {
-                                                    if (commonUtils.FilterFromSpecialChar(sKeywordValue))
+                                                    if (cGlobal.nmUGrJ89ZY8(sKeywordValue))
                                                     {
-                                                        cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_NO_SPEICAL_CHAR"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                        cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_NO_SPEICAL_CHAR"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                         bValidated = false;
                                                     }
                                                     else
@@ -337,14 +336,14 @@ namespace CalsaDex
                                             // shortest limit in this switch.
                                             if (sKeywordValue.Length > 12)
                                             {
-                                                cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_12_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_12_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 bValidated = false;
                                             }
                                             else
                                             {
-                                                if (commonUtils.FilterFromAlphnumeric(sKeywordValue))
+                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
                                                 {
-                                                    cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                    cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
                                                 }
                                                 else
@@ -358,7 +357,7 @@ namespace CalsaDex
                                         {
                                             if (sKeywordValue.Length > 75)
                                             {
-                                                cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_75_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_75_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 bValidated = false;
                                             }
                                             else
@@ -371,14 +370,14 @@ namespace CalsaDex
                                         {
                                             if (sKeywordValue.Length > 100)
                                             {
-                                                cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_100_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_100_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 bValidated = false;
                                             }
                                             else
                                             {
-                                                if (commonUtils.FilterFromAlphnumeric(sKeywordValue))
+                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
                                                 {
-                                                    cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                    cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
                                                 }
                                                 else
@@ -392,14 +391,14 @@ namespace CalsaDex
                                         {
                                             if (sKeywordValue.Length > 200)
                                             {
-                                                cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_200_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_200_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 bValidated = false;
                                             }
                                             else
                                             {
-                                                if (commonUtils.FilterFromAlphnumeric(sKeywordValue))
+                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
                                                 {
-                                                    cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                    cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
                                                 }
                                                 else
@@ -416,14 +415,14 @@ namespace CalsaDex
                                         {
                                             if (sKeywordValue.Length > 200)
                                             {
-                                                cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_200_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_MAX_200_CHARACTERS"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 bValidated = false;
                                             }
                                             else
                                             {
-                                                if (commonUtils.FilterFromAlphnumeric(sKeywordValue))
+                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
                                                 {
-                                                    cMessageBox.Show(cmbCategory.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                                    cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
                                                 }
                                                 else
@@ -472,12 +471,12 @@ namespace CalsaDex
 
                     int iMasterId = oPersonalInformationVault.GetMasterIdFromName(sName);
                     bool bFound = false;
-                    if (grdKeywords != null)
+                    if (pvDetails != null)
                     {
                         // Duplicate check against the grid. The value is read from column 3 when
                         // that cell is editable, and from column 2 when it is read-only. The
                         // comparison is case-insensitive.
-                        foreach (DataGridViewRow DTRWRecored in grdKeywords.Rows)
+                        foreach (DataGridViewRow DTRWRecored in pvDetails.Rows)
                         {
                             string sInformation = String.Empty;
 
@@ -506,7 +505,7 @@ namespace CalsaDex
                     {
                         // Keywords queued but not yet shown in the grid are also checked. This
                         // stops the same value being queued twice before the grid refreshes.
-                        foreach (string sKeyword in oNotDisplayed)
+                        foreach (string sKeyword in keywordList)
                         {
                             if (sKeyword.ToLower() == sKeywordValue.ToLower())
                             {
@@ -526,7 +525,7 @@ namespace CalsaDex
                     cPersonalInformationType oPersonalInformationType2 = new cPersonalInformationType();
                     // A typed category name that matches any existing type name, ignoring case,
                     // aborts the add. For the built-in categories, sKeywordType is whatever text
-                    // sits in txtCategory. That text can also match here.
+                    // sits in txtComment. That text can also match here.
                     DataTable oPersonalInformationTypeTable = oPersonalInformationType2.GetData();
                     for (int iIndex = 0; iIndex < oPersonalInformationTypeTable.Rows.Count; iIndex++)
                     {
@@ -557,7 +556,7 @@ namespace CalsaDex
                     // grid and queue checks above. "ABC" and "abc" count as different here.
                     foreach (DataRow DTRWRecored in oPersonalInformationTable.Rows)
                     {
-                        if (sKeywordValue == Convert.ToString(DTRWRecored["Information"]))
+                        if (sKeywordValue == Convert.ToString(DTRWRecored["value"]))
                         {
                             bAbort = true;
                             break;
@@ -574,7 +573,7 @@ namespace CalsaDex
                     // A new custom category type is saved before the keyword. Its generated id is
                     // then read back by name, so the keyword links to the new category and not to
                     // the id of the "Other" entry.
-                    if ((cmbCategory.Text == CalsaDex.lang.cResourceManager.LoadString("SID_OTHER") || sCategoryId == "1"))
+                    if ((cboCategories.Text == CalsaDex.lang.cResourceManager.LoadString("SID_OTHER") || sCategoryId == "1"))
                     {
                         cPersonalInformationType oNewPersonalInformationType = new cPersonalInformationType();
                         oNewPersonalInformationType.Name = sKeywordType;
@@ -595,10 +594,10 @@ namespace CalsaDex
                     oPersonalInformationVault.Name = sName;
                     oPersonalInformationVault.Id = iMasterId;
                     oPersonalInformationVault.AddValues(iCategoryId, sKeywordValue, CalsaDex.lang.cResourceManager.LoadString("SID_MANUAL"));
-                    // When bLoadonButton is set, the keyword is written to storage right away and
+                    // When isInsertedInDB is set, the keyword is written to storage right away and
                     // success is confirmed to the user. Otherwise it is only added to the shared
                     // mNotDisplayedData table and reported as success without saving.
-                    if (bLoadonButton)
+                    if (isInsertedInDB)
                     {
                         bResult = oPersonalInformationVault.InsertSelectedRecords();
                         if (bResult)
@@ -611,7 +610,7 @@ namespace CalsaDex
                         // CreateCoulmns is called before adding a row, so the static table has its
                         // columns in place. The rows below supply six values in that column order.
                         cPersonalInformationVault.CreateCoulmns();
-                         if ((cmbCategory.Text == CalsaDex.lang.cResourceManager.LoadString("SID_OTHER") || sCategoryId == "1"))
+                         if ((cboCategories.Text == CalsaDex.lang.cResourceManager.LoadString("SID_OTHER") || sCategoryId == "1"))
                          {
                              // For a custom category, the column that otherwise holds the category
                              // id gets the category name. The id read back after saving is not

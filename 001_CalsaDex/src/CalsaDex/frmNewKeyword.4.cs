@@ -22,16 +22,16 @@ namespace CalsaDex
             var blnResult = false;
 
             //get parameters
-            var cmb = cCpG9ZL9Jsr.Text;
+            var cmb = cboCategories.Text;
             // Both text boxes are trimmed here, so leading or trailing spaces never reach the
             // stored value or the length limits below.
-            var txtsearchvalue = ObSG9BJxXra.Text.Trim();
-            var txtExceptionValue = iMIG9yhsoPN.Text.Trim();
+            var txtsearchvalue = txtKeyword.Text.Trim();
+            var txtExceptionValue = txtComment.Text.Trim();
 
             if (string.IsNullOrEmpty(Convert.ToString(txtsearchvalue)))
             {
                 cMessageBox.Show(cResourceManager.LoadString("(#m1_4_6414a_a1m#)"),
-                    Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 return blnResult;
             }
             // Because the value was already trimmed, this repeats the check above and only fires
@@ -39,7 +39,7 @@ namespace CalsaDex
             if (string.IsNullOrEmpty(Convert.ToString(txtsearchvalue.Trim())))
             {
                 cMessageBox.Show(cResourceManager.LoadString("(#m1_4_6414a_a1m#)"),
-                    Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                    cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 return blnResult;
             }
 
@@ -58,13 +58,13 @@ namespace CalsaDex
                 if (string.IsNullOrEmpty(Convert.ToString(txtExceptionValue)))
                 {
                     cMessageBox.Show(cResourceManager.LoadString("(#m1_4_6414a_a11m#)"),
-                        Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return blnResult;
                 }
                 if (string.IsNullOrEmpty(Convert.ToString(txtExceptionValue.Trim())))
                 {
                     cMessageBox.Show(cResourceManager.LoadString("(#m1_4_6414a_a11m#)"),
-                        Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return blnResult;
                 }
 
@@ -73,14 +73,14 @@ namespace CalsaDex
                 if (txtExceptionValue.ToLower() == "Custom".ToLower())
                 {
                     cMessageBox.Show(cResourceManager.LoadString("(#m1_4_6414a_a13m#)"),
-                        Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return blnResult;
                 }
                 // A result other than -1 means the name already belongs to an existing type.
                 if (cPersonalInformationType.GetPersonalInformationTypeId(txtExceptionValue) != -1)
                 {
                     cMessageBox.Show(cResourceManager.LoadString("(#m1_4_6414a_a14m#)"),
-                        Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return blnResult;
                 }
 
@@ -91,7 +91,7 @@ namespace CalsaDex
                     txtExceptionValue.ToLower() == "Social Security No".ToLower())
                 {
                     cMessageBox.Show(cResourceManager.LoadString("(#m1_4_6414a_a14m#)"),
-                        Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return blnResult;
                 }
             }
@@ -141,7 +141,7 @@ namespace CalsaDex
                         cResourceManager.LoadString("(#m1_4_6414a_a16m#)") +
                         "(" + txtsearchvalue + ")" +
                         cResourceManager.LoadString("(#m1_4_6414a_a17m#)"),
-                        Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     // A value already in the list is rejected whatever its type, and the message
                     // quotes it in parentheses.
                     return false;
@@ -166,7 +166,7 @@ namespace CalsaDex
                     #region
 
                     //check social security	
-                    blnIsValid = edJG9ay3ECI.IsValidSSN(txtsearchvalue, ref eResult, this);
+                    blnIsValid = utility.IsValidSSN(txtsearchvalue, ref eResult, this);
                     blnIsCategoryChecked = true;
 
                     #endregion
@@ -177,7 +177,7 @@ namespace CalsaDex
                     #region
 
                     //check Credit Card	
-                    blnIsValid = edJG9ay3ECI.IsValidCreditCard(txtsearchvalue, ref eResult, this);
+                    blnIsValid = utility.IsValidCreditCard(txtsearchvalue, ref eResult, this);
                     blnIsCategoryChecked = true;
 
                     #endregion
@@ -188,7 +188,7 @@ namespace CalsaDex
                     #region
 
                     //check telephone no
-                    blnIsValid = edJG9ay3ECI.IsValidTelephoneNo(txtsearchvalue, ref eResult);
+                    blnIsValid = utility.IsValidTelephoneNo(txtsearchvalue, ref eResult);
                     blnIsCategoryChecked = true;
 
                     #endregion
@@ -199,7 +199,7 @@ namespace CalsaDex
                     #region
 
                     //check date
-                    blnIsValid = edJG9ay3ECI.IsValidDate(ref txtsearchvalue, ref eResult);
+                    blnIsValid = utility.IsValidDate(ref txtsearchvalue, ref eResult);
                     // The date validator takes the value by ref and can rewrite it; the rewritten
                     // text is what gets stored.
                     blnIsCategoryChecked = true;
@@ -226,13 +226,13 @@ namespace CalsaDex
                         if (txtsearchvalue.Length > 50)
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a18m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (!Validation.IsAlphaNumeric(txtsearchvalue))
+                        else if (!cUtility.ValidateAlpNumeric(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a3m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
                         else
@@ -244,13 +244,13 @@ namespace CalsaDex
                         if (txtsearchvalue.Length > 20)
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a19m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (!Validation.IsAlphaNumeric(txtsearchvalue))
+                        else if (!cUtility.ValidateAlpNumeric(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a3m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
                         else
@@ -266,13 +266,13 @@ namespace CalsaDex
                         if (txtsearchvalue.Length > 50)
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a18m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (Validation.HasSpecialChars(txtsearchvalue))
+                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
                         else
@@ -284,13 +284,13 @@ namespace CalsaDex
                         if (txtsearchvalue.Length > 100)
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a21m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (Validation.HasSpecialChars(txtsearchvalue))
+                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
                         else
@@ -302,19 +302,19 @@ namespace CalsaDex
                         if (txtsearchvalue.Length > 100)
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a21m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (Validation.HasSpecialChars(txtsearchvalue))
+                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (Validation.HasCircularChars(txtsearchvalue))
+                        else if (cGlobal.nmUGrJ89ZY8(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a10m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
                         else
@@ -328,13 +328,13 @@ namespace CalsaDex
                         if (txtsearchvalue.Length > 12)
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a23m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (Validation.HasSpecialChars(txtsearchvalue))
+                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
                         else
@@ -347,7 +347,7 @@ namespace CalsaDex
                         if (txtsearchvalue.Length > 75)
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a24m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
                         else
@@ -359,13 +359,13 @@ namespace CalsaDex
                         if (txtsearchvalue.Length > 100)
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a21m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (Validation.HasSpecialChars(txtsearchvalue))
+                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
                         else
@@ -380,13 +380,13 @@ namespace CalsaDex
                         if (txtsearchvalue.Length > 200)
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a27m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (Validation.HasSpecialChars(txtsearchvalue))
+                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
-                                Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
                         else
@@ -409,7 +409,7 @@ namespace CalsaDex
             // Writes the possibly rewritten date back into the text box so the user sees the full
             // date that is being stored.
             if (eCategory == ePersonalInformationCategory.enumDate)
-                txtsearchvalue = ObSG9BJxXra.Text = txtsearchvalue; //full date
+                txtsearchvalue = txtKeyword.Text = txtsearchvalue; //full date
 
             // The value is stored under the type id from the combo box lookup, not under the
             // category.
@@ -420,7 +420,7 @@ namespace CalsaDex
             {
                 blnResult = true;
                 cMessageBox.Show(cResourceManager.LoadString("(#m1_4_6414a_a2)"),
-                        Validation.AppTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
             }
 
             

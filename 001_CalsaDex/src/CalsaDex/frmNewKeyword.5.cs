@@ -20,11 +20,11 @@ namespace CalsaDex
 
             // Column 0 of the selected type row holds the type id, and -1 marks a user-named new
             // type. This throws if no item is selected, because SelectedIndex is then -1.
-            string keywordTypeId = ((DataRowView)cbKeywordType.Items[cbKeywordType.SelectedIndex]).Row.ItemArray[0].ToString();
+            string keywordTypeId = ((DataRowView)cboCategories.Items[cboCategories.SelectedIndex]).Row.ItemArray[0].ToString();
             // Trimming here means every later length limit counts only the inner text. For
             // example, "  Smith  " counts as 5.
             string keyword = txtKeyword.Text.Trim();
-            string keywordTypeName = txtKeywordType.Text.Trim();
+            string keywordTypeName = txtComment.Text.Trim();
 
             if (String.IsNullOrEmpty(Convert.ToString(keyword)))
             {
@@ -43,7 +43,7 @@ namespace CalsaDex
             int xpersonalInformationTypeId = Convert.ToInt32(keywordTypeId);
             // The new type name is required and checked only on this path. Every other path uses
             // the selected type as it is.
-            if ((cbKeywordType.Text == "Other") || (keywordTypeId == "-1"))
+            if ((cboCategories.Text == "Other") || (keywordTypeId == "-1"))
             {
                 if (String.IsNullOrEmpty(Convert.ToString(keywordTypeName)))
                 {
@@ -118,7 +118,7 @@ namespace CalsaDex
                 else
                 {
 
-                    if (cbKeywordType.Text != "Other")
+                    if (cboCategories.Text != "Other")
                     {
                         personalInformationType.Load();
                         if (personalInformationType.PersonalInformationTypeTable != null)
@@ -137,7 +137,7 @@ namespace CalsaDex
             }
             else
             {
-                if (cbKeywordType.Text != "Other")
+                if (cboCategories.Text != "Other")
                 {
                     personalInformationType.Load();
                     if (personalInformationType.PersonalInformationTypeTable != null)
@@ -206,7 +206,7 @@ namespace CalsaDex
                             // gets only the length message.
                             if (keyword.Length > 50)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCUSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCUSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
@@ -215,7 +215,7 @@ namespace CalsaDex
                                 // the date-or-word check used by the number types.
                                 if (!ElreTia.cScanDictionary.IsValidKeywordText(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCWSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCWSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -227,14 +227,14 @@ namespace CalsaDex
                         case "Vehicle Plate Number":
                             if (keyword.Length > 20)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCXSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCXSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (!ElreTia.cScanDictionary.IsValidKeywordText(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCYSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCYSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -248,7 +248,7 @@ namespace CalsaDex
                         case "Passport Number":
                             if (keyword.Length > 50)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCZSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCZSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
@@ -257,7 +257,7 @@ namespace CalsaDex
                                 // a date name or an ordinary word.
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCATSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCATSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -269,14 +269,14 @@ namespace CalsaDex
                         case "Departmental Number":
                             if (keyword.Length > 100)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCBTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCBTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCCTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCCTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -290,19 +290,19 @@ namespace CalsaDex
                         case "Employee Number":
                             if (keyword.Length > 100)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCDTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCDTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCETSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCETSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else if (ElreTia.cScanDictionary.IsJustNumbers(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCFTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCFTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -314,14 +314,14 @@ namespace CalsaDex
                         case "Tax Number":
                             if (keyword.Length > 12)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCNTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCNTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCOTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCOTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -333,7 +333,7 @@ namespace CalsaDex
                         case "Student Number":
                             if (keyword.Length > 75)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCGTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCGTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
@@ -344,14 +344,14 @@ namespace CalsaDex
                         case "Bank Account":
                             if (keyword.Length > 100)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCHTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCHTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCITSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCITSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else
@@ -366,14 +366,14 @@ namespace CalsaDex
                         default:
                             if (keyword.Length > 200)
                             {
-                                cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCLTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCLTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 flgValid = false;
                             }
                             else
                             {
                                 if (ElreTia.cScanDictionary.IsDateNameOrWord(keyword))
                                 {
-                                    cMessageBox.Show(cbKeywordType.Text + " " + lang.cResourceManager.LoadString("JCMTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                    cMessageBox.Show(cboCategories.Text + " " + lang.cResourceManager.LoadString("JCMTSFX"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                     flgValid = false;
                                 }
                                 else

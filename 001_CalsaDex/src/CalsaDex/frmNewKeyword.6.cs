@@ -3,7 +3,6 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ElreTia;
-using CyneDex;
 using CalsaDex.lang;
 
 namespace CalsaDex
@@ -21,7 +20,7 @@ namespace CalsaDex
             // Unbinding first matters because the table bound below may be the same kind of object
             // with changed rows; clearing the DataSource stops the control from holding rows from
             // an earlier load while the table is being rewritten.
-            this.cCpG9ZL9Jsr.DataSource = null;
+            this.cboCategories.DataSource = null;
             cPersonalInformationType cPersonalInformationType = new cPersonalInformationType();
             cPersonalInformationType.Load();
             bool flag = cPersonalInformationType.PersonalInformationTypeTable != null;
@@ -215,12 +214,12 @@ namespace CalsaDex
                 // DataSource is assigned before DisplayMember. Setting SelectedIndex to 0
                 // afterwards throws ArgumentOutOfRangeException if the table has no rows, which
                 // can happen when Load returns an empty table and neither branch adds a row.
-                this.cCpG9ZL9Jsr.DataSource = personalInformationTypeTable;
-                this.cCpG9ZL9Jsr.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561784193);
-                this.cCpG9ZL9Jsr.DisplayMember = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12498521);
+                this.cboCategories.DataSource = personalInformationTypeTable;
+                this.cboCategories.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561784193);
+                this.cboCategories.DisplayMember = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12498521);
                 // Selecting index 0 picks the first row added, which is the first fixed row in the
                 // branch that clears the table and the first loaded row otherwise.
-                this.cCpG9ZL9Jsr.SelectedIndex = 0;
+                this.cboCategories.SelectedIndex = 0;
             }
         }
     }

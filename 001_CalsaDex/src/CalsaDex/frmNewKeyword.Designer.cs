@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ElreTia;
 using Microsoft.VisualBasic;
 using CalsaDex.lang;
-using LogLevel = ElreTia.LogLevel;
 
 namespace CalsaDex
 {
@@ -131,7 +130,7 @@ namespace CalsaDex
             this.pnlBackgroundMainTop.Controls.Add(this.pbLogo);
             resources.ApplyResources(this.pnlBackgroundMainTop, "pnlBackgroundMainTop");
             this.pnlBackgroundMainTop.Name = "pnlBackgroundMainTop";
-            this.pnlBackgroundMainTop.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pnlBackground_MouseDown);
+            this.pnlBackgroundMainTop.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmNewKeyword_MouseDown);
             //
             //lblIdSecure
             //
@@ -199,7 +198,7 @@ namespace CalsaDex
             this.btnSave.UseIconTop = false;
             this.btnSave.UseTextLeft = false;
             this.btnSave.UseTextTop = true;
-            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnSave.Click += new System.EventHandler(this.btnAdd_Click);
             //
             //btnBack
             //
@@ -239,7 +238,7 @@ namespace CalsaDex
             this.btnBack.UseIconTop = false;
             this.btnBack.UseTextLeft = false;
             this.btnBack.UseTextTop = false;
-            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            this.btnBack.Click += new System.EventHandler(this.btnDone_Click);
             //
             //pnlBackgroundMain
             //
@@ -299,7 +298,7 @@ namespace CalsaDex
             this.cboCategories.ForeColor = System.Drawing.Color.Black;
             this.cboCategories.FormattingEnabled = true;
             this.cboCategories.Name = "cboCategories";
-            this.cboCategories.SelectedIndexChanged += new System.EventHandler(this.cboCategories_SelectedIndexChanged);
+            this.cboCategories.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
             //
             //btnClose
             //
@@ -404,7 +403,7 @@ namespace CalsaDex
             logger.Logging = cGlobal.Logging;
             logger.Area = cGlobal.GetProductName();
             logger.ClassName = "frmNewKeyword";
-            InitializeState();
+            LoadLanguageStrings();
         }
 
         public frmNewKeyword()
@@ -436,11 +435,11 @@ namespace CalsaDex
             Form form = this;
             utility = new cUtility(form);
             InitializeLogger();
-            InitializeControls();
+            InitToolTips();
 
-            if (!(Program.dev == null))
+            if (!(cGlobal.MainForm == null))
             {
-                if (!Program.dev.IsDisposed)
+                if (!cGlobal.MainForm.IsDisposed)
                 {
                     ShowInTaskbar = false;
                 }

@@ -4,7 +4,7 @@ namespace ElreTia
 {
     public static partial class cGlobal
     {
-        public static bool SkipVaultPrompt;
+        public static bool SkipVaultPrompt, PVLoadPacket, IsNavigate;
 
         public static bool IsEnglishUI()
         {

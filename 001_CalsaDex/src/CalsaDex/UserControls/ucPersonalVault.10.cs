@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
@@ -7,6 +8,16 @@ namespace CalsaDex.UserControls
 {
     public partial class ucPersonalVault : UserControl
     {
+        private BackgroundWorker bgwLoader;
+        private Panel pnlIdentityIcon;
+        private CustomPanel pnlOptions, pnlBottom, pnlNameBar;
+        private cLinkLabel lnkOption, lnkInformation, lnkFirst, lnkSecond;
+        private PictureBox picGreenTick, picNameIcon;
+        private cMultiResButton btnPrimary, btnBack, btnSave;
+        private cButton btnSecondary;
+        private cTextBox txtSearch;
+        private cLabel lblNameCaption, lblNameHint;
+
         /// <summary>
         /// Builds the control tree; event handlers are attached here, so loading starts only after
         /// Load fires.
@@ -63,8 +74,8 @@ namespace CalsaDex.UserControls
             // 
             // bgwLoader
             // 
-            bgwLoader.DoWork += new System.ComponentModel.DoWorkEventHandler(bgwLoader_DoWork);
-            bgwLoader.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(bgwLoader_RunWorkerCompleted);
+            bgwLoader.DoWork += new System.ComponentModel.DoWorkEventHandler(backgroundWorker6_DoWork);
+            bgwLoader.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(backgroundWorker6_RunWorkerCompleted);
             // 
             // pnlMain
             // 
@@ -134,7 +145,7 @@ namespace CalsaDex.UserControls
             chkOption.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604362366);
             chkOption.UseCompatibleTextRendering = true;
             chkOption.UseVisualStyleBackColor = true;
-            chkOption.CheckedChanged += new EventHandler(chkOption_CheckedChanged);
+            chkOption.CheckedChanged += new EventHandler(cHK_SelectAll_CheckedChanged);
             // 
             // lnkOption
             // 
@@ -147,7 +158,7 @@ namespace CalsaDex.UserControls
             lnkOption.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213853521);
             ((Label)lnkOption).TabStop = true;
             lnkOption.UseCompatibleTextRendering = true;
-            lnkOption.LinkClicked += new LinkLabelLinkClickedEventHandler(lnkOption_LinkClicked);
+            lnkOption.LinkClicked += new LinkLabelLinkClickedEventHandler(btnNewKeyword_Click);
             // 
             // picGreenTick
             // 
@@ -170,7 +181,7 @@ namespace CalsaDex.UserControls
             lnkInformation.MinimumFontSize = 7F;
             lnkInformation.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1301399820 >> 3 ^ 162598005);
             ((Label)lnkInformation).TabStop = true;
-            lnkInformation.LinkClicked += new LinkLabelLinkClickedEventHandler(lnkInformation_LinkClicked);
+            lnkInformation.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel1_LinkClicked);
             // 
             // PvChkShowPwd
             // 
@@ -223,14 +234,16 @@ namespace CalsaDex.UserControls
             PvGvDetails.CellMouseDown += new DataGridViewCellMouseEventHandler(PvGvDetails_CellMouseDown);
             PvGvDetails.CellMouseEnter += new DataGridViewCellEventHandler(PvGvDetails_CellMouseEnter);
             PvGvDetails.CellMouseLeave += new DataGridViewCellEventHandler(PvGvDetails_CellMouseLeave);
-            PvGvDetails.CellMouseMove += new DataGridViewCellMouseEventHandler(PvGvDetails_CellMouseMove);
-            PvGvDetails.CellPainting += new DataGridViewCellPaintingEventHandler(PvGvDetails_CellPainting);
+            PvGvDetails.CellMouseUp += new DataGridViewCellMouseEventHandler(PvGvDetails_CellMouseUp);
+            PvGvDetails.RowValidating += new DataGridViewCellCancelEventHandler(PvGvDetails_CellValidating);
+            PvGvDetails.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(PvGvDetails_EditingControlShowing);
+            PvGvDetails.CellPainting += new DataGridViewCellPaintingEventHandler(PvGvDetails_CellPaint);
             PvGvDetails.CellValueChanged += new DataGridViewCellEventHandler(PvGvDetails_CellValueChanged);
             PvGvDetails.CurrentCellDirtyStateChanged += new EventHandler(PvGvDetails_CurrentCellDirtyStateChanged);
             PvGvDetails.DataError += new DataGridViewDataErrorEventHandler(PvGvDetails_DataError);
             PvGvDetails.KeyDown += new KeyEventHandler(PvGvDetails_KeyDown);
-            PvGvDetails.Leave += new EventHandler(PvGvDetails_Leave);
-            PvGvDetails.Resize += new EventHandler(PvGvDetails_Resize);
+            PvGvDetails.Leave += new EventHandler(PvGvDetails_CellContentClick);
+            PvGvDetails.Resize += new EventHandler(ucPersonalVault_Resize);
             // 
             // pnlBottom
             // 
@@ -285,7 +298,7 @@ namespace CalsaDex.UserControls
             btnPrimary.UseIconTop = false;
             btnPrimary.UseTextLeft = false;
             btnPrimary.UseTextTop = true;
-            btnPrimary.Click += new EventHandler(btnPrimary_Click);
+            btnPrimary.Click += (s, e) => btnNewKeyword_Method();
             // 
             // btnBack
             // 
@@ -324,7 +337,7 @@ namespace CalsaDex.UserControls
             btnBack.UseIconTop = false;
             btnBack.UseTextLeft = false;
             btnBack.UseTextTop = true;
-            btnBack.Click += new EventHandler(btnBack_Click);
+            btnBack.Click += new EventHandler(btnMoveToVault_Click);
             // 
             // btnSecondary
             // 
@@ -360,7 +373,7 @@ namespace CalsaDex.UserControls
             btnSecondary.UseIconTop = false;
             btnSecondary.UseTextLeft = false;
             btnSecondary.UseTextTop = false;
-            btnSecondary.Click += new EventHandler(btnSecondary_Click);
+            btnSecondary.Click += new EventHandler(btnDeleteSelected_Click);
             // 
             // btnSave
             // 
@@ -445,7 +458,7 @@ namespace CalsaDex.UserControls
             resources.ApplyResources(PvCboName, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860334520));
             PvCboName.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604362856);
             PvCboName.SelectedIndexChanged += new EventHandler(PvCboName_SelectedIndexChanged);
-            PvCboName.Validated += new EventHandler(PvCboName_Validated);
+            PvCboName.Validated += new EventHandler(PvCboName_SelectedIndexChanging);
             // 
             // lnkSecond
             // 
@@ -478,8 +491,21 @@ namespace CalsaDex.UserControls
             Controls.Add(pnlBottom);
             DoubleBuffered = true;
             Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1639440134 + 1692548677) ^ 53050287);
-            Load += new EventHandler(ucPersonalVault_Load);
-            Leave += new EventHandler(ucPersonalVault_Leave);
+            Load += new EventHandler(ucPersonalVault_OnUserInitiated);
+            Paint += new PaintEventHandler(ucPersonalVault_Paint);
+            lnkFirst.LinkClicked += new LinkLabelLinkClickedEventHandler(tsLabel_SaveNewProfile_LinkClicked);
+            lnkSecond.LinkClicked += new LinkLabelLinkClickedEventHandler(tsLabel_SelectExistingProfile_LinkClicked);
+            txtSearch.KeyPress += new KeyPressEventHandler(txt_CustomeUserName_KeyPress);
+            pnlCancel = new CustomPanel { Dock = DockStyle.Bottom, Height = 40, Visible = false };
+            linkLabelIgnore = new cLinkLabel();
+            linkLabelViewReport = new cLinkLabel();
+            linkLabelCancel = new cLinkLabel();
+            linkLabelIgnoreAll = new cLinkLabel();
+            btnNext = new cMultiResButton();
+            btnCancel = new cMultiResButton();
+            PvBtnConfirmSelection = new cMultiResButton();
+            pnlCancel.Controls.AddRange(new Control[] { linkLabelIgnore, linkLabelViewReport, linkLabelCancel, linkLabelIgnoreAll, btnNext, btnCancel, PvBtnConfirmSelection });
+            Controls.Add(pnlCancel);
             pnlMain.ResumeLayout(false);
             pnlMain.PerformLayout();
             pInfoPanel.ResumeLayout(false);

@@ -134,10 +134,10 @@ namespace CalsaDex.UserControls
 					((Control)this.lblSource).Visible = false;
 					((Control)this.lblLocation).Visible = false;
 					((Control)this.picIdentityIcon).Visible = false;
-					((Control)this.o07iOJtVad).Visible = false;
+					((Control)this.pnlIdentityIcon).Visible = false;
 					// This moves the show-password checkbox up into the space left by the hidden
-					// labels. It lines up 7 pixels below O96idprcZr.
-					this.PvChkShowPwd.Location = new Point(this.PvChkShowPwd.Location.X, this.O96idprcZr.Location.Y + 7);
+					// labels. It lines up 7 pixels below PvLblInformation.
+					this.PvChkShowPwd.Location = new Point(this.PvChkShowPwd.Location.X, this.PvLblInformation.Location.Y + 7);
 				}
 				// The grid is set read-only as a whole after the per-column ReadOnly values are
 				// set.
@@ -182,7 +182,7 @@ namespace CalsaDex.UserControls
 			catch (Exception ex)
 			{
 				// Any failure is only logged, so the grid can be left partly built.
-				this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276285328), ex.Message);
+				this.loggingProcessor.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276285328), ex.Message);
 			}
 		}
 
@@ -201,7 +201,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1956968674), ex.Message);
+				this.loggingProcessor.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1956968674), ex.Message);
 			}
 		}
 
@@ -281,12 +281,12 @@ namespace CalsaDex.UserControls
 				bool flag4 = !flag;
 				if (flag4)
 				{
-					cMessageBox.Show(cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964332775)), AppStrings.MessageBoxTitle, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, base.ParentForm);
+					cMessageBox.Show(cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964332775)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, base.ParentForm);
 				}
 			}
 			catch (Exception ex)
 			{
-				this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546477328), ex.Message);
+				this.loggingProcessor.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546477328), ex.Message);
 			}
 			result = value;
 			return result;
@@ -323,9 +323,9 @@ namespace CalsaDex.UserControls
 				}
 				// The stored rows come from the vault that LoadVaultNames loaded last. If nothing
 				// has been loaded yet, table stays empty.
-				if (this.bm3i6jkggo != null && this.bm3i6jkggo.VaultDetailTable != null)
+				if (this.m_oPersonalInformationVault != null && this.m_oPersonalInformationVault.VaultDetailTable != null)
 				{
-					foreach (DataRow dataRow in this.bm3i6jkggo.VaultDetailTable.Rows)
+					foreach (DataRow dataRow in this.m_oPersonalInformationVault.VaultDetailTable.Rows)
 					{
 						string name = dataRow[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970863878)].ToString();
 						string value = dataRow[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126547167)].ToString();
@@ -347,7 +347,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540007666), ex.Message);
+				this.loggingProcessor.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540007666), ex.Message);
 				return null;
 			}
 			return excludedTable;
@@ -367,16 +367,16 @@ namespace CalsaDex.UserControls
 				this.PvCboName.DataSource = null;
 				// This replaces the vault object that excludeItemsList later reads its detail rows
 				// from.
-				this.bm3i6jkggo = new cPersonalInformationVault();
-				bool flag = this.bm3i6jkggo.Load();
+				this.m_oPersonalInformationVault = new cPersonalInformationVault();
+				bool flag = this.m_oPersonalInformationVault.Load();
 				if (flag)
 				{
-					flag = (this.bm3i6jkggo.VaultMasterTable != null);
+					flag = (this.m_oPersonalInformationVault.VaultMasterTable != null);
 					if (flag)
 					{
 						// The data source is assigned before DisplayMember and ValueMember are
 						// set.
-						this.PvCboName.DataSource = this.bm3i6jkggo.VaultMasterTable;
+						this.PvCboName.DataSource = this.m_oPersonalInformationVault.VaultMasterTable;
 						this.PvCboName.DisplayMember = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236558616);
 						this.PvCboName.ValueMember = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897705541);
 					}
@@ -385,7 +385,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976982720), ex.Message);
+				this.loggingProcessor.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976982720), ex.Message);
 			}
 			result = value;
 			return result;

@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ElreTia;
 using CalsaDex.lang;
-using CalsaDex.support;
 
 namespace CalsaDex.UserControls
 {
@@ -25,19 +24,19 @@ namespace CalsaDex.UserControls
             try
             {
                 // -1 means no master with this name, and then nothing on the control is changed.
-                var masterid = bm3i6jkggo.GetMasterIdFromName(vaultMaster);
+                var masterid = m_oPersonalInformationVault.GetMasterIdFromName(vaultMaster);
                 if (masterid != -1)
                 {
-                    kkXiRAaAIO.Text = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223714934));
-                    iEViV3fvT1.Enabled = true;
-                    if (bm3i6jkggo != null && (bm3i6jkggo.VaultDetailTable != null && bm3i6jkggo.VaultDetailTable.Rows.Count > 0))
+                    btnPrimary.Text = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223714934));
+                    btnSave.Enabled = true;
+                    if (m_oPersonalInformationVault != null && (m_oPersonalInformationVault.VaultDetailTable != null && m_oPersonalInformationVault.VaultDetailTable.Rows.Count > 0))
                     {
                         PvGvDetails.AllowUserToAddRows = false;
-                        CreateDataTable();
+                        InitializeDetailsGrid();
                         var tmpTable = new DataTable();
                         // Both tables are merged into a throwaway copy so the shared source tables
                         // are not changed by the filtering below.
-                        tmpTable.Merge(bm3i6jkggo.VaultDetailTable);
+                        tmpTable.Merge(m_oPersonalInformationVault.VaultDetailTable);
                         tmpTable.Merge(cPersonalInformationVault.mNotDisplayedData);
 
                         // Because of the two merges above, this filter runs over the vault details
@@ -252,7 +251,7 @@ namespace CalsaDex.UserControls
                                     // After a parse failure, only this one column gets the
                                     // fallback, and the row is still added below.
                                     newRow[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(479398716 ^ -517060739 ^ -37852755)] = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-1929702896 ^ 1929889115));
-                                    CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1353485956 ^ 1353688658), ex.Message);
+                                    loggingProcessor.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1353485956 ^ 1353688658), ex.Message);
                                 }
 
                                 showDt.Rows.Add(newRow);
@@ -284,11 +283,11 @@ namespace CalsaDex.UserControls
                     {
                         // An empty or missing detail table goes here instead of binding an empty
                         // showDt.
-                        IdentityEmptyDataGridView();
+                        RemovePvDataTable();
                     }
                     if (!sQxipZ2ufQ)
                     {
-                        ChangePersonalInfoIndicator(I8MiF7uSRc.Checked);
+                        ShowHidePasswordText(chkOption.Checked);
                     }
                     else
                     {
@@ -300,14 +299,14 @@ namespace CalsaDex.UserControls
                             lblSource.Visible = true;
                             lblLocation.Visible = true;
                             picIdentityIcon.Visible = true;
-                            o07iOJtVad.Visible = true;
+                            pnlIdentityIcon.Visible = true;
                             lblSource.Text = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12431603)) + System.Convert.ToString(PvGvDetails.Rows[0].Cells[7].Value);
                             lblLocation.Text = cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(186869657 ^ 186663925)) + System.Convert.ToString(PvGvDetails.Rows[0].Cells[6].Value);
                             // Cell 5 selects the icon type, and cell 3 is passed on as the number
                             // used to detect the card type.
                             picIdentityIcon.Image =
                                 GetSecureItemImageType(System.Convert.ToString(PvGvDetails.Rows[0].Cells[5].Value), System.Convert.ToString(PvGvDetails.Rows[0].Cells[3].Value));
-                            SetPasswords();
+                            ShowHidePasswordText(PvChkShowPwd.Checked);
                         }
                     }
                     // True means the master id was found, even when no rows were shown. An unknown
@@ -317,7 +316,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294813143), ex.Message);
+                loggingProcessor.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294813143), ex.Message);
             }
 
             return retVal;
@@ -369,7 +368,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-853225846)) ^ 853022746), ex.Message);
+                loggingProcessor.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-853225846)) ^ 853022746), ex.Message);
             }
             return ret;
         }

@@ -33,19 +33,19 @@ namespace CalsaDex.UserControls
                 // not stay on a disabled control.
                 if (ActiveControl != null)
                 {
-                    if (ActiveControl.Name == iEViV3fvT1.Name)
+                    if (ActiveControl.Name == btnSave.Name)
                     {
-                        kkXiRAaAIO.Select();
-                        kkXiRAaAIO.Focus();
+                        btnPrimary.Select();
+                        btnPrimary.Focus();
                     }
                 }
-                this.kkXiRAaAIO.Text = lang.cResourceManager.LoadString("Genericui-add-item");
-                this.iEViV3fvT1.Enabled = false;
+                this.btnPrimary.Text = lang.cResourceManager.LoadString("Genericui-add-item");
+                this.btnSave.Enabled = false;
                 isSuccess = true;
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("ucPersonalVault.cs:clearContents", ex.Message);
+                loggingProcessor.WriteLog("ucPersonalVault.cs:clearContents", ex.Message);
             }
             
             return isSuccess;
@@ -88,23 +88,23 @@ namespace CalsaDex.UserControls
                         }
                         if (!isValidCC)
                         {
-                            oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-verify-ccvalid"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                            oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-verify-ccvalid"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                         }
                     }
                     else
                     {
-                        oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-isnot-ccvalid"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-isnot-ccvalid"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                     }
                 }
                 else
                 {
-                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-value-empty"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-value-empty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                 }
                 
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("ucPersonalVault.cs:isValidCreditCard", ex.Message);
+                loggingProcessor.WriteLog("ucPersonalVault.cs:isValidCreditCard", ex.Message);
             }
             return isValidCC;
         }
@@ -182,7 +182,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("ucPersonalVault.cs:isValidCCInvalidPattern", ex.Message);
+                loggingProcessor.WriteLog("ucPersonalVault.cs:isValidCCInvalidPattern", ex.Message);
             }
             return isValidPattern;
         }
@@ -209,17 +209,17 @@ namespace CalsaDex.UserControls
                     }
                     else
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString("Someui-value-notssn"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);   
+                        cMessageBox.Show(lang.cResourceManager.LoadString("Someui-value-notssn"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);   
                     }
                 }
                 else
                 {
-                    cMessageBox.Show(lang.cResourceManager.LoadString("Someui-maximum-digit-hit"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);   
+                    cMessageBox.Show(lang.cResourceManager.LoadString("Someui-maximum-digit-hit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);   
                 }
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("ucPersonalVault.cs:isValidSocialSecurityNumber", ex.Message);
+                loggingProcessor.WriteLog("ucPersonalVault.cs:isValidSocialSecurityNumber", ex.Message);
             }
             return isValidSocialSecurityNumber;
         }
@@ -256,7 +256,7 @@ namespace CalsaDex.UserControls
                         {
                             found = true;  //  this SSN is invalid, according to wiki this is not a valid SSN.
 
-                            oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-isnot-ssnvalid"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                            oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-isnot-ssnvalid"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                         }
                         else
                         {
@@ -269,24 +269,24 @@ namespace CalsaDex.UserControls
                             }
                             else
                             {
-                                oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-unrecognized-ssn"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-unrecognized-ssn"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                             }
                         }
                     }
                     else
                     {
-                        oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-isnot-ssn"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);   
+                        oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-isnot-ssn"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);   
                     }
                 }
                 else
                 {
-                    oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-isnot-sstn"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                    oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-isnot-sstn"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                 }
                 
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("ucPersonalVault.cs:isValidSSN", ex.Message);
+                loggingProcessor.WriteLog("ucPersonalVault.cs:isValidSSN", ex.Message);
             }
             return isValidSocialSecurityNumber;
         }
@@ -318,14 +318,14 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-isnot-correct-date"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                    oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-isnot-correct-date"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                     isValiddate = false;
                 }
                 
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("ucPersonalVault.cs:isValidDate", ex.Message);
+                loggingProcessor.WriteLog("ucPersonalVault.cs:isValidDate", ex.Message);
             }
             return isValiddate;
         }
@@ -352,17 +352,17 @@ namespace CalsaDex.UserControls
                     }
                     else
                     {
-                        oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-isnot-email"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-isnot-email"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                     }
                 }
                 else
                 {
-                    oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-value-notemail"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                    oDialogResult = cMessageBox.Show(sText + lang.cResourceManager.LoadString("Someui-value-notemail"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                 }
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("ucPersonalVault.cs:isValidEmail", ex.Message);
+                loggingProcessor.WriteLog("ucPersonalVault.cs:isValidEmail", ex.Message);
             }
             return isValidEmail;
         }
@@ -388,7 +388,7 @@ namespace CalsaDex.UserControls
 
                 if (sText != sRemoveInvalidDigits)
                 {
-                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-not-4digit-ssn"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);   
+                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-not-4digit-ssn"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);   
                 }
                 else
                 {
@@ -396,7 +396,7 @@ namespace CalsaDex.UserControls
                     // message rather than the length message.
                     if (sText.Length != 4)
                     {
-                        oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-digits-short"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-digits-short"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                     }
                     else
                     {
@@ -408,7 +408,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("ucPersonalVault.cs:IsValidFourDigitSSN", ex.Message);
+                loggingProcessor.WriteLog("ucPersonalVault.cs:IsValidFourDigitSSN", ex.Message);
             }
             return isValue;
         }
@@ -455,12 +455,12 @@ namespace CalsaDex.UserControls
                         if (sText.Length > 20)
                         {
                             found = false;
-                            oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-value-not-ssn"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, oParentForm);
+                            oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-value-not-ssn"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, oParentForm);
                         }
                         else if (found)
                         {
                             found = false;
-                            oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-seems-to-be-ssn"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, oParentForm);
+                            oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-seems-to-be-ssn"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, oParentForm);
                         }
                         else
                         {
@@ -474,23 +474,23 @@ namespace CalsaDex.UserControls
                             }
                             else
                             {
-                                oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-matches-ssn"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, oParentForm);
+                                oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-matches-ssn"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, oParentForm);
                             }
                         }
                     }
                     else
                     {
-                        oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-value-seemsssn"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, oParentForm);
+                        oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-value-seemsssn"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, oParentForm);
                     }
                 }
                 else
                 {
-                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-value-nottext"), lang.cMessageTitle.TitleCaption, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, oParentForm);
+                    oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("Someui-value-nottext"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, oParentForm);
                 }
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("Error: IsValidSSN ", ex.Message);
+                loggingProcessor.WriteLog("Error: IsValidSSN ", ex.Message);
             }
             return isSocialSecurityNumber;
         }
@@ -514,22 +514,22 @@ namespace CalsaDex.UserControls
                 PvGvDetails.RowCount = 0;
 
                 int iCategoryID = -1;
-                iCategoryID = bm3i6jkggo.GetMasterIdFromName(sCategoryName);
+                iCategoryID = m_oPersonalInformationVault.GetMasterIdFromName(sCategoryName);
                 
                 // The edit caption and enabled state override what RemovePvDataTable set, but only
                 // for a known category.
                 if (iCategoryID != -1)
                 { 
-                    this.kkXiRAaAIO.Text = CalsaDex.lang.cResourceManager.LoadString("Genericui-edit-item");
-                    iEViV3fvT1.Enabled = true;
-                    if (bm3i6jkggo != null)
+                    this.btnPrimary.Text = CalsaDex.lang.cResourceManager.LoadString("Genericui-edit-item");
+                    btnSave.Enabled = true;
+                    if (m_oPersonalInformationVault != null)
                     {
-                        if (bm3i6jkggo.VaultDetailTable != null)
+                        if (m_oPersonalInformationVault.VaultDetailTable != null)
                         {
                             DataTable oDTCombinedPvData = new DataTable();
                             // Stored and not-displayed rows are merged into one table so both
                             // appear in the category filter.
-                            oDTCombinedPvData.Merge(bm3i6jkggo.VaultDetailTable);
+                            oDTCombinedPvData.Merge(m_oPersonalInformationVault.VaultDetailTable);
                             oDTCombinedPvData.Merge(ElreTia.cPersonalInformationVault.mNotDisplayedData);
 
                             DataRow[] oDataRows = oDTCombinedPvData.Select("MasterID=" + iCategoryID);
@@ -588,7 +588,7 @@ namespace CalsaDex.UserControls
                 // checkbox is enabled only when the grid has rows.
                 if (!sQxipZ2ufQ)
                 {
-                    PvChkShowPassword_CheckedChanged(I8MiF7uSRc.Checked);
+                    ShowHidePasswordText(chkOption.Checked);
                 }
                 else
                 {
@@ -601,7 +601,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("ucPersonalVault.cs:combo_PvCategory", ex.Message);
+                loggingProcessor.WriteLog("ucPersonalVault.cs:combo_PvCategory", ex.Message);
             }
             return isSuccess;
         }

@@ -48,7 +48,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in IsValidFourDigitCCN method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in IsValidFourDigitCCN method!", ex.Message);
             }
             return bIsValid;
         }
@@ -86,7 +86,7 @@ namespace CalsaDex.UserControls
                         // The card-type check runs only after the library check passes, so both
                         // must succeed for a true result.
                         if (bIsValid)
-                            bIsValid = IsValidCCByCCType(sText);
+                            bIsValid = isValidCCInvalidPattern(sText);
 
                         if (!bIsValid)
                         {
@@ -108,7 +108,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in IsValidCreditCard (Password Vault) method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in IsValidCreditCard (Password Vault) method!", ex.Message);
             }
             return bIsValid;
         }
@@ -141,7 +141,7 @@ namespace CalsaDex.UserControls
                 }            }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in ValidateCreditCardPass method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in ValidateCreditCardPass method!", ex.Message);
             }
             return bIsValid;
         }
@@ -155,7 +155,7 @@ namespace CalsaDex.UserControls
                 // cleared or empty; control states are then recomputed.
                 if (PvCboName.SelectedIndex != -1)
                 {
-                    this.kkXiRAaAIO.Text = lang.cResourceManager.LoadString("CL_PERSONALINFOVAULT_ADD_EDITTEXT");
+                    this.btnPrimary.Text = lang.cResourceManager.LoadString("CL_PERSONALINFOVAULT_ADD_EDITTEXT");
                     PvGvDetails.Enabled = true;
                     DataRowView oDr = ((DataRowView)PvCboName.Items[PvCboName.SelectedIndex]);
                 }
@@ -166,7 +166,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in PvCboName_SelectedIndexChanged method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in PvCboName_SelectedIndexChanged method!", ex.Message);
 
             }
         }
@@ -181,7 +181,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in PvCboName_SelectedIndexChanging method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in PvCboName_SelectedIndexChanging method!", ex.Message);
             }
         }
 
@@ -198,19 +198,19 @@ namespace CalsaDex.UserControls
                 {
                     PvGvDetails.Enabled = true;
                     PvCboName.Enabled = true;
-                    this.kkXiRAaAIO.Text = lang.cResourceManager.LoadString("CL_PERSONALINFOVAULT_ADD_EDITTEXT");
-                    iEViV3fvT1.Enabled = true;
-                    this.kkXiRAaAIO.Enabled = true;
+                    this.btnPrimary.Text = lang.cResourceManager.LoadString("CL_PERSONALINFOVAULT_ADD_EDITTEXT");
+                    btnSave.Enabled = true;
+                    this.btnPrimary.Enabled = true;
                 }
                 else
                 {
                     PvCboName.Enabled = false;
-                    iEViV3fvT1.Enabled = false;
-                    this.kkXiRAaAIO.Text = lang.cResourceManager.LoadString("CL_PERSONALINFOVAULT_CLONE_EDITTEXT");
+                    btnSave.Enabled = false;
+                    this.btnPrimary.Text = lang.cResourceManager.LoadString("CL_PERSONALINFOVAULT_CLONE_EDITTEXT");
                     PvGvDetails.Enabled = false;
                     this.PvChkShowPwd.Checked = false;
                     this.PvChkShowPwd.Enabled = false;
-                    this.kkXiRAaAIO.Enabled = false;
+                    this.btnPrimary.Enabled = false;
                 }
 
                 //
@@ -220,28 +220,28 @@ namespace CalsaDex.UserControls
                 {
                     if (ifAnyCheckboxSelected())
                     {
-                        RuliWtEwND.Enabled = true;
-                        this.kkXiRAaAIO.Enabled = true;
+                        btnSecondary.Enabled = true;
+                        this.btnPrimary.Enabled = true;
                     }
                     else
                     {
-                        RuliWtEwND.Enabled = false;
-                        this.kkXiRAaAIO.Enabled = false;
+                        btnSecondary.Enabled = false;
+                        this.btnPrimary.Enabled = false;
                     }
                 }
                 else
                 {
-                    RuliWtEwND.Enabled = false;
-                    this.kkXiRAaAIO.Enabled = false;
+                    btnSecondary.Enabled = false;
+                    this.btnPrimary.Enabled = false;
                 }
                 //Refresh the buttons
-                RuliWtEwND.Invalidate();
-                this.kkXiRAaAIO.Invalidate();
+                btnSecondary.Invalidate();
+                this.btnPrimary.Invalidate();
 
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in VaultControlAccess method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in VaultControlAccess method!", ex.Message);
             }
         }
         /// <summary>
@@ -265,7 +265,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in ifAnyCheckboxSelected method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in ifAnyCheckboxSelected method!", ex.Message);
                 return false;
             }
         }
@@ -283,13 +283,13 @@ namespace CalsaDex.UserControls
                     // at the end, so saving happens from the next click on.
                     if (LdPiKLYd9B)
                     {
-                        if (CheckTrialMode())
+                        if (cGlobal.cRegDetails.IsRegistered)
                         {
                             // Both pending collections are cleared before the save so leftovers
                             // from an earlier pass are not written.
                             cPersonalInformationVault.mNotDisplayedData.Clear();
                             cPersonalInformationVault.mRemovedData.Clear();
-                            if (this.kkXiRAaAIO.Text == lang.cResourceManager.LoadString("CL_PERSONALINFOVAULT_ADD_EDITTEXT"))
+                            if (this.btnPrimary.Text == lang.cResourceManager.LoadString("CL_PERSONALINFOVAULT_ADD_EDITTEXT"))
                             {
                                 if (sQxipZ2ufQ)
                                 {
@@ -317,7 +317,7 @@ namespace CalsaDex.UserControls
                                 // profile can be reselected after the save refreshes the list.
                                 sLastItemSelected = ((DataRowView)PvCboName.Items[PvCboName.SelectedIndex]).Row.ItemArray[1].ToString();
                             }
-                            PvSave();
+                            SaveVault();
                             VaultControlAccess();
 
                             // Reselection is attempted only when the list still has items;
@@ -325,7 +325,7 @@ namespace CalsaDex.UserControls
                             if (PvCboName.Items.Count > 0)
                             {
                                 PvCboName.Text = sLastItemSelected;
-                                FillPersonalVaultDetail(sLastItemSelected);
+                                OpenVaultFile(sLastItemSelected);
                             }
                         }
                     }
@@ -334,7 +334,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in rbtnSave_Click method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in rbtnSave_Click method!", ex.Message);
             }
         }
 
@@ -397,12 +397,12 @@ namespace CalsaDex.UserControls
                 frm2 = null;
 
                 //there might be new records coming in , and we need to display in personal information vault in Profile Manger , cannot used saved Combo list as linked to OF
-                FillVaultName();
+                LoadVaultNames();
                 f_RefreshData();
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in linkLabel1_LinkClicked method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in linkLabel1_LinkClicked method!", ex.Message);
             }
         }
 
@@ -419,7 +419,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in SetVisibility method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in SetVisibility method!", ex.Message);
             }
         }
         public void f_RefreshData()
@@ -433,11 +433,11 @@ namespace CalsaDex.UserControls
                 }
                 // RunWorkerAsync throws InvalidOperationException if the worker is still busy;
                 // that case is logged by the catch below.
-                LtDixBcvBP.RunWorkerAsync();
+                bgwLoader.RunWorkerAsync();
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in _RefreshData method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in _RefreshData method!", ex.Message);
             }
         }
         /// <summary>
@@ -461,38 +461,38 @@ namespace CalsaDex.UserControls
                 lblSource.Visible = false;
                 lblLocation.Visible = false;
                 picIdentityIcon.Visible = false;
-                o07iOJtVad.Visible = false;
+                pnlIdentityIcon.Visible = false;
 
-                FillVaultName();
+                LoadVaultNames();
 
                 // Pending changes are saved before the first profile is loaded, so switching the
                 // view does not drop them.
-                PvSave();
+                SaveVault();
 
                 VaultControlAccess();
 
                 //Force combobox to select using name 
                 string sText = string.Empty;
-                if (bm3i6jkggo.VaultMasterTable != null)
+                if (m_oPersonalInformationVault.VaultMasterTable != null)
                 {
-                    if (bm3i6jkggo.VaultMasterTable.Rows.Count > 0)
+                    if (m_oPersonalInformationVault.VaultMasterTable.Rows.Count > 0)
                     {
                         // The first master row's name becomes the current profile; with no rows
                         // the name is empty.
-                        sText = Convert.ToString(bm3i6jkggo.VaultMasterTable.Rows[0]["Name"]);
+                        sText = Convert.ToString(m_oPersonalInformationVault.VaultMasterTable.Rows[0]["Name"]);
                     }
                 }
-                bm3i6jkggo.Name = sText;
-                FillPersonalVaultDetail(sText);
+                m_oPersonalInformationVault.Name = sText;
+                OpenVaultFile(sText);
 
                 if (!sQxipZ2ufQ)
                 {
-                    ShowHidePasswordText(I8MiF7uSRc.Checked);
+                    ShowHidePasswordText(chkOption.Checked);
                 }
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in RefreshData method!", ex.Message);
+                this.loggingProcessor.WriteLog("Error in RefreshData method!", ex.Message);
             }
         }
         private void PvGvDetails_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -508,7 +508,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                this.CFmiZV4mI8.WriteLog("Error in PvGvDetails_CurrentCellDirtyStateChanged method!.", ex.Message);
+                this.loggingProcessor.WriteLog("Error in PvGvDetails_CurrentCellDirtyStateChanged method!.", ex.Message);
             }
         }
 
@@ -524,8 +524,8 @@ namespace CalsaDex.UserControls
 
                         // The cell position is captured now because the delegate runs later, after
                         // the current cell may have moved.
-                        smLiaGfUFo = new DataGridViewCellCancelEventArgs(PvGvDetails.CurrentCell.ColumnIndex, PvGvDetails.CurrentCell.RowIndex);
-                        if (!smLiaGfUFo.Cancel)
+                        m_oCellCancelArgs = new DataGridViewCellCancelEventArgs(PvGvDetails.CurrentCell.ColumnIndex, PvGvDetails.CurrentCell.RowIndex);
+                        if (!m_oCellCancelArgs.Cancel)
                         {
                             if (oDel == null)
                             {
@@ -533,17 +533,17 @@ namespace CalsaDex.UserControls
                                 {
                                     try
                                     {
-                                        if (tTGi0D2nho == DialogResult.None)
+                                        if (m_oDialogResult == DialogResult.None)
                                         {
                                             // Resetting the current cell is deferred through
                                             // BeginInvoke so it runs after the grid finishes
                                             // handling the click.
-                                            PvGvDetails.CurrentCell = PvGvDetails[smLiaGfUFo.ColumnIndex,
-                                                                                  smLiaGfUFo.RowIndex];
+                                            PvGvDetails.CurrentCell = PvGvDetails[m_oCellCancelArgs.ColumnIndex,
+                                                                                  m_oCellCancelArgs.RowIndex];
                                         }
                                         else
                                         {
-                                            xR5isOiIQy = true;
+                                            m_bRowEdited = true;
 
                                         }
                                     }
@@ -560,9 +560,9 @@ namespace CalsaDex.UserControls
                         }
                         else
                         {
-                            if (tTGi0D2nho != DialogResult.None)
+                            if (m_oDialogResult != DialogResult.None)
                             {
-                                xR5isOiIQy = true;
+                                m_bRowEdited = true;
                             }
                         }
 
@@ -571,7 +571,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception exc)
             {
-                this.CFmiZV4mI8.WriteLog("Error in PvGvDetails_CellContentClick method!", exc.Message);
+                this.loggingProcessor.WriteLog("Error in PvGvDetails_CellContentClick method!", exc.Message);
             }
         }
 

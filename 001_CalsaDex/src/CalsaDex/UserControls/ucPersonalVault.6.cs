@@ -1,15 +1,11 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using CalsaDex.Classes;
 using CalsaDex.lang;
-using CalsaDex.UI;
 using ElreTia;
-using ElreTia.Class.Common;
 using System.Linq;
 using CalsaDex.Properties;
 using Resources = CalsaDex.Properties.Resources;
-using CalsaDex.UI.UserControls;
 
 namespace CalsaDex.UserControls
 {
@@ -30,22 +26,22 @@ namespace CalsaDex.UserControls
             {
                 #region Cell Content Validating
 
-                // The flag is set to the outcome of the previous format check. A true value makes
+                // The m_bCellValidating flag is set to the outcome of the previous format check. A true value makes
                 // this call skip every check once and then clears it, so the next call validates
                 // again.
-                if (flag)
+                if (m_bCellValidating)
                 {
-                    flag = false;
+                    m_bCellValidating = false;
                     return;
                 }
-                else if (cancelArg != null)
+                else if (m_oCellCancelArgs != null)
                 {
                     // A pending cancel request from elsewhere is passed on to this event once and
                     // then reset, so it rejects exactly one validation.
-                    if (cancelArg.Cancel)
+                    if (m_oCellCancelArgs.Cancel)
                     {
                         e.Cancel = true;
-                        cancelArg.Cancel = false;
+                        m_oCellCancelArgs.Cancel = false;
                         return;
                     }
                 }
@@ -56,76 +52,76 @@ namespace CalsaDex.UserControls
 
                 String sCollectedPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
 
-                if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIDetails.Name)
+                if (PvGvDetails.Columns[e.ColumnIndex].Name == PvGvDetails.Columns[(int)enumVaultGridColumns.enumVaultInformation].Name)
                 {
                     if (String.IsNullOrEmpty(Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
                         // An empty detail cell offers a choice. OK keeps the user in the cell to
                         // type a value. Any other answer schedules the row for removal.
-                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_DelBlankRow"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
-                        if (DialogResult.OK == dConfirm)
+                        m_oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_DelBlankRow"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        if (DialogResult.OK == m_oDialogResult)
                         {
                             e.Cancel = true;
                             return;
                         }
 
-                        RemoveRowIndex = e.RowIndex;
+                        m_nEditRowIndex = e.RowIndex;
                         // The removal is posted with BeginInvoke rather than done here. Removing a
                         // row while its cell is still being validated would act on the grid
-                        // mid-event. RemoveRowIndex must be set before posting, because the
+                        // mid-event. m_nEditRowIndex must be set before posting, because the
                         // delegate reads it.
                         PvGvDetails.BeginInvoke(new delPvRemoveRow(BeginInvoke_PVRemoveRow));
                         return;
                     }
                 }
 
-                if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPassword.Name)
+                if (PvGvDetails.Columns[e.ColumnIndex].Name == PvGvDetails.Columns[(int)enumVaultGridColumns.enumVaultInfoHidden].Name)
                 {
                     // An empty password column gets the same choice as an empty detail cell, with
                     // a different message.
                     if (string.IsNullOrEmpty(Convert.ToString(sCollectedPIValue)))
                     {
-                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_ImageRemove"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
-                        if (DialogResult.OK == dConfirm)
+                        m_oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_ImageRemove"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        if (DialogResult.OK == m_oDialogResult)
                         {
                             e.Cancel = true;
                             return;
                         }
 
-                        RemoveRowIndex = e.RowIndex;
+                        m_nEditRowIndex = e.RowIndex;
                         PvGvDetails.BeginInvoke(new delPvRemoveRow(BeginInvoke_PVRemoveRow));
                         return;
                     }
                 }
 
-                if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIType.Name)
+                if (PvGvDetails.Columns[e.ColumnIndex].Name == PvGvDetails.Columns[(int)enumVaultGridColumns.enumVaultName].Name)
                 {
                     // An empty type column gets the same choice again: OK returns to editing,
                     // anything else removes the row.
                     if (string.IsNullOrEmpty(Convert.ToString(sCollectedPIValue)))
                     {
-                        dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_DesRemove"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
-                        if (DialogResult.OK == dConfirm)
+                        m_oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_DesRemove"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                        if (DialogResult.OK == m_oDialogResult)
                         {
                             e.Cancel = true;
                             return;
                         }
 
-                        RemoveRowIndex = e.RowIndex;
+                        m_nEditRowIndex = e.RowIndex;
                         PvGvDetails.BeginInvoke(new delPvRemoveRow(BeginInvoke_PVRemoveRow));
                         return;
                     }
                 }
 
-                if ((PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIDetails.Name) ||
-                    (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIType.Name) ||
-                    (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPassword.Name))
+                if ((PvGvDetails.Columns[e.ColumnIndex].Name == PvGvDetails.Columns[(int)enumVaultGridColumns.enumVaultInformation].Name) ||
+                    (PvGvDetails.Columns[e.ColumnIndex].Name == PvGvDetails.Columns[(int)enumVaultGridColumns.enumVaultName].Name) ||
+                    (PvGvDetails.Columns[e.ColumnIndex].Name == PvGvDetails.Columns[(int)enumVaultGridColumns.enumVaultInfoHidden].Name))
                 {
                     string sPIName = String.Empty;
                     // The type name comes from the edited cell when the type column is the one
                     // being edited. Otherwise it comes from column 2, which holds the value
                     // already in the row.
-                    if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIType.Name)
+                    if (PvGvDetails.Columns[e.ColumnIndex].Name == PvGvDetails.Columns[(int)enumVaultGridColumns.enumVaultName].Name)
                     {
                         sPIName = Convert.ToString(sCollectedPIValue);
                     }
@@ -155,51 +151,51 @@ namespace CalsaDex.UserControls
                     oPIType = null;
 
 
-                    if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIDetails.Name)
+                    if (PvGvDetails.Columns[e.ColumnIndex].Name == PvGvDetails.Columns[(int)enumVaultGridColumns.enumVaultInformation].Name)
                     {
                         if (!PvGvDetails.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
                         {
                             // The two value columns (PvColPasswordRow and PvColPassword) are kept
                             // equal. Whichever one is editable is copied into the other, so the
                             // checks below read one value.
-                            sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].Value);
-                            PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value = sPIValue;
+                            sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInformation].Value);
+                            PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInfoHidden].Value = sPIValue;
                         }
                         else
-                            sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value);
+                            sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInfoHidden].Value);
                     }
-                    else if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPassword.Name)
+                    else if (PvGvDetails.Columns[e.ColumnIndex].Name == PvGvDetails.Columns[(int)enumVaultGridColumns.enumVaultInfoHidden].Name)
                     {
-                        sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value);
-                        if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].ReadOnly)
+                        sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInfoHidden].Value);
+                        if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInformation].ReadOnly)
                         {
-                            PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].Value = sPIValue;
+                            PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInformation].Value = sPIValue;
                         }
                     }
-                    else if (PvGvDetails.Columns[e.ColumnIndex].Name == PvColPIType.Name)
+                    else if (PvGvDetails.Columns[e.ColumnIndex].Name == PvGvDetails.Columns[(int)enumVaultGridColumns.enumVaultName].Name)
                     {
-                        if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].ReadOnly)
+                        if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInformation].ReadOnly)
                         {
                             #region PIDetails with Pwd
                             // With "show password" off, the masked column holds the typed text, so
                             // it wins. With it on, the plain column wins.
                             if (!PvChkShowPwd.Checked)
                             {
-                                sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].Value);
-                                PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value = sPIValue;
+                                sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInformation].Value);
+                                PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInfoHidden].Value = sPIValue;
                             }
                             else
                             {
-                                sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value);
-                                if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].ReadOnly)
+                                sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInfoHidden].Value);
+                                if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInformation].ReadOnly)
                                 {
-                                    PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].Value = sPIValue;
+                                    PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInformation].Value = sPIValue;
                                 }
                             }
                             #endregion
                         }
                         else
-                            sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value);
+                            sPIValue = Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInfoHidden].Value);
                     }
 
                     // A value that is empty after trimming skips the format checks and falls
@@ -213,33 +209,33 @@ namespace CalsaDex.UserControls
                         {
                             case ePersonalInformationCategory.enumSocialSecurityNo:
                                 {
-                                    sSaveStatus = IsValidSSN(sPIValue, ref dConfirm, this.ParentForm);
-                                    // Storing the result in the flag makes a successful check
+                                    sSaveStatus = IsValidSSN(sPIValue, ref m_oDialogResult, this.ParentForm);
+                                    // Storing the result in the m_bCellValidating flag makes a successful check
                                     // suppress the next validation call. A repeated CellValidating
                                     // on the same cell then does not check it again.
-                                    flag = sSaveStatus;
+                                    m_bCellValidating = sSaveStatus;
                                     break;
                                 }
                             case ePersonalInformationCategory.enumCreditCard:
                                 {
-                                    sSaveStatus = IsValidCreditCard(sPIValue, ref dConfirm, this.ParentForm);
-                                    flag = sSaveStatus;
+                                    sSaveStatus = IsValidCreditCard(sPIValue, ref m_oDialogResult, this.ParentForm);
+                                    m_bCellValidating = sSaveStatus;
                                     break;
                                 }
                             case ePersonalInformationCategory.enumTelephoneNo:
                                 {
-                                    sSaveStatus = IsValidPhoneNumber(sPIValue, ref dConfirm);
-                                    flag = sSaveStatus;
+                                    sSaveStatus = m_oUtility.IsValidTelephoneNo(sPIValue, ref m_oDialogResult);
+                                    m_bCellValidating = sSaveStatus;
                                     break;
                                 }
                             case ePersonalInformationCategory.enumDate:
                                 {
-                                    // The date is passed by ref, so IsValidDate may rewrite it
+                                    // The date is passed by ref, so isValidDate may rewrite it
                                     // into a normalized form. The cell is cleared here, and the
                                     // result is written back further down only when it is valid.
-                                    sSaveStatus = IsValidDate(ref sPIValue, ref dConfirm);
-                                    PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value = "";
-                                    flag = sSaveStatus;
+                                    sSaveStatus = isValidDate(ref sPIValue, ref m_oDialogResult);
+                                    PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInfoHidden].Value = "";
+                                    m_bCellValidating = sSaveStatus;
                                     break;
                                 }
                             case ePersonalInformationCategory.enumOther:
@@ -256,14 +252,14 @@ namespace CalsaDex.UserControls
                                             {
                                                 if (!(cUtility.ValidateAlpNumeric(sPIValue)))
                                                 {
-                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("PV_Msg_NumAlpNumVal"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                                    m_oDialogResult = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("PV_Msg_NumAlpNumVal"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                                                     sSaveStatus = false;
-                                                    flag = sSaveStatus;
+                                                    m_bCellValidating = sSaveStatus;
                                                 }
                                                 else
                                                 {
                                                     sSaveStatus = true;
-                                                    flag = sSaveStatus;
+                                                    m_bCellValidating = sSaveStatus;
                                                 }
 
                                                 break;
@@ -272,16 +268,16 @@ namespace CalsaDex.UserControls
                                             {
                                                 // An address may also contain the extra characters
                                                 // set in address_AddtionalChar.
-                                                if (!(cUtility.ValidateAlpNumeric(sPIValue, Settings.GetInstance(null).address_AddtionalChar)))
+                                                if (!(cUtility.ValidateAlpNumeric(sPIValue, " ,.-/#'")))
                                                 {
-                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("PV_Msg_NumAlpNumAddVal"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                                    m_oDialogResult = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("PV_Msg_NumAlpNumAddVal"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                                                     sSaveStatus = false;
-                                                    flag = sSaveStatus;
+                                                    m_bCellValidating = sSaveStatus;
                                                 }
                                                 else
                                                 {
                                                     sSaveStatus = true;
-                                                    flag = sSaveStatus;
+                                                    m_bCellValidating = sSaveStatus;
                                                 }
 
                                                 break;
@@ -290,25 +286,25 @@ namespace CalsaDex.UserControls
                                             {
                                                 if (!(cUtility.ValidateEmailAddress(sPIValue)))
                                                 {
-                                                    dConfirm = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("_x2018_e_xxx_x2019__format"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                                    m_oDialogResult = cMessageBox.Show(sPIName + " " + lang.cResourceManager.LoadString("_x2018_e_xxx_x2019__format"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
                                                     sSaveStatus = false;
-                                                    flag = sSaveStatus;
+                                                    m_bCellValidating = sSaveStatus;
                                                 }
                                                 else
                                                 {
-                                                    // dConfirm is reset so that an answer left over from
+                                                    // m_oDialogResult is reset so that an answer left over from
                                                     // an earlier prompt cannot trigger the Cancel branch
                                                     // below.
-                                                    dConfirm = DialogResult.None;
+                                                    m_oDialogResult = DialogResult.None;
                                                     sSaveStatus = true;
-                                                    flag = sSaveStatus;
+                                                    m_bCellValidating = sSaveStatus;
                                                 }
                                                 break;
                                             }
                                         default:
                                             {
                                                 sSaveStatus = true;
-                                                flag = sSaveStatus;
+                                                m_bCellValidating = sSaveStatus;
                                                 break;
                                             }
                                     }
@@ -317,7 +313,7 @@ namespace CalsaDex.UserControls
                             case ePersonalInformationCategory.enumPassword:
                                 {
                                     sSaveStatus = true;
-                                    flag = sSaveStatus;
+                                    m_bCellValidating = sSaveStatus;
                                     break;
                                 }
                         }
@@ -327,14 +323,14 @@ namespace CalsaDex.UserControls
                         // columns 2 and 3, then reloads the whole grid from the vault. All unsaved
                         // edits are dropped. When the value was valid, Cancel only comes from an
                         // earlier stale answer, and the method just returns.
-                        if (dConfirm == DialogResult.Cancel)
+                        if (m_oDialogResult == DialogResult.Cancel)
                         {
-                            RemoveRowIndex = e.RowIndex;
+                            m_nEditRowIndex = e.RowIndex;
                             if (!sSaveStatus)
                             {
-                                PvGvDetails.Rows[e.RowIndex].Cells[2].Value = oldPIValue;
-                                PvGvDetails.Rows[e.RowIndex].Cells[3].Value = oldPIName;
-                                LoadPersonalVaultDetails(cPersonalInformationVault.Fetch());
+                                PvGvDetails.Rows[e.RowIndex].Cells[2].Value = m_sOldValue;
+                                PvGvDetails.Rows[e.RowIndex].Cells[3].Value = m_sNewValue;
+                                OpenVaultFile(cPersonalInformationVault.Fetch());
                                 return;
                             }
                             else
@@ -342,7 +338,7 @@ namespace CalsaDex.UserControls
                         }
                         else if (!sSaveStatus)
                         {
-                            if (DialogResult.OK == dConfirm)
+                            if (DialogResult.OK == m_oDialogResult)
                             {
                                 // OK on an invalid-format prompt clears this global switch before
                                 // the cell is returned for editing.
@@ -356,12 +352,12 @@ namespace CalsaDex.UserControls
 
                             if (cPIType == ePersonalInformationCategory.enumDate)
                             {
-                                // A valid date is written back in the form IsValidDate produced,
+                                // A valid date is written back in the form isValidDate produced,
                                 // into both value columns.
-                                PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword].Value = sPIValue;
-                                if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].ReadOnly)
+                                PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInfoHidden].Value = sPIValue;
+                                if (!PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInformation].ReadOnly)
                                 {
-                                    PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow].Value = sPIValue;
+                                    PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInformation].Value = sPIValue;
                                 }
                             }
 
@@ -373,17 +369,17 @@ namespace CalsaDex.UserControls
                             //iterate loop and each time verifies if the row index is repeated twice
                             foreach (DataGridViewRow dr in PvGvDetails.Rows)
                             {
-                                if (dr.Cells[(int)PvCols.PvColPIDetails].Value != null)
+                                if (dr.Cells[(int)enumVaultGridColumns.enumVaultInformation].Value != null)
                                 {
                                     if ((dr.Index != e.RowIndex))
                                     {
                                         string status = string.Empty;
-                                        if (dr.Cells[(int)PvCols.PvColPassword].ReadOnly)
+                                        if (dr.Cells[(int)enumVaultGridColumns.enumVaultInfoHidden].ReadOnly)
                                         {
                                             status = Convert.ToString(dr.Cells[2].Value);
                                         }
                                         else
-                                            status = Convert.ToString(dr.Cells[(int)PvCols.PvColPassword].Value);
+                                            status = Convert.ToString(dr.Cells[(int)enumVaultGridColumns.enumVaultInfoHidden].Value);
 
                                         if (status != null)
                                         {
@@ -409,7 +405,7 @@ namespace CalsaDex.UserControls
                                     // delete icon is shown once the row holds a valid, unique
                                     // value.
                                     DataGridViewImageButtonCell oButtonCell = (DataGridViewImageButtonCell)PvGvDetails.Rows[e.RowIndex].Cells[0];
-                                    DataGridViewImageButtonAddCell oAddCell = (DataGridViewImageButtonAddCell)PvGvDetails.Rows[e.RowIndex].Cells[PvColDelete.Name];
+                                    DataGridViewImageButtonAddCell oAddCell = (DataGridViewImageButtonAddCell)PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultDelete];
                                     if (!oAddCell.DeleteState && oButtonCell.Enabled)
                                     {
                                         oAddCell.LoadOtherImages(Resources.icon_delete, Resources.icon_delete, Resources.icon_delete);
@@ -422,14 +418,14 @@ namespace CalsaDex.UserControls
                                 // For a duplicate, OK keeps the user editing the cell. Any other
                                 // answer removes the row through the same deferred removal as a
                                 // blank row.
-                                dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_PI") + sPIValue + lang.cResourceManager.LoadString("PV_Msg_PIExitInPV"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
-                                if (DialogResult.OK == dConfirm)
+                                m_oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_PI") + sPIValue + lang.cResourceManager.LoadString("PV_Msg_PIExitInPV"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                                if (DialogResult.OK == m_oDialogResult)
                                 {
                                     e.Cancel = true;
                                     return;
                                 }
 
-                                RemoveRowIndex = e.RowIndex;
+                                m_nEditRowIndex = e.RowIndex;
                                 PvGvDetails.BeginInvoke(new delPvRemoveRow(BeginInvoke_PVRemoveRow));
                                 return;
                             }
@@ -443,12 +439,12 @@ namespace CalsaDex.UserControls
                                 // visible and reopens it for editing. BeginEdit is posted so it
                                 // runs after this event has finished. The cancel also keeps the
                                 // grid on the cell.
-                                oUtil.SetControlPropertyValue(PvGvDetails, "CurrentCell", PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPassword]);
+                                m_oUtility.SetControlPropertyValue(PvGvDetails, "CurrentCell", PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInfoHidden]);
                                 PvGvDetails.BeginInvoke(new delPvBeginEdit(PvGvDetails.BeginEdit), true);
                             }
                             else
                             {
-                                oUtil.SetControlPropertyValue(PvGvDetails, "CurrentCell", PvGvDetails.Rows[e.RowIndex].Cells[(int)PvCols.PvColPasswordRow]);
+                                m_oUtility.SetControlPropertyValue(PvGvDetails, "CurrentCell", PvGvDetails.Rows[e.RowIndex].Cells[(int)enumVaultGridColumns.enumVaultInformation]);
                                 PvGvDetails.BeginInvoke(new delPvBeginEdit(PvGvDetails.BeginEdit), true);
                             }
                             e.Cancel = true;
@@ -460,10 +456,10 @@ namespace CalsaDex.UserControls
                         {
                             // A row with a type but no value asks for the value. Cancel removes
                             // the row, and any other answer keeps the user in the cell.
-                            dConfirm = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_PIValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
-                            if (dConfirm == DialogResult.Cancel)
+                            m_oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("PV_Msg_PIValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this.ParentForm);
+                            if (m_oDialogResult == DialogResult.Cancel)
                             {
-                                RemoveRowIndex = e.RowIndex;
+                                m_nEditRowIndex = e.RowIndex;
                                 PvGvDetails.BeginInvoke(new delPvRemoveRow(BeginInvoke_PVRemoveRow));
                                 return;
                             }
@@ -477,7 +473,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                oLog.WriteLog("PV_Gridview_Cell_Validation", ex.Message);
+                loggingProcessor.WriteLog("PV_Gridview_Cell_Validation", ex.Message);
             }
         }
         #endregion

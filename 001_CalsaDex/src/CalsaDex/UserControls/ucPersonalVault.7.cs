@@ -24,7 +24,7 @@ namespace CalsaDex.UserControls {
             try {
                 System.Collections.IEnumerator rowEnumerator = default(System.Collections.IEnumerator);
                 try {
-                    for (rowEnumerator = this.PvGvDetails.Rows.GetEnumerator(); rowEnumerator.MoveNext(); ) {
+                    for (rowEnumerator = ((System.Collections.IEnumerable)this.PvGvDetails.Rows).GetEnumerator(); rowEnumerator.MoveNext(); ) {
                         System.Windows.Forms.DataGridViewRow PvRow = ((System.Windows.Forms.DataGridViewRow)(rowEnumerator.Current));
                         string typeIdText = string.Empty;
                         // Stays -1 when no language settings are loaded. The type-table filter
@@ -71,19 +71,19 @@ namespace CalsaDex.UserControls {
                             ePersonalInformationCategory selectedCategory = category;
                             switch (selectedCategory) {
                                 case ePersonalInformationCategory.enumSocialSecurityNo:
-                                    // Each category validator receives tTGi0D2nho by ref, so the
+                                    // Each category validator receives m_oDialogResult by ref, so the
                                     // dialog result it records stays on the control after this row
                                     // is done.
-                                    isValid = this.IsValidSSN(inputValue, ref this.tTGi0D2nho, this.ParentForm);
+                                    isValid = this.IsValidSSN(inputValue, ref this.m_oDialogResult, this.ParentForm);
                                     break;
                                 case ePersonalInformationCategory.enumCreditCard:
-                                    isValid = this.IsValidCreditCard(inputValue, ref this.tTGi0D2nho, this.ParentForm);
+                                    isValid = this.IsValidCreditCard(inputValue, ref this.m_oDialogResult, this.ParentForm);
                                     break;
                                 case ePersonalInformationCategory.enumTelephoneNo:
-                                    isValid = this.fa874eEUEr(inputValue, ref this.tTGi0D2nho);
+                                    isValid = m_oUtility.IsValidTelephoneNo(inputValue, ref this.m_oDialogResult);
                                     break;
                                 case ePersonalInformationCategory.enumDate:
-                                    isValid = this.lAE7bm6IBR(ref inputValue, ref this.tTGi0D2nho);
+                                    isValid = isValidDate(ref inputValue, ref this.m_oDialogResult);
                                     break;
                                 case ePersonalInformationCategory.enumOther:
                                     isChecked = false;
@@ -189,20 +189,20 @@ namespace CalsaDex.UserControls {
                                                 // must be false, then nmUGrJ89ZY8 must be true. Only
                                                 // this branch shows an OK/Cancel question with no
                                                 // owner form, and it stores the result in
-                                                // tTGi0D2nho. The row is still marked invalid
+                                                // m_oDialogResult. The row is still marked invalid
                                                 // whatever the user picks.
                                                 if ((inputValue.Length > 100)) {
-                                                    this.tTGi0D2nho = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827438918) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271892720))), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+                                                    this.m_oDialogResult = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827438918) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271892720))), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                                                     isValid = false;
                                                 }
                                                 else {
                                                     if ((cGlobal.mbyGrWt469E(inputValue) == true)) {
-                                                        this.tTGi0D2nho = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813917775) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623790979))), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+                                                        this.m_oDialogResult = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813917775) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623790979))), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                                                         isValid = false;
                                                     }
                                                     else {
                                                         if ((cGlobal.nmUGrJ89ZY8(inputValue) == false)) {
-                                                            this.tTGi0D2nho = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710860137) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 418980083))), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+                                                            this.m_oDialogResult = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710860137) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 418980083))), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                                                             isValid = false;
                                                         }
                                                         else {
@@ -472,7 +472,7 @@ namespace CalsaDex.UserControls {
             catch (System.Exception ex) {
                 // Unlike the other handlers here, this one logs the error message rather than
                 // silently ignoring it.
-                this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(651425791)) ^ -651221709), ex.Message);
+                this.loggingProcessor.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(651425791)) ^ -651221709), ex.Message);
             }
         }
         
@@ -530,7 +530,7 @@ namespace CalsaDex.UserControls {
                 }
             }
             catch (System.Exception ex) {
-                this.CFmiZV4mI8.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827209522), ex.Message);
+                this.loggingProcessor.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827209522), ex.Message);
             }
         }
     }

@@ -11,7 +11,6 @@ using CalsaDex.Nags;
 using CalsaDex.Properties;
 using Resources = CalsaDex.Properties.Resources;
 using CalsaDex.lang;
-using CalsaDex.DBHandler;
 
 
 namespace CalsaDex.UserControls
@@ -62,12 +61,12 @@ namespace CalsaDex.UserControls
                                     
                                     PvChkShowPwd.Checked = false;
                                     PvChkShowPwd.Enabled = false;
-                                    RuliWtEwND.Enabled = false;
-                                    kkXiRAaAIO.Enabled = false;
-                                    RuliWtEwND.Invalidate();
-                                    kkXiRAaAIO.Invalidate();
+                                    btnSecondary.Enabled = false;
+                                    btnPrimary.Enabled = false;
+                                    btnSecondary.Invalidate();
+                                    btnPrimary.Invalidate();
                                 }
-                                UnCheckHeaderSelectAllCell();
+                                AQni4exCYu.yjLozWvOWG(false);
                             }
                         }
                     }
@@ -77,19 +76,19 @@ namespace CalsaDex.UserControls
                         {
                             // Columns 2 and 3 of the clicked row are kept in fields; column 3 is
                             // also used with column 5 to pick the scanner icon.
-                            k6ciwlMM3E = PvGvDetails.Rows[e.RowIndex].Cells[2].Value.ToString();
-                            lv8igXi0YU = PvGvDetails.Rows[e.RowIndex].Cells[3].Value.ToString();
+                            m_sOldValue = PvGvDetails.Rows[e.RowIndex].Cells[2].Value.ToString();
+                            m_sNewValue = PvGvDetails.Rows[e.RowIndex].Cells[3].Value.ToString();
                             lblSource.Visible = true;
                             lblLocation.Visible = true;
                             picIdentityIcon.Visible = true;
-                            o07iOJtVad.Visible = true;
+                            pnlIdentityIcon.Visible = true;
                             lblSource.Text = CalsaDex.lang.cResourceManager.LoadString("MSG_Source: ") + ": " + Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[7].Value);
                             lblLocation.Text = CalsaDex.lang.cResourceManager.LoadString("MSG_Location") + ": " + Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[6].Value);
-                            picIdentityIcon.Image = setScannerIcon(Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[5].Value), Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[3].Value));
+                            picIdentityIcon.Image = GetSecureItemImageType(Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[5].Value), Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[3].Value));
                         }
                         catch (Exception ex)
                         {
-                            CFmiZV4mI8.WriteLog("CellClick event: " + ex.Message);
+                            loggingProcessor.WriteLog("CellClick event: " + ex.Message);
                         }
                     }
                 }
@@ -98,12 +97,12 @@ namespace CalsaDex.UserControls
                 // second.
                 if (e.ColumnIndex <= 1)
                 {
-                    ShowTooltipbeforeEdit((DataGridView)sender, AQni4exCYu, e.ColumnIndex, e.RowIndex);
+                    PvGvDetails_CellContentClick((DataGridView)sender, AQni4exCYu, e.ColumnIndex, e.RowIndex);
                 }
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("CellClick event:", ex.Message);
+                loggingProcessor.WriteLog("CellClick event:", ex.Message);
             }
         }
 
@@ -115,7 +114,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("CallPvGvbeginEdit->", ex.Message);
+                loggingProcessor.WriteLog("CallPvGvbeginEdit->", ex.Message);
             }
         }
 
@@ -127,7 +126,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("DeleteConfirmationStateChanged: ", ex.Message);
+                loggingProcessor.WriteLog("DeleteConfirmationStateChanged: ", ex.Message);
             }
         }
         #endregion
@@ -138,9 +137,9 @@ namespace CalsaDex.UserControls
             {
                 // Only a cancelled dialog removes the pending row; the stored result is reset to
                 // None afterwards so a later call does nothing until the dialog is shown again.
-                if (tTGi0D2nho == DialogResult.Cancel)
+                if (m_oDialogResult == DialogResult.Cancel)
                 {
-                    if (riCiMraA1Z >= 0)
+                    if (m_nEditRowIndex >= 0)
                     {
                         // The flag guards against removing the same row twice if this runs again
                         // while the removal is under way; the index is reset to -1 so the row is
@@ -148,19 +147,19 @@ namespace CalsaDex.UserControls
                         if (!RR8incovEM)
                         {
                             RR8incovEM = true;
-                            PvGvDetails.Rows.RemoveAt(riCiMraA1Z);
+                            PvGvDetails.Rows.RemoveAt(m_nEditRowIndex);
                         }
-                        riCiMraA1Z = -1;
+                        m_nEditRowIndex = -1;
                         RR8incovEM = false;
                        
                     }
-                    tTGi0D2nho = DialogResult.None;
+                    m_oDialogResult = DialogResult.None;
                 }
 
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("tsbtn_DeleteCustomUserName_Click: ", ex.Message);
+                loggingProcessor.WriteLog("tsbtn_DeleteCustomUserName_Click: ", ex.Message);
             }
         }
 
@@ -180,24 +179,24 @@ namespace CalsaDex.UserControls
 
                         string alpha = drv[1].ToString();
 
-                        int master_id = bm3i6jkggo.GetMasterIdFromName(alpha);
+                        int master_id = m_oPersonalInformationVault.GetMasterIdFromName(alpha);
 
-                        bm3i6jkggo.Id = master_id;
-                        if (bm3i6jkggo.Delete())
+                        m_oPersonalInformationVault.Id = master_id;
+                        if (m_oPersonalInformationVault.Delete())
                         {
-                            RefreshPage();
-                            RefreshCbo();
+                            RefreshData();
+                            LoadVaultNames();
                             // After the list is refreshed the first remaining profile is shown;
                             // with none left the vault table is cleared and the box text emptied.
                             if (PvCboName.Items.Count > 0)
                             {
                                 PvCboName.SelectedIndex = 0;
                                 alpha = ((DataRowView)PvCboName.Items[0]).Row.ItemArray[1].ToString();
-                                FillDetails(alpha);
+                                OpenVaultFile(alpha);
                             }
                             else
                             {                              
-                                ClearVaultTable();
+                                RemovePvDataTable();
                                 PvCboName.Text = string.Empty;
                             }
                             
@@ -209,7 +208,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("tsbtn_DeleteCustomUserName_Click: ", ex.Message);
+                loggingProcessor.WriteLog("tsbtn_DeleteCustomUserName_Click: ", ex.Message);
             }
         }
 
@@ -222,7 +221,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("btnSaveProfile_Click: ", ex.Message);
+                loggingProcessor.WriteLog("btnSaveProfile_Click: ", ex.Message);
             }    
             
         }
@@ -240,29 +239,29 @@ namespace CalsaDex.UserControls
                 // The link text decides the mode: in select-existing mode the click switches to
                 // entering a new name, clearing the grid and disabling grid and password controls;
                 // otherwise the typed name is checked and saved.
-                if (nsriI0WZM5.Text.ToLower() == CalsaDex.lang.cResourceManager.LoadString("btnSelectExisting").ToLower())
+                if (lnkFirst.Text.ToLower() == CalsaDex.lang.cResourceManager.LoadString("btnSelectExisting").ToLower())
                 {                 
-                    Ss6iNl7bZ3.Text = string.Empty;
+                    txtSearch.Text = string.Empty;
                     DataTable tempTble = (DataTable)PvGvDetails.DataSource;
                     tempTble.Rows.Clear();
                     PvGvDetails.DataSource = tempTble;                 
-                    nsriI0WZM5.Text = CalsaDex.lang.cResourceManager.LoadString("LBL_SaveNewProfile");
+                    lnkFirst.Text = CalsaDex.lang.cResourceManager.LoadString("LBL_SaveNewProfile");
                     PvCboName.Visible = false;
-                    PXcilBr71O.Visible = true;
-                    Ss6iNl7bZ3.Visible = true;
+                    lnkSecond.Visible = true;
+                    txtSearch.Visible = true;
                     PvGvDetails.Enabled = false;
-                    VpUiLf5ca0.Enabled = false;
+                    PvCboName.Enabled = false;
                     PvChkShowPwd.Checked = false;
                     PvChkShowPwd.Enabled = false;
-                    kkXiRAaAIO.Enabled = false;
-                    iEViV3fvT1.Enabled = false;
-                    kkXiRAaAIO.Invalidate();
-                    iEViV3fvT1.Invalidate();
+                    btnPrimary.Enabled = false;
+                    btnSave.Enabled = false;
+                    btnPrimary.Invalidate();
+                    btnSave.Invalidate();
                 }
                 else
                 {
                     // Whitespace-only names count as empty and are refused.
-                    if (string.IsNullOrEmpty(Ss6iNl7bZ3.Text.Trim()))
+                    if (string.IsNullOrEmpty(txtSearch.Text.Trim()))
                     {
                         cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_EnterProfileName"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                          cMessageBox.CMIcon.Information, ParentForm);
@@ -270,7 +269,7 @@ namespace CalsaDex.UserControls
                     else
                     {
                         cPersonalInformationVault personalinfo = new cPersonalInformationVault();
-                        personalinfo.Name = Ss6iNl7bZ3.Text;
+                        personalinfo.Name = txtSearch.Text;
                         int master_id = personalinfo.GetMasterIdFromName(personalinfo.Name);
                         // GetMasterIdFromName returns -1 when no profile has that name, so any
                         // other value means the name is taken and nothing is saved.
@@ -288,31 +287,31 @@ namespace CalsaDex.UserControls
                            
                                 // The name is read before the refresh so the new profile can be
                                 // reselected and its details filled.
-                                string spName = Ss6iNl7bZ3.Text;
-                                RefreshPage();
-                                RefreshCbo();
+                                string spName = txtSearch.Text;
+                                RefreshData();
+                                LoadVaultNames();
                                 if (PvCboName.Items.Count > 0)
                                 {
                                     PvCboName.Text = spName;
-                                    FillDetails(spName);
+                                    OpenVaultFile(spName);
                                 }
                             }
                             // The form returns to the profile list even when Save fails.
-                            nsriI0WZM5.Text = CalsaDex.lang.cResourceManager.LoadString("btnSaveProfile");
+                            lnkFirst.Text = CalsaDex.lang.cResourceManager.LoadString("btnSaveProfile");
                             PvCboName.Visible = true;
-                            Ss6iNl7bZ3.Visible = false;
-                            PXcilBr71O.Visible = false;
-                            kkXiRAaAIO.Enabled = true;
-                            iEViV3fvT1.Enabled = true;
-                            kkXiRAaAIO.Invalidate();
-                            iEViV3fvT1.Invalidate();
+                            txtSearch.Visible = false;
+                            lnkSecond.Visible = false;
+                            btnPrimary.Enabled = true;
+                            btnSave.Enabled = true;
+                            btnPrimary.Invalidate();
+                            btnSave.Invalidate();
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("tsLabel_SaveNewProfile_LinkClicked:", ex.Message);
+                loggingProcessor.WriteLog("tsLabel_SaveNewProfile_LinkClicked:", ex.Message);
             }
         }
 
@@ -320,24 +319,24 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                nsriI0WZM5.Text = CalsaDex.lang.cResourceManager.LoadString("LBL_SaveNewProfile");
+                lnkFirst.Text = CalsaDex.lang.cResourceManager.LoadString("LBL_SaveNewProfile");
 
                 PvCboName.Visible = true;
-                Ss6iNl7bZ3.Visible = false;
-                PXcilBr71O.Visible = false;
+                txtSearch.Visible = false;
+                lnkSecond.Visible = false;
 
-                RefreshCbo();
+                LoadVaultNames();
                 if (PvCboName.Items.Count > 0)
                 {
-                    // Reads the row at the current selection; this assumes RefreshCbo leaves an
+                    // Reads the row at the current selection; this assumes LoadVaultNames leaves an
                     // item selected whenever the list is not empty.
                     string strText = ((DataRowView)PvCboName.Items[PvCboName.SelectedIndex]).Row.ItemArray[1].ToString();
-                    FillDetails(strText);
+                    OpenVaultFile(strText);
                 }
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("tsLabel_SelectExistingProfile_LinkClicked", ex.Message);
+                loggingProcessor.WriteLog("tsLabel_SelectExistingProfile_LinkClicked", ex.Message);
             }
         }
 
@@ -356,7 +355,7 @@ namespace CalsaDex.UserControls
 
                 // Characters that the application reserves are swallowed so they cannot become
                 // part of a profile name.
-                if (cAppGlobals.IsReservedChar(e.KeyChar))
+                if (cGlobal.IsInvalidNameChar(e.KeyChar))
                 {
                     e.Handled = true;
                 }
@@ -365,7 +364,7 @@ namespace CalsaDex.UserControls
              }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("txt_CustomeUserName_KeyPress", ex.Message);
+                loggingProcessor.WriteLog("txt_CustomeUserName_KeyPress", ex.Message);
             }
         }      
 
@@ -406,12 +405,12 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("PvChkShowPwd_CheckedChanged: ", ex.Message);
+                loggingProcessor.WriteLog("PvChkShowPwd_CheckedChanged: ", ex.Message);
             }
         }
         private void PvGvDetails_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            CFmiZV4mI8.WriteLog("PvGvDetails_DataError: ", e.Exception.Message);
+            loggingProcessor.WriteLog("PvGvDetails_DataError: ", e.Exception.Message);
         }
 
         private void PvGvDetails_CellPaint(object sender, DataGridViewCellPaintingEventArgs e)
@@ -429,7 +428,7 @@ namespace CalsaDex.UserControls
             }
             catch(Exception ex)
             {
-                CFmiZV4mI8.WriteLog("PvGvDetails_CellPaint: ", ex.Message);
+                loggingProcessor.WriteLog("PvGvDetails_CellPaint: ", ex.Message);
             }
 
         }
@@ -441,7 +440,7 @@ namespace CalsaDex.UserControls
                 // The flag stops the handler from acting while the check state is being set from
                 // code.
                 if (!sQxipZ2ufQ)
-                    tglAllSelect(I8MiF7uSRc.Checked);
+                    tglAllSelect(chkOption.Checked);
             }
             catch (Exception ex)
             {
@@ -455,8 +454,8 @@ namespace CalsaDex.UserControls
             {
                 // Turning selection off disables the grid and the password box and clears any
                 // shown passwords.
-                rhiiJfiIaI.Enabled = _isCheck;
-                AaJi56Sbv9.Enabled = _isCheck;
+                lnkOption.Enabled = _isCheck;
+                lnkInformation.Enabled = _isCheck;
                 PvGvDetails.Enabled = _isCheck;
 
                 if (_isCheck)
@@ -472,11 +471,11 @@ namespace CalsaDex.UserControls
                     PvChkShowPwd.Enabled = false;
                 }
 
-                UnCheckHeaderSelectAllCell();
+                AQni4exCYu.yjLozWvOWG(false);
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("tglAllSelect", ex.Message);
+                loggingProcessor.WriteLog("tglAllSelect", ex.Message);
             }
         }
 
@@ -484,11 +483,11 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (I8MiF7uSRc.Checked)
+                if (chkOption.Checked)
                 {
                     // The vault load flag is set before Load so the vault data is read for this
                     // check.
-                    cAppGlobals.PVLoadPacket = true;
+                    cGlobal.PVLoadPacket = true;
                     cPersonalInformationVault mypersoalInfo = new cPersonalInformationVault();
                     mypersoalInfo.Load();
                     DialogResult dgv_Result = DialogResult.Abort;
@@ -570,7 +569,7 @@ namespace CalsaDex.UserControls
                     if (dgv_Result == DialogResult.Abort)
                     {
 
-                        I8MiF7uSRc.Checked = false;
+                        chkOption.Checked = false;
                         return;
 
                     }
@@ -579,12 +578,12 @@ namespace CalsaDex.UserControls
                     ElreTia.cGlobal.IsDeleteFromVaut = false;
                 }
 
-                tglAllSelect(I8MiF7uSRc.Checked);
+                tglAllSelect(chkOption.Checked);
 
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("btnMoveToVault_Click:", ex.Message);
+                loggingProcessor.WriteLog("btnMoveToVault_Click:", ex.Message);
             }
         }
 
@@ -596,7 +595,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("btnNewKeyword_Click: ", ex.Message);
+                loggingProcessor.WriteLog("btnNewKeyword_Click: ", ex.Message);
             }
         }
 
@@ -618,38 +617,14 @@ namespace CalsaDex.UserControls
                 ShowExternalForm(objfrmNewKeyword, true);
                 objfrmNewKeyword.Dispose();
                 objfrmNewKeyword = null;
-                IncreaseGridHeight();
+                AdjustGridColumns();
                 f_RefreshData();
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("btnNewKeyword_Method: ", ex.Message);
+                loggingProcessor.WriteLog("btnNewKeyword_Method: ", ex.Message);
             }
         }
-
-        private void PvGvDetails_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                if (PvGvDetails != null && PvGvDetails.CurrentCell != null)
-                {
-                    // The new event args always start with Cancel false, so this always focuses
-                    // the grid and starts editing as soon as a cell becomes dirty.
-                    P77imHrHhb = new DataGridViewCellCancelEventArgs(PvGvDetails.CurrentCell.ColumnIndex, PvGvDetails.CurrentCell.RowIndex);
-                    if (!P77imHrHhb.Cancel)
-                    {
-                        PvGvDetails.Focus();
-                        PvGvDetails.BeginEdit(true);
-                    }
-                }
-            }
-            catch (Exception ex )
-            {
-                CFmiZV4mI8.WriteLog("PvGvDetails_CurrentCellDirtyStateChanged:", ex.Message);
-            }
-
-        }
-
 
         private void btnDeleteSelected_Click(object sender, EventArgs e)
         {
@@ -683,8 +658,8 @@ namespace CalsaDex.UserControls
                     {
                         cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strWarningSelectOneProfile"),
                             cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Information);
-                        RuliWtEwND.Enabled = false;
-                        RuliWtEwND.Invalidate();
+                        btnSecondary.Enabled = false;
+                        btnSecondary.Invalidate();
                         return;
                     }
                 }
@@ -723,10 +698,10 @@ namespace CalsaDex.UserControls
                     {
                         PvChkShowPwd.Checked = false;
                         PvChkShowPwd.Enabled = false;
-                        RuliWtEwND.Enabled = false;
-                        kkXiRAaAIO.Enabled = false;
-                        RuliWtEwND.Invalidate();
-                        kkXiRAaAIO.Invalidate();
+                        btnSecondary.Enabled = false;
+                        btnPrimary.Enabled = false;
+                        btnSecondary.Invalidate();
+                        btnPrimary.Invalidate();
                     }
 
                     AQni4exCYu.yjLozWvOWG(false);
@@ -742,10 +717,10 @@ namespace CalsaDex.UserControls
                         lblSource.Visible = true;
                         lblLocation.Visible = true;
                         picIdentityIcon.Visible = true;
-                        o07iOJtVad.Visible = true;
+                        pnlIdentityIcon.Visible = true;
                         lblSource.Text = "Source: " + Convert.ToString(PvGvDetails.Rows[0].Cells[7].Value);
                         lblLocation.Text = "Location: " + Convert.ToString(PvGvDetails.Rows[0].Cells[6].Value);
-                        picIdentityIcon.Image = setScannerIcon(Convert.ToString(PvGvDetails.Rows[0].Cells[5].Value), Convert.ToString(PvGvDetails.Rows[0].Cells[3].Value));
+                        picIdentityIcon.Image = GetSecureItemImageType(Convert.ToString(PvGvDetails.Rows[0].Cells[5].Value), Convert.ToString(PvGvDetails.Rows[0].Cells[3].Value));
                         PvChkShowPwd.Enabled = true;
                     }
                     else
@@ -753,18 +728,18 @@ namespace CalsaDex.UserControls
                         lblSource.Visible = false;
                         lblLocation.Visible = false;
                         picIdentityIcon.Visible = false;
-                        o07iOJtVad.Visible = false;
+                        pnlIdentityIcon.Visible = false;
                         PvChkShowPwd.Checked = false;
                         PvChkShowPwd.Enabled = false;
                     }
-                    LoadCustomUserName();
-                    RuliWtEwND.Enabled = false;
-                    RuliWtEwND.Invalidate();
+                    LoadVaultNames();
+                    btnSecondary.Enabled = false;
+                    btnSecondary.Invalidate();
                 }
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("DeletePVSelectedRows:", ex.Message);
+                loggingProcessor.WriteLog("DeletePVSelectedRows:", ex.Message);
             }
         }        
     }

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using ElreTia;
 using System.ComponentModel;
 using System.Data.SQLite;
-using GalviVikTools;
-using Xceed.Compression.Formats;
 
 namespace CalsaDex.UserControls
 {
@@ -25,11 +23,11 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                RefreshPersonalVaultData();
+                RefreshData();
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("Personal Vault", ex.Message);
+                loggingProcessor.WriteLog("Personal Vault", ex.Message);
             }
         }
 
@@ -143,11 +141,11 @@ namespace CalsaDex.UserControls
                 // The action control is enabled only while at least one row is counted as ticked.
                 if (e.sA7XGV3jxt() > 0)
                 {
-                    RuliWtEwND.Enabled = true;
+                    btnSecondary.Enabled = true;
                 }
                 else
                 {
-                    RuliWtEwND.Enabled = false;
+                    btnSecondary.Enabled = false;
                 }
 
                 // On an empty grid the all-checked flag is forced on, so the next header click
@@ -156,13 +154,13 @@ namespace CalsaDex.UserControls
                 {
                     e.yjLozWvOWG(true);
                 }
-                RuliWtEwND.Invalidate();
+                btnSecondary.Invalidate();
                 d.Refresh();
       
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("PersonalVault_CellContentClick", ex.Message);
+                loggingProcessor.WriteLog("PersonalVault_CellContentClick", ex.Message);
             }
         }
 
@@ -196,13 +194,13 @@ namespace CalsaDex.UserControls
                             lblSource.Visible = true;
                             lblLocation.Visible = true;
                             picIdentityIcon.Visible = true;
-                            o07iOJtVad.Visible = true;
+                            pnlIdentityIcon.Visible = true;
                             // Column 7 holds the source, column 6 the location, and columns 5 and
                             // 3 feed the icon lookup.
                             lblSource.Text = "Source: " + Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[7].Value);
                             lblLocation.Text = "Location: " + Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[6].Value);
 
-                            picIdentityIcon.Image = GetIconForApp_PVInMainData(Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[5].Value), Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[3].Value));
+                            picIdentityIcon.Image = GetSecureItemImageType(Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[5].Value), Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[3].Value));
                         }
                         if (e.KeyCode == Keys.Up)
                         {
@@ -215,23 +213,23 @@ namespace CalsaDex.UserControls
                             lblSource.Visible = true;
                             lblLocation.Visible = true;
                             picIdentityIcon.Visible = true;
-                            o07iOJtVad.Visible = true;
+                            pnlIdentityIcon.Visible = true;
                             lblSource.Text = "Source: " + Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[7].Value);
                             lblLocation.Text = "Location: " + Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[6].Value);
-                            picIdentityIcon.Image = GetIconForApp_PVInMainData(Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[5].Value), Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[3].Value));
+                            picIdentityIcon.Image = GetSecureItemImageType(Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[5].Value), Convert.ToString(PvGvDetails.Rows[selectedCellCount].Cells[3].Value));
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("PersonalVault_KeyUp", ex.Message);
+                loggingProcessor.WriteLog("PersonalVault_KeyUp", ex.Message);
             }
         }
 
         /// <summary>
         /// Runs on the worker thread. Any error is only logged, so RunWorkerCompleted still runs
-        /// and calls FindPersonalInfo whether or not RefreshData succeeded.
+        /// and calls SetVisibility whether or not RefreshData succeeded.
         /// </summary>
         private void backgroundWorker6_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -241,7 +239,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("backgroundWorker6_DoWork", ex.Message);
+                loggingProcessor.WriteLog("backgroundWorker6_DoWork", ex.Message);
             }
         }
 
@@ -249,11 +247,11 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                FindPersonalInfo(false);
+                SetVisibility(false);
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("backgroundWorker6_RunWorkerCompleted", ex.Message);
+                loggingProcessor.WriteLog("backgroundWorker6_RunWorkerCompleted", ex.Message);
             }
         }
 
@@ -261,11 +259,11 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                Program.IsNavigate = false;
+                cGlobal.IsNavigate = false;
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("ucPersonalVault Paint", ex.Message);
+                loggingProcessor.WriteLog("ucPersonalVault Paint", ex.Message);
             }
 
         }
@@ -283,7 +281,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("ucPersonalVault_Resize", ex.Message);
+                loggingProcessor.WriteLog("ucPersonalVault_Resize", ex.Message);
             }
         }
 
@@ -300,18 +298,18 @@ namespace CalsaDex.UserControls
                 // the second.
                 if (PvGvDetails.Rows.Count > 7)
                 {
-                    ControlExtensions.UIThread(this, ApplyManyRowsFirstStep);
-                    ControlExtensions.UIThread(this, ApplyManyRowsSecondStep);
+                    ControlExtensions.UIThread(this, SetInfoHiddenColumnWidthLarge);
+                    ControlExtensions.UIThread(this, SetInformationColumnWidthLarge);
                 }
                 else
                 {
-                    ControlExtensions.UIThread(this, ApplyFewRowsFirstStep);
-                    ControlExtensions.UIThread(this, ApplyFewRowsSecondStep);
+                    ControlExtensions.UIThread(this, SetInfoHiddenColumnWidthExtraLarge);
+                    ControlExtensions.UIThread(this, SetInformationColumnWidthExtraLarge);
                 }
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("AdjustGridColumns", ex.Message);
+                loggingProcessor.WriteLog("AdjustGridColumns", ex.Message);
             }
         }
 
@@ -350,7 +348,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                CFmiZV4mI8.WriteLog("CheckDGPV_Count", ex.Message);
+                loggingProcessor.WriteLog("CheckDGPV_Count", ex.Message);
             }
         }
 
@@ -358,11 +356,11 @@ namespace CalsaDex.UserControls
 
         protected override void Dispose(bool disposing)
         {
-            // Only the wpnielgFgM field is released here, and only when disposing; the base class
+            // Only the components field is released here, and only when disposing; the base class
             // disposes the rest.
-            if (disposing && wpnielgFgM != null)
+            if (disposing && components != null)
             {
-                wpnielgFgM.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

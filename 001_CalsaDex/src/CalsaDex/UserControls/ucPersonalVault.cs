@@ -15,7 +15,7 @@ namespace CalsaDex.UserControls
         public bool isCustom = false;
         frmShowTransDialog m_frmTransparentDialog = new frmShowTransDialog();
         public int nVaultSelectionCount = 0;
-        ElreTia.cPdfReader oPredcter = null;
+        ElreTia.cPdf2Text oPredcter = null;
         bool m_bCrtlHeld = false;
         bool m_bUpPressed = false;
 
@@ -47,12 +47,10 @@ namespace CalsaDex.UserControls
         private cLinkLabel linkLabelIgnore;
         private PictureBox picInformation;
         private cLinkLabel linkLabelViewReport;
-        internal CustomPanel pDataAmend;
         private cButton btnClose;
         private cMultiResButton PvBtnConfirmSelection;
         private CustomPanel panelDetails;
         private PictureBox picVault;
-        private cTextBox txtCboName;
         private cLinkLabel linkLabelCancel;
         private cLinkLabel linkLabelIgnoreAll;
         private cLabel lblName;
@@ -68,7 +66,6 @@ namespace CalsaDex.UserControls
         public cCheckBox PvChkShowPwd;
         public cLabel PvLblInformation;
         private Panel pnlGrid;
-        private BackgroundWorker backgroundWorker;
 
         public bool ShowVaultControls
         {
@@ -82,7 +79,7 @@ namespace CalsaDex.UserControls
                 if (m_bShowVaultControls == true)
                 {
                     pnlCancel.Visible = false;
-                    EnableControls(true);
+                    tglAllSelect(true);
                     PvLblInformation.Text = lang.cResourceManager.LoadString("_SeeReportInfo");
                     // Both links share one visibility flag: hidden in the full view, shown with
                     // the cancel panel in the transition view.
@@ -94,13 +91,13 @@ namespace CalsaDex.UserControls
                 else
                 {
                     pnlCancel.Visible = true;
-                    EnableControls(false);
+                    tglAllSelect(false);
                     PvLblInformation.Text = lang.cResourceManager.LoadString("_TransitionBarInfo");
                     this.linkLabelViewReport.Visible = linkLabelIgnore.Visible = true;
                 }
                 // The amend panel follows the mode directly: shown in the full view and hidden in
                 // the transition view.
-                pDataAmend.Visible = value;
+                pnlBottom.Visible = value;
             }
 
         }
@@ -354,9 +351,9 @@ namespace CalsaDex.UserControls
             {
                 // The order matters: controls are disabled and cleared before the combo is
                 // refilled, so values from the previous entry cannot remain beside the new list.
-                DisableVaultControls();
-                ClearVaultControls();
-                ShowFilteredDataCombo();
+                tglAllSelect(false);
+                RemovePvDataTable();
+                LoadVaultNames();
 
 
                 if (PvCboName.Items.Count > 0)
@@ -377,19 +374,19 @@ namespace CalsaDex.UserControls
                             // throws and the catch below logs it, leaving the screen half filled.
                             PvCboName.SelectedIndex = m_nSelectedVaultIndex;
                             // Column 1 of the bound row supplies the name passed to
-                            // DisplayPersonalInformation, so the table's column order must keep
+                            // OpenVaultFile, so the table's column order must keep
                             // the name in position 1.
                             itemName = MyDataTable.Rows[m_nSelectedVaultIndex].ItemArray[1].ToString();
                         }
                     }
 
-                    DisplayPersonalInformation(itemName);
+                    OpenVaultFile(itemName);
                 }
-                txtCboName.Visible = false;
+                txtSearch.Visible = false;
                 PvCboName.Visible = true;
                 linkLabelIgnoreAll.Visible = false;
                 linkLabelCancel.Text = lang.cResourceManager.LoadString("_CancelAssess");
-                SetDetailsGridColumns();
+                InitializeDetailsGrid();
 
                 // The caption is set again after the grid columns are built so it matches the
                 // current ShowVaultControls mode, the same texts the property setter uses.

@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+
+namespace CalsaDex.UserControls
+{
+    public partial class ucPersonalVault : UserControl
+    {
+        private u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp AQni4exCYu;
+        private bool sQxipZ2ufQ, LdPiKLYd9B, D2yiycekRZ, FSXiYOgZoI, RR8incovEM;
+
+        private delegate bool delPvBeginEdit(bool selectAll);
+
+        private void BeginInvoke_PVRemoveRow()
+        {
+            DeleteConfirmationStateChanged(m_nEditRowIndex);
+        }
+
+        // Column 3 holds the plain value, column 4 the masked one.
+        private void ShowHidePasswordText(bool bShow)
+        {
+            if (PvGvDetails.ColumnCount > 4)
+            {
+                PvGvDetails.Columns[3].Visible = bShow;
+                PvGvDetails.Columns[4].Visible = !bShow;
+            }
+        }
+
+        private void ViewData_Invoke(bool bIsUpdate)
+        {
+            UseWaitCursor = bIsUpdate;
+        }
+    }
+}
+
+namespace CalsaDex
+{
+    public static class GeneratePassword
+    {
+        public static string UnmaskStringValue() => new string('*', 8);
+    }
+}
