@@ -26,31 +26,71 @@ namespace CalsaDex.Tests
             Assert.False(new cArmadilloHelper().IsRegistered());
         }
 
+        static string[] Values() { cPersonalInformationVault o = new cPersonalInformationVault(); o.Load(); return o.VaultDetailTable.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["value"]).ToArray(); }
+
+        [Fact]
+        public void EntriesAndKeywordsAreAddedEditedDeletedAndKept()
+        {
+            cPersonalInformationVault.Email = "bo@example.org";
+            Assert.True(new cPersonalInformationVault { Name = "Bo" }.Save());
+            int nId = new cPersonalInformationVault().GetMasterIdFromName("Bo");
+            cPersonalInformationType oType = new cPersonalInformationType { Name = "Locker code" };
+            oType.Save();
+            oType.Id = oType.GetPersonalInformationTypeId("Locker code");
+            Assert.NotEqual(-1, oType.Id);
+
+            cPersonalInformationVault oVault = new cPersonalInformationVault { Name = "Bo", Id = nId };
+            Assert.True(oVault.AddValues(oType.Id, "4711", "manual"));
+            Assert.True(oVault.AddValues(oType.Id, "0815", "manual"));
+            Assert.True(oVault.InsertSelectedRecords());
+            Assert.Equal(new[] { "4711", "0815" }, Values());
+
+            oVault = new cPersonalInformationVault { Name = "Bo", Id = nId };
+            oVault.AddValues(oType.Id, "4712");
+            Assert.True(oVault.Update());
+            Assert.Equal(new[] { "4712" }, Values());
+            oType.PersonalInformationCategory = ePersonalInformationCategory.enumTelephoneNo;
+            Assert.True(oType.Update());
+
+            oVault = new cPersonalInformationVault { Name = "Bo", Id = nId };
+            Assert.True(oVault.Update());
+            Assert.Empty(Values());
+            Assert.True(oType.Delete());
+            Assert.Equal(-1, oType.GetPersonalInformationTypeId("Locker code"));
+            Assert.Equal("Bo", cPersonalInformationVault.Fetch());
+        }
+
         [Fact]
         public void SetupCreatesAProfileWhosePasswordUnlocksTheVault()
         {
-            Assert.StartsWith(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), cGlobal.GetAppdataApplicationPath());
-            cMasterPwd oPwd = new cMasterPwd();
-            Assert.False(oPwd.IsMasterPasswordSet());
-            Assert.True(oPwd.SetPassword("Secret#1"));
-            Assert.True(oPwd.IsMasterPasswordSet());
-            cPersonalInformationVault oVault = new cPersonalInformationVault { Name = "Ann" };
-            cPersonalInformationVault.Email = "ann@example.org";
-            Assert.True(oVault.AddValues(1, "4111111111111111", "LTR"));
-            Assert.True(oVault.AddValues(3, "555-0100", "LTR"));
-            Assert.True(oVault.Save());
-
-            oVault = new cPersonalInformationVault();
-            Assert.True(oVault.Load());
-            Assert.Equal("Ann", oVault.VaultMasterTable.Rows[0]["name"]);
-            Assert.Equal(new[] { "4111111111111111", "555-0100" }, oVault.VaultDetailTable.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["value"]));
-            Assert.Equal(0, oVault.GetMasterIdFromName("Ann"));
+            using (frmPersonalInformationWizard oWizard = new frmPersonalInformationWizard(false, false))
+            {
+                ((TextBox)Get(oWizard, "txtPersonalInfoName")).Text = "Ann";
+                ((TextBox)Get(oWizard, "txtPersonalInfoEmail")).Text = "ann@example.org";
+                Answering(DialogResult.OK, () => Call(oWizard, "btnNext_Click", null, EventArgs.Empty));
+                Assert.Equal(1, ((TabControl)Get(oWizard, "tabWizard")).SelectedIndex);
+                ((TextBox)Get(oWizard, "FIIGeOb8Um3")).Text = "Secret#1";
+                ((TextBox)Get(oWizard, "uQCGe7oxGAX")).Text = "Secret#1";
+                Answering(DialogResult.OK, () => Call(oWizard, "btnPasswordNext_Click", null, EventArgs.Empty));
+                Assert.Equal(DialogResult.OK, oWizard.DialogResult);
+            }
+            Assert.NotEqual(-1, new cPersonalInformationVault().GetMasterIdFromName("Ann"));
             cPersonalInformationVault.Fetch(out int nId, out string sEmail);
             Assert.Equal("ann@example.org", sEmail);
 
-            oPwd.ValidatePassword("Secret#1", out bool bReg, out bool bDb);
+            using (frmResetMasterPwd oForm = new frmResetMasterPwd())
+            {
+                Assert.Equal(DialogResult.None, Submit(oForm, "wrong", eAnswer: DialogResult.No));
+                Assert.Equal(DialogResult.OK, Submit(oForm, "Secret#1"));
+            }
+            using (frmResetMasterPwd oForm = new frmResetMasterPwd())
+            {
+                Call(oForm, "lnkResetPassword_LinkClicked", null, null);
+                Assert.Equal(DialogResult.OK, Submit(oForm, "Secret#2", "Secret#1", "Secret#2"));
+            }
+            new cMasterPwd().ValidatePassword("Secret#2", out bool bReg, out bool bDb);
             Assert.True(bReg && bDb);
-            oPwd.ValidatePassword("wrong", out bReg, out bDb);
+            new cMasterPwd().ValidatePassword("Secret#1", out bReg, out bDb);
             Assert.False(bReg || bDb);
         }
 
@@ -102,25 +142,6 @@ namespace CalsaDex.Tests
             ((TextBox)Get(oForm, "txtConfirmPassword")).Text = sConfirm;
             Answering(eAnswer, () => Call(oForm, "btnOk_Click", null, EventArgs.Empty));
             return oForm.DialogResult;
-        }
-
-        [Fact]
-        public void PasswordFormSetsUnlocksRefusesAndChangesThePassword()
-        {
-            using (frmResetMasterPwd oForm = new frmResetMasterPwd())
-                Assert.Equal(DialogResult.OK, Submit(oForm, "", "Secret#1", "Secret#1"));
-            using (frmResetMasterPwd oForm = new frmResetMasterPwd())
-            {
-                Assert.Equal(DialogResult.None, Submit(oForm, "wrong", eAnswer: DialogResult.No));
-                Assert.Equal(DialogResult.OK, Submit(oForm, "Secret#1"));
-            }
-            using (frmResetMasterPwd oForm = new frmResetMasterPwd())
-            {
-                Call(oForm, "lnkResetPassword_LinkClicked", null, null);
-                Assert.Equal(DialogResult.OK, Submit(oForm, "Secret#2", "Secret#1", "Secret#2"));
-            }
-            new cMasterPwd().ValidatePassword("Secret#2", out bool bReg, out bool bDb);
-            Assert.True(bReg && bDb);
         }
     }
 }

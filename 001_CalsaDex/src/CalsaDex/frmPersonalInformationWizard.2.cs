@@ -31,7 +31,7 @@ namespace CalsaDex
                 int _CheckMasterId = -1;
 
 
-                if (string.IsNullOrEmpty(tt2GeRkEEfi.Text))
+                if (string.IsNullOrEmpty(txtPersonalInfoName.Text))
                 {
                     cMessageBox.Show(lang.cResourceManager.LoadString("nameFieldBlank"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return;
@@ -39,44 +39,44 @@ namespace CalsaDex
 
                 // The check above catches an empty box. This one catches a name made only of
                 // whitespace, which gets a different message.
-                if (string.IsNullOrEmpty(tt2GeRkEEfi.Text.Trim()))
+                if (string.IsNullOrEmpty(txtPersonalInfoName.Text.Trim()))
                 {
                     cMessageBox.Show(lang.cResourceManager.LoadString("nullString"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return;
                 }
 
-                if (string.IsNullOrEmpty(atxGd6ncKg3.Text))
+                if (string.IsNullOrEmpty(txtPersonalInfoEmail.Text))
                 {
                     cMessageBox.Show(lang.cResourceManager.LoadString("emailFieldBlank"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return;
                 }
 
                 // Same whitespace-only check as for the name.
-                if (string.IsNullOrEmpty(atxGd6ncKg3.Text.Trim()))
+                if (string.IsNullOrEmpty(txtPersonalInfoEmail.Text.Trim()))
                 {
                     cMessageBox.Show(lang.cResourceManager.LoadString("nullString"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return;
                 }
 
-                if (!IsValidEmail(atxGd6ncKg3.Text))
+                if (!IsValidEmail(txtPersonalInfoEmail.Text))
                 {
                     cMessageBox.Show(lang.cResourceManager.LoadString("validEmail"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     return;
                 }
 
-                NameText = tt2GeRkEEfi.Text.Trim();
+                NameText = txtPersonalInfoName.Text.Trim();
 
                 _PIData = new ElreTia.cPersonalInformationVault();
 
                 _CheckMasterId = _PIData.GetMasterIdFromName(NameText);
                 _HumanId = -1;
-                if (tt2GeRkEEfi.Tag != null)
+                if (txtPersonalInfoName.Tag != null)
                 {
-                    if (!string.IsNullOrEmpty(Convert.ToString(tt2GeRkEEfi.Tag)))
+                    if (!string.IsNullOrEmpty(Convert.ToString(txtPersonalInfoName.Tag)))
                     {
                         // Convert.ToInt32 throws on a non-numeric Tag. The exception ends up in
                         // the catch below, and the wizard stays on this page.
-                        _HumanId = Convert.ToInt32(tt2GeRkEEfi.Tag);
+                        _HumanId = Convert.ToInt32(txtPersonalInfoName.Tag);
                     }
                 }
 
@@ -98,9 +98,9 @@ namespace CalsaDex
                     }
                 }
 
-                Ey0GeE7Hdg7.Text = lang.cResourceManager.LoadString("qApply");
+                btnFinish.Text = lang.cResourceManager.LoadString("qApply");
                 // Tab 1 is the password page. Focus moves to the first password box.
-                FtEGeL9X5lk.SelectedIndex = 1;
+                tabWizard.SelectedIndex = 1;
                 _PIData.Dispose();
                 _PIData = null;
                 FIIGeOb8Um3.Focus();
@@ -108,7 +108,7 @@ namespace CalsaDex
             }
             catch (Exception _Excpn)
             {
-                this.C6xGesre4F4.WriteLog("Exception occured in PIVGenUI_Load", _Excpn.Message);
+                this.mLogger.WriteLog("Exception occured in PIVGenUI_Load", _Excpn.Message);
             }
         }
 
@@ -139,12 +139,12 @@ namespace CalsaDex
             // stay beside the box.
             if (textBx.Text.Trim() == string.Empty)
             {
-                iDcGeF9d5Cx.SetError(textBx, errMsg);
+                errorProvider.SetError(textBx, errMsg);
                 flag = false;
             }
             else
             {
-                iDcGeF9d5Cx.SetError(textBx, string.Empty);
+                errorProvider.SetError(textBx, string.Empty);
             }
             return flag;
         }
@@ -157,12 +157,12 @@ namespace CalsaDex
             // Both boxes are trimmed before comparing.
             if (!FIIGeOb8Um3.Text.Trim().Equals(uQCGe7oxGAX.Text.Trim()))
             {
-                iDcGeF9d5Cx.SetError(uQCGe7oxGAX, lang.cResourceManager.LoadString("PwdConfirmpwdMismatch"));
+                errorProvider.SetError(uQCGe7oxGAX, lang.cResourceManager.LoadString("PwdConfirmpwdMismatch"));
                 flag = false;
             }
             else
             {
-                iDcGeF9d5Cx.SetError(uQCGe7oxGAX, string.Empty);
+                errorProvider.SetError(uQCGe7oxGAX, string.Empty);
             }
             return flag;
         }
@@ -190,13 +190,13 @@ namespace CalsaDex
             }
             catch (Exception _Excpn)
             {
-                this.C6xGesre4F4.WriteLog("Exception occured in PIVGenUI_KeyDown", _Excpn.Message);
+                this.mLogger.WriteLog("Exception occured in PIVGenUI_KeyDown", _Excpn.Message);
             }
         }
 
         private void btnPrev_Click(object sender, EventArgs e)
         {
-            FtEGeL9X5lk.SelectedIndex = 0;
+            tabWizard.SelectedIndex = 0;
         }
         #endregion
 
@@ -218,25 +218,25 @@ namespace CalsaDex
             if (objMPasswd.SetPassword(FIIGeOb8Um3.Text.Trim()))
             {
 
-                string NameText = tt2GeRkEEfi.Text.Trim();
-                string EMailId = atxGd6ncKg3.Text.Trim();
+                string NameText = txtPersonalInfoName.Text.Trim();
+                string EMailId = txtPersonalInfoEmail.Text.Trim();
                 CalsaDex.AIPRegistration.cUser userDetail = new CalsaDex.AIPRegistration.cUser();
                 ElreTia.cPersonalInformationVault _PIData = new ElreTia.cPersonalInformationVault();
 
                 int _HumanId = -1;
-                if (tt2GeRkEEfi.Tag != null)
+                if (txtPersonalInfoName.Tag != null)
                 {
-                    if (!string.IsNullOrEmpty(Convert.ToString(tt2GeRkEEfi.Tag)))
+                    if (!string.IsNullOrEmpty(Convert.ToString(txtPersonalInfoName.Tag)))
                     {
-                        _HumanId = Convert.ToInt32(tt2GeRkEEfi.Tag);
+                        _HumanId = Convert.ToInt32(txtPersonalInfoName.Tag);
                     }
                 }
                 int _EMAILHumanId = -1;
-                if (atxGd6ncKg3.Tag != null)
+                if (txtPersonalInfoEmail.Tag != null)
                 {
-                    if (!string.IsNullOrEmpty(Convert.ToString(atxGd6ncKg3.Tag)))
+                    if (!string.IsNullOrEmpty(Convert.ToString(txtPersonalInfoEmail.Tag)))
                     {
-                        _EMAILHumanId = Convert.ToInt32(atxGd6ncKg3.Tag);
+                        _EMAILHumanId = Convert.ToInt32(txtPersonalInfoEmail.Tag);
                     }
                 }
 
@@ -249,7 +249,7 @@ namespace CalsaDex
                 bool emptyNotValid = false;
                 /* Populate the Personal Info Vault in the same order in which it was
                  * displayed in the datagridview*/
-                foreach (DataGridViewRow drNew in v1eGe3sDWLa.Rows)
+                foreach (DataGridViewRow drNew in dgPersonalInformationKeywords.Rows)
                 {
                     // Only rows whose add/delete cell has DeleteState set are stored. All others
                     // are skipped.
@@ -326,8 +326,8 @@ namespace CalsaDex
 
                                 // The tags now hold the new master id. A later Apply then takes
                                 // the Update branch instead of creating a second record.
-                                tt2GeRkEEfi.Tag = _PIData.GetMasterIdFromName(NameText);
-                                atxGd6ncKg3.Tag = tt2GeRkEEfi.Tag;
+                                txtPersonalInfoName.Tag = _PIData.GetMasterIdFromName(NameText);
+                                txtPersonalInfoEmail.Tag = txtPersonalInfoName.Tag;
 
                                 // The registration call goes through the delegate's BeginInvoke,
                                 // so it runs on a thread-pool thread and the wizard does not wait
@@ -344,8 +344,8 @@ namespace CalsaDex
                     {
                         if (_PIData.Save() == true)
                         {
-                            tt2GeRkEEfi.Tag = _PIData.GetMasterIdFromName(NameText);
-                            atxGd6ncKg3.Tag = tt2GeRkEEfi.Tag;
+                            txtPersonalInfoName.Tag = _PIData.GetMasterIdFromName(NameText);
+                            txtPersonalInfoEmail.Tag = txtPersonalInfoName.Tag;
                         }
                     }
                 }
@@ -358,7 +358,7 @@ namespace CalsaDex
                 _PIData.Dispose();
                 _PIData = null;
                 // Tab 2 follows a completed save or update.
-                FtEGeL9X5lk.SelectedIndex = 2;
+                tabWizard.SelectedIndex = 2;
             }
             else
             {
@@ -372,7 +372,7 @@ namespace CalsaDex
             try
             {
                 // Detached after closing, so a repeated click cannot run the save again.
-                Ey0GeE7Hdg7.Click -= new EventHandler(btnApply_Click);
+                btnFinish.Click -= new EventHandler(btnApply_Click);
             }
             catch
             {
@@ -389,11 +389,11 @@ namespace CalsaDex
                 // is logged with the service message.
                 if ((_rVal.ErrorCode != eResultCodes.USER_CREATED) && (_rVal.ErrorCode != eResultCodes.USER_ALREADY_EXSISTS))
                 {
-                    C6xGesre4F4.WriteLog("C# frmPrivacyInfoWiz", _rVal.ErrorMsg.ToString());
+                    mLogger.WriteLog("C# frmPrivacyInfoWiz", _rVal.ErrorMsg.ToString());
                 }
                 else
                 {
-                    C6xGesre4F4.WriteLog("C# frmPrivacyInfoWiz", _rVal.ErrorMsg.ToString());
+                    mLogger.WriteLog("C# frmPrivacyInfoWiz", _rVal.ErrorMsg.ToString());
                 }
             }
             catch
@@ -404,7 +404,7 @@ namespace CalsaDex
 
         private void btnBack_Click_1(object sender, EventArgs e)
         {
-            FtEGeL9X5lk.SelectedIndex = 1;
+            tabWizard.SelectedIndex = 1;
         }
 
 

@@ -18,7 +18,7 @@ namespace CalsaDex
     private bool FrvGmNopAfT()
     {
       bool flag = false;
-      string strTypeName = this.ejlGefu5JIX.Text;
+      string strTypeName = this.cmbPersonalInfoSensitive.Text;
       string rawInput = this.vA6GezCXZUe.Text.Trim();
       string strTypeNewName = this.dULGe2ywemD.Text;
       // Ensure valid input.
@@ -180,11 +180,11 @@ namespace CalsaDex
       // Check if the value already exists.
       ElreTia.cPersonalInformationVault personalInformationVault = new ElreTia.cPersonalInformationVault();
       DataRow[] dataRowArr = null;
-      int activeMasterDevice = personalInformationVault.GetMasterIdFromName(this.tt2GeRkEEfi.Text.Trim());
+      int activeMasterDevice = personalInformationVault.GetMasterIdFromName(this.txtPersonalInfoName.Text.Trim());
       bool flag1 = false;
       // Duplicate scan over every grid row. Column 3 is read when it is editable, otherwise column
       // 2, and values are compared without regard to case.
-      foreach (DataGridViewRow row in (IEnumerable) this.v1eGe3sDWLa.Rows)
+      foreach (DataGridViewRow row in (IEnumerable) this.dgPersonalInformationKeywords.Rows)
       {
         string str = string.Empty;
         if (!row.Cells[3].ReadOnly)

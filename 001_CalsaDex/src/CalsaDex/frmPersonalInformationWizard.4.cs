@@ -24,11 +24,11 @@ namespace CalsaDex {
 
 			bool fResult = false;
 
-			string nPersonalInformationTypeID = ((DataRowView)this.comOldPiIType.Items[this.comOldPiIType.SelectedIndex]).Row.ItemArray[0].ToString();
+			string nPersonalInformationTypeID = ((DataRowView)this.cmbPersonalInfoSensitive.Items[this.cmbPersonalInfoSensitive.SelectedIndex]).Row.ItemArray[0].ToString();
 
-			string nPersonalInformationValue = this.txtNewPiData.Text.Trim();
+			string nPersonalInformationValue = this.vA6GezCXZUe.Text.Trim();
 			//
-			string strName = this.txtNewPiIType.Text.Trim();
+			string strName = this.dULGe2ywemD.Text.Trim();
 
 			if (string.IsNullOrEmpty(Convert.ToString(nPersonalInformationValue))) {
 				cMessageBox.Show(cResourceManager.LoadString("msgPersonalInformationValueRequired"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
@@ -48,7 +48,7 @@ namespace CalsaDex {
 			//
 			int nPersonalInformationTypeId = Convert.ToInt32(nPersonalInformationTypeID);
 			//
-			if (this.comOldPiIType.Text == cGlobalSettings.strNewPersonalInformationType || nPersonalInformationTypeID == cGlobalSettings.strNewPersonalInformationTypeID) {
+			if (this.cmbPersonalInfoSensitive.Text == cGlobalSettings.strNewPersonalInformationType || nPersonalInformationTypeID == cGlobalSettings.strNewPersonalInformationTypeID) {
 				#region New Personal Information Data Type
 				if (string.IsNullOrEmpty(Convert.ToString(strName))) {
 					cMessageBox.Show(cResourceManager.LoadString("msgPersonalInformationTypeRequired"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
@@ -128,7 +128,7 @@ namespace CalsaDex {
 					}
 				}
 				else {
-					if (this.comOldPiIType.Text != cGlobalSettings.strNewPersonalInformationType) {
+					if (this.cmbPersonalInfoSensitive.Text != cGlobalSettings.strNewPersonalInformationType) {
 						oPersonalInformationType.Load();
 						//
 						if (oPersonalInformationType.PersonalInformationTypeTable != null) {
@@ -144,7 +144,7 @@ namespace CalsaDex {
 				}
 			}
 			else {
-				if (this.comOldPiIType.Text != cGlobalSettings.strNewPersonalInformationType) {
+				if (this.cmbPersonalInfoSensitive.Text != cGlobalSettings.strNewPersonalInformationType) {
 					oPersonalInformationType.Load();
 					//
 					if (oPersonalInformationType.PersonalInformationTypeTable != null) {
@@ -191,14 +191,14 @@ namespace CalsaDex {
 						case "email":
 						case "emails":
 							if (nPersonalInformationValue.Length > 50) {
-								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
+								cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("msgTemplateField"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
-								if (!cGlobals.IsValidEmailAddress(nPersonalInformationValue)) {
-									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
+								if (!cUtility.ValidateEmailAddress(nPersonalInformationValue)) {
+									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
@@ -211,14 +211,14 @@ namespace CalsaDex {
 							break;
 						case "username":
 							if (nPersonalInformationValue.Length > 20) {
-								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
+								cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("msgTemplateField"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
-								if (!cGlobals.IsValidEmailAddress(nPersonalInformationValue)) {
-									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
+								if (!cUtility.ValidateEmailAddress(nPersonalInformationValue)) {
+									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
@@ -233,14 +233,14 @@ namespace CalsaDex {
 						case "home telephone":
 						case "other telephone":
 							if (nPersonalInformationValue.Length > 50) {
-								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
+								cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("msgTemplateField"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
-								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
-									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
+								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
@@ -253,14 +253,14 @@ namespace CalsaDex {
 							break;
 						case "birth date":
 							if (nPersonalInformationValue.Length > 100) {
-								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
+								cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("msgTemplateField"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
-								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
-									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
+								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
@@ -273,21 +273,21 @@ namespace CalsaDex {
 							break;
 						case "credit/debit card":
 							if (nPersonalInformationValue.Length > 100) {
-								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
+								cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("msgTemplateField"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
-								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
-									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
+								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
 								}
 								else {
-									if (cGlobals.HasInvalidCardNumber(nPersonalInformationValue)) {
-										cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
+									if (cGlobal.nmUGrJ89ZY8(nPersonalInformationValue)) {
+										cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 										fValid = false;
@@ -301,14 +301,14 @@ namespace CalsaDex {
 							break;
 						case "dates":
 							if (nPersonalInformationValue.Length > 12) {
-								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
+								cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("msgTemplateField"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
-								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
-									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
+								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
@@ -321,7 +321,7 @@ namespace CalsaDex {
 							break;
 						case "bank acct p":
 							if (nPersonalInformationValue.Length > 75) {
-								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
+								cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("msgTemplateField"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
@@ -333,14 +333,14 @@ namespace CalsaDex {
 							break;
 						case "bank acct frb n":
 							if (nPersonalInformationValue.Length > 100) {
-								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
+								cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("msgTemplateField"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
-								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
-									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
+								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
@@ -354,14 +354,14 @@ namespace CalsaDex {
 						case "distrib acct n":
 						default:
 							if (nPersonalInformationValue.Length > 200) {
-								cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("msgTemplateField"),
+								cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("msgTemplateField"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 								fValid = false;
 							}
 							else {
-								if (cGlobals.HasInvalidCharacters(nPersonalInformationValue)) {
-									cMessageBox.Show(this.comOldPiIType.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
+								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
@@ -392,7 +392,7 @@ namespace CalsaDex {
 				else {
 					#region Make adjustments if we are dealing with Dates
 					if (theCategoryType == ePersonalInformationCategory.enumDate) {
-						this.txtNewPiData.Text = nPersonalInformationValue;
+						this.vA6GezCXZUe.Text = nPersonalInformationValue;
 					}
 					#endregion
 					#region Validate Address
@@ -403,12 +403,12 @@ namespace CalsaDex {
 					/// Get the Primary Key for the selected Master Vault
 					DataRow[] MasterVaultDataRows = null;
 					//
-					int nMasterId = oPersonalInformationVault.GetMasterIdFromName(this.txtNewMasterName.Text.Trim());
+					int nMasterId = oPersonalInformationVault.GetMasterIdFromName(this.txtPersonalInfoName.Text.Trim());
 					//
 					/// Look in the grid
 					bool fHasAlreadyAdded = false;
 					//
-					foreach (DataGridViewRow theRow in this.dataGridView1.Rows) {
+					foreach (DataGridViewRow theRow in this.dgPersonalInformationKeywords.Rows) {
 						//
 						string strAddress = string.Empty;
 						//
@@ -436,7 +436,7 @@ namespace CalsaDex {
 					else {
 						#region Save New Personal Information Type
 						/// Personal Information Type Name
-						if (this.comOldPiIType.Text == cGlobalSettings.strNewPersonalInformationType || nPersonalInformationTypeID == cGlobalSettings.strNewPersonalInformationTypeID) {
+						if (this.cmbPersonalInfoSensitive.Text == cGlobalSettings.strNewPersonalInformationType || nPersonalInformationTypeID == cGlobalSettings.strNewPersonalInformationTypeID) {
 							#region New Personal Information Data Type
 							cPersonalInformationType pPersonalInformationType = new cPersonalInformationType();
 

@@ -17,7 +17,7 @@ namespace CalsaDex
             {
                 // Unbind first so the combo does not stay attached to an old table while the new
                 // one is loaded and possibly rewritten.
-                cmbPersonalInformationType.DataSource = null;
+                cmbPersonalInfoSensitive.DataSource = null;
                 cPersonalInformationType oPersonalInformationType = new cPersonalInformationType();
                 oPersonalInformationType.Load();
                 // If Load leaves the table null, the drop-down stays unbound and empty, with no
@@ -137,20 +137,20 @@ namespace CalsaDex
                     }
                     // Set DataSource before DisplayMember so the display column is resolved
                     // against this table.
-                    cmbPersonalInformationType.DataSource = oPersonalInformationTypeTable;
-                    cmbPersonalInformationType.Name = "pi_type";
-                    cmbPersonalInformationType.DisplayMember = "pi_name";
+                    cmbPersonalInfoSensitive.DataSource = oPersonalInformationTypeTable;
+                    cmbPersonalInfoSensitive.Name = "pi_type";
+                    cmbPersonalInfoSensitive.DisplayMember = "Name";
                     // Selecting index 0 throws when the table has no rows, for example if the
                     // English load returned an empty table. The throw happens after binding, so
                     // the combo stays bound with nothing selected.
-                    cmbPersonalInformationType.SelectedIndex = 0;
+                    cmbPersonalInfoSensitive.SelectedIndex = 0;
                 }
             }
             catch (Exception ex)
             {
                 // Only the message is logged. The stack trace is lost, and the caller is never
                 // told that loading failed.
-                Log.WriteLog("LoadPersonalInformationType", ex.Message);
+                mLogger.WriteLog("LoadPersonalInformationType", ex.Message);
             }
 
         }

@@ -14,7 +14,7 @@ namespace CalsaDex
         /// </summary>
         void MessageType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (((ejlGefu5JIX.Text == lang.cResourceManager.LoadString("scanSettingsLanguageDefault")) == true))
+            if (((cmbPersonalInfoSensitive.Text == lang.cResourceManager.LoadString("scanSettingsLanguageDefault")) == true))
             {
                 dULGe2ywemD.Visible = true;
             }
@@ -24,10 +24,10 @@ namespace CalsaDex
             }
             // The visibility toggle above runs even with no selection; everything below needs a
             // selected row, because it casts the selected item to DataRowView.
-            if ((ejlGefu5JIX.SelectedIndex == -1) == true) { return; }
+            if ((cmbPersonalInfoSensitive.SelectedIndex == -1) == true) { return; }
             // The switch keys on column 0 of the bound row, not on the displayed text, so the case
             // labels must match that column's values exactly whatever the display language.
-            string sTempLang = ((DataRowView)(ejlGefu5JIX.Items[ejlGefu5JIX.SelectedIndex])).Row.ItemArray[0].ToString();
+            string sTempLang = ((DataRowView)(cmbPersonalInfoSensitive.Items[cmbPersonalInfoSensitive.SelectedIndex])).Row.ItemArray[0].ToString();
             // With no current language settings, the hint keeps whatever text it had before.
             if ((lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null) == true)
             {
@@ -160,20 +160,20 @@ namespace CalsaDex
         }
 
         /// <summary>
-        /// Adds one grid row for the entered detail when OwuGmIrfwtB() passes, linking it to a
+        /// Adds one grid row for the entered detail when FrvGmNopAfT() passes, linking it to a
         /// matching vault record if one exists.
         /// </summary>
         void AddDetail_Click(object sender, EventArgs e)
         {
-            if ((OwuGmIrfwtB() == true))
+            if ((FrvGmNopAfT() == true))
             {
-                // Title, type and type code are read before S2MGmlMmaxD() runs and before the
+                // Title, type and type code are read before LoadPersonalInformationType() runs and before the
                 // inputs are reset below, so the row gets the values the user entered.
                 string sTitle = vA6GezCXZUe.Text.Trim();
-                string sType = ejlGefu5JIX.Text;
-                string sSubTypeCode = ((DataRowView)(ejlGefu5JIX.Items[ejlGefu5JIX.SelectedIndex])).Row.ItemArray[0].ToString();
+                string sType = cmbPersonalInfoSensitive.Text;
+                string sSubTypeCode = ((DataRowView)(cmbPersonalInfoSensitive.Items[cmbPersonalInfoSensitive.SelectedIndex])).Row.ItemArray[0].ToString();
 
-                S2MGmlMmaxD();
+                LoadPersonalInformationType();
 
                 // -1 stays as the row's link when the vault has no table, no rows, or no record
                 // with this PersonalInformationID and detail text.
@@ -187,9 +187,9 @@ namespace CalsaDex
                     {
                         // Single quotes are doubled so the typed detail stays inside the quoted
                         // literal of the DataTable.Select filter; for example O'Neil becomes
-                        // O''Neil. Convert.ToInt32 throws if tt2GeRkEEfi.Tag is not numeric, and a
+                        // O''Neil. Convert.ToInt32 throws if txtPersonalInfoName.Tag is not numeric, and a
                         // null Tag gives 0.
-                        DataRow[] rstrow = oPersonalInformationVault.VaultDetailTable.Select("PersonalInformationID=" + Convert.ToInt32(tt2GeRkEEfi.Tag) + " AND Detail='" + vA6GezCXZUe.Text.Trim().Replace("'", "''") + "'");
+                        DataRow[] rstrow = oPersonalInformationVault.VaultDetailTable.Select("PersonalInformationID=" + Convert.ToInt32(txtPersonalInfoName.Tag) + " AND Detail='" + vA6GezCXZUe.Text.Trim().Replace("'", "''") + "'");
                         if (rstrow != null)
                         {
                             if (rstrow.Length > 0)
@@ -208,16 +208,16 @@ namespace CalsaDex
                 // Raising RowCount appends one row; RowCount - 1 then indexes it. Cells 2 and 3
                 // both start with the title, cell 2's Tag holds the vault detail ID and cell 1's
                 // Tag the type code.
-                v1eGe3sDWLa.RowCount++;
-                v1eGe3sDWLa.Rows[v1eGe3sDWLa.RowCount - 1].Cells[2].Value = sTitle;
-                v1eGe3sDWLa.Rows[v1eGe3sDWLa.RowCount - 1].Cells[3].Value = sTitle;
-                v1eGe3sDWLa.Rows[v1eGe3sDWLa.RowCount - 1].Cells[1].Value = sType;
-                v1eGe3sDWLa.Rows[v1eGe3sDWLa.RowCount - 1].Cells[2].Tag = iDetID;
-                v1eGe3sDWLa.Rows[v1eGe3sDWLa.RowCount - 1].Cells[1].Tag = sSubTypeCode;
+                dgPersonalInformationKeywords.RowCount++;
+                dgPersonalInformationKeywords.Rows[dgPersonalInformationKeywords.RowCount - 1].Cells[2].Value = sTitle;
+                dgPersonalInformationKeywords.Rows[dgPersonalInformationKeywords.RowCount - 1].Cells[3].Value = sTitle;
+                dgPersonalInformationKeywords.Rows[dgPersonalInformationKeywords.RowCount - 1].Cells[1].Value = sType;
+                dgPersonalInformationKeywords.Rows[dgPersonalInformationKeywords.RowCount - 1].Cells[2].Tag = iDetID;
+                dgPersonalInformationKeywords.Rows[dgPersonalInformationKeywords.RowCount - 1].Cells[1].Tag = sSubTypeCode;
 
                 // Resets the type to the first entry, which raises
                 // MessageType_SelectedIndexChanged again and rebuilds the hints for that entry.
-                ejlGefu5JIX.SelectedIndex = 0;
+                cmbPersonalInfoSensitive.SelectedIndex = 0;
                 dULGe2ywemD.Text = string.Empty;
                 vA6GezCXZUe.Text = string.Empty;
             }
@@ -231,17 +231,17 @@ namespace CalsaDex
         {
             try
             {
-                if ((v1eGe3sDWLa.IsCurrentCellDirty == true)) { v1eGe3sDWLa.CommitEdit(DataGridViewDataErrorContexts.Commit); }
+                if ((dgPersonalInformationKeywords.IsCurrentCellDirty == true)) { dgPersonalInformationKeywords.CommitEdit(DataGridViewDataErrorContexts.Commit); }
             }
             catch (Exception ex)
             {
                 // Failures are only logged so the grid event does not throw to the user.
-                C6xGesre4F4.WriteLog("frmSettingsWizard.CurrentCellDirtyStateChanged", ex.Message);
+                mLogger.WriteLog("frmSettingsWizard.CurrentCellDirtyStateChanged", ex.Message);
             }
         }
 
         /// <summary>
-        /// On each selection change the current cell is passed to VWmGmOpxV6V as a cancellable
+        /// On each selection change the current cell is passed to m_PvGrid_CellValidateing_AddRow as a cancellable
         /// begin-edit request; when not cancelled the cell opens for editing with its text
         /// selected.
         /// </summary>
@@ -249,32 +249,32 @@ namespace CalsaDex
         {
             try
             {
-                if ((v1eGe3sDWLa != null) == true)
+                if ((dgPersonalInformationKeywords != null) == true)
                 {
-                    if ((v1eGe3sDWLa.CurrentCell != null) == true)
+                    if ((dgPersonalInformationKeywords.CurrentCell != null) == true)
                     {
                         // The args object is kept in a field, so its Cancel value stays readable
                         // after this handler ends.
-                        suGGenpSZA1 = new DataGridViewCellCancelEventArgs(v1eGe3sDWLa.CurrentCell.ColumnIndex, v1eGe3sDWLa.CurrentCell.RowIndex);
-                        VWmGmOpxV6V(sender, suGGenpSZA1);
+                        mPendingCellCancelArgs = new DataGridViewCellCancelEventArgs(dgPersonalInformationKeywords.CurrentCell.ColumnIndex, dgPersonalInformationKeywords.CurrentCell.RowIndex);
+                        m_PvGrid_CellValidateing_AddRow(sender, mPendingCellCancelArgs);
 
-                        if ((suGGenpSZA1.Cancel == false) == true)
+                        if ((mPendingCellCancelArgs.Cancel == false) == true)
                         {
-                            v1eGe3sDWLa.BeginEdit(true);
-                            v1eGe3sDWLa.Focus();
+                            dgPersonalInformationKeywords.BeginEdit(true);
+                            dgPersonalInformationKeywords.Focus();
                         }
                         else
                         {
-                            // When the request is cancelled, Qg5Geg3pxql is set only while
-                            // mstGeaweBoi holds a dialog result other than None.
-                            if ((mstGeaweBoi != DialogResult.None) == true) { Qg5Geg3pxql = true; }
+                            // When the request is cancelled, mIsDirty is set only while
+                            // mButtonClicked holds a dialog result other than None.
+                            if ((mButtonClicked != DialogResult.None) == true) { mIsDirty = true; }
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                C6xGesre4F4.WriteLog("frmSettingsWizard.SelectionChanged", ex.Message);
+                mLogger.WriteLog("frmSettingsWizard.SelectionChanged", ex.Message);
             }
         }
     }

@@ -8,7 +8,6 @@ using System.ServiceModel;
 using System.Security.Cryptography;
 using System.Xml.Xsl;
 using ElreTia;
-using CalsaDex.Utilities;
 
 
 using System.Runtime;
@@ -38,104 +37,104 @@ namespace CalsaDex
     {
       // A set flag skips validation for exactly one validating event and is cleared here, so the
       // following event is validated again.
-      if (this.Qg5Geg3pxql == true)
+      if (this.mIsDirty == true)
       {
-        this.Qg5Geg3pxql = false;
+        this.mIsDirty = false;
       }
       else 
       {
-        if (this.suGGenpSZA1 != null)
+        if (this.mPendingCellCancelArgs != null)
         {
           // A pending cancel on this object rejects the edit once and is then reset, so it blocks
           // only this one validating pass.
-          if (this.suGGenpSZA1.Cancel == true)
+          if (this.mPendingCellCancelArgs.Cancel == true)
           {
             e.Cancel = true;
-            this.suGGenpSZA1.Cancel = false;
+            this.mPendingCellCancelArgs.Cancel = false;
             return;
           }
         }
         try
         {
           // Read-only rows are never validated, so no prompt or removal can start from them.
-          if (this.v1eGe3sDWLa.Rows[e.RowIndex].ReadOnly == true)
+          if (this.dgPersonalInformationKeywords.Rows[e.RowIndex].ReadOnly == true)
           {
             return;
           }
           // This holds the cell's value as it is before the edit is committed, which is why the
           // empty checks below test it rather than the edited text.
-          string strOldJIRAVal = Convert.ToString(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
-          if (this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdDataSource09")
+          string strOldJIRAVal = Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+          if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdDataSource09")
           {
-            if (String.IsNullOrEmpty(Convert.ToString(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) == true)
+            if (String.IsNullOrEmpty(Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) == true)
             {
               // An empty cell in this column asks the user what to do. OK keeps the user in the
               // cell to keep editing, and Cancel removes the row.
-              this.mstGeaweBoi = cMessageBox.Show(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg01"), CalsaDex.Utilities.cStaticUtility.TitleMessage, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
-              if (DialogResult.OK == this.mstGeaweBoi)
+              this.mButtonClicked = cMessageBox.Show(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg01"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+              if (DialogResult.OK == this.mButtonClicked)
               {
                 e.Cancel = true;
                 return;
               }
               else
               {
-                this.JQbGewXOXgN = e.RowIndex;
+                this.mCurrentRowIndex = e.RowIndex;
                 // The row is removed through BeginInvoke because the grid cannot drop a row while
                 // it is still raising the validating event for it. The row index is stored first
                 // so the removal method knows which row to drop.
-                this.v1eGe3sDWLa.BeginInvoke(new delPvRemoveRow(m_PvGrid_RemoveRow));
+                this.dgPersonalInformationKeywords.BeginInvoke(new delPvRemoveRow(RemovePendingRow));
               }
               return;
             }
           }
-          if (this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM01")
+          if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM01")
           {
             if (String.IsNullOrEmpty(Convert.ToString(strOldJIRAVal)) == true)
             {
-              this.mstGeaweBoi = cMessageBox.Show(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg02"), CalsaDex.Utilities.cStaticUtility.TitleMessage, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
-              if (DialogResult.OK == this.mstGeaweBoi)
+              this.mButtonClicked = cMessageBox.Show(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg02"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+              if (DialogResult.OK == this.mButtonClicked)
               {
                 e.Cancel = true;
                 return;
               }
               else
               {
-                this.JQbGewXOXgN = e.RowIndex;
-                this.v1eGe3sDWLa.BeginInvoke(new delPvRemoveRow(m_PvGrid_RemoveRow));
+                this.mCurrentRowIndex = e.RowIndex;
+                this.dgPersonalInformationKeywords.BeginInvoke(new delPvRemoveRow(RemovePendingRow));
               }
               return;
             }
           }
-          if (this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM02")
+          if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM02")
           {
             if (String.IsNullOrEmpty(Convert.ToString(strOldJIRAVal)) == true)
             {
-              this.mstGeaweBoi = cMessageBox.Show(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg03"), CalsaDex.Utilities.cStaticUtility.TitleMessage, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
-              if (DialogResult.OK == this.mstGeaweBoi)
+              this.mButtonClicked = cMessageBox.Show(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg03"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+              if (DialogResult.OK == this.mButtonClicked)
               {
                 e.Cancel = true;
                 return;
               }
               else
               {
-                this.JQbGewXOXgN = e.RowIndex;
-                this.v1eGe3sDWLa.BeginInvoke(new delPvRemoveRow(m_PvGrid_RemoveRow));
+                this.mCurrentRowIndex = e.RowIndex;
+                this.dgPersonalInformationKeywords.BeginInvoke(new delPvRemoveRow(RemovePendingRow));
               }
               return;
             }
           }
           //for editing specific value only
-          if (this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdDataSource09" || this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM02" || this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM01")
+          if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdDataSource09" || this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM02" || this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM01")
           {
             string strDefCategoryValue = String.Empty; //value after user input
             String strPersonalInformationTypeTemp = String.Empty; //name of the category
-            if (this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM02")
+            if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM02")
             {
               strPersonalInformationTypeTemp = Convert.ToString(strOldJIRAVal);
             }
             else
             {
-              strPersonalInformationTypeTemp = Convert.ToString(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[1].Value);
+              strPersonalInformationTypeTemp = Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[1].Value);
             }
             String strPvDefValue = String.Empty;
             ePersonalInformationCategory enumPvDefCategoryDateType = ePersonalInformationCategory.enumOther;
@@ -163,49 +162,49 @@ namespace CalsaDex
             // Cells 2 and 3 hold the same value for two uses, and cell 3 is used only while it is
             // editable. Every branch below picks one as the value to check and copies it to the
             // other so both stay in sync.
-            if (this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdDataSource09")
+            if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdDataSource09")
             {
-              if (this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly == false)
+              if (this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly == false)
               {
-                strDefCategoryValue = Convert.ToString(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[3].Value);
-                this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Value = strDefCategoryValue;
+                strDefCategoryValue = Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[3].Value);
+                this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2].Value = strDefCategoryValue;
               }
               else
               {
-                strDefCategoryValue = Convert.ToString(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Value);
+                strDefCategoryValue = Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2].Value);
               }
             }
-            else if (this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM01")
+            else if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM01")
             {
-              strDefCategoryValue = Convert.ToString(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Value);
-              if (this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[3].ReadOnly == false)
+              strDefCategoryValue = Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2].Value);
+              if (this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[3].ReadOnly == false)
               {
-                this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[3].Value = strDefCategoryValue;
+                this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[3].Value = strDefCategoryValue;
               }
             }
-            else if (this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM02")
+            else if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM02")
             {
-              if (this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[3].ReadOnly == false)
+              if (this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[3].ReadOnly == false)
               {
                 // The checked state of this control decides the direction of the copy: unchecked
                 // copies cell 3 into cell 2, and checked copies cell 2 into cell 3.
-                if (this.pUGGdAadPsr.Checked == false)
+                if (this.chkIncludePersonalInfo.Checked == false)
                 {
-                  strDefCategoryValue = Convert.ToString(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[3].Value);
-                  this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Value = strDefCategoryValue;
+                  strDefCategoryValue = Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[3].Value);
+                  this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2].Value = strDefCategoryValue;
                 }
                 else
                 {
-                  strDefCategoryValue = Convert.ToString(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Value);
-                  if (this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[3].ReadOnly == false)
+                  strDefCategoryValue = Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2].Value);
+                  if (this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[3].ReadOnly == false)
                   {
-                    this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[3].Value = strDefCategoryValue;
+                    this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[3].Value = strDefCategoryValue;
                   }
                 }
               }
               else
               {
-                strDefCategoryValue = Convert.ToString(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Value);
+                strDefCategoryValue = Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2].Value);
               }
             }
             // A value of only spaces counts as empty and goes to the empty-value prompt below, not
@@ -217,18 +216,18 @@ namespace CalsaDex
               switch (enumPvDefCategoryDateType)
               {
                 case ePersonalInformationCategory.enumSocialSecurityNo:
-                  blnValue = Utility.IsValidFourDigitSSN(strDefCategoryValue, ref this.mstGeaweBoi, this);
+                  blnValue = new cUtility(this).IsValidFourDigitSSN(strDefCategoryValue, ref this.mButtonClicked, this);
                   break;
                 case ePersonalInformationCategory.enumCreditCard:
-                  blnValue = Utility.IsValidFourDigitCCN(strDefCategoryValue, ref this.mstGeaweBoi, this);
+                  blnValue = new cUtility(this).IsValidFourDigitCCN(strDefCategoryValue, ref this.mButtonClicked, this);
                   break;
                 case ePersonalInformationCategory.enumTelephoneNo:
-                  blnValue = Utility.IsValidTelephoneNo(strDefCategoryValue, ref this.mstGeaweBoi);
+                  blnValue = new cUtility(this).IsValidTelephoneNo(strDefCategoryValue, ref this.mButtonClicked);
                   break;
                 case ePersonalInformationCategory.enumDate:
                   // The date check takes the value by ref, so it may rewrite it. The rewritten
                   // text is written back to both cells further down.
-                  blnValue = Utility.IsValidDate(ref strDefCategoryValue, ref this.mstGeaweBoi);
+                  blnValue = new cUtility(this).IsValidDate(ref strDefCategoryValue, ref this.mButtonClicked);
                   break;
                 // Kinds with no category of their own are checked by their type name: e-mail names
                 // must be valid addresses, and every other name must be a Latin-only string.
@@ -238,9 +237,9 @@ namespace CalsaDex
                     case "Email Address":
                     case "Personal Email":
                     case "Corporate Email":
-                      if (cStaticUtility.IsValidEmailAddress(strDefCategoryValue) == false)
+                      if (cUtility.ValidateEmailAddress(strDefCategoryValue) == false)
                       {
-                        this.mstGeaweBoi = cMessageBox.Show(strPersonalInformationTypeTemp + "frmPersonalInformationWizard_WizardMsgMsg04" + lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg04"), CalsaDex.Utilities.cStaticUtility.TitleMessage, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                        this.mButtonClicked = cMessageBox.Show(strPersonalInformationTypeTemp + "frmPersonalInformationWizard_WizardMsgMsg04" + lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg04"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                         blnValue = false;
                       }
                       else
@@ -259,9 +258,9 @@ namespace CalsaDex
                     case "Employee ID":
                     case "Medicare/NHS Number":
                     default:
-                      if (CalsaDex.Utilities.cStaticUtility.IsValidLatinString(strDefCategoryValue) == false)
+                      if (cUtility.ValidateAlpNumeric(strDefCategoryValue) == false)
                       {
-                        this.mstGeaweBoi = cMessageBox.Show(strPersonalInformationTypeTemp + "frmPersonalInformationWizard_WizardMsgMsg04" + lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg05"), CalsaDex.Utilities.cStaticUtility.TitleMessage, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                        this.mButtonClicked = cMessageBox.Show(strPersonalInformationTypeTemp + "frmPersonalInformationWizard_WizardMsgMsg04" + lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg05"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
                         blnValue = false;
                       }
                       else
@@ -280,24 +279,24 @@ namespace CalsaDex
               Utility = null;
               // The checks above can set the dialog result. Cancel in any of their prompts removes
               // the row rather than returning to the cell.
-              if (this.mstGeaweBoi == DialogResult.Cancel)
+              if (this.mButtonClicked == DialogResult.Cancel)
               {
-                this.JQbGewXOXgN = e.RowIndex;
-                this.v1eGe3sDWLa.BeginInvoke(new delPvRemoveRow(m_PvGrid_RemoveRow));
+                this.mCurrentRowIndex = e.RowIndex;
+                this.dgPersonalInformationKeywords.BeginInvoke(new delPvRemoveRow(RemovePendingRow));
                 return;
               }
               if (blnValue == true)
               {
                 if (enumPvDefCategoryDateType == ePersonalInformationCategory.enumDate)
                 {
-                  this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Value = strDefCategoryValue;
-                  this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[3].Value = strDefCategoryValue;
+                  this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2].Value = strDefCategoryValue;
+                  this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[3].Value = strDefCategoryValue;
                 }
                 Boolean blnSame = false;
                 // Duplicates are found by comparing the text without regard to case against every
                 // other row that has a type name. The row under edit is skipped so it does not
                 // match itself. For example, "AB12" and "ab12" count as the same.
-                foreach (DataGridViewRow dgvr in this.v1eGe3sDWLa.Rows)
+                foreach (DataGridViewRow dgvr in this.dgPersonalInformationKeywords.Rows)
                 {
                   if (dgvr.Cells[1].Value != null)
                   {
@@ -329,13 +328,13 @@ namespace CalsaDex
                   // repaints the grid to show it.
                   if (e.RowIndex > -1 && e.ColumnIndex > -1)
                   {
-                    DataGridViewImageButtonCell dgvImgBtnCell = (DataGridViewImageButtonCell)v1eGe3sDWLa.Rows[e.RowIndex].Cells[0];
-                    if ((v1eGe3sDWLa.Rows[e.RowIndex].Cells[this.m_DataGridView_Nm_BtnAddRemove] as DataGridViewImageButtonAddCell).DeleteState == false)
+                    DataGridViewImageButtonCell dgvImgBtnCell = (DataGridViewImageButtonCell)dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[0];
+                    if ((dgPersonalInformationKeywords.Rows[e.RowIndex].Cells["btnDeleteUpdate"] as DataGridViewImageButtonAddCell).DeleteState == false)
                     {
                       if (dgvImgBtnCell.Enabled == true)
                       {
-                        (v1eGe3sDWLa.Rows[e.RowIndex].Cells[this.m_DataGridView_Nm_BtnAddRemove] as DataGridViewImageButtonAddCell).LoadOtherImages(CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete);
-                        this.v1eGe3sDWLa.Invalidate();
+                        (dgPersonalInformationKeywords.Rows[e.RowIndex].Cells["btnDeleteUpdate"] as DataGridViewImageButtonAddCell).LoadOtherImages(CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete);
+                        this.dgPersonalInformationKeywords.Invalidate();
                       }
                     }
                   }
@@ -344,16 +343,16 @@ namespace CalsaDex
                 {
                   // For a duplicate, OK keeps the user in the cell to change the value, and Cancel
                   // removes the row.
-                  this.mstGeaweBoi = cMessageBox.Show(Convert.ToString(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardMsgMsg01")) + strDefCategoryValue + lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardMsgMsg02"), CalsaDex.Utilities.cStaticUtility.TitleMessage, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
-                  if (DialogResult.OK == this.mstGeaweBoi)
+                  this.mButtonClicked = cMessageBox.Show(Convert.ToString(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardMsgMsg01")) + strDefCategoryValue + lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardMsgMsg02"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+                  if (DialogResult.OK == this.mButtonClicked)
                   {
                     e.Cancel = true;
                     return;
                   }
                   else
                   {
-                    this.JQbGewXOXgN = e.RowIndex;
-                    this.v1eGe3sDWLa.BeginInvoke(new delPvRemoveRow(m_PvGrid_RemoveRow));
+                    this.mCurrentRowIndex = e.RowIndex;
+                    this.dgPersonalInformationKeywords.BeginInvoke(new delPvRemoveRow(RemovePendingRow));
                   }
                   return;
                 }
@@ -363,15 +362,15 @@ namespace CalsaDex
                 // After an invalid value, focus goes back to whichever value cell is visible, and
                 // editing restarts through BeginInvoke once the event is done. Cancelling keeps
                 // the value from being committed.
-                if (this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Visible == true)
+                if (this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2].Visible == true)
                 {
-                  this.v1eGe3sDWLa.CurrentCell = this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2];
-                  this.v1eGe3sDWLa.BeginInvoke(new delForBeginEdit(v1eGe3sDWLa.BeginEdit), true);
+                  this.dgPersonalInformationKeywords.CurrentCell = this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2];
+                  this.dgPersonalInformationKeywords.BeginInvoke(new delForBeginEdit(dgPersonalInformationKeywords.BeginEdit), true);
                 }
                 else
                 {
-                  this.v1eGe3sDWLa.CurrentCell = this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[3];
-                  this.v1eGe3sDWLa.BeginInvoke(new delForBeginEdit(v1eGe3sDWLa.BeginEdit), true);
+                  this.dgPersonalInformationKeywords.CurrentCell = this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[3];
+                  this.dgPersonalInformationKeywords.BeginInvoke(new delForBeginEdit(dgPersonalInformationKeywords.BeginEdit), true);
                 }
                 e.Cancel = true;
                 return;
@@ -379,11 +378,11 @@ namespace CalsaDex
             }
             else if (String.IsNullOrEmpty(strPersonalInformationTypeTemp) == false)
             {
-              this.mstGeaweBoi = cMessageBox.Show(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardMsgMsg03"), CalsaDex.Utilities.cStaticUtility.TitleMessage, cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
-              if (this.mstGeaweBoi == DialogResult.Cancel)
+              this.mButtonClicked = cMessageBox.Show(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardMsgMsg03"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
+              if (this.mButtonClicked == DialogResult.Cancel)
               {
-                this.JQbGewXOXgN = e.RowIndex;
-                this.v1eGe3sDWLa.BeginInvoke(new delPvRemoveRow(m_PvGrid_RemoveRow));
+                this.mCurrentRowIndex = e.RowIndex;
+                this.dgPersonalInformationKeywords.BeginInvoke(new delPvRemoveRow(RemovePendingRow));
                 return;
               }
               e.Cancel = true;
@@ -394,7 +393,7 @@ namespace CalsaDex
         catch (Exception exp)
         {
           // Errors are only logged, so the edit is then committed without any check.
-          this.C6xGesre4F4.WriteLog("frmPersonalInformationWizard_WizardException09", exp.Message);
+          this.mLogger.WriteLog("frmPersonalInformationWizard_WizardException09", exp.Message);
         }
       }
     }
@@ -414,7 +413,7 @@ namespace CalsaDex
         // is attached more than once.
         if (e.ColumnIndex == 2 || e.ColumnIndex == 3)
         {
-          this.v1eGe3sDWLa.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.m_PvGrid_EditingControlShowing);
+          this.dgPersonalInformationKeywords.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.m_PvGrid_EditingControlShowing);
         }
       }
     }
@@ -438,7 +437,7 @@ namespace CalsaDex
       }
       catch (Exception exp)
       {
-        this.C6xGesre4F4.WriteLog("frmPersonalInformationWizard_WizardException10", exp.Message);
+        this.mLogger.WriteLog("frmPersonalInformationWizard_WizardException10", exp.Message);
       }
     }
 
@@ -450,7 +449,7 @@ namespace CalsaDex
     private void m_PvGrid_MakeCellReadOnly(Object sender, DataGridViewCellEventArgs e)
     {
       //****remove event
-      v1eGe3sDWLa.EditingControlShowing -= new DataGridViewEditingControlShowingEventHandler(this.m_PvGrid_EditingControlShowing);
+      dgPersonalInformationKeywords.EditingControlShowing -= new DataGridViewEditingControlShowingEventHandler(this.m_PvGrid_EditingControlShowing);
     }
 
     /// <summary>
@@ -482,9 +481,9 @@ namespace CalsaDex
           DataGridViewTextBoxEditingControl dgEdit = (DataGridViewTextBoxEditingControl)sender;
           // The length limit and allowed characters depend on the type name in cell 1. A row
           // without a type name gets the widest limit of 200.
-          if (this.v1eGe3sDWLa.CurrentRow.Cells[1].Value != null)
+          if (this.dgPersonalInformationKeywords.CurrentRow.Cells[1].Value != null)
           {
-            String strPIName = this.v1eGe3sDWLa.CurrentRow.Cells[1].Value.ToString();//***selected name from grid
+            String strPIName = this.dgPersonalInformationKeywords.CurrentRow.Cells[1].Value.ToString();//***selected name from grid
             switch (strPIName)
             {
               case "frmPersonalInformationWizard_WizardGrdDataSource17":
@@ -500,14 +499,14 @@ namespace CalsaDex
                 dgEdit.MaxLength = 50;
                 // The result of this helper is read the other way round from the dash variant
                 // below: here a true result blocks the key.
-                if (cStaticUtility.enumAllowAlphaNumericOnly(e.KeyChar) == true)
+                if (cGlobal.qpFGrUYtKlN(e.KeyChar) == true)
                 {
                   e.Handled = true;
                 }
                 break;
               case "frmPersonalInformationWizard_WizardGrdDataSource21":
                 dgEdit.MaxLength = 100;
-                if (cStaticUtility.enumAllowAlphaNumericOnly(e.KeyChar) == true)
+                if (cGlobal.qpFGrUYtKlN(e.KeyChar) == true)
                 {
                   e.Handled = true;
                 }
@@ -515,14 +514,14 @@ namespace CalsaDex
               case "frmPersonalInformationWizard_WizardGrdDataSource22":
               case "frmPersonalInformationWizard_WizardGrdDataSource23":
                 dgEdit.MaxLength = 50;
-                if (cStaticUtility.enumAllowAlphaNumericWithDash(e.KeyChar) == false)
+                if (cGlobal.RsIGrEcJ1b1(e.KeyChar) == false)
                 {
                   e.Handled = true;
                 }
                 break;
               case "frmPersonalInformationWizard_WizardGrdDataSource24":
                 dgEdit.MaxLength = 20;
-                if (cStaticUtility.enumAllowAlphaNumericWithDash(e.KeyChar) == false)
+                if (cGlobal.RsIGrEcJ1b1(e.KeyChar) == false)
                 {
                   e.Handled = true;
                 }

@@ -22,5 +22,11 @@ namespace CalsaDex
         public delegate void delPvRemoveRow();
 
         private delegate bool delSetBoolean(bool val);
+        private delegate bool delForBeginEdit(bool selectAll);
+
+        private void OnPlaceOfBirthValidated()
+        {
+            SelectNextControl(ActiveControl, true, true, true, true);
+        }
     }
 }

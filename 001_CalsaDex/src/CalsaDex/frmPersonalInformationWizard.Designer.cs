@@ -1,4 +1,3 @@
-using FormsProjectMenu;
 using ElreTia;
 using System;
 using System.ComponentModel;
@@ -20,47 +19,47 @@ namespace CalsaDex
 		{
 			try
 			{
-				bool flag = this.v1eGe3sDWLa.Columns[e.ColumnIndex].Name == "Column1";
+				bool flag = this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "Column1";
 				if (flag)
 				{
-					flag = (this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null);
+					flag = (this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null);
 					if (flag)
 					{
-                        ((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).Enabled = false;
-						((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).ButtonState = PushButtonState.Disabled;
+                        ((DataGridViewImageButtonAddCell)this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[0]).Enabled = false;
+						((DataGridViewImageButtonAddCell)this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[0]).ButtonState = PushButtonState.Disabled;
 					}
 					else
 					{
-                        ((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).Enabled = true;
-						((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).ButtonState = PushButtonState.Normal;
+                        ((DataGridViewImageButtonAddCell)this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[0]).Enabled = true;
+						((DataGridViewImageButtonAddCell)this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[0]).ButtonState = PushButtonState.Normal;
 					}
-					this.v1eGe3sDWLa.Invalidate();
+					this.dgPersonalInformationKeywords.Invalidate();
 				}
 			}
 			catch (Exception ex)
 			{
-                this.C6xGesre4F4.WriteLog("v1e_CellContentClick - ", ex.Message);
+                this.mLogger.WriteLog("v1e_CellContentClick - ", ex.Message);
 			}
 		}
 
 		private void dgvPersonalInfo_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
 		{
-			this.UpdateCellState(this.v1eGe3sDWLa, e.RowIndex, e.ColumnIndex, PushButtonState.Pressed);
+			this.UpdateCellState(this.dgPersonalInformationKeywords, e.RowIndex, e.ColumnIndex, PushButtonState.Pressed);
 		}
 
 		private void dgvPersonalInfo_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
 		{
-			this.UpdateCellState(this.v1eGe3sDWLa, e.RowIndex, e.ColumnIndex, PushButtonState.Hot);
+			this.UpdateCellState(this.dgPersonalInformationKeywords, e.RowIndex, e.ColumnIndex, PushButtonState.Hot);
 		}
 
 		private void dgvPersonalInfo_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
 		{
-			this.UpdateCellState(this.v1eGe3sDWLa, e.RowIndex, e.ColumnIndex, PushButtonState.Normal);
+			this.UpdateCellState(this.dgPersonalInformationKeywords, e.RowIndex, e.ColumnIndex, PushButtonState.Normal);
 		}
 
 		private void dgvPersonalInfo_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
 		{
-			this.UpdateCellState(this.v1eGe3sDWLa, e.RowIndex, e.ColumnIndex, PushButtonState.Normal);
+			this.UpdateCellState(this.dgPersonalInformationKeywords, e.RowIndex, e.ColumnIndex, PushButtonState.Normal);
 		}
 
 		private void UpdateCellState(DataGridView sender, int iRow, int iColumn, PushButtonState newState)
@@ -70,10 +69,10 @@ namespace CalsaDex
 				bool flag = iRow > -1 && iColumn > -1;
 				if (flag)
 				{
-					flag = this.v1eGe3sDWLa.Columns[iColumn].GetType().Equals(typeof(DataGridViewImageButtonAddColumn));
+					flag = this.dgPersonalInformationKeywords.Columns[iColumn].GetType().Equals(typeof(DataGridViewImageButtonAddColumn));
 					if (flag)
 					{
-						DataGridViewImageButtonCell dataGridViewImageButtonCell = (DataGridViewImageButtonCell)this.v1eGe3sDWLa.Rows[iRow].Cells[iColumn];
+						DataGridViewImageButtonCell dataGridViewImageButtonCell = (DataGridViewImageButtonCell)this.dgPersonalInformationKeywords.Rows[iRow].Cells[iColumn];
 						flag = dataGridViewImageButtonCell.Enabled;
 						if (flag)
 						{
@@ -84,7 +83,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				this.C6xGesre4F4.WriteLog("UpdateCellState: ", ex.Message);
+				this.mLogger.WriteLog("UpdateCellState: ", ex.Message);
 			}
 		}
 
@@ -95,11 +94,11 @@ namespace CalsaDex
 				bool flag = e.RowIndex > -1 && e.ColumnIndex > -1;
 				if (flag)
 				{
-					flag = this.v1eGe3sDWLa.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn));
+					flag = this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn));
 					if (flag)
 					{
-						DataGridViewImageButtonCell dataGridViewImageButtonCell = (DataGridViewImageButtonCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                        flag = ((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).DeleteState;
+						DataGridViewImageButtonCell dataGridViewImageButtonCell = (DataGridViewImageButtonCell)this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                        flag = ((DataGridViewImageButtonAddCell)this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[0]).DeleteState;
 						if (flag)
 						{
 							flag = (cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strDeleteDataQuestion"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this) == DialogResult.Yes);
@@ -114,13 +113,13 @@ namespace CalsaDex
 										flag = cData.IsTableExists("tblPersonalInformation");
 										if (flag)
 										{
-											flag = (this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Tag != null);
+											flag = (this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2].Tag != null);
 											if (flag)
 											{
-												flag = !string.IsNullOrEmpty(Convert.ToString(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Tag));
+												flag = !string.IsNullOrEmpty(Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2].Tag));
 												if (flag)
 												{
-													int num = Convert.ToInt32(this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[2].Tag);
+													int num = Convert.ToInt32(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[2].Tag);
 													string commandText = "DELETE FROM tblPersonalInformation WHERE DataID=" + num;
 													cData.oSQLitecommand.CommandText = commandText;
 													cData.oSQLitecommand.ExecuteNonQuery();
@@ -131,7 +130,7 @@ namespace CalsaDex
 								}
 								catch (Exception ex)
 								{
-									this.C6xGesre4F4.WriteLog("v1e_CellValueChanged", ex.Message);
+									this.mLogger.WriteLog("v1e_CellValueChanged", ex.Message);
 								}
 								finally
 								{
@@ -151,16 +150,16 @@ namespace CalsaDex
 										cData = null;
 									}
 								}
-								this.v1eGe3sDWLa.Rows.RemoveAt(e.RowIndex);
-								flag = (this.v1eGe3sDWLa.RowCount == 0);
+								this.dgPersonalInformationKeywords.Rows.RemoveAt(e.RowIndex);
+								flag = (this.dgPersonalInformationKeywords.RowCount == 0);
 								if (flag)
 								{
-                                    this.gYlGeH5nqyG.Enabled = false;
-                                    this.gYlGeH5nqyG.LeftImage = CalsaDex.Properties.Resources.back_main_left;
-                                    this.gYlGeH5nqyG.RightImage = CalsaDex.Properties.Resources.back_main_right;
-                                    this.gYlGeH5nqyG.MiddleImage = CalsaDex.Properties.Resources.back_main_middle;
-                                    this.gYlGeH5nqyG.Refresh();
-									this.gYlGeH5nqyG.Invalidate();
+                                    this.btnMarkAsSensitive.Enabled = false;
+                                    this.btnMarkAsSensitive.LeftImage = CalsaDex.Properties.Resources.back_main_left;
+                                    this.btnMarkAsSensitive.RightImage = CalsaDex.Properties.Resources.back_main_right;
+                                    this.btnMarkAsSensitive.MiddleImage = CalsaDex.Properties.Resources.back_main_middle;
+                                    this.btnMarkAsSensitive.Refresh();
+									this.btnMarkAsSensitive.Invalidate();
 								}
 							}
 						}
@@ -169,7 +168,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex2)
 			{
-				this.C6xGesre4F4.WriteLog("v1e_CellValueChanged", ex2.Message);
+				this.mLogger.WriteLog("v1e_CellValueChanged", ex2.Message);
 			}
 		}
 
@@ -177,34 +176,34 @@ namespace CalsaDex
 		{
 			try
 			{
-                this.gYlGeH5nqyG.Enabled = true;
-                this.gYlGeH5nqyG.LeftImage = CalsaDex.Properties.Resources.button_main_left;
-                this.gYlGeH5nqyG.RightImage = CalsaDex.Properties.Resources.button_main_right;
-                this.gYlGeH5nqyG.MiddleImage = CalsaDex.Properties.Resources.button_main_middle;
-                this.gYlGeH5nqyG.Refresh();
+                this.btnMarkAsSensitive.Enabled = true;
+                this.btnMarkAsSensitive.LeftImage = CalsaDex.Properties.Resources.button_main_left;
+                this.btnMarkAsSensitive.RightImage = CalsaDex.Properties.Resources.button_main_right;
+                this.btnMarkAsSensitive.MiddleImage = CalsaDex.Properties.Resources.button_main_middle;
+                this.btnMarkAsSensitive.Refresh();
 			}
 			catch
 			{
 			}
 			try
 			{
-				bool flag = this.v1eGe3sDWLa.Rows[e.RowIndex].Cells.Count == 4;
+				bool flag = this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells.Count == 4;
 				if (flag)
 				{
-					flag = !this.v1eGe3sDWLa.Rows[e.RowIndex].IsNewRow;
+					flag = !this.dgPersonalInformationKeywords.Rows[e.RowIndex].IsNewRow;
 					if (flag)
 					{
-                        ((DataGridViewImageButtonAddCell)this.v1eGe3sDWLa.Rows[e.RowIndex].Cells[0]).LoadOtherImages(CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete);
+                        ((DataGridViewImageButtonAddCell)this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[0]).LoadOtherImages(CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete);
 					}
 					else
 					{
-						this.v1eGe3sDWLa[1, e.RowIndex].Value = CalsaDex.lang.cResourceManager.LoadString("strEnterValueHint");
+						this.dgPersonalInformationKeywords[1, e.RowIndex].Value = CalsaDex.lang.cResourceManager.LoadString("strEnterValueHint");
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				this.C6xGesre4F4.WriteLog("v1e_RowsAdded", ex.Message);
+				this.mLogger.WriteLog("v1e_RowsAdded", ex.Message);
 			}
 		}
 
@@ -212,11 +211,11 @@ namespace CalsaDex
 		{
 			try
 			{
-				this.v1eGe3sDWLa.BeginEdit(true);
+				this.dgPersonalInformationKeywords.BeginEdit(true);
 			}
 			catch (Exception ex)
 			{
-				this.C6xGesre4F4.WriteLog("CallPvGvbeginEdit", ex.Message);
+				this.mLogger.WriteLog("CallPvGvbeginEdit", ex.Message);
 			}
 		}
 
@@ -224,11 +223,11 @@ namespace CalsaDex
 		{
 			try
 			{
-				this.v1eGe3sDWLa.Rows.RemoveAt(Index);
+				this.dgPersonalInformationKeywords.Rows.RemoveAt(Index);
 			}
 			catch (Exception ex)
 			{
-				this.C6xGesre4F4.WriteLog("RemoveRow", ex.Message);
+				this.mLogger.WriteLog("RemoveRow", ex.Message);
 			}
 		}
 
@@ -236,38 +235,38 @@ namespace CalsaDex
 		{
 			try
 			{
-				bool flag = this.mstGeaweBoi != DialogResult.Cancel;
+				bool flag = this.mButtonClicked != DialogResult.Cancel;
 				if (!flag)
 				{
-					flag = (this.JQbGewXOXgN >= 0);
+					flag = (this.mCurrentRowIndex >= 0);
 					if (flag)
 					{
-						flag = !this.eT0GemKo3YJ;
+						flag = !this.mIsEditing;
 						if (flag)
 						{
-							this.eT0GemKo3YJ = true;
-							this.v1eGe3sDWLa.Rows.RemoveAt(this.JQbGewXOXgN);
+							this.mIsEditing = true;
+							this.dgPersonalInformationKeywords.Rows.RemoveAt(this.mCurrentRowIndex);
 						}
-						this.JQbGewXOXgN = -1;
-						this.eT0GemKo3YJ = false;
+						this.mCurrentRowIndex = -1;
+						this.mIsEditing = false;
 					}
-					this.mstGeaweBoi = DialogResult.None;
+					this.mButtonClicked = DialogResult.None;
 				}
 			}
 			catch (Exception ex)
 			{
-				this.C6xGesre4F4.WriteLog("frmPersonalInformationWizard_FormClosed", ex.Message);
+				this.mLogger.WriteLog("frmPersonalInformationWizard_FormClosed", ex.Message);
 			}
 		}
 
 		private void txtBirthDate_Validating(object sender, CancelEventArgs e)
 		{
-			this.IsTextEntered((TextBox)sender, CalsaDex.lang.cResourceManager.LoadString("strEnterBirthDate"));
+			this.IsNotNullEmail((TextBox)sender, CalsaDex.lang.cResourceManager.LoadString("strEnterBirthDate"));
 		}
 
 		private void txtPlaceOfBirth_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.IsTextEntered((TextBox)sender, CalsaDex.lang.cResourceManager.LoadString("strEnterPlaceofBirth"));
+			bool flag = !this.IsNotNullEmail((TextBox)sender, CalsaDex.lang.cResourceManager.LoadString("strEnterPlaceofBirth"));
 			if (!flag)
 			{
 				this.OnPlaceOfBirthValidated();
@@ -276,15 +275,15 @@ namespace CalsaDex
 
 		private void m_flowlayoutpanel_Paint(object sender, PaintEventArgs e)
 		{
-			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(226, 227, 234))), 0, 0, 0, this.eIsGe8LD5fJ.Height);
-			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(171, 173, 179))), 0, 0, this.eIsGe8LD5fJ.Width, 0);
-			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(219, 223, 230))), this.eIsGe8LD5fJ.Width - 1, 0, this.eIsGe8LD5fJ.Width - 1, this.eIsGe8LD5fJ.Height);
-			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(227, 233, 239))), 0, this.eIsGe8LD5fJ.Height - 1, this.eIsGe8LD5fJ.Width, this.eIsGe8LD5fJ.Height - 1);
+			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(226, 227, 234))), 0, 0, 0, this.pnlKeywords.Height);
+			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(171, 173, 179))), 0, 0, this.pnlKeywords.Width, 0);
+			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(219, 223, 230))), this.pnlKeywords.Width - 1, 0, this.pnlKeywords.Width - 1, this.pnlKeywords.Height);
+			e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(227, 233, 239))), 0, this.pnlKeywords.Height - 1, this.pnlKeywords.Width, this.pnlKeywords.Height - 1);
 		}
 
 		private void txtValue_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			bool flag = mf.IsSpecialCharacter(e.KeyChar);
+			bool flag = cGlobal.qpFGrUYtKlN(e.KeyChar);
 			if (flag)
 			{
 				e.Handled = true;
@@ -298,10 +297,10 @@ namespace CalsaDex
 				bool flag = e.KeyChar == '\b' || e.KeyChar == (char)3 || e.KeyChar == (char)22;
 				if (!flag)
 				{
-					flag = (this.ejlGefu5JIX.Text != null);
+					flag = (this.cmbPersonalInfoSensitive.Text != null);
 					if (flag)
 					{
-						string itemKey = ((DataRowView)this.ejlGefu5JIX.Items[this.ejlGefu5JIX.SelectedIndex]).Row.ItemArray[0].ToString();
+						string itemKey = ((DataRowView)this.cmbPersonalInfoSensitive.Items[this.cmbPersonalInfoSensitive.SelectedIndex]).Row.ItemArray[0].ToString();
 						switch (itemKey)
 						{
 						case "strCountry":
@@ -315,7 +314,7 @@ namespace CalsaDex
 							break;
 						case "strUStreet":
 							this.vA6GezCXZUe.MaxLength = 50;
-							flag = mf.IsSpecialCharacter(e.KeyChar);
+							flag = cGlobal.qpFGrUYtKlN(e.KeyChar);
 							if (flag)
 							{
 								e.Handled = true;
@@ -323,7 +322,7 @@ namespace CalsaDex
 							break;
 						case "strForeignStreet":
 							this.vA6GezCXZUe.MaxLength = 100;
-							flag = mf.IsSpecialCharacter(e.KeyChar);
+							flag = cGlobal.qpFGrUYtKlN(e.KeyChar);
 							if (flag)
 							{
 								e.Handled = true;
@@ -332,7 +331,7 @@ namespace CalsaDex
 						case "strForeignCity":
 						case "strRegion":
 							this.vA6GezCXZUe.MaxLength = 50;
-							flag = mf.IsAllowedCharacter(e.KeyChar);
+							flag = cGlobal.RsIGrEcJ1b1(e.KeyChar);
 							if (!flag)
 							{
 								e.Handled = true;
@@ -340,7 +339,7 @@ namespace CalsaDex
 							break;
 						case "strZip":
 							this.vA6GezCXZUe.MaxLength = 20;
-							flag = mf.IsAllowedCharacter(e.KeyChar);
+							flag = cGlobal.RsIGrEcJ1b1(e.KeyChar);
 							if (!flag)
 							{
 								e.Handled = true;
@@ -369,7 +368,7 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				this.C6xGesre4F4.WriteLog("cbo_KeyPress", ex.Message);
+				this.mLogger.WriteLog("cbo_KeyPress", ex.Message);
 			}
 		}
 
@@ -377,7 +376,7 @@ namespace CalsaDex
 		{
 			try
 			{
-				int selectedIndex = this.FtEGeL9X5lk.SelectedIndex;
+				int selectedIndex = this.tabWizard.SelectedIndex;
 				switch (selectedIndex)
 				{
 				case 0:
@@ -408,13 +407,13 @@ namespace CalsaDex
 			}
 			catch (Exception ex)
 			{
-				this.C6xGesre4F4.WriteLog("m_tabcontrol_SelectedIndexChanged", ex.Message);
+				this.mLogger.WriteLog("m_tabcontrol_SelectedIndexChanged", ex.Message);
 			}
 		}
 
 		private void txtFirstName_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = mf.ContainsInvalidCharacters(this.tt2GeRkEEfi.Text);
+			bool flag = cGlobal.mbyGrWt469E(this.txtPersonalInfoName.Text);
 			if (flag)
 			{
 				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strCheckfirstname"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
@@ -463,7 +462,7 @@ namespace CalsaDex
 		{
 			try
 			{
-				bool flag = this.IsTextEntered(this.FIIGeOb8Um3, CalsaDex.lang.cResourceManager.LoadString("strEnterValueHint")) && this.IsTextEntered(this.uQCGe7oxGAX, CalsaDex.lang.cResourceManager.LoadString("strEnterConfirmValueHint"));
+				bool flag = this.IsNotNullEmail(this.FIIGeOb8Um3, CalsaDex.lang.cResourceManager.LoadString("strEnterValueHint")) && this.IsNotNullEmail(this.uQCGe7oxGAX, CalsaDex.lang.cResourceManager.LoadString("strEnterConfirmValueHint"));
 				bool flag2 = flag;
 				if (flag2)
 				{
@@ -475,14 +474,14 @@ namespace CalsaDex
 					}
 					else
 					{
-						this.FtEGeL9X5lk.SelectedIndex = 2;
+						this.tabWizard.SelectedIndex = 2;
 					}
 				}
-				this.gYlGeH5nqyG.Text = CalsaDex.lang.cResourceManager.LoadString("strButtonFinish");
+				this.btnMarkAsSensitive.Text = CalsaDex.lang.cResourceManager.LoadString("strButtonFinish");
 			}
 			catch (Exception ex)
 			{
-				this.C6xGesre4F4.WriteLog("btncontinue_Click: " + ex.Message);
+				this.mLogger.WriteLog("btncontinue_Click: " + ex.Message);
 			}
 		}
 
@@ -494,19 +493,19 @@ namespace CalsaDex
 
 		private void label8_Click(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			this.FtEGeL9X5lk.SelectedIndex = 0;
+			this.tabWizard.SelectedIndex = 0;
 		}
 
 		private void label12_Click(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			this.FtEGeL9X5lk.SelectedIndex = 1;
+			this.tabWizard.SelectedIndex = 1;
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && this.DXjGeePEq7P != null)
+			if (disposing && this.components != null)
 			{
-				this.DXjGeePEq7P.Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -124,7 +124,7 @@ namespace CalsaDex
             // Runs after initializePersonalInformationGrid in the constructor, so anything logged
             // during grid setup uses the logger before Logging, Area and ClassName are set.
             mLogger.Logging = cGlobal.Logging;
-            mLogger.Area = dbIdsLib.cModDBResource.OrgnizationName;
+            mLogger.Area = cGlobal.GetProductName();
             mLogger.ClassName = "Form_OnlineScanWizard";
         }
 
@@ -271,17 +271,17 @@ namespace CalsaDex
 
                         ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer | ControlStyles.OptimizedDoubleBuffer, true);
 
-                // The grid columns exist before loadPersonalInformation runs.
+                // The grid columns exist before LoadPersonalInformationType runs.
                 initializePersonalInformationGrid();
                 initializeLogger();
-                loadPersonalInformation();
+                LoadPersonalInformationType();
                 setDesignProperties();
                 // These texts are set after setDesignProperties, so they take precedence over
                 // anything it assigns to the same controls.
                 lblPersonalInformationLabel.Text = lang.cResourceManager.LoadString("trScanWizardPersInfoLabel");
-                lbstrPersonalInformation.Text = string.Format(lang.cResourceManager.LoadString("trPersonalInformationDesc"), dbIdsLib.cModDBResource.OrgnizationName);
-                lblPersInfo.Text = string.Format(lang.cResourceManager.LoadString("trPersonalInformationPreSelected"), dbIdsLib.cModDBResource.OrgnizationName);
-                this.Text = dbIdsLib.cModDBResource.OrgnizationName;
+                lbstrPersonalInformation.Text = string.Format(lang.cResourceManager.LoadString("trPersonalInformationDesc"), cGlobal.GetProductName());
+                lblPersInfo.Text = string.Format(lang.cResourceManager.LoadString("trPersonalInformationPreSelected"), cGlobal.GetProductName());
+                this.Text = cGlobal.GetProductName();
                 linkValidatePersInfo.Text = lang.cResourceManager.LoadString("lnkInfoPersonalInformationTool");
                 // On the first step only Cancel can be used; Back, Next and Finish start disabled.
                 btnCancel.Enabled = true;
@@ -385,7 +385,7 @@ namespace CalsaDex
                 lblValidate.Font = cGlobal.AppFontMoreBigRegular;
                 // On non-standard DPI the larger font sits too high, so the label is shifted down
                 // by 2 pixels.
-                if (!cFunctionsIdSecure.IsStandardDpi())
+                if (!cGlobal.IsStandardDpi())
                 {
                     lblValidate.Location = new Point(lblValidate.Location.X, lblValidate.Location.Y + 2);
                 }
@@ -437,7 +437,7 @@ namespace CalsaDex
                     }
                     // For Chinese, Clear All is given a smaller font only when DPI is not
                     // standard.
-                    if (langCode == "zh" && !cFunctionsIdSecure.IsStandardDpi())
+                    if (langCode == "zh" && !cGlobal.IsStandardDpi())
                     {
                         cGlobal.SetButtonFont(btnClearAll, cGlobal.AppFontSmallRegular);
                     }

@@ -336,7 +336,7 @@ namespace ElreTia
             {
                 // Path.Combine throws on a null part. That is caught, so the method returns false
                 // instead of throwing.
-                sFilepathName = Path.Combine(m_DatabasePath, m_DatabaseName);
+                sFilepathName = Path.Combine(m_DatabasePath, m_DatabaseName) + m_ConnectionString;
                 bReturn = IsDatabaseExists(sFilepathName);
             }
             catch (Exception ex)

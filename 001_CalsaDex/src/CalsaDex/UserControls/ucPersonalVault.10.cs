@@ -10,7 +10,8 @@ namespace CalsaDex.UserControls
     {
         private BackgroundWorker bgwLoader;
         private Panel pnlIdentityIcon;
-        private CustomPanel pnlOptions, pnlBottom, pnlNameBar;
+        private CustomPanel pnlOptions, pnlBottom;
+        internal CustomPanel pnlNameBar;
         private cLinkLabel lnkOption, lnkInformation, lnkFirst, lnkSecond;
         private PictureBox picGreenTick, picNameIcon;
         private cMultiResButton btnPrimary, btnBack, btnSave;

@@ -28,10 +28,10 @@ namespace CalsaDex.UserControls
                 this.setFonts();
                 // This layout runs after InitializeComponent, so it overrides the designer sizes
                 // for the embedded vault panel.
-                oVault.PvPVaultPanel.Location = new System.Drawing.Point(30, oVault.PvPVaultPanel.Location.Y);
-                oVault.PvPVaultPanel.Size = new System.Drawing.Size(745, 300);
-                oVault.pnlFilter.Location = new System.Drawing.Point(oVault.pnlFilter.Location.X, oVault.pnlFilter.Location.Y + 3);
-                oVault.pnlFilter.Size = new System.Drawing.Size(oVault.pnlFilter.Width, 76);
+                oVault.pnlMain.Location = new System.Drawing.Point(30, oVault.pnlMain.Location.Y);
+                oVault.pnlMain.Size = new System.Drawing.Size(745, 300);
+                oVault.pnlNameBar.Location = new System.Drawing.Point(oVault.pnlNameBar.Location.X, oVault.pnlNameBar.Location.Y + 3);
+                oVault.pnlNameBar.Size = new System.Drawing.Size(oVault.pnlNameBar.Width, 76);
                 oVault.PvGvDetails.Size = new Size(740, 203);
                 // The info panel height comes from the grid width just set: 740 - 670 = 70.
                 oVault.pInfoPanel.Size = new Size(740, oVault.PvGvDetails.Size.Width - 670);
@@ -46,7 +46,7 @@ namespace CalsaDex.UserControls
             }
             catch(Exception oEx)
             {
-                cGlobal.Logger.WriteLog(cLanguageHandler.indexTranslation_EN.obfinem_55010 + oEx.Message);
+                cGlobal.Logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(55010) + oEx.Message);
             }
         }
         #endregion

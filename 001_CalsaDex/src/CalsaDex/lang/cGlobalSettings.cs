@@ -13,7 +13,7 @@ namespace CalsaDex.lang
     /// Shared application paths, registry locations, machine identity and OS detection, set up once
     /// per process.
     /// </summary>
-    public static class cGlobalSettings
+    public static partial class cGlobalSettings
     {
         public static Dictionary<string, string> dResStrings = new Dictionary<string, string>();
         public static string DATABASE_DIR_APP_NAME = cGlobal.DATABASE_DIR_APP_NAME;
