@@ -202,7 +202,7 @@ namespace CalsaDex.UserControls
                         ucPersonalVault1.f_RefreshData();
                         ucPersonalVault1.PvGvDetails.Visible = true;
 
-                        ucPersonalVault1.I8MiF7uSRc.Checked = false;
+                        ucPersonalVault1.chkOption.Checked = false;
 
                         frmMains.oCurrentStep = frmMains.enumSetps.enumSScanType;
                         // Step becomes scan-type, so the next click saves the custom settings.

@@ -137,7 +137,7 @@ namespace CalsaDex.UserControls
                         cGlobal.oWhat2Search.ScanOptions.AddToVault = wG9z0EslBT.Checked;
                     }
 
-                    oCSO.SearchInfoFromVault = ucPersonalVault1.I8MiF7uSRc.Checked;
+                    oCSO.SearchInfoFromVault = ucPersonalVault1.chkOption.Checked;
                     oCSO.GeneralSearchOptions.SocialSecNo = QmmzpUdQ5c.Checked;
                     oCSO.GeneralSearchOptions.CreditCard = U1Wz4ux5tE.Checked;
                     oCSO.GeneralSearchOptions.Telephone = r0uzyvdnpc.Checked;
@@ -189,7 +189,7 @@ namespace CalsaDex.UserControls
 
                     // This repeats the vault flag set before the grid loop, so the object assigned
                     // to both option sets below carries the current checkbox state.
-                    oCSO.SearchInfoFromVault = ucPersonalVault1.I8MiF7uSRc.Checked;
+                    oCSO.SearchInfoFromVault = ucPersonalVault1.chkOption.Checked;
 
                     cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments = EREzwWVITP.Checked;
                     // Both targets receive the same options instance, so a later change made
@@ -253,7 +253,7 @@ namespace CalsaDex.UserControls
                 bool bl__chkVault = false;                
                 // Searching from the vault counts as a personal-data choice only when the vault
                 // holds at least one row.
-                bl__chkVault = ucPersonalVault1.I8MiF7uSRc.Checked;
+                bl__chkVault = ucPersonalVault1.chkOption.Checked;
 
                 if (bl__chkVault == true)
                 {
@@ -280,7 +280,7 @@ namespace CalsaDex.UserControls
                     }
                 }
 
-                if (ucPersonalVault1.I8MiF7uSRc.Checked)
+                if (ucPersonalVault1.chkOption.Checked)
                 {
                     retVal = false;
                     foreach (DataGridViewRow row in dgvResults.Rows)

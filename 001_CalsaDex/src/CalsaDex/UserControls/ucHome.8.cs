@@ -164,7 +164,7 @@ namespace CalsaDex.UserControls
                                 ExclusionListInRecentScan = ucPersonalVault1.excludeItemsList();
 
 
-                                if (ucPersonalVault1.I8MiF7uSRc.Checked == true)
+                                if (ucPersonalVault1.chkOption.Checked == true)
                                 {
                                     bool scanSelectedItemsCheck = ucPersonalVault1.RowsValidate();
                                     if (scanSelectedItemsCheck == false)

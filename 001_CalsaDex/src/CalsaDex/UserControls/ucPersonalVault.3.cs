@@ -347,7 +347,7 @@ namespace CalsaDex.UserControls
                     // The matched characters are stripped before card type detection. The image
                     // from GetCreditCardType replaces the generic card image.
                     disPlayResult = Regex.Replace(ccNumber, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213668847), String.Empty);
-                    ret = ucScanner.GetCreditCardType(disPlayResult);
+                    ret = (Bitmap)ucScanner.GetCreditCardType(disPlayResult);
                 }
                 else if (type == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986129424))
                 {

@@ -2,13 +2,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using CalsaDex.lang;
 
-namespace CalsaDex
+namespace CalsaDex.Nags
 {
     /// <summary>
     /// Asks before the vault shows its values in plain text; Yes shows them, No keeps them masked.
+    /// With bShowBewareAlert set (first install) it is a notice with one button.
     /// </summary>
     public class AlertOnShowPass : Form
     {
+        public static bool bShowBewareAlert;
+
         public AlertOnShowPass()
         {
             Text = cResourceManager.LoadString("IAlert");
@@ -22,6 +25,8 @@ namespace CalsaDex
             Controls.Add(btnYes);
             Controls.Add(btnNo);
             CancelButton = btnNo;
+            btnNo.Visible = !bShowBewareAlert;
+            bShowBewareAlert = false;
         }
     }
 }
