@@ -11,6 +11,9 @@ using Xunit;
 
 namespace CalsaDex.Tests
 {
+    // Runs alone: it points the data folder (XDG_DATA_HOME) at a fresh temp dir per test.
+    [CollectionDefinition("Vault", DisableParallelization = true)]
+    [Collection("Vault")]
     public class VaultTests
     {
         public VaultTests()
