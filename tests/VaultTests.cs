@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using CalsaDex.AIPRegistration;
+using ElreTia;
+using Xunit;
+
+namespace CalsaDex.Tests
+{
+    // Runs alone: it points the data folder (XDG_DATA_HOME) at a fresh temp dir per test.
+    [CollectionDefinition("Vault", DisableParallelization = true)]
+    [Collection("Vault")]
+    public class VaultTests
+    {
+        public VaultTests()
+        {
+            string sDir = Path.Combine(Path.GetTempPath(), "vault-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sDir);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", sDir);
+        }
+
+        [Fact]
+        public void LicenceCheckKeepsAnUnregisteredUserOut()
+        {
+            Assert.False(new cArmadilloHelper().IsRegistered());
+        }
+
+        static string[] Values() { cPersonalInformationVault o = new cPersonalInformationVault(); o.Load(); return o.VaultDetailTable.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["value"]).ToArray(); }
+
+        [Fact]
+        public void EntriesAndKeywordsAreAddedEditedDeletedAndKept()
+        {
+            cPersonalInformationVault.Email = "bo@example.org";
+            Assert.True(new cPersonalInformationVault { Name = "Bo" }.Save());
+            int nId = new cPersonalInformationVault().GetMasterIdFromName("Bo");
+            cPersonalInformationType oType = new cPersonalInformationType { Name = "Locker code" };
+            oType.Save();
+            oType.Id = oType.GetPersonalInformationTypeId("Locker code");
+            Assert.NotEqual(-1, oType.Id);
+
+            cPersonalInformationVault oVault = new cPersonalInformationVault { Name = "Bo", Id = nId };
+            Assert.True(oVault.AddValues(oType.Id, "4711", "manual"));
+            Assert.True(oVault.AddValues(oType.Id, "0815", "manual"));
+            Assert.True(oVault.InsertSelectedRecords());
+            Assert.Equal(new[] { "4711", "0815" }, Values());
+
+            oVault = new cPersonalInformationVault { Name = "Bo", Id = nId };
+            oVault.AddValues(oType.Id, "4712");
+            Assert.True(oVault.Update());
+            Assert.Equal(new[] { "4712" }, Values());
+            oType.PersonalInformationCategory = ePersonalInformationCategory.enumTelephoneNo;
+            Assert.True(oType.Update());
+
+            oVault = new cPersonalInformationVault { Name = "Bo", Id = nId };
+            Assert.True(oVault.Update());
+            Assert.Empty(Values());
+            Assert.True(oType.Delete());
+            Assert.Equal(-1, oType.GetPersonalInformationTypeId("Locker code"));
+            Assert.Equal("Bo", cPersonalInformationVault.Fetch());
+        }
+
+        [Fact]
+        public void SetupCreatesAProfileWhosePasswordUnlocksTheVault()
+        {
+            using (frmPersonalInformationWizard oWizard = new frmPersonalInformationWizard(false, false))
+            {
+                ((TextBox)Get(oWizard, "txtPersonalInfoName")).Text = "Ann";
+                ((TextBox)Get(oWizard, "txtPersonalInfoEmail")).Text = "ann@example.org";
+                Answering(DialogResult.OK, () => Call(oWizard, "btnNext_Click", null, EventArgs.Empty));
+                Assert.Equal(1, ((TabControl)Get(oWizard, "tabWizard")).SelectedIndex);
+                ((TextBox)Get(oWizard, "FIIGeOb8Um3")).Text = "Secret#1";
+                ((TextBox)Get(oWizard, "uQCGe7oxGAX")).Text = "Secret#1";
+                Answering(DialogResult.OK, () => Call(oWizard, "btnPasswordNext_Click", null, EventArgs.Empty));
+                Assert.Equal(DialogResult.OK, oWizard.DialogResult);
+            }
+            Assert.NotEqual(-1, new cPersonalInformationVault().GetMasterIdFromName("Ann"));
+            cPersonalInformationVault.Fetch(out int nId, out string sEmail);
+            Assert.Equal("ann@example.org", sEmail);
+
+            using (frmResetMasterPwd oForm = new frmResetMasterPwd())
+            {
+                Assert.Equal(DialogResult.None, Submit(oForm, "wrong", eAnswer: DialogResult.No));
+                Assert.Equal(DialogResult.OK, Submit(oForm, "Secret#1"));
+            }
+            using (frmResetMasterPwd oForm = new frmResetMasterPwd())
+            {
+                Call(oForm, "lnkResetPassword_LinkClicked", null, null);
+                Assert.Equal(DialogResult.OK, Submit(oForm, "Secret#2", "Secret#1", "Secret#2"));
+            }
+            new cMasterPwd().ValidatePassword("Secret#2", out bool bReg, out bool bDb);
+            Assert.True(bReg && bDb);
+            new cMasterPwd().ValidatePassword("Secret#1", out bReg, out bDb);
+            Assert.False(bReg || bDb);
+        }
+
+        static object Get(object o, string sName) => o.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static void Call(object o, string sName, params object[] aArgs) => o.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, aArgs);
+
+        // Runs the action while every message box it raises is answered with the given button.
+        static void Answering(DialogResult eButton, Action oAction)
+        {
+            Timer oTimer = new Timer { Interval = 50 };
+            oTimer.Tick += (s, e) =>
+            {
+                foreach (cMessageBox oBox in Application.OpenForms.OfType<cMessageBox>().ToList())
+                    oBox.Controls.OfType<Button>().First(b => b.DialogResult == eButton || b.DialogResult == DialogResult.OK).PerformClick();
+            };
+            oTimer.Start();
+            try { oAction(); } finally { oTimer.Stop(); }
+        }
+
+        static DialogResult Submit(frmResetMasterPwd oForm, string sPassword, string sNew = "", string sConfirm = "", DialogResult eAnswer = DialogResult.OK)
+        {
+            ((TextBox)Get(oForm, "txtPassword")).Text = sPassword;
+            ((TextBox)Get(oForm, "txtNewPassword")).Text = sNew;
+            ((TextBox)Get(oForm, "txtConfirmPassword")).Text = sConfirm;
+            Answering(eAnswer, () => Call(oForm, "btnOk_Click", null, EventArgs.Empty));
+            return oForm.DialogResult;
+        }
+    }
+}
