@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CalsaDex.lang;
 using ElreTia;
-using CalsaDex.Helpers;
 
 namespace CalsaDex
 {

@@ -16,7 +16,7 @@ namespace CalsaDex.UserControls {
 		/// </summary>
 		private void LoadChromeExtensionResultView() {
 			try {
-				if (hQ6GhSFjR18.Rows.Count > 10) {
+				if (dataGridView10.Rows.Count > 10) {
 					this.UIThread(delegate {
 						btnBack.Visible = true;
 						btnShowFix.Visible = true;
@@ -36,7 +36,7 @@ namespace CalsaDex.UserControls {
 					// throws here, and the catch below logs the error.
 					string str = cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
 					if (str != "hr") {
-						if (hQ6GhSFjR18.Rows.Count > 10) {
+						if (dataGridView10.Rows.Count > 10) {
 							this.UIThread(delegate {
 								btnCleanThreat.Visible = true;
 								btnAdvancedFix.Visible = true;
@@ -51,7 +51,7 @@ namespace CalsaDex.UserControls {
 						// For "cns", fRkGbin2fCm runs on the UI thread after the visibility
 						// delegates above have been queued.
 						if (str == "cns") {
-							this.UIThread(new System.Action(fRkGbin2fCm));
+							this.UIThread(new System.Action(WidenGrid7Column4));
 						}
 					}
 				}
@@ -59,13 +59,13 @@ namespace CalsaDex.UserControls {
 			catch (Exception exception) {
 				// Every view loader logs under the label "LoadIEResultView", so a log entry does
 				// not say which tab failed.
-				A0KGMw837gq.WriteLog("LoadIEResultView", exception.Message);
+				logger.WriteLog("LoadIEResultView", exception.Message);
 			}
 		}
 
 		private void LoadOperaResultView() {
 			try {
-				if (pDcG0VIijA9.Rows.Count > 10) {
+				if (dataGridView7.Rows.Count > 10) {
 					this.UIThread(delegate {
 						btnBack.Visible = true;
 						btnShowFix.Visible = true;
@@ -79,7 +79,7 @@ namespace CalsaDex.UserControls {
 				}
 			}
 			catch (Exception exception) {
-				A0KGMw837gq.WriteLog("LoadIEResultView", exception.Message);
+				logger.WriteLog("LoadIEResultView", exception.Message);
 			}
 		}
 
@@ -89,7 +89,7 @@ namespace CalsaDex.UserControls {
 		/// </summary>
 		private void LoadOperaExtensionResultView() {
 			try {
-				if (R0tG0DKjQIK.Rows.Count > 10) {
+				if (dataGridView8.Rows.Count > 10) {
 					this.UIThread(delegate {
 						btnBack.Visible = true;
 						btnShowFix.Visible = true;
@@ -104,7 +104,7 @@ namespace CalsaDex.UserControls {
 				if (cGlobalSettings.oScanSettings.CurrentLangSettings != null) {
 					string str = cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
 					if (str != "hr") {
-						if (R0tG0DKjQIK.Rows.Count > 10) {
+						if (dataGridView8.Rows.Count > 10) {
 							this.UIThread(delegate {
 								btnCleanThreat.Visible = true;
 								btnAdvancedFix.Visible = true;
@@ -117,13 +117,13 @@ namespace CalsaDex.UserControls {
 							});
 						}
 						if (str == "cns") {
-							this.UIThread(new System.Action(OLyGb3T3ppZ));
+							this.UIThread(new System.Action(WidenResultGridColumn4));
 						}
 					}
 				}
 			}
 			catch (Exception exception) {
-				A0KGMw837gq.WriteLog("LoadIEResultView", exception.Message);
+				logger.WriteLog("LoadIEResultView", exception.Message);
 			}
 		}
 
@@ -133,7 +133,7 @@ namespace CalsaDex.UserControls {
 		/// </summary>
 		private void LoadFileSystemResultView() {
 			try {
-				if (ymnGhdO1DBL.Rows.Count > 10) {
+				if (dataGridView5.Rows.Count > 10) {
 					this.UIThread(delegate {
 						btnBack.Visible = true;
 						btnShowFix.Visible = true;
@@ -155,13 +155,13 @@ namespace CalsaDex.UserControls {
 				}
 			}
 			catch (Exception exception) {
-				A0KGMw837gq.WriteLog("LoadIEResultView", exception.Message);
+				logger.WriteLog("LoadIEResultView", exception.Message);
 			}
 		}
 
 		private void LoadRegistryResultView() {
 			try {
-				if (KfSGhFrAGE0.Rows.Count > 10) {
+				if (dataGridView6.Rows.Count > 10) {
 					this.UIThread(delegate {
 						btnBack.Visible = true;
 						btnShowFix.Visible = true;
@@ -175,7 +175,7 @@ namespace CalsaDex.UserControls {
 				}
 			}
 			catch (Exception exception) {
-				A0KGMw837gq.WriteLog("LoadIEResultView", exception.Message);
+				logger.WriteLog("LoadIEResultView", exception.Message);
 			}
 		}
 
@@ -188,65 +188,65 @@ namespace CalsaDex.UserControls {
 			try {
 
 				//-IE
-				Gr5GhhhvULQ.DataSource = LoadScanResultTable((int)eScanType.IE);
-				aTDGcfyvW3N();
-				btnIEResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), Gr5GhhhvULQ.RowCount);
-				Gr5GhhhvULQ.Refresh();
+				dataGridView1.DataSource = LoadScanResultTable((int)ScanType.IE);
+				CreateAndSetGridColumns();
+				btnIEResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), dataGridView1.RowCount);
+				dataGridView1.Refresh();
 
 				//-Firefox
-				W8ZGhsWwYbs.DataSource = LoadScanResultTable((int)eScanType.Firefox);
-				yn1Gc3VoqgW();
-				btnFirefoxResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), W8ZGhsWwYbs.RowCount);
-				W8ZGhsWwYbs.Refresh();
+				dataGridView2.DataSource = LoadScanResultTable((int)ScanType.FF);
+				LoadFireFoxData();
+				btnFirefoxResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), dataGridView2.RowCount);
+				dataGridView2.Refresh();
 
 				//-Chrome
 
-				sYVGh1YX5k0.DataSource = LoadScanResultTable((int)eScanType.Chrome);
+				dataGridView9.DataSource = LoadScanResultTable((int)ScanType.Chrome);
 				TpjGc8kt3lK();
-				btnChromeResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), sYVGh1YX5k0.RowCount);
-				X66GhDgSnZh.Text=string.Format(cResourceManager.LoadString("ChromeResltBottomHeading"), sYVGh1YX5k0.RowCount);
-				sYVGh1YX5k0.Refresh();
+				btnChromeResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), dataGridView9.RowCount);
+				resultTabButton3.Text=string.Format(cResourceManager.LoadString("ChromeResltBottomHeading"), dataGridView9.RowCount);
+				dataGridView9.Refresh();
 
-				hQ6GhSFjR18.DataSource = LoadScanResultTable((int)eScanType.ChromeExtension);
+				dataGridView10.DataSource = LoadScanResultTable((int)ScanType.ChromeCC);
 				// This overwrites the heading set a few lines above, so the Chrome tab shows
 				// browser rows plus extension rows. For example, 4 + 7 gives 11.
-				btnChromeResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), sYVGh1YX5k0.RowCount + hQ6GhSFjR18.RowCount);
-				vSEGhL8nLL0.Text = string.Format(cResourceManager.LoadString("ChromeExtensionResltBottomHeading"), hQ6GhSFjR18.RowCount);
-				hQ6GhSFjR18.Refresh();
+				btnChromeResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), dataGridView9.RowCount + dataGridView10.RowCount);
+				resultTabButton1.Text = string.Format(cResourceManager.LoadString("ChromeExtensionResltBottomHeading"), dataGridView10.RowCount);
+				dataGridView10.Refresh();
 				
 				//-Opera
-				pDcG0VIijA9.DataSource = LoadScanResultTable((int)eScanType.Opera);
+				dataGridView7.DataSource = LoadScanResultTable((int)ScanType.Opera);
 				// Opera visibility is worked out from the Opera grid only. The extension grid is
 				// bound after this call and has no view loader call here, unlike
 				// LoadOperaExtensionResultView.
 				LoadOperaResultView();
-				btnOperaResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), pDcG0VIijA9.RowCount);
-				PJGG05PQlV8.Text = string.Format(cResourceManager.LoadString("OperaResltBottomHeading"), pDcG0VIijA9.RowCount);
-				pDcG0VIijA9.Refresh();
+				btnOperaResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), dataGridView7.RowCount);
+				resultTabButton4.Text = string.Format(cResourceManager.LoadString("OperaResltBottomHeading"), dataGridView7.RowCount);
+				dataGridView7.Refresh();
 
-				R0tG0DKjQIK.DataSource = LoadScanResultTable((int)eScanType.OperaExtension);
+				dataGridView8.DataSource = LoadScanResultTable((int)ScanType.OperaCC);
 				// Like Chrome, the Opera tab heading is replaced with the combined count of both
 				// grids.
-				btnOperaResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), pDcG0VIijA9.RowCount + R0tG0DKjQIK.RowCount);
-				Ow1G0Fu3waH.Text = string.Format(cResourceManager.LoadString("OperaExtensionResltBottomHeading"), R0tG0DKjQIK.RowCount);
-				R0tG0DKjQIK.Refresh();
+				btnOperaResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), dataGridView7.RowCount + dataGridView8.RowCount);
+				resultTabButton2.Text = string.Format(cResourceManager.LoadString("OperaExtensionResltBottomHeading"), dataGridView8.RowCount);
+				dataGridView8.Refresh();
 
 				//-Outlook
-				RjPGhap8KUE.DataSource = LoadScanResultTable((int)eScanType.MSOutlook);
-				btnMSOutlookResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), RjPGhap8KUE.RowCount);
-				RjPGhap8KUE.Refresh();
+				dataGridView4.DataSource = LoadScanResultTable((int)ScanType.Outlook);
+				btnMSOutlookResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), dataGridView4.RowCount);
+				dataGridView4.Refresh();
 
 				//-FileSystem
-				ymnGhdO1DBL.DataSource = LoadScanResultTable((int)eScanType.FileSystem);
+				dataGridView5.DataSource = LoadScanResultTable((int)ScanType.FileSystem);
 				LoadFileSystemResultView();
-				btnFileSystemResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), ymnGhdO1DBL.RowCount);
-				ymnGhdO1DBL.Refresh();
+				btnFileSystemResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), dataGridView5.RowCount);
+				dataGridView5.Refresh();
 
 				//-Windows Registry
-				KfSGhFrAGE0.DataSource = LoadScanResultTable((int)eScanType.Registry);
+				dataGridView6.DataSource = LoadScanResultTable((int)ScanType.Registry);
 				LoadRegistryResultView();
-				btnRegistryResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), KfSGhFrAGE0.RowCount);
-				KfSGhFrAGE0.Refresh();
+				btnRegistryResult.SubHeading = string.Format(cResourceManager.LoadString("OverAllResultHeading"), dataGridView6.RowCount);
+				dataGridView6.Refresh();
 				iBQGcQH2Xc1();
 
 				//Set Scan Result Count
@@ -264,7 +264,7 @@ namespace CalsaDex.UserControls {
 				// The selection state is cleared in the global settings as well as locally, so
 				// selections from a previous scan do not carry over to the new results.
 				cMyGlobalSettings.oScanSettings.chkSelectAll = false;
-				this.odnGMb3KU8u = string.Empty;
+				this.text1 = string.Empty;
 				cMyGlobalSettings.oScanSettings.cTotalItemSelected = string.Empty;
 				cMyGlobalSettings.oScanSettings.cCurrentItemSelected = string.Empty;
 
@@ -272,13 +272,13 @@ namespace CalsaDex.UserControls {
 				chkShowInformation.Checked = false;
 				// Passing null for the sender and event arguments runs this handler directly. It
 				// is called after chkShowInformation is unchecked, so it sees the cleared state.
-				FavGpwqONCi(null, null);
+				chkShowInformation_CheckedChanged(null, null);
 				// Processes pending messages, so the refreshed grids and buttons paint before this
 				// method returns.
 				Application.DoEvents();
 			}
 			catch (Exception exception) {
-				A0KGMw837gq.WriteLog("LoadLastScanResultData", exception.Message);
+				logger.WriteLog("LoadLastScanResultData", exception.Message);
 			}
 		}
 

@@ -1,12 +1,7 @@
 namespace CalsaDex.UserControls
 {
-    using FrameOfReference.Backup_Restore;
     using ElreTia;
-    using SecureIDAdmin;
-    using SecureIDAPI;
     using CalsaDex;
-    using CalsaDex.Defaults;
-    using CalsaDex.Reports;
     using System;
     using System.CodeDom;
     using System.Security.AccessControl;
@@ -24,217 +19,217 @@ namespace CalsaDex.UserControls
         {
             // A null filter means this category is not re-filtered, and its binding is left as it
             // was.
-            if (this.tihG0R55uNs != null)
+            if (this.gridHeader1 != null)
             {
                 // Binding stays suspended while the filter is applied, so the grid does not redraw
                 // row by row during filtering.
-                if (this.Gr5GhhhvULQ.RowCount > 0)
+                if (this.dataGridView1.RowCount > 0)
                 {
                     this.UIThread(delegate
                     {
-                        this.Gr5GhhhvULQ.SuspendBinding();
+                        this.dataGridView1.SuspendBinding();
                     });
-                    this.ApplyResultsFilterToFilter(this.Gr5GhhhvULQ, this.tihG0R55uNs, 0, -1);
+                    this.ApplyResultsFilterToFilter(this.dataGridView1, this.gridHeader1, 0, -1);
                     this.UIThread(delegate
                     {
-                        this.Gr5GhhhvULQ.ResumeBinding();
+                        this.dataGridView1.ResumeBinding();
                     });
                 }
                 else
                 {
                     // An empty grid has nothing to filter, so only its binding is resumed.
-                    this.UIThread(() => this.Gr5GhhhvULQ.ResumeBinding());
+                    this.UIThread(() => this.dataGridView1.ResumeBinding());
                 }
             }
             // From this grid on, binding is suspended before the null check. If the filter is
             // null, the grid stays suspended.
             this.UIThread(delegate
             {
-                this.W8ZGhsWwYbs.SuspendBinding();
+                this.dataGridView2.SuspendBinding();
             });
-            if (this.EwLG0SDHIcN != null)
+            if (this.gridHeader2 != null)
             {
-                if (this.W8ZGhsWwYbs.RowCount > 0)
+                if (this.dataGridView2.RowCount > 0)
                 {
-                    this.UIThread(() => this.W8ZGhsWwYbs.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.W8ZGhsWwYbs, this.EwLG0SDHIcN, 0, -1);
-                    this.UIThread(() => this.W8ZGhsWwYbs.ResumeBinding());
+                    this.UIThread(() => this.dataGridView2.SuspendBinding());
+                    this.ApplyResultsFilterToFilter(this.dataGridView2, this.gridHeader2, 0, -1);
+                    this.UIThread(() => this.dataGridView2.ResumeBinding());
                 }
                 else
                 {
-                    this.UIThread(() => this.W8ZGhsWwYbs.ResumeBinding());
+                    this.UIThread(() => this.dataGridView2.ResumeBinding());
                 }
             }
             this.UIThread(delegate
             {
-                this.sYVGh1YX5k0.SuspendBinding();
+                this.dataGridView9.SuspendBinding();
             });
-            if (this.JUDG0JWpTtQ != null)
+            if (this.gridHeader10 != null)
             {
-                if (this.sYVGh1YX5k0.RowCount > 0)
+                if (this.dataGridView9.RowCount > 0)
                 {
-                    this.UIThread(() => this.sYVGh1YX5k0.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.sYVGh1YX5k0, this.JUDG0JWpTtQ, 0, -1);
-                    this.UIThread(() => this.sYVGh1YX5k0.ResumeBinding());
+                    this.UIThread(() => this.dataGridView9.SuspendBinding());
+                    this.ApplyResultsFilterToFilter(this.dataGridView9, this.gridHeader10, 0, -1);
+                    this.UIThread(() => this.dataGridView9.ResumeBinding());
                 }
                 else
                 {
-                    this.UIThread(() => this.sYVGh1YX5k0.ResumeBinding());
+                    this.UIThread(() => this.dataGridView9.ResumeBinding());
                 }
             }
             this.UIThread(delegate
             {
-                this.hQ6GhSFjR18.SuspendBinding();
+                this.dataGridView10.SuspendBinding();
             });
-            if (this.DO7G0OR9D7S != null)
+            if (this.gridHeader11 != null)
             {
-                if (this.hQ6GhSFjR18.RowCount > 0)
+                if (this.dataGridView10.RowCount > 0)
                 {
-                    this.UIThread(() => this.hQ6GhSFjR18.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.hQ6GhSFjR18, this.DO7G0OR9D7S, 0, -1);
-                    this.UIThread(() => this.hQ6GhSFjR18.ResumeBinding());
+                    this.UIThread(() => this.dataGridView10.SuspendBinding());
+                    this.ApplyResultsFilterToFilter(this.dataGridView10, this.gridHeader11, 0, -1);
+                    this.UIThread(() => this.dataGridView10.ResumeBinding());
                 }
                 else
                 {
-                    this.UIThread(() => this.hQ6GhSFjR18.ResumeBinding());
+                    this.UIThread(() => this.dataGridView10.ResumeBinding());
                 }
             }
             this.UIThread(delegate
             {
-                this.pDcG0VIijA9.SuspendBinding();
+                this.dataGridView7.SuspendBinding();
             });
-            if (this.O8HG0xtdShY != null)
+            if (this.gridHeader12 != null)
             {
-                if (this.pDcG0VIijA9.RowCount > 0)
+                if (this.dataGridView7.RowCount > 0)
                 {
-                    this.UIThread(() => this.pDcG0VIijA9.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.pDcG0VIijA9, this.O8HG0xtdShY, 0, -1);
-                    this.UIThread(() => this.pDcG0VIijA9.ResumeBinding());
+                    this.UIThread(() => this.dataGridView7.SuspendBinding());
+                    this.ApplyResultsFilterToFilter(this.dataGridView7, this.gridHeader12, 0, -1);
+                    this.UIThread(() => this.dataGridView7.ResumeBinding());
                 }
                 else
                 {
-                    this.UIThread(() => this.pDcG0VIijA9.ResumeBinding());
+                    this.UIThread(() => this.dataGridView7.ResumeBinding());
                 }
             }
             this.UIThread(delegate
             {
-                this.R0tG0DKjQIK.SuspendBinding();
+                this.dataGridView8.SuspendBinding();
             });
-            if (this.P7dG0CAGZkX != null)
+            if (this.gridHeader13 != null)
             {
-                if (this.R0tG0DKjQIK.RowCount > 0)
+                if (this.dataGridView8.RowCount > 0)
                 {
-                    this.UIThread(() => this.R0tG0DKjQIK.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.R0tG0DKjQIK, this.P7dG0CAGZkX, 0, -1);
-                    this.UIThread(() => this.R0tG0DKjQIK.ResumeBinding());
+                    this.UIThread(() => this.dataGridView8.SuspendBinding());
+                    this.ApplyResultsFilterToFilter(this.dataGridView8, this.gridHeader13, 0, -1);
+                    this.UIThread(() => this.dataGridView8.ResumeBinding());
                 }
                 else
                 {
-                    this.UIThread(() => this.R0tG0DKjQIK.ResumeBinding());
+                    this.UIThread(() => this.dataGridView8.ResumeBinding());
                 }
             }
             this.UIThread(delegate
             {
-                this.zUXGhgY3fFK.SuspendBinding();
+                this.dataGridView3.SuspendBinding();
             });
             // Both OS version branches run the same filter steps on this grid.
             if (Environment.OSVersion.Version.Major >= 6)
             {
-                if (this.yByG01U51Fu != null)
+                if (this.gridHeader3 != null)
                 {
-                    if (this.zUXGhgY3fFK.RowCount > 0)
+                    if (this.dataGridView3.RowCount > 0)
                     {
-                        this.UIThread(() => this.zUXGhgY3fFK.SuspendBinding());
-                        this.ApplyResultsFilterToFilter(this.zUXGhgY3fFK, this.yByG01U51Fu, 0, -1);
-                        this.UIThread(() => this.zUXGhgY3fFK.ResumeBinding());
+                        this.UIThread(() => this.dataGridView3.SuspendBinding());
+                        this.ApplyResultsFilterToFilter(this.dataGridView3, this.gridHeader3, 0, -1);
+                        this.UIThread(() => this.dataGridView3.ResumeBinding());
                     }
                     else
                     {
-                        this.UIThread(() => this.zUXGhgY3fFK.ResumeBinding());
+                        this.UIThread(() => this.dataGridView3.ResumeBinding());
                     }
                 }
             }
-            else if (this.yByG01U51Fu != null)
+            else if (this.gridHeader3 != null)
             {
-                if (this.zUXGhgY3fFK.RowCount > 0)
+                if (this.dataGridView3.RowCount > 0)
                 {
-                    this.UIThread(() => this.zUXGhgY3fFK.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.zUXGhgY3fFK, this.yByG01U51Fu, 0, -1);
-                    this.UIThread(() => this.zUXGhgY3fFK.ResumeBinding());
+                    this.UIThread(() => this.dataGridView3.SuspendBinding());
+                    this.ApplyResultsFilterToFilter(this.dataGridView3, this.gridHeader3, 0, -1);
+                    this.UIThread(() => this.dataGridView3.ResumeBinding());
                 }
                 else
                 {
-                    this.UIThread(() => this.zUXGhgY3fFK.ResumeBinding());
+                    this.UIThread(() => this.dataGridView3.ResumeBinding());
                 }
             }
             this.UIThread(delegate
             {
-                this.RjPGhap8KUE.SuspendBinding();
+                this.dataGridView4.SuspendBinding();
             });
-            if (this.SOwG0IcAkcq != null)
+            if (this.gridHeader5 != null)
             {
-                if (this.RjPGhap8KUE.RowCount > 0)
+                if (this.dataGridView4.RowCount > 0)
                 {
-                    this.UIThread(() => this.RjPGhap8KUE.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.RjPGhap8KUE, this.SOwG0IcAkcq, 0, -1);
-                    this.UIThread(() => this.RjPGhap8KUE.ResumeBinding());
+                    this.UIThread(() => this.dataGridView4.SuspendBinding());
+                    this.ApplyResultsFilterToFilter(this.dataGridView4, this.gridHeader5, 0, -1);
+                    this.UIThread(() => this.dataGridView4.ResumeBinding());
                 }
                 else
                 {
-                    this.UIThread(() => this.RjPGhap8KUE.ResumeBinding());
+                    this.UIThread(() => this.dataGridView4.ResumeBinding());
                 }
             }
             this.UIThread(delegate
             {
-                this.ymnGhdO1DBL.SuspendBinding();
+                this.dataGridView5.SuspendBinding();
             });
-            if (this.bPTG0lj6vKb != null)
+            if (this.gridHeader6 != null)
             {
-                if (this.ymnGhdO1DBL.RowCount > 0)
+                if (this.dataGridView5.RowCount > 0)
                 {
-                    this.UIThread(() => this.ymnGhdO1DBL.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.ymnGhdO1DBL, this.bPTG0lj6vKb, 0, -1);
-                    this.UIThread(() => this.ymnGhdO1DBL.ResumeBinding());
+                    this.UIThread(() => this.dataGridView5.SuspendBinding());
+                    this.ApplyResultsFilterToFilter(this.dataGridView5, this.gridHeader6, 0, -1);
+                    this.UIThread(() => this.dataGridView5.ResumeBinding());
                 }
                 else
                 {
-                    this.UIThread(() => this.ymnGhdO1DBL.ResumeBinding());
+                    this.UIThread(() => this.dataGridView5.ResumeBinding());
                 }
             }
             this.UIThread(delegate
             {
-                this.KfSGhFrAGE0.SuspendBinding();
+                this.dataGridView6.SuspendBinding();
             });
-            if (this.uPHG0Uj5iYR != null)
+            if (this.gridHeader7 != null)
             {
-                if (this.KfSGhFrAGE0.RowCount > 0)
+                if (this.dataGridView6.RowCount > 0)
                 {
-                    this.UIThread(() => this.KfSGhFrAGE0.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.KfSGhFrAGE0, this.uPHG0Uj5iYR, 0, -1);
-                    this.UIThread(() => this.KfSGhFrAGE0.ResumeBinding());
+                    this.UIThread(() => this.dataGridView6.SuspendBinding());
+                    this.ApplyResultsFilterToFilter(this.dataGridView6, this.gridHeader7, 0, -1);
+                    this.UIThread(() => this.dataGridView6.ResumeBinding());
                 }
                 else
                 {
-                    this.UIThread(() => this.KfSGhFrAGE0.ResumeBinding());
+                    this.UIThread(() => this.dataGridView6.ResumeBinding());
                 }
             }
             // These three calls suspend grids that were already handled above. They run before the
             // counts and refresh below.
             this.UIThread(delegate
             {
-                this.KfSGhFrAGE0.SuspendBinding();
+                this.dataGridView6.SuspendBinding();
             });
             this.UIThread(delegate
             {
-                this.zUXGhgY3fFK.SuspendBinding();
+                this.dataGridView3.SuspendBinding();
             });
             this.UIThread(delegate
             {
-                this.KfSGhFrAGE0.SuspendBinding();
+                this.dataGridView6.SuspendBinding();
             });
             // The tab refresh runs only if at least one of the ten grids has rows. The total count
             // and action state below are updated either way.
-            if (((((this.Gr5GhhhvULQ.RowCount > 0) || (this.W8ZGhsWwYbs.RowCount > 0)) || ((this.zUXGhgY3fFK.RowCount > 0) || (this.RjPGhap8KUE.RowCount > 0))) || ((this.ymnGhdO1DBL.RowCount > 0) || (this.KfSGhFrAGE0.RowCount > 0))) || ((((this.sYVGh1YX5k0.RowCount > 0) || (this.hQ6GhSFjR18.RowCount > 0)) || (this.pDcG0VIijA9.RowCount > 0)) || (this.R0tG0DKjQIK.RowCount > 0)))
+            if (((((this.dataGridView1.RowCount > 0) || (this.dataGridView2.RowCount > 0)) || ((this.dataGridView3.RowCount > 0) || (this.dataGridView4.RowCount > 0))) || ((this.dataGridView5.RowCount > 0) || (this.dataGridView6.RowCount > 0))) || ((((this.dataGridView9.RowCount > 0) || (this.dataGridView10.RowCount > 0)) || (this.dataGridView7.RowCount > 0)) || (this.dataGridView8.RowCount > 0)))
             {
                 // The tab index is read inside the UIThread delegate and passed out through this
                 // captured local. It stays 0 if the delegate does not run.
@@ -249,88 +244,88 @@ namespace CalsaDex.UserControls
                     case 0:
                         // Only the open tab's grid is refreshed. Grids on hidden tabs are filtered
                         // but not redrawn here.
-                        if (this.Gr5GhhhvULQ.RowCount > 0)
+                        if (this.dataGridView1.RowCount > 0)
                         {
                             this.UIThread(delegate
                             {
                                 // The CurrencyManager is refreshed before the grid, so the grid
                                 // repaints from the re-filtered binding list and not from the old
                                 // position data.
-                                this.Gr5GhhhvULQ.CurrencyManager.Refresh();
+                                this.dataGridView1.CurrencyManager.Refresh();
                             });
                             this.UIThread(delegate
                             {
-                                this.Gr5GhhhvULQ.Refresh();
+                                this.dataGridView1.Refresh();
                             });
                         }
                         break;
 
                     case 1:
-                        if (this.W8ZGhsWwYbs.RowCount > 0)
+                        if (this.dataGridView2.RowCount > 0)
                         {
                             this.UIThread(delegate
                             {
-                                this.W8ZGhsWwYbs.CurrencyManager.Refresh();
+                                this.dataGridView2.CurrencyManager.Refresh();
                             });
                             this.UIThread(delegate
                             {
-                                this.W8ZGhsWwYbs.Refresh();
+                                this.dataGridView2.Refresh();
                             });
                         }
                         break;
 
                     case 2:
-                        if (this.zUXGhgY3fFK.RowCount > 0)
+                        if (this.dataGridView3.RowCount > 0)
                         {
                             this.UIThread(delegate
                             {
-                                this.zUXGhgY3fFK.CurrencyManager.Refresh();
+                                this.dataGridView3.CurrencyManager.Refresh();
                             });
                             this.UIThread(delegate
                             {
-                                this.zUXGhgY3fFK.Refresh();
+                                this.dataGridView3.Refresh();
                             });
                         }
                         break;
 
                     case 3:
-                        if (this.RjPGhap8KUE.RowCount > 0)
+                        if (this.dataGridView4.RowCount > 0)
                         {
                             this.UIThread(delegate
                             {
-                                this.RjPGhap8KUE.CurrencyManager.Refresh();
+                                this.dataGridView4.CurrencyManager.Refresh();
                             });
                             this.UIThread(delegate
                             {
-                                this.RjPGhap8KUE.Refresh();
+                                this.dataGridView4.Refresh();
                             });
                         }
                         break;
 
                     case 4:
-                        if (this.ymnGhdO1DBL.RowCount > 0)
+                        if (this.dataGridView5.RowCount > 0)
                         {
                             this.UIThread(delegate
                             {
-                                this.ymnGhdO1DBL.CurrencyManager.Refresh();
+                                this.dataGridView5.CurrencyManager.Refresh();
                             });
                             this.UIThread(delegate
                             {
-                                this.ymnGhdO1DBL.Refresh();
+                                this.dataGridView5.Refresh();
                             });
                         }
                         break;
 
                     case 5:
-                        if (this.KfSGhFrAGE0.RowCount > 0)
+                        if (this.dataGridView6.RowCount > 0)
                         {
                             this.UIThread(delegate
                             {
-                                this.KfSGhFrAGE0.CurrencyManager.Refresh();
+                                this.dataGridView6.CurrencyManager.Refresh();
                             });
                             this.UIThread(delegate
                             {
-                                this.KfSGhFrAGE0.Refresh();
+                                this.dataGridView6.Refresh();
                             });
                         }
                         break;
@@ -338,58 +333,58 @@ namespace CalsaDex.UserControls
                     // On tab 6 the checkbox picks which of two grids is in view. Unchecked
                     // refreshes the first grid, checked refreshes the second.
                     case 6:
-                        if (!this.Ow1G0Fu3waH.Checked)
+                        if (!this.resultTabButton2.Checked)
                         {
-                            if (this.pDcG0VIijA9.RowCount > 0)
+                            if (this.dataGridView7.RowCount > 0)
                             {
                                 this.UIThread(delegate
                                 {
-                                    this.pDcG0VIijA9.CurrencyManager.Refresh();
+                                    this.dataGridView7.CurrencyManager.Refresh();
                                 });
                                 this.UIThread(delegate
                                 {
-                                    this.pDcG0VIijA9.Refresh();
+                                    this.dataGridView7.Refresh();
                                 });
                             }
                         }
-                        else if (this.R0tG0DKjQIK.RowCount > 0)
+                        else if (this.dataGridView8.RowCount > 0)
                         {
                             this.UIThread(delegate
                             {
-                                this.R0tG0DKjQIK.CurrencyManager.Refresh();
+                                this.dataGridView8.CurrencyManager.Refresh();
                             });
                             this.UIThread(delegate
                             {
-                                this.R0tG0DKjQIK.Refresh();
+                                this.dataGridView8.Refresh();
                             });
                         }
                         break;
 
                     // Tab 7 follows the same two-grid rule, using its own checkbox.
                     case 7:
-                        if (!this.vSEGhL8nLL0.Checked)
+                        if (!this.resultTabButton1.Checked)
                         {
-                            if (this.sYVGh1YX5k0.RowCount > 0)
+                            if (this.dataGridView9.RowCount > 0)
                             {
                                 this.UIThread(delegate
                                 {
-                                    this.sYVGh1YX5k0.CurrencyManager.Refresh();
+                                    this.dataGridView9.CurrencyManager.Refresh();
                                 });
                                 this.UIThread(delegate
                                 {
-                                    this.sYVGh1YX5k0.Refresh();
+                                    this.dataGridView9.Refresh();
                                 });
                             }
                         }
-                        else if (this.hQ6GhSFjR18.RowCount > 0)
+                        else if (this.dataGridView10.RowCount > 0)
                         {
                             this.UIThread(delegate
                             {
-                                this.hQ6GhSFjR18.CurrencyManager.Refresh();
+                                this.dataGridView10.CurrencyManager.Refresh();
                             });
                             this.UIThread(delegate
                             {
-                                this.hQ6GhSFjR18.Refresh();
+                                this.dataGridView10.Refresh();
                             });
                         }
                         break;
@@ -398,8 +393,8 @@ namespace CalsaDex.UserControls
             // The total adds all ten grids. For example, 4 rows in one grid, 2 in another and none
             // elsewhere gives 6. The first six grids are counted by Rows.Count and the last four
             // by RowCount.
-            int resultCount = ((((this.Gr5GhhhvULQ.Rows.Count + this.W8ZGhsWwYbs.Rows.Count) + this.zUXGhgY3fFK.Rows.Count) + this.RjPGhap8KUE.Rows.Count) + this.ymnGhdO1DBL.Rows.Count) + this.KfSGhFrAGE0.Rows.Count;
-            resultCount += ((this.sYVGh1YX5k0.RowCount + this.hQ6GhSFjR18.RowCount) + this.pDcG0VIijA9.RowCount) + this.R0tG0DKjQIK.RowCount;
+            int resultCount = ((((this.dataGridView1.Rows.Count + this.dataGridView2.Rows.Count) + this.dataGridView3.Rows.Count) + this.dataGridView4.Rows.Count) + this.dataGridView5.Rows.Count) + this.dataGridView6.Rows.Count;
+            resultCount += ((this.dataGridView9.RowCount + this.dataGridView10.RowCount) + this.dataGridView7.RowCount) + this.dataGridView8.RowCount;
             // The label update is marshalled through the label's own UIThread, because this method
             // may be running on a worker thread.
             this.SelectedCountLbl.UIThread(delegate
@@ -449,7 +444,7 @@ namespace CalsaDex.UserControls
             {
                 // Any exception from these steps is logged with its message only and not rethrown,
                 // so the event handler returns normally and the view may stay partly set up.
-                this.A0KGMw837gq.WriteLog("", exception.Message);
+                this.logger.WriteLog("", exception.Message);
             }
         }
     }

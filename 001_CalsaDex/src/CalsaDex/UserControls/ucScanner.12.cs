@@ -7,16 +7,8 @@ using System.Security.Principal;
 using System.ServiceModel;
 using CalsaDex;
 using ElreTia;
-using ElreTia.cFileDigitalSignatureChecker;
-using IdSecureUI;
 using CalsaDex.UserControls;
-using ElreTia.cAppLogicalLib;
-using IdSecureUI.src;
-using SysIdSecureSU.Services.Model;
 using CalsaDex.lang;
-using SysIdSecureSU.cLogic;
-using ServiceReference1;
-using ElreTia.IPC_Factory;
 
 namespace CalsaDex.UserControls
 {
@@ -58,18 +50,18 @@ namespace CalsaDex.UserControls
 
 
                 String strScannerName = cResourceManager.LoadString("SCAN.TAB.SCANNER");
-                odnGMb3KU8u = strScannerName;
+                text1 = strScannerName;
                 cGlobalSettings.oScanSettings.ucScanner.strScannerName = strScannerName;
 
                 cGlobalSettings.oScanSettings.ucScanner.strProductName = "BL";
                                  
 
     
-                XxKGMB1FoSd = false;
+                m_StopScan = false;
 
-                DataGridView DataGridViewname_ = Gr5GhhhvULQ, DataGrid_ = zUXGhgY3fFK, dg_ = W8ZGhsWwYbs,
-                             dataGrid_ = ymnGhdO1DBL, _dgds = RjPGhap8KUE,
-                             dataGridView_ = KfSGhFrAGE0, d4ata = sYVGh1YX5k0, datagridview = hQ6GhSFjR18, AS4 = pDcG0VIijA9, a4S = R0tG0DKjQIK;
+                DataGridView DataGridViewname_ = dataGridView1, DataGrid_ = dataGridView3, dg_ = dataGridView2,
+                             dataGrid_ = dataGridView5, _dgds = dataGridView4,
+                             dataGridView_ = dataGridView6, d4ata = dataGridView9, datagridview = dataGridView10, AS4 = dataGridView7, a4S = dataGridView8;
 
 
                 // Every grid's DataSource is set to null before new tables are bound, so no grid
@@ -77,10 +69,10 @@ namespace CalsaDex.UserControls
                 DataGrid_.DataSource = dg_.DataSource = _dgds.DataSource = dataGrid_.DataSource = dataGridView_.DataSource = DataGridViewname_.DataSource
                 = d4ata.DataSource = datagridview.DataSource = AS4.DataSource = a4S.DataSource = null;
 
-                cMultiResButton btnIEScan_ = tihG0R55uNs, btnFFScan_ = EwLG0SDHIcN, btnMSOutlook = bPTG0lj6vKb,
-                                btnOutlookExpress = SOwG0IcAkcq, btnGoogleChrome = yByG01U51Fu, btnRegistryScan = uPHG0Uj5iYR,
-                                btnSkype = cG6G0Wm2XLa, btnThunderbird = JUDG0JWpTtQ, btnFS_ = DO7G0OR9D7S, btnoperaEnableDisable = qltG0Nwkwev,
-                                btnDropBox_ = O8HG0xtdShY, btnBox_ = P7dG0CAGZkX;
+                cMultiResButton btnIEScan_ = gridHeader1, btnFFScan_ = gridHeader2, btnMSOutlook = gridHeader6,
+                                btnOutlookExpress = gridHeader5, btnGoogleChrome = gridHeader3, btnRegistryScan = gridHeader7,
+                                btnSkype = gridHeader9, btnThunderbird = gridHeader10, btnFS_ = gridHeader11, btnoperaEnableDisable = gridHeader4,
+                                btnDropBox_ = gridHeader12, btnBox_ = gridHeader13;
 
                 // Each scan-source button is null-checked on its own, so one missing button does
                 // not stop the rest from being switched off.
@@ -157,7 +149,7 @@ namespace CalsaDex.UserControls
                 // Binding goes through SetControlPropertyValue rather than setting DataSource
                 // directly, while the earlier clear sets it directly; both paths must finish
                 // before the grids are shown.
-                x2xGMadYLkr.SetControlPropertyValue(Gr5GhhhvULQ, "DataSource", dataTBT);
+                utility.SetControlPropertyValue(dataGridView1, "DataSource", dataTBT);
                 IECustScann = null;
 
                 ElreTia.cFireFox FirefoxCustScan = new ElreTia.cFireFox();
@@ -170,7 +162,7 @@ namespace CalsaDex.UserControls
                     FirefoxCustScan.strLanguageCode = currentLanguageCode;
                 }
                 dataTBT = FirefoxCustScan.ScanResult.Copy();
-                x2xGMadYLkr.SetControlPropertyValue(W8ZGhsWwYbs, "DataSource", dataTBT);
+                utility.SetControlPropertyValue(dataGridView2, "DataSource", dataTBT);
 
                 // Dispose is called on each scanner after its tables are copied; calling it before
                 // Copy would read from a disposed object.
@@ -179,21 +171,21 @@ namespace CalsaDex.UserControls
 
                 ElreTia.cGoogleChrome ChromeCustScan = new ElreTia.cGoogleChrome();
                 dataTBT = ChromeCustScan.ScanResult.Copy();
-                x2xGMadYLkr.SetControlPropertyValue(sYVGh1YX5k0, "DataSource", dataTBT);
+                utility.SetControlPropertyValue(dataGridView9, "DataSource", dataTBT);
                 // Chrome fills two grids, one from ScanResult and one from ScanResultCC, both
                 // copied from the same scanner before it is disposed.
                 dataTBT = ChromeCustScan.ScanResultCC.Copy();
-                x2xGMadYLkr.SetControlPropertyValue(hQ6GhSFjR18, "DataSource", dataTBT);
+                utility.SetControlPropertyValue(dataGridView10, "DataSource", dataTBT);
                 ChromeCustScan.Dispose();
                 ChromeCustScan = null;
 
                 ElreTia.cOperaScan OperaCustScan = new ElreTia.cOperaScan();
                 dataTBT = OperaCustScan.ScanResult.Copy();
-                x2xGMadYLkr.SetControlPropertyValue(pDcG0VIijA9, "DataSource", dataTBT);
+                utility.SetControlPropertyValue(dataGridView7, "DataSource", dataTBT);
                 // The second Opera grid is filled from the result of UCustScan(), not from a
                 // property, so that call runs here during the reset.
                 dataTBT = OperaCustScan.UCustScan().Copy();
-                x2xGMadYLkr.SetControlPropertyValue(R0tG0DKjQIK, "DataSource", dataTBT);
+                utility.SetControlPropertyValue(dataGridView8, "DataSource", dataTBT);
                 OperaCustScan.Dispose();
                 OperaCustScan = null;
 
@@ -206,7 +198,7 @@ namespace CalsaDex.UserControls
                 {
                     ElreTia.cOutlookExpress OuExpScann = new ElreTia.cOutlookExpress();
                     dataTBT = OuExpScann.ScanResult.Copy();
-                    x2xGMadYLkr.SetControlPropertyValue(zUXGhgY3fFK, "DataSource", dataTBT);
+                    utility.SetControlPropertyValue(dataGridView3, "DataSource", dataTBT);
                     OuExpScann.Dispose();
                     OuExpScann = null;
                 }
@@ -214,7 +206,7 @@ namespace CalsaDex.UserControls
                 {
                     ElreTia.cWindowsMail WMscann = new ElreTia.cWindowsMail(); 
                     dataTBT = WMscann.ScanResult.Copy();
-                    x2xGMadYLkr.SetControlPropertyValue(zUXGhgY3fFK, "DataSource", dataTBT);
+                    utility.SetControlPropertyValue(dataGridView3, "DataSource", dataTBT);
                     WMscann.Dispose();
                     WMscann = null;
 
@@ -223,30 +215,30 @@ namespace CalsaDex.UserControls
 
                 ElreTia.cOutlook OutlookScan = new ElreTia.cOutlook();
                 dataTBT = OutlookScan.ScanResult.Copy();
-                x2xGMadYLkr.SetControlPropertyValue(RjPGhap8KUE, "DataSource", dataTBT);
+                utility.SetControlPropertyValue(dataGridView4, "DataSource", dataTBT);
                 OutlookScan.Dispose();
                 OutlookScan = null;
 
                 ElreTia.cFileSystem FileSCan = new ElreTia.cFileSystem();
                 dataTBT = FileSCan.ScanResult.Copy();
-                x2xGMadYLkr.SetControlPropertyValue(ymnGhdO1DBL, "DataSource", dataTBT);
+                utility.SetControlPropertyValue(dataGridView5, "DataSource", dataTBT);
                 FileSCan.Dispose();
                 FileSCan = null;
 
                 ElreTia.cRegistry RgScan = new ElreTia.cRegistry();
                 dataTBT = RgScan.ScanResult.Copy();
-                x2xGMadYLkr.SetControlPropertyValue(KfSGhFrAGE0, "DataSource", dataTBT);
+                utility.SetControlPropertyValue(dataGridView6, "DataSource", dataTBT);
                 RgScan.Dispose();
                 RgScan = null;
 
                 cResultTabButtonPb ResultFileSystem = btnFileSystemResult, ResultFirefox = btnFirefoxResult, ResultIE = btnIEResult, ResultMSOutlook = btnMSOutlookResult,
                                    ResultRegisrty = btnRegistryResult, ResultChrome = btnChromeResult;
 
-                cResultTabButton ResultMessanger = vSEGhL8nLL0, ResultBoxBin = X66GhDgSnZh;
+                cResultTabButton ResultMessanger = resultTabButton1, ResultBoxBin = resultTabButton3;
 
                 cResultTabButtonPb ResultOpera = btnOperaResult;
 
-                cResultTabButton OLResult = Ow1G0Fu3waH, TBResult = PJGG05PQlV8;
+                cResultTabButton OLResult = resultTabButton2, TBResult = resultTabButton4;
 
                 // The tabs stay disabled until results are ready again; any new result tab has to
                 // be added to this chain or it stays clickable during the scan.
@@ -254,10 +246,10 @@ namespace CalsaDex.UserControls
                 ResultMessanger.Enabled = ResultChrome.Enabled = ResultRegisrty.Enabled = ResultMSOutlook.Enabled =
                 ResultIE.Enabled = ResultFirefox.Enabled = ResultFileSystem.Enabled = false;
 
-                DataGridView gMain = Gr5GhhhvULQ, gOuExp = zUXGhgY3fFK, gFF = W8ZGhsWwYbs, gFS = ymnGhdO1DBL,
-                            gMOutlook = RjPGhap8KUE, gReg = KfSGhFrAGE0, gGC = sYVGh1YX5k0,
-                            dgvBnPay = hQ6GhSFjR18, dgS = pDcG0VIijA9,
-                            dgO = R0tG0DKjQIK;
+                DataGridView gMain = dataGridView1, gOuExp = dataGridView3, gFF = dataGridView2, gFS = dataGridView5,
+                            gMOutlook = dataGridView4, gReg = dataGridView6, gGC = dataGridView9,
+                            dgvBnPay = dataGridView10, dgS = dataGridView7,
+                            dgO = dataGridView8;
 
                 // The grids are disabled as well as cleared, so the user cannot work with
                 // half-loaded rows while the scan runs.
@@ -266,7 +258,7 @@ namespace CalsaDex.UserControls
                          dgS.Enabled = false;
 
 
-                XVsG0p0etm9.Value = 0;
+                pbScanProgress.Value = 0;
                
                 chkShowInformation.Enabled = false;
 
@@ -279,7 +271,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("ERROR CODE: PREBTNSCAN_O1", ex.Message);                
+                logger.WriteLog("ERROR CODE: PREBTNSCAN_O1", ex.Message);                
             }
         }
     }

@@ -28,11 +28,11 @@ namespace CalsaDex.UserControls
             {
                 // Marshals to the UI thread through RC4GMgTMo6C when it exists, otherwise through
                 // the main form. If neither exists the method runs on the calling thread as is.
-                if (RC4GMgTMo6C != null)
+                if (cGlobal.MainForm != null)
                 {
-                    if (RC4GMgTMo6C.InvokeRequired)
+                    if (cGlobal.MainForm.InvokeRequired)
                     {
-                        RC4GMgTMo6C.Invoke(new MethodInvoker(PostScanTask));
+                        cGlobal.MainForm.Invoke(new MethodInvoker(PostScanTask));
                         // Invoke is synchronous, so the re-entered call has already done all the
                         // work by the time this returns.
                         return;
@@ -60,11 +60,11 @@ namespace CalsaDex.UserControls
                                         btnChromeResult.Enabled =
                                             btnOperaResult.Enabled = true;
 
-                X66GhDgSnZh.Enabled =
-                    vSEGhL8nLL0.Enabled = true;
+                resultTabButton3.Enabled =
+                    resultTabButton1.Enabled = true;
 
-                PJGG05PQlV8.Enabled =
-                    Ow1G0Fu3waH.Enabled = true;
+                resultTabButton4.Enabled =
+                    resultTabButton2.Enabled = true;
 
 
                 // Internet Explorer is not checked for installation, only for whether the user
@@ -263,7 +263,7 @@ namespace CalsaDex.UserControls
                 // Both paths must reset the same state.
                 YrEGMpYhS8j = false;
                 cGlobal.bScanRunning = false;
-                odnGMb3KU8u = cGlobal.strScanStatus = cGlobal.strCurrentScanItem =
+                text1 = cGlobal.strScanStatus = cGlobal.strCurrentScanItem =
                     string.Empty;
 
                 IdVG0t4U84S.Visible = false;
@@ -283,16 +283,16 @@ namespace CalsaDex.UserControls
 
                 // select first search result
                 var intTotalFilesFound =
-                    Gr5GhhhvULQ.Rows.Count +
-                    W8ZGhsWwYbs.Rows.Count +
-                    zUXGhgY3fFK.Rows.Count +
-                    RjPGhap8KUE.Rows.Count +
-                    ymnGhdO1DBL.Rows.Count +
-                    KfSGhFrAGE0.Rows.Count +
-                    sYVGh1YX5k0.RowCount +
-                    hQ6GhSFjR18.RowCount +
-                    pDcG0VIijA9.RowCount +
-                    R0tG0DKjQIK.RowCount;
+                    dataGridView1.Rows.Count +
+                    dataGridView2.Rows.Count +
+                    dataGridView3.Rows.Count +
+                    dataGridView4.Rows.Count +
+                    dataGridView5.Rows.Count +
+                    dataGridView6.Rows.Count +
+                    dataGridView9.RowCount +
+                    dataGridView10.RowCount +
+                    dataGridView7.RowCount +
+                    dataGridView8.RowCount;
 
                 // The label is set from the selection count that the scan settings maintain, not
                 // from intTotalFilesFound, which is never used after it is computed.
@@ -301,28 +301,28 @@ namespace CalsaDex.UserControls
 
                 // The grids are enabled again here after showHideGridView has already done so, so
                 // they stay enabled whatever the check-box handler changed.
-                Gr5GhhhvULQ.Enabled =
-                    zUXGhgY3fFK.Enabled = W8ZGhsWwYbs.Enabled =
-                    ymnGhdO1DBL.Enabled = RjPGhap8KUE.Enabled = KfSGhFrAGE0.Enabled =
-                        sYVGh1YX5k0.Enabled = hQ6GhSFjR18.Enabled = pDcG0VIijA9.Enabled =
-                            R0tG0DKjQIK.Enabled = true;
+                dataGridView1.Enabled =
+                    dataGridView3.Enabled = dataGridView2.Enabled =
+                    dataGridView5.Enabled = dataGridView4.Enabled = dataGridView6.Enabled =
+                        dataGridView9.Enabled = dataGridView10.Enabled = dataGridView7.Enabled =
+                            dataGridView8.Enabled = true;
 
                 // Each grid gets its own first-row selection, so an empty grid only affects its
                 // own call.
-                Gr5GhhhvULQ.UIThread(() => SelectFirstRow(Gr5GhhhvULQ));
-                zUXGhgY3fFK.UIThread(() => SelectFirstRow(zUXGhgY3fFK));
-                W8ZGhsWwYbs.UIThread(() => SelectFirstRow(W8ZGhsWwYbs));
-                ymnGhdO1DBL.UIThread(() => SelectFirstRow(ymnGhdO1DBL));
-                RjPGhap8KUE.UIThread(() => SelectFirstRow(RjPGhap8KUE));
-                KfSGhFrAGE0.UIThread(() => SelectFirstRow(KfSGhFrAGE0));
-                sYVGh1YX5k0.UIThread(() => SelectFirstRow(sYVGh1YX5k0));
-                hQ6GhSFjR18.UIThread(() => SelectFirstRow(hQ6GhSFjR18));
-                pDcG0VIijA9.UIThread(() => SelectFirstRow(pDcG0VIijA9));
-                R0tG0DKjQIK.UIThread(() => SelectFirstRow(R0tG0DKjQIK));
+                dataGridView1.UIThread(() => SelectFirstRow(dataGridView1));
+                dataGridView3.UIThread(() => SelectFirstRow(dataGridView3));
+                dataGridView2.UIThread(() => SelectFirstRow(dataGridView2));
+                dataGridView5.UIThread(() => SelectFirstRow(dataGridView5));
+                dataGridView4.UIThread(() => SelectFirstRow(dataGridView4));
+                dataGridView6.UIThread(() => SelectFirstRow(dataGridView6));
+                dataGridView9.UIThread(() => SelectFirstRow(dataGridView9));
+                dataGridView10.UIThread(() => SelectFirstRow(dataGridView10));
+                dataGridView7.UIThread(() => SelectFirstRow(dataGridView7));
+                dataGridView8.UIThread(() => SelectFirstRow(dataGridView8));
             }
             catch (Exception Ex)
             {
-                A0KGMw837gq.WriteLog("Exception in PostScanTask()", Ex.Message);
+                logger.WriteLog("Exception in PostScanTask()", Ex.Message);
             }
         }
 
@@ -335,45 +335,45 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                Gr5GhhhvULQ.Enabled =
-                    zUXGhgY3fFK.Enabled = W8ZGhsWwYbs.Enabled =
-                        ymnGhdO1DBL.Enabled = RjPGhap8KUE.Enabled =
-                            KfSGhFrAGE0.Enabled =
-                                sYVGh1YX5k0.Enabled = hQ6GhSFjR18.Enabled =
-                                    pDcG0VIijA9.Enabled = R0tG0DKjQIK.Enabled = bVisible;
+                dataGridView1.Enabled =
+                    dataGridView3.Enabled = dataGridView2.Enabled =
+                        dataGridView5.Enabled = dataGridView4.Enabled =
+                            dataGridView6.Enabled =
+                                dataGridView9.Enabled = dataGridView10.Enabled =
+                                    dataGridView7.Enabled = dataGridView8.Enabled = bVisible;
 
                 // Visible is set through UIThread for the grids, while the other controls below
                 // are set directly. That means this method is expected to run on the UI thread
                 // already.
-                Gr5GhhhvULQ.UIThread(() => Gr5GhhhvULQ.Visible = bVisible);
-                zUXGhgY3fFK.UIThread(() => zUXGhgY3fFK.Visible = bVisible);
-                W8ZGhsWwYbs.UIThread(() => W8ZGhsWwYbs.Visible = bVisible);
-                ymnGhdO1DBL.UIThread(() => ymnGhdO1DBL.Visible = bVisible);
-                RjPGhap8KUE.UIThread(() => RjPGhap8KUE.Visible = bVisible);
-                KfSGhFrAGE0.UIThread(() => KfSGhFrAGE0.Visible = bVisible);
+                dataGridView1.UIThread(() => dataGridView1.Visible = bVisible);
+                dataGridView3.UIThread(() => dataGridView3.Visible = bVisible);
+                dataGridView2.UIThread(() => dataGridView2.Visible = bVisible);
+                dataGridView5.UIThread(() => dataGridView5.Visible = bVisible);
+                dataGridView4.UIThread(() => dataGridView4.Visible = bVisible);
+                dataGridView6.UIThread(() => dataGridView6.Visible = bVisible);
 
-                sYVGh1YX5k0.UIThread(() => sYVGh1YX5k0.Visible = bVisible);
-                hQ6GhSFjR18.UIThread(() => hQ6GhSFjR18.Visible = bVisible);
-                pDcG0VIijA9.UIThread(() => pDcG0VIijA9.Visible = bVisible);
-                R0tG0DKjQIK.UIThread(() => R0tG0DKjQIK.Visible = bVisible);
+                dataGridView9.UIThread(() => dataGridView9.Visible = bVisible);
+                dataGridView10.UIThread(() => dataGridView10.Visible = bVisible);
+                dataGridView7.UIThread(() => dataGridView7.Visible = bVisible);
+                dataGridView8.UIThread(() => dataGridView8.Visible = bVisible);
                 W51GhVEQKQo.Visible = bVisible;
-                vSEGhL8nLL0.Visible = bVisible;
-                X66GhDgSnZh.Visible = bVisible;
+                resultTabButton1.Visible = bVisible;
+                resultTabButton3.Visible = bVisible;
                 // BringToFront runs after Visible so that newly shown controls are drawn above the
                 // grids.
-                vSEGhL8nLL0.BringToFront();
-                X66GhDgSnZh.BringToFront();
+                resultTabButton1.BringToFront();
+                resultTabButton3.BringToFront();
                 sThG09r2Urb.Visible = bVisible;
-                Ow1G0Fu3waH.Visible = bVisible;
-                PJGG05PQlV8.Visible = bVisible;
-                Ow1G0Fu3waH.BringToFront();
-                PJGG05PQlV8.BringToFront();
+                resultTabButton2.Visible = bVisible;
+                resultTabButton4.Visible = bVisible;
+                resultTabButton2.BringToFront();
+                resultTabButton4.BringToFront();
                 ynBG0nFkoiJ.Visible = bVisible;
                 SelectedCountLbl.Visible = bVisible;
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Exception in showHideGridView()", ex.Message);
+                logger.WriteLog("Exception in showHideGridView()", ex.Message);
             }
         }
 
@@ -389,11 +389,11 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (RC4GMgTMo6C != null)
+                if (cGlobal.MainForm != null)
                 {
-                    if (RC4GMgTMo6C.InvokeRequired)
+                    if (cGlobal.MainForm.InvokeRequired)
                     {
-                        RC4GMgTMo6C.Invoke(new MethodInvoker(EnableTab));
+                        cGlobal.MainForm.Invoke(new MethodInvoker(EnableTab));
                         return;
                     }
                 }
@@ -412,7 +412,7 @@ namespace CalsaDex.UserControls
                 cpScanResItemCount.Visible = true;
                 YrEGMpYhS8j = false;
                 cGlobal.bScanRunning = false;
-                odnGMb3KU8u = cGlobal.strScanStatus = cGlobal.strCurrentScanItem =
+                text1 = cGlobal.strScanStatus = cGlobal.strCurrentScanItem =
                     string.Empty;
 
                 IdVG0t4U84S.Visible = false;
@@ -429,7 +429,7 @@ namespace CalsaDex.UserControls
             {
                 // This message names InitControl even though it is logged from EnableTab, so log
                 // searches should use that name.
-                A0KGMw837gq.WriteLog("Exception in InitControl()", ex.Message);
+                logger.WriteLog("Exception in InitControl()", ex.Message);
             }
         }
 

@@ -28,13 +28,13 @@ namespace CalsaDex.UserControls
             {
                 ar rowState = new ar();
                 rowState.bOhT0ly0ALs = context;
-                y1FGMKow87g = context.Tq2T0SWNSUE;
-                nbwGMPudAg1 = context.Tq2T0SWNSUE;
+                count1 = context.Tq2T0SWNSUE;
+                count2 = context.Tq2T0SWNSUE;
                 rowState.Xj6T0UdIc1d = false;
                 rowState.lhTT0ErM71K = false;
                 if (SelectColumnIndex == 0)
                 {
-                    s4eGMYa7Slr = false;
+                    flag4 = false;
                     // RowIndex -1 is the column header row in a DataGridView, so this branch is
                     // the select-all box.
                     if (context.Tq2T0SWNSUE == -1)
@@ -226,12 +226,12 @@ namespace CalsaDex.UserControls
                     ControlExtensions.UIThread(this, new Action(context.JIgT09Wh8pA));
                 }
                 ControlExtensions.UIThread(this, new Action(context.wbQT0LurIa7));
-                ControlExtensions.UIThread(this, new Action(jhYGYkRLWNC));
+                ControlExtensions.UIThread(this, new Action(ResetBusyFlag));
 
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(18478), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(18478), ex.Message);
             }
 
         }
@@ -250,12 +250,12 @@ namespace CalsaDex.UserControls
             {
                 ControlExtensions.UIThread(this, new Action(selectionState.WbkT03GIwmG));
                 ControlExtensions.UIThread(this, new Action(selectionState.IKFT08uLyIx));
-                ControlExtensions.UIThread(this, new Action(Su0GYt1FKlN));
-                ControlExtensions.UIThread(this, new Action(qnjGYcPvWlO));
+                ControlExtensions.UIThread(this, new Action(InvalidateGoButton));
+                ControlExtensions.UIThread(this, new Action(InvalidateSecondButton));
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(270980), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(270980), ex.Message);
             }
         }
 
@@ -276,9 +276,9 @@ namespace CalsaDex.UserControls
 
                 // Unlike the other grids, Grid1 also compares the column's cell type name before
                 // handling the click. A column of any other type is ignored here.
-                if (Gr5GhhhvULQ.Columns[columnIndex].CellType.FullName.ToString() == rp2ypFTnXnVci03d146l.i1RTn12l1QK(271032))
+                if (dataGridView1.Columns[columnIndex].CellType.FullName.ToString() == rp2ypFTnXnVci03d146l.i1RTn12l1QK(271032))
                 {
-                    HandleCheckBoxCellClick((DataGridView)b, tihG0R55uNs, c.ColumnIndex, c.RowIndex);
+                    HandleCheckBoxCellClick((DataGridView)b, gridHeader1, c.ColumnIndex, c.RowIndex);
                     // The action buttons are refreshed after the click has updated the cell
                     // values, because they read those values.
                     UpdateGrid1Actions();
@@ -286,7 +286,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271126), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271126), ex.Message);
             }
         }
 
@@ -298,24 +298,24 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                foreach (DataGridViewRow row in Gr5GhhhvULQ.Rows)
+                foreach (DataGridViewRow row in dataGridView1.Rows)
                 {
                     // The break stops at the first ticked row, so one ticked row is enough and the
                     // actions are not queued once per row.
                     if (row.Cells[0].Value != null && Convert.ToBoolean(row.Cells[0].Value))
                     {
-                        ControlExtensions.UIThread(this, new Action(PYeGYZJVN37));
-                        ControlExtensions.UIThread(this, new Action(FsVGYBPBWFh));
+                        ControlExtensions.UIThread(this, new Action(EnableGoButton10));
+                        ControlExtensions.UIThread(this, new Action(EnableSecondButton11));
                         break;
                     }
 
 
                 }
-                ControlExtensions.UIThread(this, new Action(B18GYpkis9J));
+                ControlExtensions.UIThread(this, new Action(RefreshGoButton1));
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271192), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271192), ex.Message);
             }
         }
 
@@ -328,12 +328,12 @@ namespace CalsaDex.UserControls
                     return;
                 }
 
-                HandleCheckBoxCellClick((DataGridView)b, EwLG0SDHIcN, c.ColumnIndex, c.RowIndex);
+                HandleCheckBoxCellClick((DataGridView)b, gridHeader2, c.ColumnIndex, c.RowIndex);
                 UpdateGrid2Actions();
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271264), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271264), ex.Message);
             }
         }
 
@@ -341,22 +341,22 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                foreach (DataGridViewRow row in W8ZGhsWwYbs.Rows)
+                foreach (DataGridViewRow row in dataGridView2.Rows)
                 {
                     if (row.Cells[0].Value != null && Convert.ToBoolean(row.Cells[0].Value))
                     {
-                        ControlExtensions.UIThread(this, new Action(dIcGYbyo5kP));
-                        ControlExtensions.UIThread(this, new Action(rRDGY4A0Uip));
+                        ControlExtensions.UIThread(this, new Action(EnableGoButton11));
+                        ControlExtensions.UIThread(this, new Action(EnableSecondButton12));
                        
                         break;
                     }
 
                 }
-                ControlExtensions.UIThread(this, new Action(nVkGYyOReKD));
+                ControlExtensions.UIThread(this, new Action(RefreshGoButton2));
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271312), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271312), ex.Message);
             }
         }
 
@@ -369,7 +369,7 @@ namespace CalsaDex.UserControls
                     return;
                 }
 
-                HandleCheckBoxCellClick((DataGridView)b, yByG01U51Fu, c.ColumnIndex, c.RowIndex);
+                HandleCheckBoxCellClick((DataGridView)b, gridHeader3, c.ColumnIndex, c.RowIndex);
                 // Windows major version 6 or later takes the first path. Earlier versions take
                 // UpdateGrid4ActionsLegacy, which has the same shape but calls different members.
                 if (Environment.OSVersion.Version.Major >= 6)
@@ -383,7 +383,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271366), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271366), ex.Message);
             }
         }
 
@@ -393,25 +393,25 @@ namespace CalsaDex.UserControls
             {
                 // These two calls run before the scan for ticked rows, so they apply even when
                 // nothing is ticked.
-                ControlExtensions.UIThread(this, new Action(QCJGYYQCyBL));
-                ControlExtensions.UIThread(this, new Action(NxyGYKbRhuE));
+                ControlExtensions.UIThread(this, new Action(EnableGoButton12));
+                ControlExtensions.UIThread(this, new Action(EnableSecondButton13));
 
-                foreach (DataGridViewRow row in zUXGhgY3fFK.Rows)
+                foreach (DataGridViewRow row in dataGridView3.Rows)
                 {
                     if (row.Cells[0].Value != null && Convert.ToBoolean(row.Cells[0].Value))
                     {
-                        ControlExtensions.UIThread(this, new Action(tbdGYPNj4JQ));
-                        ControlExtensions.UIThread(this, new Action(tswGYo1c04Z));
+                        ControlExtensions.UIThread(this, new Action(EnableGoButton13));
+                        ControlExtensions.UIThread(this, new Action(EnableSecondButton14));
                        
                         break;
                     }
 
                 }
-                ControlExtensions.UIThread(this, new Action(Ju9GYXTxZux));
+                ControlExtensions.UIThread(this, new Action(RefreshGoButton3));
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271402), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271402), ex.Message);
             }
         }
 
@@ -419,27 +419,27 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                ControlExtensions.UIThread(this, new Action(sZ4GY6cx0Ad));
-                ControlExtensions.UIThread(this, new Action(rT8GYhZHZSs));
+                ControlExtensions.UIThread(this, new Action(EnableGoButton14));
+                ControlExtensions.UIThread(this, new Action(EnableSecondButton15));
 
-                foreach (DataGridViewRow row in zUXGhgY3fFK.Rows)
+                foreach (DataGridViewRow row in dataGridView3.Rows)
                 {
                     if (row.Cells[0].Value != null && Convert.ToBoolean(row.Cells[0].Value))
                     {
-                        ControlExtensions.UIThread(this, new Action(cVhGY0BRV6n));
-                        ControlExtensions.UIThread(this, new Action(abZGYMAyDOu));
+                        ControlExtensions.UIThread(this, new Action(EnableGoButton15));
+                        ControlExtensions.UIThread(this, new Action(EnableSecondButton16));
                         
                         break;
                     }
 
                 }
-                ControlExtensions.UIThread(this, new Action(W1dGYsko8Zg));
+                ControlExtensions.UIThread(this, new Action(RefreshGoButton4));
             }
 
 
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271464), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271464), ex.Message);
             }
         }
 
@@ -450,11 +450,11 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                ControlExtensions.UIThread(this, new Action(i1HGYaHwr8H));
+                ControlExtensions.UIThread(this, new Action(RefreshGoButton5));
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271518), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271518), ex.Message);
             }
         }
 
@@ -462,23 +462,23 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                foreach (DataGridViewRow row in RjPGhap8KUE.Rows)
+                foreach (DataGridViewRow row in dataGridView4.Rows)
                 {
                     if (row.Cells[0].Value != null && Convert.ToBoolean(row.Cells[0].Value))
                     {
-                        ControlExtensions.UIThread(this, new Action(Pk3GYwIBQKw));
-                        ControlExtensions.UIThread(this, new Action(v7bGYg2LxRk));
+                        ControlExtensions.UIThread(this, new Action(EnableGoButton16));
+                        ControlExtensions.UIThread(this, new Action(EnableSecondButton17));
                         
                         break;
                     }
 
                 }
-                ControlExtensions.UIThread(this, new Action(RNxGYnQyFkB));
+                ControlExtensions.UIThread(this, new Action(RefreshGoButton6));
             }
 
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271580), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271580), ex.Message);
             }
         }
         private void Grid3_CellClick(object b, DataGridViewCellEventArgs c)
@@ -490,12 +490,12 @@ namespace CalsaDex.UserControls
                     return;
                 }
 
-                HandleCheckBoxCellClick((DataGridView)b, SOwG0IcAkcq, c.ColumnIndex, c.RowIndex);
+                HandleCheckBoxCellClick((DataGridView)b, gridHeader5, c.ColumnIndex, c.RowIndex);
                 UpdateGrid3Actions();
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271652), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271652), ex.Message);
             }
         }
 
@@ -507,12 +507,12 @@ namespace CalsaDex.UserControls
                 {
                     return;
                 }
-                HandleCheckBoxCellClick((DataGridView)b, cG6G0Wm2XLa, c.ColumnIndex, c.RowIndex);
+                HandleCheckBoxCellClick((DataGridView)b, gridHeader9, c.ColumnIndex, c.RowIndex);
                 UpdateGrid7Actions();
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271716), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271716), ex.Message);
             }
         }
 
@@ -525,12 +525,12 @@ namespace CalsaDex.UserControls
                     return;
                 }
 
-                HandleCheckBoxCellClick((DataGridView)b, bPTG0lj6vKb, c.ColumnIndex, c.RowIndex);
+                HandleCheckBoxCellClick((DataGridView)b, gridHeader6, c.ColumnIndex, c.RowIndex);
                 UpdateGrid5Actions();
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271770), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271770), ex.Message);
             }
         }
 
@@ -538,23 +538,23 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                foreach (DataGridViewRow row in ymnGhdO1DBL.Rows)
+                foreach (DataGridViewRow row in dataGridView5.Rows)
                 {
                     if (row.Cells[0].Value != null && Convert.ToBoolean(row.Cells[0].Value))
                     {
-                        ControlExtensions.UIThread(this, new Action(Gw9GYmm3W2K));
-                        ControlExtensions.UIThread(this, new Action(wTnGYeJm9LT));
+                        ControlExtensions.UIThread(this, new Action(EnableGoButton17));
+                        ControlExtensions.UIThread(this, new Action(EnableSecondButton18));
                         
                         break;
                     }
 
 
                 }
-                ControlExtensions.UIThread(this, new Action(kGuGYdVOkv1));
+                ControlExtensions.UIThread(this, new Action(RefreshGoButton7));
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271822), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271822), ex.Message);
             }
         }
 
@@ -566,12 +566,12 @@ namespace CalsaDex.UserControls
                 {
                     return;
                 }
-                HandleCheckBoxCellClick((DataGridView)b, uPHG0Uj5iYR, c.ColumnIndex, c.RowIndex);
+                HandleCheckBoxCellClick((DataGridView)b, gridHeader7, c.ColumnIndex, c.RowIndex);
                 UpdateGrid6Actions();
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271882), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271882), ex.Message);
             }
         }
 
@@ -579,22 +579,22 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                foreach (DataGridViewRow row in KfSGhFrAGE0.Rows)
+                foreach (DataGridViewRow row in dataGridView6.Rows)
                 {
                     if (row.Cells[0].Value != null && Convert.ToBoolean(row.Cells[0].Value))
                     {
-                        ControlExtensions.UIThread(this, new Action(AcwGYu4DNDl));
-                        ControlExtensions.UIThread(this, new Action(FpoGYFpSypP));
+                        ControlExtensions.UIThread(this, new Action(EnableGoButton18));
+                        ControlExtensions.UIThread(this, new Action(EnableSecondButton19));
                        
                         break;
                     }
 
                 }
-                ControlExtensions.UIThread(this, new Action(dWjGY53mqjB));
+                ControlExtensions.UIThread(this, new Action(RefreshGoButton8));
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271928), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271928), ex.Message);
             }
         }
 
@@ -615,7 +615,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271984), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(271984), ex.Message);
             }
         }
         /// <summary>
@@ -635,7 +635,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(272030), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(272030), ex.Message);
             }
         }
     }

@@ -33,54 +33,54 @@ namespace CalsaDex.UserControls
                 bool flag8 = flag;
                 bool flag9 = flag;
                 bool flag10 = flag;
-                if (d33G0GcAeV0.Visible)
+                if (ieIcon.Visible)
                 {
-                    aLnGcPNPy2h(d33G0GcAeV0, status: false);
+                    ShowHideImage(ieIcon, false);
                     flag10 = true;
                 }
-                if (WlCG0AlfFip.Visible)
+                if (firefoxIcon.Visible)
                 {
-                    aLnGcPNPy2h(WlCG0AlfFip, status: false);
+                    ShowHideImage(firefoxIcon, false);
                     flag9 = true;
                 }
                 if (LJtGhzYfr7E.Visible)
                 {
-                    aLnGcPNPy2h(LJtGhzYfr7E, status: false);
+                    ShowHideImage(LJtGhzYfr7E, false);
                     flag8 = true;
                 }
                 if (TYtG0ujY25s.Visible)
                 {
-                    aLnGcPNPy2h(TYtG0ujY25s, status: false);
+                    ShowHideImage(TYtG0ujY25s, false);
                     flag7 = true;
                 }
-                if (UjDG0oUk4Qx.Visible)
+                if (picGrabing.Visible)
                 {
-                    aLnGcPNPy2h(UjDG0oUk4Qx, status: false);
+                    ShowHideImage(picGrabing, false);
                     flag6 = true;
                 }
                 if (wtoGhjts5nk.Visible)
                 {
-                    aLnGcPNPy2h(wtoGhjts5nk, status: false);
+                    ShowHideImage(wtoGhjts5nk, false);
                     flag5 = true;
                 }
                 if (VipGh8jGqcu.Visible)
                 {
-                    aLnGcPNPy2h(VipGh8jGqcu, status: false);
+                    ShowHideImage(VipGh8jGqcu, false);
                     flag4 = true;
                 }
-                if (x7KGh3o1mOx.Visible)
+                if (fileSystemResultIndicator.Visible)
                 {
-                    aLnGcPNPy2h(x7KGh3o1mOx, status: false);
+                    ShowHideImage(fileSystemResultIndicator, false);
                     flag3 = true;
                 }
                 if (LJ8GhfLRYIA.Visible)
                 {
-                    aLnGcPNPy2h(LJ8GhfLRYIA, status: false);
+                    ShowHideImage(LJ8GhfLRYIA, false);
                     flag2 = true;
                 }
                 // Only the panels that were visible when Stop was pressed have their flag set, so
                 // on "No" exactly those panels are shown again and hidden ones stay hidden.
-                oa3GZD42Ct0();
+                SuspendWorker();
                 diJG0BmCQ6f.Enabled = false;
                 // The confirmation text depends on the current action (Exclude, ShredWithSecurity,
                 // Shred, or anything else), so the user is told what stopping would interrupt.
@@ -103,46 +103,46 @@ namespace CalsaDex.UserControls
                 {
                     // Cancelled: the button, the progress image and each panel hidden above are
                     // put back, so the scan carries on as if Stop was never pressed.
-                    AHvGZVLBi44();
+                    ResumeWorker();
                     diJG0BmCQ6f.Enabled = true;
                     RVrG0cgsN3y.Image = Resources.scanprog5;
                     // The Visible check skips a panel that is already showing, so aLnGcPNPy2h is
                     // not called a second time for it.
-                    if (!d33G0GcAeV0.Visible && flag10)
+                    if (!ieIcon.Visible && flag10)
                     {
-                        aLnGcPNPy2h(d33G0GcAeV0, status: true);
+                        ShowHideImage(ieIcon, true);
                     }
-                    if (!WlCG0AlfFip.Visible && flag9)
+                    if (!firefoxIcon.Visible && flag9)
                     {
-                        aLnGcPNPy2h(WlCG0AlfFip, status: true);
+                        ShowHideImage(firefoxIcon, true);
                     }
                     if (!LJtGhzYfr7E.Visible && flag8)
                     {
-                        aLnGcPNPy2h(LJtGhzYfr7E, status: true);
+                        ShowHideImage(LJtGhzYfr7E, true);
                     }
                     if (!TYtG0ujY25s.Visible && flag7)
                     {
-                        aLnGcPNPy2h(TYtG0ujY25s, status: true);
+                        ShowHideImage(TYtG0ujY25s, true);
                     }
-                    if (!UjDG0oUk4Qx.Visible && flag6)
+                    if (!picGrabing.Visible && flag6)
                     {
-                        aLnGcPNPy2h(UjDG0oUk4Qx, status: true);
+                        ShowHideImage(picGrabing, true);
                     }
                     if (!wtoGhjts5nk.Visible && flag5)
                     {
-                        aLnGcPNPy2h(wtoGhjts5nk, status: true);
+                        ShowHideImage(wtoGhjts5nk, true);
                     }
                     if (!VipGh8jGqcu.Visible && flag4)
                     {
-                        aLnGcPNPy2h(VipGh8jGqcu, status: true);
+                        ShowHideImage(VipGh8jGqcu, true);
                     }
-                    if (!x7KGh3o1mOx.Visible && flag3)
+                    if (!fileSystemResultIndicator.Visible && flag3)
                     {
-                        aLnGcPNPy2h(x7KGh3o1mOx, status: true);
+                        ShowHideImage(fileSystemResultIndicator, true);
                     }
                     if (!LJ8GhfLRYIA.Visible && flag2)
                     {
-                        aLnGcPNPy2h(LJ8GhfLRYIA, status: true);
+                        ShowHideImage(LJ8GhfLRYIA, true);
                     }
                 }
                 else
@@ -155,45 +155,45 @@ namespace CalsaDex.UserControls
                     // A worker is told to stop only if its result button is checked and the worker
                     // object exists; a null worker means that area was never started and is
                     // skipped.
-                    if (btnIEResult.Checked && C37G0HLVFJy != null)
+                    if (btnIEResult.Checked && internetExplorer != null)
                     {
-                        C37G0HLVFJy.Stop = true;
+                        internetExplorer.Stop = true;
                     }
-                    if (btnFirefoxResult.Checked && wtqG0r6RMoW != null)
+                    if (btnFirefoxResult.Checked && fireFox != null)
                     {
-                        wtqG0r6RMoW.Stop = true;
+                        fireFox.Stop = true;
                     }
-                    if (btnChromeResult.Checked && Ej4G0jRZI3Q != null)
+                    if (btnChromeResult.Checked && googleChrome != null)
                     {
-                        Ej4G0jRZI3Q.Stop = true;
+                        googleChrome.Stop = true;
                     }
-                    if (btnOperaResult.Checked && CjWGMAV0TVg != null)
+                    if (btnOperaResult.Checked && m_Opera != null)
                     {
-                        CjWGMAV0TVg.Stop = true;
+                        m_Opera.Stop = true;
                     }
-                    if (btnMSOutlookResult.Checked && KRiG0qgxg2E != null)
+                    if (btnMSOutlookResult.Checked && outlook != null)
                     {
-                        KRiG0qgxg2E.Stop = true;
+                        outlook.Stop = true;
                     }
-                    if (btnFileSystemResult.Checked && jZuG039ry8b != null)
+                    if (btnFileSystemResult.Checked && fileSystem != null)
                     {
-                        jZuG039ry8b.Stop = true;
+                        fileSystem.Stop = true;
                     }
-                    if (btnRegistryResult.Checked && wPOG084VYUv != null)
+                    if (btnRegistryResult.Checked && registry != null)
                     {
-                        wPOG084VYUv.Stop = true;
+                        registry.Stop = true;
                     }
                     // This flag is set only after every worker has been signalled, just before
                     // AHvGZVLBi44 runs on the confirm path.
-                    XxKGMB1FoSd = true;
-                    AHvGZVLBi44();
+                    m_StopScan = true;
+                    ResumeWorker();
                 }
             }
             catch (Exception ex)
             {
                 // Any failure is logged and not rethrown, so a click never crashes the form; the
                 // panels may then be left hidden and the button disabled.
-                this.A0KGMw837gq.WriteLog("iBtnStop_Click", ex.Message);
+                this.logger.WriteLog("iBtnStop_Click", ex.Message);
             }
         }
 
@@ -267,7 +267,7 @@ namespace CalsaDex.UserControls
             catch (Exception ex)
             {
                 // A failed lookup is logged and the empty string is still returned.
-                this.A0KGMw837gq.WriteLog("getHelpMessage", ex.Message);
+                this.logger.WriteLog("getHelpMessage", ex.Message);
             }
             return text;
         }
@@ -287,39 +287,39 @@ namespace CalsaDex.UserControls
                         // Rows is cast to DataGridViewRow so LINQ can run on it; each case pairs
                         // one grid with its own predicate, and that predicate decides what
                         // "checked" means for that grid.
-                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(Gr5GhhhvULQ.Rows), new Func<DataGridViewRow, bool>(zfAGY9upU1E))).ToString();
+                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(dataGridView1.Rows), new Func<DataGridViewRow, bool>(IsRowChecked1))).ToString();
                         break;
                     case 1:
-                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(W8ZGhsWwYbs.Rows), new Func<DataGridViewRow, bool>(htMGYLph92d))).ToString();
+                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(dataGridView2.Rows), new Func<DataGridViewRow, bool>(IsRowChecked2))).ToString();
                         break;
                     case 2:
-                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(zUXGhgY3fFK.Rows), new Func<DataGridViewRow, bool>(D5iGYDHHMkj))).ToString();
+                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(dataGridView3.Rows), new Func<DataGridViewRow, bool>(IsRowChecked3))).ToString();
                         break;
                     case 3:
-                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(RjPGhap8KUE.Rows), new Func<DataGridViewRow, bool>(qMAGYVi5vbW))).ToString();
+                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(dataGridView4.Rows), new Func<DataGridViewRow, bool>(IsRowChecked4))).ToString();
                         break;
                     case 4:
-                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(ymnGhdO1DBL.Rows), new Func<DataGridViewRow, bool>(UWFGYRvm0UY))).ToString();
+                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(dataGridView5.Rows), new Func<DataGridViewRow, bool>(IsRowChecked5))).ToString();
                         break;
                     case 5:
-                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(KfSGhFrAGE0.Rows), new Func<DataGridViewRow, bool>(vboGYSyrfBc))).ToString();
+                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(dataGridView6.Rows), new Func<DataGridViewRow, bool>(IsRowChecked6))).ToString();
                         break;
                     case 6:
-                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(pDcG0VIijA9.Rows), new Func<DataGridViewRow, bool>(br9GY1ErtWi))).ToString();
+                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(dataGridView7.Rows), new Func<DataGridViewRow, bool>(IsRowChecked7))).ToString();
                         break;
                     case 7:
-                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(sYVGh1YX5k0.Rows), new Func<DataGridViewRow, bool>(hywGYNUZxkn))).ToString();
+                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(dataGridView9.Rows), new Func<DataGridViewRow, bool>(IsRowChecked8))).ToString();
                         break;
                     case 8:
-                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(hQ6GhSFjR18.Rows), new Func<DataGridViewRow, bool>(UAIGYIPcCA0))).ToString();
+                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(dataGridView10.Rows), new Func<DataGridViewRow, bool>(IsRowChecked9))).ToString();
                         break;
                     case 9:
                         // Index 9 counts the same grid as index 6 but with a different predicate,
                         // so the two counts can differ for the same rows.
-                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(pDcG0VIijA9.Rows), new Func<DataGridViewRow, bool>(Y8FGYlhT7Hq))).ToString();
+                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(dataGridView7.Rows), new Func<DataGridViewRow, bool>(IsRowChecked10))).ToString();
                         break;
                     case 10:
-                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(R0tG0DKjQIK.Rows), new Func<DataGridViewRow, bool>(iODGYUfwjhG))).ToString();
+                        text = Enumerable.Count(Enumerable.Where(Enumerable.Cast<DataGridViewRow>(dataGridView8.Rows), new Func<DataGridViewRow, bool>(IsRowChecked11))).ToString();
                         break;
                 }
             }

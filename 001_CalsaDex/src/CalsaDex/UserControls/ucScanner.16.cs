@@ -22,41 +22,41 @@ namespace CalsaDex.UserControls
             {
                 // The flag is cleared here and again below. Both writes happen before any module
                 // runs, so a cancel left over from an earlier scan cannot stop this one.
-                YAmGMZFbvJc = false;
+                m_isCanceled = false;
                 F0sG0vq74Of.Clear();
                 bool flag = false;
-                YAmGMZFbvJc = false;
+                m_isCanceled = false;
                 // flag2 is the all-scan flag passed to every module call. It is true only for
                 // Module 21, so single-module runs never take the all-scan path.
                 bool flag2 = Module == 21;
                 switch (Module)
                 {
                 case 0:
-                    flag = CheckUserDirectoryThreat(ref Gr5GhhhvULQ, Module, ref tihG0R55uNs, flag2, GetSearchText(Module));
+                    flag = CheckUserDirectoryThreat(ref dataGridView1, Module, ref gridHeader1, flag2, GetSearchText(Module));
                     break;
                 case 1:
-                    flag = CheckUserDirectoryThreat(ref W8ZGhsWwYbs, Module, ref EwLG0SDHIcN, flag2, GetSearchText(Module));
+                    flag = CheckUserDirectoryThreat(ref dataGridView2, Module, ref gridHeader2, flag2, GetSearchText(Module));
                     break;
                 case 2:
-                    flag = CheckUserDirectoryThreat(ref zUXGhgY3fFK, Module, ref yByG01U51Fu, flag2, GetSearchText(Module));
+                    flag = CheckUserDirectoryThreat(ref dataGridView3, Module, ref gridHeader3, flag2, GetSearchText(Module));
                     break;
                 case 3:
-                    flag = CheckUserDirectoryThreat(ref RjPGhap8KUE, Module, ref SOwG0IcAkcq, flag2, GetSearchText(Module));
+                    flag = CheckUserDirectoryThreat(ref dataGridView4, Module, ref gridHeader5, flag2, GetSearchText(Module));
                     break;
                 case 4:
-                    flag = CheckUserDirectoryThreat(ref ymnGhdO1DBL, Module, ref bPTG0lj6vKb, flag2, GetSearchText(Module));
+                    flag = CheckUserDirectoryThreat(ref dataGridView5, Module, ref gridHeader6, flag2, GetSearchText(Module));
                     break;
                 case 5:
-                    flag = CheckUserDirectoryThreat(ref KfSGhFrAGE0, Module, ref uPHG0Uj5iYR, flag2, GetSearchText(Module));
+                    flag = CheckUserDirectoryThreat(ref dataGridView6, Module, ref gridHeader7, flag2, GetSearchText(Module));
                     break;
                 case 6:
                     // Modules 6 and 7 each have two grid and worker pairs, and the checkbox picks
                     // which one runs. The same checkbox picks the matching agent refresh at the
                     // end, so the two choices must stay in step.
-                    flag = ((!Ow1G0Fu3waH.Checked) ? CheckUserDirectoryThreat(ref pDcG0VIijA9, Module, ref O8HG0xtdShY, flag2, GetSearchText(Module)) : CheckUserDirectoryThreat(ref R0tG0DKjQIK, Module, ref P7dG0CAGZkX, flag2, GetSearchText(Module)));
+                    flag = ((!resultTabButton2.Checked) ? CheckUserDirectoryThreat(ref dataGridView7, Module, ref gridHeader12, flag2, GetSearchText(Module)) : CheckUserDirectoryThreat(ref dataGridView8, Module, ref gridHeader13, flag2, GetSearchText(Module)));
                     break;
                 case 7:
-                    flag = ((!vSEGhL8nLL0.Checked) ? CheckUserDirectoryThreat(ref sYVGh1YX5k0, Module, ref JUDG0JWpTtQ, flag2, GetSearchText(Module)) : CheckUserDirectoryThreat(ref hQ6GhSFjR18, Module, ref DO7G0OR9D7S, flag2, GetSearchText(Module)));
+                    flag = ((!resultTabButton1.Checked) ? CheckUserDirectoryThreat(ref dataGridView9, Module, ref gridHeader10, flag2, GetSearchText(Module)) : CheckUserDirectoryThreat(ref dataGridView10, Module, ref gridHeader11, flag2, GetSearchText(Module)));
                     break;
                 // The all-module pass only rescans grids that already have rows (RowCount > 0). A
                 // grid with no rows is skipped, so it keeps its earlier state and writes no new
@@ -66,140 +66,140 @@ namespace CalsaDex.UserControls
                     {
                         // The registry table is fetched through UIThread, so the read happens on
                         // the UI thread before any module uses m_RegTable.
-                        m_RegTable = A0KGMw837gq.GetTable("globalregistry");
+                        m_RegTable = logger.GetTable("globalregistry");
                     });
                     InitializeScanUI(init: true);
-                    if (Gr5GhhhvULQ.RowCount > 0)
+                    if (dataGridView1.RowCount > 0)
                     {
                         this.UIThread(delegate
                         {
-                            Gr5GhhhvULQ.AccessibleDescription = $"Scan Results for {rbut_bpsc.Text}";
+                            dataGridView1.AccessibleDescription = $"Scan Results for {rbut_bpsc.Text}";
                         });
                         this.UIThread(delegate
                         {
-                            Gr5GhhhvULQ.AccessibleName = (Gr5GhhhvULQ.Name = "dgvBPSCAllResult");
+                            dataGridView1.AccessibleName = (dataGridView1.Name = "dgvBPSCAllResult");
                         });
                         // Each branch overwrites flag, so after the all-module pass it holds only
                         // the result of the last module that ran. If no grid has rows, flag stays
                         // false and the whole join and count block below is skipped.
-                        flag = CheckUserDirectoryThreat(ref Gr5GhhhvULQ, 0, ref tihG0R55uNs, flag2, GetSearchText(0));
+                        flag = CheckUserDirectoryThreat(ref dataGridView1, 0, ref gridHeader1, flag2, GetSearchText(0));
                     }
-                    if (W8ZGhsWwYbs.RowCount > 0)
+                    if (dataGridView2.RowCount > 0)
                     {
                         this.UIThread(delegate
                         {
-                            W8ZGhsWwYbs.AccessibleDescription = $"Scan Results for {rbut_bphc.Text}";
+                            dataGridView2.AccessibleDescription = $"Scan Results for {rbut_bphc.Text}";
                         });
                         this.UIThread(delegate
                         {
-                            W8ZGhsWwYbs.AccessibleName = (W8ZGhsWwYbs.Name = "dgvBPHCAllResult");
+                            dataGridView2.AccessibleName = (dataGridView2.Name = "dgvBPHCAllResult");
                         });
-                        flag = CheckUserDirectoryThreat(ref W8ZGhsWwYbs, 1, ref EwLG0SDHIcN, flag2, GetSearchText(1));
+                        flag = CheckUserDirectoryThreat(ref dataGridView2, 1, ref gridHeader2, flag2, GetSearchText(1));
                     }
-                    if (sYVGh1YX5k0.RowCount > 0)
+                    if (dataGridView9.RowCount > 0)
                     {
                         this.UIThread(delegate
                         {
-                            sYVGh1YX5k0.AccessibleDescription = $"Scan Results for {rbut_ftsc.Text}";
+                            dataGridView9.AccessibleDescription = $"Scan Results for {rbut_ftsc.Text}";
                         });
                         this.UIThread(delegate
                         {
-                            sYVGh1YX5k0.AccessibleName = (sYVGh1YX5k0.Name = "dgvFTSCAllResult");
+                            dataGridView9.AccessibleName = (dataGridView9.Name = "dgvFTSCAllResult");
                         });
                         this.UIThread(delegate
                         {
-                            sYVGh1YX5k0.SortColumn(0, ListSortDirection.Ascending);
+                            dataGridView9.SortColumn(0, ListSortDirection.Ascending);
                         });
                         // The share grid (hQ6GhSFjR18) below is also run as module 7, yet its XML
                         // is written under index 8. Module number and report index are separate
                         // here and do not always match.
-                        flag = CheckUserDirectoryThreat(ref sYVGh1YX5k0, 7, ref JUDG0JWpTtQ, flag2, GetSearchText(7));
+                        flag = CheckUserDirectoryThreat(ref dataGridView9, 7, ref gridHeader10, flag2, GetSearchText(7));
                     }
-                    if (hQ6GhSFjR18.RowCount > 0)
+                    if (dataGridView10.RowCount > 0)
                     {
                         this.UIThread(delegate
                         {
-                            hQ6GhSFjR18.AccessibleDescription = $"Scan Results for {rbut_shrsc.Text}";
+                            dataGridView10.AccessibleDescription = $"Scan Results for {rbut_shrsc.Text}";
                         });
                         this.UIThread(delegate
                         {
-                            hQ6GhSFjR18.AccessibleName = (hQ6GhSFjR18.Name = "dgvSHRSCAllResult");
+                            dataGridView10.AccessibleName = (dataGridView10.Name = "dgvSHRSCAllResult");
                         });
                         this.UIThread(delegate
                         {
-                            hQ6GhSFjR18.SortColumn(0, ListSortDirection.Ascending);
+                            dataGridView10.SortColumn(0, ListSortDirection.Ascending);
                         });
-                        flag = CheckUserDirectoryThreat(ref hQ6GhSFjR18, 7, ref DO7G0OR9D7S, flag2, GetSearchText(7));
+                        flag = CheckUserDirectoryThreat(ref dataGridView10, 7, ref gridHeader11, flag2, GetSearchText(7));
                     }
-                    if (pDcG0VIijA9.RowCount > 0)
+                    if (dataGridView7.RowCount > 0)
                     {
                         this.UIThread(delegate
                         {
-                            pDcG0VIijA9.AccessibleDescription = $"Scan Results for {rbut_dphc.Text}";
+                            dataGridView7.AccessibleDescription = $"Scan Results for {rbut_dphc.Text}";
                         });
                         this.UIThread(delegate
                         {
-                            pDcG0VIijA9.AccessibleName = (pDcG0VIijA9.Name = "dgvDPHCAllResult");
+                            dataGridView7.AccessibleName = (dataGridView7.Name = "dgvDPHCAllResult");
                         });
                         this.UIThread(delegate
                         {
-                            pDcG0VIijA9.SortColumn(2, ListSortDirection.Ascending);
+                            dataGridView7.SortColumn(2, ListSortDirection.Ascending);
                         });
                         // The pDcG0VIijA9 grid is sorted on column 2, while the other sorted grids
                         // use column 0.
-                        flag = CheckUserDirectoryThreat(ref pDcG0VIijA9, 6, ref O8HG0xtdShY, flag2, GetSearchText(6));
+                        flag = CheckUserDirectoryThreat(ref dataGridView7, 6, ref gridHeader12, flag2, GetSearchText(6));
                     }
-                    if (R0tG0DKjQIK.RowCount > 0)
+                    if (dataGridView8.RowCount > 0)
                     {
                         this.UIThread(delegate
                         {
-                            R0tG0DKjQIK.AccessibleDescription = $"Scan Results for {rbut_shrhc.Text}";
+                            dataGridView8.AccessibleDescription = $"Scan Results for {rbut_shrhc.Text}";
                         });
                         this.UIThread(delegate
                         {
-                            R0tG0DKjQIK.AccessibleName = (R0tG0DKjQIK.Name = "dgvSHRHCAllResult");
+                            dataGridView8.AccessibleName = (dataGridView8.Name = "dgvSHRHCAllResult");
                         });
                         this.UIThread(delegate
                         {
-                            R0tG0DKjQIK.SortColumn(0, ListSortDirection.Ascending);
+                            dataGridView8.SortColumn(0, ListSortDirection.Ascending);
                         });
-                        flag = CheckUserDirectoryThreat(ref R0tG0DKjQIK, 6, ref P7dG0CAGZkX, flag2, GetSearchText(6));
+                        flag = CheckUserDirectoryThreat(ref dataGridView8, 6, ref gridHeader13, flag2, GetSearchText(6));
                     }
-                    if (RjPGhap8KUE.RowCount > 0)
+                    if (dataGridView4.RowCount > 0)
                     {
                         this.UIThread(delegate
                         {
-                            RjPGhap8KUE.AccessibleDescription = $"Scan Results for {rbut_fnsc.Text}";
+                            dataGridView4.AccessibleDescription = $"Scan Results for {rbut_fnsc.Text}";
                         });
                         this.UIThread(delegate
                         {
-                            RjPGhap8KUE.AccessibleName = (RjPGhap8KUE.Name = "dgvFNSCAllResult");
+                            dataGridView4.AccessibleName = (dataGridView4.Name = "dgvFNSCAllResult");
                         });
-                        flag = CheckUserDirectoryThreat(ref RjPGhap8KUE, 3, ref SOwG0IcAkcq, flag2, GetSearchText(3));
+                        flag = CheckUserDirectoryThreat(ref dataGridView4, 3, ref gridHeader5, flag2, GetSearchText(3));
                     }
-                    if (ymnGhdO1DBL.RowCount > 0)
+                    if (dataGridView5.RowCount > 0)
                     {
                         this.UIThread(delegate
                         {
-                            ymnGhdO1DBL.AccessibleDescription = $"Scan Results for {rbut_fnhc.Text}";
+                            dataGridView5.AccessibleDescription = $"Scan Results for {rbut_fnhc.Text}";
                         });
                         this.UIThread(delegate
                         {
-                            ymnGhdO1DBL.AccessibleName = (ymnGhdO1DBL.Name = "dgvFNHCAllResult");
+                            dataGridView5.AccessibleName = (dataGridView5.Name = "dgvFNHCAllResult");
                         });
-                        flag = CheckUserDirectoryThreat(ref ymnGhdO1DBL, 4, ref bPTG0lj6vKb, flag2, GetSearchText(4));
+                        flag = CheckUserDirectoryThreat(ref dataGridView5, 4, ref gridHeader6, flag2, GetSearchText(4));
                     }
-                    if (KfSGhFrAGE0.RowCount > 0)
+                    if (dataGridView6.RowCount > 0)
                     {
                         this.UIThread(delegate
                         {
-                            KfSGhFrAGE0.AccessibleDescription = $"Scan Results for {rbut_dpsc2.Text}";
+                            dataGridView6.AccessibleDescription = $"Scan Results for {rbut_dpsc2.Text}";
                         });
                         this.UIThread(delegate
                         {
-                            KfSGhFrAGE0.AccessibleName = (KfSGhFrAGE0.Name = "dgvDPSCAllResult");
+                            dataGridView6.AccessibleName = (dataGridView6.Name = "dgvDPSCAllResult");
                         });
-                        flag = CheckUserDirectoryThreat(ref KfSGhFrAGE0, 5, ref uPHG0Uj5iYR, flag2, GetSearchText(5));
+                        flag = CheckUserDirectoryThreat(ref dataGridView6, 5, ref gridHeader7, flag2, GetSearchText(5));
                     }
                     break;
                 }
@@ -212,13 +212,13 @@ namespace CalsaDex.UserControls
                 // message below depends on that flag.
                 for (int i = 0; i <= 7; i++)
                 {
-                    if (YAmGMZFbvJc)
+                    if (m_isCanceled)
                     {
                         break;
                     }
-                    if (XxKGMB1FoSd)
+                    if (m_StopScan)
                     {
-                        YAmGMZFbvJc = true;
+                        m_isCanceled = true;
                         break;
                     }
                     fnUpdateProgressBar(i);
@@ -228,180 +228,180 @@ namespace CalsaDex.UserControls
                 // thread until that worker finishes.
                 if (flag)
                 {
-                    if (tihG0R55uNs != null)
+                    if (gridHeader1 != null)
                     {
                         this.UIThread(delegate
                         {
-                            tihG0R55uNs.Join();
+                            gridHeader1.Join();
                         });
                         this.UIThread(delegate
                         {
-                            tihG0R55uNs = null;
+                            gridHeader1 = null;
                         });
                         this.UIThread(delegate
                         {
                             GC.Collect();
                         });
                     }
-                    if (EwLG0SDHIcN != null)
+                    if (gridHeader2 != null)
                     {
                         this.UIThread(delegate
                         {
-                            EwLG0SDHIcN.Join();
+                            gridHeader2.Join();
                         });
                         this.UIThread(delegate
                         {
-                            EwLG0SDHIcN = null;
+                            gridHeader2 = null;
                         });
                         this.UIThread(delegate
                         {
                             GC.Collect();
                         });
                     }
-                    if (JUDG0JWpTtQ != null)
+                    if (gridHeader10 != null)
                     {
                         this.UIThread(delegate
                         {
-                            JUDG0JWpTtQ.Join();
+                            gridHeader10.Join();
                         });
                         this.UIThread(delegate
                         {
-                            JUDG0JWpTtQ = null;
+                            gridHeader10 = null;
                         });
                         this.UIThread(delegate
                         {
                             GC.Collect();
                         });
                     }
-                    if (DO7G0OR9D7S != null)
+                    if (gridHeader11 != null)
                     {
                         this.UIThread(delegate
                         {
-                            DO7G0OR9D7S.Join();
+                            gridHeader11.Join();
                         });
                         this.UIThread(delegate
                         {
-                            DO7G0OR9D7S = null;
+                            gridHeader11 = null;
                         });
                         this.UIThread(delegate
                         {
                             GC.Collect();
                         });
                     }
-                    if (O8HG0xtdShY != null)
+                    if (gridHeader12 != null)
                     {
                         this.UIThread(delegate
                         {
-                            O8HG0xtdShY.Join();
+                            gridHeader12.Join();
                         });
                         this.UIThread(delegate
                         {
-                            O8HG0xtdShY = null;
+                            gridHeader12 = null;
                         });
                         this.UIThread(delegate
                         {
                             GC.Collect();
                         });
                     }
-                    if (P7dG0CAGZkX != null)
+                    if (gridHeader13 != null)
                     {
                         this.UIThread(delegate
                         {
-                            P7dG0CAGZkX.Join();
+                            gridHeader13.Join();
                         });
                         this.UIThread(delegate
                         {
-                            P7dG0CAGZkX = null;
+                            gridHeader13 = null;
                         });
                         this.UIThread(delegate
                         {
                             GC.Collect();
                         });
                     }
-                    if (yByG01U51Fu != null)
+                    if (gridHeader3 != null)
                     {
                         this.UIThread(delegate
                         {
-                            yByG01U51Fu.Join();
+                            gridHeader3.Join();
                         });
                         this.UIThread(delegate
                         {
-                            yByG01U51Fu = null;
+                            gridHeader3 = null;
                         });
                         this.UIThread(delegate
                         {
                             GC.Collect();
                         });
                     }
-                    if (SOwG0IcAkcq != null)
+                    if (gridHeader5 != null)
                     {
                         this.UIThread(delegate
                         {
-                            SOwG0IcAkcq.Join();
+                            gridHeader5.Join();
                         });
                         this.UIThread(delegate
                         {
-                            SOwG0IcAkcq = null;
+                            gridHeader5 = null;
                         });
                         this.UIThread(delegate
                         {
                             GC.Collect();
                         });
                     }
-                    if (bPTG0lj6vKb != null)
+                    if (gridHeader6 != null)
                     {
                         this.UIThread(delegate
                         {
-                            bPTG0lj6vKb.Join();
+                            gridHeader6.Join();
                         });
                         this.UIThread(delegate
                         {
-                            bPTG0lj6vKb = null;
+                            gridHeader6 = null;
                         });
                         this.UIThread(delegate
                         {
                             GC.Collect();
                         });
                     }
-                    if (uPHG0Uj5iYR != null)
+                    if (gridHeader7 != null)
                     {
                         this.UIThread(delegate
                         {
-                            uPHG0Uj5iYR.Join();
+                            gridHeader7.Join();
                         });
                         this.UIThread(delegate
                         {
-                            uPHG0Uj5iYR = null;
+                            gridHeader7 = null;
                         });
                         this.UIThread(delegate
                         {
                             GC.Collect();
                         });
                     }
-                    if (cG6G0Wm2XLa != null)
+                    if (gridHeader9 != null)
                     {
                         this.UIThread(delegate
                         {
-                            cG6G0Wm2XLa.Join();
+                            gridHeader9.Join();
                         });
                         this.UIThread(delegate
                         {
-                            cG6G0Wm2XLa = null;
+                            gridHeader9 = null;
                         });
                         this.UIThread(delegate
                         {
                             GC.Collect();
                         });
                     }
-                    if (qltG0Nwkwev != null)
+                    if (gridHeader4 != null)
                     {
                         this.UIThread(delegate
                         {
-                            qltG0Nwkwev.Join();
+                            gridHeader4.Join();
                         });
                         this.UIThread(delegate
                         {
-                            qltG0Nwkwev = null;
+                            gridHeader4 = null;
                         });
                         this.UIThread(delegate
                         {
@@ -413,45 +413,45 @@ namespace CalsaDex.UserControls
                     // this count is recorded as excluded. Example: a total of 120 with 95 rows
                     // left gives 25 exclusions and a new total of 95. A null grid adds nothing.
                     int num = 0;
-                    if (Gr5GhhhvULQ != null)
+                    if (dataGridView1 != null)
                     {
-                        num += Gr5GhhhvULQ.Rows.Count;
+                        num += dataGridView1.Rows.Count;
                     }
-                    if (W8ZGhsWwYbs != null)
+                    if (dataGridView2 != null)
                     {
-                        num += W8ZGhsWwYbs.Rows.Count;
+                        num += dataGridView2.Rows.Count;
                     }
-                    if (zUXGhgY3fFK != null)
+                    if (dataGridView3 != null)
                     {
-                        num += zUXGhgY3fFK.Rows.Count;
+                        num += dataGridView3.Rows.Count;
                     }
-                    if (RjPGhap8KUE != null)
+                    if (dataGridView4 != null)
                     {
-                        num += RjPGhap8KUE.Rows.Count;
+                        num += dataGridView4.Rows.Count;
                     }
-                    if (ymnGhdO1DBL != null)
+                    if (dataGridView5 != null)
                     {
-                        num += ymnGhdO1DBL.Rows.Count;
+                        num += dataGridView5.Rows.Count;
                     }
-                    if (KfSGhFrAGE0 != null)
+                    if (dataGridView6 != null)
                     {
-                        num += KfSGhFrAGE0.Rows.Count;
+                        num += dataGridView6.Rows.Count;
                     }
-                    if (sYVGh1YX5k0 != null)
+                    if (dataGridView9 != null)
                     {
-                        num += sYVGh1YX5k0.Rows.Count;
+                        num += dataGridView9.Rows.Count;
                     }
-                    if (hQ6GhSFjR18 != null)
+                    if (dataGridView10 != null)
                     {
-                        num += hQ6GhSFjR18.Rows.Count;
+                        num += dataGridView10.Rows.Count;
                     }
-                    if (pDcG0VIijA9 != null)
+                    if (dataGridView7 != null)
                     {
-                        num += pDcG0VIijA9.Rows.Count;
+                        num += dataGridView7.Rows.Count;
                     }
-                    if (R0tG0DKjQIK != null)
+                    if (dataGridView8 != null)
                     {
-                        num += R0tG0DKjQIK.Rows.Count;
+                        num += dataGridView8.Rows.Count;
                     }
                     // m_ExclusionItemCount must be computed before m_TotalItemCount is
                     // overwritten, because it reads the old total.
@@ -462,7 +462,7 @@ namespace CalsaDex.UserControls
                         // A cancel takes priority over a user abort, so at most one of the two
                         // messages is shown. DoEvents lets pending UI messages run before the
                         // modal box opens.
-                        if (YAmGMZFbvJc)
+                        if (m_isCanceled)
                         {
                             Application.DoEvents();
                             cMessageBox.Show(lang.cResourceManager.LoadString("IDS_SCANCANCELLED"), GlobalApp.ProductNameWithMark, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
@@ -478,7 +478,7 @@ namespace CalsaDex.UserControls
                         // note appended when the cancel flag is set. Only this local string is
                         // changed here.
                         string text = lang.cResourceManager.LoadString("IDS_FINISHED");
-                        if (YAmGMZFbvJc)
+                        if (m_isCanceled)
                         {
                             text += lang.cResourceManager.LoadString("IDS_SCAN_CANCELLED_INFO");
                         }
@@ -489,45 +489,45 @@ namespace CalsaDex.UserControls
                 // a DataSource produces one report, and the cast requires that the DataSource be a
                 // DataTable.
                 WriteScanLOG(Module);
-                if (Gr5GhhhvULQ != null && Gr5GhhhvULQ.DataSource != null)
+                if (dataGridView1 != null && dataGridView1.DataSource != null)
                 {
-                    WriteScanXML(0, (DataTable)Gr5GhhhvULQ.DataSource);
+                    WriteScanXML(0, (DataTable)dataGridView1.DataSource);
                 }
-                if (W8ZGhsWwYbs != null && W8ZGhsWwYbs.DataSource != null)
+                if (dataGridView2 != null && dataGridView2.DataSource != null)
                 {
-                    WriteScanXML(1, (DataTable)W8ZGhsWwYbs.DataSource);
+                    WriteScanXML(1, (DataTable)dataGridView2.DataSource);
                 }
-                if (zUXGhgY3fFK != null && zUXGhgY3fFK.DataSource != null)
+                if (dataGridView3 != null && dataGridView3.DataSource != null)
                 {
-                    WriteScanXML(2, (DataTable)zUXGhgY3fFK.DataSource);
+                    WriteScanXML(2, (DataTable)dataGridView3.DataSource);
                 }
-                if (RjPGhap8KUE != null && RjPGhap8KUE.DataSource != null)
+                if (dataGridView4 != null && dataGridView4.DataSource != null)
                 {
-                    WriteScanXML(3, (DataTable)RjPGhap8KUE.DataSource);
+                    WriteScanXML(3, (DataTable)dataGridView4.DataSource);
                 }
-                if (ymnGhdO1DBL != null && ymnGhdO1DBL.DataSource != null)
+                if (dataGridView5 != null && dataGridView5.DataSource != null)
                 {
-                    WriteScanXML(4, (DataTable)ymnGhdO1DBL.DataSource);
+                    WriteScanXML(4, (DataTable)dataGridView5.DataSource);
                 }
-                if (KfSGhFrAGE0 != null && KfSGhFrAGE0.DataSource != null)
+                if (dataGridView6 != null && dataGridView6.DataSource != null)
                 {
-                    WriteScanXML(5, (DataTable)KfSGhFrAGE0.DataSource);
+                    WriteScanXML(5, (DataTable)dataGridView6.DataSource);
                 }
-                if (sYVGh1YX5k0 != null && sYVGh1YX5k0.DataSource != null)
+                if (dataGridView9 != null && dataGridView9.DataSource != null)
                 {
-                    WriteScanXML(7, (DataTable)sYVGh1YX5k0.DataSource);
+                    WriteScanXML(7, (DataTable)dataGridView9.DataSource);
                 }
-                if (hQ6GhSFjR18 != null && hQ6GhSFjR18.DataSource != null)
+                if (dataGridView10 != null && dataGridView10.DataSource != null)
                 {
-                    WriteScanXML(8, (DataTable)hQ6GhSFjR18.DataSource);
+                    WriteScanXML(8, (DataTable)dataGridView10.DataSource);
                 }
-                if (pDcG0VIijA9 != null && pDcG0VIijA9.DataSource != null)
+                if (dataGridView7 != null && dataGridView7.DataSource != null)
                 {
-                    WriteScanXML(9, (DataTable)pDcG0VIijA9.DataSource);
+                    WriteScanXML(9, (DataTable)dataGridView7.DataSource);
                 }
-                if (R0tG0DKjQIK != null && R0tG0DKjQIK.DataSource != null)
+                if (dataGridView8 != null && dataGridView8.DataSource != null)
                 {
-                    WriteScanXML(10, (DataTable)R0tG0DKjQIK.DataSource);
+                    WriteScanXML(10, (DataTable)dataGridView8.DataSource);
                 }
                 // Only the module that was passed in gets its agent details refreshed. Module 21
                 // matches no case, so an all-module scan refreshes none of them.
@@ -560,7 +560,7 @@ namespace CalsaDex.UserControls
                         break;
                     case 6:
                         {
-                            if (!Ow1G0Fu3waH.Checked)
+                            if (!resultTabButton2.Checked)
                             {
                                 GetDataPathAgent();
                             }
@@ -573,7 +573,7 @@ namespace CalsaDex.UserControls
                         }
                     case 7:
                         {
-                            if (!vSEGhL8nLL0.Checked)
+                            if (!resultTabButton1.Checked)
                             {
                                 GetSHareFolderAgent();
                             }
@@ -590,7 +590,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("[ScanThread] Failed", ex.Message);
+                logger.WriteLog("[ScanThread] Failed", ex.Message);
             }
             // This runs after the try and catch, so the controls are re-enabled even when the scan
             // throws.
@@ -622,7 +622,7 @@ namespace CalsaDex.UserControls
                     });
                     // DiableEnableControls is called directly, not through UIThread, so it runs on
                     // whichever thread calls this method.
-                    RC4GMgTMo6C.DiableEnableControls(val: true);
+                    cGlobal.MainForm.DiableEnableControls(val: true);
                     return;
                 }
                 this.UIThread(delegate
@@ -637,7 +637,7 @@ namespace CalsaDex.UserControls
                 {
                     rbut_bphc.Enabled = true;
                 });
-                RC4GMgTMo6C.DiableEnableControls(val: false);
+                cGlobal.MainForm.DiableEnableControls(val: false);
             }
             catch
             {
@@ -653,12 +653,12 @@ namespace CalsaDex.UserControls
             bool result = true;
             // Seeing XxKGMB1FoSd turns it into the cancelled flag, so every later module call in
             // an all-module pass returns at once.
-            if (XxKGMB1FoSd)
+            if (m_StopScan)
             {
-                YAmGMZFbvJc = true;
+                m_isCanceled = true;
                 return result;
             }
-            if (YAmGMZFbvJc)
+            if (m_isCanceled)
             {
                 return result;
             }

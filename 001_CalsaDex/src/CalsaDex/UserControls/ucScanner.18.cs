@@ -23,28 +23,28 @@ namespace CalsaDex.UserControls
                 switch (tabIndex)
                 {
                     case 0:
-                        grid = Gr5GhhhvULQ;
+                        grid = dataGridView1;
                         break;
                     case 1:
-                        grid = W8ZGhsWwYbs;
+                        grid = dataGridView2;
                         break;
                     case 2:
-                        grid = zUXGhgY3fFK;
+                        grid = dataGridView3;
                         break;
                     case 3:
-                        grid = RjPGhap8KUE;
+                        grid = dataGridView4;
                         break;
                     case 4:
-                        grid = ymnGhdO1DBL;
+                        grid = dataGridView5;
                         break;
                     case 5:
-                        grid = KfSGhFrAGE0;
+                        grid = dataGridView6;
                         break;
                     case 6:
-                        grid = pDcG0VIijA9;
+                        grid = dataGridView7;
                         break;
                     case 7:
-                        grid = sYVGh1YX5k0;
+                        grid = dataGridView9;
                         break;
                 }
 
@@ -57,14 +57,14 @@ namespace CalsaDex.UserControls
 
                 // Once the flag is set every later call returns here, before any filtering or
                 // visibility change is done.
-                if (YAmGMZFbvJc)
+                if (m_isCanceled)
                     return;
 
                 // Setting the flag here makes this call and every later one skip filtering while
                 // it stays set.
-                if (XxKGMB1FoSd)
+                if (m_StopScan)
                 {
-                    YAmGMZFbvJc = true;
+                    m_isCanceled = true;
                     return;
                 }
 
@@ -109,7 +109,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error", ex.Message);
+                logger.WriteLog("Error", ex.Message);
             }
             finally
             {
@@ -264,7 +264,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception ex)
                 {
-                    A0KGMw837gq.WriteLog("TERMS_NOT_FOUND", ex.Message);
+                    logger.WriteLog("TERMS_NOT_FOUND", ex.Message);
                 }
                 finally
                 {
@@ -293,7 +293,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("BUG_REPORT", ex.Message);
+                logger.WriteLog("BUG_REPORT", ex.Message);
             }
         }
 
@@ -315,7 +315,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("WARNING", ex.Message);
+                logger.WriteLog("WARNING", ex.Message);
             }
         }
 
@@ -329,13 +329,13 @@ namespace CalsaDex.UserControls
             {
                 if (item != null)
                 {
-                    this.UIThread(delegate { Gr5GhhhvULQ.Columns[cResourceManager.LoadString("SIC_COLUMN_ALLOWED")].ReadOnly = (bool)frmMain.S70AOHkIfEN.KL3AOCRYfLD; });
-                    this.UIThread(delegate { Gr5GhhhvULQ.Columns[cResourceManager.LoadString("SIC_COLUMN_FILTERED")].Visible = (bool)frmMain.S70AOHkIfEN.KL3AOCRYfLD; });
+                    this.UIThread(delegate { dataGridView1.Columns[cResourceManager.LoadString("SIC_COLUMN_ALLOWED")].ReadOnly = (bool)frmMain.S70AOHkIfEN.KL3AOCRYfLD; });
+                    this.UIThread(delegate { dataGridView1.Columns[cResourceManager.LoadString("SIC_COLUMN_FILTERED")].Visible = (bool)frmMain.S70AOHkIfEN.KL3AOCRYfLD; });
                 }
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Debug", ex.Message);
+                logger.WriteLog("Debug", ex.Message);
             }
         }
 
@@ -354,7 +354,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error", ex.Message);
+                logger.WriteLog("Error", ex.Message);
             }
 
             return isRunning;

@@ -5,10 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ElreTia;
-using ElreTia.cOutlook;
-using ElreTia.cBackup;
 
-using i18n_Lib;
 
 namespace CalsaDex.UserControls
 {
@@ -29,7 +26,7 @@ namespace CalsaDex.UserControls
             try
             {
                 string strPassword;
-                KCPG0zoGqdl = new cScanning();
+                scanning = new cScanning();
                 strPassword = string.Empty;
                 strPassword = GetScanCleanPassword(0);
 
@@ -37,13 +34,13 @@ namespace CalsaDex.UserControls
                 cleanClicked = false;
                 // While tihG0R55uNs reports status 0, a prompting call is refused with a message
                 // and nothing is cleaned.
-                if (i != 21 && showmsg && tihG0R55uNs.GetStatus() == 0)
+                if (i != 21 && showmsg && gridHeader1.GetStatus() == 0)
                 {
                     cMessageBox.Show(lang.cResourceManager.LoadString("allowRCMRtofinish"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
                 else
                 {
-                    if (Gr5GhhhvULQ.Rows.Count > 0)
+                    if (dataGridView1.Rows.Count > 0)
                     {
                         if (i != 21 && showmsg)
                         {
@@ -57,24 +54,24 @@ namespace CalsaDex.UserControls
                         // XxKGMB1FoSd is the stop request read inside the loop. It is cleared on
                         // the UI thread so a request left from an earlier run does not end this
                         // one at once.
-                        this.UIThread(() => { XxKGMB1FoSd = false; });
-                        YAmGMZFbvJc = false;
+                        this.UIThread(() => { m_StopScan = false; });
+                        m_isCanceled = false;
 
                         // The handler is added on every call, so repeated calls on the same object
                         // would each add it once more. Here a new cScanning is made at the start
                         // of each call.
-                        KCPG0zoGqdl.ScanInitialization += Scan_ScanInitialization;
-                        KCPG0zoGqdl.Scan_Start();
+                        scanning.ScanInitialization += Scan_ScanInitialization;
+                        scanning.Scan_Start();
 
                         Application.DoEvents();
 
                         DataTable dtURLList = new DataTable();
-                        if (Gr5GhhhvULQ.DataSource != null)
+                        if (dataGridView1.DataSource != null)
                         {
                             // A copy of the current view is taken so rows can be searched and
                             // deleted without changing the grid's own table while the loop still
                             // reads from the grid.
-                            dtURLList = ((DataTable)Gr5GhhhvULQ.DataSource).DefaultView.ToTable();
+                            dtURLList = ((DataTable)dataGridView1.DataSource).DefaultView.ToTable();
                         }
                         this.UIThread(() => { chkHeader = GetHeaderCheckbox(); });
 
@@ -86,19 +83,19 @@ namespace CalsaDex.UserControls
                         // Counts only ticked rows. It drives the label, not m_TotalItemCount.
                         int cleanedCount = 0;
                         //Clean clicked items
-                        for (int i1 = 0; i1 < Gr5GhhhvULQ.Rows.Count && !YAmGMZFbvJc; i1++)
+                        for (int i1 = 0; i1 < dataGridView1.Rows.Count && !m_isCanceled; i1++)
                         {
                             // A null or unticked check cell is skipped. The loop only reacts to a
                             // stop request when it reaches a ticked row.
-                            if (Gr5GhhhvULQ.Rows[i1].Cells[0].Value != null && (bool)Gr5GhhhvULQ.Rows[i1].Cells[0].Value)
+                            if (dataGridView1.Rows[i1].Cells[0].Value != null && (bool)dataGridView1.Rows[i1].Cells[0].Value)
                             {
-                                if (XxKGMB1FoSd)
+                                if (m_StopScan)
                                 {
-                                    YAmGMZFbvJc = true;
+                                    m_isCanceled = true;
                                     break;
                                 }
                                 cleanClicked = true;
-                                String strURL = Gr5GhhhvULQ.Rows[i1].Cells[1].Value.ToString();
+                                String strURL = dataGridView1.Rows[i1].Cells[1].Value.ToString();
                                 cleanedCount = cleanedCount + 1;
 
                                 this.UIThread(() => { pb_ItemsFound.Visible = true; });
@@ -129,9 +126,9 @@ namespace CalsaDex.UserControls
                                 // XxKGMB1FoSd before the next row.
                                 Application.DoEvents();
 
-                                string SubKey = Convert.ToString(Gr5GhhhvULQ.Columns[3].Name);
-                                string SubKeyValue = Gr5GhhhvULQ.Rows[i1].Cells[3].Value.ToString();
-                                string type = Gr5GhhhvULQ.Rows[i1].Cells[2].Value.ToString();
+                                string SubKey = Convert.ToString(dataGridView1.Columns[3].Name);
+                                string SubKeyValue = dataGridView1.Rows[i1].Cells[3].Value.ToString();
+                                string type = dataGridView1.Rows[i1].Cells[2].Value.ToString();
                                 DataTable dt = new DataTable();
                                 dt = cGlobal.GetScanCleanLog(0);
                                 // Matches log rows where any field equals the item value, with
@@ -147,13 +144,13 @@ namespace CalsaDex.UserControls
 
                                 string strThumb = string.Empty;
                                 string dVersion = string.Empty;
-                                dVersion = Gr5GhhhvULQ.Rows[i1].Cells[5].Value.ToString();
+                                dVersion = dataGridView1.Rows[i1].Cells[5].Value.ToString();
 
-                                if (C37G0HLVFJy == null)
+                                if (internetExplorer == null)
                                 {
-                                    C37G0HLVFJy = new cInternetExplorer();
+                                    internetExplorer = new cInternetExplorer();
                                 }
-                                if (C37G0HLVFJy.IsWin8orUpper())
+                                if (internetExplorer.IsWin8orUpper())
                                 {
                                     if (dVersion == utils.WIN_VERSIONS.WIN8.ToString())
                                     {
@@ -161,12 +158,12 @@ namespace CalsaDex.UserControls
                                         // first row of the copied table, not from the row being
                                         // cleaned.
                                         strThumb = Convert.ToString(dtURLList.Rows[0]["CachedRemoteFileNameColumn"]);
-                                        C37G0HLVFJy.RemoveIE_Win8(strThumb, type, strURL, TMP);
+                                        internetExplorer.RemoveIE_Win8(strThumb, type, strURL, TMP);
                                     }
                                     else
                                     {
                                         strThumb = string.Empty;
-                                        C37G0HLVFJy.RemovePassword_Edge(strURL, type);
+                                        internetExplorer.RemovePassword_Edge(strURL, type);
                                     }
                                 }
                                 else
@@ -175,14 +172,14 @@ namespace CalsaDex.UserControls
                                     // several ticked rows share it.
                                     if (!TempURLList.Contains(strURL))
                                     {
-                                        C37G0HLVFJy.RemoveSavedURL(strURL);
+                                        internetExplorer.RemoveSavedURL(strURL);
 
                                         TempURLList.Add(strURL);
                                     }
                                 }
 
                                 string exp = string.Empty;
-                                if (C37G0HLVFJy.IsWin8orUpper())
+                                if (internetExplorer.IsWin8orUpper())
                                 {
                                     // The filter is built for DataTable.Select. Single quotes are
                                     // doubled so a quote in a URL, type or cache name does not end
@@ -230,7 +227,7 @@ namespace CalsaDex.UserControls
                                 // filter matched.
                                 this.m_TotalItemCount = this.m_TotalItemCount - 1;
 
-                                DelSearchDR(dtURLList, exp, ref m_DeletedItemCount);
+                                PurgeMatchingRows(dtURLList, exp, ref m_DeletedItemCount);
                             }
                         }
                         written = null;
@@ -256,7 +253,7 @@ namespace CalsaDex.UserControls
                         {
                             // A stop request wins over the "deleted" and "nothing found" messages,
                             // even when some items were already cleaned.
-                            if (!YAmGMZFbvJc)
+                            if (!m_isCanceled)
                             {
                                 if (cleanClicked)
                                 {
@@ -274,12 +271,12 @@ namespace CalsaDex.UserControls
                         }
                         // Runs whether the pass finished or was stopped, so the clean log matches
                         // the reloaded grid.
-                        UpdateCleanLog(0, (System.Data.DataTable)Gr5GhhhvULQ.DataSource);
-                        CreateBackupManager(tihG0R55uNs);
+                        UpdateCleanLog(0, (System.Data.DataTable)dataGridView1.DataSource);
+                        CreateBackupManager(gridHeader1);
 
-                        if (tihG0R55uNs != null)
+                        if (gridHeader1 != null)
                         {
-                            this.UIThread(() => { tihG0R55uNs.Show(); });
+                            this.UIThread(() => { gridHeader1.Show(); });
                         }
                     }
                     else
@@ -295,7 +292,7 @@ namespace CalsaDex.UserControls
             catch (Exception ex)
             {
                 // The log entry takes the resource key text as its tag, not the exception type.
-                A0KGMw837gq.WriteLog("MSSTypedURLsNodeRelKey", ex.Message);
+                logger.WriteLog("MSSTypedURLsNodeRelKey", ex.Message);
             }
         }
 

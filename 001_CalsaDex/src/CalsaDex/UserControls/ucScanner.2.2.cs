@@ -41,7 +41,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                m_oLogger.WriteLog("UCScanner.LoadIExplorerInfo", ex.Message);
+                logger.WriteLog("UCScanner.LoadIExplorerInfo", ex.Message);
             }
         }
 
@@ -50,16 +50,16 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                UtilityBox.SetControlPropertyValue(this.label4, "Text", string.Empty);
-                UtilityBox.SetControlPropertyValue(this.progressBar3, "Maximum", (int)oProgressEventArg.MaxLimit);
-                UtilityBox.SetControlPropertyValue(this.progressBar3, "Value", (int)oProgressEventArg.Progress);
+                utility.SetControlPropertyValue(this.lblCurrentFile, "Text", string.Empty);
+                utility.SetControlPropertyValue(this.pbScanProgress, "Maximum", (int)oProgressEventArg.MaxLimit);
+                utility.SetControlPropertyValue(this.pbScanProgress, "Value", (int)oProgressEventArg.Progress);
 
                 // Pumps messages so progress repaints while the scan runs on this thread.
                 System.Windows.Forms.Application.DoEvents();
             }
             catch (Exception ex)
             {
-                m_oLogger.WriteLog("OIExplorer_ShowProgress", ex.Message);
+                logger.WriteLog("OIExplorer_ShowProgress", ex.Message);
             }
 
         }
@@ -79,20 +79,20 @@ namespace CalsaDex.UserControls
                 try
                 {
                     // Switches to tab 0 so the Internet Explorer results are visible.
-                    if (this.mainTab.SelectedIndex != 0)
+                    if (this.tabResults.SelectedIndex != 0)
                     {
-                        this.mainTab.SelectedIndex = 0;
+                        this.tabResults.SelectedIndex = 0;
                     }
 
                     // Reads the DataSource of ieDataGridView, not ieResultDataGridView, and adds
                     // without a null check; a missing source throws and is logged, so the count
                     // and icon are not updated.
-                    DataTable oDataTable = (DataTable)this.ieDataGridView.DataSource;
+                    DataTable oDataTable = (DataTable)this.dataGridView1.DataSource;
                     oDataTable.Rows.Add(collItem);
 
                     this.btnIEResult.SubHeading = string.Format(cResourceManager.LoadString("ReportDetailsLblTxt"), iIndex);
 
-                    this.UpdateAlertTabControl(iIndex);
+                    this.ItemFoundProgressSub(iIndex);
 
                     try
                     {
@@ -100,7 +100,7 @@ namespace CalsaDex.UserControls
                         // failure is ignored.
                         if (Convert.ToInt32(this.btnIEResult.SubHeading) == 1)
                         {
-                            this.SetIEImageProperty(this.ieIcon, false);
+                            this.ShowHideImage(this.ieIcon, false);
                         }
                     }
                     catch { }
@@ -108,7 +108,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception ex)
                 {
-                    m_oLogger.WriteLog("OIExplorer_ItemFoundProgress", ex.Message);
+                    logger.WriteLog("OIExplorer_ItemFoundProgress", ex.Message);
                 }
             }
         }
@@ -121,26 +121,26 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (this.ieResultDataGridView.InvokeRequired)
+                if (this.dataGridView1.InvokeRequired)
                 {
                     // Runs the setup on the grid's owning thread and stops the current call.
-                    this.ieResultDataGridView.Invoke(new MethodInvoker(LoadIEData));
+                    this.dataGridView1.Invoke(new MethodInvoker(LoadIEData));
                     return;
                 }
 
-                if (this.m_oSelectAllIECheckBoxCell == null)
+                if (this.gridHeader1 == null)
                 {
-                    this.m_oSelectAllIECheckBoxCell = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-                    this.m_oSelectAllIECheckBoxCell.yjLozWvOWG(false);
+                    this.gridHeader1 = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
+                    this.gridHeader1.yjLozWvOWG(false);
                 }
 
                 bool isGridHeaderSet = false;
 
                 // The grid counts as set up only if column 0 holds this exact header cell
                 // instance.
-                if (this.ieResultDataGridView.ColumnCount > 0)
+                if (this.dataGridView1.ColumnCount > 0)
                 {
-                    if (this.ieResultDataGridView.Columns[0].HeaderCell == this.m_oSelectAllIECheckBoxCell)
+                    if (this.dataGridView1.Columns[0].HeaderCell == this.gridHeader1)
                     {
                         isGridHeaderSet = true;
                     }
@@ -149,59 +149,59 @@ namespace CalsaDex.UserControls
 
                 if (!isGridHeaderSet)
                 {
-                    this.ieResultDataGridView.Columns.Insert(0, new DataGridViewCheckBoxColumn());
-                    this.ieResultDataGridView.Columns[0].HeaderCell = this.m_oSelectAllIECheckBoxCell;
-                    this.ieResultDataGridView.Columns[0].Width = 25;
-                    this.ieResultDataGridView.Columns[0].Resizable = DataGridViewTriState.False;
+                    this.dataGridView1.Columns.Insert(0, new DataGridViewCheckBoxColumn());
+                    this.dataGridView1.Columns[0].HeaderCell = this.gridHeader1;
+                    this.dataGridView1.Columns[0].Width = 25;
+                    this.dataGridView1.Columns[0].Resizable = DataGridViewTriState.False;
 
 
-                    this.ieResultDataGridView.Columns.Insert(1, new DataGridViewTextBoxColumn());
-                    this.ieResultDataGridView.Columns[1].Name = "Caption";
-                    this.ieResultDataGridView.Columns[1].HeaderText = cResourceManager.LoadString("Caption");
+                    this.dataGridView1.Columns.Insert(1, new DataGridViewTextBoxColumn());
+                    this.dataGridView1.Columns[1].Name = "Caption";
+                    this.dataGridView1.Columns[1].HeaderText = cResourceManager.LoadString("Caption");
 
-                    this.ieResultDataGridView.Columns[1].DataPropertyName = "Caption";
+                    this.dataGridView1.Columns[1].DataPropertyName = "Caption";
 
-                    this.ieResultDataGridView.Columns.Insert(2, new DataGridViewTextBoxColumn());
-                    this.ieResultDataGridView.Columns[2].Name = "Description";
-                    this.ieResultDataGridView.Columns[2].HeaderText = cResourceManager.LoadString("Description");
-                    this.ieResultDataGridView.Columns[2].DataPropertyName = "Description";
+                    this.dataGridView1.Columns.Insert(2, new DataGridViewTextBoxColumn());
+                    this.dataGridView1.Columns[2].Name = "Description";
+                    this.dataGridView1.Columns[2].HeaderText = cResourceManager.LoadString("Description");
+                    this.dataGridView1.Columns[2].DataPropertyName = "Description";
 
-                    this.ieResultDataGridView.Columns.Insert(3, new DataGridViewTextBoxColumn());
-                    this.ieResultDataGridView.Columns[3].Name = "File";
-                    this.ieResultDataGridView.Columns[3].HeaderText = cResourceManager.LoadString("File");
-                    this.ieResultDataGridView.Columns[3].DataPropertyName = "File";
-                    this.ieResultDataGridView.Columns[3].Visible = true;
+                    this.dataGridView1.Columns.Insert(3, new DataGridViewTextBoxColumn());
+                    this.dataGridView1.Columns[3].Name = "File";
+                    this.dataGridView1.Columns[3].HeaderText = cResourceManager.LoadString("File");
+                    this.dataGridView1.Columns[3].DataPropertyName = "File";
+                    this.dataGridView1.Columns[3].Visible = true;
 
-                    this.ieResultDataGridView.Columns.Insert(4, new DataGridViewTextBoxColumn());
-                    this.ieResultDataGridView.Columns[4].Name = "Data";
-                    this.ieResultDataGridView.Columns[4].HeaderText = cResourceManager.LoadString("Data");
-                    this.ieResultDataGridView.Columns[4].DataPropertyName = "Data";
-                    this.ieResultDataGridView.Columns[4].Visible = false;
+                    this.dataGridView1.Columns.Insert(4, new DataGridViewTextBoxColumn());
+                    this.dataGridView1.Columns[4].Name = "Data";
+                    this.dataGridView1.Columns[4].HeaderText = cResourceManager.LoadString("Data");
+                    this.dataGridView1.Columns[4].DataPropertyName = "Data";
+                    this.dataGridView1.Columns[4].Visible = false;
 
-                    this.ieResultDataGridView.Columns.Insert(5, new DataGridViewTextBoxColumn());
-                    this.ieResultDataGridView.Columns[5].HeaderText = cResourceManager.LoadString("Row");
-                    this.ieResultDataGridView.Columns[5].Width = 80;
-                    this.ieResultDataGridView.Columns[5].Resizable = DataGridViewTriState.False;
+                    this.dataGridView1.Columns.Insert(5, new DataGridViewTextBoxColumn());
+                    this.dataGridView1.Columns[5].HeaderText = cResourceManager.LoadString("Row");
+                    this.dataGridView1.Columns[5].Width = 80;
+                    this.dataGridView1.Columns[5].Resizable = DataGridViewTriState.False;
                 }
 
                 // Fixed indexes assume the layout above; a grid with fewer than five columns
                 // throws here and the error is logged.
-                if (this.ieResultDataGridView.Columns.Count > 0)
+                if (this.dataGridView1.Columns.Count > 0)
                 {
-                    this.ieResultDataGridView.Columns[2].Width = 150;
-                    this.ieResultDataGridView.Columns[4].Width =
-                    this.ieResultDataGridView.Columns[3].Width = 150;
-                    this.ieResultDataGridView.Columns[1].Width = 212;
+                    this.dataGridView1.Columns[2].Width = 150;
+                    this.dataGridView1.Columns[4].Width =
+                    this.dataGridView1.Columns[3].Width = 150;
+                    this.dataGridView1.Columns[1].Width = 212;
                 }
 
-                foreach (DataGridViewColumn oDataGridCol in this.ieResultDataGridView.Columns)
+                foreach (DataGridViewColumn oDataGridCol in this.dataGridView1.Columns)
                 {
                     oDataGridCol.SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
             }
             catch (Exception ex)
             {
-                m_oLogger.WriteLog("LoadIEData", ex.Message);
+                logger.WriteLog("LoadIEData", ex.Message);
             }
         }
     }

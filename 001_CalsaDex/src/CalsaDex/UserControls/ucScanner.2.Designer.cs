@@ -14,11 +14,11 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (RC4GMgTMo6C != null)
+                if (cGlobal.MainForm != null)
                 {
-                    if (RC4GMgTMo6C.InvokeRequired)
+                    if (cGlobal.MainForm.InvokeRequired)
                     {
-                        RC4GMgTMo6C.Invoke(new MethodInvoker(EnableDisableButtons_PostScan));
+                        cGlobal.MainForm.Invoke(new MethodInvoker(EnableDisableButtons_PostScan));
                         return;
                     }
                 }
@@ -36,9 +36,9 @@ namespace CalsaDex.UserControls
 
                 btnOperaResult.Enabled = btnChromeResult.Enabled = btnThunderbirdResult.Enabled = btnRegistryResult.Enabled = btnMSOutlookResult.Enabled = btnIEResult.Enabled = btnFirefoxResult.Enabled = btnFileSystemResult.Enabled = true;
 
-                R0tG0DKjQIK.Enabled = pDcG0VIijA9.Enabled = hQ6GhSFjR18.Enabled = sYVGh1YX5k0.Enabled = KfSGhFrAGE0.Enabled = RjPGhap8KUE.Enabled = ymnGhdO1DBL.Enabled = W8ZGhsWwYbs.Enabled = zUXGhgY3fFK.Enabled = Gr5GhhhvULQ.Enabled = true;
-                vSEGhL8nLL0.Enabled = X66GhDgSnZh.Enabled = true;
-                Ow1G0Fu3waH.Enabled = PJGG05PQlV8.Enabled = true;
+                dataGridView8.Enabled = dataGridView7.Enabled = dataGridView10.Enabled = dataGridView9.Enabled = dataGridView6.Enabled = dataGridView4.Enabled = dataGridView5.Enabled = dataGridView2.Enabled = dataGridView3.Enabled = dataGridView1.Enabled = true;
+                resultTabButton1.Enabled = resultTabButton3.Enabled = true;
+                resultTabButton2.Enabled = resultTabButton4.Enabled = true;
                 if (cGlobal.oWhat2Search.ScanOptions.InternetExplorer)
                 {
                     if (Environment.OSVersion.Version.Major == 10)
@@ -201,25 +201,25 @@ namespace CalsaDex.UserControls
 
                 ksqGZBfepyA();
 
-                KfSGhFrAGE0.Visible = RjPGhap8KUE.Visible = ymnGhdO1DBL.Visible = W8ZGhsWwYbs.Visible = zUXGhgY3fFK.Visible = Gr5GhhhvULQ.Visible = true;
-                R0tG0DKjQIK.Enabled = pDcG0VIijA9.Enabled = hQ6GhSFjR18.Enabled = sYVGh1YX5k0.Enabled = KfSGhFrAGE0.Enabled = RjPGhap8KUE.Enabled = ymnGhdO1DBL.Enabled = W8ZGhsWwYbs.Enabled = zUXGhgY3fFK.Enabled = Gr5GhhhvULQ.Enabled = true;
+                dataGridView6.Visible = dataGridView4.Visible = dataGridView5.Visible = dataGridView2.Visible = dataGridView3.Visible = dataGridView1.Visible = true;
+                dataGridView8.Enabled = dataGridView7.Enabled = dataGridView10.Enabled = dataGridView9.Enabled = dataGridView6.Enabled = dataGridView4.Enabled = dataGridView5.Enabled = dataGridView2.Enabled = dataGridView3.Enabled = dataGridView1.Enabled = true;
 
                 // force to refresh grids Auto size change
-                Gr5GhhhvULQ.PerformLayout();
-                zUXGhgY3fFK.PerformLayout();
-                W8ZGhsWwYbs.PerformLayout();
-                ymnGhdO1DBL.PerformLayout();
-                RjPGhap8KUE.PerformLayout();
-                KfSGhFrAGE0.PerformLayout();
-                sYVGh1YX5k0.PerformLayout();
-                hQ6GhSFjR18.PerformLayout();
-                pDcG0VIijA9.PerformLayout();
-                R0tG0DKjQIK.PerformLayout();
+                dataGridView1.PerformLayout();
+                dataGridView3.PerformLayout();
+                dataGridView2.PerformLayout();
+                dataGridView5.PerformLayout();
+                dataGridView4.PerformLayout();
+                dataGridView6.PerformLayout();
+                dataGridView9.PerformLayout();
+                dataGridView10.PerformLayout();
+                dataGridView7.PerformLayout();
+                dataGridView8.PerformLayout();
                 tV6G0XRmtSO.Visible = true;
             }
             catch ( Exception ex )
             {
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(268284), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(268284), ex.Message);
             }
         }
     }

@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CalsaDex.ExceptionHandling;
-using CalsaDex.Forms;
-using CalsaDex.Helpers;
 using CalsaDex.lang;
 using CalsaDex.Properties;
 using Resources = CalsaDex.Properties.Resources;
@@ -54,7 +51,7 @@ namespace CalsaDex.UserControls
 			{
 				// One failing LoadString stops every caption after it, so those controls keep
 				// their designer text. The failure is only logged, never rethrown.
-				LogWriter.WriteLog("dSq7P0lxCaqfFbr9", tttt.Message);
+				logger.WriteLog("dSq7P0lxCaqfFbr9", tttt.Message);
 			}
 		}
 		/// <summary>

@@ -27,7 +27,7 @@ namespace CalsaDex.UserControls
 
                 // The silent item type skips this check, the confirmation and every result
                 // message, so it can run without user interaction.
-                if (Item != (int)AEItemTypes.Scan_Nao_Autorizado && EwLG0SDHIcN.sA7XGV3jxt() == 0)
+                if (Item != (int)AEItemTypes.Scan_Nao_Autorizado && gridHeader2.sA7XGV3jxt() == 0)
                 {
                     // Nothing selected to fix.
                     cMessageBox.Show(cResourceManager.LoadString("ScanNoItemSelectedToFix")
@@ -37,7 +37,7 @@ namespace CalsaDex.UserControls
                     return;
                 }
 
-                if (W8ZGhsWwYbs.Rows.Count > 0)
+                if (dataGridView2.Rows.Count > 0)
                 {
                     if (Item != (int)AEItemTypes.Scan_Nao_Autorizado)
                     {
@@ -57,7 +57,7 @@ namespace CalsaDex.UserControls
                     ControlExtensions.UIThread(this, delegate { ReInitializeScannerUI(); });
                     // Clear the stop flag that is tested in the loop condition, so a stop left
                     // from an earlier run does not end this one before its first row.
-                    YAmGMZFbvJc = false;
+                    m_isCanceled = false;
                     ControlExtensions.UIThread(this, delegate { SetVisibilityForScanInProgressControls(true); });
                     ControlExtensions.UIThread(this, delegate { BtnSetVisibilityForScannerControls(false); });
                     ControlExtensions.UIThread(this, delegate { ShowFixStatusLabel(true); });
@@ -66,25 +66,25 @@ namespace CalsaDex.UserControls
                     Application.DoEvents();
 
                     DataTable dtInconsFixedReport = new DataTable();
-                    if (W8ZGhsWwYbs.DataSource != null)
+                    if (dataGridView2.DataSource != null)
                     {
                         // DefaultView.ToTable copies the rows in the view's current sort and
                         // filter order. The index matching in the loop therefore relies on the
                         // grid showing rows in that same order.
-                        dtInconsFixedReport = ((DataTable)W8ZGhsWwYbs.DataSource).DefaultView.ToTable();
+                        dtInconsFixedReport = ((DataTable)dataGridView2.DataSource).DefaultView.ToTable();
                     }
 
                     // Initialize the FireFox NSS DB interface.
-                    if (wtqG0r6RMoW == null)
+                    if (fireFox == null)
                     {
-                        wtqG0r6RMoW = new cFireFox();
+                        fireFox = new cFireFox();
                     }
 
                     // set the Language Code.
                     if (cGlobalSettings.oScanSettings.CurrentLangSettings != null)
                     {
                         string sLCode = cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
-                        wtqG0r6RMoW.strLanguageCode = sLCode;
+                        fireFox.strLanguageCode = sLCode;
                     }
 
                     // Invoke function to list out all entries in the database
@@ -98,20 +98,20 @@ namespace CalsaDex.UserControls
                     int rCount = 0;
 
                     int rowEvalIter = 0;
-                    for (int rowIndex = 0; rowIndex < W8ZGhsWwYbs.Rows.Count && !YAmGMZFbvJc; rowIndex++)
+                    for (int rowIndex = 0; rowIndex < dataGridView2.Rows.Count && !m_isCanceled; rowIndex++)
                     {
                         // An empty check cell counts as unticked. A non-null value is cast
                         // straight to bool.
-                        if (W8ZGhsWwYbs.Rows[rowIndex].Cells[0].Value != null)
+                        if (dataGridView2.Rows[rowIndex].Cells[0].Value != null)
                         {
-                            if ((bool)W8ZGhsWwYbs.Rows[rowIndex].Cells[0].Value)
+                            if ((bool)dataGridView2.Rows[rowIndex].Cells[0].Value)
                             {
                                 // The stop request is checked only when a ticked row is reached.
                                 // Rows already removed stay removed, and the loop ends with the
                                 // stop flag set so that the cancelled message is shown.
-                                if (XxKGMB1FoSd)
+                                if (m_StopScan)
                                 {
-                                    YAmGMZFbvJc = true;
+                                    m_isCanceled = true;
                                     break;
                                 }
                                 bNotifyScanInconsistency = true;
@@ -146,12 +146,12 @@ namespace CalsaDex.UserControls
                                 // updates and a stop click can set the flag checked above.
                                 Application.DoEvents();
 
-                                string sAP = W8ZGhsWwYbs.Rows[rowIndex].Cells[1].Value.ToString();
-                                string sInc = W8ZGhsWwYbs.Rows[rowIndex].Cells[2].Value.ToString();
+                                string sAP = dataGridView2.Rows[rowIndex].Cells[1].Value.ToString();
+                                string sInc = dataGridView2.Rows[rowIndex].Cells[2].Value.ToString();
                                 // This is the column header name, not a cell value, so every log
                                 // entry in this run gets the same application name.
-                                string sAppNm = Convert.ToString(W8ZGhsWwYbs.Columns[3].Name);
-                                string sAppPath = W8ZGhsWwYbs.Rows[rowIndex].Cells[3].Value.ToString();
+                                string sAppNm = Convert.ToString(dataGridView2.Columns[3].Name);
+                                string sAppPath = dataGridView2.Rows[rowIndex].Cells[3].Value.ToString();
 
                                 // Remove any previously saved scanning records from database.
 
@@ -173,7 +173,7 @@ namespace CalsaDex.UserControls
                                 }
 
                                 // Perform the Fix by calling the Respective DLL functions
-                                if (wtqG0r6RMoW.RemovePassword(sAP, sInc))
+                                if (fireFox.RemovePassword(sAP, sInc))
                                 {
                                     // The report table is a copy of the grid's rows, while the
                                     // grid itself is left untouched during the loop. Each removal
@@ -189,10 +189,10 @@ namespace CalsaDex.UserControls
 
                                     // Guard against the selected count going below zero when more
                                     // removals succeed than it recorded.
-                                    if (EwLG0SDHIcN.sA7XGV3jxt() > 0)
+                                    if (gridHeader2.sA7XGV3jxt() > 0)
                                     {
                                         // Decrement the UI Label for Applications
-                                        Action UIAction_SetAppCount = delegate { EwLG0SDHIcN.Q1RXTitkQZ(EwLG0SDHIcN.sA7XGV3jxt() - 1); };
+                                        Action UIAction_SetAppCount = delegate { gridHeader2.Q1RXTitkQZ(gridHeader2.sA7XGV3jxt() - 1); };
                                         ControlExtensions.UIThread(this, UIAction_SetAppCount);
                                     }
 
@@ -214,7 +214,7 @@ namespace CalsaDex.UserControls
                     // Swap in the copy that holds only the rows that were not removed. This is
                     // done only after the loop, because the loop reads the grid by index and must
                     // not see rows disappear.
-                    ControlExtensions.UIThread(this, delegate { W8ZGhsWwYbs.DataSource = dtInconsFixedReport; });
+                    ControlExtensions.UIThread(this, delegate { dataGridView2.DataSource = dtInconsFixedReport; });
                     FinishFirefoxFix();
 
                     ControlExtensions.UIThread(this, delegate { DeInitializeScannerUI(); });
@@ -228,7 +228,7 @@ namespace CalsaDex.UserControls
                         // A stop takes precedence over the completion message.
                         // bNotifyScanInconsistency is set once any ticked row is reached, even if
                         // its removal then failed.
-                        if (YAmGMZFbvJc)
+                        if (m_isCanceled)
                         {
                             cMessageBox.Show(cResourceManager.LoadString("ScanCancelled_Firefox")
                                 , cGlobal.GetProductName()
@@ -254,13 +254,13 @@ namespace CalsaDex.UserControls
 
                     // This reads the data source set just above, so the labels reflect only the
                     // rows that remain.
-                    this.BindAllLabelsToDataGridView(1, (DataTable)W8ZGhsWwYbs.DataSource);
+                    this.BindAllLabelsToDataGridView(1, (DataTable)dataGridView2.DataSource);
 
-                    this.BtnSetVisibilityForHIPSButtons(EwLG0SDHIcN);
+                    this.BtnSetVisibilityForHIPSButtons(gridHeader2);
 
-                    if (EwLG0SDHIcN != null)
+                    if (gridHeader2 != null)
                     {
-                        UIAction_StartFix = delegate { EwLG0SDHIcN.i6VlTsZrsQn(0); };
+                        UIAction_StartFix = delegate { gridHeader2.i6VlTsZrsQn(0); };
                         ControlExtensions.UIThread(this, UIAction_StartFix);
                     }
                 }
@@ -281,7 +281,7 @@ namespace CalsaDex.UserControls
             {
                 // Any exception ends the run and only its message is logged. No message box is
                 // shown to the user.
-                A0KGMw837gq.WriteLog("ERR_005_24/07/2013 10:35 PM", ex.Message.ToString());
+                logger.WriteLog("ERR_005_24/07/2013 10:35 PM", ex.Message.ToString());
             }
         }
 
@@ -301,7 +301,7 @@ namespace CalsaDex.UserControls
 
                 // The silent item type skips this selection check, the process check, the prompt
                 // and all result messages.
-                if (Item != (int)AEItemTypes.Scan_Nao_Autorizado && JUDG0JWpTtQ.sA7XGV3jxt() == 0)
+                if (Item != (int)AEItemTypes.Scan_Nao_Autorizado && gridHeader10.sA7XGV3jxt() == 0)
                 {
                     // Nothing selected to fix.
                     cMessageBox.Show(cResourceManager.LoadString("ScanNoItemSelectedToFix")
@@ -311,7 +311,7 @@ namespace CalsaDex.UserControls
                     return;
                 }
 
-                if (sYVGh1YX5k0.Rows.Count > 0)
+                if (dataGridView9.Rows.Count > 0)
                 {
                     if (Item != (int)AEItemTypes.Scan_Nao_Autorizado)
                     {
@@ -342,24 +342,24 @@ namespace CalsaDex.UserControls
 
                     ControlExtensions.UIThread(this, delegate { ReInitializeScannerUI(); });
                     // Clear the stop flag from any earlier run before the loop tests it.
-                    YAmGMZFbvJc = false;
+                    m_isCanceled = false;
                     ControlExtensions.UIThread(this, delegate { SetVisibilityForScanInProgressControls(true); });
                     ControlExtensions.UIThread(this, delegate { BtnSetVisibilityForScannerControls(false); });
                     ControlExtensions.UIThread(this, delegate { ShowFixStatusLabel(true); });
                     Application.DoEvents();
 
                     DataTable dtInconsFixedReport = new DataTable();
-                    if (sYVGh1YX5k0.DataSource != null)
+                    if (dataGridView9.DataSource != null)
                     {
                         // Copy in view order. The loop matches copy indices to grid row indices,
                         // which assumes both use the same order.
-                        dtInconsFixedReport = ((DataTable)sYVGh1YX5k0.DataSource).DefaultView.ToTable();
+                        dtInconsFixedReport = ((DataTable)dataGridView9.DataSource).DefaultView.ToTable();
                     }
 
                     // Initialize the Chrome interface.
-                    if (Ej4G0jRZI3Q == null)
+                    if (googleChrome == null)
                     {
-                        Ej4G0jRZI3Q = new cGoogleChrome();
+                        googleChrome = new cGoogleChrome();
                     }
 
 
@@ -373,18 +373,18 @@ namespace CalsaDex.UserControls
 
                     int rowEvalIter = 0;
 
-                    for (int rowIndex = 0; rowIndex < sYVGh1YX5k0.Rows.Count && !YAmGMZFbvJc; rowIndex++)
+                    for (int rowIndex = 0; rowIndex < dataGridView9.Rows.Count && !m_isCanceled; rowIndex++)
                     {
                         // A null check cell is treated as unticked.
-                        if (sYVGh1YX5k0.Rows[rowIndex].Cells[0].Value != null)
+                        if (dataGridView9.Rows[rowIndex].Cells[0].Value != null)
                         {
-                            if ((bool)sYVGh1YX5k0.Rows[rowIndex].Cells[0].Value)
+                            if ((bool)dataGridView9.Rows[rowIndex].Cells[0].Value)
                             {
                                 // A stop ends the loop at the next ticked row. Earlier removals
                                 // are kept.
-                                if (XxKGMB1FoSd)
+                                if (m_StopScan)
                                 {
-                                    YAmGMZFbvJc = true;
+                                    m_isCanceled = true;
                                     break;
                                 }
                                 bNotifyScanInconsistency = true;
@@ -417,11 +417,11 @@ namespace CalsaDex.UserControls
                                 // at the next ticked row.
                                 Application.DoEvents();
 
-                                string sAP = sYVGh1YX5k0.Rows[rowIndex].Cells[1].Value.ToString();
-                                string sInc = sYVGh1YX5k0.Rows[rowIndex].Cells[2].Value.ToString();
+                                string sAP = dataGridView9.Rows[rowIndex].Cells[1].Value.ToString();
+                                string sInc = dataGridView9.Rows[rowIndex].Cells[2].Value.ToString();
                                 // This is a column name, so it is the same for every row.
-                                string sAppNm = Convert.ToString(sYVGh1YX5k0.Columns[3].Name);
-                                string sAppPath = sYVGh1YX5k0.Rows[rowIndex].Cells[3].Value.ToString();
+                                string sAppNm = Convert.ToString(dataGridView9.Columns[3].Name);
+                                string sAppPath = dataGridView9.Rows[rowIndex].Cells[3].Value.ToString();
 
                                 // Remove any previously saved scanning records from database.
 
@@ -444,7 +444,7 @@ namespace CalsaDex.UserControls
                                 }
 
                                 // Perform the Fix by calling the Respective DLL functions
-                                if (Ej4G0jRZI3Q.RemovePassword(sAP, sInc))
+                                if (googleChrome.RemovePassword(sAP, sInc))
                                 {
                                     // Same alignment rule as the Firefox loop: removing at
                                     // rowEvalIter and stepping back keeps later copy rows matched
@@ -455,9 +455,9 @@ namespace CalsaDex.UserControls
                                     m_DeletedItemCount++;
 
                                     // This guard keeps the selected count from going negative.
-                                    if (JUDG0JWpTtQ.sA7XGV3jxt() > 0)
+                                    if (gridHeader10.sA7XGV3jxt() > 0)
                                     {
-                                        JUDG0JWpTtQ.Q1RXTitkQZ(JUDG0JWpTtQ.sA7XGV3jxt() - 1);
+                                        gridHeader10.Q1RXTitkQZ(gridHeader10.sA7XGV3jxt() - 1);
                                     }
 
                                     // Add this to the ScanLog and Db also.
@@ -479,7 +479,7 @@ namespace CalsaDex.UserControls
 
                     // Bind the filtered copy after the loop, so the indexed grid reads inside the
                     // loop are unaffected.
-                    ControlExtensions.UIThread(this, delegate { sYVGh1YX5k0.DataSource = dtInconsFixedReport; });
+                    ControlExtensions.UIThread(this, delegate { dataGridView9.DataSource = dtInconsFixedReport; });
                     FinishChromeFix();
 
                     ControlExtensions.UIThread(this, delegate { DeInitializeScannerUI(); });
@@ -492,7 +492,7 @@ namespace CalsaDex.UserControls
                     {
                         // A stop outranks the completion message. Reaching any ticked row counts
                         // as completed, even if its removal failed.
-                        if (YAmGMZFbvJc)
+                        if (m_isCanceled)
                         {
                             cMessageBox.Show(cResourceManager.LoadString("ScanCancelled_Chrome")
                                 , cGlobal.GetProductName()
@@ -517,14 +517,14 @@ namespace CalsaDex.UserControls
                     }
 
                     // Labels are rebuilt from the data source bound just above.
-                    this.BindAllLabelsToDataGridView((int)AEItemTypes.GoogleChrome, (DataTable)sYVGh1YX5k0.DataSource);
+                    this.BindAllLabelsToDataGridView((int)AEItemTypes.GoogleChrome, (DataTable)dataGridView9.DataSource);
 
                     // Set the visibility of the HIPS buttons.
-                    this.BtnSetVisibilityForHIPSButtons(JUDG0JWpTtQ);
+                    this.BtnSetVisibilityForHIPSButtons(gridHeader10);
 
-                    if (JUDG0JWpTtQ != null)
+                    if (gridHeader10 != null)
                     {
-                        UIAction_StartFix = delegate { JUDG0JWpTtQ.i6VlTsZrsQn(0); };
+                        UIAction_StartFix = delegate { gridHeader10.i6VlTsZrsQn(0); };
                         ControlExtensions.UIThread(this, UIAction_StartFix);
                     }
                 }
@@ -545,7 +545,7 @@ namespace CalsaDex.UserControls
             catch (Exception ex)
             {
                 // Only the exception message is logged. No message box is shown.
-                A0KGMw837gq.WriteLog("ERR_045_24/07/2013 10:35 PM", ex.Message.ToString());
+                logger.WriteLog("ERR_045_24/07/2013 10:35 PM", ex.Message.ToString());
             }
 
         }

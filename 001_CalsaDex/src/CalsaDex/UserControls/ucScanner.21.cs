@@ -27,14 +27,14 @@ namespace CalsaDex.UserControls
                 // check, the confirmation and the closing message. Only the removal itself runs.
                 if (nScanType != 21)
                 {
-                    if (DO7G0OR9D7S.RowCount == 0)
+                    if (gridHeader11.RowCount == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
                     }
                 }
 
-                if (hQ6GhSFjR18.Rows.Count > 0)
+                if (dataGridView10.Rows.Count > 0)
                 {
                     if (nScanType != 21)
                     {
@@ -58,7 +58,7 @@ namespace CalsaDex.UserControls
 
                     // The loop runs only while this is false. It is reset here so that a stop from
                     // an earlier run does not end this one before it starts.
-                    YAmGMZFbvJc = false;
+                    m_isCanceled = false;
 
                     this.UIThread(() => { UI_CleanPasswordModifyEvent(); });
 
@@ -71,14 +71,14 @@ namespace CalsaDex.UserControls
                     // iterated. This keeps Rows.Count and index i stable during the loop. The copy
                     // is bound back to the grid once the loop ends.
                     var dtbScannedItem = new DataTable();
-                    if (hQ6GhSFjR18.DataSource != null)
-                        dtbScannedItem = ((DataTable)hQ6GhSFjR18.DataSource).DefaultView.ToTable();
+                    if (dataGridView10.DataSource != null)
+                        dtbScannedItem = ((DataTable)dataGridView10.DataSource).DefaultView.ToTable();
 
                     #region Create obj(oChrome, log)
 
                     // The instance is created once and reused on later runs.
-                    if (Ej4G0jRZI3Q == null)
-                        Ej4G0jRZI3Q = new cGoogleChrome();
+                    if (googleChrome == null)
+                        googleChrome = new cGoogleChrome();
 
                     this.UIThread(() => { this.Cursor = Cursors.WaitCursor; });
 
@@ -94,19 +94,19 @@ namespace CalsaDex.UserControls
                     // the number of rows removed so far. For example, with rows 1 and 3 checked
                     // and both removed, row 1 is removed at idx 1, and row 3 is then found at idx
                     // 2.
-                    for (int i = 0; i < hQ6GhSFjR18.Rows.Count && YAmGMZFbvJc == false; i++)
+                    for (int i = 0; i < dataGridView10.Rows.Count && m_isCanceled == false; i++)
                     {
                         // A null check cell counts as unchecked. A non-bool value makes the cast
                         // throw, and the error goes to the catch block.
-                        if (hQ6GhSFjR18.Rows[i].Cells[0].Value != null)
+                        if (dataGridView10.Rows[i].Cells[0].Value != null)
                         {
-                            if ((bool)hQ6GhSFjR18.Rows[i].Cells[0].Value == true)
+                            if ((bool)dataGridView10.Rows[i].Cells[0].Value == true)
                             {
                                 // When this is set, the outer flag is set as well, which both ends
                                 // the loop and selects the stWBMB001 message at the end.
-                                if (XxKGMB1FoSd == true)
+                                if (m_StopScan == true)
                                 {
-                                    YAmGMZFbvJc = true;
+                                    m_isCanceled = true;
                                     break;
                                 }
 
@@ -143,11 +143,11 @@ namespace CalsaDex.UserControls
 
                                 // Column 7 holds the id passed to RemoveCreditCard. Column 2 holds
                                 // the name written to the clean log.
-                                var sCardID = hQ6GhSFjR18.Rows[i].Cells[7].Value.ToString();
+                                var sCardID = dataGridView10.Rows[i].Cells[7].Value.ToString();
                                 var sBrowser = lang.cResourceManager.LoadString("stCCRSE001");
-                                var sCardName = hQ6GhSFjR18.Rows[i].Cells[2].Value.ToString();
+                                var sCardName = dataGridView10.Rows[i].Cells[2].Value.ToString();
 
-                                if (Ej4G0jRZI3Q.RemoveCreditCard(sCardID))
+                                if (googleChrome.RemoveCreditCard(sCardID))
                                 {
                                     #region Delete from scanned list
 
@@ -160,8 +160,8 @@ namespace CalsaDex.UserControls
                                     m_DeletedItemCount = m_DeletedItemCount + 1;
 
                                     // Guarded so the count never goes below zero.
-                                    if (DO7G0OR9D7S.RowCount > 0)
-                                        this.UIThread(() => { DO7G0OR9D7S.RowCount = DO7G0OR9D7S.RowCount - 1; });
+                                    if (gridHeader11.RowCount > 0)
+                                        this.UIThread(() => { gridHeader11.RowCount = gridHeader11.RowCount - 1; });
 
                                     var bShow = ShowIECleanLog(sBrowser, sCardName, "Credit card");
                                     m_TotalItemCount = m_TotalItemCount - 1;
@@ -178,7 +178,7 @@ namespace CalsaDex.UserControls
                     sCaller = null;
                     // Rebinding happens after the loop, so the grid shows the surviving rows only
                     // once all removals are done.
-                    this.UIThread(() => { hQ6GhSFjR18.DataSource = dtbScannedItem; });
+                    this.UIThread(() => { dataGridView10.DataSource = dtbScannedItem; });
 
                     RefreshCleanResult();
 
@@ -190,7 +190,7 @@ namespace CalsaDex.UserControls
 
                     if (nScanType != 21)
                     {
-                        if (YAmGMZFbvJc == true)
+                        if (m_isCanceled == true)
                             cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB001"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         else
                         {
@@ -203,13 +203,13 @@ namespace CalsaDex.UserControls
 
                     // Reads the DataSource just rebound above, so the scan result grid receives
                     // the reduced table.
-                    UpdateScanResultGridView(8, (DataTable)hQ6GhSFjR18.DataSource);
+                    UpdateScanResultGridView(8, (DataTable)dataGridView10.DataSource);
 
-                    ENSetScanType(DO7G0OR9D7S);
+                    ENSetScanType(gridHeader11);
 
                     #region Clear uninstalled list
 
-                    if (DO7G0OR9D7S != null)
+                    if (gridHeader11 != null)
                         this.UIThread(() => { UI_ClearDeletedList(); });
 
                     #endregion // Clear uninstalled list
@@ -224,7 +224,7 @@ namespace CalsaDex.UserControls
             {
                 // Every exception ends up here and is only logged, with the caller name captured
                 // at the start.
-                A0KGMw837gq.WriteLog(sCaller, ex.Message);
+                logger.WriteLog(sCaller, ex.Message);
             }
             finally
             {
@@ -244,14 +244,14 @@ namespace CalsaDex.UserControls
                 // Scan type 21 runs without any dialogs, as in the credit card path.
                 if (nScanType != 21)
                 {
-                    if (O8HG0xtdShY.RowCount == 0)
+                    if (gridHeader12.RowCount == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
                     }
                 }
 
-                if (pDcG0VIijA9.Rows.Count > 0)
+                if (dataGridView7.Rows.Count > 0)
                 {
                     if (nScanType != 21)
                     {
@@ -277,7 +277,7 @@ namespace CalsaDex.UserControls
 
                     this.UIThread(() => { UI_CleanPasswordBefore(); });
 
-                    YAmGMZFbvJc = false;
+                    m_isCanceled = false;
 
                     this.UIThread(() => { UI_CleanPasswordModifyEvent(); });
 
@@ -289,13 +289,13 @@ namespace CalsaDex.UserControls
                     // This works on a copy for the same reason as the credit card path: index i
                     // over the grid must stay stable while rows are deleted.
                     var dtbScannedItem = new DataTable();
-                    if (pDcG0VIijA9.DataSource != null)
-                        dtbScannedItem = ((DataTable)pDcG0VIijA9.DataSource).DefaultView.ToTable();
+                    if (dataGridView7.DataSource != null)
+                        dtbScannedItem = ((DataTable)dataGridView7.DataSource).DefaultView.ToTable();
 
                     #region Create obj(oChrome, log)
 
-                    if (CjWGMAV0TVg == null)
-                        CjWGMAV0TVg = new cChrome();
+                    if (m_Opera == null)
+                        m_Opera = new cChrome();
 
                     this.UIThread(() => { this.Cursor = Cursors.WaitCursor; });
 
@@ -308,15 +308,15 @@ namespace CalsaDex.UserControls
                     var idx = 0;
                     // idx tracks the copy and is decremented after each removal, so it stays equal
                     // to i minus the rows removed so far.
-                    for (int i = 0; i < pDcG0VIijA9.Rows.Count && YAmGMZFbvJc == false; i++)
+                    for (int i = 0; i < dataGridView7.Rows.Count && m_isCanceled == false; i++)
                     {
-                        if (pDcG0VIijA9.Rows[i].Cells[0].Value != null)
+                        if (dataGridView7.Rows[i].Cells[0].Value != null)
                         {
-                            if ((bool)pDcG0VIijA9.Rows[i].Cells[0].Value == true)
+                            if ((bool)dataGridView7.Rows[i].Cells[0].Value == true)
                             {
-                                if (XxKGMB1FoSd == true)
+                                if (m_StopScan == true)
                                 {
-                                    YAmGMZFbvJc = true;
+                                    m_isCanceled = true;
                                     break;
                                 }
 
@@ -351,10 +351,10 @@ namespace CalsaDex.UserControls
                                 // passed to RemovePassword. The browser label comes from the
                                 // header name of column 3, while the user name comes from that
                                 // column's cell.
-                                var sProtocol = pDcG0VIijA9.Rows[i].Cells[1].Value.ToString();
-                                var sServer = pDcG0VIijA9.Rows[i].Cells[2].Value.ToString();
-                                var sBrowser = System.Convert.ToString(pDcG0VIijA9.Columns[3].Name);
-                                var sUserName = pDcG0VIijA9.Rows[i].Cells[3].Value.ToString();
+                                var sProtocol = dataGridView7.Rows[i].Cells[1].Value.ToString();
+                                var sServer = dataGridView7.Rows[i].Cells[2].Value.ToString();
+                                var sBrowser = System.Convert.ToString(dataGridView7.Columns[3].Name);
+                                var sUserName = dataGridView7.Rows[i].Cells[3].Value.ToString();
 
                                 #region To create table with cleaned list
 
@@ -376,7 +376,7 @@ namespace CalsaDex.UserControls
 
                                 #endregion // To create table with cleaned list
 
-                                if (CjWGMAV0TVg.RemovePassword(sProtocol, sServer))
+                                if (m_Opera.RemovePassword(sProtocol, sServer))
                                 {
                                     #region Delete from scanned list
 
@@ -388,8 +388,8 @@ namespace CalsaDex.UserControls
                                     m_DeletedItemCount = m_DeletedItemCount + 1;
 
                                     // Guarded so the count never goes below zero.
-                                    if (O8HG0xtdShY.RowCount > 0)
-                                        O8HG0xtdShY.RowCount = O8HG0xtdShY.RowCount - 1;
+                                    if (gridHeader12.RowCount > 0)
+                                        gridHeader12.RowCount = gridHeader12.RowCount - 1;
 
                                     var bShow = ShowIECleanLog(sBrowser, sUserName, "Protocol: " + sProtocol);
                                     m_TotalItemCount = m_TotalItemCount - 1;
@@ -405,7 +405,7 @@ namespace CalsaDex.UserControls
                     nLogID = null;
                     sCaller = null;
                     // Rebound once after the loop finishes.
-                    this.UIThread(() => { pDcG0VIijA9.DataSource = dtbScannedItem; });
+                    this.UIThread(() => { dataGridView7.DataSource = dtbScannedItem; });
 
                     RefreshMultiCleanResult();
 
@@ -417,7 +417,7 @@ namespace CalsaDex.UserControls
 
                     if (nScanType != 21)
                     {
-                        if (YAmGMZFbvJc == true)
+                        if (m_isCanceled == true)
                             cMessageBox.Show(lang.cResourceManager.LoadString("stWBMB001"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         else
                         {
@@ -430,13 +430,13 @@ namespace CalsaDex.UserControls
 
                     // Passes the table rebound above, so the grid gets the rows that were not
                     // removed.
-                    UpdateScanResultGridView(9, (DataTable)pDcG0VIijA9.DataSource);
+                    UpdateScanResultGridView(9, (DataTable)dataGridView7.DataSource);
 
-                    ENSetScanType(O8HG0xtdShY);
+                    ENSetScanType(gridHeader12);
 
                     #region Clear uninstalled list
 
-                    if (O8HG0xtdShY != null)
+                    if (gridHeader12 != null)
                         this.UIThread(() => { UI_ClearDeletedMultiList(); });
 
                     #endregion // Clear uninstalled list
@@ -449,7 +449,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(sCaller, ex.Message);
+                logger.WriteLog(sCaller, ex.Message);
             }
             finally
             {

@@ -119,7 +119,7 @@ namespace CalsaDex.UserControls
                                     // Stopping is only noticed when a ticked row is reached.
                                     // Setting m_isCanceled makes the final report show the
                                     // cancelled message instead of a completion message.
-                                    if (m_isStopped == true)
+                                    if (m_StopScan == true)
                                     {
                                         m_isCanceled = true;
                                         break;
@@ -295,7 +295,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception e)
             {
-                m_Logger.WriteLog("Error_Scanner", e.Message);
+                logger.WriteLog("Error_Scanner", e.Message);
             }
 
         }

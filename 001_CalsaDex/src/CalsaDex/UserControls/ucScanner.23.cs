@@ -66,7 +66,7 @@ namespace CalsaDex.UserControls
                 // With p_IsCalledFromBOX at 21, the run goes ahead even when this check returns 0.
                 if (p_IsCalledFromBOX != 21)
                 {
-                    if (yByG01U51Fu.sA7XGV3jxt() == 0)
+                    if (gridHeader3.sA7XGV3jxt() == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("strPIIValidationFailed"),
                             cGlobal.GetProductName(),
@@ -105,32 +105,32 @@ namespace CalsaDex.UserControls
                     }
 
 
-                    this.UIThread(Q6lGXnnnwEL);
+                    this.UIThread(ShowSelfProtectPanel);
 
 
                     // Only the single file in FilePath is shredded. Directories and subfolders are
                     // left alone, because each row sets its own path.
-                    LeKGMTnwu6D = new cShredder();
-                    LeKGMTnwu6D.ShowShreddingProgress += AMPGBZxgJy0;
-                    LeKGMTnwu6D.DeleteDirectory = false;
-                    LeKGMTnwu6D.DeleteFolders = false;
-                    LeKGMTnwu6D.ProcessSubDirectories = false;
-                    LeKGMTnwu6D.CloseInstance = true;
+                    shredder = new cShredder();
+                    shredder.ShowShreddingProgress += OnShreddingProgress;
+                    shredder.DeleteDirectory = false;
+                    shredder.DeleteFolders = false;
+                    shredder.ProcessSubDirectories = false;
+                    shredder.CloseInstance = true;
 
 
-                    YAmGMZFbvJc = false;
+                    m_isCanceled = false;
 
                     // Store paths must be loaded before any path is queued with AddToRemoveList in
                     // the loop.
                     var oWindowsMail = new cWindowsMail();
                     oWindowsMail.GetStorePaths();
-                    oWindowsMail.oWindowsMailDeleteFromDB.DeleteProgress += HvOGBt6h6mk;
+                    oWindowsMail.oWindowsMailDeleteFromDB.DeleteProgress += OnFileProgress;
 
 
-                    this.UIThread(hZOGXmEk64J);
-                    this.UIThread(g0AGXedCh6X);
-                    this.UIThread(A2yGXdkt22g);
-                    this.UIThread(rZbGXumlvTZ);
+                    this.UIThread(ResetTaskProgress1);
+                    this.UIThread(ClearTaskLabels1);
+                    this.UIThread(SetLastRunText1);
+                    this.UIThread(ShowStatusLabel1);
 
                     Application.DoEvents();
 
@@ -140,10 +140,10 @@ namespace CalsaDex.UserControls
                     // This works on a copy of the view in its current filter and sort order, so
                     // rows removed from dtMayS5 never shift the grid indexes the loop walks. With
                     // no DataSource, the empty table stays in place.
-                    if (zUXGhgY3fFK.DataSource != null)
+                    if (dataGridView3.DataSource != null)
                     {
-                        dtMayS5 = ((DataTable)zUXGhgY3fFK.DataSource).DefaultView.ToTable();
-                        dtMayS5.DefaultView.Sort = ((DataTable)zUXGhgY3fFK.DataSource).DefaultView.Sort;
+                        dtMayS5 = ((DataTable)dataGridView3.DataSource).DefaultView.ToTable();
+                        dtMayS5.DefaultView.Sort = ((DataTable)dataGridView3.DataSource).DefaultView.Sort;
                     }
 
                     var oStopWords = ovZGZ1rDoad(2);
@@ -151,20 +151,20 @@ namespace CalsaDex.UserControls
 
                     // The loop ends at the first pass where YAmGMZFbvJc is true. Unticked rows are
                     // skipped without checking the abort flag XxKGMB1FoSd.
-                    for (int i = 0, iProcessedCount = 0; i < zUXGhgY3fFK.Rows.Count && !YAmGMZFbvJc; i++)
+                    for (int i = 0, iProcessedCount = 0; i < dataGridView3.Rows.Count && !m_isCanceled; i++)
                     {
                         // Pushes the stop state into the shredder before each row, so a stop that
                         // was already requested also halts a shred in progress.
-                        LeKGMTnwu6D.Stop = YAmGMZFbvJc;
+                        shredder.Stop = m_isCanceled;
 
-                        if (zUXGhgY3fFK.Rows[i].Cells[0].Value != null && (bool)zUXGhgY3fFK.Rows[i].Cells[0].Value)
+                        if (dataGridView3.Rows[i].Cells[0].Value != null && (bool)dataGridView3.Rows[i].Cells[0].Value)
                         {
 
                             // Checked only for ticked rows. It turns into YAmGMZFbvJc so that the
                             // summary below reports an abort.
-                            if (XxKGMB1FoSd)
+                            if (m_StopScan)
                             {
-                                YAmGMZFbvJc = true;
+                                m_isCanceled = true;
                                 break;
                             }
 
@@ -176,8 +176,8 @@ namespace CalsaDex.UserControls
 
                             iProcessedCount++;
 
-                            this.UIThread(SKhGXFHlaxw);
-                            this.UIThread(hlSGX5sr78G);
+                            this.UIThread(SetStatusLabelText1);
+                            this.UIThread(ClearNumber1);
 
                             // The panel_SPMay8 layout is shown only when the current language
                             // abbreviation matches one value. Any other language, or no language
@@ -213,8 +213,8 @@ namespace CalsaDex.UserControls
                                 label_CurrProcessing.Text = lang.cResourceManager.LoadString("strCurrentPIIMatch");
                                 // If cell 13 is empty, the label keeps the previous row's text
                                 // instead of being cleared.
-                                label_PIIText.Text = ((zUXGhgY3fFK.Rows[i].Cells[13].Value != null)
-                                    ? zUXGhgY3fFK.Rows[i].Cells[13].Value.ToString()
+                                label_PIIText.Text = ((dataGridView3.Rows[i].Cells[13].Value != null)
+                                    ? dataGridView3.Rows[i].Cells[13].Value.ToString()
                                     : label_PIIText.Text);
                             });
 
@@ -223,25 +223,25 @@ namespace CalsaDex.UserControls
                             // appended only when the folder lacks it, so the separator never
                             // appears twice. A null in either cell throws here, and the outer
                             // catch ends the whole run.
-                            file_path = zUXGhgY3fFK.Rows[i].Cells[11].Value.ToString();
+                            file_path = dataGridView3.Rows[i].Cells[11].Value.ToString();
                             if (!file_path.EndsWith(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 522090487)))
                                 file_path += cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1204842984)) ^ -1204830154);
 
-                            file_path += zUXGhgY3fFK.Rows[i].Cells[6].Value.ToString();
+                            file_path += dataGridView3.Rows[i].Cells[6].Value.ToString();
 
-                            LeKGMTnwu6D.FilePath = file_path;
+                            shredder.FilePath = file_path;
 
-                            file_arg = zUXGhgY3fFK.Rows[i].Cells[11].Value.ToString();
-                            fname = zUXGhgY3fFK.Rows[i].Cells[6].Value.ToString();
-                            fpath = zUXGhgY3fFK.Rows[i].Cells[2].Value.ToString();
-                            SrcId = zUXGhgY3fFK.Rows[i].Cells[3].Value.ToString();
+                            file_arg = dataGridView3.Rows[i].Cells[11].Value.ToString();
+                            fname = dataGridView3.Rows[i].Cells[6].Value.ToString();
+                            fpath = dataGridView3.Rows[i].Cells[2].Value.ToString();
+                            SrcId = dataGridView3.Rows[i].Cells[3].Value.ToString();
 
                             // A file that no longer exists is skipped silently, and the counters
                             // stay unchanged.
-                            if (File.Exists(LeKGMTnwu6D.FilePath))
+                            if (File.Exists(shredder.FilePath))
                             {
 
-                                if (LeKGMTnwu6D.startShredder(cShredExcludeBox.bDeletePdf, null))
+                                if (shredder.startShredder(cShredExcludeBox.bDeletePdf, null))
                                 {
                                     strSearchString = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916276244) +
                                                       fname.Replace(
@@ -266,7 +266,7 @@ namespace CalsaDex.UserControls
                                     // The counts change only when startShredder reports success.
                                     m_TotalItemCount -= 1;
 
-                                    ynBGZJnWlDF(dtMayS5, strSearchString, ref m_DeletedItemCount);
+                                    RemoveMatchingRows(dtMayS5, strSearchString, ref m_DeletedItemCount);
                                 }
 
                             }
@@ -291,12 +291,12 @@ namespace CalsaDex.UserControls
 
                     // The search panels are hidden before the result views are reset, so the user
                     // never sees a half-updated layout.
-                    IewGZgUx948();
+                    UpdateGrid4Actions();
 
-                    this.UIThread(blVGX9ZMQpN);
-                    this.UIThread(hbfGXL8h9UR);
-                    this.UIThread(G7GGXDdXdN5);
-                    this.UIThread(ecpGXV0AyHB);
+                    this.UIThread(HideSelfProtectPanel1);
+                    this.UIThread(ClearLastRun1);
+                    this.UIThread(ClearTaskLabels2);
+                    this.UIThread(HideStatusLabel);
 
 
                     // Success or abort messages appear only if at least one row was ticked.
@@ -307,7 +307,7 @@ namespace CalsaDex.UserControls
                         if (p_IsCalledFromBOX != 21)
                         {
 
-                            if (YAmGMZFbvJc)
+                            if (m_isCanceled)
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString("strValidationAborted"),
                                     cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
@@ -324,7 +324,7 @@ namespace CalsaDex.UserControls
 
                         // The results are rebuilt from the grid's live DataSource, not from the
                         // working copy.
-                        Hy6GZZywOni(2, (DataTable)zUXGhgY3fFK.DataSource);
+                        Hy6GZZywOni(2, (DataTable)dataGridView3.DataSource);
                     }
                     else
                     {
@@ -340,11 +340,11 @@ namespace CalsaDex.UserControls
 
                     // This is called on every path that reaches the end of the branch, whatever
                     // the outcome.
-                    E2kGZxtFRDc(yByG01U51Fu);
+                    SetGridColumnFlags(gridHeader3);
 
-                    if (yByG01U51Fu != null)
+                    if (gridHeader3 != null)
                     {
-                        this.UIThread(VF7GXR1Wgt5);
+                        this.UIThread(DeactivateGridC1);
                     }
 
                     // Flushes the pending UI updates queued through UIThread before returning.
@@ -369,11 +369,11 @@ namespace CalsaDex.UserControls
 
 
 
-                    this.UIThread(WnlGXS0ULNb);
-                    this.UIThread(BaLGX166IxX);
-                    this.UIThread(yEaGXNFZQOh);
-                    this.UIThread(qfeGXIipjhE);
-                    this.UIThread(qtFGXl3Y73y);
+                    this.UIThread(ShowSelfProtectPanel);
+                    this.UIThread(ResetTaskProgress2);
+                    this.UIThread(ClearTaskLabels3);
+                    this.UIThread(SetLastRunText2);
+                    this.UIThread(ShowStatusLabel2);
 
                     Application.DoEvents();
 
@@ -381,37 +381,37 @@ namespace CalsaDex.UserControls
                     // cDBX deletes by the match text and count in cells 13 and 14, not by file
                     // path.
                     var oDBX = new cDBX();
-                    oDBX.UpdateProgress += JtDGBTJy9m6;
+                    oDBX.UpdateProgress += OnOptionalProgress;
 
                     DataTable dtSearchResults = new DataTable();
-                    if (zUXGhgY3fFK.DataSource != null)
-                        dtSearchResults = ((DataTable)zUXGhgY3fFK.DataSource).DefaultView.ToTable();
+                    if (dataGridView3.DataSource != null)
+                        dtSearchResults = ((DataTable)dataGridView3.DataSource).DefaultView.ToTable();
 
-                    this.UIThread(FjAGXU4dI9R);
+                    this.UIThread(ResetTaskProgress3);
 
 
-                    for (int i = 0, iProcessedCount = 0; i < zUXGhgY3fFK.Rows.Count && !YAmGMZFbvJc; i++)
+                    for (int i = 0, iProcessedCount = 0; i < dataGridView3.Rows.Count && !m_isCanceled; i++)
                     {
-                        this.UIThread(Sh5GXEE9N7e);
+                        this.UIThread(SetStatusLabelText2);
 
                         // The row counts toward bIsMainProcCompleted even when cells 13 or 14 are
                         // empty and nothing is deleted.
-                        if (zUXGhgY3fFK.Rows[i].Cells[0].Value != null && (bool)zUXGhgY3fFK.Rows[i].Cells[0].Value)
+                        if (dataGridView3.Rows[i].Cells[0].Value != null && (bool)dataGridView3.Rows[i].Cells[0].Value)
                         { // If cBox checked
 
                             bIsMainProcCompleted = true;
 
-                            if (zUXGhgY3fFK.Rows[i].Cells[13].Value != null &&
-                                zUXGhgY3fFK.Rows[i].Cells[14].Value != null)
+                            if (dataGridView3.Rows[i].Cells[13].Value != null &&
+                                dataGridView3.Rows[i].Cells[14].Value != null)
                             {
 
                                 try
                                 {
                                     // The break leaves the loop from inside the try block. The
                                     // catch does not intercept it.
-                                    if (XxKGMB1FoSd)
+                                    if (m_StopScan)
                                     {
-                                        YAmGMZFbvJc = true;
+                                        m_isCanceled = true;
                                         break;
                                     }
 
@@ -424,19 +424,19 @@ namespace CalsaDex.UserControls
 
                                     this.UIThread(delegate
                                     {
-                                        label_PIIText.Text = ((zUXGhgY3fFK.Rows[i].Cells[13].Value != null)
-                                            ? zUXGhgY3fFK.Rows[i].Cells[13].Value.ToString()
+                                        label_PIIText.Text = ((dataGridView3.Rows[i].Cells[13].Value != null)
+                                            ? dataGridView3.Rows[i].Cells[13].Value.ToString()
                                             : label_PIIText.Text);
                                     });
 
                                     file_arg_picMatch =
-                                        zUXGhgY3fFK.Rows[i].Cells[13].Value.ToString();
+                                        dataGridView3.Rows[i].Cells[13].Value.ToString();
                                     // A non-numeric cell 14 throws here. The inner catch skips
                                     // only this row and moves on.
-                                    objMICount1 = Convert.ToInt32(zUXGhgY3fFK.Rows[i].Cells[14].Value);
+                                    objMICount1 = Convert.ToInt32(dataGridView3.Rows[i].Cells[14].Value);
 
-                                    fpath = zUXGhgY3fFK.Rows[i].Cells[2].Value.ToString();
-                                    SrcId = zUXGhgY3fFK.Rows[i].Cells[3].Value.ToString();
+                                    fpath = dataGridView3.Rows[i].Cells[2].Value.ToString();
+                                    SrcId = dataGridView3.Rows[i].Cells[3].Value.ToString();
 
                                     if (oDBX.Delete(file_arg_picMatch, objMICount1))
                                     {
@@ -454,7 +454,7 @@ namespace CalsaDex.UserControls
                                             true);
                                         // The counts change only when oDBX.Delete reports success.
                                         m_TotalItemCount -= 1;
-                                        ynBGZJnWlDF(dtSearchResults, strSearchString, ref m_DeletedItemCount);
+                                        RemoveMatchingRows(dtSearchResults, strSearchString, ref m_DeletedItemCount);
 
                                     }
                                 }
@@ -483,11 +483,11 @@ namespace CalsaDex.UserControls
 
                     // Resets the views for this branch, the counterpart of IewGZgUx948 in the
                     // newer-OS branch.
-                    ONIGZniK06o();
+                    UpdateGrid4ActionsLegacy();
 
-                    this.UIThread(vBUGXWSQLUD);
-                    this.UIThread(v6gGXJrgmX1);
-                    this.UIThread(nKfGXOlOu1G);
+                    this.UIThread(HideSelfProtectPanel2);
+                    this.UIThread(ClearLastRun2);
+                    this.UIThread(ClearTaskLabels4);
 
 
                     if (bIsMainProcCompleted)
@@ -496,7 +496,7 @@ namespace CalsaDex.UserControls
                         if (p_IsCalledFromBOX != 21)
                         {
 
-                            if (YAmGMZFbvJc)
+                            if (m_isCanceled)
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString("strValidationAborted"),
                                     cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
@@ -511,7 +511,7 @@ namespace CalsaDex.UserControls
 
                         }
 
-                        Hy6GZZywOni(2, (DataTable)zUXGhgY3fFK.DataSource);
+                        Hy6GZZywOni(2, (DataTable)dataGridView3.DataSource);
                     }
                     else
                     {
@@ -527,11 +527,11 @@ namespace CalsaDex.UserControls
 
                     }
 
-                    E2kGZxtFRDc(yByG01U51Fu);
+                    SetGridColumnFlags(gridHeader3);
 
-                    if (yByG01U51Fu != null)
+                    if (gridHeader3 != null)
                     {
-                        this.UIThread(LiOGXxY3iQl);
+                        this.UIThread(DeactivateGridC2);
                     }
 
                     Application.DoEvents();
@@ -545,7 +545,7 @@ namespace CalsaDex.UserControls
             {
                 // Only the exception message is logged. The user sees no dialog, and any panels
                 // already hidden or counters already changed stay as they are.
-                A0KGMw837gq.WriteLog(
+                logger.WriteLog(
                     cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(788179915 + 964235362) ^ 1752666835),
                     ex.Message);
             }

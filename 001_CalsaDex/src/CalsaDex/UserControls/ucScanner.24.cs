@@ -7,13 +7,11 @@ using System.Xml.Serialization;
 using System.Security.Cryptography;
 
 using System.Collections.Generic;
-using ProductInfo;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using cMGCcLTn6CnneXGbCHKn;
 using Newtonsoft.Json;
 using ElreTia;
-using CalsaDex.frm;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Reflection.Emit;
@@ -45,7 +43,7 @@ namespace CalsaDex.UserControls
                 // UI state has to be restored.
                 if (CallerID != 21)
                 {
-                    if (SOwG0IcAkcq.sA7XGV3jxt() == 0)
+                    if (gridHeader5.sA7XGV3jxt() == 0)
                     {
                         cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1475153100)),
                             cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
@@ -62,7 +60,7 @@ namespace CalsaDex.UserControls
                 // The buttons and tool strip stay disabled until the loop ends so a second scan or
                 // delete cannot start over the same grid and Outlook connection.
                 this.UIThread(delegate { StartProgress(); });
-                YAmGMZFbvJc = false;
+                m_isCanceled = false;
                 this.UIThread(delegate { cmdDelete.Enabled = false; });
                 this.UIThread(delegate { cmdScan.Enabled = false; });
                 this.UIThread(delegate { toolStrip1.Enabled = false; });
@@ -71,16 +69,16 @@ namespace CalsaDex.UserControls
                 //
                 // Make a connection if we do not have one already
                 //
-                if (this.KRiG0qgxg2E == null) this.KRiG0qgxg2E = new cOutlook();
+                if (this.outlook == null) this.outlook = new cOutlook();
                 //
                 // Set the delete callback
                 //
-                KRiG0qgxg2E.DeleteProgress += new cOutlook.delDeleteProgress(StatusCallback);
+                outlook.DeleteProgress += new cOutlook.delDeleteProgress(objFileRedact_DeleteProgress);
 
                 // Works on a copy of the grid's current view (filter and sort applied), so log
                 // rows added below do not change the rows being looped over.
                 DataTable dtArchiveInfo = new DataTable();
-                if ( RjPGhap8KUE.DataSource != null ) dtArchiveInfo = ((DataTable)RjPGhap8KUE.DataSource).DefaultView.ToTable();
+                if ( dataGridView4.DataSource != null ) dtArchiveInfo = ((DataTable)dataGridView4.DataSource).DefaultView.ToTable();
 
                 bSelectedItems = false;                    
                 List<string> lstEmailaddrSuccess = new List<string>();
@@ -91,23 +89,23 @@ namespace CalsaDex.UserControls
 
                 // The loop also stops once YAmGMZFbvJc is set; it is cleared before the loop, so
                 // only a cancel seen inside this run ends it early.
-                for( int iRow=0; iRow < RjPGhap8KUE.Rows.Count && !YAmGMZFbvJc; iRow++) 
+                for( int iRow=0; iRow < dataGridView4.Rows.Count && !m_isCanceled; iRow++) 
                 {
                     //
                     // Make sure there is something checked
                     //
-                    if (RjPGhap8KUE.Rows[iRow].Cells[0].Value == null) continue;
+                    if (dataGridView4.Rows[iRow].Cells[0].Value == null) continue;
                     // Column 0 is the check box; an unticked row and one never touched (null
                     // value) are both skipped.
-                    if ( !((bool)RjPGhap8KUE.Rows[iRow].Cells[0].Value)) continue;
+                    if ( !((bool)dataGridView4.Rows[iRow].Cells[0].Value)) continue;
                     //
                     // Check if we have been asked to abort, breakout of the loop if we have to (user)
                     //
-                    if (XxKGMB1FoSd)
+                    if (m_StopScan)
                     {
                         // Setting YAmGMZFbvJc here makes the summary below show the cancelled
                         // message instead of the completed one, and also ends the loop condition.
-                        YAmGMZFbvJc = true;
+                        m_isCanceled = true;
                         break;
                     }
                     //
@@ -129,38 +127,38 @@ namespace CalsaDex.UserControls
                         {
                             // Cell 2 is passed but the format uses only {0} and {1}, so the
                             // address is not shown.
-                            this.UIThread(delegate { lblStatProgress.Text = string.Format("\"{1}\" : {0}", RjPGhap8KUE.Rows[iRow].Cells[5].Value.ToString(), RjPGhap8KUE.Rows[iRow].Cells[1].Value.ToString(), RjPGhap8KUE.Rows[iRow].Cells[2].Value.ToString()); });
+                            this.UIThread(delegate { lblStatProgress.Text = string.Format("\"{1}\" : {0}", dataGridView4.Rows[iRow].Cells[5].Value.ToString(), dataGridView4.Rows[iRow].Cells[1].Value.ToString(), dataGridView4.Rows[iRow].Cells[2].Value.ToString()); });
                         }
                         else
                         {
                             // The two branches below are the same; any language other than the one
                             // matched above gets the German label.
-                            this.UIThread(delegate { lblStatProgress.Text = string.Format("Zu löschen:\"{1}\" : {0}", RjPGhap8KUE.Rows[iRow].Cells[5].Value.ToString(), RjPGhap8KUE.Rows[iRow].Cells[1].Value.ToString()); });
+                            this.UIThread(delegate { lblStatProgress.Text = string.Format("Zu löschen:\"{1}\" : {0}", dataGridView4.Rows[iRow].Cells[5].Value.ToString(), dataGridView4.Rows[iRow].Cells[1].Value.ToString()); });
                         }
                     }
                     else
                     {
-                        this.UIThread(delegate { lblStatProgress.Text = string.Format("Zu löschen:\"{1}\" : {0}", RjPGhap8KUE.Rows[iRow].Cells[5].Value.ToString(), RjPGhap8KUE.Rows[iRow].Cells[1].Value.ToString()); });
+                        this.UIThread(delegate { lblStatProgress.Text = string.Format("Zu löschen:\"{1}\" : {0}", dataGridView4.Rows[iRow].Cells[5].Value.ToString(), dataGridView4.Rows[iRow].Cells[1].Value.ToString()); });
                     }
 
                     this.UIThread(delegate { seconderyProgress.BeginInvoke(new Action(delegate { seconderyProgress.Value = 0; })); });
 
                     // 
                     // Grab the entry from the grid row
-                    string strEntryIndex = RjPGhap8KUE.Rows[iRow].Cells[5].Value.ToString();
-                    string strEntryID = RjPGhap8KUE.Rows[iRow].Cells[6].Value.ToString();
-                    string strEntryStoreID = RjPGhap8KUE.Rows[iRow].Cells[7].Value.ToString();
-                    string[] strNewEmail = { RjPGhap8KUE.Rows[iRow].Cells[2].Value.ToString() };
-                    string strEntryData = RjPGhap8KUE.Rows[iRow].Cells[1].Value.ToString(); // subject 
-                    string strEntryData2 = RjPGhap8KUE.Rows[iRow].Cells[2].Value.ToString(); // email 
+                    string strEntryIndex = dataGridView4.Rows[iRow].Cells[5].Value.ToString();
+                    string strEntryID = dataGridView4.Rows[iRow].Cells[6].Value.ToString();
+                    string strEntryStoreID = dataGridView4.Rows[iRow].Cells[7].Value.ToString();
+                    string[] strNewEmail = { dataGridView4.Rows[iRow].Cells[2].Value.ToString() };
+                    string strEntryData = dataGridView4.Rows[iRow].Cells[1].Value.ToString(); // subject 
+                    string strEntryData2 = dataGridView4.Rows[iRow].Cells[2].Value.ToString(); // email 
 
                     // The key joins row index, entry ID and store ID with a separator, because an
                     // entry ID is only unique within its store.
                     string strUniqueEntryID = strEntryIndex + seper5hQMOLtLf.nQkJ5cZtun8doyv2P5sV() + strEntryID + seper5hQMOLtLf.nQkJ5cZtun8doyv2P5sV() + strEntryStoreID;
                     // Cell 15 holds the attachment name; empty means the whole message is deleted
                     // rather than one attachment.
-                    string strAttachmentName = RjPGhap8KUE.Rows[iRow].Cells[15].Value.ToString();
-                    string strCategory = RjPGhap8KUE.Rows[iRow].Cells[13].Value.ToString();
+                    string strAttachmentName = dataGridView4.Rows[iRow].Cells[15].Value.ToString();
+                    string strCategory = dataGridView4.Rows[iRow].Cells[13].Value.ToString();
                     string strSourceroot = strEntryData2;
                     if (!String.IsNullOrEmpty(strSourceroot))
                     {
@@ -172,7 +170,7 @@ namespace CalsaDex.UserControls
                     // lstEmailaddr holds only the current row's address; it is cleared at the end
                     // of each pass, so DeleteEmail never sees earlier rows.
                     lstEmailaddr.Add(strSourceroot);
-                    bool bResult = KRiG0qgxg2E.DeleteEmail(strEntryIndex, strEntryID, strEntryStoreID, lstEmailaddr, strAttachmentName, cShredExcludeBox.bDeletePdf);
+                    bool bResult = outlook.DeleteEmail(strEntryIndex, strEntryID, strEntryStoreID, lstEmailaddr, strAttachmentName, cShredExcludeBox.bDeletePdf);
                     //
                     // Only log the progress if it was a success
                     //
@@ -243,9 +241,9 @@ namespace CalsaDex.UserControls
                 //
                 // Force clean-up of the Outlook connection
                 //
-                 KRiG0qgxg2E.Logoff();
-                 KRiG0qgxg2E.Dispose();
-                 KRiG0qgxg2E = null;
+                 outlook.Logoff();
+                 outlook.Dispose();
+                 outlook = null;
                  // The forced collection lets leftover COM wrappers for Outlook be released now
                  // rather than later.
                  GC.Collect();
@@ -258,7 +256,7 @@ namespace CalsaDex.UserControls
                 {
                     if (CallerID != 21)
                     {
-                        if (YAmGMZFbvJc)
+                        if (m_isCanceled)
                         {
                             cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(150024)),
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
@@ -271,7 +269,7 @@ namespace CalsaDex.UserControls
                     }
                     // Results are refreshed only when at least one row was processed; with no
                     // selection the grid is left as it was.
-                    UpdateScanResults(3, (DataTable)RjPGhap8KUE.DataSource);
+                    UpdateScanResults(3, (DataTable)dataGridView4.DataSource);
                 }
                 else if (CallerID != 21)
                 {
@@ -279,9 +277,9 @@ namespace CalsaDex.UserControls
                         cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
                 ResetCommandState();
-                UpdateSelectionCounter(SOwG0IcAkcq);
+                UpdateSelectionCounter(gridHeader5);
 
-                if (SOwG0IcAkcq != null)
+                if (gridHeader5 != null)
                     this.UIThread(delegate { RefreshDataGridView(); });
                 System.Windows.Forms.Application.DoEvents();
 
@@ -290,7 +288,7 @@ namespace CalsaDex.UserControls
             {
                 // Any failure is only logged. The buttons disabled above are then not re-enabled
                 // here and the Outlook connection is left open, so the next run reuses it.
-                A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(944177564), ex.Message);
+                logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(944177564), ex.Message);
             }
         }
     }

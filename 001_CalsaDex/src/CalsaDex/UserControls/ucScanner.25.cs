@@ -31,7 +31,7 @@ namespace CalsaDex.UserControls
                 if (MalwareScan != 21)
                 {
                     // With nothing selected the run ends before any shredder is created.
-                    if (bPTG0lj6vKb.sA7XGV3jxt() == 0)
+                    if (gridHeader6.sA7XGV3jxt() == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("msgSelectOneItem"), cGlobal.GetProductName(),
                             cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
@@ -53,16 +53,16 @@ namespace CalsaDex.UserControls
                 
                 // A new shredder is made for every run. It works on single files only, without
                 // folders or subdirectories.
-                LeKGMTnwu6D = new cShredder();
-                LeKGMTnwu6D.ShowShreddingProgress += Shredder_ShowShreddingProgress;
-                LeKGMTnwu6D.DeleteDirectory = false;
-                LeKGMTnwu6D.DeleteFolders = false;
-                LeKGMTnwu6D.ProcessSubDirectories = false;
-                LeKGMTnwu6D.CloseInstance = true;
+                shredder = new cShredder();
+                shredder.ShowShreddingProgress += OnShreddingProgress;
+                shredder.DeleteDirectory = false;
+                shredder.DeleteFolders = false;
+                shredder.ProcessSubDirectories = false;
+                shredder.CloseInstance = true;
 
                 // Clears a stop request left over from a previous run. The loop checks this flag
                 // before each row.
-                YAmGMZFbvJc = false;
+                m_isCanceled = false;
 
                 this.UIThread(() =>
                 {
@@ -83,8 +83,8 @@ namespace CalsaDex.UserControls
                 DataTable dtFinalData = new DataTable();
                 // The copy takes the current view, with its filter and sort. With no data source
                 // an empty table is used and the condition updates match nothing.
-                if (ymnGhdO1DBL.DataSource != null)
-                    dtFinalData = ((DataTable)ymnGhdO1DBL.DataSource).DefaultView.ToTable();
+                if (dataGridView5.DataSource != null)
+                    dtFinalData = ((DataTable)dataGridView5.DataSource).DefaultView.ToTable();
 
                 bool GetExcel = false;
                 List<string> listExcel = new List<string>();
@@ -105,23 +105,23 @@ namespace CalsaDex.UserControls
                 DataRow drStart;
                 // Rows are read by index from the live grid. Cell 0 is the check box, 1 the file
                 // name, 2 the keyword and 5 the full path.
-                while (i < ymnGhdO1DBL.Rows.Count && !YAmGMZFbvJc)
+                while (i < dataGridView5.Rows.Count && !m_isCanceled)
                 {
                     Application.DoEvents();
 
                     // Passes a stop request to the shredder so that a file already being shredded
                     // can stop too.
-                    this.LeKGMTnwu6D.Stop = YAmGMZFbvJc;
+                    this.shredder.Stop = m_isCanceled;
                     // An unset check box cell is null and counts as not selected.
-                    if (ymnGhdO1DBL.Rows[i].Cells[0].Value != null)
+                    if (dataGridView5.Rows[i].Cells[0].Value != null)
                     {
-                        if ((bool)ymnGhdO1DBL.Rows[i].Cells[0].Value)
+                        if ((bool)dataGridView5.Rows[i].Cells[0].Value)
                         {
                             // The loop stops here and the stop flag is set, so the final message
                             // reports a cancelled run.
-                            if (XxKGMB1FoSd)
+                            if (m_StopScan)
                             {
-                                YAmGMZFbvJc = true;
+                                m_isCanceled = true;
                                 break;
                             }
 
@@ -129,9 +129,9 @@ namespace CalsaDex.UserControls
                             // is shown and whether the grid is rebuilt.
                             bPremCred = true;
 
-                            string sFilePath = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString();
-                            LeKGMTnwu6D.FilePath = sFilePath;
-                            if (System.IO.File.Exists(LeKGMTnwu6D.FilePath))
+                            string sFilePath = dataGridView5.Rows[i].Cells[5].Value.ToString();
+                            shredder.FilePath = sFilePath;
+                            if (System.IO.File.Exists(shredder.FilePath))
                             {
                                 FileInfo finfo = new FileInfo(sFilePath);
                                 // Setting Attributes replaces all flags, which clears ReadOnly so
@@ -204,11 +204,11 @@ namespace CalsaDex.UserControls
                                         dgvStart.Visible = true;
                                     });
 
-                                    string sFileName = ymnGhdO1DBL.Rows[i].Cells[1].Value.ToString();
-                                    string imgKey = ymnGhdO1DBL.Rows[i].Cells[2].Value.ToString();
+                                    string sFileName = dataGridView5.Rows[i].Cells[1].Value.ToString();
+                                    string imgKey = dataGridView5.Rows[i].Cells[2].Value.ToString();
                                     var smallimg = new List<string>();
                                     smallimg.Add(imgKey);
-                                    var bSDel = LeKGMTnwu6D.startShredder(cShredExcludeBox.bDeletePdf, smallimg);
+                                    var bSDel = shredder.startShredder(cShredExcludeBox.bDeletePdf, smallimg);
                                     // Only a successful shred updates the result records and
                                     // counts; a failed shred leaves the row and the totals
                                     // untouched.
@@ -314,7 +314,7 @@ namespace CalsaDex.UserControls
                                         // a shredded one.
                                         if (isExcel)
                                         {
-                                            string imgKey = Convert.ToString(ymnGhdO1DBL.Rows[i].Cells[2].Value);
+                                            string imgKey = Convert.ToString(dataGridView5.Rows[i].Cells[2].Value);
 
                                             string sCond = "PATTERN_FILE_NAME LIKE '%"
                                                             + sFilePath.Replace("'", "''") + "%'" + " AND PATTERN_KEYWORD = '"
@@ -376,7 +376,7 @@ namespace CalsaDex.UserControls
                 {
                     if (MalwareScan != 21)
                     {
-                        if (!YAmGMZFbvJc)
+                        if (!m_isCanceled)
                         {
                             cMessageBox.Show(lang.cResourceManager.LoadString("msgDlgUpdate"),
                                             cGlobal.GetProductName(),
@@ -404,7 +404,7 @@ namespace CalsaDex.UserControls
 
                     // The grid is rebuilt from its data source only when at least one row was
                     // handled.
-                    gvStartInit(4, (DataTable)this.ymnGhdO1DBL.DataSource);
+                    gvStartInit(4, (DataTable)this.dataGridView5.DataSource);
                 }
                 else
                 {
@@ -422,15 +422,15 @@ namespace CalsaDex.UserControls
                 // dashboard read them.
                 UpdateScopeTotalCnt();
                 
-                fetchScanDetails(bPTG0lj6vKb);
+                fetchScanDetails(gridHeader6);
 
                 // The dashboard is refreshed on the UI thread because it is a control owned by
                 // another view.
-                if (bPTG0lj6vKb != null)
+                if (gridHeader6 != null)
                 {
                     this.UIThread(() => 
                     {
-                        bPTG0lj6vKb.RefreshDashboard(0, string.Empty);
+                        gridHeader6.RefreshDashboard(0, string.Empty);
                     });
                 }
                 
@@ -440,7 +440,7 @@ namespace CalsaDex.UserControls
             {
                 // Any error ends the run silently. Only the message is logged, so the UI can be
                 // left in its in-run state.
-                A0KGMw837gq.  WriteLog("SupStartScanner", ex.Message);
+                logger.  WriteLog("SupStartScanner", ex.Message);
             }
         }
 
@@ -455,84 +455,84 @@ namespace CalsaDex.UserControls
                 // rows give 8.
                 int iCount = 0;
 
-                if (Gr5GhhhvULQ != null)
+                if (dataGridView1 != null)
                 {
-                    if (Gr5GhhhvULQ.Rows.Count > 0)
+                    if (dataGridView1.Rows.Count > 0)
                     {
-                        iCount = iCount + Gr5GhhhvULQ.Rows.Count;
+                        iCount = iCount + dataGridView1.Rows.Count;
                     }
                 }
 
-                if (W8ZGhsWwYbs != null)
+                if (dataGridView2 != null)
                 {
-                    if (W8ZGhsWwYbs.Rows.Count > 0)
+                    if (dataGridView2.Rows.Count > 0)
                     {
-                        iCount = iCount + W8ZGhsWwYbs.Rows.Count;
+                        iCount = iCount + dataGridView2.Rows.Count;
                     }
                 }
 
-                if (zUXGhgY3fFK != null)
+                if (dataGridView3 != null)
                 {
-                    if (zUXGhgY3fFK.Rows.Count > 0)
+                    if (dataGridView3.Rows.Count > 0)
                     {
-                        iCount = iCount + zUXGhgY3fFK.Rows.Count;
+                        iCount = iCount + dataGridView3.Rows.Count;
                     }
                 }
 
 
-                if (RjPGhap8KUE != null)
+                if (dataGridView4 != null)
                 {
-                    if (RjPGhap8KUE.Rows.Count > 0)
+                    if (dataGridView4.Rows.Count > 0)
                     {
-                        iCount = iCount + RjPGhap8KUE.Rows.Count;
+                        iCount = iCount + dataGridView4.Rows.Count;
                     }
                 }
 
-                if (ymnGhdO1DBL != null)
+                if (dataGridView5 != null)
                 {
-                    if (ymnGhdO1DBL.Rows.Count > 0)
+                    if (dataGridView5.Rows.Count > 0)
                     {
-                        iCount = iCount + ymnGhdO1DBL.Rows.Count;
+                        iCount = iCount + dataGridView5.Rows.Count;
                     }
                 }
 
-                if (KfSGhFrAGE0 != null)
+                if (dataGridView6 != null)
                 {
-                    if (KfSGhFrAGE0.Rows.Count > 0)
+                    if (dataGridView6.Rows.Count > 0)
                     {
-                        iCount = iCount + KfSGhFrAGE0.Rows.Count;
+                        iCount = iCount + dataGridView6.Rows.Count;
                     }
                 }
 
-                if (sYVGh1YX5k0 != null)
+                if (dataGridView9 != null)
                 {
-                    if (sYVGh1YX5k0.Rows.Count > 0)
+                    if (dataGridView9.Rows.Count > 0)
                     {
-                        iCount = iCount + sYVGh1YX5k0.Rows.Count;
+                        iCount = iCount + dataGridView9.Rows.Count;
                     }
                 }
 
-                if (hQ6GhSFjR18 != null)
+                if (dataGridView10 != null)
                 {
-                    if (hQ6GhSFjR18.Rows.Count > 0)
+                    if (dataGridView10.Rows.Count > 0)
                     {
-                        iCount = iCount + hQ6GhSFjR18.Rows.Count;
+                        iCount = iCount + dataGridView10.Rows.Count;
                     }
                 }
 
-                if (pDcG0VIijA9 != null)
+                if (dataGridView7 != null)
                 {
-                    if (pDcG0VIijA9.Rows.Count > 0)
+                    if (dataGridView7.Rows.Count > 0)
                     {
-                        iCount = iCount + pDcG0VIijA9.Rows.Count;
+                        iCount = iCount + dataGridView7.Rows.Count;
                     }
                 }
 
-                if (R0tG0DKjQIK != null)
+                if (dataGridView8 != null)
                 {
-                    if (R0tG0DKjQIK.Rows.Count > 0)
+                    if (dataGridView8.Rows.Count > 0)
                     {
-                        iCount = iCount + R0tG0DKjQIK.Rows.Count;
+                        iCount = iCount + dataGridView8.Rows.Count;
                     }
                 }
 
@@ -541,7 +541,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("UpdateScopeTotalCnt", ex.Message);
+                logger.WriteLog("UpdateScopeTotalCnt", ex.Message);
             }
         }
     }

@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CalsaDex.common;
 using ElreTia;
-using ElreTia.FileShredder;
 using Microsoft.Win32;
-using CalsaDex.bsLib;
 
 namespace CalsaDex.UserControls
 {
@@ -36,7 +33,7 @@ namespace CalsaDex.UserControls
                 // deletion starts.
                 if (status != 21)
                 {
-                    if (uPHG0Uj5iYR.sA7XGV3jxt() == 0)
+                    if (gridHeader7.sA7XGV3jxt() == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-735545536 ^ -735429834)),
                             cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
@@ -55,52 +52,52 @@ namespace CalsaDex.UserControls
 
                 hasDeleted = false;
 
-                this.UIThread(ym6G6pIm6ff);
-                YAmGMZFbvJc = false;
+                this.UIThread(ShowSelfProtectPanel);
+                m_isCanceled = false;
 
-                this.UIThread(rtjG6bkgD1v);
-                this.UIThread(JIkG64YXXAg);
-                this.UIThread(XXKG6yWhEXy);
+                this.UIThread(ResetTaskProgress4);
+                this.UIThread(ClearTaskLabels5);
+                this.UIThread(SetLastRunText3);
 
                 Application.DoEvents();
 
-                if (null == wPOG084VYUv)
+                if (null == registry)
                 {
-                    wPOG084VYUv = new ElreTia.cRegistry();
+                    registry = new ElreTia.cRegistry();
                 }
 
-                wPOG084VYUv.DeleteProgress += new ElreTia.cRegistry.delDeleteProgress(OnRegistryDeleteProgress);
+                registry.DeleteProgress += new ElreTia.cRegistry.delDeleteProgress(OnRegistryDeleteProgress);
 
                 // This works on a copy of the grid's filtered view, so removing records from
                 // registryHits inside the loop cannot shift the grid rows being indexed. If the
                 // grid has no DataSource, an empty table is used instead.
                 System.Data.DataTable registryHits = new System.Data.DataTable();
-                if (null != KfSGhFrAGE0.DataSource)
+                if (null != dataGridView6.DataSource)
                 {
-                    registryHits = ((System.Data.DataTable)KfSGhFrAGE0.DataSource).DefaultView.ToTable();
+                    registryHits = ((System.Data.DataTable)dataGridView6.DataSource).DefaultView.ToTable();
                 }
 
-                this.UIThread(gxFG6Y2ydys);
+                this.UIThread(ShowStatusLabel3);
 
                 string statusSuffix = ovZGZ1rDoad(5);
                 int selectedCount = 0;
 
                 // The loop also ends early once YAmGMZFbvJc is set, either here or from elsewhere
                 // during the DoEvents calls.
-                for (int rowIndex = 0; rowIndex < KfSGhFrAGE0.Rows.Count && !YAmGMZFbvJc; rowIndex++)
+                for (int rowIndex = 0; rowIndex < dataGridView6.Rows.Count && !m_isCanceled; rowIndex++)
                 {
                     // A null checkbox cell counts as unchecked, so the row is skipped rather than
                     // throwing on the bool cast.
                     if (
-                            KfSGhFrAGE0.Rows[rowIndex].Cells[0].Value != null
-                            && (bool)KfSGhFrAGE0.Rows[rowIndex].Cells[0].Value == true
+                            dataGridView6.Rows[rowIndex].Cells[0].Value != null
+                            && (bool)dataGridView6.Rows[rowIndex].Cells[0].Value == true
                         )
                     {
                         // XxKGMB1FoSd is tested only when a checked row is reached. It turns into
                         // YAmGMZFbvJc, which later selects the stopped-early message.
-                        if (XxKGMB1FoSd)
+                        if (m_StopScan)
                         {
-                            YAmGMZFbvJc = true;
+                            m_isCanceled = true;
 
                             break;
                         }
@@ -117,22 +114,22 @@ namespace CalsaDex.UserControls
                         int currentItem;
                         currentItem = selectedCount;
 
-                        this.UIThread(SeMG6KScPYQ);
-                        this.UIThread(y2KG6PEXcJf);
+                        this.UIThread(SetStatusLabelText3);
+                        this.UIThread(ClearNumber2);
 
-                        this.UIThread(() => { addRecord2File(KfSGhFrAGE0.Rows.Count, currentItem); });
+                        this.UIThread(() => { addRecord2File(dataGridView6.Rows.Count, currentItem); });
                         this.UIThread(() => { DisplayToQuarantine(currentItem); });
 
                         // Columns 5, 7, 1 and 2 must be non-null. A null here throws, and the
                         // catch below ends the whole run after only logging.
-                        keyPath = KfSGhFrAGE0.Rows[rowIndex].Cells[5].Value.ToString();
-                        valueName = KfSGhFrAGE0.Rows[rowIndex].Cells[7].Value.ToString();
-                        itemName = KfSGhFrAGE0.Rows[rowIndex].Cells[1].Value.ToString();
-                        itemType = KfSGhFrAGE0.Rows[rowIndex].Cells[2].Value.ToString();
+                        keyPath = dataGridView6.Rows[rowIndex].Cells[5].Value.ToString();
+                        valueName = dataGridView6.Rows[rowIndex].Cells[7].Value.ToString();
+                        itemName = dataGridView6.Rows[rowIndex].Cells[1].Value.ToString();
+                        itemType = dataGridView6.Rows[rowIndex].Cells[2].Value.ToString();
 
                         // The counters and stored records change only when the registry value was
                         // actually deleted. A failed delete leaves the row counted.
-                        if (true == wPOG084VYUv.DeleteValue(keyPath, valueName))
+                        if (true == registry.DeleteValue(keyPath, valueName))
                         {
                             string recordKey = string.Concat(new string[]
                             {
@@ -149,17 +146,17 @@ namespace CalsaDex.UserControls
                             // adjusted for rows that failed.
                             m_TotalItemCount--;
 
-                            ynBGZJnWlDF(registryHits, recordKey, ref m_DeletedItemCount);
+                            RemoveMatchingRows(registryHits, recordKey, ref m_DeletedItemCount);
                         }
                     }
                 }
 
-                XGUGZLqZ7AM();
+                UpdateGrid6Actions();
 
-                this.UIThread(YMaG6oS991n);
-                this.UIThread(LEyG6XutRjC);
-                this.UIThread(g2xG66LKJiR);
-                this.UIThread(ydsG6hobKcn);
+                this.UIThread(HideSelfProtectPanel3);
+                this.UIThread(ClearLastRun3);
+                this.UIThread(ClearTaskLabels6);
+                this.UIThread(HideStatusLabel);
 
                 // The refresh with the grid's original DataSource runs only when something was
                 // selected. Because the table passed is the original, the loop's copy does not
@@ -168,7 +165,7 @@ namespace CalsaDex.UserControls
                 {
                     if (status != 21)
                     {
-                        if (YAmGMZFbvJc)
+                        if (m_isCanceled)
                         {
                             cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223845936)),
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
@@ -182,7 +179,7 @@ namespace CalsaDex.UserControls
                         }
                     }
 
-                    Hy6GZZywOni(5, (System.Data.DataTable)KfSGhFrAGE0.DataSource);
+                    Hy6GZZywOni(5, (System.Data.DataTable)dataGridView6.DataSource);
                 }
                 else
                 {
@@ -194,11 +191,11 @@ namespace CalsaDex.UserControls
                     }
                 }
 
-                E2kGZxtFRDc(uPHG0Uj5iYR);
+                SetGridColumnFlags(gridHeader7);
 
-                if (uPHG0Uj5iYR != null)
+                if (gridHeader7 != null)
                 {
-                    this.UIThread(j6AG60X0fKn);
+                    this.UIThread(DeactivateGridG2);
                 }
 
                 Application.DoEvents();
@@ -207,7 +204,7 @@ namespace CalsaDex.UserControls
             {
                 // Any exception ends the run. The UI steps after the loop, such as the refresh and
                 // the counter display, are then skipped.
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1253318777 ^ -1253052923), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1253318777 ^ -1253052923), ex.Message);
             }
         }
 
@@ -283,7 +280,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672329912), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672329912), ex.Message);
             }
         }
 
@@ -299,7 +296,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223978764), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223978764), ex.Message);
             }
         }
 
@@ -315,7 +312,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1639440134 + 1692548677) ^ 53374235), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1639440134 + 1692548677) ^ 53374235), ex.Message);
             }
         }
 
@@ -331,7 +328,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128658936), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128658936), ex.Message);
             }
         }
 
@@ -351,7 +348,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942304851), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942304851), ex.Message);
             }
         }
 
@@ -369,7 +366,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637017269), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637017269), ex.Message);
             }
         }
 
@@ -422,7 +419,7 @@ namespace CalsaDex.UserControls
                         bool noFilesFound;
                         // Elevation is asked for only when there are file results. On success the
                         // process exits inside CheckElevation.
-                        noFilesFound = ymnGhdO1DBL.RowCount <= 0; if (noFilesFound == false) { CheckElevation(); }
+                        noFilesFound = dataGridView5.RowCount <= 0; if (noFilesFound == false) { CheckElevation(); }
 
                         if (DialogResult.Cancel == cMessageBox.Show(message, cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question))
                         {
@@ -435,7 +432,7 @@ namespace CalsaDex.UserControls
                         // major version is 6 or higher. With no rows, or on an older system, it is
                         // skipped.
                         bool skipProcessCheck;
-                        if (zUXGhgY3fFK.RowCount > 0)
+                        if (dataGridView3.RowCount > 0)
                         {
                             skipProcessCheck = Environment.OSVersion.Version.Major < 6;
                         }
@@ -458,34 +455,34 @@ namespace CalsaDex.UserControls
 
                         // The call's result is ignored here. It is only called for its effect
                         // before the mail step.
-                        if (zUXGhgY3fFK.RowCount > 0 && yByG01U51Fu != null)
+                        if (dataGridView3.RowCount > 0 && gridHeader3 != null)
                         {
-                            yByG01U51Fu.sA7XGV3jxt();
+                            gridHeader3.sA7XGV3jxt();
                         }
 
                         // Each group is processed only if its grid has rows and its count is above
                         // zero. The tab index is switched to the group's page before its handler
                         // runs with status 21, so the handler's own prompts stay silent.
-                        if (RjPGhap8KUE.RowCount > 0 && SOwG0IcAkcq != null && (SOwG0IcAkcq.sA7XGV3jxt() > 0))
+                        if (dataGridView4.RowCount > 0 && gridHeader5 != null && (gridHeader5.sA7XGV3jxt() > 0))
                         {
                             btnMSOutlookResult.Checked = true;
 
-                            dDVGhmSOYyE.SelectedIndex = 3;
+                            tabResults.SelectedIndex = 3;
                             fpTGBbxm8Sj(status);
                         }
 
-                        if (ymnGhdO1DBL.RowCount > 0 &&
-                            bPTG0lj6vKb != null && (bPTG0lj6vKb.sA7XGV3jxt() > 0))
+                        if (dataGridView5.RowCount > 0 &&
+                            gridHeader6 != null && (gridHeader6.sA7XGV3jxt() > 0))
                         {
                             btnFileSystemResult.Checked = true;
-                            dDVGhmSOYyE.SelectedIndex = 4;
+                            tabResults.SelectedIndex = 4;
                             IwYGB43mo9O(status);
                         }
 
-                        if (KfSGhFrAGE0.RowCount > 0 && uPHG0Uj5iYR != null && (uPHG0Uj5iYR.sA7XGV3jxt() > 0))
+                        if (dataGridView6.RowCount > 0 && gridHeader7 != null && (gridHeader7.sA7XGV3jxt() > 0))
                         {
                             btnRegistryResult.Checked = true;
-                            dDVGhmSOYyE.SelectedIndex = 5;
+                            tabResults.SelectedIndex = 5;
                             TQcGByEyhwI(status);
                         }
 
@@ -493,7 +490,7 @@ namespace CalsaDex.UserControls
 
                         // The stopped-early note is added when any of the handlers above set
                         // YAmGMZFbvJc.
-                        if (YAmGMZFbvJc)
+                        if (m_isCanceled)
                         {
                             summary = summary + lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786262145));
                         }
@@ -514,7 +511,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860531802), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860531802), ex.Message);
             }
 
             // This runs after both normal completion and a logged exception, but not after a

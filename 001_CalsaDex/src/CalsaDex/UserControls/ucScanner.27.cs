@@ -70,10 +70,10 @@ namespace CalsaDex.UserControls
                     // The handlers are added on every call and never removed in this method.
                     // Because m_RedactWindowsMail is kept between calls, each later run adds
                     // another copy, and progress events fire once per copy.
-                    m_RedactWindowsMail.RedactProgress += new cWindowsMail.delRedactProgress(m_RedactWindowsMail_RedactProgress);
+                    m_RedactWindowsMail.RedactProgress += new cWindowsMail.delRedactProgress(IxDB_MainReadingProgress);
                     m_RedactWindowsMail.RedactChar = cGlobal.RedactChar;
                     m_RedactWindowsMail.oWindowsMailDeleteFromDB.RedactChar = cGlobal.RedactChar;
-                    m_RedactWindowsMail.oWindowsMailDeleteFromDB.RedactProgress += new cWindowsMailDeleteFromDB.delRedactProgress(oWindowsMailDeleteFromDB_RedactProgress);
+                    m_RedactWindowsMail.oWindowsMailDeleteFromDB.RedactProgress += new cWindowsMailDeleteFromDB.delRedactProgress(IxDBAttachment_MainReadingProgress);
 
                     bool bIsExtractAttachmentFailed = false;
 
@@ -390,7 +390,7 @@ namespace CalsaDex.UserControls
                     l_RedactedDataGridView = new List<int>();
 
                     cDBX _cDBX = new cDBX();
-                    _cDBX.UpdateProgress += new cDBX.delUpdateProgress(_cDBX_UpdateProgress);
+                    _cDBX.UpdateProgress += new cDBX.delUpdateProgress(IxRM_MainReadingProgress);
 
                     DataTable dt = new DataTable();
 
@@ -612,7 +612,7 @@ namespace CalsaDex.UserControls
             {
                 // Only the message is logged. The progress labels are not reset and Outlook is not
                 // closed on this path.
-                cLogFile.WriteLog("RedactItems2", ex.Message);
+                logger.WriteLog("RedactItems2", ex.Message);
             }
         }
     }

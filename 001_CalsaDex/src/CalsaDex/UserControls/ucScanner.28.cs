@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ElreTia;
-using CalsaDex.Dialogs;
-using CalsaDex.Helper;
 
 namespace CalsaDex.UserControls
 {
@@ -53,11 +51,11 @@ namespace CalsaDex.UserControls
 				}
 				// A handler is added on every call and never removed here, so repeated runs on the
 				// same cOutlook instance attach Outlook_RedactProgress more than once.
-				outlook.RedactProgress += new cOutlook.delRedactProgress(Outlook_RedactProgress);
+				outlook.RedactProgress += new cOutlook.delRedactProgress(OnOptionalProgress);
 				outlook.RedactChar = ElreTia.cGlobal.RedactChar;
 				recipients = new List<string>();
 				handledRows = new List<int>();
-				cancelRequested = false;
+				m_isCanceled = false;
 				pbRedact.Value = 0;
 				pbRedact.Maximum = 100;
 				pnlRedactInfo.Visible = false;
@@ -76,7 +74,7 @@ namespace CalsaDex.UserControls
 					results = ((DataTable)dgvResults.DataSource).DefaultView.ToTable();
 				}
 				int itemNumber = 0;
-				for (int rowIndex = 0; rowIndex < dgvResults.Rows.Count && !cancelRequested; rowIndex++)
+				for (int rowIndex = 0; rowIndex < dgvResults.Rows.Count && !m_isCanceled; rowIndex++)
 				{
 					DataGridViewRow row = dgvResults.Rows[rowIndex];
 					// Column 0 is the selection check box; a null value counts as unchecked.
@@ -356,7 +354,7 @@ namespace CalsaDex.UserControls
 				{
 					if (callerId != 21)
 					{
-						if (!cancelRequested)
+						if (!m_isCanceled)
 						{
 							cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002335535)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						}

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using CyneDex;
 using System.Windows.Forms;
 using ElreTia;
 using AdvancedIdentityProtector;
@@ -60,13 +59,13 @@ namespace CalsaDex.UserControls
 				
 				// A fresh updater is created each run so a handler or file path from a previous
 				// run does not carry over.
-				_ContentUpdater = new cContentUpdater();
-				_ContentUpdater.UpdateProgress += cContentUpdaterUpdateProgress;
-				_ContentUpdater.RedactChar = cGlobal.RedactChar;
+				contentUpdater = new cContentUpdater();
+				contentUpdater.UpdateProgress += FileSystemScan_MainReadingProgress;
+				contentUpdater.RedactChar = cGlobal.RedactChar;
 
 				affectedFileList = new List<string>();
 				affectedRowIndexList = new List<int>();
-				Stop = false;
+				m_isCanceled = false;
 
 				progressBar1.Value = 0;
 				progressBar1.Maximum = 100;
@@ -101,10 +100,10 @@ namespace CalsaDex.UserControls
 
 				// The loop walks every grid row, not only selected ones; Stop is read on each
 				// pass, so a cancel takes effect between rows, never in the middle of a file.
-				while (i < dataGridView1.Rows.Count && !Stop)
+				while (i < dataGridView1.Rows.Count && !m_isCanceled)
 				{
 					Application.DoEvents();
-					_ContentUpdater.Stop = Stop;
+					contentUpdater.Stop = m_isCanceled;
 
 					if (dataGridView1.Rows[i].Cells[0].Value != null && Convert.ToBoolean(dataGridView1.Rows[i].Cells[0].Value))
 					{
@@ -256,9 +255,9 @@ namespace CalsaDex.UserControls
 													redaction_succeeded = rtf.Redact();
 													break;
 												default:
-													_ContentUpdater.FilePathName = strFilePathName;
-													_ContentUpdater.MaxIdentitiesCount = identitiesCount;
-													redaction_succeeded = _ContentUpdater.Update(affectedFileList);
+													contentUpdater.FilePathName = strFilePathName;
+													contentUpdater.MaxIdentitiesCount = identitiesCount;
+													redaction_succeeded = contentUpdater.Update(affectedFileList);
 													break;
 											}
 
@@ -413,7 +412,7 @@ namespace CalsaDex.UserControls
 				{
 					if (pTaskID != 21)
 					{
-						if (!Stop)
+						if (!m_isCanceled)
 						{
 							if (bFileIsReadOnly)
 							{

@@ -24,88 +24,88 @@ namespace CalsaDex.UserControls
             try
             {
                 // To detect the values
-                if (Gr5GhhhvULQ.Rows.Count > 0)
+                if (dataGridView1.Rows.Count > 0)
                 {
-                    iEnableScanResult = Gr5GhhhvULQ.Rows.Count;
+                    iEnableScanResult = dataGridView1.Rows.Count;
                     iTabSelect = 0;
                 }
 
-                if (W8ZGhsWwYbs.Rows.Count > 0)
+                if (dataGridView2.Rows.Count > 0)
                 {
-                    if (W8ZGhsWwYbs.Rows.Count > iEnableScanResult)
+                    if (dataGridView2.Rows.Count > iEnableScanResult)
                     {
-                        iEnableScanResult = W8ZGhsWwYbs.Rows.Count;
+                        iEnableScanResult = dataGridView2.Rows.Count;
                         iTabSelect = 1;
                     }
                 }
 
                 // ------------------------------------------------ Chrome Result
  
-                if (sYVGh1YX5k0.Rows.Count > 0 || hQ6GhSFjR18.RowCount > 0)
+                if (dataGridView9.Rows.Count > 0 || dataGridView10.RowCount > 0)
                 {
-                    if (sYVGh1YX5k0.Rows.Count > iEnableScanResult || hQ6GhSFjR18.RowCount > iEnableScanResult)
+                    if (dataGridView9.Rows.Count > iEnableScanResult || dataGridView10.RowCount > iEnableScanResult)
                      {
-                        iEnableScanResult = sYVGh1YX5k0.Rows.Count + hQ6GhSFjR18.RowCount;
+                        iEnableScanResult = dataGridView9.Rows.Count + dataGridView10.RowCount;
                         iTabSelect = 7;
 
-                        if (sYVGh1YX5k0.RowCount == 0 && hQ6GhSFjR18.RowCount > 0)
+                        if (dataGridView9.RowCount == 0 && dataGridView10.RowCount > 0)
                         {
-                            hQ6GhSFjR18.Visible = true;
-                            vSEGhL8nLL0.Checked = true;
+                            dataGridView10.Visible = true;
+                            resultTabButton1.Checked = true;
                         }
                         else
                         {
-                            hQ6GhSFjR18.Visible = false;
-                            X66GhDgSnZh.Checked = true;
+                            dataGridView10.Visible = false;
+                            resultTabButton3.Checked = true;
                         }
                      }
                 }
 
                 // ------------------------------------------------ Opera
 
-                if (pDcG0VIijA9.Rows.Count > 0 || R0tG0DKjQIK.RowCount > 0)
+                if (dataGridView7.Rows.Count > 0 || dataGridView8.RowCount > 0)
                 {
-                    if (pDcG0VIijA9.Rows.Count > iEnableScanResult || R0tG0DKjQIK.RowCount > iEnableScanResult)
+                    if (dataGridView7.Rows.Count > iEnableScanResult || dataGridView8.RowCount > iEnableScanResult)
                     {
-                        iEnableScanResult = pDcG0VIijA9.Rows.Count + R0tG0DKjQIK.RowCount;
+                        iEnableScanResult = dataGridView7.Rows.Count + dataGridView8.RowCount;
                         iTabSelect = 6;
 
-                        if (pDcG0VIijA9.RowCount == 0 && R0tG0DKjQIK.RowCount > 0)
+                        if (dataGridView7.RowCount == 0 && dataGridView8.RowCount > 0)
                         {
-                            R0tG0DKjQIK.Visible = true;
-                            Ow1G0Fu3waH.Checked = true;
+                            dataGridView8.Visible = true;
+                            resultTabButton2.Checked = true;
                         }
                         else
                         {
-                            R0tG0DKjQIK.Visible = false;
-                            PJGG05PQlV8.Checked = true;
+                            dataGridView8.Visible = false;
+                            resultTabButton4.Checked = true;
                         }
                     }
                 }
 
-                if (RjPGhap8KUE.Rows.Count > 0)
+                if (dataGridView4.Rows.Count > 0)
                 {
-                    if (RjPGhap8KUE.Rows.Count > iEnableScanResult)
+                    if (dataGridView4.Rows.Count > iEnableScanResult)
                     {
-                        iEnableScanResult = RjPGhap8KUE.Rows.Count;
+                        iEnableScanResult = dataGridView4.Rows.Count;
                         iTabSelect = 3;
                     }
                 }
 
-                if (ymnGhdO1DBL.Rows.Count > 0)
+                if (dataGridView5.Rows.Count > 0)
                 {
-                    if (ymnGhdO1DBL.Rows.Count > iEnableScanResult)
+                    if (dataGridView5.Rows.Count > iEnableScanResult)
                     {
-                        iEnableScanResult = ymnGhdO1DBL.Rows.Count;
+                        iEnableScanResult = dataGridView5.Rows.Count;
                         iTabSelect = 4;
                     }
                 }
               
-                if (KfSGhFrAGE0.Rows.Count > 0)
+                if (dataGridView6.Rows.Count > 0)
                 {
-                    if (KfSGhFrAGE0.Rows.Count > iEnableScanResult)
+                    if (dataGridView6.Rows.Count > iEnableScanResult)
                     {
-                        iEnableScanResult = KfSGhFrAGE0.Rows.Count;
+                        iEnableScanResult = dataGridView6.Rows.Count;
                         iTabSelect = 5;
                     }
                 }
@@ -144,7 +144,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("InitializeControl", ex.Message);
+                logger.WriteLog("InitializeControl", ex.Message);
             }
 
             return iTabSelect;
@@ -198,7 +198,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Save_LastScanSummary", ex.Message);
+                logger.WriteLog("Save_LastScanSummary", ex.Message);
             }
             finally
             {
@@ -241,7 +241,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Delete_LastScanSummary", ex.Message);
+                logger.WriteLog("Delete_LastScanSummary", ex.Message);
             }
             finally
             {
@@ -336,81 +336,81 @@ namespace CalsaDex.UserControls
                 btnThunderbirdResult.SubHeading =
                 btnChromeResult.SubHeading = ElreTia.cGlobal.KH8GQ7t1PIm;
 
-                if (EwLG0SDHIcN != null)
+                if (gridHeader2 != null)
                 {
-                    EwLG0SDHIcN.Q1RXTitkQZ(0);
-                    EwLG0SDHIcN.sGkofT7mgO().Clear();
+                    gridHeader2.Q1RXTitkQZ(0);
+                    gridHeader2.sGkofT7mgO().Clear();
                 }
 
-                if (JUDG0JWpTtQ != null)
+                if (gridHeader10 != null)
                 {
-                    JUDG0JWpTtQ.Q1RXTitkQZ(0);
-                    JUDG0JWpTtQ.sGkofT7mgO().Clear();
+                    gridHeader10.Q1RXTitkQZ(0);
+                    gridHeader10.sGkofT7mgO().Clear();
                 }
 
-                if (DO7G0OR9D7S != null)
+                if (gridHeader11 != null)
                 {
-                    DO7G0OR9D7S.Q1RXTitkQZ(0);
-                    DO7G0OR9D7S.sGkofT7mgO().Clear();
+                    gridHeader11.Q1RXTitkQZ(0);
+                    gridHeader11.sGkofT7mgO().Clear();
                 }
 
-                if (O8HG0xtdShY != null)
+                if (gridHeader12 != null)
                 {
-                    O8HG0xtdShY.Q1RXTitkQZ(0);
-                    O8HG0xtdShY.sGkofT7mgO().Clear();
+                    gridHeader12.Q1RXTitkQZ(0);
+                    gridHeader12.sGkofT7mgO().Clear();
                 }
 
-                if (P7dG0CAGZkX != null)
+                if (gridHeader13 != null)
                 {
-                    P7dG0CAGZkX.Q1RXTitkQZ(0);
-                    P7dG0CAGZkX.sGkofT7mgO().Clear();
+                    gridHeader13.Q1RXTitkQZ(0);
+                    gridHeader13.sGkofT7mgO().Clear();
                 }
 
-                if (tihG0R55uNs != null)
+                if (gridHeader1 != null)
                 {
-                    tihG0R55uNs.Q1RXTitkQZ(0);
-                    tihG0R55uNs.sGkofT7mgO().Clear();
+                    gridHeader1.Q1RXTitkQZ(0);
+                    gridHeader1.sGkofT7mgO().Clear();
                 }
 
-                if (qltG0Nwkwev != null)
+                if (gridHeader4 != null)
                 {
-                    qltG0Nwkwev.Q1RXTitkQZ(0);
-                    qltG0Nwkwev.sGkofT7mgO().Clear();
+                    gridHeader4.Q1RXTitkQZ(0);
+                    gridHeader4.sGkofT7mgO().Clear();
                 }
 
-                if (bPTG0lj6vKb != null)
+                if (gridHeader6 != null)
                 {
-                    bPTG0lj6vKb.Q1RXTitkQZ(0);
-                    bPTG0lj6vKb.sGkofT7mgO().Clear();
+                    gridHeader6.Q1RXTitkQZ(0);
+                    gridHeader6.sGkofT7mgO().Clear();
                 }
 
-                if (mwXG0EcVFBm != null)
+                if (gridHeader8 != null)
                 {
-                    mwXG0EcVFBm.Q1RXTitkQZ(0);
+                    gridHeader8.Q1RXTitkQZ(0);
                 }
 
-                if (SOwG0IcAkcq != null)
+                if (gridHeader5 != null)
                 {
-                    SOwG0IcAkcq.Q1RXTitkQZ(0);
-                    SOwG0IcAkcq.sGkofT7mgO().Clear();
+                    gridHeader5.Q1RXTitkQZ(0);
+                    gridHeader5.sGkofT7mgO().Clear();
                 }
 
-                if (yByG01U51Fu != null)
+                if (gridHeader3 != null)
                 {
-                    yByG01U51Fu.Q1RXTitkQZ(0);
-                    yByG01U51Fu.sGkofT7mgO().Clear();
+                    gridHeader3.Q1RXTitkQZ(0);
+                    gridHeader3.sGkofT7mgO().Clear();
                 }
 
-                if (uPHG0Uj5iYR != null)
+                if (gridHeader7 != null)
                 {
-                    uPHG0Uj5iYR.Q1RXTitkQZ(0);
-                    uPHG0Uj5iYR.sGkofT7mgO().Clear();
+                    gridHeader7.Q1RXTitkQZ(0);
+                    gridHeader7.sGkofT7mgO().Clear();
                 }
 
-                if (cG6G0Wm2XLa != null)
+                if (gridHeader9 != null)
                 {
-                    cG6G0Wm2XLa.Q1RXTitkQZ(0);
-                    cG6G0Wm2XLa.sGkofT7mgO().Clear();
+                    gridHeader9.Q1RXTitkQZ(0);
+                    gridHeader9.sGkofT7mgO().Clear();
                 }
             }
             catch (Exception ex)
@@ -430,55 +430,55 @@ namespace CalsaDex.UserControls
                 switch (SelectedTab)
                 {
                     case 0:
-                        FSbGZM8Sgem();
+                        UpdateGrid1Actions();
                         btnIEResult.Checked = true;
                         break;
                     case 1:
-                        bnEGZa7hPI0();
+                        UpdateGrid2Actions();
                         btnFirefoxResult.Checked = true;
                         break;
                     case 2:
                         break;
                     case 3:
-                        yMFGZerk95d();
+                        UpdateGrid3Actions();
                         btnMSOutlookResult.Checked = true;
                         break;
                     case 4:
-                        zZsGZ5rM8cb();
+                        UpdateGrid5Actions();
                         btnFileSystemResult.Checked = true;
                         break;
                     case 5:
-                        XGUGZLqZ7AM();
+                        UpdateGrid6Actions();
                         btnRegistryResult.Checked = true;
                         break;
                     case 6:
-                        if (Ow1G0Fu3waH.Checked == false)
+                        if (resultTabButton2.Checked == false)
                         {
-                            NcBGpRxxHng();
-                            PJGG05PQlV8.Checked = true;
-                            pDcG0VIijA9.Visible = true;
+                            UpdateGrid7Actions();
+                            resultTabButton4.Checked = true;
+                            dataGridView7.Visible = true;
                         }
                         else
                         {
                             SLqGpSEXrNt();
-                            Ow1G0Fu3waH.Checked = true;
-                            R0tG0DKjQIK.Visible = true;
+                            resultTabButton2.Checked = true;
+                            dataGridView8.Visible = true;
                         }
                         btnOperaResult.Checked = true;
                         break;
                     case 7:
-                        if (vSEGhL8nLL0.Checked == false)
+                        if (resultTabButton1.Checked == false)
                         {
                             T37GpDriXpe();
-                            X66GhDgSnZh.Checked = true;
-                            sYVGh1YX5k0.Visible = true;
+                            resultTabButton3.Checked = true;
+                            dataGridView9.Visible = true;
                             
                         }
                         else
                         {
                             HaXGpVUYK2a();
-                            vSEGhL8nLL0.Checked = true;
-                            hQ6GhSFjR18.Visible = true;
+                            resultTabButton1.Checked = true;
+                            dataGridView10.Visible = true;
                         }
                         btnChromeResult.Checked = true;
                         break;
@@ -486,17 +486,17 @@ namespace CalsaDex.UserControls
 
                 ITDGZbYr7NH(SelectedTab);
 
-                if (dDVGhmSOYyE != null)
+                if (tabResults != null)
                 {
-                    if (dDVGhmSOYyE.SelectedIndex != SelectedTab)
+                    if (tabResults.SelectedIndex != SelectedTab)
                     {
-                        dDVGhmSOYyE.SelectedIndex = SelectedTab;
+                        tabResults.SelectedIndex = SelectedTab;
                     }
                 }
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("SetScanResultBtnPos", ex.Message);
+                logger.WriteLog("SetScanResultBtnPos", ex.Message);
             }           
         }
 

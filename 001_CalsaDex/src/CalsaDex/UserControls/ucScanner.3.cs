@@ -28,9 +28,9 @@ namespace CalsaDex.UserControls
                 // be worded differently. Every other count, including the later ones, uses
                 // res_1465.
                 if ((m_TotalItemCount == 1)) {
-                    x2xGMadYLkr.SetControlPropertyValue(DosGhr47bkA, "Text", string.Format(lang.cResourceManager.LoadString("res_1469"), m_TotalItemCount));
+                    utility.SetControlPropertyValue(DosGhr47bkA, "Text", string.Format(lang.cResourceManager.LoadString("res_1469"), m_TotalItemCount));
                 } else {
-                    x2xGMadYLkr.SetControlPropertyValue(DosGhr47bkA, "Text", string.Format(lang.cResourceManager.LoadString("res_1465"), m_TotalItemCount));
+                    utility.SetControlPropertyValue(DosGhr47bkA, "Text", string.Format(lang.cResourceManager.LoadString("res_1465"), m_TotalItemCount));
                 }
                 // Pumps pending messages so the updated label can repaint while the scan
                 // continues.
@@ -38,7 +38,7 @@ namespace CalsaDex.UserControls
             } catch (Exception ex) {
                 // Errors are only logged. A failed update leaves the label unchanged but keeps the
                 // count already incremented.
-                A0KGMw837gq.WriteLog("ItemFoundProgressSub", ex.Message);
+                logger.WriteLog("ItemFoundProgressSub", ex.Message);
             }
 
         }
@@ -73,7 +73,7 @@ namespace CalsaDex.UserControls
             VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw oOpera = null;
 
             try {
-                vVNGMu2TOEn.Start();
+                stopwatch.Start();
 
                 cGlobal.H8SGQNSsTJt = true;
                 xMjGc4Bdi1L();
@@ -82,26 +82,26 @@ namespace CalsaDex.UserControls
                 // work has been processed.
                 this.UIThread((() => { }));
 
-                if (!XxKGMB1FoSd && (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.InternetExplorer)) {
-                    ShowHideImage(d33G0GcAeV0, true);
-                    x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 0);
-                    x2xGMadYLkr.SetControlPropertyValue(btnIEResult, "Permanent", true);
-                    x2xGMadYLkr.SetControlPropertyValue(bBjG0ZbxPKy, "Text", string.Empty);
-                    d33G0GcAeV0.BackColor = Color.FromArgb(216, 242, 253);
+                if (!m_StopScan && (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.InternetExplorer)) {
+                    ShowHideImage(ieIcon, true);
+                    utility.SetControlPropertyValue(tabResults, "SelectedIndex", 0);
+                    utility.SetControlPropertyValue(btnIEResult, "Permanent", true);
+                    utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
+                    ieIcon.BackColor = Color.FromArgb(216, 242, 253);
                     ScanInternetExplorer();
-                    aTDGcfyvW3N();
-                    x2xGMadYLkr.SetControlPropertyValue(btnIEResult, "Enabled", true);
-                    d33G0GcAeV0.BackColor = Color.Transparent;
+                    CreateAndSetGridColumns();
+                    utility.SetControlPropertyValue(btnIEResult, "Enabled", true);
+                    ieIcon.BackColor = Color.Transparent;
                 }
 
                 Application.DoEvents();
-                ShowHideImage(d33G0GcAeV0, false);
+                ShowHideImage(ieIcon, false);
                 // Every stage after this one checks XxKGMB1FoSd first. A stop request is therefore
                 // only honoured between stages, never in the middle of one.
                 CheckForSuspend();
-                x2xGMadYLkr.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
+                utility.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
 
-                if (!XxKGMB1FoSd) {
+                if (!m_StopScan) {
                     oFireFox = new ElreTia.cFireFox();
                     // Without current language settings, Firefox keeps its default language code.
                     if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null) {
@@ -113,15 +113,15 @@ namespace CalsaDex.UserControls
                     if (oFireFox.Installed) {
                         if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Firefox) {
 
-                            ShowHideImage(WlCG0AlfFip, true);
-                            x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 1);
-                            x2xGMadYLkr.SetControlPropertyValue(btnFirefoxResult, "Permanent", true);
-                            x2xGMadYLkr.SetControlPropertyValue(bBjG0ZbxPKy, "Text", string.Empty);
-                            WlCG0AlfFip.BackColor = Color.FromArgb(216, 242, 253);
-                            LcgGcwiPvhd();
-                            yn1Gc3VoqgW();
-                            x2xGMadYLkr.SetControlPropertyValue(btnFirefoxResult, "Enabled", true);
-                            WlCG0AlfFip.BackColor = Color.Transparent;
+                            ShowHideImage(firefoxIcon, true);
+                            utility.SetControlPropertyValue(tabResults, "SelectedIndex", 1);
+                            utility.SetControlPropertyValue(btnFirefoxResult, "Permanent", true);
+                            utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
+                            firefoxIcon.BackColor = Color.FromArgb(216, 242, 253);
+                            LoadFirefoxInfo();
+                            LoadFireFoxData();
+                            utility.SetControlPropertyValue(btnFirefoxResult, "Enabled", true);
+                            firefoxIcon.BackColor = Color.Transparent;
                         }
                     }
                     // Clearing the reference allows the browser object to be collected before the
@@ -130,26 +130,26 @@ namespace CalsaDex.UserControls
                 }
 
                 Application.DoEvents();
-                ShowHideImage(WlCG0AlfFip, false);
+                ShowHideImage(firefoxIcon, false);
                 CheckForSuspend();
-                x2xGMadYLkr.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
+                utility.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
 
-                if (!XxKGMB1FoSd) {
+                if (!m_StopScan) {
                     oChrome = new ElreTia.cGoogleChrome();
                     if (oChrome.Installed) {
                         if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Chrome) {
                             ShowHideImage(LJtGhzYfr7E, true);
                             // Tab indices follow the tab layout, not the stage order. Chrome uses
                             // 7 and Opera uses 6.
-                            x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 7);
-                            x2xGMadYLkr.SetControlPropertyValue(btnChromeResult, "Permanent", true);
-                            x2xGMadYLkr.SetControlPropertyValue(X66GhDgSnZh, "Permanent", true);
-                            x2xGMadYLkr.SetControlPropertyValue(bBjG0ZbxPKy, "Text", string.Empty);
+                            utility.SetControlPropertyValue(tabResults, "SelectedIndex", 7);
+                            utility.SetControlPropertyValue(btnChromeResult, "Permanent", true);
+                            utility.SetControlPropertyValue(resultTabButton3, "Permanent", true);
+                            utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
                             LJtGhzYfr7E.BackColor = Color.FromArgb(216, 242, 253);
                             XbeGcdw7ycn();
                             TpjGc8kt3lK();
                             MY8Gcj3uf1X();
-                            x2xGMadYLkr.SetControlPropertyValue(btnChromeResult, "Enabled", true);
+                            utility.SetControlPropertyValue(btnChromeResult, "Enabled", true);
                             LJtGhzYfr7E.BackColor = Color.Transparent;
                         }
                     }
@@ -160,22 +160,22 @@ namespace CalsaDex.UserControls
                 Application.DoEvents();
                 ShowHideImage(LJtGhzYfr7E, false);
                 CheckForSuspend();
-                x2xGMadYLkr.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
+                utility.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
 
-                if (!XxKGMB1FoSd) {
+                if (!m_StopScan) {
                     oOpera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
                     if (oOpera.csXGzoQVwPj()) {
                         if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Opera) {
                             ShowHideImage(TYtG0ujY25s, true);
-                            x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 6);
-                            x2xGMadYLkr.SetControlPropertyValue(btnOperaResult, "Permanent", true);
-                            x2xGMadYLkr.SetControlPropertyValue(PJGG05PQlV8, "Permanent", true);
-                            x2xGMadYLkr.SetControlPropertyValue(bBjG0ZbxPKy, "Text", string.Empty);
+                            utility.SetControlPropertyValue(tabResults, "SelectedIndex", 6);
+                            utility.SetControlPropertyValue(btnOperaResult, "Permanent", true);
+                            utility.SetControlPropertyValue(resultTabButton4, "Permanent", true);
+                            utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
                             TYtG0ujY25s.BackColor = Color.FromArgb(216, 242, 253);
-                            TP9GcDZmg6K();
+                            ScanOpera();
                             OLhGcz6UjX6();
-                            WcZGZAayl5j();
-                            x2xGMadYLkr.SetControlPropertyValue(btnOperaResult, "Enabled", true);
+                            InitOperaGridColumns();
+                            utility.SetControlPropertyValue(btnOperaResult, "Enabled", true);
                             TYtG0ujY25s.BackColor = Color.Transparent;
                         }
                     }
@@ -185,13 +185,13 @@ namespace CalsaDex.UserControls
                 Application.DoEvents();
                 ShowHideImage(TYtG0ujY25s, false);
                 CheckForSuspend();
-                x2xGMadYLkr.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
+                utility.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
 
                 Application.DoEvents();
                 // This only hides the image. No scan stage runs for this source here.
-                ShowHideImage(UjDG0oUk4Qx, false);
+                ShowHideImage(picGrabing, false);
                 CheckForSuspend();
-                x2xGMadYLkr.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
+                utility.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
 
                 // Mail is scanned by default. It is turned off only when the first-install
                 // parameter and "nomail" are both present, so "nomail" alone has no effect.
@@ -200,17 +200,17 @@ namespace CalsaDex.UserControls
                     scanMail = !ElreTia.cGlobal.PARAM_LIST.Contains("nomail");
                 }
 
-                if (scanMail && !XxKGMB1FoSd) {
+                if (scanMail && !m_StopScan) {
 
                     if (ElreTia.cOutlook.IsOutlookInstalled()) {
                         if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Outlook) {
                             ShowHideImage(wtoGhjts5nk, true);
-                            x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 3);
-                            x2xGMadYLkr.SetControlPropertyValue(btnMSOutlookResult, "Permanent", true);
-                            x2xGMadYLkr.SetControlPropertyValue(bBjG0ZbxPKy, "Text", string.Empty);
+                            utility.SetControlPropertyValue(tabResults, "SelectedIndex", 3);
+                            utility.SetControlPropertyValue(btnMSOutlookResult, "Permanent", true);
+                            utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
                             wtoGhjts5nk.BackColor = Color.FromArgb(216, 242, 253);
-                            uMwGc73NgNL();
-                            x2xGMadYLkr.SetControlPropertyValue(btnMSOutlookResult, "Enabled", true);
+                            ScanOutlook();
+                            utility.SetControlPropertyValue(btnMSOutlookResult, "Enabled", true);
                             wtoGhjts5nk.BackColor = Color.Transparent;
                         }
                     }
@@ -220,41 +220,41 @@ namespace CalsaDex.UserControls
                 Application.DoEvents();
                 ShowHideImage(wtoGhjts5nk, false);
                 CheckForSuspend();
-                x2xGMadYLkr.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
+                utility.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
 
                 Application.DoEvents();
                 // This only hides the image. No scan stage runs for this source here.
                 ShowHideImage(VipGh8jGqcu, false);
                 CheckForSuspend();
-                x2xGMadYLkr.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
+                utility.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
 
-                if (!XxKGMB1FoSd) {
+                if (!m_StopScan) {
                     if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.FileSystem) {
-                        ShowHideImage(x7KGh3o1mOx, true);
-                        x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 4);
-                        x2xGMadYLkr.SetControlPropertyValue(btnFileSystemResult, "Permanent", true);
-                        x2xGMadYLkr.SetControlPropertyValue(bBjG0ZbxPKy, "Text", string.Empty);
-                        x7KGh3o1mOx.BackColor = Color.FromArgb(216, 242, 253);
+                        ShowHideImage(fileSystemResultIndicator, true);
+                        utility.SetControlPropertyValue(tabResults, "SelectedIndex", 4);
+                        utility.SetControlPropertyValue(btnFileSystemResult, "Permanent", true);
+                        utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
+                        fileSystemResultIndicator.BackColor = Color.FromArgb(216, 242, 253);
                         ScanFileSystem();
-                        x2xGMadYLkr.SetControlPropertyValue(btnFileSystemResult, "Enabled", true);
-                        x7KGh3o1mOx.BackColor = Color.Transparent;
+                        utility.SetControlPropertyValue(btnFileSystemResult, "Enabled", true);
+                        fileSystemResultIndicator.BackColor = Color.Transparent;
                     }
                 }
                 Application.DoEvents();
-                ShowHideImage(x7KGh3o1mOx, false);
+                ShowHideImage(fileSystemResultIndicator, false);
                 CheckForSuspend();
-                x2xGMadYLkr.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
+                utility.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
 
-                if (!XxKGMB1FoSd) {
+                if (!m_StopScan) {
                     if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Registry) {
                         ShowHideImage(LJ8GhfLRYIA, true);
-                        x2xGMadYLkr.SetControlPropertyValue(dDVGhmSOYyE, "SelectedIndex", 5);
-                        x2xGMadYLkr.SetControlPropertyValue(btnRegistryResult, "Permanent", true);
-                        x2xGMadYLkr.SetControlPropertyValue(bBjG0ZbxPKy, "Text", string.Empty);
+                        utility.SetControlPropertyValue(tabResults, "SelectedIndex", 5);
+                        utility.SetControlPropertyValue(btnRegistryResult, "Permanent", true);
+                        utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
                         LJ8GhfLRYIA.BackColor = Color.FromArgb(216, 242, 253);
                         ScanRegistry();
-                        xjQGZTWZZAj();
-                        x2xGMadYLkr.SetControlPropertyValue(btnRegistryResult, "Enabled", true);
+                        SetupProblemsListGrid();
+                        utility.SetControlPropertyValue(btnRegistryResult, "Enabled", true);
                         LJ8GhfLRYIA.BackColor = Color.Transparent;
                     }
                 }
@@ -264,7 +264,7 @@ namespace CalsaDex.UserControls
                 // If a stop was requested, this tells the BackgroundWorker the work was cancelled.
                 // Otherwise it reports normal completion, even when some stages were skipped
                 // because they were not selected or not installed.
-                if (XxKGMB1FoSd) {
+                if (m_StopScan) {
                     e.Cancel = true;
                 }
 
@@ -278,7 +278,7 @@ namespace CalsaDex.UserControls
 
                 Application.DoEvents();
             } catch (Exception ex) {
-                A0KGMw837gq.WriteLog("StartScan", ex.Message);
+                logger.WriteLog("StartScan", ex.Message);
             }
         }
         /// <summary>
@@ -287,9 +287,9 @@ namespace CalsaDex.UserControls
         /// </summary>
         private void CheckForSuspend() {
             if (AjxGhPMwnLN()) {
-                XxKGMB1FoSd = true;
+                m_StopScan = true;
             } else {
-                XxKGMB1FoSd = false;
+                m_StopScan = false;
             }
         }
 
@@ -318,24 +318,24 @@ namespace CalsaDex.UserControls
         private void CreateAndSetGridColumns() {
             try {
                 bool columnsExist = false;
-                if (Gr5GhhhvULQ.InvokeRequired) {
+                if (dataGridView1.InvokeRequired) {
                     // Invoke blocks until the UI-thread call has finished, then this call returns
                     // without repeating the work.
-                    Gr5GhhhvULQ.Invoke(new MethodInvoker(CreateAndSetGridColumns));
+                    dataGridView1.Invoke(new MethodInvoker(CreateAndSetGridColumns));
                 } else {
                     // The header cell is created once and reused. It is the marker that shows
                     // whether the columns were already added.
-                    if (tihG0R55uNs == null) {
-                        tihG0R55uNs = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-                        tihG0R55uNs.yjLozWvOWG(false);
+                    if (gridHeader1 == null) {
+                        gridHeader1 = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
+                        gridHeader1.yjLozWvOWG(false);
                     }
 
                     columnsExist = false;
-                    if (Gr5GhhhvULQ.ColumnCount > 0) {
+                    if (dataGridView1.ColumnCount > 0) {
                         // Columns count as existing only if column 0 carries this exact header
                         // cell instance. Any other first column causes the full set to be inserted
                         // in front of it.
-                        if (ReferenceEquals(Gr5GhhhvULQ.Columns[0].HeaderCell, tihG0R55uNs)) {
+                        if (ReferenceEquals(dataGridView1.Columns[0].HeaderCell, gridHeader1)) {
                             columnsExist = true;
                         }
                     }
@@ -343,58 +343,58 @@ namespace CalsaDex.UserControls
                     if (!columnsExist) {
                         // Columns are inserted at fixed positions 0 to 6. Code that reads cells by
                         // index depends on this order.
-                        Gr5GhhhvULQ.Columns.Insert(0, new DataGridViewCheckBoxColumn());
-                        Gr5GhhhvULQ.Columns[0].HeaderCell = tihG0R55uNs;
-                        Gr5GhhhvULQ.Columns[0].Width = 25;
-                        Gr5GhhhvULQ.Columns[0].Resizable = DataGridViewTriState.False;
+                        dataGridView1.Columns.Insert(0, new DataGridViewCheckBoxColumn());
+                        dataGridView1.Columns[0].HeaderCell = gridHeader1;
+                        dataGridView1.Columns[0].Width = 25;
+                        dataGridView1.Columns[0].Resizable = DataGridViewTriState.False;
 
-                        Gr5GhhhvULQ.Columns.Insert(1, new DataGridViewTextBoxColumn());
-                        Gr5GhhhvULQ.Columns[1].Name = "Website";
-                        Gr5GhhhvULQ.Columns[1].HeaderText = lang.cResourceManager.LoadString("res_1455");
-                        Gr5GhhhvULQ.Columns[1].DataPropertyName = "Website";
+                        dataGridView1.Columns.Insert(1, new DataGridViewTextBoxColumn());
+                        dataGridView1.Columns[1].Name = "Website";
+                        dataGridView1.Columns[1].HeaderText = lang.cResourceManager.LoadString("res_1455");
+                        dataGridView1.Columns[1].DataPropertyName = "Website";
 
-                        Gr5GhhhvULQ.Columns.Insert(2, new DataGridViewTextBoxColumn());
+                        dataGridView1.Columns.Insert(2, new DataGridViewTextBoxColumn());
                         // The column Name may contain a space and can differ from DataPropertyName
                         // ("Potential Risk" versus "Risk"). Look columns up by Name, but bind data
                         // by property.
-                        Gr5GhhhvULQ.Columns[2].Name = "Potential Risk";
-                        Gr5GhhhvULQ.Columns[2].HeaderText = lang.cResourceManager.LoadString("res_1454");
-                        Gr5GhhhvULQ.Columns[2].DataPropertyName = "Risk";
+                        dataGridView1.Columns[2].Name = "Potential Risk";
+                        dataGridView1.Columns[2].HeaderText = lang.cResourceManager.LoadString("res_1454");
+                        dataGridView1.Columns[2].DataPropertyName = "Risk";
 
-                        Gr5GhhhvULQ.Columns.Insert(3, new DataGridViewTextBoxColumn());
-                        Gr5GhhhvULQ.Columns[3].Name = "Type";
-                        Gr5GhhhvULQ.Columns[3].HeaderText = lang.cResourceManager.LoadString("res_1453");
-                        Gr5GhhhvULQ.Columns[3].DataPropertyName = "Type";
-                        Gr5GhhhvULQ.Columns[3].Visible = true;
+                        dataGridView1.Columns.Insert(3, new DataGridViewTextBoxColumn());
+                        dataGridView1.Columns[3].Name = "Type";
+                        dataGridView1.Columns[3].HeaderText = lang.cResourceManager.LoadString("res_1453");
+                        dataGridView1.Columns[3].DataPropertyName = "Type";
+                        dataGridView1.Columns[3].Visible = true;
 
-                        Gr5GhhhvULQ.Columns.Insert(4, new DataGridViewTextBoxColumn());
-                        Gr5GhhhvULQ.Columns[4].Name = "Importance";
-                        Gr5GhhhvULQ.Columns[4].HeaderText = lang.cResourceManager.LoadString("res_1452");
-                        Gr5GhhhvULQ.Columns[4].DataPropertyName = "Importance";
+                        dataGridView1.Columns.Insert(4, new DataGridViewTextBoxColumn());
+                        dataGridView1.Columns[4].Name = "Importance";
+                        dataGridView1.Columns[4].HeaderText = lang.cResourceManager.LoadString("res_1452");
+                        dataGridView1.Columns[4].DataPropertyName = "Importance";
                         // The Importance column stays bound but hidden.
-                        Gr5GhhhvULQ.Columns[4].Visible = false;
+                        dataGridView1.Columns[4].Visible = false;
 
-                        Gr5GhhhvULQ.Columns.Insert(5, new DataGridViewTextBoxColumn());
-                        Gr5GhhhvULQ.Columns[5].Name = "Date Seen";
-                        Gr5GhhhvULQ.Columns[5].HeaderText = lang.cResourceManager.LoadString("res_1451");
-                        Gr5GhhhvULQ.Columns[5].DataPropertyName = "DateSeen";
-                        Gr5GhhhvULQ.Columns[5].Width = 94;
+                        dataGridView1.Columns.Insert(5, new DataGridViewTextBoxColumn());
+                        dataGridView1.Columns[5].Name = "Date Seen";
+                        dataGridView1.Columns[5].HeaderText = lang.cResourceManager.LoadString("res_1451");
+                        dataGridView1.Columns[5].DataPropertyName = "DateSeen";
+                        dataGridView1.Columns[5].Width = 94;
 
-                        Gr5GhhhvULQ.Columns.Insert(6, new DataGridViewTextBoxColumn());
+                        dataGridView1.Columns.Insert(6, new DataGridViewTextBoxColumn());
                         // This column has no DataPropertyName, so data binding never fills it.
-                        Gr5GhhhvULQ.Columns[6].HeaderText = lang.cResourceManager.LoadString("CurrentStatus");
-                        Gr5GhhhvULQ.Columns[6].Width = 80;
-                        Gr5GhhhvULQ.Columns[6].Resizable = DataGridViewTriState.False;
+                        dataGridView1.Columns[6].HeaderText = lang.cResourceManager.LoadString("CurrentStatus");
+                        dataGridView1.Columns[6].Width = 80;
+                        dataGridView1.Columns[6].Resizable = DataGridViewTriState.False;
                     }
 
                     // Sorting is turned off for every column, including columns that already
                     // existed, on each call.
-                    foreach (DataGridViewColumn column in Gr5GhhhvULQ.Columns) {
+                    foreach (DataGridViewColumn column in dataGridView1.Columns) {
                         column.SortMode = DataGridViewColumnSortMode.NotSortable;
                     }
                 }
             } catch (Exception ex) {
-                A0KGMw837gq.WriteLog("CreateAndSetGridColumns", ex.Message);
+                logger.WriteLog("CreateAndSetGridColumns", ex.Message);
             }
         }
 
@@ -409,19 +409,19 @@ namespace CalsaDex.UserControls
         private void ScanInternetExplorer() {
 
             try {
-                C37G0HLVFJy = new cInternetExplorer();
-                C37G0HLVFJy.ShowIEProgress += RU7GcsN2iWZ;
-                C37G0HLVFJy.ItemFoundProgress += sfYGcMXKgL1;
-                C37G0HLVFJy.What2Search = cGlobal.oWhat2Search;
+                internetExplorer = new cInternetExplorer();
+                internetExplorer.ShowIEProgress += OIExplorer_ShowProgress;
+                internetExplorer.ItemFoundProgress += OIExplorer_ItemFoundProgress;
+                internetExplorer.What2Search = cGlobal.oWhat2Search;
                 // StartScan already checks this same condition. The repeat keeps the method
                 // correct when it is called on its own.
                 if (cGlobal.oWhat2Search.ScanOptions.InternetExplorer || cGlobal.oWhat2Search.ScanOptions.Everything) {
-                    C37G0HLVFJy.Scan();
+                    internetExplorer.Scan();
                 }
                 Application.DoEvents();
             } catch (Exception ex) {
                 // Errors are logged under "IE_Scan", not under the method name.
-                A0KGMw837gq.WriteLog("IE_Scan", ex.Message);
+                logger.WriteLog("IE_Scan", ex.Message);
             }
         }
 

@@ -6,7 +6,6 @@ using System.Collections;
 using System.Data;
 using System.Data.SQLite;
 using System.Text.RegularExpressions;
-using CalsaDex.Form;
 using System.IO;
 namespace CalsaDex.UserControls
 {
@@ -35,7 +34,7 @@ namespace CalsaDex.UserControls
                 // no-selection case is only shown when a window other than 21 is passed.
                 if (Window != 21)
                 {
-                    if (uPHG0Uj5iYR.sA7XGV3jxt() == 0)
+                    if (gridHeader7.sA7XGV3jxt() == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("RedactionSelectionMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
@@ -44,16 +43,16 @@ namespace CalsaDex.UserControls
                         return;
                 }
 
-                if (wPOG084VYUv == null)
-                    wPOG084VYUv = new cRegistry();
+                if (registry == null)
+                    registry = new cRegistry();
 
                 // A handler is attached on every call without detaching the previous one. After
                 // three runs, each progress event reaches Registry_RedactProgress three times.
-                wPOG084VYUv.RedactProgress += new cRegistry.delRedactProgress(Registry_RedactProgress); 
-                wPOG084VYUv.RedactChar = cGlobal.RedactChar;
+                registry.RedactProgress += new cRegistry.delRedactProgress(objRegistry_RedactProgress); 
+                registry.RedactChar = cGlobal.RedactChar;
                 // This flag is checked before each row. Once it is set during the DoEvents calls,
                 // the loop stops and the abort message is shown instead of the success message.
-                YAmGMZFbvJc = false;
+                m_isCanceled = false;
                 WrkGh7K3Rfd.Value = 0;
                 WrkGh7K3Rfd.Maximum = 100;
                 sSelectedValues = new List<string>();
@@ -67,30 +66,30 @@ namespace CalsaDex.UserControls
                 Application.DoEvents();
 
                 DataTable dTable = new DataTable();
-                if (KfSGhFrAGE0.DataSource != null )
+                if (dataGridView6.DataSource != null )
                 {                    
                     // Works on a copy of the filtered view, not on the bound table. Rows matched
                     // by the filters in this method are looked up in this copy, and the copy is
                     // bound back to the grid at the end.
-                    dTable = ((DataTable)KfSGhFrAGE0.DataSource).DefaultView.ToTable();
+                    dTable = ((DataTable)dataGridView6.DataSource).DefaultView.ToTable();
                 }
              
                 Isitemselected = false;
                 int i = 0, iSelectedcount = 0,iRedactedItemProcessed=0;
                 // The index is advanced by hand because a row already handled as part of an
                 // earlier group skips straight to the next index.
-                for (; i < KfSGhFrAGE0.Rows.Count && !YAmGMZFbvJc; )
+                for (; i < dataGridView6.Rows.Count && !m_isCanceled; )
                 {
-                    if (KfSGhFrAGE0.Rows[i].Cells[0].Value != null)
+                    if (dataGridView6.Rows[i].Cells[0].Value != null)
                     {
                         // The check cell is unboxed directly. A value that is not a bool throws,
                         // and the catch below ends the whole run.
-                        if (((bool)KfSGhFrAGE0.Rows[i].Cells[0].Value) == true)
+                        if (((bool)dataGridView6.Rows[i].Cells[0].Value) == true)
                         {
                             Isitemselected = true;
                             iSelectedcount = iSelectedcount + 1;
                             cEJGhNyKl6r.Text = lang.cResourceManager.LoadString("lblItemDeleted") + ": " + lang.cResourceManager.LoadString("ItemCount") + " " + iSelectedcount + ".";
-                            AmTGhIxnQ0t.Text = KfSGhFrAGE0.Rows[i].Cells[6].Value.ToString() + "...";
+                            AmTGhIxnQ0t.Text = dataGridView6.Rows[i].Cells[6].Value.ToString() + "...";
                             
                             //Ignore this row id already processed. This is a workround to redact the row at different index
                             if(iRowRedacted.Contains(i))
@@ -111,10 +110,10 @@ namespace CalsaDex.UserControls
                             // Cell 5 holds the whole matched text and cell 7 its location.
                             // Together they identify the line being rewritten. Cell 2 is the
                             // single value found in it, and cell 1 is its type.
-                            string sText = KfSGhFrAGE0.Rows[i].Cells[5].Value.ToString(); //Original String match according to unedited line
-                            string sOriginalValue = KfSGhFrAGE0.Rows[i].Cells[7].Value.ToString();
-                            string sItemValue = KfSGhFrAGE0.Rows[i].Cells[2].Value.ToString();
-                            string sIdentityType = KfSGhFrAGE0.Rows[i].Cells[1].Value.ToString();
+                            string sText = dataGridView6.Rows[i].Cells[5].Value.ToString(); //Original String match according to unedited line
+                            string sOriginalValue = dataGridView6.Rows[i].Cells[7].Value.ToString();
+                            string sItemValue = dataGridView6.Rows[i].Cells[2].Value.ToString();
+                            string sIdentityType = dataGridView6.Rows[i].Cells[1].Value.ToString();
  
                             string sMatchedItemValue = sItemValue;
                             string sFinalValue = sItemValue;
@@ -144,21 +143,21 @@ namespace CalsaDex.UserControls
                             RedactMatchString = " AND (ifnull(Source, '') = '" + (sItemValue).Replace("'", "''") + "' OR ";
                               
                             //Find all rows which contains same item value and remove them
-                            foreach (DictionaryEntry Item in uPHG0Uj5iYR.sGkofT7mgO())
+                            foreach (DictionaryEntry Item in gridHeader7.sGkofT7mgO())
                             {
                                 // The key is used as a grid row index, so it is assumed to be an
                                 // integer index into the current rows.
                                 int iRowSelected = Convert.ToInt32(Item.Key);
-                                var sOriginalValueSel = KfSGhFrAGE0.Rows[iRowSelected].Cells[5].Value.ToString();
-                                var sItemLocation = KfSGhFrAGE0.Rows[iRowSelected].Cells[7].Value.ToString();
-                                var sIdentityvalue = KfSGhFrAGE0.Rows[iRowSelected].Cells[1].Value.ToString();
+                                var sOriginalValueSel = dataGridView6.Rows[iRowSelected].Cells[5].Value.ToString();
+                                var sItemLocation = dataGridView6.Rows[iRowSelected].Cells[7].Value.ToString();
+                                var sIdentityvalue = dataGridView6.Rows[iRowSelected].Cells[1].Value.ToString();
 
                                 if ((sText == sOriginalValueSel) && (sOriginalValue == sItemLocation))
                                 {
                                     if (!iRowRedacted.Contains(iRowSelected))
                                         iRowRedacted.Add(iRowSelected);
 
-                                    var sOccuranceSource = KfSGhFrAGE0.Rows[iRowSelected].Cells[2].Value.ToString();
+                                    var sOccuranceSource = dataGridView6.Rows[iRowSelected].Cells[2].Value.ToString();
 
                                     var sTempoccurance = sOccuranceSource;
                                     if (!string.IsNullOrEmpty(sTempoccurance))
@@ -185,8 +184,8 @@ namespace CalsaDex.UserControls
                             drItemSelcted = null;
                             // This is the sum of matching table rows over every value in the
                             // group. It sets the limit the redactor works against.
-                            wPOG084VYUv.MaxIdentitiesCount = iItemCounttoRedact;
-                            bool bRedacted = wPOG084VYUv.RedactValue(sText, sOriginalValue, sMatchPattern); 
+                            registry.MaxIdentitiesCount = iItemCounttoRedact;
+                            bool bRedacted = registry.RedactValue(sText, sOriginalValue, sMatchPattern); 
                             if (bRedacted == true)
                             {
                                 // Builds a filter over the same text and location, restricted to
@@ -222,7 +221,7 @@ namespace CalsaDex.UserControls
 
                 // Binding the working copy back to the grid drops the view's earlier filter and
                 // sort state.
-                KfSGhFrAGE0.DataSource = dTable;
+                dataGridView6.DataSource = dTable;
                 DisableGridCheckBox();
                 q94GhltSqq7.Visible = false;
                 RxwGhOvFHTr.Text = string.Empty;
@@ -232,14 +231,14 @@ namespace CalsaDex.UserControls
                 {
                     if (Window != 21)
                     {
-                        if(!YAmGMZFbvJc)
+                        if(!m_isCanceled)
                             cMessageBox.Show(lang.cResourceManager.LoadString("RedactionResultProcessCompleteSuccessMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         else
                             cMessageBox.Show(lang.cResourceManager.LoadString("RedactionAbortMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     }
                     // A summary is refreshed only when something was ticked. When the run is
                     // aborted, the summary covers the rows redacted before the stop.
-                    GetScanSummary(5, (DataTable)KfSGhFrAGE0.DataSource);
+                    GetScanSummary(5, (DataTable)dataGridView6.DataSource);
                 }
                 else
                 {
@@ -250,16 +249,16 @@ namespace CalsaDex.UserControls
                 }
 
                 //Update Complance
-                SetComplianceAvailableValue(uPHG0Uj5iYR);
-                if (uPHG0Uj5iYR != null)
-                    uPHG0Uj5iYR.yjLozWvOWG(false);
+                SetComplianceAvailableValue(gridHeader7);
+                if (gridHeader7 != null)
+                    gridHeader7.yjLozWvOWG(false);
                 Application.DoEvents();
             }
             catch (Exception ex)
             {
                 // Every failure inside the run is logged and swallowed. The grid and labels may be
                 // left half updated.
-                A0KGMw837gq.WriteLog("Error->ProcessSelectedValues", ex.Message);
+                logger.WriteLog("Error->ProcessSelectedValues", ex.Message);
             }
         }
 
@@ -275,7 +274,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error->objRegistry_RedactProgress", ex.Message);
+                logger.WriteLog("Error->objRegistry_RedactProgress", ex.Message);
             }
         }
 
@@ -291,7 +290,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error->objFileRedact_DeleteProgress", ex.Message);
+                logger.WriteLog("Error->objFileRedact_DeleteProgress", ex.Message);
             }
         }
 
@@ -305,7 +304,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error->objRegistry_RedactProgress", ex.Message);
+                logger.WriteLog("Error->objRegistry_RedactProgress", ex.Message);
             }
         }
 
@@ -319,7 +318,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error->objRegistry_RedactProgress", ex.Message);
+                logger.WriteLog("Error->objRegistry_RedactProgress", ex.Message);
             }
         }       
 
@@ -333,7 +332,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error->OnScanProgress", ex.Message);
+                logger.WriteLog("Error->OnScanProgress", ex.Message);
             }
         }
 
@@ -405,7 +404,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error->IsPIVaultExists", ex.Message);
+                logger.WriteLog("Error->IsPIVaultExists", ex.Message);
             }
             finally
             {
@@ -525,7 +524,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error->AddIdentitiesToCustomVault", ex.Message);
+                logger.WriteLog("Error->AddIdentitiesToCustomVault", ex.Message);
                 bRet = false;
             }
             finally

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CalsaDex.My;
 using System.IO;
 using System.Data;
 using CalsaDex.lang;
 using ElreTia;
-using CalsaDex.Interfaces;
 using Microsoft.Win32.TaskScheduler;
 using System.Text.RegularExpressions;
-using CalsaDex.Dialogs;
 using System.Runtime.InteropServices;
 
 
@@ -167,7 +164,7 @@ namespace CalsaDex.UserControls
             {
                 // Errors are logged and reported as false, so callers see a failed insert but not
                 // the exception.
-                A0KGMw837gq.WriteLog("Error in IthrowExceptionInsertSelType: ", ex.Message);
+                logger.WriteLog("Error in IthrowExceptionInsertSelType: ", ex.Message);
                 result = false;
             }
             finally
@@ -334,7 +331,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error in ChangesInsertSelType: ", ex.Message);
+                logger.WriteLog("Error in ChangesInsertSelType: ", ex.Message);
                 ReturnValue = false;
             }
             finally
@@ -362,7 +359,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error in FileSystemScan_MainReadingProgress: ", ex.Message);
+                logger.WriteLog("Error in FileSystemScan_MainReadingProgress: ", ex.Message);
             }
         }
 
@@ -376,7 +373,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error in IxDB_MainReadingProgress: ", ex.Message);
+                logger.WriteLog("Error in IxDB_MainReadingProgress: ", ex.Message);
             }
         }
 
@@ -390,7 +387,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error in IxDBAttachment_MainReadingProgress: ", ex.Message);
+                logger.WriteLog("Error in IxDBAttachment_MainReadingProgress: ", ex.Message);
             }
         }
 
@@ -404,7 +401,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error in IxRM_MainReadingProgress: ", ex.Message);
+                logger.WriteLog("Error in IxRM_MainReadingProgress: ", ex.Message);
             }
         }
 
@@ -437,7 +434,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                A0KGMw837gq.WriteLog("In IsValidExtension: ", ex.Message);
+                logger.WriteLog("In IsValidExtension: ", ex.Message);
             }
             return result;
         }
@@ -452,7 +449,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error in AllFileSearch_SpanProgress: ", ex.Message);
+                logger.WriteLog("Error in AllFileSearch_SpanProgress: ", ex.Message);
             }
         }
         #endregion
@@ -470,7 +467,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error in tScanResultPanel_Tick: ", ex.Message);
+                logger.WriteLog("Error in tScanResultPanel_Tick: ", ex.Message);
             }
         }
         #endregion
@@ -528,7 +525,7 @@ namespace CalsaDex.UserControls
                     case 21:
                         {
                             Msg = string.Empty;
-                            if (ymnGhdO1DBL.RowCount > 0)
+                            if (dataGridView5.RowCount > 0)
                             {
                                 // Elevation is checked only when the file system grid has rows,
                                 // before the completion prompt.
@@ -550,20 +547,20 @@ namespace CalsaDex.UserControls
                                 // The Outlook results are shown before the file system results.
                                 // When both have items, the file system view is the one left
                                 // selected, at index 4.
-                                if (RjPGhap8KUE.RowCount > 0 && SOwG0IcAkcq != null && SOwG0IcAkcq.sA7XGV3jxt() > 0)
+                                if (dataGridView4.RowCount > 0 && gridHeader5 != null && gridHeader5.sA7XGV3jxt() > 0)
                                 {
                                     btnMSOutlookResult.Checked = true;
-                                    dDVGhmSOYyE.SelectedIndex = 3;
+                                    tabResults.SelectedIndex = 3;
                                     acOGBF2tnEe(scanType);
                                 }
-                                if (ymnGhdO1DBL.RowCount > 0 && bPTG0lj6vKb != null && bPTG0lj6vKb.sA7XGV3jxt() > 0)
+                                if (dataGridView5.RowCount > 0 && gridHeader6 != null && gridHeader6.sA7XGV3jxt() > 0)
                                 {
                                     btnFileSystemResult.Checked = true;
-                                    dDVGhmSOYyE.SelectedIndex = 4;
+                                    tabResults.SelectedIndex = 4;
                                     zMTGB5teZsT(scanType);
                                 }
                                 Msg = cResourceManager.LoadString("str_FindResultMsg");
-                                if (YAmGMZFbvJc)
+                                if (m_isCanceled)
                                 {
                                     // The note about vault scanning is added to the message only
                                     // when that option is set.
@@ -582,7 +579,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("Error in ProcessResults: ", ex.Message);
+                logger.WriteLog("Error in ProcessResults: ", ex.Message);
             }
             q94GhltSqq7.Visible = false;
             RxwGhOvFHTr.Text = string.Empty;

@@ -39,7 +39,7 @@ namespace CalsaDex.UserControls
 				bool RtnbVal = callee == 21;
 				if ((!(RtnbVal)))
 				{
-					RtnbVal = SOwG0IcAkcq.RowCount == 0;
+					RtnbVal = gridHeader5.RowCount == 0;
 					if (RtnbVal)
 					{
                         cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTVALID"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
@@ -55,7 +55,7 @@ namespace CalsaDex.UserControls
 
 				strNewPassword = string.Empty;
 				WrkGh7K3Rfd.Value = 0;
-				YAmGMZFbvJc = false;
+				m_isCanceled = false;
 				bFileExt = false;
 
 				q94GhltSqq7.Visible = false;
@@ -67,24 +67,24 @@ namespace CalsaDex.UserControls
 
 				// The instance is created on demand and disposed and cleared at the end, so each
 				// run subscribes its progress handler to a fresh object.
-				RtnbVal = KRiG0qgxg2E == null;
+				RtnbVal = outlook == null;
 				if (RtnbVal)
 				{
-					KRiG0qgxg2E = new ElreTia.cOutlook();
+					outlook = new ElreTia.cOutlook();
 				}
 
-				KRiG0qgxg2E.EncryptProgress += EncryptOutlook_Progress;
-                KRiG0qgxg2E.What2Search = cGlobal.oWhat2Search;
+				outlook.EncryptProgress += ShowProgress;
+                outlook.What2Search = cGlobal.oWhat2Search;
 
 
                 dTable = new DataTable();
-				RtnbVal = RjPGhap8KUE.DataSource != null;
+				RtnbVal = dataGridView4.DataSource != null;
 				if (RtnbVal)
 				{
 					// DefaultView.ToTable copies the rows in the grid's current sort and filter
 					// order. Removals go to this copy, which is bound back only after the loop, so
 					// the grid rows indexed by i do not shift while the loop runs.
-					dTable = ((DataTable)RjPGhap8KUE.DataSource).DefaultView.ToTable();
+					dTable = ((DataTable)dataGridView4.DataSource).DefaultView.ToTable();
 				}
 
 				bEncrypted = false;
@@ -95,25 +95,25 @@ namespace CalsaDex.UserControls
 
                 // The loop walks the grid rows, not dTable, so removing rows from the copy never
                 // changes which row index i points at.
-                while (i < RjPGhap8KUE.Rows.Count)
+                while (i < dataGridView4.Rows.Count)
 				{
 					// The cancel flag is set from outside this loop. It is checked once per row,
 					// so the item in progress always finishes first.
-					RtnbVal = YAmGMZFbvJc;
+					RtnbVal = m_isCanceled;
 					if (RtnbVal)
 					{
 						break;
 					}
 
-					RtnbVal = RjPGhap8KUE.Rows[i].Cells[0].Value != null;
+					RtnbVal = dataGridView4.Rows[i].Cells[0].Value != null;
 					if (RtnbVal)
 					{
-						RtnbVal = Conversions.ToBoolean(RjPGhap8KUE.Rows[i].Cells[0].Value);
+						RtnbVal = Conversions.ToBoolean(dataGridView4.Rows[i].Cells[0].Value);
 						if (RtnbVal)
 						{
 							bEncrypted = true;
 
-                            RtnbVal = RjPGhap8KUE.Rows[i].Cells[14].Value != null;
+                            RtnbVal = dataGridView4.Rows[i].Cells[14].Value != null;
 							if (RtnbVal)
 							{
 								string strFolderPath;
@@ -122,14 +122,14 @@ namespace CalsaDex.UserControls
                                 // These cells are read before any null check. A null in column 15,
                                 // 16, 2, 5, 6 or 7 throws, and the catch below ends the whole run
                                 // with only a log entry.
-                                string strAttachmentFilePath = RjPGhap8KUE.Rows[i].Cells[15].Value.ToString();
-                                int nAttachmentIndex = Convert.ToInt32(RjPGhap8KUE.Rows[i].Cells[16].Value.ToString());
+                                string strAttachmentFilePath = dataGridView4.Rows[i].Cells[15].Value.ToString();
+                                int nAttachmentIndex = Convert.ToInt32(dataGridView4.Rows[i].Cells[16].Value.ToString());
 
-                                string[] strItemPath = new string[] { RjPGhap8KUE.Rows[i].Cells[2].Value.ToString() };
+                                string[] strItemPath = new string[] { dataGridView4.Rows[i].Cells[2].Value.ToString() };
 
-								strFolderPath = RjPGhap8KUE.Rows[i].Cells[5].Value.ToString();
-								strStoreID = RjPGhap8KUE.Rows[i].Cells[6].Value.ToString();
-								sEntryID = RjPGhap8KUE.Rows[i].Cells[7].Value.ToString();
+								strFolderPath = dataGridView4.Rows[i].Cells[5].Value.ToString();
+								strStoreID = dataGridView4.Rows[i].Cells[6].Value.ToString();
+								sEntryID = dataGridView4.Rows[i].Cells[7].Value.ToString();
 
                                 // Duplicate check key made of folder, store, entry ID and
                                 // attachment index. Two rows for the same mail and the same index
@@ -150,7 +150,7 @@ namespace CalsaDex.UserControls
                                     nFoundCount += 1;
 
                                     cEJGhNyKl6r.Text = lang.cResourceManager.LoadString("sFOUND") + @":" + Microsoft.VisualBasic.Strings.ChrW(32) + lang.cResourceManager.LoadString("sITEMS") + @" - " + Conversions.ToString(nFoundCount);
-                                    AmTGhIxnQ0t.Text = RjPGhap8KUE.Rows[i].Cells[11].Value.ToString() + ": ";
+                                    AmTGhIxnQ0t.Text = dataGridView4.Rows[i].Cells[11].Value.ToString() + ": ";
 
 									// The password dialog appears only until the user ticks
 									// apply-to-all. After that the stored password is reused for
@@ -161,7 +161,7 @@ namespace CalsaDex.UserControls
 									{
 										var fPassword = new frmPassword(Location, Size);
 										fPassword.ShowApplyForAll = true;
-										RC4GMgTMo6C.ShowExternalForm(fPassword, true);
+										cGlobal.MainForm.ShowExternalForm(fPassword, true);
 
 										// Abort stops the loop at once. Items already protected
 										// stay protected and are not rolled back.
@@ -179,26 +179,26 @@ namespace CalsaDex.UserControls
 										fPassword = null;
 									}
 
-									KRiG0qgxg2E.UsePassword = true;
-                                    KRiG0qgxg2E.EncryptionPassword = strNewPassword;
+									outlook.UsePassword = true;
+                                    outlook.EncryptionPassword = strNewPassword;
 
-									string strItemID = RjPGhap8KUE.Rows[i].Cells[1].Value.ToString();
-									string strItemPathOld = RjPGhap8KUE.Rows[i].Cells[2].Value.ToString();
-									string strItemPathNew = RjPGhap8KUE.Rows[i].Cells[13].Value.ToString();
+									string strItemID = dataGridView4.Rows[i].Cells[1].Value.ToString();
+									string strItemPathOld = dataGridView4.Rows[i].Cells[2].Value.ToString();
+									string strItemPathNew = dataGridView4.Rows[i].Cells[13].Value.ToString();
 
 									bool bSuccess = false;
 
 									// A false value in column 14 means the whole mail item, true
 									// means a single attachment addressed by the index in column
 									// 16.
-									RtnbVal = !(Conversions.ToBoolean(RjPGhap8KUE.Rows[i].Cells[14].Value));
+									RtnbVal = !(Conversions.ToBoolean(dataGridView4.Rows[i].Cells[14].Value));
 									if (RtnbVal)
 									{
-										bSuccess = KRiG0qgxg2E.EncryptEmail(strFolderPath, strStoreID, sEntryID, b2gGMR2da2h);
+										bSuccess = outlook.EncryptEmail(strFolderPath, strStoreID, sEntryID, b2gGMR2da2h);
 									}
 									else
 									{
-										bSuccess = KRiG0qgxg2E.EncryptAttachment(strFolderPath, strStoreID, sEntryID, strAttachmentFilePath, nAttachmentIndex, b2gGMR2da2h);
+										bSuccess = outlook.EncryptAttachment(strFolderPath, strStoreID, sEntryID, strAttachmentFilePath, nAttachmentIndex, b2gGMR2da2h);
 									}
 
 									// Only on success is the row removed, the counters updated and
@@ -226,7 +226,7 @@ namespace CalsaDex.UserControls
 				}
 
 				// The edited copy replaces the grid source only after the loop has finished.
-				RjPGhap8KUE.DataSource = dTable;
+				dataGridView4.DataSource = dTable;
 
 				lstProcessedItems.Clear();
 				lstProcessedItems = null;
@@ -235,9 +235,9 @@ namespace CalsaDex.UserControls
 
                 // Log off before Dispose, then clear the field so the next run creates a new
                 // instance.
-                KRiG0qgxg2E.Logoff();
-                KRiG0qgxg2E.Dispose();
-                KRiG0qgxg2E = null;
+                outlook.Logoff();
+                outlook.Dispose();
+                outlook = null;
 
 				GC.Collect();
 
@@ -260,7 +260,7 @@ namespace CalsaDex.UserControls
 						}
 						else
 						{
-							RtnbVal = !YAmGMZFbvJc;
+							RtnbVal = !m_isCanceled;
 							if (RtnbVal)
 							{
 								RtnbVal = bFileExt;
@@ -281,7 +281,7 @@ namespace CalsaDex.UserControls
 					}
 
 					// Refresh mode 3 belongs to the protected-mail list; the restore path uses 4.
-					DataGridView_Refresh(3, (DataTable)RjPGhap8KUE.DataSource);
+					DataGridView_Refresh(3, (DataTable)dataGridView4.DataSource);
 				}
 				else
 				{
@@ -293,11 +293,11 @@ namespace CalsaDex.UserControls
 				}
 
                 // The action button is disabled after each run until something enables it again.
-                CheckObject(SOwG0IcAkcq);
-				RtnbVal = SOwG0IcAkcq != null;
+                CheckObject(gridHeader5);
+				RtnbVal = gridHeader5 != null;
 				if (RtnbVal)
 				{
-					SOwG0IcAkcq.Enabled = false;
+					gridHeader5.Enabled = false;
 				}
 
 				Application.DoEvents();
@@ -306,7 +306,7 @@ namespace CalsaDex.UserControls
 			{
                 // Only the message text is logged. The status labels and progress bar keep
                 // whatever they showed when the exception was thrown.
-                A0KGMw837gq.WriteLog("EncryptOutlook", ex.Message);
+                logger.WriteLog("EncryptOutlook", ex.Message);
 			}
 		}
 
@@ -324,7 +324,7 @@ namespace CalsaDex.UserControls
             {
                 if (!(callee == 21))
                 {
-                    if (bPTG0lj6vKb.RowCount == 0)
+                    if (gridHeader6.RowCount == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTVALID"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						return;
@@ -343,7 +343,7 @@ namespace CalsaDex.UserControls
 				// per file.
 				ElreTia.cEncryptionType eType = new ElreTia.cEncryptionType();
 				eType.EncryptionType = cGlobal.oWhat2Search.ScanOptions.EncryptionType;
-				YAmGMZFbvJc = false;
+				m_isCanceled = false;
                 RxwGhOvFHTr.Text = lang.cResourceManager.LoadString("sSTATUS") + ":";
 				AmTGhIxnQ0t.Text = string.Empty;
                 cEJGhNyKl6r.Text = lang.cResourceManager.LoadString("sFOUND");
@@ -355,10 +355,10 @@ namespace CalsaDex.UserControls
                 DialogResult dr = DialogResult.Yes;
 
                 DataTable dTable = new DataTable();
-                RtnbVal = ymnGhdO1DBL.DataSource != null;
+                RtnbVal = dataGridView5.DataSource != null;
                 if (RtnbVal)
                 {
-                    dTable = ((DataTable)ymnGhdO1DBL.DataSource).DefaultView.ToTable();
+                    dTable = ((DataTable)dataGridView5.DataSource).DefaultView.ToTable();
                 }
 
                 bool bAbort = false;
@@ -376,19 +376,19 @@ namespace CalsaDex.UserControls
                 int m_DecryptedCount = 0;
                 // Unlike the protect loop, cancellation is tested in the loop condition, so it
                 // also stops before the first row.
-                while (i < ymnGhdO1DBL.Rows.Count && !YAmGMZFbvJc)
+                while (i < dataGridView5.Rows.Count && !m_isCanceled)
                 {
                     Application.DoEvents();
 
-                    if (ymnGhdO1DBL.Rows[i].Cells[0].Value != null)
+                    if (dataGridView5.Rows[i].Cells[0].Value != null)
                     {
-                        if (Conversions.ToBoolean(ymnGhdO1DBL.Rows[i].Cells[0].Value))
+                        if (Conversions.ToBoolean(dataGridView5.Rows[i].Cells[0].Value))
                         {
                             bool bSuccess = false;
                             bCancel = true;
-                            eType.SourceFileName = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString();
+                            eType.SourceFileName = dataGridView5.Rows[i].Cells[5].Value.ToString();
 
-                            string sDecryptedFile = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString();
+                            string sDecryptedFile = dataGridView5.Rows[i].Cells[5].Value.ToString();
 
                             bool bSkipped = false;
                             // The target name uses the configured archive extension in the source
@@ -417,7 +417,7 @@ namespace CalsaDex.UserControls
 
                             eType.EncryptFileName = sDecryptedFile;
 
-                            string sFileName = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString();
+                            string sFileName = dataGridView5.Rows[i].Cells[5].Value.ToString();
                             // Removal key for dTable, built apart from the plain file name, which
                             // is used only in the filter text.
                             string sFileNameKey = 'ꓼ' + sFileName.Replace(Microsoft.VisualBasic.Strings.ChrW(92), '໊') + @".itm.enc";
@@ -458,14 +458,14 @@ namespace CalsaDex.UserControls
                                     {
                                         m_DecryptedCount += 1;
                                         cEJGhNyKl6r.Text = lang.cResourceManager.LoadString("sFOUND") + Microsoft.VisualBasic.Constants.vbTab + lang.cResourceManager.LoadString("sITEMS") + @" - " + m_DecryptedCount;
-                                        AmTGhIxnQ0t.Text = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString() + ": ";
+                                        AmTGhIxnQ0t.Text = dataGridView5.Rows[i].Cells[5].Value.ToString() + ": ";
 
                                         RtnbVal = !(FKrGMSG68Tw);
                                         if (RtnbVal)
                                         {
                                             var fPassword = new frmPassword(Location, Size);
                                             fPassword.ShowApplyForAll = true;
-                                            RC4GMgTMo6C.ShowExternalForm(fPassword, true);
+                                            cGlobal.MainForm.ShowExternalForm(fPassword, true);
 
                                             RtnbVal = fPassword.DialogResult == DialogResult.Abort;
                                             if (RtnbVal)
@@ -493,7 +493,7 @@ namespace CalsaDex.UserControls
                                         RtnbVal = eType.Encrypt();
                                         if (RtnbVal)
                                         {
-                                            YAmGMZFbvJc = false;
+                                            m_isCanceled = false;
                                             Application.DoEvents();
                                             // A read-only file has its attributes replaced wholly
                                             // by Archive so the shredder can overwrite it.
@@ -505,20 +505,20 @@ namespace CalsaDex.UserControls
 
                                             // A new shredder for each file, limited to that one
                                             // path, with no folder removal and no subfolder walk.
-                                            LeKGMTnwu6D = new cShredder();
-                                            LeKGMTnwu6D.ShowShreddingProgress += Shredder_ShowShreddingProgress;
-                                            LeKGMTnwu6D.DeleteDirectory = false;
-                                            LeKGMTnwu6D.DeleteFolders = false;
-                                            LeKGMTnwu6D.ProcessSubDirectories = false;
-                                            LeKGMTnwu6D.CloseInstance = true;
-                                            LeKGMTnwu6D.FilePath = ymnGhdO1DBL.Rows[i].Cells[5].Value.ToString();
+                                            shredder = new cShredder();
+                                            shredder.ShowShreddingProgress += OnShreddingProgress;
+                                            shredder.DeleteDirectory = false;
+                                            shredder.DeleteFolders = false;
+                                            shredder.ProcessSubDirectories = false;
+                                            shredder.CloseInstance = true;
+                                            shredder.FilePath = dataGridView5.Rows[i].Cells[5].Value.ToString();
 
                                             Application.DoEvents();
 
                                             // The cancel flag is copied once before shredding
                                             // starts; a later cancel does not reach this shredder.
-                                            LeKGMTnwu6D.Stop = YAmGMZFbvJc;
-                                            LeKGMTnwu6D.startShredder(cShredExcludeBox.bDeletePdf, null);
+                                            shredder.Stop = m_isCanceled;
+                                            shredder.startShredder(cShredExcludeBox.bDeletePdf, null);
 
                                             bSuccess = dTable_RemoveItems_SysUI(dTable, sFileNameKey, "ItemName = '" + sFileName, true);
 
@@ -561,7 +561,7 @@ namespace CalsaDex.UserControls
                 }
 
                 // The edited copy is bound back only after the loop, as in the protect path.
-                ymnGhdO1DBL.DataSource = dTable;
+                dataGridView5.DataSource = dTable;
                 ClearFileExtTypes();
 
                 extNotSupportedMessage.Clear();
@@ -586,7 +586,7 @@ namespace CalsaDex.UserControls
                         }
                         else
                         {
-                            RtnbVal = YAmGMZFbvJc;
+                            RtnbVal = m_isCanceled;
                             if (RtnbVal)
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTOPRCANCELLED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
@@ -607,7 +607,7 @@ namespace CalsaDex.UserControls
                     }
 
                     // Refresh mode 4 belongs to the restore list.
-                    DataGridView_Refresh(4, (DataTable)ymnGhdO1DBL.DataSource);
+                    DataGridView_Refresh(4, (DataTable)dataGridView5.DataSource);
                 }
                 else
                 {
@@ -619,11 +619,11 @@ namespace CalsaDex.UserControls
                     }
                 }
 
-                CheckObject(bPTG0lj6vKb);
-                RtnbVal = bPTG0lj6vKb != null;
+                CheckObject(gridHeader6);
+                RtnbVal = gridHeader6 != null;
                 if ((RtnbVal))
                 {
-                    bPTG0lj6vKb.Enabled = false;
+                    gridHeader6.Enabled = false;
                 }
 
                 Application.DoEvents();
@@ -633,7 +633,7 @@ namespace CalsaDex.UserControls
             {
                 // Only the message is logged; labels and the grid source may stay as they were
                 // mid-loop.
-                A0KGMw837gq.WriteLog("DecryptOutlook", ex.Message);
+                logger.WriteLog("DecryptOutlook", ex.Message);
             }
         }
 

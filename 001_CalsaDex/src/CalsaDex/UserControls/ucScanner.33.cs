@@ -1,7 +1,6 @@
 using ElreTia;
 using System;
 using System.Drawing;
-using CalsaDex.Global;
 using System.IO;
 using System.Windows.Forms;
 using System.Data.SQLite;
@@ -77,7 +76,7 @@ namespace CalsaDex.UserControls
             {
                 // On any failure the last candidate built so far is still returned, and that file
                 // may already exist.
-                A0KGMw837gq.WriteLog(CalsaDex.lang.cResourceManager.LoadString(~-508885788 ^ 508614080), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(~-508885788 ^ 508614080), ex.Message);
             }                      
             return file;
         }
@@ -100,7 +99,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(lang.cResourceManager.LoadString(1268988702 ^ 580271887), ex.Message);
+                logger.WriteLog(lang.cResourceManager.LoadString(1268988702 ^ 580271887), ex.Message);
             }
         }
         /// <summary>
@@ -112,16 +111,16 @@ namespace CalsaDex.UserControls
 
             try
             {
-                DataGridView myfilesGridView = Gr5GhhhvULQ;
-                DataGridView myFolderTreeView = zUXGhgY3fFK;
-                DataGridView myScannedResultGridView = W8ZGhsWwYbs;
-                DataGridView mypstFilesGridView = ymnGhdO1DBL;
-                DataGridView mysqlFilesGridView = RjPGhap8KUE;
-                DataGridView myazureFilesGridView = KfSGhFrAGE0;
-                DataGridView myexchangeFilesGridView = sYVGh1YX5k0;
-                DataGridView mydrivesharedFilesGridView = hQ6GhSFjR18;
-                DataGridView mycontrollerGridView = pDcG0VIijA9;
-                DataGridView mycurrentAccountGridView = R0tG0DKjQIK;
+                DataGridView myfilesGridView = dataGridView1;
+                DataGridView myFolderTreeView = dataGridView3;
+                DataGridView myScannedResultGridView = dataGridView2;
+                DataGridView mypstFilesGridView = dataGridView5;
+                DataGridView mysqlFilesGridView = dataGridView4;
+                DataGridView myazureFilesGridView = dataGridView6;
+                DataGridView myexchangeFilesGridView = dataGridView9;
+                DataGridView mydrivesharedFilesGridView = dataGridView10;
+                DataGridView mycontrollerGridView = dataGridView7;
+                DataGridView mycurrentAccountGridView = dataGridView8;
                 mycurrentAccountGridView.DataSource = null;
                 mycontrollerGridView.DataSource = null;
                 mydrivesharedFilesGridView.DataSource = null;
@@ -135,7 +134,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(CalsaDex.lang.cResourceManager.LoadString(-40119452 ^ -109746597 ^ 74293445), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(-40119452 ^ -109746597 ^ 74293445), ex.Message);
             }
         }
 
@@ -150,7 +149,7 @@ namespace CalsaDex.UserControls
                 if (e.RowIndex == -1)
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, tihG0R55uNs.GetHeaderSettings(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader1.p4MojoRXdO(), false);
                 }
 
                 if (e.RowIndex != -1)
@@ -178,7 +177,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(CalsaDex.lang.cResourceManager.LoadString(-236566192 ^ -236817530), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(-236566192 ^ -236817530), ex.Message);
             }
         }
 
@@ -193,7 +192,7 @@ namespace CalsaDex.UserControls
                 if (e.RowIndex == -1)
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, qltG0Nwkwev.GetHeaderSettings(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader4.p4MojoRXdO(), false);
                 }
 
                 if (e.RowIndex != -1)
@@ -216,7 +215,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(CalsaDex.lang.cResourceManager.LoadString(955206465 ^ 954953823), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(955206465 ^ 954953823), ex.Message);
             }
         }
 
@@ -231,7 +230,7 @@ namespace CalsaDex.UserControls
                 if (e.RowIndex == -1)
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, EwLG0SDHIcN.GetHeaderSettings(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader2.p4MojoRXdO(), false);
                 }
 
                 if (e.RowIndex != -1)
@@ -269,7 +268,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(CalsaDex.lang.cResourceManager.LoadString(unchecked(-(714187461)) ^ -714447243), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(unchecked(-(714187461)) ^ -714447243), ex.Message);
             }
         }
 
@@ -295,7 +294,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(CalsaDex.lang.cResourceManager.LoadString(1401567076 ^ 1186381837), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(1401567076 ^ 1186381837), ex.Message);
             }
         }
 
@@ -328,7 +327,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(CalsaDex.lang.cResourceManager.LoadString(-926223006 ^ -604332802), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(-926223006 ^ -604332802), ex.Message);
             }
         }
 
@@ -366,7 +365,7 @@ namespace CalsaDex.UserControls
                 if ((e.RowIndex == -1))
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, yByG01U51Fu.GetHeaderSettings(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader3.p4MojoRXdO(), false);
                 }
 
                 if ((e.RowIndex != -1))
@@ -384,7 +383,7 @@ namespace CalsaDex.UserControls
                         string Flag = CalsaDex.lang.cResourceManager.LoadString(-1561768763 ^ -1561610145);
                         e.Paint(e.CellBounds, DataGridViewPaintParts.All);
                         Image theImage = null;
-                        theImage = GetImage(zUXGhgY3fFK, e.RowIndex, fileiconIndex, filenameIndex, ref Flag);
+                        theImage = GetImage(dataGridView3, e.RowIndex, fileiconIndex, filenameIndex, ref Flag);
                         Point p = new Point();
                         // Centres the image in the cell. For example, a 40-pixel-wide cell and a
                         // 16-pixel image give an offset of (40-16)/2 = 12.
@@ -407,7 +406,7 @@ namespace CalsaDex.UserControls
                             // value is not drawn under the icon.
                             e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ErrorIcon | DataGridViewPaintParts.Focus | DataGridViewPaintParts.SelectionBackground);
                             Image icon = null;
-                            icon = GetPersonalFileIconImage(zUXGhgY3fFK, e.RowIndex, fileiconIndex, lastitemIndex);
+                            icon = GetPersonalFileIconImage(dataGridView3, e.RowIndex, fileiconIndex, lastitemIndex);
                             e.Graphics.DrawImage(icon, new Rectangle(e.CellBounds.X + 5, e.CellBounds.Y + 5, icon.Width, icon.Height));
                             e.Handled = true;
                             icon.Dispose();
@@ -444,7 +443,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(CalsaDex.lang.cResourceManager.LoadString(748713733 >> 4 ^ 485332004 ^ 515476143), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(748713733 >> 4 ^ 485332004 ^ 515476143), ex.Message);
             }
         }
 
@@ -459,7 +458,7 @@ namespace CalsaDex.UserControls
                 if ((e.RowIndex == -1))
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, SOwG0IcAkcq.GetHeaderSettings(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader5.p4MojoRXdO(), false);
                 }
 
                 if ((e.RowIndex != -1))
@@ -485,7 +484,7 @@ namespace CalsaDex.UserControls
                         {
                             e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ErrorIcon | DataGridViewPaintParts.Focus | DataGridViewPaintParts.SelectionBackground);
                             Image icon = null;
-                            icon = GetPersonalFileIconImage(RjPGhap8KUE, e.RowIndex, 1, 2);
+                            icon = GetPersonalFileIconImage(dataGridView4, e.RowIndex, 1, 2);
                             e.Graphics.DrawImage(icon, new Rectangle(e.CellBounds.X + 5, e.CellBounds.Y + 5, icon.Width, icon.Height));
                             e.Handled = true;
                             icon.Dispose();
@@ -496,7 +495,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(CalsaDex.lang.cResourceManager.LoadString(1054284231 ^ 1054514020), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(1054284231 ^ 1054514020), ex.Message);
             }
         }
 
@@ -511,7 +510,7 @@ namespace CalsaDex.UserControls
                 if ((e.RowIndex == -1))
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, bPTG0lj6vKb.GetHeaderSettings(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader6.p4MojoRXdO(), false);
                 }
 
                 if ((e.RowIndex != -1))
@@ -535,7 +534,7 @@ namespace CalsaDex.UserControls
                         {
                             e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ErrorIcon | DataGridViewPaintParts.Focus | DataGridViewPaintParts.SelectionBackground);
                             Image icon = null;
-                            icon = GetPersonalFileIconImage(ymnGhdO1DBL, e.RowIndex, 1, 2);
+                            icon = GetPersonalFileIconImage(dataGridView5, e.RowIndex, 1, 2);
                             e.Graphics.DrawImage(icon, new Rectangle(e.CellBounds.X + 5, e.CellBounds.Y + 5, icon.Width, icon.Height));
                             e.Handled = true;
                             icon.Dispose();
@@ -546,7 +545,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(CalsaDex.lang.cResourceManager.LoadString(~-1415465791 ^ 1415669227), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(~-1415465791 ^ 1415669227), ex.Message);
             }
         }
 

@@ -107,7 +107,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -985879106), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -985879106), ex.Message);
 			}
 			return result;
 		}
@@ -246,14 +246,14 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1590125112), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1590125112), ex.Message);
 			}
 			return result;
 		}
 
 		private void ResultGrid_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
-			int selectedIndex = dDVGhmSOYyE.SelectedIndex;
+			int selectedIndex = tabResults.SelectedIndex;
 			hN68QnorjdpIK73RBlp resultSet = null;
 			try
 			{
@@ -277,14 +277,14 @@ namespace CalsaDex.UserControls
 					flag2 = selectedIndex != 0;
 					if (!flag2)
 					{
-						FSbGZM8Sgem();
-						resultSet = tihG0R55uNs;
+						UpdateGrid1Actions();
+						resultSet = gridHeader1;
 					}
 					flag2 = selectedIndex != 1;
 					if (!flag2)
 					{
-						bnEGZa7hPI0();
-						resultSet = EwLG0SDHIcN;
+						UpdateGrid2Actions();
+						resultSet = gridHeader2;
 					}
 					flag2 = selectedIndex != 2;
 					if (!flag2)
@@ -292,68 +292,68 @@ namespace CalsaDex.UserControls
 						flag2 = Environment.OSVersion.Version.Major >= 6;
 						if (flag2)
 						{
-							IewGZgUx948();
+							UpdateGrid4Actions();
 						}
 						else
 						{
-							ONIGZniK06o();
+							UpdateGrid4ActionsLegacy();
 						}
-						resultSet = yByG01U51Fu;
+						resultSet = gridHeader3;
 					}
 					flag2 = selectedIndex != 3;
 					if (!flag2)
 					{
-						yMFGZerk95d();
-						resultSet = SOwG0IcAkcq;
+						UpdateGrid3Actions();
+						resultSet = gridHeader5;
 					}
 					flag2 = selectedIndex != 4;
 					if (!flag2)
 					{
-						zZsGZ5rM8cb();
-						resultSet = bPTG0lj6vKb;
+						UpdateGrid5Actions();
+						resultSet = gridHeader6;
 					}
 					flag2 = selectedIndex != 5;
 					if (!flag2)
 					{
-						XGUGZLqZ7AM();
-						resultSet = uPHG0Uj5iYR;
+						UpdateGrid6Actions();
+						resultSet = gridHeader7;
 					}
 					flag2 = selectedIndex != 6;
 					if (!flag2)
 					{
-						flag2 = Ow1G0Fu3waH.Checked;
+						flag2 = resultTabButton2.Checked;
 						if (!flag2)
 						{
-							NcBGpRxxHng();
-							resultSet = O8HG0xtdShY;
+							UpdateGrid7Actions();
+							resultSet = gridHeader12;
 						}
 						else
 						{
 							SLqGpSEXrNt();
-							resultSet = P7dG0CAGZkX;
+							resultSet = gridHeader13;
 						}
 					}
 					flag2 = selectedIndex != 7;
 					if (!flag2)
 					{
-						flag2 = vSEGhL8nLL0.Checked;
+						flag2 = resultTabButton1.Checked;
 						if (!flag2)
 						{
 							T37GpDriXpe();
-							resultSet = JUDG0JWpTtQ;
+							resultSet = gridHeader10;
 						}
 						else
 						{
 							HaXGpVUYK2a();
-							resultSet = DO7G0OR9D7S;
+							resultSet = gridHeader11;
 						}
 					}
-					nylGZ6xQyLR((DataGridView)sender, resultSet, e.ColumnIndex, e.RowIndex);
+					HandleCheckBoxCellClick((DataGridView)sender, resultSet, e.ColumnIndex, e.RowIndex);
 				}
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276480090), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276480090), ex.Message);
 			}
 		}
 
@@ -362,7 +362,7 @@ namespace CalsaDex.UserControls
 			try
 			{
 				bool flag = false;
-				int selectedIndex = dDVGhmSOYyE.SelectedIndex;
+				int selectedIndex = tabResults.SelectedIndex;
 				if (argsCellM.Button == MouseButtons.Right)
 				{
 					DataGridView dataGridView = (DataGridView)sender;
@@ -373,39 +373,39 @@ namespace CalsaDex.UserControls
 					{
 						if (selectedIndex == 0)
 						{
-							flag = tihG0R55uNs.p4MojoRXdO();
+							flag = gridHeader1.p4MojoRXdO();
 						}
 						if (selectedIndex == 1)
 						{
-							flag = EwLG0SDHIcN.p4MojoRXdO();
+							flag = gridHeader2.p4MojoRXdO();
 						}
 						if (selectedIndex == 2)
 						{
-							flag = yByG01U51Fu.p4MojoRXdO();
+							flag = gridHeader3.p4MojoRXdO();
 						}
 						if (selectedIndex == 3)
 						{
-							flag = SOwG0IcAkcq.p4MojoRXdO();
+							flag = gridHeader5.p4MojoRXdO();
 						}
 						if (selectedIndex == 4)
 						{
-							flag = bPTG0lj6vKb.p4MojoRXdO();
+							flag = gridHeader6.p4MojoRXdO();
 						}
 						if (selectedIndex == 5)
 						{
-							flag = uPHG0Uj5iYR.p4MojoRXdO();
+							flag = gridHeader7.p4MojoRXdO();
 						}
 						if (selectedIndex == 6)
 						{
-							flag = ((!Ow1G0Fu3waH.Checked) ? O8HG0xtdShY.p4MojoRXdO() : P7dG0CAGZkX.p4MojoRXdO());
+							flag = ((!resultTabButton2.Checked) ? gridHeader12.p4MojoRXdO() : gridHeader13.p4MojoRXdO());
 						}
 						if (selectedIndex == 7)
 						{
-							flag = ((!vSEGhL8nLL0.Checked) ? JUDG0JWpTtQ.p4MojoRXdO() : DO7G0OR9D7S.p4MojoRXdO());
+							flag = ((!resultTabButton1.Checked) ? gridHeader10.p4MojoRXdO() : gridHeader11.p4MojoRXdO());
 						}
 						if (selectedIndex == 8)
 						{
-							flag = qltG0Nwkwev.p4MojoRXdO();
+							flag = gridHeader4.p4MojoRXdO();
 						}
 						Ob3GBzo8Sic(flag, selectedIndex);
 					}
@@ -413,7 +413,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413766099), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413766099), ex.Message);
 			}
 		}
 
@@ -429,13 +429,13 @@ namespace CalsaDex.UserControls
 			try
 			{
 				data = (DataGridView)sender;
-				if (YXIGM6JAE4E != null)
+				if (contextMenu1 != null)
 				{
 					// Item 3 is hidden at the start of every click. It is only enabled again
 					// further down and never made visible in this handler.
-					YXIGM6JAE4E.MenuItems[3].Visible = false;
+					contextMenu1.MenuItems[3].Visible = false;
 				}
-				tabIndex = dDVGhmSOYyE.SelectedIndex;
+				tabIndex = tabResults.SelectedIndex;
 				int count;
 				if (args.Button == MouseButtons.Right)
 				{
@@ -445,64 +445,64 @@ namespace CalsaDex.UserControls
 					{
 						if (data != null && data.Rows.Count > 0)
 						{
-							YXIGM6JAE4E.MenuItems[0].Enabled = true;
-							YXIGM6JAE4E.MenuItems[1].Enabled = true;
-							YXIGM6JAE4E.MenuItems[2].Enabled = true;
-							YXIGM6JAE4E.MenuItems[4].Enabled = false;
-							YXIGM6JAE4E.MenuItems[5].Enabled = false;
-							isMarked = ji5GpAhQmd9(ref data, false, 0, tabIndex);
+							contextMenu1.MenuItems[0].Enabled = true;
+							contextMenu1.MenuItems[1].Enabled = true;
+							contextMenu1.MenuItems[2].Enabled = true;
+							contextMenu1.MenuItems[4].Enabled = false;
+							contextMenu1.MenuItems[5].Enabled = false;
+							isMarked = TryCountSelectedRow(ref data, false, 0, tabIndex);
 						}
 						else
 						{
-							YXIGM6JAE4E.MenuItems[0].Enabled = false;
-							YXIGM6JAE4E.MenuItems[1].Enabled = false;
-							YXIGM6JAE4E.MenuItems[4].Enabled = false;
-							YXIGM6JAE4E.MenuItems[5].Enabled = false;
-							YXIGM6JAE4E.MenuItems[2].Enabled = false;
+							contextMenu1.MenuItems[0].Enabled = false;
+							contextMenu1.MenuItems[1].Enabled = false;
+							contextMenu1.MenuItems[4].Enabled = false;
+							contextMenu1.MenuItems[5].Enabled = false;
+							contextMenu1.MenuItems[2].Enabled = false;
 						}
-						YXIGM6JAE4E.MenuItems[3].Enabled = isMarked;
+						contextMenu1.MenuItems[3].Enabled = isMarked;
 						// Items 4 and 5 are shown only on tab 4, and only when its result set
 						// holds at least one item. The static flag can still disable them while
 						// they stay visible.
 						if (tabIndex == 4)
 						{
-							bool hasItems = bPTG0lj6vKb.sA7XGV3jxt() > 0;
-							YXIGM6JAE4E.MenuItems[4].Enabled = hasItems;
-							YXIGM6JAE4E.MenuItems[5].Enabled = hasItems;
-							YXIGM6JAE4E.MenuItems[4].Visible = hasItems;
-							YXIGM6JAE4E.MenuItems[5].Visible = hasItems;
+							bool hasItems = gridHeader6.sA7XGV3jxt() > 0;
+							contextMenu1.MenuItems[4].Enabled = hasItems;
+							contextMenu1.MenuItems[5].Enabled = hasItems;
+							contextMenu1.MenuItems[4].Visible = hasItems;
+							contextMenu1.MenuItems[5].Visible = hasItems;
 							if (cGlobal.kQDGQwiaZQO)
 							{
-								YXIGM6JAE4E.MenuItems[4].Enabled = false;
-								YXIGM6JAE4E.MenuItems[5].Enabled = false;
+								contextMenu1.MenuItems[4].Enabled = false;
+								contextMenu1.MenuItems[5].Enabled = false;
 							}
 						}
 						else
 						{
-							YXIGM6JAE4E.MenuItems[4].Visible = false;
-							YXIGM6JAE4E.MenuItems[5].Visible = false;
+							contextMenu1.MenuItems[4].Visible = false;
+							contextMenu1.MenuItems[5].Visible = false;
 						}
 						// Menu items 0 and 1 are exclusive here: a result of 1 enables only item
 						// 1, and a result of 2 enables only item 0. Any other value leaves them as
 						// set above. The second call recomputes the value instead of reusing the
 						// first result.
-						count = lKFGBCsSH03(tabIndex, ref data);
+						count = GetCheckState(tabIndex, ref data);
 						if (count.Equals(1))
 						{
-							YXIGM6JAE4E.MenuItems[0].Enabled = false;
-							YXIGM6JAE4E.MenuItems[1].Enabled = true;
+							contextMenu1.MenuItems[0].Enabled = false;
+							contextMenu1.MenuItems[1].Enabled = true;
 						}
 						else
 						{
-							count = lKFGBCsSH03(tabIndex, ref data);
+							count = GetCheckState(tabIndex, ref data);
 							if (count.Equals(2))
 							{
-								YXIGM6JAE4E.MenuItems[1].Enabled = false;
-								YXIGM6JAE4E.MenuItems[0].Enabled = true;
+								contextMenu1.MenuItems[1].Enabled = false;
+								contextMenu1.MenuItems[0].Enabled = true;
 							}
 						}
 						// The menu opens at the click point within the grid that raised the event.
-						YXIGM6JAE4E.Show((Control)sender, new Point(args.X, args.Y));
+						contextMenu1.Show((Control)sender, new Point(args.X, args.Y));
 						Application.DoEvents();
 					}
 					else
@@ -524,7 +524,7 @@ namespace CalsaDex.UserControls
 							{
 								data.SelectedRows[i].Cells[0].Value = true;
 								boUGMyl2FeP = true;
-								isMarked = ji5GpAhQmd9(ref data, true, i, tabIndex);
+								isMarked = TryCountSelectedRow(ref data, true, i, tabIndex);
 								// The counter is read back from the label text and incremented
 								// once per newly ticked row, so the label must always hold a plain
 								// integer. Rows that were already ticked are skipped, so the count
@@ -550,18 +550,18 @@ namespace CalsaDex.UserControls
 						// only when it is true.
 						if (tabIndex == 0)
 						{
-							FSbGZM8Sgem();
-							count = tihG0R55uNs.sA7XGV3jxt();
+							UpdateGrid1Actions();
+							count = gridHeader1.sA7XGV3jxt();
 							allSelected = count.Equals(data.Rows.Count);
-							tihG0R55uNs.yjLozWvOWG(allSelected);
+							gridHeader1.yjLozWvOWG(allSelected);
 							data.Refresh();
 						}
 						if (tabIndex == 1)
 						{
-							bnEGZa7hPI0();
-							count = EwLG0SDHIcN.sA7XGV3jxt();
+							UpdateGrid2Actions();
+							count = gridHeader2.sA7XGV3jxt();
 							allSelected = count.Equals(data.Rows.Count);
-							EwLG0SDHIcN.yjLozWvOWG(allSelected);
+							gridHeader2.yjLozWvOWG(allSelected);
 							data.Refresh();
 						}
 						if (tabIndex == 2)
@@ -571,50 +571,50 @@ namespace CalsaDex.UserControls
 							// ResultGrid_CellClick.
 							if (Environment.OSVersion.Version.Major >= 6)
 							{
-								IewGZgUx948();
+								UpdateGrid4Actions();
 							}
 							else
 							{
-								ONIGZniK06o();
+								UpdateGrid4ActionsLegacy();
 							}
-							count = yByG01U51Fu.sA7XGV3jxt();
+							count = gridHeader3.sA7XGV3jxt();
 							allSelected = count.Equals(data.Rows.Count);
 							if (allSelected)
 							{
-								yByG01U51Fu.yjLozWvOWG(allSelected);
+								gridHeader3.yjLozWvOWG(allSelected);
 								data.Refresh();
 							}
 						}
 						if (tabIndex == 3)
 						{
-							yMFGZerk95d();
-							count = SOwG0IcAkcq.sA7XGV3jxt();
+							UpdateGrid3Actions();
+							count = gridHeader5.sA7XGV3jxt();
 							allSelected = count.Equals(data.Rows.Count);
 							if (allSelected)
 							{
-								SOwG0IcAkcq.yjLozWvOWG(allSelected);
+								gridHeader5.yjLozWvOWG(allSelected);
 								data.Refresh();
 							}
 						}
 						if (tabIndex == 4)
 						{
-							zZsGZ5rM8cb();
-							count = bPTG0lj6vKb.sA7XGV3jxt();
+							UpdateGrid5Actions();
+							count = gridHeader6.sA7XGV3jxt();
 							allSelected = count.Equals(data.Rows.Count);
 							if (allSelected)
 							{
-								bPTG0lj6vKb.yjLozWvOWG(allSelected);
+								gridHeader6.yjLozWvOWG(allSelected);
 								data.Refresh();
 							}
 						}
 						if (tabIndex == 5)
 						{
-							XGUGZLqZ7AM();
-							count = uPHG0Uj5iYR.sA7XGV3jxt();
+							UpdateGrid6Actions();
+							count = gridHeader7.sA7XGV3jxt();
 							allSelected = count.Equals(data.Rows.Count);
 							if (allSelected)
 							{
-								uPHG0Uj5iYR.yjLozWvOWG(allSelected);
+								gridHeader7.yjLozWvOWG(allSelected);
 								data.Refresh();
 							}
 						}
@@ -623,39 +623,39 @@ namespace CalsaDex.UserControls
 						// click handlers, or the counts are taken from the wrong set.
 						if (tabIndex == 6)
 						{
-							if (Ow1G0Fu3waH.Checked)
+							if (resultTabButton2.Checked)
 							{
 								SLqGpSEXrNt();
-								count = P7dG0CAGZkX.sA7XGV3jxt();
+								count = gridHeader13.sA7XGV3jxt();
 								allSelected = count.Equals(data.Rows.Count);
-								P7dG0CAGZkX.yjLozWvOWG(allSelected);
+								gridHeader13.yjLozWvOWG(allSelected);
 								data.Refresh();
 							}
 							else
 							{
-								NcBGpRxxHng();
-								count = O8HG0xtdShY.sA7XGV3jxt();
+								UpdateGrid7Actions();
+								count = gridHeader12.sA7XGV3jxt();
 								allSelected = count.Equals(data.Rows.Count);
-								O8HG0xtdShY.yjLozWvOWG(allSelected);
+								gridHeader12.yjLozWvOWG(allSelected);
 								data.Refresh();
 							}
 						}
 						if (tabIndex == 7)
 						{
-							if (vSEGhL8nLL0.Checked)
+							if (resultTabButton1.Checked)
 							{
 								HaXGpVUYK2a();
-								count = DO7G0OR9D7S.sA7XGV3jxt();
+								count = gridHeader11.sA7XGV3jxt();
 								allSelected = count.Equals(data.Rows.Count);
-								DO7G0OR9D7S.yjLozWvOWG(allSelected);
+								gridHeader11.yjLozWvOWG(allSelected);
 								data.Refresh();
 							}
 							else
 							{
 								T37GpDriXpe();
-								count = JUDG0JWpTtQ.sA7XGV3jxt();
+								count = gridHeader10.sA7XGV3jxt();
 								allSelected = count.Equals(data.Rows.Count);
-								JUDG0JWpTtQ.yjLozWvOWG(allSelected);
+								gridHeader10.yjLozWvOWG(allSelected);
 								data.Refresh();
 							}
 						}
@@ -664,12 +664,12 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12231793), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12231793), ex.Message);
 			}
 			// Both fields go back to -2 after every click, whether or not the handler threw, so
 			// the next click always starts from that value.
-			y1FGMKow87g = -2;
-			nbwGMPudAg1 = -2;
+			count1 = -2;
+			count2 = -2;
 			boUGMyl2FeP = false;
 		}
 	}

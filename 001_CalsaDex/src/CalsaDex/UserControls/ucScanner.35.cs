@@ -27,98 +27,98 @@ namespace CalsaDex.UserControls
                     // Tab -1 reads the counter from mwXG0EcVFBm, while every other tab reads its
                     // own selection object. The caller must pass the grid that belongs to the same
                     // tab, or the comparison means nothing.
-                    count = mwXG0EcVFBm.sA7XGV3jxt();
+                    count = gridHeader8.sA7XGV3jxt();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = mwXG0EcVFBm.sA7XGV3jxt();
+                        count = gridHeader8.sA7XGV3jxt();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 0)
                 {
-                    count = tihG0R55uNs.sA7XGV3jxt();
+                    count = gridHeader1.sA7XGV3jxt();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = tihG0R55uNs.sA7XGV3jxt();
+                        count = gridHeader1.sA7XGV3jxt();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 1)
                 {
-                    count = EwLG0SDHIcN.sA7XGV3jxt();
+                    count = gridHeader2.sA7XGV3jxt();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = EwLG0SDHIcN.sA7XGV3jxt();
+                        count = gridHeader2.sA7XGV3jxt();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 2)
                 {
-                    count = yByG01U51Fu.sA7XGV3jxt();
+                    count = gridHeader3.sA7XGV3jxt();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = yByG01U51Fu.sA7XGV3jxt();
+                        count = gridHeader3.sA7XGV3jxt();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 3)
                 {
-                    count = SOwG0IcAkcq.sA7XGV3jxt();
+                    count = gridHeader5.sA7XGV3jxt();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = SOwG0IcAkcq.sA7XGV3jxt();
+                        count = gridHeader5.sA7XGV3jxt();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 4)
                 {
-                    count = bPTG0lj6vKb.sA7XGV3jxt();
+                    count = gridHeader6.sA7XGV3jxt();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = bPTG0lj6vKb.sA7XGV3jxt();
+                        count = gridHeader6.sA7XGV3jxt();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 5)
                 {
-                    count = uPHG0Uj5iYR.sA7XGV3jxt();
+                    count = gridHeader7.sA7XGV3jxt();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = uPHG0Uj5iYR.sA7XGV3jxt();
+                        count = gridHeader7.sA7XGV3jxt();
                         if ((count.Equals(0)))
                             state = 2;
                     }
@@ -128,30 +128,30 @@ namespace CalsaDex.UserControls
                     // Tab 6 has two grids, and the Ow1G0Fu3waH checkbox picks which selection
                     // counter is compared. InvertChecks chooses its grid by the same flag, so the
                     // two must keep the same mapping.
-                    if ((Ow1G0Fu3waH.Checked))
+                    if ((resultTabButton2.Checked))
                     {
-                        count = P7dG0CAGZkX.sA7XGV3jxt();
+                        count = gridHeader13.sA7XGV3jxt();
                         if ((count.Equals(grid.Rows.Count)))
                         {
                             state = 1;
                         }
                         else
                         {
-                            count = P7dG0CAGZkX.sA7XGV3jxt();
+                            count = gridHeader13.sA7XGV3jxt();
                             if ((count.Equals(0)))
                                 state = 2;
                         }
                     }
                     else
                     {
-                        count = O8HG0xtdShY.sA7XGV3jxt();
+                        count = gridHeader12.sA7XGV3jxt();
                         if ((count.Equals(grid.Rows.Count)))
                         {
                             state = 1;
                         }
                         else
                         {
-                            count = O8HG0xtdShY.sA7XGV3jxt();
+                            count = gridHeader12.sA7XGV3jxt();
                             if ((count.Equals(0)))
                                 state = 2;
                         }
@@ -161,30 +161,30 @@ namespace CalsaDex.UserControls
                 {
                     // Tab 7 works like tab 6, with vSEGhL8nLL0 choosing between the two selection
                     // counters.
-                    if ((vSEGhL8nLL0.Checked))
+                    if ((resultTabButton1.Checked))
                     {
-                        count = DO7G0OR9D7S.sA7XGV3jxt();
+                        count = gridHeader11.sA7XGV3jxt();
                         if ((count.Equals(grid.Rows.Count)))
                         {
                             state = 1;
                         }
                         else
                         {
-                            count = DO7G0OR9D7S.sA7XGV3jxt();
+                            count = gridHeader11.sA7XGV3jxt();
                             if ((count.Equals(0)))
                                 state = 2;
                         }
                     }
                     else
                     {
-                        count = JUDG0JWpTtQ.sA7XGV3jxt();
+                        count = gridHeader10.sA7XGV3jxt();
                         if ((count.Equals(grid.Rows.Count)))
                         {
                             state = 1;
                         }
                         else
                         {
-                            count = JUDG0JWpTtQ.sA7XGV3jxt();
+                            count = gridHeader10.sA7XGV3jxt();
                             if ((count.Equals(0)))
                                 state = 2;
                         }
@@ -192,14 +192,14 @@ namespace CalsaDex.UserControls
                 }
                 else if (tabIndex == 8)
                 {
-                    count = qltG0Nwkwev.sA7XGV3jxt();
+                    count = gridHeader4.sA7XGV3jxt();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = qltG0Nwkwev.sA7XGV3jxt();
+                        count = gridHeader4.sA7XGV3jxt();
                         if ((count.Equals(0)))
                             state = 2;
                     }
@@ -213,7 +213,7 @@ namespace CalsaDex.UserControls
             {
                 // Any exception is logged and the method falls through, so the caller gets
                 // whatever state was set before the throw, 0 if nothing was set.
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897453315), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897453315), ex.Message);
 
             }
             result = state;
@@ -225,7 +225,7 @@ namespace CalsaDex.UserControls
         /// column 3 is handed to YJ9GB1MMBr7, and columns 8 and 1 are fully custom drawn. All other
         /// cells use the default painting.
         /// </summary>
-        private void ResultGrid_CellPainting(object sender, System.Windows.Forms.DataGridViewCellPaintingEventArgs e)
+        private void RegistryGrid_CellPainting(object sender, System.Windows.Forms.DataGridViewCellPaintingEventArgs e)
         {
             try
             {
@@ -238,7 +238,7 @@ namespace CalsaDex.UserControls
                     DataGridViewCustomHeaderPainter.HeaderImage = global::CalsaDex.Properties.Resources.header_Grid_BG;
                     // The header painter always takes uPHG0Uj5iYR.p4MojoRXdO(), whichever grid
                     // raised the event.
-                    DataGridViewCustomHeaderPainter.Paint(e, uPHG0Uj5iYR.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader7.p4MojoRXdO(), false);
                 }
 
                 if ((e.RowIndex != -1))
@@ -249,7 +249,7 @@ namespace CalsaDex.UserControls
                     // the cell also falls through to default painting unless the helper set
                     // Handled.
                     if ((e.ColumnIndex == 3))
-                        YJ9GB1MMBr7(ref sender, ref e);
+                        ToolTipView(ref sender, ref e);
                     if ((e.ColumnIndex == 8))
                     {
                         // Column 8 shows a fixed localized label in place of the cell value, drawn
@@ -271,7 +271,7 @@ namespace CalsaDex.UserControls
                             // The icon always comes from KfSGhFrAGE0's row, even when another grid
                             // raised the event. The row index must therefore exist in that grid,
                             // or the lookup throws and is only logged.
-                            icon = AMGGBWbZ87x(this.KfSGhFrAGE0, e.RowIndex, 1, 2);
+                            icon = GetDataTypeImage(this.dataGridView6, e.RowIndex, 1, 2);
                             // The icon is drawn at its natural size, 5 px in from the cell's
                             // top-left corner, and is not scaled to the cell.
                             e.Graphics.DrawImage(icon, new Rectangle(e.CellBounds.X + 5, e.CellBounds.Y + 5, icon.Width, icon.Height));
@@ -283,7 +283,7 @@ namespace CalsaDex.UserControls
                             // The format and colour are prepared but no text is drawn with them.
                             // Only the icon and background show in column 1.
                             textColor = Color.Empty;
-                            if (this.KfSGhFrAGE0.Rows[e.RowIndex].Selected)
+                            if (this.dataGridView6.Rows[e.RowIndex].Selected)
                             {
                                 textColor = e.CellStyle.SelectionForeColor;
                             }
@@ -302,7 +302,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916280196), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916280196), ex.Message);
 
             }
         }
@@ -319,7 +319,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143361938), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143361938), ex.Message);
 
             }
         }
@@ -331,7 +331,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(210146271 + -1038393200) ^ -827995551), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(210146271 + -1038393200) ^ -827995551), ex.Message);
 
             }
         }
@@ -346,7 +346,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 199226759), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(198953907 ^ 199226759), ex.Message);
 
             }
         }
@@ -358,7 +358,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24249061), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24249061), ex.Message);
             }
         }
         /// <summary>
@@ -372,7 +372,7 @@ namespace CalsaDex.UserControls
             DataGridView grid = null;
             try
             {
-                grid = this.ymnGhdO1DBL;
+                grid = this.dataGridView5;
                 if (grid != null && grid.SelectedRows.Count > 0)
                 {
                     foreach (DataGridViewRow row in grid.SelectedRows)
@@ -395,7 +395,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75871793), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75871793), ex.Message);
 
             }
         }
@@ -451,7 +451,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -522074482), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -522074482), ex.Message);
 
                 result = false;
             }
@@ -463,12 +463,12 @@ namespace CalsaDex.UserControls
             {
                 int tabIndex = 0;
                 // SelectedIndex is -1 when no tab is selected, and InvertChecks then does nothing.
-                tabIndex = this.dDVGhmSOYyE.SelectedIndex;
+                tabIndex = this.tabResults.SelectedIndex;
                 this.InvertChecks(true, tabIndex);
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1119147830), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1119147830), ex.Message);
 
             }
         }
@@ -477,12 +477,12 @@ namespace CalsaDex.UserControls
             try
             {
                 int tabIndex = 0;
-                tabIndex = this.dDVGhmSOYyE.SelectedIndex;
+                tabIndex = this.tabResults.SelectedIndex;
                 this.InvertChecks(false, tabIndex);
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -522074238), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -522074238), ex.Message);
 
             }
         }
@@ -491,17 +491,17 @@ namespace CalsaDex.UserControls
             try
             {
                 int tabIndex = 0;
-                tabIndex = this.dDVGhmSOYyE.SelectedIndex;
+                tabIndex = this.tabResults.SelectedIndex;
                 this.Ob3GBzo8Sic(true, tabIndex);
                 // Menu items 0 and 1 act as a toggle pair: after checking all rows only the
                 // opposite item stays enabled. UncheckTab_Click does the reverse, and neither
                 // reads the real check state.
-                this.YXIGM6JAE4E.MenuItems[0].Enabled = false;
-                this.YXIGM6JAE4E.MenuItems[1].Enabled = true;
+                this.contextMenu1.MenuItems[0].Enabled = false;
+                this.contextMenu1.MenuItems[1].Enabled = true;
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1829980798), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1829980798), ex.Message);
 
             }
         }
@@ -510,14 +510,14 @@ namespace CalsaDex.UserControls
             try
             {
                 int tabIndex = 0;
-                tabIndex = this.dDVGhmSOYyE.SelectedIndex;
+                tabIndex = this.tabResults.SelectedIndex;
                 this.Ob3GBzo8Sic(false, tabIndex);
-                this.YXIGM6JAE4E.MenuItems[0].Enabled = true;
-                this.YXIGM6JAE4E.MenuItems[1].Enabled = false;
+                this.contextMenu1.MenuItems[0].Enabled = true;
+                this.contextMenu1.MenuItems[1].Enabled = false;
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1278160792), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1278160792), ex.Message);
 
             }
         }
@@ -542,81 +542,81 @@ namespace CalsaDex.UserControls
             switch (tabIndex)
             {
                 case 0:
-                    if (this.Gr5GhhhvULQ != null && this.Gr5GhhhvULQ.Rows.Count > 0)
+                    if (this.dataGridView1 != null && this.dataGridView1.Rows.Count > 0)
                     {
-                        grid = this.Gr5GhhhvULQ;
-                        selection = this.tihG0R55uNs;
+                        grid = this.dataGridView1;
+                        selection = this.gridHeader1;
                     }
                     break;
                 case 1:
-                    if (this.W8ZGhsWwYbs != null && this.W8ZGhsWwYbs.Rows.Count > 0)
+                    if (this.dataGridView2 != null && this.dataGridView2.Rows.Count > 0)
                     {
-                        grid = this.W8ZGhsWwYbs;
-                        selection = this.EwLG0SDHIcN;
+                        grid = this.dataGridView2;
+                        selection = this.gridHeader2;
                     }
                     break;
                 case 2:
-                    if (this.zUXGhgY3fFK != null && this.zUXGhgY3fFK.Rows.Count > 0)
+                    if (this.dataGridView3 != null && this.dataGridView3.Rows.Count > 0)
                     {
-                        grid = this.zUXGhgY3fFK;
-                        selection = this.yByG01U51Fu;
+                        grid = this.dataGridView3;
+                        selection = this.gridHeader3;
                     }
                     break;
                 case 3:
-                    if (this.RjPGhap8KUE != null && this.RjPGhap8KUE.Rows.Count > 0)
+                    if (this.dataGridView4 != null && this.dataGridView4.Rows.Count > 0)
                     {
-                        grid = this.RjPGhap8KUE;
-                        selection = this.SOwG0IcAkcq;
+                        grid = this.dataGridView4;
+                        selection = this.gridHeader5;
                     }
                     break;
                 case 4:
-                    if (this.ymnGhdO1DBL != null && this.ymnGhdO1DBL.Rows.Count > 0)
+                    if (this.dataGridView5 != null && this.dataGridView5.Rows.Count > 0)
                     {
-                        grid = this.ymnGhdO1DBL;
-                        selection = this.bPTG0lj6vKb;
+                        grid = this.dataGridView5;
+                        selection = this.gridHeader6;
                     }
                     break;
                 case 5:
-                    if (this.KfSGhFrAGE0 != null && this.KfSGhFrAGE0.Rows.Count > 0)
+                    if (this.dataGridView6 != null && this.dataGridView6.Rows.Count > 0)
                     {
-                        grid = this.KfSGhFrAGE0;
-                        selection = this.uPHG0Uj5iYR;
+                        grid = this.dataGridView6;
+                        selection = this.gridHeader7;
                     }
                     break;
 
                 case 6:
-                    if (this.Ow1G0Fu3waH.Checked == false)
+                    if (this.resultTabButton2.Checked == false)
                     {
-                        if (this.pDcG0VIijA9 != null && this.pDcG0VIijA9.Rows.Count > 0)
+                        if (this.dataGridView7 != null && this.dataGridView7.Rows.Count > 0)
                         {
-                            grid = this.pDcG0VIijA9;
-                            selection = this.O8HG0xtdShY;
+                            grid = this.dataGridView7;
+                            selection = this.gridHeader12;
                         }
                     }
                     else
                     {
-                        if (this.R0tG0DKjQIK != null && this.R0tG0DKjQIK.Rows.Count > 0)
+                        if (this.dataGridView8 != null && this.dataGridView8.Rows.Count > 0)
                         {
-                            grid = this.R0tG0DKjQIK;
-                            selection = this.P7dG0CAGZkX;
+                            grid = this.dataGridView8;
+                            selection = this.gridHeader13;
                         }
                     }
                     break;
                 case 7:
-                    if (this.vSEGhL8nLL0.Checked == false)
+                    if (this.resultTabButton1.Checked == false)
                     {
-                        if (this.sYVGh1YX5k0 != null && this.sYVGh1YX5k0.Rows.Count > 0)
+                        if (this.dataGridView9 != null && this.dataGridView9.Rows.Count > 0)
                         {
-                            grid = this.sYVGh1YX5k0;
-                            selection = this.JUDG0JWpTtQ;
+                            grid = this.dataGridView9;
+                            selection = this.gridHeader10;
                         }
                     }
                     else
                     {
-                        if (this.hQ6GhSFjR18 != null && this.hQ6GhSFjR18.Rows.Count > 0)
+                        if (this.dataGridView10 != null && this.dataGridView10.Rows.Count > 0)
                         {
-                            grid = this.hQ6GhSFjR18;
-                            selection = this.DO7G0OR9D7S;
+                            grid = this.dataGridView10;
+                            selection = this.gridHeader11;
                         }
                     }
                     break;
@@ -748,68 +748,68 @@ namespace CalsaDex.UserControls
                 switch (tabIndex)
                 {
                     case 0:
-                        if (this.Gr5GhhhvULQ != null && this.Gr5GhhhvULQ.Rows.Count > 0)
+                        if (this.dataGridView1 != null && this.dataGridView1.Rows.Count > 0)
                         {
-                            this.FSbGZM8Sgem();
+                            this.UpdateGrid1Actions();
                         }
                         break;
                     case 1:
-                        if (this.W8ZGhsWwYbs != null && this.W8ZGhsWwYbs.Rows.Count > 0)
+                        if (this.dataGridView2 != null && this.dataGridView2.Rows.Count > 0)
                         {
-                            this.bnEGZa7hPI0();
+                            this.UpdateGrid2Actions();
                         }
                         break;
                     case 2:
-                        if (this.zUXGhgY3fFK != null && this.zUXGhgY3fFK.Rows.Count > 0)
+                        if (this.dataGridView3 != null && this.dataGridView3.Rows.Count > 0)
                         {
-                            this.IewGZgUx948();
+                            this.UpdateGrid4Actions();
                         }
                         break;
                     case 3:
-                        if (this.RjPGhap8KUE != null && this.RjPGhap8KUE.Rows.Count > 0)
+                        if (this.dataGridView4 != null && this.dataGridView4.Rows.Count > 0)
                         {
-                            this.yMFGZerk95d();
+                            this.UpdateGrid3Actions();
                         }
                         break;
                     case 4:
-                        if (this.ymnGhdO1DBL != null && this.ymnGhdO1DBL.Rows.Count > 0)
+                        if (this.dataGridView5 != null && this.dataGridView5.Rows.Count > 0)
                         {
-                            this.zZsGZ5rM8cb();
+                            this.UpdateGrid5Actions();
                         }
                         break;
                     case 5:
-                        if (this.KfSGhFrAGE0 != null && this.KfSGhFrAGE0.Rows.Count > 0)
+                        if (this.dataGridView6 != null && this.dataGridView6.Rows.Count > 0)
                         {
-                            this.XGUGZLqZ7AM();
+                            this.UpdateGrid6Actions();
                         }
                         break;
                     case 6:
-                        if (this.Ow1G0Fu3waH.Checked == false)
+                        if (this.resultTabButton2.Checked == false)
                         {
-                            if (this.pDcG0VIijA9 != null && this.pDcG0VIijA9.Rows.Count > 0)
+                            if (this.dataGridView7 != null && this.dataGridView7.Rows.Count > 0)
                             {
-                                this.NcBGpRxxHng();
+                                this.UpdateGrid7Actions();
                             }
                         }
                         else
                         {
-                            if (this.R0tG0DKjQIK != null && this.R0tG0DKjQIK.Rows.Count > 0)
+                            if (this.dataGridView8 != null && this.dataGridView8.Rows.Count > 0)
                             {
                                 this.SLqGpSEXrNt();
                             }
                         }
                         break;
                     case 7:
-                        if (this.vSEGhL8nLL0.Checked == false)
+                        if (this.resultTabButton1.Checked == false)
                         {
-                            if (this.sYVGh1YX5k0 != null && this.sYVGh1YX5k0.Rows.Count > 0)
+                            if (this.dataGridView9 != null && this.dataGridView9.Rows.Count > 0)
                             {
                                 this.T37GpDriXpe();
                             }
                         }
                         else
                         {
-                            if (this.hQ6GhSFjR18 != null && this.hQ6GhSFjR18.Rows.Count > 0)
+                            if (this.dataGridView10 != null && this.dataGridView10.Rows.Count > 0)
                             {
                                 this.HaXGpVUYK2a();
                             }

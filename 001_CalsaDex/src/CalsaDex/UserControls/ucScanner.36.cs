@@ -3,14 +3,11 @@ namespace CalsaDex.UserControls
     using ElreTia;
     using Microsoft.Win32;
     using Newtonsoft.Json;
-    using CalsaDex.Entities;
-    using CalsaDex.Helpers;
     using CalsaDex.Nags;
     using CalsaDex.Properties;
     using System;
     using System.Security.AccessControl;
     using System.Windows.Forms;
-    using Templates;
 
     public partial class ucScanner : UserControl
     {
@@ -24,40 +21,40 @@ namespace CalsaDex.UserControls
             switch (c)
             {
                 case 0:
-                    if ((this.ResultsGrid1 != null) && (this.ResultsGrid1.Rows.Count > 0))
+                    if ((this.dataGridView1 != null) && (this.dataGridView1.Rows.Count > 0))
                     {
                         // The flag holds !b during the nylGZ6xQyLR call and becomes b only after
                         // it. Keep the order of set, call, set, or nylGZ6xQyLR sees b instead.
-                        this.RowTracker1.SetIsAscending(!b);
-                        this.nylGZ6xQyLR(this.ResultsGrid1, this.RowTracker1, 0, -1);
+                        this.gridHeader1.yjLozWvOWG(!b);
+                        this.HandleCheckBoxCellClick(this.dataGridView1, this.gridHeader1, 0, -1);
                         // Category 0 runs its follow-up before the flag is restored, so
                         // FSbGZM8Sgem runs while the flag is !b. The other categories run their
                         // follow-up after the flag is set to b.
-                        this.FSbGZM8Sgem();
-                        this.RowTracker1.SetIsAscending(b);
-                        this.ResultsGrid1.Refresh();
+                        this.UpdateGrid1Actions();
+                        this.gridHeader1.yjLozWvOWG(b);
+                        this.dataGridView1.Refresh();
                     }
                     return;
 
                 case 1:
-                    if ((this.ResultsGrid2 != null) && (this.ResultsGrid2.Rows.Count > 0))
+                    if ((this.dataGridView2 != null) && (this.dataGridView2.Rows.Count > 0))
                     {
-                        this.RowTracker2.SetIsAscending(!b);
-                        this.nylGZ6xQyLR(this.ResultsGrid2, this.RowTracker2, 0, -1);
-                        this.RowTracker2.SetIsAscending(b);
-                        this.bnEGZa7hPI0();
-                        this.ResultsGrid2.Refresh();
+                        this.gridHeader2.yjLozWvOWG(!b);
+                        this.HandleCheckBoxCellClick(this.dataGridView2, this.gridHeader2, 0, -1);
+                        this.gridHeader2.yjLozWvOWG(b);
+                        this.UpdateGrid2Actions();
+                        this.dataGridView2.Refresh();
                     }
                     return;
 
                 case 2:
-                    if ((this.ResultsGrid3 != null) && (this.ResultsGrid3.Rows.Count > 0))
+                    if ((this.dataGridView3 != null) && (this.dataGridView3.Rows.Count > 0))
                     {
-                        this.RowTracker3.SetIsAscending(!b);
-                        this.nylGZ6xQyLR(this.ResultsGrid3, this.RowTracker3, 0, -1);
-                        this.RowTracker3.SetIsAscending(b);
-                        this.IewGZgUx948();
-                        this.ResultsGrid3.Refresh();
+                        this.gridHeader3.yjLozWvOWG(!b);
+                        this.HandleCheckBoxCellClick(this.dataGridView3, this.gridHeader3, 0, -1);
+                        this.gridHeader3.yjLozWvOWG(b);
+                        this.UpdateGrid4Actions();
+                        this.dataGridView3.Refresh();
                     }
                     return;
 
@@ -65,35 +62,35 @@ namespace CalsaDex.UserControls
                     // Category 3 pairs grid RjPGhap8KUE with RowTracker5, and category 4 pairs
                     // ResultsGrid5 with RowTracker6. Grid, tracker and category numbers stop
                     // lining up after category 2.
-                    if ((this.RjPGhap8KUE != null) && (this.RjPGhap8KUE.Rows.Count > 0))
+                    if ((this.dataGridView4 != null) && (this.dataGridView4.Rows.Count > 0))
                     {
-                        this.RowTracker5.SetIsAscending(!b);
-                        this.nylGZ6xQyLR(this.RjPGhap8KUE, this.RowTracker5, 0, -1);
-                        this.RowTracker5.SetIsAscending(b);
-                        this.yMFGZerk95d();
-                        this.RjPGhap8KUE.Refresh();
+                        this.gridHeader5.yjLozWvOWG(!b);
+                        this.HandleCheckBoxCellClick(this.dataGridView4, this.gridHeader5, 0, -1);
+                        this.gridHeader5.yjLozWvOWG(b);
+                        this.UpdateGrid3Actions();
+                        this.dataGridView4.Refresh();
                     }
                     return;
 
                 case 4:
-                    if ((this.ResultsGrid5 != null) && (this.ResultsGrid5.Rows.Count > 0))
+                    if ((this.dataGridView5 != null) && (this.dataGridView5.Rows.Count > 0))
                     {
-                        this.RowTracker6.SetIsAscending(!b);
-                        this.nylGZ6xQyLR(this.ResultsGrid5, this.RowTracker6, 0, -1);
-                        this.RowTracker6.SetIsAscending(b);
-                        this.zZsGZ5rM8cb();
-                        this.ResultsGrid5.Refresh();
+                        this.gridHeader6.yjLozWvOWG(!b);
+                        this.HandleCheckBoxCellClick(this.dataGridView5, this.gridHeader6, 0, -1);
+                        this.gridHeader6.yjLozWvOWG(b);
+                        this.UpdateGrid5Actions();
+                        this.dataGridView5.Refresh();
                     }
                     return;
 
                 case 5:
-                    if ((this.KfSGhFrAGE0 != null) && (this.KfSGhFrAGE0.Rows.Count > 0))
+                    if ((this.dataGridView6 != null) && (this.dataGridView6.Rows.Count > 0))
                     {
-                        this.RowTracker7.SetIsAscending(!b);
-                        this.nylGZ6xQyLR(this.KfSGhFrAGE0, this.RowTracker7, 0, -1);
-                        this.RowTracker7.SetIsAscending(b);
-                        this.XGUGZLqZ7AM();
-                        this.KfSGhFrAGE0.Refresh();
+                        this.gridHeader7.yjLozWvOWG(!b);
+                        this.HandleCheckBoxCellClick(this.dataGridView6, this.gridHeader7, 0, -1);
+                        this.gridHeader7.yjLozWvOWG(b);
+                        this.UpdateGrid6Actions();
+                        this.dataGridView6.Refresh();
                     }
                     return;
 
@@ -101,48 +98,48 @@ namespace CalsaDex.UserControls
                     // Only one of the category's two grids is refreshed. TabButtonTwo unchecked
                     // selects ResultsGrid7 with RowTracker12, and checked selects ResultsGrid8
                     // with RowTracker13.
-                    if (!this.TabButtonTwo.Checked)
+                    if (!this.resultTabButton2.Checked)
                     {
-                        if ((this.ResultsGrid7 != null) && (this.ResultsGrid7.Rows.Count > 0))
+                        if ((this.dataGridView7 != null) && (this.dataGridView7.Rows.Count > 0))
                         {
-                            this.RowTracker12.SetIsAscending(!b);
-                            this.nylGZ6xQyLR(this.ResultsGrid7, this.RowTracker12, 0, -1);
-                            this.RowTracker12.SetIsAscending(b);
-                            this.NcBGpRxxHng();
-                            this.ResultsGrid7.Refresh();
+                            this.gridHeader12.yjLozWvOWG(!b);
+                            this.HandleCheckBoxCellClick(this.dataGridView7, this.gridHeader12, 0, -1);
+                            this.gridHeader12.yjLozWvOWG(b);
+                            this.UpdateGrid7Actions();
+                            this.dataGridView7.Refresh();
                         }
                     }
-                    else if ((this.ResultsGrid8 != null) && (this.ResultsGrid8.Rows.Count > 0))
+                    else if ((this.dataGridView8 != null) && (this.dataGridView8.Rows.Count > 0))
                     {
-                        this.RowTracker13.SetIsAscending(!b);
-                        this.nylGZ6xQyLR(this.ResultsGrid8, this.RowTracker13, 0, -1);
-                        this.RowTracker13.SetIsAscending(b);
+                        this.gridHeader13.yjLozWvOWG(!b);
+                        this.HandleCheckBoxCellClick(this.dataGridView8, this.gridHeader13, 0, -1);
+                        this.gridHeader13.yjLozWvOWG(b);
                         this.SLqGpSEXrNt();
-                        this.ResultsGrid8.Refresh();
+                        this.dataGridView8.Refresh();
                     }
                     return;
 
                 case 7:
                     // TabButtonOne chooses the grid here. Unchecked selects ResultsGrid9 with
                     // RowTracker10, and checked selects ResultsGrid10 with RowTracker11.
-                    if (!this.TabButtonOne.Checked)
+                    if (!this.resultTabButton1.Checked)
                     {
-                        if ((this.ResultsGrid9 != null) && (this.ResultsGrid9.Rows.Count > 0))
+                        if ((this.dataGridView9 != null) && (this.dataGridView9.Rows.Count > 0))
                         {
-                            this.RowTracker10.SetIsAscending(!b);
-                            this.nylGZ6xQyLR(this.ResultsGrid9, this.RowTracker10, 0, -1);
-                            this.RowTracker10.SetIsAscending(b);
+                            this.gridHeader10.yjLozWvOWG(!b);
+                            this.HandleCheckBoxCellClick(this.dataGridView9, this.gridHeader10, 0, -1);
+                            this.gridHeader10.yjLozWvOWG(b);
                             this.T37GpDriXpe();
-                            this.ResultsGrid9.Refresh();
+                            this.dataGridView9.Refresh();
                         }
                     }
-                    else if ((this.ResultsGrid10 != null) && (this.ResultsGrid10.Rows.Count > 0))
+                    else if ((this.dataGridView10 != null) && (this.dataGridView10.Rows.Count > 0))
                     {
-                        this.RowTracker11.SetIsAscending(!b);
-                        this.nylGZ6xQyLR(this.ResultsGrid10, this.RowTracker11, 0, -1);
-                        this.RowTracker11.SetIsAscending(b);
+                        this.gridHeader11.yjLozWvOWG(!b);
+                        this.HandleCheckBoxCellClick(this.dataGridView10, this.gridHeader11, 0, -1);
+                        this.gridHeader11.yjLozWvOWG(b);
                         this.HaXGpVUYK2a();
-                        this.ResultsGrid10.Refresh();
+                        this.dataGridView10.Refresh();
                     }
                     return;
             }
@@ -172,13 +169,13 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (this.RowTracker8.GetSortOrder() >= b.Rows.Count)
+                                if (this.gridHeader8.sA7XGV3jxt() >= b.Rows.Count)
                                 {
-                                    this.RowTracker8.SetSortOrder(b.Rows.Count);
+                                    this.gridHeader8.Q1RXTitkQZ(b.Rows.Count);
                                 }
-                                else if (this.isCountSuspended)
+                                else if (this.flag4)
                                 {
-                                    this.RowTracker8.SetSortOrder(this.RowTracker8.GetSortOrder() + 1);
+                                    this.gridHeader8.Q1RXTitkQZ(this.gridHeader8.sA7XGV3jxt() + 1);
                                 }
                             }
                             catch (Exception exception)
@@ -189,7 +186,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(3)", "Exception : " + exception.Message);
                             }
                         }
-                        else if ((this.RowTracker8.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader8.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                         {
                             // This branch is reached only with at least one selected row, because
                             // SelectedRows.Count > 0 was checked on entry. So the second operand
@@ -208,22 +205,22 @@ namespace CalsaDex.UserControls
                             {
                                 // This guard keeps a row index from being added twice when the
                                 // same row is registered again.
-                                if (!this.RowTracker1.GetCustomData().ContainsKey(key))
+                                if (!this.gridHeader1.sGkofT7mgO().ContainsKey(key))
                                 {
-                                    this.RowTracker1.GetCustomData().Add(key, string.Empty);
+                                    this.gridHeader1.sGkofT7mgO().Add(key, string.Empty);
                                 }
                                 // The counter is capped at the grid's row count, and it is not
                                 // incremented once it reaches the cap. With 10 rows, 12 becomes 10
                                 // and 10 stays 10. A value of 9 becomes 10 only while
                                 // isCountSuspended is set. On this path the counter never passes
                                 // the row count.
-                                if (this.RowTracker1.GetSortOrder() >= b.Rows.Count)
+                                if (this.gridHeader1.sA7XGV3jxt() >= b.Rows.Count)
                                 {
-                                    this.RowTracker1.SetSortOrder(b.Rows.Count);
+                                    this.gridHeader1.Q1RXTitkQZ(b.Rows.Count);
                                 }
-                                else if (this.isCountSuspended)
+                                else if (this.flag4)
                                 {
-                                    this.RowTracker1.SetSortOrder(this.RowTracker1.GetSortOrder() + 1);
+                                    this.gridHeader1.Q1RXTitkQZ(this.gridHeader1.sA7XGV3jxt() + 1);
                                 }
                             }
                             catch (Exception exception2)
@@ -231,7 +228,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(0)", "Exception : " + exception2.Message);
                             }
                         }
-                        else if ((this.RowTracker1.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader1.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -242,17 +239,17 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.RowTracker2.GetCustomData().ContainsKey(key))
+                                if (!this.gridHeader2.sGkofT7mgO().ContainsKey(key))
                                 {
-                                    this.RowTracker2.GetCustomData().Add(key, string.Empty);
+                                    this.gridHeader2.sGkofT7mgO().Add(key, string.Empty);
                                 }
-                                if (this.RowTracker2.GetSortOrder() >= b.Rows.Count)
+                                if (this.gridHeader2.sA7XGV3jxt() >= b.Rows.Count)
                                 {
-                                    this.RowTracker2.SetSortOrder(b.Rows.Count);
+                                    this.gridHeader2.Q1RXTitkQZ(b.Rows.Count);
                                 }
-                                else if (this.isCountSuspended)
+                                else if (this.flag4)
                                 {
-                                    this.RowTracker2.SetSortOrder(this.RowTracker2.GetSortOrder() + 1);
+                                    this.gridHeader2.Q1RXTitkQZ(this.gridHeader2.sA7XGV3jxt() + 1);
                                 }
                             }
                             catch (Exception exception3)
@@ -260,7 +257,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(1)", "Exception : " + exception3.Message);
                             }
                         }
-                        else if ((this.RowTracker2.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader2.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -271,17 +268,17 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.RowTracker3.GetCustomData().ContainsKey(key))
+                                if (!this.gridHeader3.sGkofT7mgO().ContainsKey(key))
                                 {
-                                    this.RowTracker3.GetCustomData().Add(key, string.Empty);
+                                    this.gridHeader3.sGkofT7mgO().Add(key, string.Empty);
                                 }
-                                if (this.RowTracker3.GetSortOrder() >= b.Rows.Count)
+                                if (this.gridHeader3.sA7XGV3jxt() >= b.Rows.Count)
                                 {
-                                    this.RowTracker3.SetSortOrder(b.Rows.Count);
+                                    this.gridHeader3.Q1RXTitkQZ(b.Rows.Count);
                                 }
-                                else if (this.isCountSuspended)
+                                else if (this.flag4)
                                 {
-                                    this.RowTracker3.SetSortOrder(this.RowTracker3.GetSortOrder() + 1);
+                                    this.gridHeader3.Q1RXTitkQZ(this.gridHeader3.sA7XGV3jxt() + 1);
                                 }
                             }
                             catch (Exception exception4)
@@ -289,7 +286,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(2)", "Exception : " + exception4.Message);
                             }
                         }
-                        else if ((this.RowTracker3.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader3.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -300,17 +297,17 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.RowTracker5.GetCustomData().ContainsKey(key))
+                                if (!this.gridHeader5.sGkofT7mgO().ContainsKey(key))
                                 {
-                                    this.RowTracker5.GetCustomData().Add(key, string.Empty);
+                                    this.gridHeader5.sGkofT7mgO().Add(key, string.Empty);
                                 }
-                                if (this.RowTracker5.GetSortOrder() >= b.Rows.Count)
+                                if (this.gridHeader5.sA7XGV3jxt() >= b.Rows.Count)
                                 {
-                                    this.RowTracker5.SetSortOrder(b.Rows.Count);
+                                    this.gridHeader5.Q1RXTitkQZ(b.Rows.Count);
                                 }
-                                else if (this.isCountSuspended)
+                                else if (this.flag4)
                                 {
-                                    this.RowTracker5.SetSortOrder(this.RowTracker5.GetSortOrder() + 1);
+                                    this.gridHeader5.Q1RXTitkQZ(this.gridHeader5.sA7XGV3jxt() + 1);
                                 }
                             }
                             catch (Exception exception5)
@@ -318,7 +315,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(3)", "Exception : " + exception5.Message);
                             }
                         }
-                        else if ((this.RowTracker5.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader5.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -329,13 +326,13 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.RowTracker6.GetCustomData().ContainsKey(key))
+                                if (!this.gridHeader6.sGkofT7mgO().ContainsKey(key))
                                 {
-                                    this.RowTracker6.GetCustomData().Add(key, string.Empty);
+                                    this.gridHeader6.sGkofT7mgO().Add(key, string.Empty);
                                 }
-                                if (this.RowTracker6.GetSortOrder() >= b.Rows.Count)
+                                if (this.gridHeader6.sA7XGV3jxt() >= b.Rows.Count)
                                 {
-                                    this.RowTracker6.SetSortOrder(b.Rows.Count);
+                                    this.gridHeader6.Q1RXTitkQZ(b.Rows.Count);
                                 }
                                 else
                                 {
@@ -347,9 +344,9 @@ namespace CalsaDex.UserControls
                                     // converted throws, and the exception is logged as
                                     // MarkAsReadClick(5).
                                     bool isChecked = Convert.ToBoolean(b.SelectedRows[d].Cells[0].Value);
-                                    if (!isChecked || this.isCountSuspended)
+                                    if (!isChecked || this.flag4)
                                     {
-                                        this.RowTracker6.SetSortOrder(this.RowTracker6.GetSortOrder() + 1);
+                                        this.gridHeader6.Q1RXTitkQZ(this.gridHeader6.sA7XGV3jxt() + 1);
                                     }
                                 }
                             }
@@ -358,7 +355,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(5)", "Exception : " + exception6.Message);
                             }
                         }
-                        else if ((this.RowTracker6.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader6.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -369,17 +366,17 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.RowTracker7.GetCustomData().ContainsKey(key))
+                                if (!this.gridHeader7.sGkofT7mgO().ContainsKey(key))
                                 {
-                                    this.RowTracker7.GetCustomData().Add(key, string.Empty);
+                                    this.gridHeader7.sGkofT7mgO().Add(key, string.Empty);
                                 }
-                                if (this.RowTracker7.GetSortOrder() >= b.Rows.Count)
+                                if (this.gridHeader7.sA7XGV3jxt() >= b.Rows.Count)
                                 {
-                                    this.RowTracker7.SetSortOrder(b.Rows.Count);
+                                    this.gridHeader7.Q1RXTitkQZ(b.Rows.Count);
                                 }
-                                else if (this.isCountSuspended)
+                                else if (this.flag4)
                                 {
-                                    this.RowTracker7.SetSortOrder(this.RowTracker7.GetSortOrder() + 1);
+                                    this.gridHeader7.Q1RXTitkQZ(this.gridHeader7.sA7XGV3jxt() + 1);
                                 }
                             }
                             catch (Exception exception7)
@@ -387,7 +384,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(7)", "Exception : " + exception7.Message);
                             }
                         }
-                        else if ((this.RowTracker7.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader7.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -402,34 +399,34 @@ namespace CalsaDex.UserControls
                                 // uses RowTracker12, and when checked it uses RowTracker13. This
                                 // is the same pairing RefreshResultGrids uses for ResultsGrid7 and
                                 // ResultsGrid8.
-                                if (!this.TabButtonTwo.Checked)
+                                if (!this.resultTabButton2.Checked)
                                 {
-                                    if (!this.RowTracker12.GetCustomData().ContainsKey(key))
+                                    if (!this.gridHeader12.sGkofT7mgO().ContainsKey(key))
                                     {
-                                        this.RowTracker12.GetCustomData().Add(key, string.Empty);
+                                        this.gridHeader12.sGkofT7mgO().Add(key, string.Empty);
                                     }
-                                    if (this.RowTracker12.GetSortOrder() >= b.Rows.Count)
+                                    if (this.gridHeader12.sA7XGV3jxt() >= b.Rows.Count)
                                     {
-                                        this.RowTracker12.SetSortOrder(b.Rows.Count);
+                                        this.gridHeader12.Q1RXTitkQZ(b.Rows.Count);
                                     }
-                                    else if (this.isCountSuspended)
+                                    else if (this.flag4)
                                     {
-                                        this.RowTracker12.SetSortOrder(this.RowTracker12.GetSortOrder() + 1);
+                                        this.gridHeader12.Q1RXTitkQZ(this.gridHeader12.sA7XGV3jxt() + 1);
                                     }
                                 }
                                 else
                                 {
-                                    if (!this.RowTracker13.GetCustomData().ContainsKey(key))
+                                    if (!this.gridHeader13.sGkofT7mgO().ContainsKey(key))
                                     {
-                                        this.RowTracker13.GetCustomData().Add(key, string.Empty);
+                                        this.gridHeader13.sGkofT7mgO().Add(key, string.Empty);
                                     }
-                                    if (this.RowTracker13.GetSortOrder() >= b.Rows.Count)
+                                    if (this.gridHeader13.sA7XGV3jxt() >= b.Rows.Count)
                                     {
-                                        this.RowTracker13.SetSortOrder(b.Rows.Count);
+                                        this.gridHeader13.Q1RXTitkQZ(b.Rows.Count);
                                     }
-                                    else if (this.isCountSuspended)
+                                    else if (this.flag4)
                                     {
-                                        this.RowTracker13.SetSortOrder(this.RowTracker13.GetSortOrder() + 1);
+                                        this.gridHeader13.Q1RXTitkQZ(this.gridHeader13.sA7XGV3jxt() + 1);
                                     }
                                 }
                             }
@@ -438,16 +435,16 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(9)", "Exception : " + exception8.Message);
                             }
                         }
-                        else if (!this.TabButtonTwo.Checked)
+                        else if (!this.resultTabButton2.Checked)
                         {
                             // In checking mode, the tracker is chosen by the same TabButtonTwo
                             // state as in registering mode.
-                            if ((this.RowTracker12.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                            if ((this.gridHeader12.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                             {
                                 flag = true;
                             }
                         }
-                        else if ((this.RowTracker13.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader13.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -461,34 +458,34 @@ namespace CalsaDex.UserControls
                                 // Category 7 splits the same way. When TabButtonOne is unchecked
                                 // it uses RowTracker10, and when checked it uses RowTracker11,
                                 // matching ResultsGrid9 and ResultsGrid10 in RefreshResultGrids.
-                                if (!this.TabButtonOne.Checked)
+                                if (!this.resultTabButton1.Checked)
                                 {
-                                    if (!this.RowTracker10.GetCustomData().ContainsKey(key))
+                                    if (!this.gridHeader10.sGkofT7mgO().ContainsKey(key))
                                     {
-                                        this.RowTracker10.GetCustomData().Add(key, string.Empty);
+                                        this.gridHeader10.sGkofT7mgO().Add(key, string.Empty);
                                     }
-                                    if (this.RowTracker10.GetSortOrder() >= b.Rows.Count)
+                                    if (this.gridHeader10.sA7XGV3jxt() >= b.Rows.Count)
                                     {
-                                        this.RowTracker10.SetSortOrder(b.Rows.Count);
+                                        this.gridHeader10.Q1RXTitkQZ(b.Rows.Count);
                                     }
-                                    else if (this.isCountSuspended)
+                                    else if (this.flag4)
                                     {
-                                        this.RowTracker10.SetSortOrder(this.RowTracker10.GetSortOrder() + 1);
+                                        this.gridHeader10.Q1RXTitkQZ(this.gridHeader10.sA7XGV3jxt() + 1);
                                     }
                                 }
                                 else
                                 {
-                                    if (!this.RowTracker11.GetCustomData().ContainsKey(key))
+                                    if (!this.gridHeader11.sGkofT7mgO().ContainsKey(key))
                                     {
-                                        this.RowTracker11.GetCustomData().Add(key, string.Empty);
+                                        this.gridHeader11.sGkofT7mgO().Add(key, string.Empty);
                                     }
-                                    if (this.RowTracker11.GetSortOrder() >= b.Rows.Count)
+                                    if (this.gridHeader11.sA7XGV3jxt() >= b.Rows.Count)
                                     {
-                                        this.RowTracker11.SetSortOrder(b.Rows.Count);
+                                        this.gridHeader11.Q1RXTitkQZ(b.Rows.Count);
                                     }
-                                    else if (this.isCountSuspended)
+                                    else if (this.flag4)
                                     {
-                                        this.RowTracker11.SetSortOrder(this.RowTracker11.GetSortOrder() + 1);
+                                        this.gridHeader11.Q1RXTitkQZ(this.gridHeader11.sA7XGV3jxt() + 1);
                                     }
                                 }
                             }
@@ -497,14 +494,14 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(8)", "Exception : " + exception9.Message);
                             }
                         }
-                        else if (!this.TabButtonOne.Checked)
+                        else if (!this.resultTabButton1.Checked)
                         {
-                            if ((this.RowTracker10.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                            if ((this.gridHeader10.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                             {
                                 flag = true;
                             }
                         }
-                        else if ((this.RowTracker11.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader11.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -516,17 +513,17 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.RowTracker4.GetCustomData().ContainsKey(key))
+                                if (!this.gridHeader4.sGkofT7mgO().ContainsKey(key))
                                 {
-                                    this.RowTracker4.GetCustomData().Add(key, string.Empty);
+                                    this.gridHeader4.sGkofT7mgO().Add(key, string.Empty);
                                 }
-                                if (this.RowTracker4.GetSortOrder() >= b.Rows.Count)
+                                if (this.gridHeader4.sA7XGV3jxt() >= b.Rows.Count)
                                 {
-                                    this.RowTracker4.SetSortOrder(b.Rows.Count);
+                                    this.gridHeader4.Q1RXTitkQZ(b.Rows.Count);
                                 }
-                                else if (this.isCountSuspended)
+                                else if (this.flag4)
                                 {
-                                    this.RowTracker4.SetSortOrder(this.RowTracker4.GetSortOrder() + 1);
+                                    this.gridHeader4.Q1RXTitkQZ(this.gridHeader4.sA7XGV3jxt() + 1);
                                 }
                             }
                             catch (Exception exception10)
@@ -534,7 +531,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(10)", "Exception : " + exception10.Message);
                             }
                         }
-                        else if ((this.RowTracker4.GetSortOrder() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader4.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -558,10 +555,10 @@ namespace CalsaDex.UserControls
                 // first.
                 this.Scan_Result_btnGo.Enabled = true;
                 this.ActionButton.Enabled = true;
-                switch (this.ScanTabs.SelectedIndex)
+                switch (this.tabResults.SelectedIndex)
                 {
                     case 0:
-                        if (this.RowTracker1.GetSortOrder() > 0)
+                        if (this.gridHeader1.sA7XGV3jxt() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -569,7 +566,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 1:
-                        if (this.RowTracker2.GetSortOrder() > 0)
+                        if (this.gridHeader2.sA7XGV3jxt() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -577,7 +574,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 2:
-                        if (this.RowTracker3.GetSortOrder() > 0)
+                        if (this.gridHeader3.sA7XGV3jxt() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -585,7 +582,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 3:
-                        if (this.RowTracker5.GetSortOrder() > 0)
+                        if (this.gridHeader5.sA7XGV3jxt() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -593,7 +590,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 4:
-                        if (this.RowTracker6.GetSortOrder() > 0)
+                        if (this.gridHeader6.sA7XGV3jxt() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -601,7 +598,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 5:
-                        if (this.RowTracker7.GetSortOrder() > 0)
+                        if (this.gridHeader7.sA7XGV3jxt() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -609,7 +606,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 6:
-                        if (this.RowTracker9.GetSortOrder() > 0)
+                        if (this.gridHeader9.sA7XGV3jxt() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -617,15 +614,15 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 7:
-                        if (!this.TabButtonOne.Checked)
+                        if (!this.resultTabButton1.Checked)
                         {
-                            if (this.RowTracker10.GetSortOrder() > 0)
+                            if (this.gridHeader10.sA7XGV3jxt() > 0)
                             {
                                 this.Scan_Result_btnGo.Enabled = true;
                                 this.ActionButton.Enabled = true;
                             }
                         }
-                        else if (this.RowTracker11.GetSortOrder() > 0)
+                        else if (this.gridHeader11.sA7XGV3jxt() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -633,7 +630,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 8:
-                        if (this.RowTracker4.GetSortOrder() > 0)
+                        if (this.gridHeader4.sA7XGV3jxt() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -665,7 +662,7 @@ namespace CalsaDex.UserControls
                 frmLimitReminder lLimitReminderFrm = new frmLimitReminder();
                 lLimitReminderFrm.TracesFixed = 0;
                 lLimitReminderFrm.TracesLeft = this.m_TotalItemCount;
-                this.mainWindow.ShowExternalForm(lLimitReminderFrm, true);
+                cGlobal.MainForm.ShowExternalForm(lLimitReminderFrm, true);
             }
             catch (Exception ex)
             {
@@ -685,7 +682,7 @@ namespace CalsaDex.UserControls
             try
             {              
                 frmRegistration_NL openFrmRegistration_NL = new frmRegistration_NL(true);
-                this.mainWindow.ShowExternalForm(openFrmRegistration_NL, true);
+                cGlobal.MainForm.ShowExternalForm(openFrmRegistration_NL, true);
             }
             catch (Exception ex)
             {
@@ -715,7 +712,7 @@ namespace CalsaDex.UserControls
             try
             {
                 AfterFree24HoursCleanNag freeCleanNag = new AfterFree24HoursCleanNag();
-                mainWindow.ShowExternalForm(freeCleanNag, true);
+                cGlobal.MainForm.ShowExternalForm(freeCleanNag, true);
             }
             catch (System.Exception ex)
             {

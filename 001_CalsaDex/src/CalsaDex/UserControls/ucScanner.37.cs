@@ -9,8 +9,6 @@ using System.Collections.Generic;
 using Microsoft.Win32;
 using ElreTia;
 
-using CalsaDex.UserControls.Windows;
-using CalsaDex.UserControls.ScanSubPageUserControls;
 using Microsoft.VisualBasic;
 using System.Security.Cryptography;
 using System.Globalization;
@@ -69,12 +67,12 @@ namespace CalsaDex.UserControls
 
                             // Shred, ShredWithSecurity and FreeClean pass "1" and Exclude passes
                             // "3", always with an ascending sort.
-                            odnGMb3KU8u = "1";
+                            text1 = "1";
 
-                            cGlobal.CfFGQnQpSfh = odnGMb3KU8u;
+                            cGlobal.CfFGQnQpSfh = text1;
                             cGlobal.Ep4GQmw5jQL = "Ascending";
 
-                            this.ISnG0gP17YP.RunWorkerAsync();
+                            this.backgroundWorker1.RunWorkerAsync();
 
                             bRetVal = true;
 
@@ -91,12 +89,12 @@ namespace CalsaDex.UserControls
                                 // The cleaned-item count is read before the worker starts so the
                                 // worker sees the current value.
                                 cGlobal.cRegDetails.CurrentFreeCleanItems_NL = cGlobal.oSQLiteDB.GetNLItemCleaned();
-                                this.ISnG0gP17YP.RunWorkerAsync();
+                                this.backgroundWorker1.RunWorkerAsync();
                             }
                             else if ((cGlobal.oSQLiteDB.IsCleaninngAllowInTrail() == 1) && (cGlobal.oSQLiteDB.IsFreeCleanDone == 0))
                             {
                                 cGlobal.cRegDetails.CurrentFreeCleanItems_NL = cGlobal.oSQLiteDB.GetNLItemCleaned();
-                                this.ISnG0gP17YP.RunWorkerAsync();
+                                this.backgroundWorker1.RunWorkerAsync();
                             }
                             else
                             {
@@ -119,14 +117,14 @@ namespace CalsaDex.UserControls
                             bAddToVault = true;
                             QcwGhv9sKS1.Visible = true;
 
-                            odnGMb3KU8u = "1";
+                            text1 = "1";
 
-                            cGlobal.CfFGQnQpSfh = odnGMb3KU8u;
+                            cGlobal.CfFGQnQpSfh = text1;
                             cGlobal.Ep4GQmw5jQL = "Ascending";
 
                             this.QthG0mDJkGc.Visible = true;
                             this.QthG0mDJkGc.Enabled = true;
-                            this.CK9G0wxBwaE.RunWorkerAsync();
+                            this.backgroundWorker2.RunWorkerAsync();
 
                             bRetVal = true;
 
@@ -149,14 +147,14 @@ namespace CalsaDex.UserControls
                         // them again.
                         DisableControls(false);
 
-                        odnGMb3KU8u = "3";
+                        text1 = "3";
 
-                        cGlobal.CfFGQnQpSfh = odnGMb3KU8u;
+                        cGlobal.CfFGQnQpSfh = text1;
                         cGlobal.Ep4GQmw5jQL = "Ascending";
 
                         this.QthG0mDJkGc.Visible = true;
                         this.QthG0mDJkGc.Enabled = true;
-                        this.ErSG0Y74DSD.RunWorkerAsync();
+                        this.backgroundWorker3.RunWorkerAsync();
 
 
                         bRetVal = true;
@@ -172,12 +170,12 @@ namespace CalsaDex.UserControls
 
                         bAddToVault = false;
                         QcwGhv9sKS1.Visible = true;
-                        odnGMb3KU8u = "1";
+                        text1 = "1";
 
-                        cGlobal.CfFGQnQpSfh = odnGMb3KU8u;
+                        cGlobal.CfFGQnQpSfh = text1;
                         cGlobal.Ep4GQmw5jQL = "Ascending";
 
-                        this.ISnG0gP17YP.RunWorkerAsync();
+                        this.backgroundWorker1.RunWorkerAsync();
 
                         bRetVal = true;
                         break;
@@ -187,7 +185,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("msc_PerformShredExcludeAction", ex.Message);
+                logger.WriteLog("msc_PerformShredExcludeAction", ex.Message);
             }
             finally
             {
@@ -196,7 +194,7 @@ namespace CalsaDex.UserControls
                 // Ep4GQmw5jQL after it starts.
                 YrEGMpYhS8j = false;
                 cGlobal.aKPGQgxsnT0 = false;
-                odnGMb3KU8u = string.Empty;                
+                text1 = string.Empty;                
                 cGlobal.CfFGQnQpSfh = string.Empty;
                 cGlobal.Ep4GQmw5jQL = string.Empty;
                 CH7GM0Q6ldx = false;
@@ -242,7 +240,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("DisableControls", ex.Message);
+                logger.WriteLog("DisableControls", ex.Message);
             }
         }
 
@@ -321,7 +319,7 @@ namespace CalsaDex.UserControls
                             frmF24HrsFreeClean.StartFreeClean = false;
                             frmF24HrsFreeClean.ShowRegistration = false;
 
-                            RC4GMgTMo6C.ShowExternalForm(frmF24HrsFreeClean, true);
+                            cGlobal.MainForm.ShowExternalForm(frmF24HrsFreeClean, true);
 
                             if (frmF24HrsFreeClean.ShowRegistration)
                             {
@@ -341,7 +339,7 @@ namespace CalsaDex.UserControls
                                         eAIPAction = AIPAction.FreeClean;
                                         // XxKGMB1FoSd is cleared before each action is started
                                         // from this method.
-                                        XxKGMB1FoSd = false;
+                                        m_StopScan = false;
                                         PerformShredExcludeAction();
                                     }
                                 }
@@ -360,12 +358,12 @@ namespace CalsaDex.UserControls
                         oProccessingBox.StartPosition = FormStartPosition.CenterParent;
                         this.kO5G0Pj0euq.Enabled = true;
 
-                        RC4GMgTMo6C.ShowExternalForm(oProccessingBox, true);
+                        cGlobal.MainForm.ShowExternalForm(oProccessingBox, true);
 
                         DialogResult result = oProccessingBox.DialogResult;
                         oProccessingBox = null;
                         colExcludedExts.Clear();
-                        XxKGMB1FoSd = false;
+                        m_StopScan = false;
 
                         if (result == DialogResult.OK)
                         {
@@ -398,7 +396,7 @@ namespace CalsaDex.UserControls
                                 frmF24HrsFreeClean.ShowRegistration = false;
                                 frmF24HrsFreeClean.StartOneTimeFreeClean = false;
 
-                                RC4GMgTMo6C.ShowExternalForm(frmF24HrsFreeClean, true);
+                                cGlobal.MainForm.ShowExternalForm(frmF24HrsFreeClean, true);
 
                                 if (frmF24HrsFreeClean.StartOneTimeFreeClean)
                                 {
@@ -428,12 +426,12 @@ namespace CalsaDex.UserControls
                         cShredExcludeBox oProccessingBox = new cShredExcludeBox(colExcludedExts, false, iSelectedFilesCount, true, IsPDFFile);
                         oProccessingBox.StartPosition = FormStartPosition.CenterParent;
                         this.kO5G0Pj0euq.Enabled = true;
-                        RC4GMgTMo6C.ShowExternalForm(oProccessingBox, true);
+                        cGlobal.MainForm.ShowExternalForm(oProccessingBox, true);
 
                         DialogResult result = oProccessingBox.DialogResult;
                         oProccessingBox = null;
                         colExcludedExts.Clear();
-                        XxKGMB1FoSd = false;
+                        m_StopScan = false;
 
                         if (result == DialogResult.OK)
                         {
@@ -448,7 +446,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("btnShredExcludeFiles_Click", ex.Message);
+                logger.WriteLog("btnShredExcludeFiles_Click", ex.Message);
             }
         }
 
@@ -582,16 +580,16 @@ namespace CalsaDex.UserControls
             {
                 // The trailing numbers are the item indexes. Code that addresses menu items by
                 // index depends on this order. Items 4 and 5 share one handler.
-                YXIGM6JAE4E.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsExclude"), HfgGB3BaBtX); // 0
-                YXIGM6JAE4E.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsStopShred"), G2LGB81vNs5); // 1
-                YXIGM6JAE4E.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsAutoShred"), DMKGBQ2Xywl); // 2
-                YXIGM6JAE4E.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsScanWithSecurity"), WQUGBfeoxIB); // 3
-                YXIGM6JAE4E.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsScanSecurityUndelete"), NeSGB2H6Nnx); // 4
-                YXIGM6JAE4E.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsScanSecurityOvewrite"), NeSGB2H6Nnx); // 5
+                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsExclude"), CheckTab_Click); // 0
+                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsStopShred"), UncheckTab_Click); // 1
+                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsAutoShred"), InvertTabTracked_Click); // 2
+                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsScanWithSecurity"), OpenMenu_Click); // 3
+                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsScanSecurityUndelete"), OpenFreeCleaningForm_24Hours); // 4
+                contextMenu1.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString("strsScanSecurityOvewrite"), OpenFreeCleaningForm_24Hours); // 5
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("AddContextMenu", ex.Message);
+                logger.WriteLog("AddContextMenu", ex.Message);
             }
         }
 
@@ -645,14 +643,14 @@ namespace CalsaDex.UserControls
             {
                 // Resizing runs only after columns exist, because a SizeChanged event can fire
                 // while the grid is still empty.
-                if (Gr5GhhhvULQ.ColumnCount > 0)
+                if (dataGridView1.ColumnCount > 0)
                 {
-                    aTDGcfyvW3N();
+                    CreateAndSetGridColumns();
                 }
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("OnScanGridSizeChanged", ex.Message);
+                logger.WriteLog("OnScanGridSizeChanged", ex.Message);
             }
         }
 
@@ -663,14 +661,14 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (W8ZGhsWwYbs.ColumnCount > 0)
+                if (dataGridView2.ColumnCount > 0)
                 {
-                    yn1Gc3VoqgW();
+                    LoadFireFoxData();
                 }
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("OnPanel1SizeChanged", ex.Message);
+                logger.WriteLog("OnPanel1SizeChanged", ex.Message);
             }
         }
 
@@ -681,14 +679,14 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (ymnGhdO1DBL.ColumnCount > 0)
+                if (dataGridView5.ColumnCount > 0)
                 {
-                    fdbGZGQf4XV();
+                    AddTableHeaderCheckBox();
                 }
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("OnDetailGridSizeChanged", ex.Message);
+                logger.WriteLog("OnDetailGridSizeChanged", ex.Message);
             }
         }
 
@@ -699,14 +697,14 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (KfSGhFrAGE0.ColumnCount > 0)
+                if (dataGridView6.ColumnCount > 0)
                 {
-                    xjQGZTWZZAj();
+                    SetupProblemsListGrid();
                 }
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("OnSummaryGridSizeChanged", ex.Message);
+                logger.WriteLog("OnSummaryGridSizeChanged", ex.Message);
             }
         }
 
@@ -718,7 +716,7 @@ namespace CalsaDex.UserControls
             try
             {
                 int iRemainingWidth;
-                if (zUXGhgY3fFK.ColumnCount > 0)
+                if (dataGridView3.ColumnCount > 0)
                 {
                     // Before Windows Vista (major version below 6) the grid has a different column
                     // layout, so different fixed columns are subtracted and different columns are
@@ -728,35 +726,35 @@ namespace CalsaDex.UserControls
                         // Remaining width is the grid width minus eight fixed columns minus 5
                         // pixels of margin. For example, a 1000 px grid with 600 px of fixed
                         // columns leaves 395.
-                        iRemainingWidth = zUXGhgY3fFK.Width - (zUXGhgY3fFK.Columns[0].Width + zUXGhgY3fFK.Columns[1].Width + zUXGhgY3fFK.Columns[16].Width + zUXGhgY3fFK.Columns[12].Width + zUXGhgY3fFK.Columns[6].Width + zUXGhgY3fFK.Columns[11].Width + zUXGhgY3fFK.Columns[2].Width + zUXGhgY3fFK.Columns[3].Width + 5);
+                        iRemainingWidth = dataGridView3.Width - (dataGridView3.Columns[0].Width + dataGridView3.Columns[1].Width + dataGridView3.Columns[16].Width + dataGridView3.Columns[12].Width + dataGridView3.Columns[6].Width + dataGridView3.Columns[11].Width + dataGridView3.Columns[2].Width + dataGridView3.Columns[3].Width + 5);
                         // The shared width never drops below 300, so the three columns keep at
                         // least 100 px each, even if the grid then scrolls horizontally.
                         if (iRemainingWidth < 300)
                         {
                             iRemainingWidth = 300;
                         }
-                        zUXGhgY3fFK.Columns[8].Width = iRemainingWidth / 3;
-                        zUXGhgY3fFK.Columns[9].Width = iRemainingWidth / 3;
+                        dataGridView3.Columns[8].Width = iRemainingWidth / 3;
+                        dataGridView3.Columns[9].Width = iRemainingWidth / 3;
                         // The last column takes the remainder so integer division loses no pixels.
                         // 395 splits as 131, 131 and 133.
-                        zUXGhgY3fFK.Columns[10].Width = iRemainingWidth - (zUXGhgY3fFK.Columns[8].Width + zUXGhgY3fFK.Columns[9].Width);
+                        dataGridView3.Columns[10].Width = iRemainingWidth - (dataGridView3.Columns[8].Width + dataGridView3.Columns[9].Width);
                     }
                     else
                     {
-                        iRemainingWidth = zUXGhgY3fFK.Width - (zUXGhgY3fFK.Columns[0].Width + zUXGhgY3fFK.Columns[1].Width + zUXGhgY3fFK.Columns[13].Width + zUXGhgY3fFK.Columns[11].Width + zUXGhgY3fFK.Columns[10].Width + zUXGhgY3fFK.Columns[2].Width + zUXGhgY3fFK.Columns[3].Width + 5);
+                        iRemainingWidth = dataGridView3.Width - (dataGridView3.Columns[0].Width + dataGridView3.Columns[1].Width + dataGridView3.Columns[13].Width + dataGridView3.Columns[11].Width + dataGridView3.Columns[10].Width + dataGridView3.Columns[2].Width + dataGridView3.Columns[3].Width + 5);
                         if (iRemainingWidth < 300)
                         {
                             iRemainingWidth = 300;
                         }
-                        zUXGhgY3fFK.Columns[7].Width = iRemainingWidth / 3;
-                        zUXGhgY3fFK.Columns[8].Width = iRemainingWidth / 3;
-                        zUXGhgY3fFK.Columns[9].Width = iRemainingWidth - (zUXGhgY3fFK.Columns[7].Width + zUXGhgY3fFK.Columns[8].Width);
+                        dataGridView3.Columns[7].Width = iRemainingWidth / 3;
+                        dataGridView3.Columns[8].Width = iRemainingWidth / 3;
+                        dataGridView3.Columns[9].Width = iRemainingWidth - (dataGridView3.Columns[7].Width + dataGridView3.Columns[8].Width);
                     }
                 }
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("OnFileGridSizeChanged", ex.Message);
+                logger.WriteLog("OnFileGridSizeChanged", ex.Message);
             }
         }
 
@@ -769,18 +767,18 @@ namespace CalsaDex.UserControls
             {
                 int iRemainingWidth;
                 string sLanguage;
-                if (RjPGhap8KUE.ColumnCount > 0)
+                if (dataGridView4.ColumnCount > 0)
                 {
                     // Same split as the file grid: 1000 − (600 + 5) = 395 gives columns 8, 9 and
                     // 11 widths of 131, 131 and 133.
-                    iRemainingWidth = RjPGhap8KUE.Width - (RjPGhap8KUE.Columns[0].Width + RjPGhap8KUE.Columns[10].Width + RjPGhap8KUE.Columns[15].Width + RjPGhap8KUE.Columns[13].Width + RjPGhap8KUE.Columns[5].Width + RjPGhap8KUE.Columns[12].Width + RjPGhap8KUE.Columns[1].Width + RjPGhap8KUE.Columns[2].Width + 5);
+                    iRemainingWidth = dataGridView4.Width - (dataGridView4.Columns[0].Width + dataGridView4.Columns[10].Width + dataGridView4.Columns[15].Width + dataGridView4.Columns[13].Width + dataGridView4.Columns[5].Width + dataGridView4.Columns[12].Width + dataGridView4.Columns[1].Width + dataGridView4.Columns[2].Width + 5);
                     if (iRemainingWidth < 300)
                     {
                         iRemainingWidth = 300;
                     }
-                    RjPGhap8KUE.Columns[8].Width = iRemainingWidth / 3;
-                    RjPGhap8KUE.Columns[9].Width = iRemainingWidth / 3;
-                    RjPGhap8KUE.Columns[11].Width = iRemainingWidth - (RjPGhap8KUE.Columns[8].Width + RjPGhap8KUE.Columns[9].Width);
+                    dataGridView4.Columns[8].Width = iRemainingWidth / 3;
+                    dataGridView4.Columns[9].Width = iRemainingWidth / 3;
+                    dataGridView4.Columns[11].Width = iRemainingWidth - (dataGridView4.Columns[8].Width + dataGridView4.Columns[9].Width);
                 }
 
                 if (CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null)
@@ -790,13 +788,13 @@ namespace CalsaDex.UserControls
                     // the fixed sum above, so the grid can overflow by the difference.
                     if (sLanguage != "EN")
                     {
-                        RjPGhap8KUE.Columns[5].Width = 200;
+                        dataGridView4.Columns[5].Width = 200;
                     }
                 }
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("ucScanner_panel2Sizechanged", ex.Message);
+                logger.WriteLog("ucScanner_panel2Sizechanged", ex.Message);
             }
         }
 
@@ -814,12 +812,12 @@ namespace CalsaDex.UserControls
                 // Only Yes sets YAmGMZFbvJc. No or a closed box leaves it unchanged rather than
                 // false.
                 if (Vmsg == DialogResult.Yes)
-                    YAmGMZFbvJc = true;
+                    m_isCanceled = true;
 
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("btnShredExcludeFiles_Click", ex.Message);
+                logger.WriteLog("btnShredExcludeFiles_Click", ex.Message);
             }
         }
 

@@ -3,9 +3,6 @@ namespace CalsaDex.UserControls
     using ElreTia;
     using Microsoft.Win32;
     using CalsaDex;
-    using CalsaDex.cResolveMessageManager;
-    using CalsaDex.DataManager;
-    using CalsaDex.Global;
     using System;
     using System.Collections.Generic;
     using System.Drawing;
@@ -29,12 +26,12 @@ namespace CalsaDex.UserControls
             {
                 for (int num = 0; num < e.RowCount; num++)
                 {
-                    this.sYVGh1YX5k0.Rows[e.RowIndex + num].Cells[0].Value = true;
+                    this.dataGridView9.Rows[e.RowIndex + num].Cells[0].Value = true;
                 }
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1099961586), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1122589943 + 22347831) ^ -1099961586), exception.Message);
             }
         }
 
@@ -47,17 +44,17 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (this.JUDG0JWpTtQ != null)
+                if (this.gridHeader10 != null)
                 {
-                    this.JUDG0JWpTtQ.yjLozWvOWG(false);
-                    this.nylGZ6xQyLR(this.sYVGh1YX5k0, this.JUDG0JWpTtQ, 0, -1);
-                    this.JUDG0JWpTtQ.yjLozWvOWG(true);
-                    this.sYVGh1YX5k0.Refresh();
+                    this.gridHeader10.yjLozWvOWG(false);
+                    this.HandleCheckBoxCellClick(this.dataGridView9, this.gridHeader10, 0, -1);
+                    this.gridHeader10.yjLozWvOWG(true);
+                    this.dataGridView9.Refresh();
                 }
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-317918245 - -1739461530) ^ 1421823759), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-317918245 - -1739461530) ^ 1421823759), exception.Message);
             }
         }
 
@@ -69,11 +66,11 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if ((this.sYVGh1YX5k0.RowCount > 0) && (this.hQ6GhSFjR18.RowCount > 0))
+                if ((this.dataGridView9.RowCount > 0) && (this.dataGridView10.RowCount > 0))
                 {
                     this.gcjGpCDKfxk(sender, e);
                 }
-                else if (this.hQ6GhSFjR18.RowCount > 0)
+                else if (this.dataGridView10.RowCount > 0)
                 {
                     this.W0vGpvDvnJE(sender, e);
                 }
@@ -84,7 +81,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1829977322), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1829977322), exception.Message);
             }
         }
 
@@ -97,13 +94,13 @@ namespace CalsaDex.UserControls
             {
                 if (e.ColumnIndex <= 0)
                 {
-                    this.nylGZ6xQyLR((DataGridView)sender, this.DO7G0OR9D7S, e.ColumnIndex, e.RowIndex);
+                    this.HandleCheckBoxCellClick((DataGridView)sender, this.gridHeader11, e.ColumnIndex, e.RowIndex);
                     this.HaXGpVUYK2a();
                 }
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291757321), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291757321), exception.Message);
             }
         }
 
@@ -119,7 +116,7 @@ namespace CalsaDex.UserControls
                 if (e.RowIndex == -1)
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = global::CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, this.DO7G0OR9D7S.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, this.gridHeader11.p4MojoRXdO(), false);
                 }
                 if (e.RowIndex == -1)
                 {
@@ -130,7 +127,7 @@ namespace CalsaDex.UserControls
                 {
                     // There is no return after this call, so column 3 still falls through to the
                     // checks below. It ends at the column 1 test and never sets Handled here.
-                    this.YJ9GB1MMBr7(ref sender, ref e);
+                    this.ToolTipView(ref sender, ref e);
                 }
                 if (e.ColumnIndex == 8)
                 {
@@ -150,15 +147,15 @@ namespace CalsaDex.UserControls
                 e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ErrorIcon | DataGridViewPaintParts.Focus | DataGridViewPaintParts.SelectionBackground);
                 // The card type is taken from column 2 of the second grid, whichever grid raised
                 // this event. The row index must therefore exist in that grid too.
-                string collection = Convert.ToString(this.hQ6GhSFjR18.Rows[e.RowIndex].Cells[2].Value);
+                string collection = Convert.ToString(this.dataGridView10.Rows[e.RowIndex].Cells[2].Value);
                 string oldValue = Regex.Replace(collection, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103359812), string.Empty);
                 // The image is disposed once it has been drawn, so this call must hand back an
                 // image that is not shared elsewhere.
                 Image image = this.GetCreditCardType(oldValue);
                 if (e.ColumnIndex == 1)
                 {
-                    DataGridViewCell cell = this.hQ6GhSFjR18.Rows[e.RowIndex].Cells[1];
-                    DataGridViewCell cell2 = this.hQ6GhSFjR18.Rows[e.RowIndex].Cells[9];
+                    DataGridViewCell cell = this.dataGridView10.Rows[e.RowIndex].Cells[1];
+                    DataGridViewCell cell2 = this.dataGridView10.Rows[e.RowIndex].Cells[9];
                     // The tooltip is built from column 9. A null value converts to 0, and a value
                     // that is not a number throws and is logged.
                     cell.ToolTipText = this.LmCGbsHtS1c(Convert.ToInt32(cell2.Value));
@@ -170,7 +167,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(479398716 ^ -517060739 ^ -38206141), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(479398716 ^ -517060739 ^ -38206141), exception.Message);
             }
         }
 
@@ -178,14 +175,14 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (this.hQ6GhSFjR18.ColumnCount > 0)
+                if (this.dataGridView10.ColumnCount > 0)
                 {
                     this.MY8Gcj3uf1X();
                 }
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1028179166 ^ -1028427238), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1028179166 ^ -1028427238), exception.Message);
             }
         }
 
@@ -195,12 +192,12 @@ namespace CalsaDex.UserControls
             {
                 for (int num = 0; num < e.RowCount; num++)
                 {
-                    this.hQ6GhSFjR18.Rows[e.RowIndex + num].Cells[0].Value = true;
+                    this.dataGridView10.Rows[e.RowIndex + num].Cells[0].Value = true;
                 }
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1150225980), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1150225980), exception.Message);
             }
         }
 
@@ -208,17 +205,17 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (this.DO7G0OR9D7S != null)
+                if (this.gridHeader11 != null)
                 {
-                    this.DO7G0OR9D7S.yjLozWvOWG(false);
-                    this.nylGZ6xQyLR(this.hQ6GhSFjR18, this.DO7G0OR9D7S, 0, -1);
-                    this.DO7G0OR9D7S.yjLozWvOWG(true);
-                    this.hQ6GhSFjR18.Refresh();
+                    this.gridHeader11.yjLozWvOWG(false);
+                    this.HandleCheckBoxCellClick(this.dataGridView10, this.gridHeader11, 0, -1);
+                    this.gridHeader11.yjLozWvOWG(true);
+                    this.dataGridView10.Refresh();
                 }
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364628992), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-364872302 ^ -364628992), exception.Message);
             }
         }
 
@@ -226,14 +223,14 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                this.hQ6GhSFjR18.Visible = false;
-                this.X66GhDgSnZh.Checked = true;
+                this.dataGridView10.Visible = false;
+                this.resultTabButton3.Checked = true;
                 this.SetScanResultBtnPos(7);
                 this.setClearShredToolTip();
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103096138), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103096138), exception.Message);
             }
         }
 
@@ -241,14 +238,14 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                this.hQ6GhSFjR18.Visible = true;
-                this.vSEGhL8nLL0.Checked = true;
+                this.dataGridView10.Visible = true;
+                this.resultTabButton1.Checked = true;
                 this.SetScanResultBtnPos(7);
                 this.setClearShredToolTip();
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 521826343), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 521826343), exception.Message);
             }
         }
 
@@ -260,14 +257,14 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                ControlExtensions.UIThread(this, new Action(this.LYXG6LAHvsP));
-                ControlExtensions.UIThread(this, new Action(this.CDpG6Dn205W));
-                ControlExtensions.UIThread(this, new Action(this.gBpG6VSEDAp));
+                ControlExtensions.UIThread(this, new Action(this.ShowSelfProtectPanel));
+                ControlExtensions.UIThread(this, new Action(this.ShowStatusLabel4));
+                ControlExtensions.UIThread(this, new Action(this.SetStatusLabelText4));
                 Application.DoEvents();
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-(1253318777) ^ -1253075535), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-(1253318777) ^ -1253075535), exception.Message);
             }
         }
 
@@ -280,7 +277,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957631471), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957631471), exception.Message);
             }
         }
 
@@ -293,7 +290,7 @@ namespace CalsaDex.UserControls
         {
             DataGridView view = null;
             bool allChecked = false;
-            int selectedIndex = this.dDVGhmSOYyE.SelectedIndex;
+            int selectedIndex = this.tabResults.SelectedIndex;
             if (e.Button != MouseButtons.Right)
             {
                 return;
@@ -309,47 +306,47 @@ namespace CalsaDex.UserControls
             }
             if (selectedIndex == 0)
             {
-                allChecked = this.tihG0R55uNs.p4MojoRXdO();
+                allChecked = this.gridHeader1.p4MojoRXdO();
             }
             if (selectedIndex == 1)
             {
-                allChecked = this.EwLG0SDHIcN.p4MojoRXdO();
+                allChecked = this.gridHeader2.p4MojoRXdO();
             }
             if (selectedIndex == 2)
             {
-                allChecked = this.yByG01U51Fu.p4MojoRXdO();
+                allChecked = this.gridHeader3.p4MojoRXdO();
             }
             if (selectedIndex == 3)
             {
-                allChecked = this.SOwG0IcAkcq.p4MojoRXdO();
+                allChecked = this.gridHeader5.p4MojoRXdO();
             }
             if (selectedIndex == 4)
             {
-                allChecked = this.bPTG0lj6vKb.p4MojoRXdO();
+                allChecked = this.gridHeader6.p4MojoRXdO();
             }
             if (selectedIndex == 5)
             {
-                allChecked = this.uPHG0Uj5iYR.p4MojoRXdO();
+                allChecked = this.gridHeader7.p4MojoRXdO();
             }
             if (selectedIndex == 6)
             {
-                allChecked = this.cG6G0Wm2XLa.p4MojoRXdO();
+                allChecked = this.gridHeader9.p4MojoRXdO();
             }
             // Tab 7 holds two grids, and the option control picks which source's state applies.
             if (selectedIndex == 7)
             {
-                if (!this.vSEGhL8nLL0.Checked)
+                if (!this.resultTabButton1.Checked)
                 {
-                    allChecked = this.JUDG0JWpTtQ.p4MojoRXdO();
+                    allChecked = this.gridHeader10.p4MojoRXdO();
                 }
                 else
                 {
-                    allChecked = this.DO7G0OR9D7S.p4MojoRXdO();
+                    allChecked = this.gridHeader11.p4MojoRXdO();
                 }
             }
             if (selectedIndex == 8)
             {
-                allChecked = this.qltG0Nwkwev.p4MojoRXdO();
+                allChecked = this.gridHeader4.p4MojoRXdO();
             }
             this.Ob3GBzo8Sic(allChecked, selectedIndex);
         }
@@ -362,7 +359,7 @@ namespace CalsaDex.UserControls
         private bool ve9GpqYwHak(cDataGridView grid)
         {
             int num = 0;
-            for (int i = 0; (i < grid.Rows.Count) && !this.YAmGMZFbvJc; i++)
+            for (int i = 0; (i < grid.Rows.Count) && !this.m_isCanceled; i++)
             {
                 if ((grid.Rows[i].Cells[0].Value != null) && ((bool)grid.Rows[i].Cells[0].Value))
                 {
@@ -392,9 +389,9 @@ namespace CalsaDex.UserControls
                 if (this.IdVG0t4U84S.Visible)
                 {
                     this.diJG0BmCQ6f.Enabled = false;
-                    this.oa3GZD42Ct0();
-                    cMessageBox.Show(this.odnGMb3KU8u, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
-                    this.AHvGZVLBi44();
+                    this.SuspendWorker();
+                    cMessageBox.Show(this.text1, cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                    this.ResumeWorker();
                     this.diJG0BmCQ6f.Enabled = true;
                 }
             }
@@ -430,15 +427,15 @@ namespace CalsaDex.UserControls
             {
                 // The delays are in milliseconds: the tooltip waits 0.1 s before it appears, stays
                 // 5 s, and takes 0.5 s to reappear.
-                this.VFCGMsiF6qC.AutoPopDelay = 5000;
-                this.VFCGMsiF6qC.InitialDelay = 100;
-                this.VFCGMsiF6qC.ReshowDelay = 500;
-                this.VFCGMsiF6qC.IsBalloon = true;
-                this.VFCGMsiF6qC.ShowAlways = true;
+                this.toolTip1.AutoPopDelay = 5000;
+                this.toolTip1.InitialDelay = 100;
+                this.toolTip1.ReshowDelay = 500;
+                this.toolTip1.IsBalloon = true;
+                this.toolTip1.ShowAlways = true;
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187622392), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187622392), exception.Message);
             }
         }
 
@@ -464,43 +461,43 @@ namespace CalsaDex.UserControls
                 {
                     if (!cGlobal.oWhat2Search.ScanOptions.MicrosftEdge && cGlobal.oWhat2Search.ScanOptions.InternetExplorer)
                     {
-                        if ((this.Gr5GhhhvULQ.RowCount > 0) && (this.tihG0R55uNs != null))
+                        if ((this.dataGridView1.RowCount > 0) && (this.gridHeader1 != null))
                         {
-                            list.Add((this.tihG0R55uNs.sA7XGV3jxt() > 0) ? this.tihG0R55uNs.sA7XGV3jxt() : 0);
+                            list.Add((this.gridHeader1.sA7XGV3jxt() > 0) ? this.gridHeader1.sA7XGV3jxt() : 0);
                         }
                         else
                         {
                             list.Add(0);
                         }
                     }
-                    else if ((this.Gr5GhhhvULQ.RowCount > 0) && (this.tihG0R55uNs != null))
+                    else if ((this.dataGridView1.RowCount > 0) && (this.gridHeader1 != null))
                     {
-                        list.Add((this.tihG0R55uNs.sA7XGV3jxt() > 0) ? this.tihG0R55uNs.sA7XGV3jxt() : 0);
+                        list.Add((this.gridHeader1.sA7XGV3jxt() > 0) ? this.gridHeader1.sA7XGV3jxt() : 0);
                     }
                     else
                     {
                         list.Add(0);
                     }
                 }
-                else if ((this.Gr5GhhhvULQ.RowCount > 0) && (this.tihG0R55uNs != null))
+                else if ((this.dataGridView1.RowCount > 0) && (this.gridHeader1 != null))
                 {
-                    list.Add((this.tihG0R55uNs.sA7XGV3jxt() > 0) ? this.tihG0R55uNs.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader1.sA7XGV3jxt() > 0) ? this.gridHeader1.sA7XGV3jxt() : 0);
                 }
                 else
                 {
                     list.Add(0);
                 }
-                if ((this.W8ZGhsWwYbs.RowCount > 0) && (this.EwLG0SDHIcN != null))
+                if ((this.dataGridView2.RowCount > 0) && (this.gridHeader2 != null))
                 {
-                    list.Add((this.EwLG0SDHIcN.sA7XGV3jxt() > 0) ? this.EwLG0SDHIcN.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader2.sA7XGV3jxt() > 0) ? this.gridHeader2.sA7XGV3jxt() : 0);
                 }
                 else
                 {
                     list.Add(0);
                 }
-                if ((this.sYVGh1YX5k0.RowCount > 0) && (this.JUDG0JWpTtQ != null))
+                if ((this.dataGridView9.RowCount > 0) && (this.gridHeader10 != null))
                 {
-                    list.Add((this.JUDG0JWpTtQ.sA7XGV3jxt() > 0) ? this.JUDG0JWpTtQ.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader10.sA7XGV3jxt() > 0) ? this.gridHeader10.sA7XGV3jxt() : 0);
                 }
                 else
                 {
@@ -510,15 +507,15 @@ namespace CalsaDex.UserControls
                 // sum of both sources, e.g. 3 from the first plus 2 from the second gives 5. This
                 // must run after slot 2 is added and before slot 3 is added, or the index would
                 // point at the wrong area.
-                if ((this.hQ6GhSFjR18.RowCount > 0) && (this.DO7G0OR9D7S != null) && (this.DO7G0OR9D7S.sA7XGV3jxt() > 0))
+                if ((this.dataGridView10.RowCount > 0) && (this.gridHeader11 != null) && (this.gridHeader11.sA7XGV3jxt() > 0))
                 {
                     // This line reads the first source without a null check. It depends on the
                     // first source being set whenever the second one has hits.
-                    list[2] = this.JUDG0JWpTtQ.sA7XGV3jxt() + this.DO7G0OR9D7S.sA7XGV3jxt();
+                    list[2] = this.gridHeader10.sA7XGV3jxt() + this.gridHeader11.sA7XGV3jxt();
                 }
-                if ((this.pDcG0VIijA9.RowCount > 0) && (this.O8HG0xtdShY != null))
+                if ((this.dataGridView7.RowCount > 0) && (this.gridHeader12 != null))
                 {
-                    list.Add((this.O8HG0xtdShY.sA7XGV3jxt() > 0) ? this.O8HG0xtdShY.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader12.sA7XGV3jxt() > 0) ? this.gridHeader12.sA7XGV3jxt() : 0);
                 }
                 else
                 {
@@ -526,29 +523,29 @@ namespace CalsaDex.UserControls
                 }
                 // This is the same merge for slot 3. It must come after slot 3 is added and before
                 // slot 4.
-                if ((this.R0tG0DKjQIK.RowCount > 0) && (this.P7dG0CAGZkX != null) && (this.P7dG0CAGZkX.sA7XGV3jxt() > 0))
+                if ((this.dataGridView8.RowCount > 0) && (this.gridHeader13 != null) && (this.gridHeader13.sA7XGV3jxt() > 0))
                 {
-                    list[3] = this.O8HG0xtdShY.sA7XGV3jxt() + this.P7dG0CAGZkX.sA7XGV3jxt();
+                    list[3] = this.gridHeader12.sA7XGV3jxt() + this.gridHeader13.sA7XGV3jxt();
                 }
-                if ((this.RjPGhap8KUE.RowCount > 0) && (this.SOwG0IcAkcq != null))
+                if ((this.dataGridView4.RowCount > 0) && (this.gridHeader5 != null))
                 {
-                    list.Add((this.SOwG0IcAkcq.sA7XGV3jxt() > 0) ? this.SOwG0IcAkcq.sA7XGV3jxt() : 0);
-                }
-                else
-                {
-                    list.Add(0);
-                }
-                if ((this.ymnGhdO1DBL.RowCount > 0) && (this.bPTG0lj6vKb != null))
-                {
-                    list.Add((this.bPTG0lj6vKb.sA7XGV3jxt() > 0) ? this.bPTG0lj6vKb.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader5.sA7XGV3jxt() > 0) ? this.gridHeader5.sA7XGV3jxt() : 0);
                 }
                 else
                 {
                     list.Add(0);
                 }
-                if ((this.KfSGhFrAGE0.RowCount > 0) && (this.uPHG0Uj5iYR != null))
+                if ((this.dataGridView5.RowCount > 0) && (this.gridHeader6 != null))
                 {
-                    list.Add((this.uPHG0Uj5iYR.sA7XGV3jxt() > 0) ? this.uPHG0Uj5iYR.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader6.sA7XGV3jxt() > 0) ? this.gridHeader6.sA7XGV3jxt() : 0);
+                }
+                else
+                {
+                    list.Add(0);
+                }
+                if ((this.dataGridView6.RowCount > 0) && (this.gridHeader7 != null))
+                {
+                    list.Add((this.gridHeader7.sA7XGV3jxt() > 0) ? this.gridHeader7.sA7XGV3jxt() : 0);
                 }
                 else
                 {
@@ -557,7 +554,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception exception)
             {
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2120053880), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2120053880), exception.Message);
             }
             return list;
         }
@@ -573,15 +570,15 @@ namespace CalsaDex.UserControls
             try
             {
                 nPdfCount = 0;
-                if ((this.ymnGhdO1DBL.RowCount > 0) && (this.bPTG0lj6vKb != null) && (this.bPTG0lj6vKb.sA7XGV3jxt() > 0))
+                if ((this.dataGridView5.RowCount > 0) && (this.gridHeader6 != null) && (this.gridHeader6.sA7XGV3jxt() > 0))
                 {
-                    for (int num = 0; num < this.ymnGhdO1DBL.Rows.Count; num++)
+                    for (int num = 0; num < this.dataGridView5.Rows.Count; num++)
                     {
                         try
                         {
-                            if ((this.ymnGhdO1DBL.Rows[num].Cells[0].Value != null) && Convert.ToBoolean(this.ymnGhdO1DBL.Rows[num].Cells[0].Value))
+                            if ((this.dataGridView5.Rows[num].Cells[0].Value != null) && Convert.ToBoolean(this.dataGridView5.Rows[num].Cells[0].Value))
                             {
-                                string path = Convert.ToString(this.ymnGhdO1DBL.Rows[num].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910009971)].Value);
+                                string path = Convert.ToString(this.dataGridView5.Rows[num].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910009971)].Value);
                                 if (!string.IsNullOrEmpty(path))
                                 {
                                     // This area is checked against the file system: the file must
@@ -598,19 +595,19 @@ namespace CalsaDex.UserControls
                         }
                         catch (Exception exception)
                         {
-                            this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1278171822), exception.Message);
+                            this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1278171822), exception.Message);
                         }
                     }
                 }
-                if ((this.RjPGhap8KUE.RowCount > 0) && (this.SOwG0IcAkcq != null) && (this.SOwG0IcAkcq.sA7XGV3jxt() > 0))
+                if ((this.dataGridView4.RowCount > 0) && (this.gridHeader5 != null) && (this.gridHeader5.sA7XGV3jxt() > 0))
                 {
-                    for (int num = 0; num < this.RjPGhap8KUE.Rows.Count; num++)
+                    for (int num = 0; num < this.dataGridView4.Rows.Count; num++)
                     {
                         try
                         {
-                            if ((this.RjPGhap8KUE.Rows[num].Cells[0].Value != null) && Convert.ToBoolean(this.RjPGhap8KUE.Rows[num].Cells[0].Value))
+                            if ((this.dataGridView4.Rows[num].Cells[0].Value != null) && Convert.ToBoolean(this.dataGridView4.Rows[num].Cells[0].Value))
                             {
-                                string str2 = Convert.ToString(this.RjPGhap8KUE.Rows[num].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143380036)].Value);
+                                string str2 = Convert.ToString(this.dataGridView4.Rows[num].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143380036)].Value);
                                 // This area stores a text value rather than a file path, so it is
                                 // matched with Contains and the file system is not checked.
                                 if (!string.IsNullOrEmpty(str2) && str2.Contains(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1253318777)) ^ -1253421331)))
@@ -621,7 +618,7 @@ namespace CalsaDex.UserControls
                         }
                         catch (Exception exception)
                         {
-                            this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540213364), exception.Message);
+                            this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540213364), exception.Message);
                         }
                     }
                 }
@@ -634,7 +631,7 @@ namespace CalsaDex.UserControls
             catch (Exception exception)
             {
                 nPdfCount = 0;
-                this.A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136711079), exception.Message);
+                this.logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2136711079), exception.Message);
             }
             return false;
         }
@@ -646,9 +643,9 @@ namespace CalsaDex.UserControls
         private void r9QGbGRX0lo(object sender, EventArgs e)
         {
             this.btnReScan.Enabled = false;
-            if (this.RC4GMgTMo6C == null)
+            if (cGlobal.MainForm == null)
             {
-                this.RC4GMgTMo6C = new frmMains();
+                cGlobal.MainForm = new frmMains();
             }
             // After a default scan, a named button is passed so the home view can tell where the
             // click came from. Otherwise the flow steps back to choosing the scan type.
@@ -657,13 +654,13 @@ namespace CalsaDex.UserControls
                 cMultiResButton button = new cMultiResButton();
                 button.Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561662035);
                 frmMains.oCurrentStep = frmMains.enumSetps.enumSScanArea;
-                this.RC4GMgTMo6C.oHomeUI.cBtnCompleteScan_Click(button, null);
+                cGlobal.MainForm.oHomeUI.cBtnCompleteScan_Click(button, null);
                 this.btnReScan.Enabled = true;
             }
             else
             {
                 frmMains.oCurrentStep = frmMains.enumSetps.enumSScanType;
-                this.RC4GMgTMo6C.oHomeUI.cBtnCompleteScan_Click(null, null);
+                cGlobal.MainForm.oHomeUI.cBtnCompleteScan_Click(null, null);
                 this.btnReScan.Enabled = true;
             }
             // The grids are cleared only after the rescan call has returned.

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
-using CalsaDex.Objects;
 
 namespace CalsaDex.UserControls
 {
@@ -42,8 +41,8 @@ namespace CalsaDex.UserControls
                             // would land in the catch below and leave the grid filled.
                             if (bSetDbNull)
                             {
-                                RjPGhap8KUE.DataSource = null;
-                                RjPGhap8KUE.Rows.Clear();
+                                dataGridView4.DataSource = null;
+                                dataGridView4.Rows.Clear();
                             }
                             else
                             {
@@ -52,17 +51,17 @@ namespace CalsaDex.UserControls
                                 // If DataSource is not a DataTable, the cast throws
                                 // InvalidCastException, which the catch below logs. A null source
                                 // skips the clear and goes straight to Refresh.
-                                var dt = (DataTable)RjPGhap8KUE.DataSource;
+                                var dt = (DataTable)dataGridView4.DataSource;
                                 if (dt != null)
                                 {
                                     dt.Rows.Clear();
                                     // The same table is assigned back to DataSource so the grid
                                     // rebinds to the now-empty table.
-                                    RjPGhap8KUE.DataSource = dt;
+                                    dataGridView4.DataSource = dt;
                                     dt = null;
                                 }
                             }
-                            RjPGhap8KUE.Refresh();
+                            dataGridView4.Refresh();
                         }
                         catch (Exception ex)
                         {
@@ -73,20 +72,20 @@ namespace CalsaDex.UserControls
                         {
                             if (bSetDbNull)
                             {
-                                Gr5GhhhvULQ.DataSource = null;
-                                Gr5GhhhvULQ.Rows.Clear();
+                                dataGridView1.DataSource = null;
+                                dataGridView1.Rows.Clear();
                             }
                             else
                             {
-                                var ddt = (DataTable)Gr5GhhhvULQ.DataSource;
+                                var ddt = (DataTable)dataGridView1.DataSource;
                                 if (ddt != null)
                                 {
                                     ddt.Rows.Clear();
-                                    Gr5GhhhvULQ.DataSource = ddt;
+                                    dataGridView1.DataSource = ddt;
                                     ddt = null;
                                 }
                             }
-                            Gr5GhhhvULQ.Refresh();
+                            dataGridView1.Refresh();
                         }
                         catch (Exception ex)
                         {
@@ -97,20 +96,20 @@ namespace CalsaDex.UserControls
                         {
                             if (bSetDbNull)
                             {
-                                W8ZGhsWwYbs.DataSource = null;
-                                W8ZGhsWwYbs.Rows.Clear();
+                                dataGridView2.DataSource = null;
+                                dataGridView2.Rows.Clear();
                             }
                             else
                             {
-                                var dddt = (DataTable)W8ZGhsWwYbs.DataSource;
+                                var dddt = (DataTable)dataGridView2.DataSource;
                                 if (dddt != null)
                                 {
                                     dddt.Rows.Clear();
-                                    W8ZGhsWwYbs.DataSource = dddt;
+                                    dataGridView2.DataSource = dddt;
                                     dddt = null;
                                 }
                             }
-                            W8ZGhsWwYbs.Refresh();
+                            dataGridView2.Refresh();
                         }
                         catch (Exception ex)
                         {
@@ -121,20 +120,20 @@ namespace CalsaDex.UserControls
                         {
                             if (bSetDbNull)
                             {
-                                zUXGhgY3fFK.DataSource = null;
-                                zUXGhgY3fFK.Rows.Clear();
+                                dataGridView3.DataSource = null;
+                                dataGridView3.Rows.Clear();
                             }
                             else
                             {
-                                var ddddt = (DataTable)zUXGhgY3fFK.DataSource;
+                                var ddddt = (DataTable)dataGridView3.DataSource;
                                 if (ddddt != null)
                                 {
                                     ddddt.Rows.Clear();
-                                    zUXGhgY3fFK.DataSource = ddddt;
+                                    dataGridView3.DataSource = ddddt;
                                     ddddt = null;
                                 }
                             }
-                            zUXGhgY3fFK.Refresh();
+                            dataGridView3.Refresh();
                         }
                         catch (Exception ex)
                         {
@@ -145,20 +144,20 @@ namespace CalsaDex.UserControls
                         {
                             if (bSetDbNull)
                             {
-                                KfSGhFrAGE0.DataSource = null;
-                                KfSGhFrAGE0.Rows.Clear();
+                                dataGridView6.DataSource = null;
+                                dataGridView6.Rows.Clear();
                             }
                             else
                             {
-                                var ddddt = (DataTable)KfSGhFrAGE0.DataSource;
+                                var ddddt = (DataTable)dataGridView6.DataSource;
                                 if (ddddt != null)
                                 {
                                     ddddt.Rows.Clear();
-                                    KfSGhFrAGE0.DataSource = ddddt;
+                                    dataGridView6.DataSource = ddddt;
                                     ddddt = null;
                                 }
                             }
-                            KfSGhFrAGE0.Refresh();
+                            dataGridView6.Refresh();
                         }
                         catch (Exception ex)
                         {
@@ -169,20 +168,20 @@ namespace CalsaDex.UserControls
                         {
                             if (bSetDbNull)
                             {
-                                ymnGhdO1DBL.DataSource = null;
-                                ymnGhdO1DBL.Rows.Clear();
+                                dataGridView5.DataSource = null;
+                                dataGridView5.Rows.Clear();
                             }
                             else
                             {
-                                var ddddt = (DataTable)ymnGhdO1DBL.DataSource;
+                                var ddddt = (DataTable)dataGridView5.DataSource;
                                 if (ddddt != null)
                                 {
                                     ddddt.Rows.Clear();
-                                    ymnGhdO1DBL.DataSource = ddddt;
+                                    dataGridView5.DataSource = ddddt;
                                     ddddt = null;
                                 }
                             }
-                            ymnGhdO1DBL.Refresh();
+                            dataGridView5.Refresh();
                         }
                         catch (Exception ex)
                         {
@@ -193,20 +192,20 @@ namespace CalsaDex.UserControls
                         {
                             if (bSetDbNull)
                             {
-                                sYVGh1YX5k0.DataSource = null;
-                                sYVGh1YX5k0.Rows.Clear();
+                                dataGridView9.DataSource = null;
+                                dataGridView9.Rows.Clear();
                             }
                             else
                             {
-                                var ddddt = (DataTable)sYVGh1YX5k0.DataSource;
+                                var ddddt = (DataTable)dataGridView9.DataSource;
                                 if (ddddt != null)
                                 {
                                     ddddt.Rows.Clear();
-                                    sYVGh1YX5k0.DataSource = ddddt;
+                                    dataGridView9.DataSource = ddddt;
                                     ddddt = null;
                                 }
                             }
-                            sYVGh1YX5k0.Refresh();
+                            dataGridView9.Refresh();
                         }
                         catch (Exception ex)
                         {
@@ -217,20 +216,20 @@ namespace CalsaDex.UserControls
                         {
                             if (bSetDbNull)
                             {
-                                hQ6GhSFjR18.DataSource = null;
-                                hQ6GhSFjR18.Rows.Clear();
+                                dataGridView10.DataSource = null;
+                                dataGridView10.Rows.Clear();
                             }
                             else
                             {
-                                var ddddt = (DataTable)hQ6GhSFjR18.DataSource;
+                                var ddddt = (DataTable)dataGridView10.DataSource;
                                 if (ddddt != null)
                                 {
                                     ddddt.Rows.Clear();
-                                    hQ6GhSFjR18.DataSource = ddddt;
+                                    dataGridView10.DataSource = ddddt;
                                     ddddt = null;
                                 }
                             }
-                            hQ6GhSFjR18.Refresh();
+                            dataGridView10.Refresh();
                         }
                         catch (Exception ex)
                         {
@@ -250,20 +249,20 @@ namespace CalsaDex.UserControls
                     {
                         if (bSetDbNull)
                         {
-                            RjPGhap8KUE.DataSource = null;
-                            RjPGhap8KUE.Rows.Clear();
+                            dataGridView4.DataSource = null;
+                            dataGridView4.Rows.Clear();
                         }
                         else
                         {
-                            var dt = (DataTable)RjPGhap8KUE.DataSource;
+                            var dt = (DataTable)dataGridView4.DataSource;
                             if (dt != null)
                             {
                                 dt.Rows.Clear();
-                                RjPGhap8KUE.DataSource = dt;
+                                dataGridView4.DataSource = dt;
                                 dt = null;
                             }
                         }
-                        RjPGhap8KUE.Refresh();
+                        dataGridView4.Refresh();
                     }
                     catch (Exception ex)
                     {
@@ -274,20 +273,20 @@ namespace CalsaDex.UserControls
                     {
                         if (bSetDbNull)
                         {
-                            Gr5GhhhvULQ.DataSource = null;
-                            Gr5GhhhvULQ.Rows.Clear();
+                            dataGridView1.DataSource = null;
+                            dataGridView1.Rows.Clear();
                         }
                         else
                         {
-                            var ddt = (DataTable)Gr5GhhhvULQ.DataSource;
+                            var ddt = (DataTable)dataGridView1.DataSource;
                             if (ddt != null)
                             {
                                 ddt.Rows.Clear();
-                                Gr5GhhhvULQ.DataSource = ddt;
+                                dataGridView1.DataSource = ddt;
                                 ddt = null;
                             }
                         }
-                        Gr5GhhhvULQ.Refresh();
+                        dataGridView1.Refresh();
                     }
                     catch (Exception ex)
                     {
@@ -298,20 +297,20 @@ namespace CalsaDex.UserControls
                     {
                         if (bSetDbNull)
                         {
-                            W8ZGhsWwYbs.DataSource = null;
-                            W8ZGhsWwYbs.Rows.Clear();
+                            dataGridView2.DataSource = null;
+                            dataGridView2.Rows.Clear();
                         }
                         else
                         {
-                            var dddt = (DataTable)W8ZGhsWwYbs.DataSource;
+                            var dddt = (DataTable)dataGridView2.DataSource;
                             if (dddt != null)
                             {
                                 dddt.Rows.Clear();
-                                W8ZGhsWwYbs.DataSource = dddt;
+                                dataGridView2.DataSource = dddt;
                                 dddt = null;
                             }
                         }
-                        W8ZGhsWwYbs.Refresh();
+                        dataGridView2.Refresh();
                     }
                     catch (Exception ex)
                     {
@@ -322,20 +321,20 @@ namespace CalsaDex.UserControls
                     {
                         if (bSetDbNull)
                         {
-                            zUXGhgY3fFK.DataSource = null;
-                            zUXGhgY3fFK.Rows.Clear();
+                            dataGridView3.DataSource = null;
+                            dataGridView3.Rows.Clear();
                         }
                         else
                         {
-                            var ddddt = (DataTable)zUXGhgY3fFK.DataSource;
+                            var ddddt = (DataTable)dataGridView3.DataSource;
                             if (ddddt != null)
                             {
                                 ddddt.Rows.Clear();
-                                zUXGhgY3fFK.DataSource = ddddt;
+                                dataGridView3.DataSource = ddddt;
                                 ddddt = null;
                             }
                         }
-                        zUXGhgY3fFK.Refresh();
+                        dataGridView3.Refresh();
                     }
                     catch (Exception ex)
                     {
@@ -346,20 +345,20 @@ namespace CalsaDex.UserControls
                     {
                         if (bSetDbNull)
                         {
-                            KfSGhFrAGE0.DataSource = null;
-                            KfSGhFrAGE0.Rows.Clear();
+                            dataGridView6.DataSource = null;
+                            dataGridView6.Rows.Clear();
                         }
                         else
                         {
-                            var ddddt = (DataTable)KfSGhFrAGE0.DataSource;
+                            var ddddt = (DataTable)dataGridView6.DataSource;
                             if (ddddt != null)
                             {
                                 ddddt.Rows.Clear();
-                                KfSGhFrAGE0.DataSource = ddddt;
+                                dataGridView6.DataSource = ddddt;
                                 ddddt = null;
                             }
                         }
-                        KfSGhFrAGE0.Refresh();
+                        dataGridView6.Refresh();
                     }
                     catch (Exception ex)
                     {
@@ -370,20 +369,20 @@ namespace CalsaDex.UserControls
                     {
                         if (bSetDbNull)
                         {
-                            ymnGhdO1DBL.DataSource = null;
-                            ymnGhdO1DBL.Rows.Clear();
+                            dataGridView5.DataSource = null;
+                            dataGridView5.Rows.Clear();
                         }
                         else
                         {
-                            var ddddt = (DataTable)ymnGhdO1DBL.DataSource;
+                            var ddddt = (DataTable)dataGridView5.DataSource;
                             if (ddddt != null)
                             {
                                 ddddt.Rows.Clear();
-                                ymnGhdO1DBL.DataSource = ddddt;
+                                dataGridView5.DataSource = ddddt;
                                 ddddt = null;
                             }
                         }
-                        ymnGhdO1DBL.Refresh();
+                        dataGridView5.Refresh();
                     }
                     catch (Exception ex)
                     {
@@ -394,20 +393,20 @@ namespace CalsaDex.UserControls
                     {
                         if (bSetDbNull)
                         {
-                            sYVGh1YX5k0.DataSource = null;
-                            sYVGh1YX5k0.Rows.Clear();
+                            dataGridView9.DataSource = null;
+                            dataGridView9.Rows.Clear();
                         }
                         else
                         {
-                            var ddddt = (DataTable)sYVGh1YX5k0.DataSource;
+                            var ddddt = (DataTable)dataGridView9.DataSource;
                             if (ddddt != null)
                             {
                                 ddddt.Rows.Clear();
-                                sYVGh1YX5k0.DataSource = ddddt;
+                                dataGridView9.DataSource = ddddt;
                                 ddddt = null;
                             }
                         }
-                        sYVGh1YX5k0.Refresh();
+                        dataGridView9.Refresh();
                     }
                     catch (Exception ex)
                     {
@@ -418,20 +417,20 @@ namespace CalsaDex.UserControls
                     {
                         if (bSetDbNull)
                         {
-                            hQ6GhSFjR18.DataSource = null;
-                            hQ6GhSFjR18.Rows.Clear();
+                            dataGridView10.DataSource = null;
+                            dataGridView10.Rows.Clear();
                         }
                         else
                         {
-                            var ddddt = (DataTable)hQ6GhSFjR18.DataSource;
+                            var ddddt = (DataTable)dataGridView10.DataSource;
                             if (ddddt != null)
                             {
                                 ddddt.Rows.Clear();
-                                hQ6GhSFjR18.DataSource = ddddt;
+                                dataGridView10.DataSource = ddddt;
                                 ddddt = null;
                             }
                         }
-                        hQ6GhSFjR18.Refresh();
+                        dataGridView10.Refresh();
                     }
                     catch (Exception ex)
                     {
@@ -458,7 +457,7 @@ namespace CalsaDex.UserControls
                 // Controls are disabled for the duration of the job. Every completion handler in
                 // this file calls DiableEnableControls(false) on both of its branches, so they
                 // come back on whichever way the job ends, as long as no exception occurs first.
-                RC4GMgTMo6C.DiableEnableControls(true);
+                cGlobal.MainForm.DiableEnableControls(true);
 
                 // The current background thread is recorded in WorkerThread before any work
                 // starts.
@@ -468,36 +467,36 @@ namespace CalsaDex.UserControls
                 this.UIThread(delegate
                 {
                     btnIEResult.SubHeading = btnFirefoxResult.SubHeading = btnOEWinMailResult.SubHeading = btnMSOutlookResult.SubHeading = btnFileSystemResult.SubHeading = btnRegistryResult.SubHeading = btnThunderbirdResult.SubHeading = btnChromeResult.SubHeading = @"0";
-                    RjPGhap8KUE.DataSource = null;
-                    RjPGhap8KUE.Rows.Clear();
-                    RjPGhap8KUE.Refresh();
-                    Gr5GhhhvULQ.DataSource = null;
-                    Gr5GhhhvULQ.Rows.Clear();
-                    Gr5GhhhvULQ.Refresh();
-                    W8ZGhsWwYbs.DataSource = null;
-                    W8ZGhsWwYbs.Rows.Clear();
-                    W8ZGhsWwYbs.Refresh();
-                    zUXGhgY3fFK.DataSource = null;
-                    zUXGhgY3fFK.Rows.Clear();
-                    zUXGhgY3fFK.Refresh();
-                    KfSGhFrAGE0.DataSource = null;
-                    KfSGhFrAGE0.Rows.Clear();
-                    KfSGhFrAGE0.Refresh();
-                    ymnGhdO1DBL.DataSource = null;
-                    ymnGhdO1DBL.Rows.Clear();
-                    ymnGhdO1DBL.Refresh();
-                    sYVGh1YX5k0.DataSource = null;
-                    sYVGh1YX5k0.Rows.Clear();
-                    sYVGh1YX5k0.Refresh();
-                    hQ6GhSFjR18.DataSource = null;
-                    hQ6GhSFjR18.Rows.Clear();
-                    hQ6GhSFjR18.Refresh();
+                    dataGridView4.DataSource = null;
+                    dataGridView4.Rows.Clear();
+                    dataGridView4.Refresh();
+                    dataGridView1.DataSource = null;
+                    dataGridView1.Rows.Clear();
+                    dataGridView1.Refresh();
+                    dataGridView2.DataSource = null;
+                    dataGridView2.Rows.Clear();
+                    dataGridView2.Refresh();
+                    dataGridView3.DataSource = null;
+                    dataGridView3.Rows.Clear();
+                    dataGridView3.Refresh();
+                    dataGridView6.DataSource = null;
+                    dataGridView6.Rows.Clear();
+                    dataGridView6.Refresh();
+                    dataGridView5.DataSource = null;
+                    dataGridView5.Rows.Clear();
+                    dataGridView5.Refresh();
+                    dataGridView9.DataSource = null;
+                    dataGridView9.Rows.Clear();
+                    dataGridView9.Refresh();
+                    dataGridView10.DataSource = null;
+                    dataGridView10.Rows.Clear();
+                    dataGridView10.Refresh();
                 });
                 // The reset helpers are queued one after another after the grid clear, in this
                 // order.
-                this.UIThread(ResetExcludeViewPart2);
-                this.UIThread(ResetExcludeViewPart3);
-                this.UIThread(ResetExcludeViewPart4);
+                this.UIThread(HideSelfProtectMask);
+                this.UIThread(ShowLoader);
+                this.UIThread(DisableReScan);
 
                 // The exclude run starts only when the pending action is Exclude. With any other
                 // action, DoWork just resets the view and finishes.
@@ -510,7 +509,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("bgwScanner_DoWork", ex.Message);
+                logger.WriteLog("bgwScanner_DoWork", ex.Message);
             }
         }
 
@@ -519,11 +518,11 @@ namespace CalsaDex.UserControls
         public void StartExcludeItem(ref DoWorkEventArgs e){
             try
             {
-                vVNGMu2TOEn.Start();
+                stopwatch.Start();
                 // XxKGMB1FoSd is read both before and after the cleaning step. When it is set
                 // beforehand, the data-view update is skipped. When it is set afterwards, the run
                 // is marked as cancelled.
-                if (!XxKGMB1FoSd)
+                if (!m_StopScan)
                 {
                     // Only the exclude path passes 21 here, and it calls the ForExclude variant of
                     // the update.
@@ -532,7 +531,7 @@ namespace CalsaDex.UserControls
 
                 Application.DoEvents();
                 cleanAllSelectedRemainingItmes();
-                if (XxKGMB1FoSd)
+                if (m_StopScan)
                 {
                     // Setting Cancel here marks the BackgroundWorker result as cancelled. The
                     // handlers shown do not read that flag, so they run their normal path either
@@ -550,7 +549,7 @@ namespace CalsaDex.UserControls
             {
                 // Exceptions are logged under this method's name and swallowed, so DoWork finishes
                 // normally and the completed handler still runs.
-                A0KGMw837gq.WriteLog("StartExcludeItem", ex.Message);
+                logger.WriteLog("StartExcludeItem", ex.Message);
             }
         }
 
@@ -565,7 +564,7 @@ namespace CalsaDex.UserControls
                 // the RefreshOnComplete setting, not on the item count.
                 if (ElreTia.cGlobal.RefreshOnComplete)
                 {
-                    RC4GMgTMo6C.LaunchAndRefresh();
+                    cGlobal.MainForm.LaunchAndRefresh();
                 }
 
                 // A zero total clears every grid and shows the exclude-completed view. Any
@@ -576,65 +575,65 @@ namespace CalsaDex.UserControls
                     this.UIThread(delegate
                     {
                         btnIEResult.SubHeading = btnFirefoxResult.SubHeading = btnOEWinMailResult.SubHeading = btnMSOutlookResult.SubHeading = btnFileSystemResult.SubHeading = btnRegistryResult.SubHeading = btnThunderbirdResult.SubHeading = btnChromeResult.SubHeading = @"0";
-                        RjPGhap8KUE.DataSource = null;
-                        RjPGhap8KUE.Rows.Clear();
-                        RjPGhap8KUE.Refresh();
-                        Gr5GhhhvULQ.DataSource = null;
-                        Gr5GhhhvULQ.Rows.Clear();
-                        Gr5GhhhvULQ.Refresh();
-                        W8ZGhsWwYbs.DataSource = null;
-                        W8ZGhsWwYbs.Rows.Clear();
-                        W8ZGhsWwYbs.Refresh();
-                        zUXGhgY3fFK.DataSource = null;
-                        zUXGhgY3fFK.Rows.Clear();
-                        zUXGhgY3fFK.Refresh();
-                        KfSGhFrAGE0.DataSource = null;
-                        KfSGhFrAGE0.Rows.Clear();
-                        KfSGhFrAGE0.Refresh();
-                        ymnGhdO1DBL.DataSource = null;
-                        ymnGhdO1DBL.Rows.Clear();
-                        ymnGhdO1DBL.Refresh();
-                        sYVGh1YX5k0.DataSource = null;
-                        sYVGh1YX5k0.Rows.Clear();
-                        sYVGh1YX5k0.Refresh();
-                        hQ6GhSFjR18.DataSource = null;
-                        hQ6GhSFjR18.Rows.Clear();
-                        hQ6GhSFjR18.Refresh();
+                        dataGridView4.DataSource = null;
+                        dataGridView4.Rows.Clear();
+                        dataGridView4.Refresh();
+                        dataGridView1.DataSource = null;
+                        dataGridView1.Rows.Clear();
+                        dataGridView1.Refresh();
+                        dataGridView2.DataSource = null;
+                        dataGridView2.Rows.Clear();
+                        dataGridView2.Refresh();
+                        dataGridView3.DataSource = null;
+                        dataGridView3.Rows.Clear();
+                        dataGridView3.Refresh();
+                        dataGridView6.DataSource = null;
+                        dataGridView6.Rows.Clear();
+                        dataGridView6.Refresh();
+                        dataGridView5.DataSource = null;
+                        dataGridView5.Rows.Clear();
+                        dataGridView5.Refresh();
+                        dataGridView9.DataSource = null;
+                        dataGridView9.Rows.Clear();
+                        dataGridView9.Refresh();
+                        dataGridView10.DataSource = null;
+                        dataGridView10.Rows.Clear();
+                        dataGridView10.Refresh();
                     });
                     // Controls are re-enabled before the completed view is drawn, so that view
                     // starts out interactive.
-                    RC4GMgTMo6C.DiableEnableControls(false);
-                    this.UIThread(ExcludeCompletedUpdateView);
+                    cGlobal.MainForm.DiableEnableControls(false);
+                    this.UIThread(HideLoader);
                 }
                 else
                 {
                     // This handler runs on the UI thread, so Visible is set directly without
                     // UIThread.
                     Visible = false;
-                    RC4GMgTMo6C.DiableEnableControls(false);
+                    cGlobal.MainForm.DiableEnableControls(false);
                 }
 
                 // This call always goes through UIThread and runs on both branches above, whatever
                 // the item count.
-                this.UIThread(delegate { RC4GMgTMo6C.lPrivate2KillProcess(); });
+                this.UIThread(delegate { cGlobal.MainForm.lPrivate2KillProcess(); });
 
                 // The busy flags, the status text and the last tab label are cleared before the
                 // next screen is shown. A new job started from that screen then finds a clean
                 // state.
                 YrEGMpYhS8j = false;
                 ElreTia.cGlobal.bScanRunning = false;
-                odnGMb3KU8u = "";
+                text1 = "";
                 ElreTia.cGlobal.LastTabLabel = "";
                 ElreTia.cGlobal.StatusText = "";
                 CH7GM0Q6ldx = false;
 
                 // The exclude path always ends on this screen. Registration and a3JGMXOGNNV play
                 // no part here.
-                RC4GMgTMo6C.ShowScreen(7, 7, 3);
+                cGlobal.MainForm.ShowScreen(7, 7, 3);
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("bgwScanner_RunWorkerCompleted", ex.Message);
+                logger.WriteLog("bgwScanner_RunWorkerCompleted", ex.Message);
             }
         }
 
@@ -645,41 +644,41 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                RC4GMgTMo6C.DiableEnableControls(true);
+                cGlobal.MainForm.DiableEnableControls(true);
 
                 WorkerThread = Thread.CurrentThread;
 
                 this.UIThread(delegate
                 {
                     btnIEResult.SubHeading = btnFirefoxResult.SubHeading = btnOEWinMailResult.SubHeading = btnMSOutlookResult.SubHeading = btnFileSystemResult.SubHeading = btnRegistryResult.SubHeading = btnThunderbirdResult.SubHeading = btnChromeResult.SubHeading = @"0";
-                    RjPGhap8KUE.DataSource = null;
-                    RjPGhap8KUE.Rows.Clear();
-                    RjPGhap8KUE.Refresh();
-                    Gr5GhhhvULQ.DataSource = null;
-                    Gr5GhhhvULQ.Rows.Clear();
-                    Gr5GhhhvULQ.Refresh();
-                    W8ZGhsWwYbs.DataSource = null;
-                    W8ZGhsWwYbs.Rows.Clear();
-                    W8ZGhsWwYbs.Refresh();
-                    zUXGhgY3fFK.DataSource = null;
-                    zUXGhgY3fFK.Rows.Clear();
-                    zUXGhgY3fFK.Refresh();
-                    KfSGhFrAGE0.DataSource = null;
-                    KfSGhFrAGE0.Rows.Clear();
-                    KfSGhFrAGE0.Refresh();
-                    ymnGhdO1DBL.DataSource = null;
-                    ymnGhdO1DBL.Rows.Clear();
-                    ymnGhdO1DBL.Refresh();
-                    sYVGh1YX5k0.DataSource = null;
-                    sYVGh1YX5k0.Rows.Clear();
-                    sYVGh1YX5k0.Refresh();
-                    hQ6GhSFjR18.DataSource = null;
-                    hQ6GhSFjR18.Rows.Clear();
-                    hQ6GhSFjR18.Refresh();
+                    dataGridView4.DataSource = null;
+                    dataGridView4.Rows.Clear();
+                    dataGridView4.Refresh();
+                    dataGridView1.DataSource = null;
+                    dataGridView1.Rows.Clear();
+                    dataGridView1.Refresh();
+                    dataGridView2.DataSource = null;
+                    dataGridView2.Rows.Clear();
+                    dataGridView2.Refresh();
+                    dataGridView3.DataSource = null;
+                    dataGridView3.Rows.Clear();
+                    dataGridView3.Refresh();
+                    dataGridView6.DataSource = null;
+                    dataGridView6.Rows.Clear();
+                    dataGridView6.Refresh();
+                    dataGridView5.DataSource = null;
+                    dataGridView5.Rows.Clear();
+                    dataGridView5.Refresh();
+                    dataGridView9.DataSource = null;
+                    dataGridView9.Rows.Clear();
+                    dataGridView9.Refresh();
+                    dataGridView10.DataSource = null;
+                    dataGridView10.Rows.Clear();
+                    dataGridView10.Refresh();
                 });
-                this.UIThread(ResetShredViewPart2);
-                this.UIThread(ResetShredViewPart3);
-                this.UIThread(ResetShredViewPart4);
+                this.UIThread(HideSelfProtectMask);
+                this.UIThread(ShowLoader);
+                this.UIThread(DisableReScan);
 
                 // Shredding runs only when the pending action is ShredWithSecurity. With any other
                 // action, the view is reset and the worker completes.
@@ -690,7 +689,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("bgwShredWithSecurity_DoWork", ex.Message);
+                logger.WriteLog("bgwShredWithSecurity_DoWork", ex.Message);
             }
         }
 
@@ -700,8 +699,8 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                vVNGMu2TOEn.Start();
-                if (!XxKGMB1FoSd)
+                stopwatch.Start();
+                if (!m_StopScan)
                 {
                     // The shred path uses the data-view update without an argument, the same one
                     // the scan path uses.
@@ -712,7 +711,7 @@ namespace CalsaDex.UserControls
                 cleanAllSelectedRemainingItmes();
                 // When XxKGMB1FoSd is set after cleaning, the run is marked cancelled. No finalize
                 // call follows on this path.
-                if (XxKGMB1FoSd)
+                if (m_StopScan)
                 {
                     e.Cancel = true;
                 }
@@ -723,7 +722,7 @@ namespace CalsaDex.UserControls
             {
                 // Errors here are logged under "btnCleanSelected_Click", the same label
                 // StartScannerItem uses, so log entries alone do not show which of the two failed.
-                A0KGMw837gq.WriteLog("btnCleanSelected_Click", ex.Message);
+                logger.WriteLog("btnCleanSelected_Click", ex.Message);
             }
         }
 
@@ -736,7 +735,7 @@ namespace CalsaDex.UserControls
             {
                 if (ElreTia.cGlobal.RefreshOnComplete)
                 {
-                    RC4GMgTMo6C.LaunchAndRefresh();
+                    cGlobal.MainForm.LaunchAndRefresh();
                 }
 
                 // This is the same zero-count rule as the exclude handler: a zero total clears and
@@ -746,45 +745,45 @@ namespace CalsaDex.UserControls
                     this.UIThread(delegate
                     {
                         btnIEResult.SubHeading = btnFirefoxResult.SubHeading = btnOEWinMailResult.SubHeading = btnMSOutlookResult.SubHeading = btnFileSystemResult.SubHeading = btnRegistryResult.SubHeading = btnThunderbirdResult.SubHeading = btnChromeResult.SubHeading = @"0";
-                        RjPGhap8KUE.DataSource = null;
-                        RjPGhap8KUE.Rows.Clear();
-                        RjPGhap8KUE.Refresh();
-                        Gr5GhhhvULQ.DataSource = null;
-                        Gr5GhhhvULQ.Rows.Clear();
-                        Gr5GhhhvULQ.Refresh();
-                        W8ZGhsWwYbs.DataSource = null;
-                        W8ZGhsWwYbs.Rows.Clear();
-                        W8ZGhsWwYbs.Refresh();
-                        zUXGhgY3fFK.DataSource = null;
-                        zUXGhgY3fFK.Rows.Clear();
-                        zUXGhgY3fFK.Refresh();
-                        KfSGhFrAGE0.DataSource = null;
-                        KfSGhFrAGE0.Rows.Clear();
-                        KfSGhFrAGE0.Refresh();
-                        ymnGhdO1DBL.DataSource = null;
-                        ymnGhdO1DBL.Rows.Clear();
-                        ymnGhdO1DBL.Refresh();
-                        sYVGh1YX5k0.DataSource = null;
-                        sYVGh1YX5k0.Rows.Clear();
-                        sYVGh1YX5k0.Refresh();
-                        hQ6GhSFjR18.DataSource = null;
-                        hQ6GhSFjR18.Rows.Clear();
-                        hQ6GhSFjR18.Refresh();
+                        dataGridView4.DataSource = null;
+                        dataGridView4.Rows.Clear();
+                        dataGridView4.Refresh();
+                        dataGridView1.DataSource = null;
+                        dataGridView1.Rows.Clear();
+                        dataGridView1.Refresh();
+                        dataGridView2.DataSource = null;
+                        dataGridView2.Rows.Clear();
+                        dataGridView2.Refresh();
+                        dataGridView3.DataSource = null;
+                        dataGridView3.Rows.Clear();
+                        dataGridView3.Refresh();
+                        dataGridView6.DataSource = null;
+                        dataGridView6.Rows.Clear();
+                        dataGridView6.Refresh();
+                        dataGridView5.DataSource = null;
+                        dataGridView5.Rows.Clear();
+                        dataGridView5.Refresh();
+                        dataGridView9.DataSource = null;
+                        dataGridView9.Rows.Clear();
+                        dataGridView9.Refresh();
+                        dataGridView10.DataSource = null;
+                        dataGridView10.Rows.Clear();
+                        dataGridView10.Refresh();
                     });
-                    RC4GMgTMo6C.DiableEnableControls(false);
-                    this.UIThread(ShredCompletedUpdateView);
+                    cGlobal.MainForm.DiableEnableControls(false);
+                    this.UIThread(HideLoader);
                 }
                 else
                 {
                     Visible = false;
-                    RC4GMgTMo6C.DiableEnableControls(false);
+                    cGlobal.MainForm.DiableEnableControls(false);
                 }
 
-                this.UIThread(delegate { RC4GMgTMo6C.lPrivate2KillProcess(); });
+                this.UIThread(delegate { cGlobal.MainForm.lPrivate2KillProcess(); });
 
                 YrEGMpYhS8j = false;
                 ElreTia.cGlobal.bScanRunning = false;
-                odnGMb3KU8u = "";
+                text1 = "";
                 ElreTia.cGlobal.LastTabLabel = "";
                 ElreTia.cGlobal.StatusText = "";
                 CH7GM0Q6ldx = false;
@@ -793,16 +792,16 @@ namespace CalsaDex.UserControls
                 // on this path.
                 if (a3JGMXOGNNV)
                 {
-                    RC4GMgTMo6C.ShowScreen(6, 6, 3);
+                    cGlobal.MainForm.ShowScreen(6, 6, 3);
                 }
                 else
                 {
-                    RC4GMgTMo6C.ShowScreen(7, 7, 3);
+                    cGlobal.MainForm.ShowScreen(7, 7, 3);
                 }
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("bgwShredWithSecurity_RunWorkerCompleted", ex.Message);
+                logger.WriteLog("bgwShredWithSecurity_RunWorkerCompleted", ex.Message);
             }
         }
 
@@ -813,7 +812,7 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                RC4GMgTMo6C.DiableEnableControls(true);
+                cGlobal.MainForm.DiableEnableControls(true);
 
                 WorkerThread = Thread.CurrentThread;
                 // Registered users get an extra grid reset here. The reset just below runs for
@@ -823,63 +822,63 @@ namespace CalsaDex.UserControls
                     this.UIThread(delegate
                     {
                         btnIEResult.SubHeading = btnFirefoxResult.SubHeading = btnOEWinMailResult.SubHeading = btnMSOutlookResult.SubHeading = btnFileSystemResult.SubHeading = btnRegistryResult.SubHeading = btnThunderbirdResult.SubHeading = btnChromeResult.SubHeading = @"0";
-                        RjPGhap8KUE.DataSource = null;
-                        RjPGhap8KUE.Rows.Clear();
-                        RjPGhap8KUE.Refresh();
-                        Gr5GhhhvULQ.DataSource = null;
-                        Gr5GhhhvULQ.Rows.Clear();
-                        Gr5GhhhvULQ.Refresh();
-                        W8ZGhsWwYbs.DataSource = null;
-                        W8ZGhsWwYbs.Rows.Clear();
-                        W8ZGhsWwYbs.Refresh();
-                        zUXGhgY3fFK.DataSource = null;
-                        zUXGhgY3fFK.Rows.Clear();
-                        zUXGhgY3fFK.Refresh();
-                        KfSGhFrAGE0.DataSource = null;
-                        KfSGhFrAGE0.Rows.Clear();
-                        KfSGhFrAGE0.Refresh();
-                        ymnGhdO1DBL.DataSource = null;
-                        ymnGhdO1DBL.Rows.Clear();
-                        ymnGhdO1DBL.Refresh();
-                        sYVGh1YX5k0.DataSource = null;
-                        sYVGh1YX5k0.Rows.Clear();
-                        sYVGh1YX5k0.Refresh();
-                        hQ6GhSFjR18.DataSource = null;
-                        hQ6GhSFjR18.Rows.Clear();
-                        hQ6GhSFjR18.Refresh();
+                        dataGridView4.DataSource = null;
+                        dataGridView4.Rows.Clear();
+                        dataGridView4.Refresh();
+                        dataGridView1.DataSource = null;
+                        dataGridView1.Rows.Clear();
+                        dataGridView1.Refresh();
+                        dataGridView2.DataSource = null;
+                        dataGridView2.Rows.Clear();
+                        dataGridView2.Refresh();
+                        dataGridView3.DataSource = null;
+                        dataGridView3.Rows.Clear();
+                        dataGridView3.Refresh();
+                        dataGridView6.DataSource = null;
+                        dataGridView6.Rows.Clear();
+                        dataGridView6.Refresh();
+                        dataGridView5.DataSource = null;
+                        dataGridView5.Rows.Clear();
+                        dataGridView5.Refresh();
+                        dataGridView9.DataSource = null;
+                        dataGridView9.Rows.Clear();
+                        dataGridView9.Refresh();
+                        dataGridView10.DataSource = null;
+                        dataGridView10.Rows.Clear();
+                        dataGridView10.Refresh();
                     });
                 }
 
                 this.UIThread(delegate
                 {
                     btnIEResult.SubHeading = btnFirefoxResult.SubHeading = btnOEWinMailResult.SubHeading = btnMSOutlookResult.SubHeading = btnFileSystemResult.SubHeading = btnRegistryResult.SubHeading = btnThunderbirdResult.SubHeading = btnChromeResult.SubHeading = @"0";
-                    RjPGhap8KUE.DataSource = null;
-                    RjPGhap8KUE.Rows.Clear();
-                    RjPGhap8KUE.Refresh();
-                    Gr5GhhhvULQ.DataSource = null;
-                    Gr5GhhhvULQ.Rows.Clear();
-                    Gr5GhhhvULQ.Refresh();
-                    W8ZGhsWwYbs.DataSource = null;
-                    W8ZGhsWwYbs.Rows.Clear();
-                    W8ZGhsWwYbs.Refresh();
-                    zUXGhgY3fFK.DataSource = null;
-                    zUXGhgY3fFK.Rows.Clear();
-                    zUXGhgY3fFK.Refresh();
-                    KfSGhFrAGE0.DataSource = null;
-                    KfSGhFrAGE0.Rows.Clear();
-                    KfSGhFrAGE0.Refresh();
-                    ymnGhdO1DBL.DataSource = null;
-                    ymnGhdO1DBL.Rows.Clear();
-                    ymnGhdO1DBL.Refresh();
-                    sYVGh1YX5k0.DataSource = null;
-                    sYVGh1YX5k0.Rows.Clear();
-                    sYVGh1YX5k0.Refresh();
-                    hQ6GhSFjR18.DataSource = null;
-                    hQ6GhSFjR18.Rows.Clear();
-                    hQ6GhSFjR18.Refresh();
+                    dataGridView4.DataSource = null;
+                    dataGridView4.Rows.Clear();
+                    dataGridView4.Refresh();
+                    dataGridView1.DataSource = null;
+                    dataGridView1.Rows.Clear();
+                    dataGridView1.Refresh();
+                    dataGridView2.DataSource = null;
+                    dataGridView2.Rows.Clear();
+                    dataGridView2.Refresh();
+                    dataGridView3.DataSource = null;
+                    dataGridView3.Rows.Clear();
+                    dataGridView3.Refresh();
+                    dataGridView6.DataSource = null;
+                    dataGridView6.Rows.Clear();
+                    dataGridView6.Refresh();
+                    dataGridView5.DataSource = null;
+                    dataGridView5.Rows.Clear();
+                    dataGridView5.Refresh();
+                    dataGridView9.DataSource = null;
+                    dataGridView9.Rows.Clear();
+                    dataGridView9.Refresh();
+                    dataGridView10.DataSource = null;
+                    dataGridView10.Rows.Clear();
+                    dataGridView10.Refresh();
                 });
-                this.UIThread(ResetScanViewPart3);
-                this.UIThread(ResetScanViewPart4);
+                this.UIThread(ShowLoader);
+                this.UIThread(DisableReScan);
 
                 // Both Shred and FreeClean go through the same scanner routine. Any other action
                 // leaves the worker with only the view reset done.
@@ -890,7 +889,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("bgwScanner_DoWork", ex.Message);
+                logger.WriteLog("bgwScanner_DoWork", ex.Message);
             }
         }
 
@@ -900,17 +899,17 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                vVNGMu2TOEn.Start();
+                stopwatch.Start();
                 // This is the same guard used by the exclude and shred paths: the data-view update
                 // is skipped when XxKGMB1FoSd is already set on entry.
-                if (!XxKGMB1FoSd)
+                if (!m_StopScan)
                 {
                     aIPGetBrowsingActivityUpdateDataView();
                 }
 
                 Application.DoEvents();
                 cleanAllSelectedRemainingItmes();
-                if (XxKGMB1FoSd)
+                if (m_StopScan)
                 {
                     // The parameter is named b here, but it plays the same role as e in the other
                     // Start methods.
@@ -921,7 +920,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("btnCleanSelected_Click", ex.Message);
+                logger.WriteLog("btnCleanSelected_Click", ex.Message);
             }
         }
 
@@ -934,7 +933,7 @@ namespace CalsaDex.UserControls
             {
                 if (ElreTia.cGlobal.RefreshOnComplete)
                 {
-                    RC4GMgTMo6C.LaunchAndRefresh();
+                    cGlobal.MainForm.LaunchAndRefresh();
                 }
 
                 // This is the same zero-count rule as the other completion handlers, ending in
@@ -944,45 +943,45 @@ namespace CalsaDex.UserControls
                     this.UIThread(delegate
                     {
                         btnIEResult.SubHeading = btnFirefoxResult.SubHeading = btnOEWinMailResult.SubHeading = btnMSOutlookResult.SubHeading = btnFileSystemResult.SubHeading = btnRegistryResult.SubHeading = btnThunderbirdResult.SubHeading = btnChromeResult.SubHeading = @"0";
-                        RjPGhap8KUE.DataSource = null;
-                        RjPGhap8KUE.Rows.Clear();
-                        RjPGhap8KUE.Refresh();
-                        Gr5GhhhvULQ.DataSource = null;
-                        Gr5GhhhvULQ.Rows.Clear();
-                        Gr5GhhhvULQ.Refresh();
-                        W8ZGhsWwYbs.DataSource = null;
-                        W8ZGhsWwYbs.Rows.Clear();
-                        W8ZGhsWwYbs.Refresh();
-                        zUXGhgY3fFK.DataSource = null;
-                        zUXGhgY3fFK.Rows.Clear();
-                        zUXGhgY3fFK.Refresh();
-                        KfSGhFrAGE0.DataSource = null;
-                        KfSGhFrAGE0.Rows.Clear();
-                        KfSGhFrAGE0.Refresh();
-                        ymnGhdO1DBL.DataSource = null;
-                        ymnGhdO1DBL.Rows.Clear();
-                        ymnGhdO1DBL.Refresh();
-                        sYVGh1YX5k0.DataSource = null;
-                        sYVGh1YX5k0.Rows.Clear();
-                        sYVGh1YX5k0.Refresh();
-                        hQ6GhSFjR18.DataSource = null;
-                        hQ6GhSFjR18.Rows.Clear();
-                        hQ6GhSFjR18.Refresh();
+                        dataGridView4.DataSource = null;
+                        dataGridView4.Rows.Clear();
+                        dataGridView4.Refresh();
+                        dataGridView1.DataSource = null;
+                        dataGridView1.Rows.Clear();
+                        dataGridView1.Refresh();
+                        dataGridView2.DataSource = null;
+                        dataGridView2.Rows.Clear();
+                        dataGridView2.Refresh();
+                        dataGridView3.DataSource = null;
+                        dataGridView3.Rows.Clear();
+                        dataGridView3.Refresh();
+                        dataGridView6.DataSource = null;
+                        dataGridView6.Rows.Clear();
+                        dataGridView6.Refresh();
+                        dataGridView5.DataSource = null;
+                        dataGridView5.Rows.Clear();
+                        dataGridView5.Refresh();
+                        dataGridView9.DataSource = null;
+                        dataGridView9.Rows.Clear();
+                        dataGridView9.Refresh();
+                        dataGridView10.DataSource = null;
+                        dataGridView10.Rows.Clear();
+                        dataGridView10.Refresh();
                     });
-                    RC4GMgTMo6C.DiableEnableControls(false);
-                    this.UIThread(ScanCompletedUpdateView);
+                    cGlobal.MainForm.DiableEnableControls(false);
+                    this.UIThread(HideLoader);
                 }
                 else
                 {
                     Visible = false;
-                    RC4GMgTMo6C.DiableEnableControls(false);
+                    cGlobal.MainForm.DiableEnableControls(false);
                 }
 
-                this.UIThread(delegate { RC4GMgTMo6C.lPrivate2KillProcess(); });
+                this.UIThread(delegate { cGlobal.MainForm.lPrivate2KillProcess(); });
 
                 YrEGMpYhS8j = false;
                 ElreTia.cGlobal.bScanRunning = false;
-                odnGMb3KU8u = "";
+                text1 = "";
                 ElreTia.cGlobal.LastTabLabel = "";
                 ElreTia.cGlobal.StatusText = "";
                 CH7GM0Q6ldx = false;
@@ -995,7 +994,7 @@ namespace CalsaDex.UserControls
                     // free-clean record is not written on this run.
                     if (a3JGMXOGNNV)
                     {
-                        RC4GMgTMo6C.ShowScreen(6, 6, 0);
+                        cGlobal.MainForm.ShowScreen(6, 6, 0);
                     }
                     else
                     {
@@ -1004,13 +1003,13 @@ namespace CalsaDex.UserControls
                         // free clean.
                         if (ElreTia.cGlobal.SetupType == ElreTia.cEnums.eSetupType.NL_ONE_TIME_EMAIL_REGISTER)
                         {
-                            RC4GMgTMo6C.ShowScreen(8, 8, 3);
+                            cGlobal.MainForm.ShowScreen(8, 8, 3);
                         }
                         else
                         {
                             // The screen is requested before the record is written, so the stored
                             // value changes after ShowScreen returns.
-                            RC4GMgTMo6C.ShowScreen(8, 8, 3);
+                            cGlobal.MainForm.ShowScreen(8, 8, 3);
                             // Null and the empty string both count as "no record yet", and both
                             // take the else branch that writes a fresh first field. Any non-empty
                             // value, even one with no pipe, goes through Split, whose element 0 is
@@ -1049,17 +1048,17 @@ namespace CalsaDex.UserControls
                     // between the two screens.
                     if (a3JGMXOGNNV)
                     {
-                        RC4GMgTMo6C.ShowScreen(6, 6, 0);
+                        cGlobal.MainForm.ShowScreen(6, 6, 0);
                     }
                     else
                     {
-                        RC4GMgTMo6C.ShowScreen(7, 7, 3);
+                        cGlobal.MainForm.ShowScreen(7, 7, 3);
                     }
                 }
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("bgwScanner_RunWorkerCompleted", ex.Message);
+                logger.WriteLog("bgwScanner_RunWorkerCompleted", ex.Message);
             }
         }
 
@@ -1073,7 +1072,7 @@ namespace CalsaDex.UserControls
             c.ThrowException = false;
             // Convert.ToString turns a null Exception into an empty string, so the log call still
             // gets a string.
-            A0KGMw837gq.WriteLog("Result Grid Has Problem" + @" : ", Convert.ToString(c.Exception));
+            logger.WriteLog("Result Grid Has Problem" + @" : ", Convert.ToString(c.Exception));
         }
 
         /// <summary>Handles the DataError event of the dgBrowsersIndexDat control.</summary>
@@ -1084,7 +1083,7 @@ namespace CalsaDex.UserControls
             // This is the same handling for another result grid: the exception is suppressed and
             // written to the log.
             c.ThrowException = false;
-            A0KGMw837gq.WriteLog("Result Grid Has Problem" + " : ", Convert.ToString(c.Exception));
+            logger.WriteLog("Result Grid Has Problem" + " : ", Convert.ToString(c.Exception));
         }
 
         /// <summary>Handles the DataError event of the dgEmailDbx control.</summary>
@@ -1095,7 +1094,7 @@ namespace CalsaDex.UserControls
             // This is the same handling for another result grid: the exception is suppressed and
             // written to the log.
             c.ThrowException = false;
-            A0KGMw837gq.WriteLog("Result Grid Has Problem" + " : ", Convert.ToString(c.Exception));
+            logger.WriteLog("Result Grid Has Problem" + " : ", Convert.ToString(c.Exception));
         }
 
         /// <summary>Handles the DataError event of the dgOutLookNSF control.</summary>
@@ -1106,7 +1105,7 @@ namespace CalsaDex.UserControls
             // This is the same handling for another result grid: the exception is suppressed and
             // written to the log.
             c.ThrowException = false;
-            A0KGMw837gq.WriteLog("Result Grid Has Problem" + @" : ", Convert.ToString(c.Exception));
+            logger.WriteLog("Result Grid Has Problem" + @" : ", Convert.ToString(c.Exception));
         }
 
         /// <summary>Handles the DataError event of the dgBrowsersSessionRecovery control.</summary>
@@ -1117,7 +1116,7 @@ namespace CalsaDex.UserControls
             // This is the same handling for another result grid: the exception is suppressed and
             // written to the log.
             c.ThrowException = false;
-            A0KGMw837gq.WriteLog("Result Grid Has Problem" + " : ", Convert.ToString(c.Exception));
+            logger.WriteLog("Result Grid Has Problem" + " : ", Convert.ToString(c.Exception));
         }
 
         /// <summary>Handles the DataError event of the dgSuggestionsIEFilesEntries control.</summary>
@@ -1128,7 +1127,7 @@ namespace CalsaDex.UserControls
             // This is the same handling for another result grid: the exception is suppressed and
             // written to the log.
             c.ThrowException = false;
-            A0KGMw837gq.WriteLog("Result Grid Has Problem" + " : ", Convert.ToString(c.Exception));
+            logger.WriteLog("Result Grid Has Problem" + " : ", Convert.ToString(c.Exception));
         }
 
         /// <summary>Handles the DataError event of the dgSuggestionsIEFilesSessionEntries control.</summary>
@@ -1139,7 +1138,7 @@ namespace CalsaDex.UserControls
             // This is the same handling for another result grid: the exception is suppressed and
             // written to the log.
             c.ThrowException = false;
-            A0KGMw837gq.WriteLog("Result Grid Has Problem" + @" : ", Convert.ToString(c.Exception));
+            logger.WriteLog("Result Grid Has Problem" + @" : ", Convert.ToString(c.Exception));
         }
 
         /// <summary>Handles the DataError event of the dgSuggestionsCookiesEntries control.</summary>
@@ -1150,7 +1149,7 @@ namespace CalsaDex.UserControls
             // This is the same handling for another result grid: the exception is suppressed and
             // written to the log.
             c.ThrowException = false;
-            A0KGMw837gq.WriteLog("Result Grid Has Problem" + @" : ", Convert.ToString(c.Exception));
+            logger.WriteLog("Result Grid Has Problem" + @" : ", Convert.ToString(c.Exception));
         }
 
         /// <summary>Handles the DataError event of the dgSuggestionsLogInfoEntries control.</summary>
@@ -1161,7 +1160,7 @@ namespace CalsaDex.UserControls
             // This is the same handling for another result grid: the exception is suppressed and
             // written to the log.
             c.ThrowException = false;
-            A0KGMw837gq.WriteLog("Result Grid Has Problem" + @" : ", Convert.ToString(c.Exception));
+            logger.WriteLog("Result Grid Has Problem" + @" : ", Convert.ToString(c.Exception));
         }
     }
 }

@@ -22,7 +22,8 @@ namespace CalsaDex.UserControls
         public enum ScanType
         {
             CompleteScan = 1,
-            CustomScan = 2
+            CustomScan = 2,
+            IE = 0, FF = 1, OE = 2, Outlook = 3, FileSystem = 4, Registry = 5, Chrome = 7, ChromeCC = 8, Opera = 9, OperaCC = 10
         }
 
         public enum AIPAction

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using ElreTia;
 using MyToolTip = System.Windows.Forms.ToolTip;
-using CalsaDex.Resources;
 using Microsoft.Win32;
 using Label = System.Windows.Forms.Label;
 using Environment = System.Environment;
@@ -38,7 +37,7 @@ namespace CalsaDex.UserControls
                     // The loaded table replaces the empty one just assigned, so the field ends up
                     // holding the stored results for this source.
                     oIETable = LoadScanResultTable((int)ScanType.IE);
-                    aTDGcfyvW3N();
+                    CreateAndSetGridColumns();
                 }
 
                 if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Firefox)
@@ -47,7 +46,7 @@ namespace CalsaDex.UserControls
                     this.UIThread(() => { oFFTable = new DataTable(); });
                     oFFTable = new DataTable();
                     oFFTable = LoadScanResultTable((int)ScanType.FF);
-                    yn1Gc3VoqgW();
+                    LoadFireFoxData();
                 }
 
                 if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Chrome)
@@ -92,7 +91,7 @@ namespace CalsaDex.UserControls
                     this.UIThread(() => { oFSTable = new DataTable(); });
                     oFSTable = new DataTable();
                     oFSTable = LoadScanResultTable((int)ScanType.FileSystem);
-                    fdbGZGQf4XV();
+                    AddTableHeaderCheckBox();
                 }
 
                 if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Registry)
@@ -101,14 +100,14 @@ namespace CalsaDex.UserControls
                     this.UIThread(() => { oRGTable = new DataTable(); });
                     oRGTable = new DataTable();
                     oRGTable = LoadScanResultTable((int)ScanType.Registry);
-                    xjQGZTWZZAj();
+                    SetupProblemsListGrid();
                 }
             }
             catch (Exception ex)
             {
                 // Any failure is written to the log with its message only and goes no further, so
                 // a source that throws leaves the sources after it unloaded.
-                A0KGMw837gq.WriteLog("ucScanner -> f_FillLoadLastScanData", ex.Message);
+                logger.WriteLog("ucScanner -> f_FillLoadLastScanData", ex.Message);
             }
         }
 
@@ -130,16 +129,16 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    this.Gr5GhhhvULQ.DataSource = this.oIETable;
-                    this.W8ZGhsWwYbs.DataSource = this.oFFTable;
-                    this.hQ6GhSFjR18.DataSource = this.oChromeCCTable;
-                    this.sYVGh1YX5k0.DataSource = this.oChromeTable;
-                    this.R0tG0DKjQIK.DataSource = this.oOperaCCTable;
-                    this.pDcG0VIijA9.DataSource = this.oOperaTable;
-                    this.KfSGhFrAGE0.DataSource = this.oRGTable;
-                    this.zUXGhgY3fFK.DataSource = this.oOETable;
-                    this.RjPGhap8KUE.DataSource = this.oMSTable;
-                    this.ymnGhdO1DBL.DataSource = this.oFSTable;
+                    this.dataGridView1.DataSource = this.oIETable;
+                    this.dataGridView2.DataSource = this.oFFTable;
+                    this.dataGridView10.DataSource = this.oChromeCCTable;
+                    this.dataGridView9.DataSource = this.oChromeTable;
+                    this.dataGridView8.DataSource = this.oOperaCCTable;
+                    this.dataGridView7.DataSource = this.oOperaTable;
+                    this.dataGridView6.DataSource = this.oRGTable;
+                    this.dataGridView3.DataSource = this.oOETable;
+                    this.dataGridView4.DataSource = this.oMSTable;
+                    this.dataGridView5.DataSource = this.oFSTable;
 
                     // The grids still hold their tables as DataSource, so clearing these fields
                     // drops only this control's own reference. The next load starts from new
@@ -156,7 +155,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("ucScanner -> p_FillDataGridView", ex.Message);
+                logger.WriteLog("ucScanner -> p_FillDataGridView", ex.Message);
             }
         }
 
@@ -183,35 +182,35 @@ namespace CalsaDex.UserControls
 
                     // All grids are unbound before rebinding, so none of them keeps showing the
                     // previous results.
-                    this.Gr5GhhhvULQ.DataSource = null;
-                    this.W8ZGhsWwYbs.DataSource = null;
-                    this.sYVGh1YX5k0.DataSource = null;
-                    this.hQ6GhSFjR18.DataSource = null;
+                    this.dataGridView1.DataSource = null;
+                    this.dataGridView2.DataSource = null;
+                    this.dataGridView9.DataSource = null;
+                    this.dataGridView10.DataSource = null;
                     
-                    this.pDcG0VIijA9.DataSource = null;
-                    this.R0tG0DKjQIK.DataSource = null;
-                    this.zUXGhgY3fFK.DataSource = null;
-                    this.RjPGhap8KUE.DataSource = null;
-                    this.KfSGhFrAGE0.DataSource = null;
-                    this.ymnGhdO1DBL.DataSource = null;
+                    this.dataGridView7.DataSource = null;
+                    this.dataGridView8.DataSource = null;
+                    this.dataGridView3.DataSource = null;
+                    this.dataGridView4.DataSource = null;
+                    this.dataGridView6.DataSource = null;
+                    this.dataGridView5.DataSource = null;
 
                     p_FillDataGridView();
 
-                    aTDGcfyvW3N();
+                    CreateAndSetGridColumns();
 
                     BNnGcaWEJSG();
 
                     TpjGc8kt3lK();
 
-                    fdbGZGQf4XV();
+                    AddTableHeaderCheckBox();
 
-                    xjQGZTWZZAj();
+                    SetupProblemsListGrid();
 
                     MY8Gcj3uf1X();
 
                     OLhGcz6UjX6();
 
-                    WcZGZAayl5j();
+                    InitOperaGridColumns();
 
                     // The headings are reset to their default resource text. The counts are added
                     // later by f_fillDataCount.
@@ -230,7 +229,7 @@ namespace CalsaDex.UserControls
                     // the last file path or exe parameters.
                     YrEGMpYhS8j = false;
                     cFixInformation.blnFixAll = false;
-                    odnGMb3KU8u = string.Empty; cFixInformation.actualFilePath = string.Empty;
+                    text1 = string.Empty; cFixInformation.actualFilePath = string.Empty;
                     cFixInformation.lastExeParams = "";
                     E2pGZkjr0B4();
 
@@ -238,7 +237,7 @@ namespace CalsaDex.UserControls
 
                     this.UIThread(delegate() { RestoreFileDeleter.Visible = false; });
 
-                    FavGpwqONCi(null, null);
+                    chkShowInformation_CheckedChanged(null, null);
                     // Lets pending UI messages run so the reset view is painted before this method
                     // returns.
                     Application.DoEvents();
@@ -246,7 +245,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("ucScanner -> f_Initialize_FillDataGridView", ex.Message);
+                logger.WriteLog("ucScanner -> f_Initialize_FillDataGridView", ex.Message);
             }
         }
     
@@ -269,13 +268,13 @@ namespace CalsaDex.UserControls
                 else
                 {
                     this.W51GhVEQKQo.Visible = bVisible;
-                    this.vSEGhL8nLL0.Visible = bVisible;
-                    this.X66GhDgSnZh.Visible = bVisible;
+                    this.resultTabButton1.Visible = bVisible;
+                    this.resultTabButton3.Visible = bVisible;
 
                     // The control brought to front last ends up on top, so X66GhDgSnZh is drawn
                     // over vSEGhL8nLL0 where they overlap.
-                    vSEGhL8nLL0.BringToFront();
-                    X66GhDgSnZh.BringToFront();
+                    resultTabButton1.BringToFront();
+                    resultTabButton3.BringToFront();
 
                     this.ynBG0nFkoiJ.Visible = bVisible;
                     this.SelectedCountLbl.Visible = bVisible;
@@ -284,7 +283,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("ucScanner -> showHideGridView_GetData ", ex.Message);
+                logger.WriteLog("ucScanner -> showHideGridView_GetData ", ex.Message);
             }
         }
 
@@ -342,7 +341,7 @@ namespace CalsaDex.UserControls
                 }
                 if (iNoOfRecChrome > 0)
                 {
-                    X66GhDgSnZh.Text = String.Format(CalsaDex.lang.cResourceManager.LoadString("Res_4343"), iNoOfRecChrome);
+                    resultTabButton3.Text = String.Format(CalsaDex.lang.cResourceManager.LoadString("Res_4343"), iNoOfRecChrome);
                 }
 
                 // This overwrites the Chrome-only sub-heading set above whenever there are any
@@ -354,7 +353,7 @@ namespace CalsaDex.UserControls
                 }
                 if (iNoOfRecChromeCC > 0)
                 {
-                    vSEGhL8nLL0.Text = String.Format(CalsaDex.lang.cResourceManager.LoadString("Res_4348"), iNoOfRecChromeCC);
+                    resultTabButton1.Text = String.Format(CalsaDex.lang.cResourceManager.LoadString("Res_4348"), iNoOfRecChromeCC);
                 }
 
                 if (iNoOfRecOutlook > 0)
@@ -378,7 +377,7 @@ namespace CalsaDex.UserControls
                 }
                 if (iNoOfRecOpera > 0)
                 {
-                    PJGG05PQlV8.Text = String.Format(CalsaDex.lang.cResourceManager.LoadString("Res_4343"), iNoOfRecOpera);
+                    resultTabButton4.Text = String.Format(CalsaDex.lang.cResourceManager.LoadString("Res_4343"), iNoOfRecOpera);
                 }
 
                 // Opera follows the same rule as Chrome: the combined count replaces the
@@ -389,12 +388,12 @@ namespace CalsaDex.UserControls
                 }
                 if (iNoOfRecOperaCC > 0)
                 {
-                    Ow1G0Fu3waH.Text = String.Format(CalsaDex.lang.cResourceManager.LoadString("Res_4348"), iNoOfRecOperaCC);
+                    resultTabButton2.Text = String.Format(CalsaDex.lang.cResourceManager.LoadString("Res_4348"), iNoOfRecOperaCC);
                 }
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("ucScanner -> f_fillDataCount ", ex.Message);
+                logger.WriteLog("ucScanner -> f_fillDataCount ", ex.Message);
             }
         }
     }

@@ -1,9 +1,5 @@
 using ElreTia;
 using Microsoft.Win32;
-using Ookii.Dialogs.WinForms;
-using RJ_Control;
-using RSA_Encryption;
-using ListenerLib;
 using System;
 using System.Data;
 using System.Data.SQLite;
@@ -33,7 +29,7 @@ namespace CalsaDex.UserControls
 			{
 			    // The result grids and panels start hidden on every call; nothing in this method
 			    // makes them visible again.
-			    Gr5GhhhvULQ.Visible = zUXGhgY3fFK.Visible = W8ZGhsWwYbs.Visible = ymnGhdO1DBL.Visible = RjPGhap8KUE.Visible = KfSGhFrAGE0.Visible = sYVGh1YX5k0.Visible = hQ6GhSFjR18.Visible = pDcG0VIijA9.Visible = R0tG0DKjQIK.Visible = false;
+			    dataGridView1.Visible = dataGridView3.Visible = dataGridView2.Visible = dataGridView5.Visible = dataGridView4.Visible = dataGridView6.Visible = dataGridView9.Visible = dataGridView10.Visible = dataGridView7.Visible = dataGridView8.Visible = false;
 
 			    if (_oData.IsDatabaseExists())
 			    {
@@ -176,8 +172,8 @@ namespace CalsaDex.UserControls
 			        }
 			        // The reset is marshalled through UIThread because this method may be called
 			        // off the UI thread.
-			        this.UIThread(new Action(ResetScanResultView));
-			        this.UIThread(new Action(ResetScanResultButtons));
+			        this.UIThread(new Action(ShowSelfProtectMask));
+			        this.UIThread(new Action(EnableReScan));
 			        // Clears the listener state so no shred progress is reported after an empty
 			        // result.
 			        YrEGMpYhS8j = false;
@@ -190,11 +186,11 @@ namespace CalsaDex.UserControls
 				// Pumps pending messages so the invalidated panel repaints before the method
 				// returns.
 				Application.DoEvents();
-				x2xGMadYLkr.SetControlPropertyValue(bBjG0ZbxPKy, cGlobalVariables.c_Text.cProp_Text, string.Empty);
+				utility.SetControlPropertyValue(lblCurrentFile, cGlobalVariables.c_Text.cProp_Text, string.Empty);
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog("FlmGstIEc", ex.Message);
+				logger.WriteLog("FlmGstIEc", ex.Message);
 			}
 			finally
 			{
@@ -225,19 +221,19 @@ namespace CalsaDex.UserControls
 			{
 				if (e.Button == MouseButtons.Right)
 				{
-					DataGridView.HitTestInfo hitTestInfo = ymnGhdO1DBL.HitTest(e.X, e.Y);
+					DataGridView.HitTestInfo hitTestInfo = dataGridView5.HitTest(e.X, e.Y);
 					// A hit on a header or empty area can give a row index of -1; the indexer then
 					// throws, and the exception is logged.
 					if (hitTestInfo.Type != DataGridViewHitTestType.None)
 					{
-						ymnGhdO1DBL.ClearSelection();
-						ymnGhdO1DBL.Rows[hitTestInfo.RowIndex].Selected = true;
+						dataGridView5.ClearSelection();
+						dataGridView5.Rows[hitTestInfo.RowIndex].Selected = true;
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog("FlmO1Hskne", ex.Message);
+				logger.WriteLog("FlmO1Hskne", ex.Message);
 			}
 		}
 
@@ -249,17 +245,17 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				if (e.ColumnIndex == ymnGhdO1DBL.Columns[1].Index && e.Value != null)
+				if (e.ColumnIndex == dataGridView5.Columns[1].Index && e.Value != null)
 				{
-					DataGridViewCell cell = ymnGhdO1DBL.Rows[e.RowIndex].Cells[1];
-					DataGridViewCell _cell_RuleID = ymnGhdO1DBL.Rows[e.RowIndex].Cells[8];
+					DataGridViewCell cell = dataGridView5.Rows[e.RowIndex].Cells[1];
+					DataGridViewCell _cell_RuleID = dataGridView5.Rows[e.RowIndex].Cells[8];
 					// This runs on every format of the cell and opens the database each time.
 					cell.ToolTipText = Get_QueryDesc(Convert.ToInt32(_cell_RuleID.Value));
 				}
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog("FlmyJhhoNK", ex.Message);
+				logger.WriteLog("FlmyJhhoNK", ex.Message);
 			}
 		}
 
@@ -358,7 +354,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog("FlmrmxXETw", ex.Message);
+				logger.WriteLog("FlmrmxXETw", ex.Message);
 			}
 			finally
 			{
@@ -380,17 +376,17 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				if (e.ColumnIndex == RjPGhap8KUE.Columns[1].Index && e.Value != null)
+				if (e.ColumnIndex == dataGridView4.Columns[1].Index && e.Value != null)
 				{
-					DataGridViewCell cell = RjPGhap8KUE.Rows[e.RowIndex].Cells[1];
+					DataGridViewCell cell = dataGridView4.Rows[e.RowIndex].Cells[1];
 					// In the redaction grid the rule id sits in cell 17.
-					DataGridViewCell _cell_RuleID = RjPGhap8KUE.Rows[e.RowIndex].Cells[17];
+					DataGridViewCell _cell_RuleID = dataGridView4.Rows[e.RowIndex].Cells[17];
 					cell.ToolTipText = Get_QueryDesc(Convert.ToInt32(_cell_RuleID.Value));
 				}
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog("Flmrdh9BTn", ex.Message);
+				logger.WriteLog("Flmrdh9BTn", ex.Message);
 			}
 		}
 
@@ -398,17 +394,17 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				if (e.ColumnIndex == KfSGhFrAGE0.Columns[1].Index && e.Value != null)
+				if (e.ColumnIndex == dataGridView6.Columns[1].Index && e.Value != null)
 				{
-					DataGridViewCell cell = KfSGhFrAGE0.Rows[e.RowIndex].Cells[1];
+					DataGridViewCell cell = dataGridView6.Rows[e.RowIndex].Cells[1];
 					// In the encryption grid the rule id sits in cell 9.
-					DataGridViewCell _cell_RuleID = KfSGhFrAGE0.Rows[e.RowIndex].Cells[9];
+					DataGridViewCell _cell_RuleID = dataGridView6.Rows[e.RowIndex].Cells[9];
 					cell.ToolTipText = Get_QueryDesc(Convert.ToInt32(_cell_RuleID.Value));
 				}
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog("FlmT4FiLnx", ex.Message);
+				logger.WriteLog("FlmT4FiLnx", ex.Message);
 			}
 		}
 
@@ -418,11 +414,11 @@ namespace CalsaDex.UserControls
 			{
 			    // If both grids have rows, or the findings grid is empty, the encryption tab is
 			    // shown. The findings tab is shown only when that grid alone has rows.
-			    if (pDcG0VIijA9.RowCount > 0 & R0tG0DKjQIK.RowCount > 0)
+			    if (dataGridView7.RowCount > 0 & dataGridView8.RowCount > 0)
 			    {
 			        this.btnScanEncrResultTab_CheckedChanged(sender, e);
 			    }
-			    else if (R0tG0DKjQIK.RowCount > 0)
+			    else if (dataGridView8.RowCount > 0)
 			    {
 			        btnScanResTabFindings_CheckedChanged(sender, e);
 			    }
@@ -433,7 +429,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog("Flmzm69oVc", ex.Message);
+				logger.WriteLog("Flmzm69oVc", ex.Message);
 			}
 		}
 
@@ -443,14 +439,14 @@ namespace CalsaDex.UserControls
 			{
 				// Hides the findings grid and checks the matching tab button before the result
 				// buttons are repositioned.
-				R0tG0DKjQIK.Visible = false;
-				PJGG05PQlV8.Checked = true;
+				dataGridView8.Visible = false;
+				resultTabButton4.Checked = true;
 				SetScanResultBtnPos(6);
 				setClearShredToolTip();
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog("FlmGowYj19", ex.Message);
+				logger.WriteLog("FlmGowYj19", ex.Message);
 			}
 		}
 
@@ -458,14 +454,14 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				R0tG0DKjQIK.Visible = true;
-				Ow1G0Fu3waH.Checked = true;
+				dataGridView8.Visible = true;
+				resultTabButton2.Checked = true;
 				SetScanResultBtnPos(6);
 				setClearShredToolTip();
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog("FlmFpygYCf", ex.Message);
+				logger.WriteLog("FlmFpygYCf", ex.Message);
 			}
 		}
 
@@ -479,14 +475,14 @@ namespace CalsaDex.UserControls
 				{
 					return;
 				}
-                SetRemediationResults((DataGridView)sender, P7dG0CAGZkX, e.ColumnIndex, e.RowIndex);
+                SetRemediationResults((DataGridView)sender, gridHeader13, e.ColumnIndex, e.RowIndex);
 				// Clearing is prepared only after the remediation results for the clicked cell
 				// have been set.
 				ScanListview_PreClear();
 			}
 			catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog("FlmmWisN2X", ex.Message);
+				logger.WriteLog("FlmmWisN2X", ex.Message);
 			}
 		}
 

@@ -40,13 +40,13 @@ namespace CalsaDex.UserControls {
 
                 if (e.RowIndex == -1) {
                     DataGridViewCustomHeaderPainter.HeaderImage = global::CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, P7dG0CAGZkX.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader13.p4MojoRXdO(), false);
                 }
                 if (e.RowIndex != -1) {
                     e.Graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
 
                     if (e.ColumnIndex == 3) {
-                        YJ9GB1MMBr7(ref sender, ref e);
+                        ToolTipView(ref sender, ref e);
                     }
 
                     if (e.ColumnIndex == 8) {
@@ -65,13 +65,13 @@ namespace CalsaDex.UserControls {
                     if (e.ColumnIndex == 1) {
                         e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentBackground
                         | DataGridViewPaintParts.ErrorIcon | DataGridViewPaintParts.Focus | DataGridViewPaintParts.SelectionBackground);
-                        lineText = Convert.ToString(R0tG0DKjQIK.Rows[e.RowIndex].Cells[2].Value);
+                        lineText = Convert.ToString(dataGridView8.Rows[e.RowIndex].Cells[2].Value);
                         cardNumber = Regex.Replace(lineText, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129285960), string.Empty);
                         cardImage = GetCreditCardType(cardNumber);
 
                         if (e.ColumnIndex == 1) {
-                            itemCell = R0tG0DKjQIK.Rows[e.RowIndex].Cells[1];
-                            typeCell = R0tG0DKjQIK.Rows[e.RowIndex].Cells[9];
+                            itemCell = dataGridView8.Rows[e.RowIndex].Cells[1];
+                            typeCell = dataGridView8.Rows[e.RowIndex].Cells[9];
                             // Convert.ToInt32 on a null cell gives 0; text that is not a number
                             // throws, and the catch below logs it.
                             itemCell.ToolTipText = LmCGbsHtS1c(Convert.ToInt32(typeCell.Value));
@@ -85,7 +85,7 @@ namespace CalsaDex.UserControls {
                         textFormat.Trimming = StringTrimming.Character;
                         textColor = Color.Empty;
 
-                        if (R0tG0DKjQIK.Rows[e.RowIndex].Selected) {
+                        if (dataGridView8.Rows[e.RowIndex].Selected) {
                             textColor = e.CellStyle.SelectionForeColor;
                         } else {
                             textColor = e.CellStyle.ForeColor;
@@ -102,7 +102,7 @@ namespace CalsaDex.UserControls {
                     }
                 }
             } catch (Exception ex) {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971173866), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971173866), ex.Message);
             }
         }
 
@@ -110,18 +110,18 @@ namespace CalsaDex.UserControls {
             // Suppresses the grid's default error dialog. Bad values are logged and the cell keeps
             // painting.
             e.ThrowException = false;
-            A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 489155021), Convert.ToString(e.Exception));
+            logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 489155021), Convert.ToString(e.Exception));
         }
 
         private void ResultGrid_Resize(object sender, EventArgs e) {
             try {
                 // A resize can fire before any columns exist; the width routine would then index
                 // columns that are not there.
-                if (R0tG0DKjQIK.ColumnCount > 0) {
-                    WcZGZAayl5j();
+                if (dataGridView8.ColumnCount > 0) {
+                    InitOperaGridColumns();
                 }
             } catch (Exception ex) {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838411950), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838411950), ex.Message);
             }
         }
 
@@ -130,10 +130,10 @@ namespace CalsaDex.UserControls {
                 // Rows can be added in a batch. Every added row, from e.RowIndex to e.RowIndex +
                 // RowCount - 1, starts checked in column 0.
                 for (Int32 rowOffset = 0; rowOffset < e.RowCount; rowOffset++) {
-                    R0tG0DKjQIK.Rows[e.RowIndex + rowOffset].Cells[0].Value = true;
+                    dataGridView8.Rows[e.RowIndex + rowOffset].Cells[0].Value = true;
                 }
             } catch (Exception ex) {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291762265), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291762265), ex.Message);
             }
         }
 
@@ -142,14 +142,14 @@ namespace CalsaDex.UserControls {
                 // Sorting reorders rows, so the header check box is switched off, brought back in
                 // line with the rows through nylGZ6xQyLR with row -1, switched back on, and the
                 // grid repainted to show it.
-                if (P7dG0CAGZkX != null) {
-                    P7dG0CAGZkX.yjLozWvOWG(false);
-                    nylGZ6xQyLR(R0tG0DKjQIK, P7dG0CAGZkX, 0, -1);
-                    P7dG0CAGZkX.yjLozWvOWG(true);
-                    R0tG0DKjQIK.Refresh();
+                if (gridHeader13 != null) {
+                    gridHeader13.yjLozWvOWG(false);
+                    HandleCheckBoxCellClick(dataGridView8, gridHeader13, 0, -1);
+                    gridHeader13.yjLozWvOWG(true);
+                    dataGridView8.Refresh();
                 }
             } catch (Exception ex) {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017633908), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017633908), ex.Message);
             }
         }
 
@@ -158,11 +158,11 @@ namespace CalsaDex.UserControls {
                 // Only clicks on column 0 or the row-header column (-1) change the check state.
                 // Row -1 means the header cell was clicked.
                 if (e.ColumnIndex <= 0) {
-                    nylGZ6xQyLR((DataGridView)sender, O8HG0xtdShY, e.ColumnIndex, e.RowIndex);
-                    NcBGpRxxHng();
+                    HandleCheckBoxCellClick((DataGridView)sender, gridHeader12, e.ColumnIndex, e.RowIndex);
+                    UpdateGrid7Actions();
                 }
             } catch (Exception ex) {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236839800), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236839800), ex.Message);
             }
         }
 
@@ -175,7 +175,7 @@ namespace CalsaDex.UserControls {
                 Font cellFont = null;
                 if (e.RowIndex == -1) {
                     DataGridViewCustomHeaderPainter.HeaderImage = global::CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, O8HG0xtdShY.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader12.p4MojoRXdO(), false);
                 }
                 if (e.RowIndex != -1) {
                     e.Graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
@@ -189,27 +189,27 @@ namespace CalsaDex.UserControls {
                     }
 
                     if (e.ColumnIndex == 4) {
-                        YJ9GB1MMBr7(ref sender, ref e);
+                        ToolTipView(ref sender, ref e);
                     }
                 }
             } catch (Exception ex) {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710583611), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710583611), ex.Message);
             }
         }
 
         private void DetailGrid_DataError(object sender, DataGridViewDataErrorEventArgs e) {
             e.ThrowException = false;
-            A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-658146605 << 3 ^ -969965398), Convert.ToString(e.Exception));
+            logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-658146605 << 3 ^ -969965398), Convert.ToString(e.Exception));
         }
 
         private void DetailGrid_Resize(object sender, EventArgs e) {
             try {
                 // As with the result grid, widths are set only once columns exist.
-                if (pDcG0VIijA9.ColumnCount > 0) {
+                if (dataGridView7.ColumnCount > 0) {
                     OLhGcz6UjX6();
                 }
             } catch (Exception ex) {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710583653), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710583653), ex.Message);
             }
         }
 
@@ -217,10 +217,10 @@ namespace CalsaDex.UserControls {
             try {
                 for (Int32 rowOffset = 0; rowOffset < e.RowCount; rowOffset++) {
                     // New detail rows also start checked.
-                    pDcG0VIijA9.Rows[e.RowIndex + rowOffset].Cells[0].Value = true;
+                    dataGridView7.Rows[e.RowIndex + rowOffset].Cells[0].Value = true;
                 }
             } catch (Exception ex) {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838412660), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838412660), ex.Message);
             }
         }
 
@@ -228,14 +228,14 @@ namespace CalsaDex.UserControls {
             try {
                 // Same header resync after a sort as the result grid, for the detail grid and its
                 // header.
-                if (O8HG0xtdShY != null) {
-                    O8HG0xtdShY.yjLozWvOWG(false);
-                    nylGZ6xQyLR(pDcG0VIijA9, O8HG0xtdShY, 0, -1);
-                    O8HG0xtdShY.yjLozWvOWG(true);
-                    pDcG0VIijA9.Refresh();
+                if (gridHeader12 != null) {
+                    gridHeader12.yjLozWvOWG(false);
+                    HandleCheckBoxCellClick(dataGridView7, gridHeader12, 0, -1);
+                    gridHeader12.yjLozWvOWG(true);
+                    dataGridView7.Refresh();
                 }
             } catch (Exception ex) {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 419248037), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 419248037), ex.Message);
             }
         }
 
@@ -418,273 +418,273 @@ namespace CalsaDex.UserControls {
             // Each shrink/expand pair differs by 18 pixels, for example 199 against 217. Shrink
             // and expand for one column must keep the same gap, or the column drifts when they
             // alternate.
-            Gr5GhhhvULQ.Columns[1].Width = 199;
+            dataGridView1.Columns[1].Width = 199;
         }
 
         private void ExpandGrid1Column1() {
-            Gr5GhhhvULQ.Columns[1].Width = 217;
+            dataGridView1.Columns[1].Width = 217;
         }
 
         private void ShrinkGrid2Column1() {
-            W8ZGhsWwYbs.Columns[1].Width = 199;
+            dataGridView2.Columns[1].Width = 199;
         }
 
         private void ExpandGrid2Column1() {
-            W8ZGhsWwYbs.Columns[1].Width = 217;
+            dataGridView2.Columns[1].Width = 217;
         }
 
         private void ShrinkGrid8Column1() {
-            sYVGh1YX5k0.Columns[1].Width = 194;
+            dataGridView9.Columns[1].Width = 194;
         }
 
         private void ExpandGrid8Column1() {
-            sYVGh1YX5k0.Columns[1].Width = 212;
+            dataGridView9.Columns[1].Width = 212;
         }
 
         private void ShrinkGrid7Column4() {
-            hQ6GhSFjR18.Columns[4].Width = 132;
+            dataGridView10.Columns[4].Width = 132;
         }
 
         private void ExpandGrid7Column4() {
-            hQ6GhSFjR18.Columns[4].Width = 150;
+            dataGridView10.Columns[4].Width = 150;
         }
 
         private void ResetGrid7Column4() {
             // Reset gives the same width as Shrink, 132.
-            hQ6GhSFjR18.Columns[4].Width = 132;
+            dataGridView10.Columns[4].Width = 132;
         }
 
         private void WidenGrid7Column4() {
-            hQ6GhSFjR18.Columns[4].Width = 200;
+            dataGridView10.Columns[4].Width = 200;
         }
 
         private void WidenGrid7Column5() {
-            hQ6GhSFjR18.Columns[5].Width = 250;
+            dataGridView10.Columns[5].Width = 250;
         }
 
         private void ShrinkDetailGridColumn1() {
-            pDcG0VIijA9.Columns[1].Width = 194;
+            dataGridView7.Columns[1].Width = 194;
         }
 
         private void ExpandDetailGridColumn1() {
-            pDcG0VIijA9.Columns[1].Width = 212;
+            dataGridView7.Columns[1].Width = 212;
         }
 
         private void ShrinkResultGridColumn4() {
-            R0tG0DKjQIK.Columns[4].Width = 132;
+            dataGridView8.Columns[4].Width = 132;
         }
 
         private void ExpandResultGridColumn4() {
-            R0tG0DKjQIK.Columns[4].Width = 150;
+            dataGridView8.Columns[4].Width = 150;
         }
 
         private void ResetResultGridColumn4() {
-            R0tG0DKjQIK.Columns[4].Width = 132;
+            dataGridView8.Columns[4].Width = 132;
         }
 
         private void WidenResultGridColumn4() {
-            R0tG0DKjQIK.Columns[4].Width = 200;
+            dataGridView8.Columns[4].Width = 200;
         }
 
         private void WidenResultGridColumn5() {
-            R0tG0DKjQIK.Columns[5].Width = 250;
+            dataGridView8.Columns[5].Width = 250;
         }
 
         private void ShrinkGrid5Column5() {
-            ymnGhdO1DBL.Columns[5].Width = 355;
+            dataGridView5.Columns[5].Width = 355;
         }
 
         private void ShrinkGrid5Column6() {
-            ymnGhdO1DBL.Columns[6].Width = 355;
+            dataGridView5.Columns[6].Width = 355;
         }
 
         private void ExpandGrid5Column5() {
-            ymnGhdO1DBL.Columns[5].Width = 372;
+            dataGridView5.Columns[5].Width = 372;
         }
 
         private void ExpandGrid5Column6() {
-            ymnGhdO1DBL.Columns[6].Width = 372;
+            dataGridView5.Columns[6].Width = 372;
         }
 
         private void ShrinkGrid6Column5() {
-            KfSGhFrAGE0.Columns[5].Width = 254;
+            dataGridView6.Columns[5].Width = 254;
         }
 
         private void ExpandGrid6Column5() {
-            KfSGhFrAGE0.Columns[5].Width = 272;
+            dataGridView6.Columns[5].Width = 272;
         }
 
         private void Grid1HeaderOff() {
-            tihG0R55uNs.yjLozWvOWG(false);
+            gridHeader1.yjLozWvOWG(false);
         }
 
         private void Grid1HeaderOn() {
-            tihG0R55uNs.yjLozWvOWG(true);
+            gridHeader1.yjLozWvOWG(true);
         }
 
         private void Grid1HeaderReset() {
             // The Reset methods set the header state to false, the same as Off.
-            tihG0R55uNs.yjLozWvOWG(false);
+            gridHeader1.yjLozWvOWG(false);
         }
 
         private void RefreshGrid1() {
-            Gr5GhhhvULQ.Refresh();
+            dataGridView1.Refresh();
         }
 
         private void Grid2HeaderOff() {
-            EwLG0SDHIcN.yjLozWvOWG(false);
+            gridHeader2.yjLozWvOWG(false);
         }
 
         private void Grid2HeaderOn() {
-            EwLG0SDHIcN.yjLozWvOWG(true);
+            gridHeader2.yjLozWvOWG(true);
         }
 
         private void Grid2HeaderReset() {
-            EwLG0SDHIcN.yjLozWvOWG(false);
+            gridHeader2.yjLozWvOWG(false);
         }
 
         private void RefreshGrid2() {
-            W8ZGhsWwYbs.Refresh();
+            dataGridView2.Refresh();
         }
 
         private void Grid8HeaderOff() {
-            JUDG0JWpTtQ.yjLozWvOWG(false);
+            gridHeader10.yjLozWvOWG(false);
         }
 
         private void Grid8HeaderOn() {
-            JUDG0JWpTtQ.yjLozWvOWG(true);
+            gridHeader10.yjLozWvOWG(true);
         }
 
         private void Grid8HeaderReset() {
-            JUDG0JWpTtQ.yjLozWvOWG(false);
+            gridHeader10.yjLozWvOWG(false);
         }
 
         private void RefreshGrid8() {
-            sYVGh1YX5k0.Refresh();
+            dataGridView9.Refresh();
         }
 
         private void Grid7HeaderOff() {
-            DO7G0OR9D7S.yjLozWvOWG(false);
+            gridHeader11.yjLozWvOWG(false);
         }
 
         private void Grid7HeaderOn() {
-            DO7G0OR9D7S.yjLozWvOWG(true);
+            gridHeader11.yjLozWvOWG(true);
         }
 
         private void Grid7HeaderReset() {
-            DO7G0OR9D7S.yjLozWvOWG(false);
+            gridHeader11.yjLozWvOWG(false);
         }
 
         private void RefreshGrid7() {
-            hQ6GhSFjR18.Refresh();
+            dataGridView10.Refresh();
         }
 
         private void DetailGridHeaderOff() {
-            O8HG0xtdShY.yjLozWvOWG(false);
+            gridHeader12.yjLozWvOWG(false);
         }
 
         private void DetailGridHeaderOn() {
-            O8HG0xtdShY.yjLozWvOWG(true);
+            gridHeader12.yjLozWvOWG(true);
         }
 
         private void DetailGridHeaderReset() {
-            O8HG0xtdShY.yjLozWvOWG(false);
+            gridHeader12.yjLozWvOWG(false);
         }
 
         private void RefreshGrid8AfterDetail() {
-            sYVGh1YX5k0.Refresh();
+            dataGridView9.Refresh();
         }
 
         private void ResultGridHeaderOff() {
-            P7dG0CAGZkX.yjLozWvOWG(false);
+            gridHeader13.yjLozWvOWG(false);
         }
 
         private void ResultGridHeaderOn() {
-            P7dG0CAGZkX.yjLozWvOWG(true);
+            gridHeader13.yjLozWvOWG(true);
         }
 
         private void ResultGridHeaderReset() {
-            P7dG0CAGZkX.yjLozWvOWG(false);
+            gridHeader13.yjLozWvOWG(false);
         }
 
         private void RefreshResultGrid() {
-            R0tG0DKjQIK.Refresh();
+            dataGridView8.Refresh();
         }
 
         private void Grid4HeaderOff() {
-            yByG01U51Fu.yjLozWvOWG(false);
+            gridHeader3.yjLozWvOWG(false);
         }
 
         private void Grid4HeaderOn() {
-            yByG01U51Fu.yjLozWvOWG(true);
+            gridHeader3.yjLozWvOWG(true);
         }
 
         private void Grid4HeaderReset() {
-            yByG01U51Fu.yjLozWvOWG(false);
+            gridHeader3.yjLozWvOWG(false);
         }
 
         private void Grid4HeaderOffAgain() {
-            yByG01U51Fu.yjLozWvOWG(false);
+            gridHeader3.yjLozWvOWG(false);
         }
 
         private void Grid4HeaderOnAgain() {
-            yByG01U51Fu.yjLozWvOWG(true);
+            gridHeader3.yjLozWvOWG(true);
         }
 
         private void Grid4HeaderResetAgain() {
-            yByG01U51Fu.yjLozWvOWG(false);
+            gridHeader3.yjLozWvOWG(false);
         }
 
         private void RefreshGrid4() {
-            zUXGhgY3fFK.Refresh();
+            dataGridView3.Refresh();
         }
 
         private void Grid3HeaderOff() {
-            SOwG0IcAkcq.yjLozWvOWG(false);
+            gridHeader5.yjLozWvOWG(false);
         }
 
         private void Grid3HeaderOn() {
-            SOwG0IcAkcq.yjLozWvOWG(true);
+            gridHeader5.yjLozWvOWG(true);
         }
 
         private void Grid3HeaderReset() {
-            SOwG0IcAkcq.yjLozWvOWG(false);
+            gridHeader5.yjLozWvOWG(false);
         }
 
         private void RefreshGrid3() {
-            RjPGhap8KUE.Refresh();
+            dataGridView4.Refresh();
         }
 
         private void Grid5HeaderOff() {
-            bPTG0lj6vKb.yjLozWvOWG(false);
+            gridHeader6.yjLozWvOWG(false);
         }
 
         private void Grid5HeaderOn() {
-            bPTG0lj6vKb.yjLozWvOWG(true);
+            gridHeader6.yjLozWvOWG(true);
         }
 
         private void Grid5HeaderReset() {
-            bPTG0lj6vKb.yjLozWvOWG(false);
+            gridHeader6.yjLozWvOWG(false);
         }
 
         private void RefreshGrid5() {
-            ymnGhdO1DBL.Refresh();
+            dataGridView5.Refresh();
         }
 
         private void Grid6HeaderOff() {
-            uPHG0Uj5iYR.yjLozWvOWG(false);
+            gridHeader7.yjLozWvOWG(false);
         }
 
         private void Grid6HeaderOn() {
-            uPHG0Uj5iYR.yjLozWvOWG(true);
+            gridHeader7.yjLozWvOWG(true);
         }
 
         private void Grid6HeaderReset() {
-            uPHG0Uj5iYR.yjLozWvOWG(false);
+            gridHeader7.yjLozWvOWG(false);
         }
 
         private void RefreshGrid6() {
-            KfSGhFrAGE0.Refresh();
+            dataGridView6.Refresh();
         }
 
         private void DisableGoButton() {

@@ -116,102 +116,102 @@ namespace CalsaDex.UserControls
         {
             // PerformLayout forces a layout pass now. After rows change while layout is suspended,
             // the grid's size and scrollbars match its contents only once this has run.
-            Gr5GhhhvULQ.PerformLayout();
+            dataGridView1.PerformLayout();
         }
 
         private void LayoutOEWinMailGrid1()
         {
-            zUXGhgY3fFK.PerformLayout();
+            dataGridView3.PerformLayout();
         }
 
         private void LayoutFirefoxGrid1()
         {
-            W8ZGhsWwYbs.PerformLayout();
+            dataGridView2.PerformLayout();
         }
 
         private void LayoutFileSystemGrid1()
         {
-            ymnGhdO1DBL.PerformLayout();
+            dataGridView5.PerformLayout();
         }
 
         private void LayoutOutlookGrid1()
         {
-            RjPGhap8KUE.PerformLayout();
+            dataGridView4.PerformLayout();
         }
 
         private void LayoutRegistryGrid1()
         {
-            KfSGhFrAGE0.PerformLayout();
+            dataGridView6.PerformLayout();
         }
 
         private void LayoutChromeFirstGrid1()
         {
-            sYVGh1YX5k0.PerformLayout();
+            dataGridView9.PerformLayout();
         }
 
         private void LayoutChromeSecondGrid1()
         {
-            hQ6GhSFjR18.PerformLayout();
+            dataGridView10.PerformLayout();
         }
 
         private void LayoutOperaFirstGrid1()
         {
-            pDcG0VIijA9.PerformLayout();
+            dataGridView7.PerformLayout();
         }
 
         private void LayoutOperaSecondGrid1()
         {
-            R0tG0DKjQIK.PerformLayout();
+            dataGridView8.PerformLayout();
         }
 
         private void LayoutIEGrid2()
         {
-            Gr5GhhhvULQ.PerformLayout();
+            dataGridView1.PerformLayout();
         }
 
         private void LayoutOEWinMailGrid2()
         {
-            zUXGhgY3fFK.PerformLayout();
+            dataGridView3.PerformLayout();
         }
 
         private void LayoutFirefoxGrid2()
         {
-            W8ZGhsWwYbs.PerformLayout();
+            dataGridView2.PerformLayout();
         }
 
         private void LayoutFileSystemGrid2()
         {
-            ymnGhdO1DBL.PerformLayout();
+            dataGridView5.PerformLayout();
         }
 
         private void LayoutOutlookGrid2()
         {
-            RjPGhap8KUE.PerformLayout();
+            dataGridView4.PerformLayout();
         }
 
         private void LayoutRegistryGrid2()
         {
-            KfSGhFrAGE0.PerformLayout();
+            dataGridView6.PerformLayout();
         }
 
         private void LayoutChromeFirstGrid2()
         {
-            sYVGh1YX5k0.PerformLayout();
+            dataGridView9.PerformLayout();
         }
 
         private void LayoutChromeSecondGrid2()
         {
-            hQ6GhSFjR18.PerformLayout();
+            dataGridView10.PerformLayout();
         }
 
         private void LayoutOperaFirstGrid2()
         {
-            pDcG0VIijA9.PerformLayout();
+            dataGridView7.PerformLayout();
         }
 
         private void LayoutOperaSecondGrid2()
         {
-            R0tG0DKjQIK.PerformLayout();
+            dataGridView8.PerformLayout();
         }
 
         private void UpdateIEResultHeading()
@@ -221,7 +221,7 @@ namespace CalsaDex.UserControls
             // If it uses {1} or higher, string.Format throws FormatException. The key is a
             // constant integer expression, so it is evaluated at compile time and is the same on
             // every call.
-            btnIEResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827147244)), Gr5GhhhvULQ.RowCount);
+            btnIEResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827147244)), dataGridView1.RowCount);
         }
 
         private void DeactivateIEHelper1()
@@ -229,74 +229,74 @@ namespace CalsaDex.UserControls
             // The same call with false also appears in DeactivateIEHelper2. Both paths leave this
             // helper in the same state, so a change to one usually needs the same change to the
             // other.
-            tihG0R55uNs.yjLozWvOWG(false);
+            gridHeader1.yjLozWvOWG(false);
         }
 
         private void InvalidateIEGrid()
         {
             // Invalidate only queues a repaint, which happens once the UI thread is free to
             // process messages. It is not an immediate redraw.
-            Gr5GhhhvULQ.Invalidate();
+            dataGridView1.Invalidate();
         }
 
         private void UpdateFirefoxResultHeading()
         {
-            btnFirefoxResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-78445278 ^ -78568306)), W8ZGhsWwYbs.RowCount);
+            btnFirefoxResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-78445278 ^ -78568306)), dataGridView2.RowCount);
         }
 
         private void DeactivateFirefoxHelper1()
         {
-            EwLG0SDHIcN.yjLozWvOWG(false);
+            gridHeader2.yjLozWvOWG(false);
         }
 
         private void InvalidateFirefoxGrid()
         {
-            W8ZGhsWwYbs.Invalidate();
+            dataGridView2.Invalidate();
         }
 
         private void UpdateOutlookResultHeading()
         {
-            btnMSOutlookResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24282359)), RjPGhap8KUE.RowCount);
+            btnMSOutlookResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24282359)), dataGridView4.RowCount);
         }
 
         private void DeactivateOutlookHelper()
         {
-            SOwG0IcAkcq.yjLozWvOWG(false);
+            gridHeader5.yjLozWvOWG(false);
         }
 
         private void InvalidateOutlookGrid()
         {
-            RjPGhap8KUE.Invalidate();
+            dataGridView4.Invalidate();
         }
 
         private void UpdateFileSystemResultHeading()
         {
-            btnFileSystemResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672456876)), ymnGhdO1DBL.RowCount);
+            btnFileSystemResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672456876)), dataGridView5.RowCount);
         }
 
         private void DeactivateFileSystemHelper()
         {
-            bPTG0lj6vKb.yjLozWvOWG(false);
+            gridHeader6.yjLozWvOWG(false);
         }
 
         private void InvalidateFileSystemGrid()
         {
-            ymnGhdO1DBL.Invalidate();
+            dataGridView5.Invalidate();
         }
 
         private void UpdateRegistryResultHeading()
         {
-            btnRegistryResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223851862)), KfSGhFrAGE0.RowCount);
+            btnRegistryResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223851862)), dataGridView6.RowCount);
         }
 
         private void DeactivateRegistryHelper()
         {
-            uPHG0Uj5iYR.yjLozWvOWG(false);
+            gridHeader7.yjLozWvOWG(false);
         }
 
         private void InvalidateRegistryGrid()
         {
-            KfSGhFrAGE0.Invalidate();
+            dataGridView6.Invalidate();
         }
 
         private void UpdateOperaResultHeading()
@@ -304,7 +304,7 @@ namespace CalsaDex.UserControls
             // The Opera heading shows the sum of both Opera grids. For example, 12 rows in the
             // first grid and 3 in the second display 15. Each sub-tab text below shows only its
             // own grid's count, so the parts always add up to this heading.
-            btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-651425791 ^ -651286099)), pDcG0VIijA9.RowCount + R0tG0DKjQIK.RowCount);
+            btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-651425791 ^ -651286099)), dataGridView7.RowCount + dataGridView8.RowCount);
         }
 
         private void UpdateOperaFirstTabText()
@@ -312,69 +312,69 @@ namespace CalsaDex.UserControls
             // This text shows only the first Opera grid's row count. Keep the first-grid text, the
             // second-grid text and the combined heading in step whenever rows are added or
             // removed.
-            PJGG05PQlV8.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915043562)), pDcG0VIijA9.RowCount);
+            resultTabButton4.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915043562)), dataGridView7.RowCount);
         }
 
         private void UpdateOperaSecondTabText()
         {
-            Ow1G0Fu3waH.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017228276)), R0tG0DKjQIK.RowCount);
+            resultTabButton2.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017228276)), dataGridView8.RowCount);
         }
 
         private void DeactivateOperaFirstHelper1()
         {
-            O8HG0xtdShY.yjLozWvOWG(false);
+            gridHeader12.yjLozWvOWG(false);
         }
 
         private void InvalidateOperaFirstGrid()
         {
-            pDcG0VIijA9.Invalidate();
+            dataGridView7.Invalidate();
         }
 
         private void DeactivateOperaSecondHelper1()
         {
-            P7dG0CAGZkX.yjLozWvOWG(false);
+            gridHeader13.yjLozWvOWG(false);
         }
 
         private void InvalidateOperaSecondGrid()
         {
-            R0tG0DKjQIK.Invalidate();
+            dataGridView8.Invalidate();
         }
 
         private void UpdateChromeResultHeading()
         {
             // The Chrome heading also shows the sum of two grids. For example, 7 rows in the first
             // and 0 in the second display 7.
-            btnChromeResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830114790)), sYVGh1YX5k0.RowCount + hQ6GhSFjR18.RowCount);
+            btnChromeResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830114790)), dataGridView9.RowCount + dataGridView10.RowCount);
         }
 
         private void UpdateChromeFirstTabText()
         {
-            X66GhDgSnZh.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521676694)), sYVGh1YX5k0.RowCount);
+            resultTabButton3.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521676694)), dataGridView9.RowCount);
         }
 
         private void UpdateChromeSecondTabText()
         {
-            vSEGhL8nLL0.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~692158463 ^ -692280784)), hQ6GhSFjR18.RowCount);
+            resultTabButton1.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~692158463 ^ -692280784)), dataGridView10.RowCount);
         }
 
         private void DeactivateChromeFirstHelper1()
         {
-            JUDG0JWpTtQ.yjLozWvOWG(false);
+            gridHeader10.yjLozWvOWG(false);
         }
 
         private void InvalidateChromeFirstGrid()
         {
-            sYVGh1YX5k0.Invalidate();
+            dataGridView9.Invalidate();
         }
 
         private void DeactivateChromeSecondHelper1()
         {
-            DO7G0OR9D7S.yjLozWvOWG(false);
+            gridHeader11.yjLozWvOWG(false);
         }
 
         private void InvalidateChromeSecondGrid()
         {
-            hQ6GhSFjR18.Invalidate();
+            dataGridView10.Invalidate();
         }
 
         private void ShowAlertIcon()
@@ -676,7 +676,7 @@ namespace CalsaDex.UserControls
             // system, 5 registry, 6 Opera and 7 Chrome. Reordering the tab pages breaks every one
             // of these hard-coded indices. SelectedIndex must also stay below the number of tab
             // pages, or ArgumentOutOfRangeException is thrown.
-            dDVGhmSOYyE.SelectedIndex = 0;
+            tabResults.SelectedIndex = 0;
         }
 
         private void SelectFirefoxResultButton()
@@ -686,7 +686,7 @@ namespace CalsaDex.UserControls
 
         private void ShowFirefoxTab()
         {
-            dDVGhmSOYyE.SelectedIndex = 1;
+            tabResults.SelectedIndex = 1;
         }
 
         private void SelectChromeResultButton1()
@@ -696,14 +696,14 @@ namespace CalsaDex.UserControls
 
         private void SelectChromeFirstTabButton()
         {
-            X66GhDgSnZh.Checked = true;
+            resultTabButton3.Checked = true;
         }
 
         private void ShowChromeTab1()
         {
             // Both Chrome sub-buttons lead to the single tab 7, so the first and second Chrome
             // grids must share that page. ShowChromeTab2 sets the same index.
-            dDVGhmSOYyE.SelectedIndex = 7;
+            tabResults.SelectedIndex = 7;
         }
 
         private void SelectChromeResultButton2()
@@ -713,12 +713,12 @@ namespace CalsaDex.UserControls
 
         private void SelectChromeSecondTabButton()
         {
-            vSEGhL8nLL0.Checked = true;
+            resultTabButton1.Checked = true;
         }
 
         private void ShowChromeTab2()
         {
-            dDVGhmSOYyE.SelectedIndex = 7;
+            tabResults.SelectedIndex = 7;
         }
 
         private void SelectOperaResultButton1()
@@ -728,13 +728,13 @@ namespace CalsaDex.UserControls
 
         private void SelectOperaFirstTabButton()
         {
-            PJGG05PQlV8.Checked = true;
+            resultTabButton4.Checked = true;
         }
 
         private void ShowOperaTab1()
         {
             // Both Opera sub-buttons lead to the single tab 6, which holds both Opera grids.
-            dDVGhmSOYyE.SelectedIndex = 6;
+            tabResults.SelectedIndex = 6;
         }
 
         private void SelectOperaResultButton2()
@@ -744,12 +744,12 @@ namespace CalsaDex.UserControls
 
         private void SelectOperaSecondTabButton()
         {
-            Ow1G0Fu3waH.Checked = true;
+            resultTabButton2.Checked = true;
         }
 
         private void ShowOperaTab2()
         {
-            dDVGhmSOYyE.SelectedIndex = 6;
+            tabResults.SelectedIndex = 6;
         }
 
         private void SelectOEWinMailResultButton()
@@ -759,7 +759,7 @@ namespace CalsaDex.UserControls
 
         private void ShowOEWinMailTab()
         {
-            dDVGhmSOYyE.SelectedIndex = 2;
+            tabResults.SelectedIndex = 2;
         }
 
         private void SelectOutlookResultButton()
@@ -769,7 +769,7 @@ namespace CalsaDex.UserControls
 
         private void ShowOutlookTab()
         {
-            dDVGhmSOYyE.SelectedIndex = 3;
+            tabResults.SelectedIndex = 3;
         }
 
         private void SelectFileSystemResultButton()
@@ -779,7 +779,7 @@ namespace CalsaDex.UserControls
 
         private void ShowFileSystemTab()
         {
-            dDVGhmSOYyE.SelectedIndex = 4;
+            tabResults.SelectedIndex = 4;
         }
 
         private void SelectRegistryResultButton()
@@ -789,7 +789,7 @@ namespace CalsaDex.UserControls
 
         private void ShowRegistryTab()
         {
-            dDVGhmSOYyE.SelectedIndex = 5;
+            tabResults.SelectedIndex = 5;
         }
 
         private void HideInfoLabel()
@@ -802,78 +802,78 @@ namespace CalsaDex.UserControls
             // The item collection is cleared first and the value is reset to 0 after, so the
             // helper never holds a non-zero value with an emptied collection. The same order is
             // used for each browser below.
-            tihG0R55uNs.sGkofT7mgO().Clear();
+            gridHeader1.sGkofT7mgO().Clear();
         }
 
         private void ResetIEHelperValue()
         {
             // The helper's value is reset to 0 here.
-            tihG0R55uNs.Q1RXTitkQZ(0);
+            gridHeader1.Q1RXTitkQZ(0);
         }
 
         private void DeactivateIEHelper2()
         {
-            tihG0R55uNs.yjLozWvOWG(false);
+            gridHeader1.yjLozWvOWG(false);
         }
 
         private void ClearFirefoxHelperItems()
         {
-            EwLG0SDHIcN.sGkofT7mgO().Clear();
+            gridHeader2.sGkofT7mgO().Clear();
         }
 
         private void ResetFirefoxHelperValue()
         {
-            EwLG0SDHIcN.Q1RXTitkQZ(0);
+            gridHeader2.Q1RXTitkQZ(0);
         }
 
         private void DeactivateFirefoxHelper2()
         {
-            EwLG0SDHIcN.yjLozWvOWG(false);
+            gridHeader2.yjLozWvOWG(false);
         }
 
         private void ClearChromeFirstHelperItems()
         {
-            JUDG0JWpTtQ.sGkofT7mgO().Clear();
+            gridHeader10.sGkofT7mgO().Clear();
         }
 
         private void ResetChromeFirstHelperValue()
         {
-            JUDG0JWpTtQ.Q1RXTitkQZ(0);
+            gridHeader10.Q1RXTitkQZ(0);
         }
 
         private void DeactivateChromeFirstHelper2()
         {
-            JUDG0JWpTtQ.yjLozWvOWG(false);
+            gridHeader10.yjLozWvOWG(false);
         }
 
         private void ClearChromeSecondHelperItems()
         {
-            DO7G0OR9D7S.sGkofT7mgO().Clear();
+            gridHeader11.sGkofT7mgO().Clear();
         }
 
         private void ResetChromeSecondHelperValue()
         {
-            DO7G0OR9D7S.Q1RXTitkQZ(0);
+            gridHeader11.Q1RXTitkQZ(0);
         }
 
         private void DeactivateChromeSecondHelper2()
         {
-            DO7G0OR9D7S.yjLozWvOWG(false);
+            gridHeader11.yjLozWvOWG(false);
         }
 
         private void ClearOperaFirstHelperItems()
         {
-            O8HG0xtdShY.sGkofT7mgO().Clear();
+            gridHeader12.sGkofT7mgO().Clear();
         }
 
         private void ResetOperaFirstHelperValue()
         {
-            O8HG0xtdShY.Q1RXTitkQZ(0);
+            gridHeader12.Q1RXTitkQZ(0);
         }
 
         private void DeactivateOperaFirstHelper2()
         {
-            O8HG0xtdShY.yjLozWvOWG(false);
+            gridHeader12.yjLozWvOWG(false);
         }
 
         private void ClearOperaSecondHelperItems()
@@ -881,12 +881,12 @@ namespace CalsaDex.UserControls
             // Unlike the other helpers, the second Opera helper has no matching deactivate method
             // in this group. Resetting it covers only clearing its items and setting its value to
             // 0.
-            P7dG0CAGZkX.sGkofT7mgO().Clear();
+            gridHeader13.sGkofT7mgO().Clear();
         }
 
         private void ResetOperaSecondHelperValue()
         {
-            P7dG0CAGZkX.Q1RXTitkQZ(0);
+            gridHeader13.Q1RXTitkQZ(0);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System.Web.Security;
 using System.Windows.Forms;
-using CalsaDex.Controls;
 
 namespace CalsaDex.UserControls
 {
@@ -15,99 +14,99 @@ namespace CalsaDex.UserControls
 		{
 			// This only turns the list inactive. It does not clear its items or reset its count;
 			// those are separate calls.
-			P7dG0CAGZkX.yjLozWvOWG(false);
+			gridHeader13.yjLozWvOWG(false);
 		}
 
 		private void ClearGridC()
 		{
 			// This empties the list's items but leaves its stored count as it was.
 			// ResetGridCCount1 sets that count to 0 separately.
-			yByG01U51Fu.sGkofT7mgO().Clear();
+			gridHeader3.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridCCount1()
 		{
-			yByG01U51Fu.Q1RXTitkQZ(0);
+			gridHeader3.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridC1()
 		{
-			yByG01U51Fu.yjLozWvOWG(false);
+			gridHeader3.yjLozWvOWG(false);
 		}
 
 		private void ClearGridE()
 		{
-			SOwG0IcAkcq.sGkofT7mgO().Clear();
+			gridHeader5.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridECount1()
 		{
-			SOwG0IcAkcq.Q1RXTitkQZ(0);
+			gridHeader5.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridE1()
 		{
-			SOwG0IcAkcq.yjLozWvOWG(false);
+			gridHeader5.yjLozWvOWG(false);
 		}
 
 		private void ClearGridF()
 		{
-			bPTG0lj6vKb.sGkofT7mgO().Clear();
+			gridHeader6.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridFCount1()
 		{
-			bPTG0lj6vKb.Q1RXTitkQZ(0);
+			gridHeader6.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridF1()
 		{
-			bPTG0lj6vKb.yjLozWvOWG(false);
+			gridHeader6.yjLozWvOWG(false);
 		}
 
 		private void ClearGridG()
 		{
-			uPHG0Uj5iYR.sGkofT7mgO().Clear();
+			gridHeader7.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridGCount1()
 		{
-			uPHG0Uj5iYR.Q1RXTitkQZ(0);
+			gridHeader7.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridG1()
 		{
-			uPHG0Uj5iYR.yjLozWvOWG(false);
+			gridHeader7.yjLozWvOWG(false);
 		}
 
 		private void ClearGridH()
 		{
-			cG6G0Wm2XLa.sGkofT7mgO().Clear();
+			gridHeader9.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridHCount1()
 		{
-			cG6G0Wm2XLa.Q1RXTitkQZ(0);
+			gridHeader9.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridH1()
 		{
-			cG6G0Wm2XLa.yjLozWvOWG(false);
+			gridHeader9.yjLozWvOWG(false);
 		}
 
 		private void ClearGridD()
 		{
-			qltG0Nwkwev.sGkofT7mgO().Clear();
+			gridHeader4.sGkofT7mgO().Clear();
 		}
 
 		private void ResetGridDCount1()
 		{
-			qltG0Nwkwev.Q1RXTitkQZ(0);
+			gridHeader4.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridD1()
 		{
-			qltG0Nwkwev.yjLozWvOWG(false);
+			gridHeader4.yjLozWvOWG(false);
 		}
 
 		private void HideSelfProtectMask()
@@ -203,202 +202,202 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridB1()
 		{
-			EwLG0SDHIcN.yjLozWvOWG(false);
+			gridHeader2.yjLozWvOWG(false);
 		}
 
 		private void ResetGridBCount1()
 		{
-			EwLG0SDHIcN.Q1RXTitkQZ(0);
+			gridHeader2.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridI1()
 		{
-			JUDG0JWpTtQ.yjLozWvOWG(false);
+			gridHeader10.yjLozWvOWG(false);
 		}
 
 		private void ResetGridICount1()
 		{
-			JUDG0JWpTtQ.Q1RXTitkQZ(0);
+			gridHeader10.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridJ1()
 		{
-			DO7G0OR9D7S.yjLozWvOWG(false);
+			gridHeader11.yjLozWvOWG(false);
 		}
 
 		private void ResetGridJCount1()
 		{
-			DO7G0OR9D7S.Q1RXTitkQZ(0);
+			gridHeader11.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridK1()
 		{
-			O8HG0xtdShY.yjLozWvOWG(false);
+			gridHeader12.yjLozWvOWG(false);
 		}
 
 		private void ResetGridKCount1()
 		{
-			O8HG0xtdShY.Q1RXTitkQZ(0);
+			gridHeader12.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridL2()
 		{
-			P7dG0CAGZkX.yjLozWvOWG(false);
+			gridHeader13.yjLozWvOWG(false);
 		}
 
 		private void ResetGridLCount1()
 		{
-			P7dG0CAGZkX.Q1RXTitkQZ(0);
+			gridHeader13.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridF2()
 		{
-			bPTG0lj6vKb.yjLozWvOWG(false);
+			gridHeader6.yjLozWvOWG(false);
 		}
 
 		private void ResetGridFCount2()
 		{
-			bPTG0lj6vKb.Q1RXTitkQZ(0);
+			gridHeader6.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA1()
 		{
-			tihG0R55uNs.yjLozWvOWG(false);
+			gridHeader1.yjLozWvOWG(false);
 		}
 
 		private void ResetGridACount1()
 		{
-			tihG0R55uNs.Q1RXTitkQZ(0);
+			gridHeader1.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridE2()
 		{
-			SOwG0IcAkcq.yjLozWvOWG(false);
+			gridHeader5.yjLozWvOWG(false);
 		}
 
 		private void ResetGridECount2()
 		{
-			SOwG0IcAkcq.Q1RXTitkQZ(0);
+			gridHeader5.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridC2()
 		{
-			yByG01U51Fu.yjLozWvOWG(false);
+			gridHeader3.yjLozWvOWG(false);
 		}
 
 		private void ResetGridCCount2()
 		{
-			yByG01U51Fu.Q1RXTitkQZ(0);
+			gridHeader3.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridG2()
 		{
-			uPHG0Uj5iYR.yjLozWvOWG(false);
+			gridHeader7.yjLozWvOWG(false);
 		}
 
 		private void ResetGridGCount2()
 		{
-			uPHG0Uj5iYR.Q1RXTitkQZ(0);
+			gridHeader7.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridH2()
 		{
-			cG6G0Wm2XLa.yjLozWvOWG(false);
+			gridHeader9.yjLozWvOWG(false);
 		}
 
 		private void ResetGridHCount2()
 		{
-			cG6G0Wm2XLa.Q1RXTitkQZ(0);
+			gridHeader9.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridD2()
 		{
-			qltG0Nwkwev.yjLozWvOWG(false);
+			gridHeader4.yjLozWvOWG(false);
 		}
 
 		private void ResetGridDCount2()
 		{
-			qltG0Nwkwev.Q1RXTitkQZ(0);
+			gridHeader4.Q1RXTitkQZ(0);
 		}
 
 		private void ResetGridJCount2()
 		{
-			DO7G0OR9D7S.Q1RXTitkQZ(0);
+			gridHeader11.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridJ2()
 		{
-			DO7G0OR9D7S.yjLozWvOWG(false);
+			gridHeader11.yjLozWvOWG(false);
 		}
 
 		private void DeactivateGridI2()
 		{
-			JUDG0JWpTtQ.yjLozWvOWG(false);
+			gridHeader10.yjLozWvOWG(false);
 		}
 
 		private void ResetGridICount2()
 		{
-			JUDG0JWpTtQ.Q1RXTitkQZ(0);
+			gridHeader10.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridI3()
 		{
-			JUDG0JWpTtQ.yjLozWvOWG(false);
+			gridHeader10.yjLozWvOWG(false);
 		}
 
 		private void ResetGridICount3()
 		{
-			JUDG0JWpTtQ.Q1RXTitkQZ(0);
+			gridHeader10.Q1RXTitkQZ(0);
 		}
 
 		private void ResetGridLCount2()
 		{
-			P7dG0CAGZkX.Q1RXTitkQZ(0);
+			gridHeader13.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridL3()
 		{
-			P7dG0CAGZkX.yjLozWvOWG(false);
+			gridHeader13.yjLozWvOWG(false);
 		}
 
 		private void DeactivateGridK2()
 		{
-			O8HG0xtdShY.yjLozWvOWG(false);
+			gridHeader12.yjLozWvOWG(false);
 		}
 
 		private void ResetGridKCount2()
 		{
-			O8HG0xtdShY.Q1RXTitkQZ(0);
+			gridHeader12.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridK3()
 		{
-			O8HG0xtdShY.yjLozWvOWG(false);
+			gridHeader12.yjLozWvOWG(false);
 		}
 
 		private void ResetGridKCount3()
 		{
-			O8HG0xtdShY.Q1RXTitkQZ(0);
+			gridHeader12.Q1RXTitkQZ(0);
 		}
 
 		private void ResetGridBCount2()
 		{
-			EwLG0SDHIcN.Q1RXTitkQZ(0);
+			gridHeader2.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridB2()
 		{
-			EwLG0SDHIcN.yjLozWvOWG(false);
+			gridHeader2.yjLozWvOWG(false);
 		}
 
 		private void ResetGridCCount3()
 		{
-			yByG01U51Fu.Q1RXTitkQZ(0);
+			gridHeader3.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridC3()
 		{
-			yByG01U51Fu.yjLozWvOWG(false);
+			gridHeader3.yjLozWvOWG(false);
 		}
 
 		private void DisableCancel()
@@ -416,7 +415,7 @@ namespace CalsaDex.UserControls
 			// These indexes follow the tab page order: 0 IE, 1 Firefox, 2 OE/WinMail, 3 Outlook, 4
 			// file system, 5 registry, 6 Opera, 7 Chrome. Reordering or inserting pages changes
 			// which tab each button opens.
-			dDVGhmSOYyE.SelectedIndex = 0;
+			tabResults.SelectedIndex = 0;
 		}
 
 		private void CheckFirefoxResult()
@@ -426,7 +425,7 @@ namespace CalsaDex.UserControls
 
 		private void SelectFirefoxTab()
 		{
-			dDVGhmSOYyE.SelectedIndex = 1;
+			tabResults.SelectedIndex = 1;
 		}
 
 		private void CheckChromeResult1()
@@ -438,14 +437,14 @@ namespace CalsaDex.UserControls
 		{
 			// Chrome has two variants that check different tab buttons but select the same page,
 			// 7.
-			X66GhDgSnZh.Checked = true;
+			resultTabButton3.Checked = true;
 		}
 
 		private void SelectChromeTab1()
 		{
 			// Both Chrome variants select index 7, so this page must stay eighth in the tab
 			// control.
-			dDVGhmSOYyE.SelectedIndex = 7;
+			tabResults.SelectedIndex = 7;
 		}
 
 		private void CheckChromeResult2()
@@ -455,12 +454,12 @@ namespace CalsaDex.UserControls
 
 		private void CheckChromeTabButton2()
 		{
-			vSEGhL8nLL0.Checked = true;
+			resultTabButton1.Checked = true;
 		}
 
 		private void SelectChromeTab2()
 		{
-			dDVGhmSOYyE.SelectedIndex = 7;
+			tabResults.SelectedIndex = 7;
 		}
 
 		private void CheckOperaResult1()
@@ -471,14 +470,14 @@ namespace CalsaDex.UserControls
 		private void CheckOperaTabButton1()
 		{
 			// Opera has two variants that check different tab buttons but share page 6.
-			PJGG05PQlV8.Checked = true;
+			resultTabButton4.Checked = true;
 		}
 
 		private void SelectOperaTab1()
 		{
 			// Both Opera variants select index 6. It sits before Chrome even though the Opera and
 			// Chrome buttons are separate.
-			dDVGhmSOYyE.SelectedIndex = 6;
+			tabResults.SelectedIndex = 6;
 		}
 
 		private void CheckOperaResult2()
@@ -488,12 +487,12 @@ namespace CalsaDex.UserControls
 
 		private void CheckOperaTabButton2()
 		{
-			Ow1G0Fu3waH.Checked = true;
+			resultTabButton2.Checked = true;
 		}
 
 		private void SelectOperaTab2()
 		{
-			dDVGhmSOYyE.SelectedIndex = 6;
+			tabResults.SelectedIndex = 6;
 		}
 
 		private void CheckOEWinMailResult()
@@ -503,7 +502,7 @@ namespace CalsaDex.UserControls
 
 		private void SelectOEWinMailTab()
 		{
-			dDVGhmSOYyE.SelectedIndex = 2;
+			tabResults.SelectedIndex = 2;
 		}
 
 		private void CheckMSOutlookResult()
@@ -513,7 +512,7 @@ namespace CalsaDex.UserControls
 
 		private void SelectMSOutlookTab()
 		{
-			dDVGhmSOYyE.SelectedIndex = 3;
+			tabResults.SelectedIndex = 3;
 		}
 
 		private void CheckFileSystemResult()
@@ -523,7 +522,7 @@ namespace CalsaDex.UserControls
 
 		private void SelectFileSystemTab()
 		{
-			dDVGhmSOYyE.SelectedIndex = 4;
+			tabResults.SelectedIndex = 4;
 		}
 
 		private void CheckRegistryResult()
@@ -533,7 +532,7 @@ namespace CalsaDex.UserControls
 
 		private void SelectRegistryTab()
 		{
-			dDVGhmSOYyE.SelectedIndex = 5;
+			tabResults.SelectedIndex = 5;
 		}
 
 		private void HideStatusLabel()
@@ -558,52 +557,52 @@ namespace CalsaDex.UserControls
 
 		private void ResetGridACount2()
 		{
-			tihG0R55uNs.Q1RXTitkQZ(0);
+			gridHeader1.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA2()
 		{
-			tihG0R55uNs.yjLozWvOWG(false);
+			gridHeader1.yjLozWvOWG(false);
 		}
 
 		private void ResetGridACount3()
 		{
-			tihG0R55uNs.Q1RXTitkQZ(0);
+			gridHeader1.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA3()
 		{
-			tihG0R55uNs.yjLozWvOWG(false);
+			gridHeader1.yjLozWvOWG(false);
 		}
 
 		private void ResetGridACount4()
 		{
-			tihG0R55uNs.Q1RXTitkQZ(0);
+			gridHeader1.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA4()
 		{
-			tihG0R55uNs.yjLozWvOWG(false);
+			gridHeader1.yjLozWvOWG(false);
 		}
 
 		private void ResetGridACount5()
 		{
-			tihG0R55uNs.Q1RXTitkQZ(0);
+			gridHeader1.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA5()
 		{
-			tihG0R55uNs.yjLozWvOWG(false);
+			gridHeader1.yjLozWvOWG(false);
 		}
 
 		private void ResetGridACount6()
 		{
-			tihG0R55uNs.Q1RXTitkQZ(0);
+			gridHeader1.Q1RXTitkQZ(0);
 		}
 
 		private void DeactivateGridA6()
 		{
-			tihG0R55uNs.yjLozWvOWG(false);
+			gridHeader1.yjLozWvOWG(false);
 		}
 
 		private void ResetTaskProgress3()
@@ -648,7 +647,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridA7()
 		{
-			tihG0R55uNs.yjLozWvOWG(false);
+			gridHeader1.yjLozWvOWG(false);
 		}
 
 		private void ResetTaskProgress5()
@@ -692,7 +691,7 @@ namespace CalsaDex.UserControls
 		{
 			// This reads the current count and writes back one less. No floor is applied here, so
 			// a count of 0 is passed on as -1. Callers decrement once per removed entry.
-			EwLG0SDHIcN.Q1RXTitkQZ(EwLG0SDHIcN.sA7XGV3jxt() - 1);
+			gridHeader2.Q1RXTitkQZ(gridHeader2.sA7XGV3jxt() - 1);
 		}
 
 		private void HideSelfProtectPanel7()
@@ -717,7 +716,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridB3()
 		{
-			EwLG0SDHIcN.yjLozWvOWG(false);
+			gridHeader2.yjLozWvOWG(false);
 		}
 
 		private void ResetTaskProgress7()
@@ -779,7 +778,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridI4()
 		{
-			JUDG0JWpTtQ.yjLozWvOWG(false);
+			gridHeader10.yjLozWvOWG(false);
 		}
 
 		private void ResetTaskProgress9()
@@ -823,7 +822,7 @@ namespace CalsaDex.UserControls
 		{
 			// This works like the other decrement: one less than the current count, with no lower
 			// bound applied here.
-			DO7G0OR9D7S.Q1RXTitkQZ(DO7G0OR9D7S.sA7XGV3jxt() - 1);
+			gridHeader11.Q1RXTitkQZ(gridHeader11.sA7XGV3jxt() - 1);
 		}
 
 		private void HideSelfProtectPanel11()
@@ -848,7 +847,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridJ3()
 		{
-			DO7G0OR9D7S.yjLozWvOWG(false);
+			gridHeader11.yjLozWvOWG(false);
 		}
 
 		private void ResetTaskProgress11()

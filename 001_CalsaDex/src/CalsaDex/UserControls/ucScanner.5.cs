@@ -14,26 +14,26 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				if (this.R0tG0DKjQIK.InvokeRequired)
+				if (this.dataGridView8.InvokeRequired)
 				{
 					// Re-enters this method on the grid's UI thread. Invoke blocks the caller
 					// until the setup has finished there.
-					this.R0tG0DKjQIK.Invoke(new MethodInvoker(this.InitOperaGridColumns));
+					this.dataGridView8.Invoke(new MethodInvoker(this.InitOperaGridColumns));
 				}
 				else
 				{
-					if (this.P7dG0CAGZkX == null)
+					if (this.gridHeader13 == null)
 					{
 						// The shared header cell is created once and reused on every call. The
 						// identity check below relies on it being the same instance.
-						this.P7dG0CAGZkX = new hN68QnorjdpIK73RBlp();
-						this.P7dG0CAGZkX.yjLozWvOWG(false);
+						this.gridHeader13 = new hN68QnorjdpIK73RBlp();
+						this.gridHeader13.yjLozWvOWG(false);
 					}
 					bool flag = false;
 					// The header cell object marks the grid as already set up, so a second call
 					// skips the column inserts and only reapplies widths, sort mode and language
 					// sizing.
-					if (this.R0tG0DKjQIK.ColumnCount > 0 && this.R0tG0DKjQIK.Columns[0].HeaderCell == this.P7dG0CAGZkX)
+					if (this.dataGridView8.ColumnCount > 0 && this.dataGridView8.Columns[0].HeaderCell == this.gridHeader13)
 					{
 						flag = true;
 					}
@@ -42,62 +42,62 @@ namespace CalsaDex.UserControls
 						// Columns go in at fixed indexes 0 to 9 ahead of any existing columns.
 						// Later code addresses them by these indexes, so the insert order must not
 						// change.
-						this.R0tG0DKjQIK.Columns.Insert(0, new DataGridViewCheckBoxColumn());
-						this.R0tG0DKjQIK.Columns[0].HeaderCell = this.P7dG0CAGZkX;
-						this.R0tG0DKjQIK.Columns[0].Width = 25;
-						this.R0tG0DKjQIK.Columns[0].Resizable = DataGridViewTriState.False;
-						this.R0tG0DKjQIK.Columns.Insert(1, new DataGridViewTextBoxColumn());
-						this.R0tG0DKjQIK.Columns[1].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-714187461 ^ -714450889));
-						this.R0tG0DKjQIK.Columns[1].DefaultCellStyle.NullValue = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312635005);
-						this.R0tG0DKjQIK.Columns[1].Width = 40;
-						this.R0tG0DKjQIK.Columns.Insert(2, new DataGridViewTextBoxColumn());
-						this.R0tG0DKjQIK.Columns[2].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060557560);
-						this.R0tG0DKjQIK.Columns[2].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604817308));
-						this.R0tG0DKjQIK.Columns[2].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314837054);
-						this.R0tG0DKjQIK.Columns[2].Visible = true;
-						this.R0tG0DKjQIK.Columns[2].Width = 100;
-						this.R0tG0DKjQIK.Columns.Insert(3, new DataGridViewTextBoxColumn());
-						this.R0tG0DKjQIK.Columns[3].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119740354);
-						this.R0tG0DKjQIK.Columns[3].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291499941));
-						this.R0tG0DKjQIK.Columns[3].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1422025254);
-						this.R0tG0DKjQIK.Columns[3].Visible = false;
-						this.R0tG0DKjQIK.Columns[3].Width = 100;
-						this.R0tG0DKjQIK.Columns.Insert(4, new DataGridViewTextBoxColumn());
-						this.R0tG0DKjQIK.Columns[4].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(210146271 + -1038393200) ^ -827985433);
-						this.R0tG0DKjQIK.Columns[4].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1590123362));
-						this.R0tG0DKjQIK.Columns[4].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579291484);
-						this.R0tG0DKjQIK.Columns.Insert(5, new DataGridViewTextBoxColumn());
-						this.R0tG0DKjQIK.Columns[5].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1986875927 ^ -1986615247);
-						this.R0tG0DKjQIK.Columns[5].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 489142553));
-						this.R0tG0DKjQIK.Columns[5].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977959518);
-						this.R0tG0DKjQIK.Columns.Insert(6, new DataGridViewTextBoxColumn());
-						this.R0tG0DKjQIK.Columns[6].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971186478);
-						this.R0tG0DKjQIK.Columns[6].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265761015));
-						this.R0tG0DKjQIK.Columns[6].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786482627);
-						this.R0tG0DKjQIK.Columns[6].Visible = false;
-						this.R0tG0DKjQIK.Columns.Insert(7, new DataGridViewTextBoxColumn());
-						this.R0tG0DKjQIK.Columns[7].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128645428);
-						this.R0tG0DKjQIK.Columns[7].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75861565));
-						this.R0tG0DKjQIK.Columns[7].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915128806);
-						this.R0tG0DKjQIK.Columns[7].Visible = false;
-						this.R0tG0DKjQIK.Columns.Insert(8, new DataGridViewTextBoxColumn());
-						this.R0tG0DKjQIK.Columns[8].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917898638));
-						this.R0tG0DKjQIK.Columns[8].Width = 80;
-						this.R0tG0DKjQIK.Columns[8].Resizable = DataGridViewTriState.False;
-						this.R0tG0DKjQIK.Columns.Insert(9, new DataGridViewTextBoxColumn());
-						this.R0tG0DKjQIK.Columns[9].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-220746479 ^ -220727735);
-						this.R0tG0DKjQIK.Columns[9].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964328775);
-						this.R0tG0DKjQIK.Columns[9].Visible = false;
+						this.dataGridView8.Columns.Insert(0, new DataGridViewCheckBoxColumn());
+						this.dataGridView8.Columns[0].HeaderCell = this.gridHeader13;
+						this.dataGridView8.Columns[0].Width = 25;
+						this.dataGridView8.Columns[0].Resizable = DataGridViewTriState.False;
+						this.dataGridView8.Columns.Insert(1, new DataGridViewTextBoxColumn());
+						this.dataGridView8.Columns[1].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-714187461 ^ -714450889));
+						this.dataGridView8.Columns[1].DefaultCellStyle.NullValue = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312635005);
+						this.dataGridView8.Columns[1].Width = 40;
+						this.dataGridView8.Columns.Insert(2, new DataGridViewTextBoxColumn());
+						this.dataGridView8.Columns[2].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060557560);
+						this.dataGridView8.Columns[2].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1604555944 ^ -1604817308));
+						this.dataGridView8.Columns[2].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314837054);
+						this.dataGridView8.Columns[2].Visible = true;
+						this.dataGridView8.Columns[2].Width = 100;
+						this.dataGridView8.Columns.Insert(3, new DataGridViewTextBoxColumn());
+						this.dataGridView8.Columns[3].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119740354);
+						this.dataGridView8.Columns[3].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291499941));
+						this.dataGridView8.Columns[3].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1422025254);
+						this.dataGridView8.Columns[3].Visible = false;
+						this.dataGridView8.Columns[3].Width = 100;
+						this.dataGridView8.Columns.Insert(4, new DataGridViewTextBoxColumn());
+						this.dataGridView8.Columns[4].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(210146271 + -1038393200) ^ -827985433);
+						this.dataGridView8.Columns[4].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1590123362));
+						this.dataGridView8.Columns[4].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579291484);
+						this.dataGridView8.Columns.Insert(5, new DataGridViewTextBoxColumn());
+						this.dataGridView8.Columns[5].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1986875927 ^ -1986615247);
+						this.dataGridView8.Columns[5].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 489142553));
+						this.dataGridView8.Columns[5].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977959518);
+						this.dataGridView8.Columns.Insert(6, new DataGridViewTextBoxColumn());
+						this.dataGridView8.Columns[6].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1971186478);
+						this.dataGridView8.Columns[6].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265761015));
+						this.dataGridView8.Columns[6].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1248857304 ^ 537532375 ^ 1786482627);
+						this.dataGridView8.Columns[6].Visible = false;
+						this.dataGridView8.Columns.Insert(7, new DataGridViewTextBoxColumn());
+						this.dataGridView8.Columns[7].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128645428);
+						this.dataGridView8.Columns[7].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75861565));
+						this.dataGridView8.Columns[7].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915128806);
+						this.dataGridView8.Columns[7].Visible = false;
+						this.dataGridView8.Columns.Insert(8, new DataGridViewTextBoxColumn());
+						this.dataGridView8.Columns[8].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917898638));
+						this.dataGridView8.Columns[8].Width = 80;
+						this.dataGridView8.Columns[8].Resizable = DataGridViewTriState.False;
+						this.dataGridView8.Columns.Insert(9, new DataGridViewTextBoxColumn());
+						this.dataGridView8.Columns[9].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-220746479 ^ -220727735);
+						this.dataGridView8.Columns[9].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964328775);
+						this.dataGridView8.Columns[9].Visible = false;
 					}
 					// Runs on every call, not only after the inserts. It assumes indexes 2 to 5
 					// exist whenever the grid has any column.
-					if (this.R0tG0DKjQIK.Columns.Count > 0)
+					if (this.dataGridView8.Columns.Count > 0)
 					{
-						this.R0tG0DKjQIK.Columns[5].Width = 175;
-						this.R0tG0DKjQIK.Columns[4].Width = 160;
-						this.R0tG0DKjQIK.Columns[2].Width = (this.R0tG0DKjQIK.Columns[3].Width = 147);
+						this.dataGridView8.Columns[5].Width = 175;
+						this.dataGridView8.Columns[4].Width = 160;
+						this.dataGridView8.Columns[2].Width = (this.dataGridView8.Columns[3].Width = 147);
 					}
-					foreach (object obj in this.R0tG0DKjQIK.Columns)
+					foreach (object obj in this.dataGridView8.Columns)
 					{
 						((DataGridViewColumn)obj).SortMode = DataGridViewColumnSortMode.NotSortable;
 					}
@@ -108,10 +108,10 @@ namespace CalsaDex.UserControls
 						string text = lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
 						if (text != rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1660295928 << 5 ^ -1589868508))
 						{
-							this.R0tG0DKjQIK.Columns[5].Width = 180;
-							this.R0tG0DKjQIK.Columns[2].Width = (this.R0tG0DKjQIK.Columns[3].Width = 190);
-							this.R0tG0DKjQIK.Columns[4].Width = 250;
-							this.R0tG0DKjQIK.ScrollBars = ScrollBars.Both;
+							this.dataGridView8.Columns[5].Width = 180;
+							this.dataGridView8.Columns[2].Width = (this.dataGridView8.Columns[3].Width = 190);
+							this.dataGridView8.Columns[4].Width = 250;
+							this.dataGridView8.ScrollBars = ScrollBars.Both;
 						}
 					}
 				}
@@ -120,7 +120,7 @@ namespace CalsaDex.UserControls
 			{
 				// Failures during setup are logged with only the message. The grid may be left
 				// partly configured.
-				this.A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24421093), ex.Message);
+				this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24421093), ex.Message);
 			}
 		}
 
@@ -128,28 +128,28 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				this.CjWGMAV0TVg = new Nx18suGj3iAv8FmyGwIw();
+				this.m_Opera = new Nx18suGj3iAv8FmyGwIw();
 				// Handlers are attached before Scan, so progress and results arriving during the
 				// scan reach this control.
-				this.CjWGMAV0TVg.xtqGz07jq3U(new Nx18suGj3iAv8FmyGwIw.htTwuPGzN3kwSW6phCgM(this.OnOperaScanProgress));
-				this.CjWGMAV0TVg.fGPGzaQLjKp(new Nx18suGj3iAv8FmyGwIw.WrZvIDGzIGwtGjrsVCTn(this.OnOperaOtherResultAdded));
-				this.CjWGMAV0TVg.t6tGznd7ByU(new Nx18suGj3iAv8FmyGwIw.Vcu1tBGzl9sQU9CQiScu(this.OnOperaResultAdded));
-				this.CjWGMAV0TVg.What2Search = cGlobal.oWhat2Search;
+				this.m_Opera.xtqGz07jq3U(new Nx18suGj3iAv8FmyGwIw.htTwuPGzN3kwSW6phCgM(this.OnOperaScanProgress));
+				this.m_Opera.fGPGzaQLjKp(new Nx18suGj3iAv8FmyGwIw.WrZvIDGzIGwtGjrsVCTn(this.OnOperaOtherResultAdded));
+				this.m_Opera.t6tGznd7ByU(new Nx18suGj3iAv8FmyGwIw.Vcu1tBGzl9sQU9CQiScu(this.OnOperaResultAdded));
+				this.m_Opera.What2Search = cGlobal.oWhat2Search;
 				// Runs the scan only when the flag is off, Opera or Everything is selected, and
 				// the scanner's own check passes. Dispose runs in every one of these cases.
-				if (!this.XxKGMB1FoSd && (cGlobal.oWhat2Search.ScanOptions.Opera || cGlobal.oWhat2Search.ScanOptions.Everything) && this.CjWGMAV0TVg.csXGzoQVwPj())
+				if (!this.m_StopScan && (cGlobal.oWhat2Search.ScanOptions.Opera || cGlobal.oWhat2Search.ScanOptions.Everything) && this.m_Opera.csXGzoQVwPj())
 				{
-					this.CjWGMAV0TVg.Scan();
+					this.m_Opera.Scan();
 				}
-				this.CjWGMAV0TVg.Dispose();
-				this.CjWGMAV0TVg = null;
+				this.m_Opera.Dispose();
+				this.m_Opera = null;
 				// Lets queued UI messages, including results marshalled by Invoke, be processed
 				// before returning.
 				Application.DoEvents();
 			}
 			catch (Exception ex)
 			{
-				this.A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223973144), ex.Message);
+				this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223973144), ex.Message);
 			}
 		}
 
@@ -171,19 +171,19 @@ namespace CalsaDex.UserControls
 			{
 				try
 				{
-					if (this.dDVGhmSOYyE.SelectedIndex != 6)
+					if (this.tabResults.SelectedIndex != 6)
 					{
-						this.dDVGhmSOYyE.SelectedIndex = 6;
+						this.tabResults.SelectedIndex = 6;
 					}
 					// The cast requires the grid to be bound to a DataTable. A null or other
 					// source throws, and the outer catch logs it. The values must match that
 					// table's column order.
-					DataTable dataTable = (DataTable)this.R0tG0DKjQIK.DataSource;
+					DataTable dataTable = (DataTable)this.dataGridView8.DataSource;
 					dataTable.Rows.Add(values);
 					// The heading shows the row count of the other grid plus count.
-					this.btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976919400)), this.pDcG0VIijA9.RowCount + count);
-					this.Ow1G0Fu3waH.Text = string.Format(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1957035344)), this.R0tG0DKjQIK.RowCount);
-					this.tW3GcKxE9yP(count);
+					this.btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976919400)), this.dataGridView7.RowCount + count);
+					this.resultTabButton2.Text = string.Format(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1658193960 << 2 ^ 1957035344)), this.dataGridView8.RowCount);
+					this.ItemFoundProgressSub(count);
 					try
 					{
 						// The heading is formatted text, so parsing it as a number can fail. The
@@ -191,7 +191,7 @@ namespace CalsaDex.UserControls
 						// Only a value of exactly 1 triggers the call.
 						if (Convert.ToInt32(this.btnOperaResult.SubHeading) == 1)
 						{
-							this.aLnGcPNPy2h(this.TYtG0ujY25s, false);
+							this.ShowHideImage(this.TYtG0ujY25s, false);
 						}
 					}
 					catch
@@ -200,7 +200,7 @@ namespace CalsaDex.UserControls
 				}
 				catch (Exception ex)
 				{
-					this.A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2103357713), ex.Message);
+					this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103097069 ^ 2103357713), ex.Message);
 				}
 			}
 		}
@@ -221,11 +221,11 @@ namespace CalsaDex.UserControls
 			{
 				try
 				{
-					if (this.dDVGhmSOYyE.SelectedIndex != 6)
+					if (this.tabResults.SelectedIndex != 6)
 					{
-						this.dDVGhmSOYyE.SelectedIndex = 6;
+						this.tabResults.SelectedIndex = 6;
 					}
-					DataTable dataTable = (DataTable)this.pDcG0VIijA9.DataSource;
+					DataTable dataTable = (DataTable)this.dataGridView7.DataSource;
 					// Unlike the handler above, an unbound grid is tolerated here. The row is
 					// skipped but the counters still update.
 					if (dataTable != null)
@@ -234,13 +234,13 @@ namespace CalsaDex.UserControls
 					}
 					// Here the heading shows count alone, not added to a row count.
 					this.btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1253318777 ^ -1253442005)), count);
-					this.PJGG05PQlV8.Text = string.Format(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616309635)), this.sYVGh1YX5k0.RowCount);
-					this.tW3GcKxE9yP(count);
+					this.resultTabButton4.Text = string.Format(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616309635)), this.dataGridView9.RowCount);
+					this.ItemFoundProgressSub(count);
 					try
 					{
 						if (Convert.ToInt32(this.btnOperaResult.SubHeading) == 1)
 						{
-							this.aLnGcPNPy2h(this.TYtG0ujY25s, false);
+							this.ShowHideImage(this.TYtG0ujY25s, false);
 						}
 					}
 					catch
@@ -249,7 +249,7 @@ namespace CalsaDex.UserControls
 				}
 				catch (Exception ex)
 				{
-					this.A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416828922), ex.Message);
+					this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416828922), ex.Message);
 				}
 			}
 		}
@@ -258,17 +258,17 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				this.x2xGMadYLkr.SetControlPropertyValue(this.bBjG0ZbxPKy, rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957385769), string.Empty);
+				this.utility.SetControlPropertyValue(this.lblCurrentFile, rp2ypFTnXnVci03d146l.i1RTn12l1QK(957350187 ^ 957385769), string.Empty);
 				// Both values are cast to int, so any fractional part is dropped.
-				this.x2xGMadYLkr.SetControlPropertyValue(this.XVsG0p0etm9, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017613274), (int)progress.MaxLimit);
-				this.x2xGMadYLkr.SetControlPropertyValue(this.XVsG0p0etm9, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616454505), (int)progress.Progress);
+				this.utility.SetControlPropertyValue(this.pbScanProgress, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017613274), (int)progress.MaxLimit);
+				this.utility.SetControlPropertyValue(this.pbScanProgress, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616454505), (int)progress.Progress);
 				// Pumps messages so the progress display repaints while the scan holds this
 				// thread.
 				Application.DoEvents();
 			}
 			catch (Exception ex)
 			{
-				this.A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710603959), ex.Message);
+				this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710603959), ex.Message);
 			}
 		}
 	}

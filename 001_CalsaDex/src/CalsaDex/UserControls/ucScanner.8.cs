@@ -20,19 +20,19 @@ namespace CalsaDex.UserControls
 				// The status text is only refreshed on every 108th progress event, so a fast scan
 				// does not redraw the label for every item. The counter is shared with the Outlook
 				// progress handler, so both scans move the same cadence forward.
-				if((ksAGMePS1kI % 108) == 0) x2xGMadYLkr.SetControlPropertyValue(bBjG0ZbxPKy, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052000161), e.CustomStatus);
+				if((ksAGMePS1kI % 108) == 0) utility.SetControlPropertyValue(lblCurrentFile, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052000161), e.CustomStatus);
 				// The maximum is set before the value on purpose. A ProgressBar throws if Value is
 				// set outside Minimum..Maximum, so reversing these two lines can fail once
 				// progress passes the old maximum. Any such exception is logged and the rest of
 				// the update is skipped.
-				x2xGMadYLkr.SetControlPropertyValue(XVsG0p0etm9, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637013059), (int)e.MaxLimit);
-				x2xGMadYLkr.SetControlPropertyValue(XVsG0p0etm9, rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417104290), (int)e.Progress);
+				utility.SetControlPropertyValue(pbScanProgress, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1637274717 ^ 1637013059), (int)e.MaxLimit);
+				utility.SetControlPropertyValue(pbScanProgress, rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417104290), (int)e.Progress);
 				// DoEvents lets the form repaint and handle input while the scan raises events on
 				// this thread.
 				Application.DoEvents();
 			} catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -985890774), ex.Message);
+				logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -985890774), ex.Message);
 			}
 		}
 		
@@ -47,24 +47,24 @@ namespace CalsaDex.UserControls
 				{
 					// This brings the registry results tab, index 5, to the front as soon as
 					// something is found. The index must match the tab order in the designer.
-					if( this.dDVGhmSOYyE.SelectedIndex != 5) { this.dDVGhmSOYyE.SelectedIndex = 5; }
+					if( this.tabResults.SelectedIndex != 5) { this.tabResults.SelectedIndex = 5; }
 
-					DataTable lsRegBind = (DataTable) KfSGhFrAGE0.DataSource;
+					DataTable lsRegBind = (DataTable) dataGridView6.DataSource;
 					// When no table is bound, the row is dropped, but the counts and subheading
 					// are still updated.
 					if( lsRegBind != null) { lsRegBind.Rows.Add(row); }
 
 					this.btnRegistryResult.SubHeading = string.Format(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1421543285 ^ 1421420249)), count);
-					tW3GcKxE9yP(count);
+					ItemFoundProgressSub(count);
 
 					// This only succeeds when the formatted subheading is a plain number.
 					// Otherwise Convert throws and the empty catch ignores it. The image is
 					// changed only when that number is exactly 1, so it happens once, on the first
 					// hit.
-					try { if( Convert.ToInt32(btnRegistryResult.SubHeading) == 1) { aLnGcPNPy2h(LJ8GhfLRYIA, false); } } catch { }
+					try { if( Convert.ToInt32(btnRegistryResult.SubHeading) == 1) { ShowHideImage(LJ8GhfLRYIA, false); } } catch { }
 				} catch (Exception ex)
 				{
-					A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223970666), ex.Message);
+					logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223970666), ex.Message);
 				}
 			}
 		}
@@ -77,9 +77,9 @@ namespace CalsaDex.UserControls
 			{
 				// Column setup touches the grid, so calls from other threads are re-sent to the
 				// grid's thread.
-				if(this.RjPGhap8KUE.InvokeRequired) 
+				if(this.dataGridView4.InvokeRequired) 
 				{
-					this.RjPGhap8KUE.Invoke(new MethodInvoker(SetupOutlookGridColumns));
+					this.dataGridView4.Invoke(new MethodInvoker(SetupOutlookGridColumns));
 				}
 				else 
 				{                    
@@ -87,18 +87,18 @@ namespace CalsaDex.UserControls
 
 					// The header cell is created once and reused. The identity check below depends
 					// on this same instance.
-					if(SOwG0IcAkcq == null)
+					if(gridHeader5 == null)
 					{
-						SOwG0IcAkcq = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-						SOwG0IcAkcq.yjLozWvOWG(false);
+						gridHeader5 = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
+						gridHeader5.yjLozWvOWG(false);
 					}
 
-					if(this.RjPGhap8KUE.ColumnCount > 0) 
+					if(this.dataGridView4.ColumnCount > 0) 
 					{
 						// The existing first column counts as the checkbox column only if it holds
 						// this exact header cell instance. Repeat calls therefore add no duplicate
 						// columns.
-						if( RjPGhap8KUE.Columns[0].HeaderCell == SOwG0IcAkcq) 
+						if( dataGridView4.Columns[0].HeaderCell == gridHeader5) 
 						{
 							checkBoxColumnExists = true;
 						}
@@ -108,60 +108,60 @@ namespace CalsaDex.UserControls
 					{
 						// Columns are inserted at fixed positions 0 to 17. The visibility code
 						// below, and any code reading cells by index, relies on these positions.
-						this.RjPGhap8KUE.Columns.Insert(0, new DataGridViewCheckBoxColumn ());
-						this.RjPGhap8KUE.Columns[0].HeaderCell = SOwG0IcAkcq;
-						this.RjPGhap8KUE.Columns[0].Width = 25;
-						this.RjPGhap8KUE.Columns[0].Resizable = DataGridViewTriState.False;
+						this.dataGridView4.Columns.Insert(0, new DataGridViewCheckBoxColumn ());
+						this.dataGridView4.Columns[0].HeaderCell = gridHeader5;
+						this.dataGridView4.Columns[0].Width = 25;
+						this.dataGridView4.Columns[0].Resizable = DataGridViewTriState.False;
 					
-						this.RjPGhap8KUE.Columns.Insert(1, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[1].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 522085081);
-						this.RjPGhap8KUE.Columns[1].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540196736));
-						this.RjPGhap8KUE.Columns[1].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813923103);
-						this.RjPGhap8KUE.Columns[1].Width = 40;
+						this.dataGridView4.Columns.Insert(1, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[1].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 522085081);
+						this.dataGridView4.Columns[1].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540196736));
+						this.dataGridView4.Columns[1].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813923103);
+						this.dataGridView4.Columns[1].Width = 40;
 					
-						this.RjPGhap8KUE.Columns.Insert(2, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[2].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90170639);
-						this.RjPGhap8KUE.Columns[2].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860521452));
-						this.RjPGhap8KUE.Columns[2].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964328723);
-						this.RjPGhap8KUE.Columns[2].Visible = true;
+						this.dataGridView4.Columns.Insert(2, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[2].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90170639);
+						this.dataGridView4.Columns[2].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(451935042 - -1982775110) ^ -1860521452));
+						this.dataGridView4.Columns[2].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1964317727 ^ 1964328723);
+						this.dataGridView4.Columns[2].Visible = true;
 						
-						this.RjPGhap8KUE.Columns.Insert(3, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[3].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314835190);
-						this.RjPGhap8KUE.Columns[3].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575295191));
-						this.RjPGhap8KUE.Columns[3].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625864485);
-						this.RjPGhap8KUE.Columns[3].Visible = false;
+						this.dataGridView4.Columns.Insert(3, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[3].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1314820536 ^ -1314835190);
+						this.dataGridView4.Columns[3].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575295191));
+						this.dataGridView4.Columns[3].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625864485);
+						this.dataGridView4.Columns[3].Visible = false;
 						
-						this.RjPGhap8KUE.Columns.Insert(4, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[4].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1734095560 ^ -1734090112);
-						this.RjPGhap8KUE.Columns[4].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813649153));
-						this.RjPGhap8KUE.Columns[4].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276221716);
+						this.dataGridView4.Columns.Insert(4, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[4].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1734095560 ^ -1734090112);
+						this.dataGridView4.Columns[4].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813649153));
+						this.dataGridView4.Columns[4].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276221716);
 					
-						this.RjPGhap8KUE.Columns.Insert(5, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[5].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223688544);
-						this.RjPGhap8KUE.Columns[5].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1434762828 ^ -1434771286));
-						this.RjPGhap8KUE.Columns[5].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521620266);
+						this.dataGridView4.Columns.Insert(5, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[5].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223688544);
+						this.dataGridView4.Columns[5].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1434762828 ^ -1434771286));
+						this.dataGridView4.Columns[5].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521620266);
 					
-						this.RjPGhap8KUE.Columns.Insert(6, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[6].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1986875927 ^ -1986846229);
-						this.RjPGhap8KUE.Columns[6].HeaderText = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977965820);
-						this.RjPGhap8KUE.Columns[6].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129370360);
+						this.dataGridView4.Columns.Insert(6, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[6].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1986875927 ^ -1986846229);
+						this.dataGridView4.Columns[6].HeaderText = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977965820);
+						this.dataGridView4.Columns[6].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129370360);
 					
-						this.RjPGhap8KUE.Columns.Insert(7, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[7].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986132798);
-						this.RjPGhap8KUE.Columns[7].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163926538));
-						this.RjPGhap8KUE.Columns[7].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1421543285 ^ 1421564097);
+						this.dataGridView4.Columns.Insert(7, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[7].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986132798);
+						this.dataGridView4.Columns[7].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163926538));
+						this.dataGridView4.Columns[7].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1421543285 ^ 1421564097);
 					
-						this.RjPGhap8KUE.Columns.Insert(8, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[8].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575047135);
-						this.RjPGhap8KUE.Columns[8].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(717686496 ^ -978654582 ^ -278033274));
-						this.RjPGhap8KUE.Columns[8].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672571076);
+						this.dataGridView4.Columns.Insert(8, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[8].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575047135);
+						this.dataGridView4.Columns[8].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(717686496 ^ -978654582 ^ -278033274));
+						this.dataGridView4.Columns[8].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672571076);
 					
-						this.RjPGhap8KUE.Columns.Insert(9, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[9].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897706837);
-						this.RjPGhap8KUE.Columns[9].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24167639));
-						this.RjPGhap8KUE.Columns[9].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166770784);
+						this.dataGridView4.Columns.Insert(9, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[9].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897706837);
+						this.dataGridView4.Columns[9].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24167639));
+						this.dataGridView4.Columns[9].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166770784);
 					
-						this.RjPGhap8KUE.Columns.Insert(10, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns.Insert(10, new DataGridViewTextBoxColumn());
 						// Column 10 has no Name or DataPropertyName. Only its header text is
 						// chosen, based on the current language abbreviation, with a separate
 						// resource used when no language settings exist.
@@ -170,84 +170,84 @@ namespace CalsaDex.UserControls
 							string lsLang = cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
 							if(lsLang == rp2ypFTnXnVci03d146l.i1RTn12l1QK(1277891020 ^ 1277901032))
 							{
-								this.RjPGhap8KUE.Columns[10].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2051771547));
+								this.dataGridView4.Columns[10].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2051771547));
 							}
 							else
 							{
-								this.RjPGhap8KUE.Columns[10].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129531754));
+								this.dataGridView4.Columns[10].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129531754));
 							}
 						}
 						else
 						{
-							this.RjPGhap8KUE.Columns[10].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129533122));
+							this.dataGridView4.Columns[10].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(2129268986 ^ 2129533122));
 						}
 							
-						this.RjPGhap8KUE.Columns[10].Width = 80;
-						this.RjPGhap8KUE.Columns[10].Resizable = DataGridViewTriState.False;
+						this.dataGridView4.Columns[10].Width = 80;
+						this.dataGridView4.Columns[10].Resizable = DataGridViewTriState.False;
 					
-						this.RjPGhap8KUE.Columns.Insert(11, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[11].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118877652);
-						this.RjPGhap8KUE.Columns[11].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1204842984 ^ -1204818272));
-						this.RjPGhap8KUE.Columns[11].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121752866);
+						this.dataGridView4.Columns.Insert(11, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[11].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118877652);
+						this.dataGridView4.Columns[11].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1204842984 ^ -1204818272));
+						this.dataGridView4.Columns[11].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(2121744118 ^ 2121752866);
 					
-						this.RjPGhap8KUE.Columns.Insert(12, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[12].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119786702);
-						this.RjPGhap8KUE.Columns[12].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579255318));
-						this.RjPGhap8KUE.Columns[12].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103376630 ^ 2103354636);
+						this.dataGridView4.Columns.Insert(12, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[12].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119786702);
+						this.dataGridView4.Columns[12].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579255318));
+						this.dataGridView4.Columns[12].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103376630 ^ 2103354636);
 					
-						this.RjPGhap8KUE.Columns.Insert(13, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[13].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1516982424 ^ 505195726 ^ -1148689488);
-						this.RjPGhap8KUE.Columns[13].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394756774));
-						this.RjPGhap8KUE.Columns[13].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223704300);
+						this.dataGridView4.Columns.Insert(13, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[13].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1516982424 ^ 505195726 ^ -1148689488);
+						this.dataGridView4.Columns[13].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-697374464 << 1 ^ -1394756774));
+						this.dataGridView4.Columns[13].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1223712506 ^ 1223704300);
 					
-						this.RjPGhap8KUE.Columns.Insert(14, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[14].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75622591);
-						this.RjPGhap8KUE.Columns[14].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126830125));
-						this.RjPGhap8KUE.Columns[14].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1156925416);
+						this.dataGridView4.Columns.Insert(14, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[14].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75622591);
+						this.dataGridView4.Columns[14].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126830125));
+						this.dataGridView4.Columns[14].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1156925416);
 					
-						this.RjPGhap8KUE.Columns.Insert(15, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[15].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(405668878 ^ 405693488);
-						this.RjPGhap8KUE.Columns[15].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1734095560 ^ -1733835008));
-						this.RjPGhap8KUE.Columns[15].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827294334);
+						this.dataGridView4.Columns.Insert(15, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[15].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(405668878 ^ 405693488);
+						this.dataGridView4.Columns[15].HeaderText = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1734095560 ^ -1733835008));
+						this.dataGridView4.Columns[15].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827294334);
 					
-						this.RjPGhap8KUE.Columns.Insert(16, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[16].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772663446);
-						this.RjPGhap8KUE.Columns[16].HeaderText = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1253318777 ^ -1253061047);
-						this.RjPGhap8KUE.Columns[16].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925774355);
+						this.dataGridView4.Columns.Insert(16, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[16].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772663446);
+						this.dataGridView4.Columns[16].HeaderText = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1253318777 ^ -1253061047);
+						this.dataGridView4.Columns[16].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925774355);
 					
-						this.RjPGhap8KUE.Columns.Insert(17, new DataGridViewTextBoxColumn());
-						this.RjPGhap8KUE.Columns[17].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(853225846 ^ 853483654);
-						this.RjPGhap8KUE.Columns[17].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103376630 ^ 2103353774);
-						this.RjPGhap8KUE.Columns[17].Visible = false;
+						this.dataGridView4.Columns.Insert(17, new DataGridViewTextBoxColumn());
+						this.dataGridView4.Columns[17].Name = rp2ypFTnXnVci03d146l.i1RTn12l1QK(853225846 ^ 853483654);
+						this.dataGridView4.Columns[17].DataPropertyName = rp2ypFTnXnVci03d146l.i1RTn12l1QK(2103376630 ^ 2103353774);
+						this.dataGridView4.Columns[17].Visible = false;
 					}
 					
 					// This guard only checks that the grid has some columns. The lines below
 					// assume at least 17 exist, which holds once the block above has run.
-					if(RjPGhap8KUE.Columns.Count > 0) 
+					if(dataGridView4.Columns.Count > 0) 
 					{
 						// Columns 6, 7, 14 and 16 stay bound to data but are hidden from the user.
-						this.RjPGhap8KUE.Columns[6].Visible = false;
-						this.RjPGhap8KUE.Columns[7].Visible = false;
-						this.RjPGhap8KUE.Columns[14].Visible = false;
-						this.RjPGhap8KUE.Columns[16].Visible = false;
+						this.dataGridView4.Columns[6].Visible = false;
+						this.dataGridView4.Columns[7].Visible = false;
+						this.dataGridView4.Columns[14].Visible = false;
+						this.dataGridView4.Columns[16].Visible = false;
 						
-						this.RjPGhap8KUE.Columns[4].Visible = false;
+						this.dataGridView4.Columns[4].Visible = false;
 						// Columns 5 and 13 are hidden only when this flag is set. Otherwise they
 						// keep their default visibility.
 						if (cGlobal.kQDGQwiaZQO)
 						{
-							this.RjPGhap8KUE.Columns[5].Visible = false;
-							this.RjPGhap8KUE.Columns[13].Visible = false;
+							this.dataGridView4.Columns[5].Visible = false;
+							this.dataGridView4.Columns[13].Visible = false;
 						}
 					}
 
 					// Sorting is switched off for every column, including any added by data
 					// binding, so rows keep the order they were found in.
-					foreach (DataGridViewColumn itm in this.RjPGhap8KUE.Columns) { itm.SortMode = DataGridViewColumnSortMode.NotSortable; }
+					foreach (DataGridViewColumn itm in this.dataGridView4.Columns) { itm.SortMode = DataGridViewColumnSortMode.NotSortable; }
 				}
 			} catch (Exception ex) 
 			{
-				A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916285512), ex.Message); 
+				logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916285512), ex.Message); 
 			}	
 		}
 		
@@ -255,32 +255,32 @@ namespace CalsaDex.UserControls
 		{
 			try	
 			{
-				KRiG0qgxg2E = new cOutlook();
-				KRiG0qgxg2E.What2Search = cGlobal.oWhat2Search;
-				KRiG0qgxg2E.ScanProgress += new cOutlook.delScanProgress(OnOutlookScanProgress);
-				KRiG0qgxg2E.ItemFoundProgress += new cOutlook.delItemFoundProgress(OnOutlookItemFound);
+				outlook = new cOutlook();
+				outlook.What2Search = cGlobal.oWhat2Search;
+				outlook.ScanProgress += new cOutlook.delScanProgress(OnOutlookScanProgress);
+				outlook.ItemFoundProgress += new cOutlook.delItemFoundProgress(OnOutlookItemFound);
 				
 				// The scanner object is always created and then logged off and disposed. The scan
 				// itself only runs when forced by the flag, or when Outlook or Everything is
 				// selected, and Outlook is installed.
-				if((XxKGMB1FoSd == true) || (cGlobal.oWhat2Search.ScanOptions.Outlook == true) || (cGlobal.oWhat2Search.ScanOptions.Everything == true))
+				if((IsAllFroceScan == true) || (cGlobal.oWhat2Search.ScanOptions.Outlook == true) || (cGlobal.oWhat2Search.ScanOptions.Everything == true))
  				{
  					if(cOutlook.IsOutlookInstalled()) {
  						// The exclusion list from the most recent scan setup is passed on
  						// unchanged.
  						string exceptionList = ucHome.ExclusionListInRecentScan;
- 						KRiG0qgxg2E.Scan(exceptionList);	
+ 						outlook.Scan(exceptionList);	
  					}
 				}
-				KRiG0qgxg2E.Logoff();
-				KRiG0qgxg2E.Dispose();
-				KRiG0qgxg2E = null;
+				outlook.Logoff();
+				outlook.Dispose();
+				outlook = null;
 				// This forces a collection right after the scanner reference is cleared.
 				GC.Collect();
 				Application.DoEvents();
 			} catch (Exception ex) 
 			{
-				A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561502071), ex.Message); 
+				logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561502071), ex.Message); 
 			}	
 		}
 		
@@ -298,9 +298,9 @@ namespace CalsaDex.UserControls
 				{
 					// This brings the e-mail results tab, index 3, to the front for each found
 					// item.
-					if( this.dDVGhmSOYyE.SelectedIndex != 3) { this.dDVGhmSOYyE.SelectedIndex = 3; }
+					if( this.tabResults.SelectedIndex != 3) { this.tabResults.SelectedIndex = 3; }
 
-					DataTable lsOutlookBind = (DataTable) RjPGhap8KUE.DataSource;
+					DataTable lsOutlookBind = (DataTable) dataGridView4.DataSource;
 					// No null check is done here. If the grid has no DataTable bound, the
 					// exception is logged and the row is lost.
 					lsOutlookBind.Rows.Add(row);
@@ -310,12 +310,12 @@ namespace CalsaDex.UserControls
 					// This runs the same first-hit check as the registry handler: only a
 					// subheading that parses to exactly 1 changes the image, and parse failures
 					// are ignored.
-					try { if( Convert.ToInt32(btnMSOutlookResult.SubHeading) == 1) { aLnGcPNPy2h(wtoGhjts5nk, false); } } catch { }
+					try { if( Convert.ToInt32(btnMSOutlookResult.SubHeading) == 1) { ShowHideImage(wtoGhjts5nk, false); } } catch { }
 					
-					tW3GcKxE9yP(count);
+					ItemFoundProgressSub(count);
 				} catch (Exception ex)
 				{
-					A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12225437), ex.Message);
+					logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12225437), ex.Message);
 				}
 			}
 		}
@@ -330,20 +330,20 @@ namespace CalsaDex.UserControls
 				// The refresh interval comes from a field. A value of 0 throws a
 				// DivideByZeroException, which is caught and logged, so no progress is shown for
 				// that event.
-				if((ksAGMePS1kI % VBoGMdOwrvY) == 0) x2xGMadYLkr.SetControlPropertyValue(bBjG0ZbxPKy, rp2ypFTnXnVci03d146l.i1RTn12l1QK(53108543 ^ 53137981), e.Path);
+				if((ksAGMePS1kI % VBoGMdOwrvY) == 0) utility.SetControlPropertyValue(lblCurrentFile, rp2ypFTnXnVci03d146l.i1RTn12l1QK(53108543 ^ 53137981), e.Path);
 				// A maximum of 0 is replaced with 1, so the bar keeps a non-empty range, for
 				// example while the total is still unknown.
 				if( e.MaxLimit == 0)
-				{ x2xGMadYLkr.SetControlPropertyValue(XVsG0p0etm9, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1626136697), 1); }  
+				{ utility.SetControlPropertyValue(pbScanProgress, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1626136697), 1); }  
 				else
-				{	x2xGMadYLkr.SetControlPropertyValue(XVsG0p0etm9, rp2ypFTnXnVci03d146l.i1RTn12l1QK(853225846 ^ 853488488), (int)e.MaxLimit);			}
+				{	utility.SetControlPropertyValue(pbScanProgress, rp2ypFTnXnVci03d146l.i1RTn12l1QK(853225846 ^ 853488488), (int)e.MaxLimit);			}
 				// The value is set after the maximum for the same range reason as in the custom
 				// scan handler.
-				x2xGMadYLkr.SetControlPropertyValue(XVsG0p0etm9, rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75617173), (int)e.Progress);
+				utility.SetControlPropertyValue(pbScanProgress, rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75617173), (int)e.Progress);
 				Application.DoEvents();
 			} catch (Exception ex)
 			{
-				A0KGMw837gq.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942296665), ex.Message);
+				logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1942031073 ^ -1942296665), ex.Message);
 			}
 		}
 		#endregion

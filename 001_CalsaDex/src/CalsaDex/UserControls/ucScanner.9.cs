@@ -4,10 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ElreTia;
-using CalsaDex.ExecOptions;
 using CalsaDex.lang;
 using u9ZJQ2oQTfAA1eAo9w6;
-using OperaSupport;
 
 
 
@@ -25,28 +23,28 @@ namespace CalsaDex.UserControls
                 // Grid columns may only be changed on the thread that owns the control. A call
                 // from a worker thread is sent back through Invoke and runs this same method again
                 // on the UI thread.
-                if (this.datagrdviewItemFound.InvokeRequired)
+                if (this.dataGridView5.InvokeRequired)
                 {
-                    this.datagrdviewItemFound.Invoke(new MethodInvoker(AddTableHeaderCheckBox));
+                    this.dataGridView5.Invoke(new MethodInvoker(AddTableHeaderCheckBox));
                 }
                 else
                 {
                     // The header check box is created once and then reused. Its initial state is
                     // set to unchecked before it is attached to the first column.
-                    if ((m_headerCheckBox == null))
+                    if ((gridHeader6 == null))
                     {
-                        m_headerCheckBox = new hN68QnorjdpIK73RBlp();
-                        m_headerCheckBox.yjLozWvOWG(false);
+                        gridHeader6 = new hN68QnorjdpIK73RBlp();
+                        gridHeader6.yjLozWvOWG(false);
                     }
 
                     bool foundHdrChecBox = false;
                     //Find out whether header check box is already present on datagrid or not
-                    if (this.datagrdviewItemFound.ColumnCount > 0)
+                    if (this.dataGridView5.ColumnCount > 0)
                     {
                         // The header cell is compared by reference, so a repeat call finds the
                         // same instance created above and skips rebuilding the columns. This keeps
                         // the method safe to call more than once on the same grid.
-                        if (this.datagrdviewItemFound.Columns[0].HeaderCell == m_headerCheckBox)
+                        if (this.dataGridView5.Columns[0].HeaderCell == gridHeader6)
                         {
                             foundHdrChecBox = true;
                         }
@@ -59,81 +57,81 @@ namespace CalsaDex.UserControls
                     // object arrays that bind by position and name.
                     if (!foundHdrChecBox)
                     {
-                        datagrdviewItemFound.Columns.Insert(0, new DataGridViewCheckBoxColumn());
-                        datagrdviewItemFound.Columns[0].HeaderCell = m_headerCheckBox;
-                        datagrdviewItemFound.Columns[0].Width = 25;
-                        datagrdviewItemFound.Columns[0].Resizable = DataGridViewTriState.False;
+                        dataGridView5.Columns.Insert(0, new DataGridViewCheckBoxColumn());
+                        dataGridView5.Columns[0].HeaderCell = gridHeader6;
+                        dataGridView5.Columns[0].Width = 25;
+                        dataGridView5.Columns[0].Resizable = DataGridViewTriState.False;
 
-                        datagrdviewItemFound.Columns.Insert(1, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[1].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916566366);
-                        datagrdviewItemFound.Columns[1].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213386109));
-                        datagrdviewItemFound.Columns[1].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(735545536)) ^ -735564736);
+                        dataGridView5.Columns.Insert(1, new DataGridViewTextBoxColumn());
+                        dataGridView5.Columns[1].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916566366);
+                        dataGridView5.Columns[1].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213386109));
+                        dataGridView5.Columns[1].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(735545536)) ^ -735564736);
 
-                        datagrdviewItemFound.Columns.Insert(2, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[2].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575045911);
-                        datagrdviewItemFound.Columns[2].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827689538));
-                        datagrdviewItemFound.Columns[2].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521619388);
-                        datagrdviewItemFound.Columns[2].Visible = true;
+                        dataGridView5.Columns.Insert(2, new DataGridViewTextBoxColumn());
+                        dataGridView5.Columns[2].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575045911);
+                        dataGridView5.Columns[2].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-827431190 ^ -827689538));
+                        dataGridView5.Columns[2].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1521619388);
+                        dataGridView5.Columns[2].Visible = true;
 
-                        datagrdviewItemFound.Columns.Insert(3, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[3].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(210146271 + -1038393200) ^ -828264659);
-                        datagrdviewItemFound.Columns[3].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017616974));
-                        datagrdviewItemFound.Columns[3].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236466323);
-                        datagrdviewItemFound.Columns[3].Visible = false;
+                        dataGridView5.Columns.Insert(3, new DataGridViewTextBoxColumn());
+                        dataGridView5.Columns[3].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(210146271 + -1038393200) ^ -828264659);
+                        dataGridView5.Columns[3].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017616974));
+                        dataGridView5.Columns[3].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236466323);
+                        dataGridView5.Columns[3].Visible = false;
 
-                        datagrdviewItemFound.Columns.Insert(4, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[4].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 522065505);
-                        datagrdviewItemFound.Columns[4].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-977836672 + 456431644) ^ -521146796));
-                        datagrdviewItemFound.Columns[4].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163673342);
+                        dataGridView5.Columns.Insert(4, new DataGridViewTextBoxColumn());
+                        dataGridView5.Columns[4].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(522074585 ^ 522065505);
+                        dataGridView5.Columns[4].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-977836672 + 456431644) ^ -521146796));
+                        dataGridView5.Columns[4].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163673342);
 
-                        datagrdviewItemFound.Columns.Insert(5, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[5].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413496203);
-                        datagrdviewItemFound.Columns[5].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495170521));
-                        datagrdviewItemFound.Columns[5].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24182337);
+                        dataGridView5.Columns.Insert(5, new DataGridViewTextBoxColumn());
+                        dataGridView5.Columns[5].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413496203);
+                        dataGridView5.Columns[5].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495170521));
+                        dataGridView5.Columns[5].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24182337);
 
-                        datagrdviewItemFound.Columns.Insert(6, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[6].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1149967472);
-                        datagrdviewItemFound.Columns[6].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1167051138));
-                        datagrdviewItemFound.Columns[6].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434772838);
+                        dataGridView5.Columns.Insert(6, new DataGridViewTextBoxColumn());
+                        dataGridView5.Columns[6].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1149978462 ^ 1149967472);
+                        dataGridView5.Columns[6].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1167051138));
+                        dataGridView5.Columns[6].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434772838);
                         // Only one of columns 5 and 6 is shown at a time. Column 5 appears when
                         // the registration is active and not expired; otherwise column 6 appears
                         // in its place.
                         if ((ElreTia.cGlobal.cRegDetails.IsRegistered & !ElreTia.cGlobal.cRegDetails.IsExpired))
                         {
-                            datagrdviewItemFound.Columns[6].Visible = false;
-                            datagrdviewItemFound.Columns[5].Visible = true;
+                            dataGridView5.Columns[6].Visible = false;
+                            dataGridView5.Columns[5].Visible = true;
                         }
                         else
                         {
-                            datagrdviewItemFound.Columns[6].Visible = true;
-                            datagrdviewItemFound.Columns[5].Visible = false;
+                            dataGridView5.Columns[6].Visible = true;
+                            dataGridView5.Columns[5].Visible = false;
                         }
 
                         // Column 7 has no DataPropertyName, so it is not filled from the bound
                         // table. Its width is fixed at 80 and it cannot be resized.
-                        datagrdviewItemFound.Columns.Insert(7, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[7].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291775051));
-                        datagrdviewItemFound.Columns[7].Width = 80;
-                        datagrdviewItemFound.Columns[7].Resizable = DataGridViewTriState.False;
+                        dataGridView5.Columns.Insert(7, new DataGridViewTextBoxColumn());
+                        dataGridView5.Columns[7].HeaderText = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291775051));
+                        dataGridView5.Columns[7].Width = 80;
+                        dataGridView5.Columns[7].Resizable = DataGridViewTriState.False;
 
-                        datagrdviewItemFound.Columns.Insert(8, new DataGridViewTextBoxColumn());
-                        datagrdviewItemFound.Columns[8].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-2119952576 - 1272256115) ^ 902781845);
-                        datagrdviewItemFound.Columns[8].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549022854);
-                        datagrdviewItemFound.Columns[8].Visible = false;
+                        dataGridView5.Columns.Insert(8, new DataGridViewTextBoxColumn());
+                        dataGridView5.Columns[8].Name = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-2119952576 - 1272256115) ^ 902781845);
+                        dataGridView5.Columns[8].DataPropertyName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549022854);
+                        dataGridView5.Columns[8].Visible = false;
                     }
                     // This block runs on every call, not only the first. Widths and the hidden
                     // column 4 are applied again even when the columns already existed. It assumes
                     // at least 7 columns are present once any column exists.
-                    if (datagrdviewItemFound.Columns.Count > 0)
+                    if (dataGridView5.Columns.Count > 0)
                     {
-                        datagrdviewItemFound.Columns[1].Width = 40;
-                        datagrdviewItemFound.Columns[5].Width = 372;
-                        datagrdviewItemFound.Columns[4].Visible = false;
-                        datagrdviewItemFound.Columns[6].Width = 372;
+                        dataGridView5.Columns[1].Width = 40;
+                        dataGridView5.Columns[5].Width = 372;
+                        dataGridView5.Columns[4].Visible = false;
+                        dataGridView5.Columns[6].Width = 372;
                     }
 
                     //Set Sort Mode To Not Sortable
-                    foreach (DataGridViewColumn column in datagrdviewItemFound.Columns)
+                    foreach (DataGridViewColumn column in dataGridView5.Columns)
                         column.SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
 
@@ -144,7 +142,7 @@ namespace CalsaDex.UserControls
             {
                 // Any failure while building the grid is logged and not passed on. The grid can
                 // then be left with only some of its columns.
-                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187612510), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187612510), ex.Message);
             }
         }
 
@@ -161,32 +159,32 @@ namespace CalsaDex.UserControls
                 // A new scanner is created for each scan. It is disposed and cleared below, so
                 // InitializeResultHandlers later sees a null scanner and creates a fresh one for
                 // the cleaner.
-                m_FileSystem = new cFileSystem();
-                m_FileSystem.What2Search = cGlobal.oWhat2Search;
+                fileSystem = new cFileSystem();
+                fileSystem.What2Search = cGlobal.oWhat2Search;
 
 
                 //'Attached all Event with filesystem object
 
-                m_FileSystem.ScanProgress += OnFileSystemScanProgress;
+                fileSystem.ScanProgress += OnFileSystemScanProgress;
                 // Both handlers are attached before Scan starts, so progress and found items are
                 // reported while the scan is still running.
-                m_FileSystem.ItemFoundProgress += OnFileSystemItemFound;
+                fileSystem.ItemFoundProgress += OnFileSystemItemFound;
 
-                if (m_StopScan || cGlobal.oWhat2Search.ScanOptions.FileSystem || cGlobal.oWhat2Search.ScanOptions.Everything)
-                    m_FileSystem.Scan(ucHome.ExclusionListInRecentScan);
+                if (IsAllFroceScan || cGlobal.oWhat2Search.ScanOptions.FileSystem || cGlobal.oWhat2Search.ScanOptions.Everything)
+                    fileSystem.Scan(ucHome.ExclusionListInRecentScan);
 
 
                 // Dispose runs only when Scan returns normally. If an exception is thrown, the
                 // catch below leaves m_FileSystem set and not disposed.
-                m_FileSystem.Dispose();
-                m_FileSystem = null;
+                fileSystem.Dispose();
+                fileSystem = null;
                 // Lets the form handle pending paint and input messages once the scan has
                 // finished.
                 Application.DoEvents();
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751992523), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751992523), ex.Message);
             }
         }
 
@@ -196,24 +194,24 @@ namespace CalsaDex.UserControls
             {
                 // Found items may be reported from a worker thread. The call is marshalled to the
                 // UI thread with the same count and row data.
-                this.Invoke(new ItemFoundProgressHandler(OnFileSystemItemFound), icnt, data);
+                this.Invoke(new ItemsFoundCallback(OnFileSystemItemFound), icnt, data);
             }
             else
             {
                 try
                 {
                     //'fill the tables
-                    if (tcScanResults.SelectedIndex != 4)
-                       tcScanResults.SelectedIndex = 4;
+                    if (tabResults.SelectedIndex != 4)
+                       tabResults.SelectedIndex = 4;
                     // If no table is bound yet, the row is dropped, but the summary and counters
                     // below are still updated.
-                    DataTable table = (DataTable)datagrdviewItemFound.DataSource;
+                    DataTable table = (DataTable)dataGridView5.DataSource;
                     if ((table != null))
                         table.Rows.Add(data);
                     UpdateScanSummary();
                     // The subheading shows the running hit count in the localized format.
                     btnFileSystemResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(188250615 + -337073321) ^ -148699934)), icnt);
-                    UpdateFileSystemHitCount(icnt);
+                    ItemFoundProgressSub(icnt);
 
                     try
                     {
@@ -221,7 +219,7 @@ namespace CalsaDex.UserControls
                         // not a plain number leaves the indicator unchanged.
                         if (Convert.ToInt32(btnFileSystemResult.SubHeading) == 1)
                         {
-                            SetResultIndicator(fileSystemResultIndicator, false);
+                            ShowHideImage(fileSystemResultIndicator, false);
                         }
                     }
                     catch
@@ -230,7 +228,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception ex)
                 {
-                    appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751992523), ex.Message);
+                    logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1751992523), ex.Message);
                 }
             }
         }
@@ -260,13 +258,13 @@ namespace CalsaDex.UserControls
                 {
                     // SetControlPropertyValue sets the label by property name, so it can be called
                     // from the scanner's thread.
-                    controlHelper.SetControlPropertyValue(lblCurrentFile, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118856450), Path.Combine(e.Path, Convert.ToString(e.FileName)));
+                    utility.SetControlPropertyValue(lblCurrentFile, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118856450), Path.Combine(e.Path, Convert.ToString(e.FileName)));
                 }
 
                 // The maximum is set before the value on every event, so the value is never
                 // applied against an older, smaller maximum. Both are cast to int.
-                controlHelper.SetControlPropertyValue(pbScanProgress, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910253943), (int)e.MaxLimit);
-                controlHelper.SetControlPropertyValue(pbScanProgress, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 40922834), (int)e.Progress);
+                utility.SetControlPropertyValue(pbScanProgress, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1909992297 ^ -1910253943), (int)e.MaxLimit);
+                utility.SetControlPropertyValue(pbScanProgress, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(654532069 >> 4 ^ 40922834), (int)e.Progress);
 
                 // A stop request is passed to the scanner that raised the event by setting its
                 // Stop flag. The scan ends on its own side and is not aborted from here.
@@ -279,7 +277,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1191046042), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1191046042), ex.Message);
             }
         }
 
@@ -327,69 +325,69 @@ namespace CalsaDex.UserControls
 
 
                 //IE
-                controlHelper.SetControlPropertyValue(dgvIE, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1422385984), oIETable);
-                btnIEResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312774747)), dgvIE.RowCount);
-                m_TotalItemCount += dgvIE.RowCount;
+                utility.SetControlPropertyValue(dataGridView1, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1422385984), oIETable);
+                btnIEResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312774747)), dataGridView1.RowCount);
+                m_TotalItemCount += dataGridView1.RowCount;
 
                 //Firefox
-                controlHelper.SetControlPropertyValue(dgvFirefox, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838395492), oFFTable);
-                btnFirefoxResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897843487)), dgvFirefox.RowCount);
-                m_TotalItemCount += dgvFirefox.RowCount;
+                utility.SetControlPropertyValue(dataGridView2, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1838654964 ^ 1838395492), oFFTable);
+                btnFirefoxResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897843487)), dataGridView2.RowCount);
+                m_TotalItemCount += dataGridView2.RowCount;
 
                 //Chrome
-                controlHelper.SetControlPropertyValue(dgvChrome, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 954949329), oChromeTable);
+                utility.SetControlPropertyValue(dataGridView9, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 954949329), oChromeTable);
                 // This subheading is written again after the saved-card grid loads, showing the
                 // two Chrome counts added together.
-                btnChromeResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495288713)), dgvChrome.RowCount);
-                lblChromeCount.Text = string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312386655), dgvChrome.RowCount);
-                m_TotalItemCount += dgvChrome.RowCount;
+                btnChromeResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495288713)), dataGridView9.RowCount);
+                lblChromeCount.Text = string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1312652279 ^ 1312386655), dataGridView9.RowCount);
+                m_TotalItemCount += dataGridView9.RowCount;
 
-                controlHelper.SetControlPropertyValue(dgvChromeCC, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546678566), oChromeCCTable);
+                utility.SetControlPropertyValue(dataGridView10, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546678566), oChromeCCTable);
                 // The Chrome subheading shows history rows plus saved-card rows. For example, 4
                 // rows in dgvChrome and 2 in dgvChromeCC give 6.
-                btnChromeResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813790643)), dgvChrome.RowCount + dgvChromeCC.RowCount);
-                lblChromeCCCount.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163805558)), dgvChromeCC.RowCount);
-                m_TotalItemCount += dgvChromeCC.RowCount;
+                btnChromeResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813790643)), dataGridView9.RowCount + dataGridView10.RowCount);
+                lblChromeCCCount.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163805558)), dataGridView10.RowCount);
+                m_TotalItemCount += dataGridView10.RowCount;
 
 
                 //Opera
-                controlHelper.SetControlPropertyValue(dgvOpera, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291778635), oOperaTable);
-                btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143232978)), dgvOpera.RowCount);
-                lblOperaCount.Text = string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060831446), dgvOpera.RowCount);
+                utility.SetControlPropertyValue(dataGridView7, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1291513819 ^ 1291778635), oOperaTable);
+                btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143232978)), dataGridView7.RowCount);
+                lblOperaCount.Text = string.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~2060574589 ^ -2060831446), dataGridView7.RowCount);
 
-                m_TotalItemCount += dgvOpera.RowCount;
+                m_TotalItemCount += dataGridView7.RowCount;
 
 
                 //OperaCached
 
-                controlHelper.SetControlPropertyValue(dgvOperaCC, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416824126), oOperaCCTable);
+                utility.SetControlPropertyValue(dataGridView8, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1416824126), oOperaCCTable);
                 // The Opera subheading likewise shows both Opera grids added together and replaces
                 // the text set above.
-                btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414138850)), dgvOpera.RowCount + dgvOperaCC.RowCount);
-                lblOperaCCCount.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830114938)), dgvOperaCC.RowCount);
-                m_TotalItemCount += dgvOperaCC.RowCount;
+                btnOperaResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414138850)), dataGridView7.RowCount + dataGridView8.RowCount);
+                lblOperaCCCount.Text = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830114938)), dataGridView8.RowCount);
+                m_TotalItemCount += dataGridView8.RowCount;
 
 
                 //Outlook
-                controlHelper.SetControlPropertyValue(dgvOutlook, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118975485), oMSTable);
-                btnMSOutlookResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546542362)), dgvOutlook.RowCount);
-                m_TotalItemCount += dgvOutlook.RowCount;
+                utility.SetControlPropertyValue(dataGridView4, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-757797282 + 639079221) ^ -118975485), oMSTable);
+                btnMSOutlookResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546542362)), dataGridView4.RowCount);
+                m_TotalItemCount += dataGridView4.RowCount;
 
 
                 //FileSystem
-                controlHelper.SetControlPropertyValue(datagrdviewItemFound, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -864755), oFSTable);
-                btnFileSystemResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75737397)), datagrdviewItemFound.RowCount);
-                m_TotalItemCount += datagrdviewItemFound.RowCount;
+                utility.SetControlPropertyValue(dataGridView5, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344860 >> 6 ^ -864755), oFSTable);
+                btnFileSystemResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75737397)), dataGridView5.RowCount);
+                m_TotalItemCount += dataGridView5.RowCount;
 
 
                 //Registry
-                controlHelper.SetControlPropertyValue(dgvRegistry, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236748353), oRGTable);
-                btnRegistryResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1987015611)), dgvRegistry.RowCount);
+                utility.SetControlPropertyValue(dataGridView6, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236748353), oRGTable);
+                btnRegistryResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1987015611)), dataGridView6.RowCount);
 
 
                 // Outlook Express and Windows Mail rows are not part of this total, even though
                 // InitializeResultHandlers checks that grid.
-                m_TotalItemCount += dgvRegistry.RowCount;
+                m_TotalItemCount += dataGridView6.RowCount;
 
 
                 // Cleaners are created only after every grid is bound, because the choice depends
@@ -404,7 +402,7 @@ namespace CalsaDex.UserControls
                 pnlScanResult.Visible = true;
 
                 //This variable is used to see whether process is running or not
-                m_IsScanRunning = false;
+                YrEGMpYhS8j = false;
                 // The scan-running flag is cleared both here and on the shared session, so other
                 // screens see that the scan has ended.
                 MainUI.ScanSession.IsScanRunning = false;
@@ -424,7 +422,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616175533), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616175533), ex.Message);
             }
         }
 
@@ -437,38 +435,38 @@ namespace CalsaDex.UserControls
             try
             {
                 //'IE
-                if ((m_InternetExplorer == null) && dgvIE.RowCount > 0)
+                if ((internetExplorer == null) && dataGridView1.RowCount > 0)
                 {
-                    m_InternetExplorer = new cInternetExplorer();
-                    m_InternetExplorer.What2Search = cGlobal.oWhat2Search;
+                    internetExplorer = new cInternetExplorer();
+                    internetExplorer.What2Search = cGlobal.oWhat2Search;
                 }
 
                 //'Firefox
-                if ((m_FireFox == null) && dgvFirefox.RowCount > 0)
+                if ((fireFox == null) && dataGridView2.RowCount > 0)
                 {
-                    m_FireFox = new cFireFox();
+                    fireFox = new cFireFox();
 
                     // Firefox gets the lower-case language code only when a language is set.
                     // Otherwise its default is kept.
                     if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null)
                     {
                         String LangCode = lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
-                        m_FireFox.strLanguageCode = LangCode;
+                        fireFox.strLanguageCode = LangCode;
                     }
 
-                    m_FireFox.What2Search = cGlobal.oWhat2Search;
+                    fireFox.What2Search = cGlobal.oWhat2Search;
                 }
 
                 //'Chrome
-                if ((m_GoogleChrome == null) && (dgvChrome.RowCount > 0 | dgvChromeCC.RowCount > 0))
+                if ((googleChrome == null) && (dataGridView9.RowCount > 0 | dataGridView10.RowCount > 0))
                 {
-                    m_GoogleChrome = new cGoogleChrome();
+                    googleChrome = new cGoogleChrome();
 
-                    m_GoogleChrome.What2Search = cGlobal.oWhat2Search;
+                    googleChrome.What2Search = cGlobal.oWhat2Search;
                 }
 
                 //'Opera
-                if ((m_Opera == null) && (dgvOpera.RowCount > 0 | dgvOperaCC.RowCount > 0))
+                if ((m_Opera == null) && (dataGridView7.RowCount > 0 | dataGridView8.RowCount > 0))
                 {
                     m_Opera = new cOpera();
                     m_Opera.What2Search = cGlobal.oWhat2Search;
@@ -479,47 +477,47 @@ namespace CalsaDex.UserControls
                 if (Environment.OSVersion.Version.Major < 6)
                 {
                     //For XP SP3
-                    if ((m_OutlookExpress == null) && dgvOutlookExpress.RowCount > 0)
+                    if ((outlookExpress == null) && dataGridView3.RowCount > 0)
                     {
-                        m_OutlookExpress = new cOutlookExpress();
-                        m_OutlookExpress.What2Search = cGlobal.oWhat2Search;
+                        outlookExpress = new cOutlookExpress();
+                        outlookExpress.What2Search = cGlobal.oWhat2Search;
                     }
                 }
                 else
                 {
                     //windows mail
-                    if ((m_WindowsMail == null) && dgvOutlookExpress.RowCount > 0)
+                    if ((windowsMail == null) && dataGridView3.RowCount > 0)
                     {
-                        m_WindowsMail = new cWindowsMail();
-                        m_WindowsMail.What2Search = cGlobal.oWhat2Search;
+                        windowsMail = new cWindowsMail();
+                        windowsMail.What2Search = cGlobal.oWhat2Search;
                     }
                 }
 
                 //'outlook 
-                if ((m_Outlook == null) && dgvOutlook.RowCount > 0)
+                if ((outlook == null) && dataGridView4.RowCount > 0)
                 {
-                    m_Outlook = new cOutlook();
-                    m_Outlook.What2Search = cGlobal.oWhat2Search;
+                    outlook = new cOutlook();
+                    outlook.What2Search = cGlobal.oWhat2Search;
                 }
 
                 //'file system
-                if ((m_FileSystem == null) && datagrdviewItemFound.RowCount > 0)
+                if ((fileSystem == null) && dataGridView5.RowCount > 0)
                 {
-                    m_FileSystem = new cFileSystem();
-                    m_FileSystem.What2Search = cGlobal.oWhat2Search;
+                    fileSystem = new cFileSystem();
+                    fileSystem.What2Search = cGlobal.oWhat2Search;
                 }
 
                 //'registry
-                if ((m_Registry == null) && dgvRegistry.RowCount > 0)
+                if ((registry == null) && dataGridView6.RowCount > 0)
                 {
-                    m_Registry = new cRegistry();
-                    m_Registry.What2Search = cGlobal.oWhat2Search;
+                    registry = new cRegistry();
+                    registry.What2Search = cGlobal.oWhat2Search;
                 }
 
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1119157728), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1119157728), ex.Message);
             }
         }
 
@@ -529,7 +527,7 @@ namespace CalsaDex.UserControls
             {
                 // A grid with 10 rows or fewer is treated as having no items to show. Only 11 or
                 // more rows switch the view to the results panel.
-                if (dgvIE.Rows.Count <= 10)
+                if (dataGridView1.Rows.Count <= 10)
                 {
                     // The view change runs through UIThread, so this method can be called from any
                     // thread.
@@ -548,7 +546,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712553000), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1712810542 ^ -1712553000), ex.Message);
             }
         }
 
@@ -556,7 +554,7 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (dgvFirefox.Rows.Count <= 10)
+                if (dataGridView2.Rows.Count <= 10)
                 {
                     this.UIThread(delegate
                     {
@@ -573,7 +571,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276485784), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1509369002 << 1 ^ 1276485784), ex.Message);
             }
         }
 
@@ -581,7 +579,7 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (dgvChrome.Rows.Count <= 10)
+                if (dataGridView9.Rows.Count <= 10)
                 {
                     this.UIThread(delegate
                     {
@@ -598,7 +596,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                appDiagnostics.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1986610249), ex.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1986610249), ex.Message);
             }
         }
 

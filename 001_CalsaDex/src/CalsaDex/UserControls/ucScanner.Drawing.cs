@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using ElreTia;
 using CalsaDex.lang;
-using CalsaDex.ScanService;
 using Microsoft.VisualBasic.Devices;
 
 
@@ -41,132 +40,132 @@ namespace CalsaDex.UserControls
                 {
                     ControlExtensions.UIThread(this, new Action(() =>
                     {
-                        ReSetRepairStateInGridOnArchivedFile(Gr5GhhhvULQ);
+                        ReSetRepairStateInGridOnArchivedFile(dataGridView1);
                     }));
-                    if (Gr5GhhhvULQ.RowCount == 0)
+                    if (dataGridView1.RowCount == 0)
                     {
                         // The placeholder is only shown when its target exists. A section with no
                         // target is just refreshed through DisplayAction.
-                        if (tihG0R55uNs != null)
+                        if (gridHeader1 != null)
                         {
                             ControlExtensions.UIThread(this, new Action(() =>
-                            ShowSectionResForFile(tihG0R55uNs, "SA (0)")));
+                            ShowSectionResForFile(gridHeader1, "SA (0)")));
                         }
                     }
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(Gr5GhhhvULQ)));
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView1)));
                 }
                 if (ChkItemClickIndex == 1 || ChkItemClickIndex == m_ShowTotalResultPic)
                 {
                     ControlExtensions.UIThread(this, new Action(() =>
                     {
-                        ReSetRepairStateInGridOnArchivedFile(W8ZGhsWwYbs);
+                        ReSetRepairStateInGridOnArchivedFile(dataGridView2);
                     }));
-                    if (W8ZGhsWwYbs.RowCount == 0 && EwLG0SDHIcN != null)
+                    if (dataGridView2.RowCount == 0 && gridHeader2 != null)
                     {
                         ControlExtensions.UIThread(this, new Action(() =>
-                            ShowSectionResForFile(EwLG0SDHIcN, "PE (0)")));
+                            ShowSectionResForFile(gridHeader2, "PE (0)")));
                     }
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(W8ZGhsWwYbs)));
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView2)));
                 }
                 if (ChkItemClickIndex == 3 || ChkItemClickIndex == m_ShowTotalResultPic)
                 {
                     ControlExtensions.UIThread(this, new Action(() =>
                     {
-                        ReSetRepairStateInGridOnArchivedFile(RjPGhap8KUE);
+                        ReSetRepairStateInGridOnArchivedFile(dataGridView4);
                     }));
-                    if (RjPGhap8KUE.RowCount == 0)
+                    if (dataGridView4.RowCount == 0)
                     {
-                        if (SOwG0IcAkcq != null)
+                        if (gridHeader5 != null)
                         {
                             ControlExtensions.UIThread(this, new Action(() =>
-                            ShowSectionResForFile(SOwG0IcAkcq, "REG (0)")));
+                            ShowSectionResForFile(gridHeader5, "REG (0)")));
                         }
                     }
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(RjPGhap8KUE)));
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView4)));
                 }
                 if (ChkItemClickIndex == 4 || ChkItemClickIndex == m_ShowTotalResultPic)
                 {
                     ControlExtensions.UIThread(this, new Action(() =>
                     {
-                        ReSetRepairStateInGridOnArchivedFile(ymnGhdO1DBL);
+                        ReSetRepairStateInGridOnArchivedFile(dataGridView5);
                     }));
-                    if (ymnGhdO1DBL.RowCount == 0)
+                    if (dataGridView5.RowCount == 0)
                     {
-                        if (bPTG0lj6vKb != null)
+                        if (gridHeader6 != null)
                         {
                             ControlExtensions.UIThread(this, new Action(() =>
-                            ShowSectionResForFile(bPTG0lj6vKb, "IFL (0)")));
+                            ShowSectionResForFile(gridHeader6, "IFL (0)")));
                         }
                     }
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(ymnGhdO1DBL)));
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView5)));
                 }
                 if (ChkItemClickIndex == 5 || ChkItemClickIndex == m_ShowTotalResultPic)
                 {
                     ControlExtensions.UIThread(this, new Action(() =>
                     {
-                        ReSetRepairStateInGridOnArchivedFile(KfSGhFrAGE0);
+                        ReSetRepairStateInGridOnArchivedFile(dataGridView6);
                     }));
-                    if (KfSGhFrAGE0.RowCount == 0)
+                    if (dataGridView6.RowCount == 0)
                     {
-                        if (uPHG0Uj5iYR != null)
+                        if (gridHeader7 != null)
                         {
                             ControlExtensions.UIThread(this, new Action(() =>
-                            ShowSectionResForFile(uPHG0Uj5iYR, "DIR (0)")));
+                            ShowSectionResForFile(gridHeader7, "DIR (0)")));
                         }
                     }
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(KfSGhFrAGE0)));
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView6)));
                 }
                 // DisplayAction runs on these grids both before and after the placeholders are
                 // set. The later calls act on whatever the placeholder step left behind.
                 if (ChkItemClickIndex == 6 || ChkItemClickIndex == m_ShowTotalResultPic)
                 {
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(pDcG0VIijA9)));
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(R0tG0DKjQIK)));
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(hQ6GhSFjR18)));
-                    if (pDcG0VIijA9.RowCount == 0)
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView7)));
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView8)));
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView10)));
+                    if (dataGridView7.RowCount == 0)
                     {
-                        if (O8HG0xtdShY != null)
+                        if (gridHeader12 != null)
                         {
                             ControlExtensions.UIThread(this, new Action(() =>
-                            ShowSectionResForFile(O8HG0xtdShY, "RDC (0)")));
+                            ShowSectionResForFile(gridHeader12, "RDC (0)")));
                         }
                     }
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(pDcG0VIijA9)));
-                    if (R0tG0DKjQIK.RowCount == 0)
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView7)));
+                    if (dataGridView8.RowCount == 0)
                     {
-                        if (P7dG0CAGZkX != null)
+                        if (gridHeader13 != null)
                         {
                             ControlExtensions.UIThread(this, new Action(() =>
-                            ShowSectionResForFile(P7dG0CAGZkX, "RDB (0)")));
+                            ShowSectionResForFile(gridHeader13, "RDB (0)")));
                         }
                     }
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(R0tG0DKjQIK)));
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView8)));
                 }
                 // This branch refreshes grids that also belong to sections 0, 1, 3 and 6, so a
                 // click on section 7 updates those views as well.
                 if (ChkItemClickIndex == 7 || ChkItemClickIndex == m_ShowTotalResultPic)
                 {
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(Gr5GhhhvULQ)));
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(W8ZGhsWwYbs)));
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(RjPGhap8KUE)));
-                    if (sYVGh1YX5k0.RowCount == 0)
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView1)));
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView2)));
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView4)));
+                    if (dataGridView9.RowCount == 0)
                     {
-                        if (JUDG0JWpTtQ != null)
+                        if (gridHeader10 != null)
                         {
                             ControlExtensions.UIThread(this, new Action(() =>
-                            ShowSectionResForFile(JUDG0JWpTtQ, "ARC (0)")));
+                            ShowSectionResForFile(gridHeader10, "ARC (0)")));
                         }
                     }
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(sYVGh1YX5k0)));
-                    if (hQ6GhSFjR18.RowCount == 0)
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView9)));
+                    if (dataGridView10.RowCount == 0)
                     {
-                        if (DO7G0OR9D7S != null)
+                        if (gridHeader11 != null)
                         {
                             ControlExtensions.UIThread(this, new Action(() =>
-                            ShowSectionResForFile(DO7G0OR9D7S, "RDM (0)")));
+                            ShowSectionResForFile(gridHeader11, "RDM (0)")));
                         }
                     }
-                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(hQ6GhSFjR18)));
+                    ControlExtensions.UIThread(this, new Action(() => DisplayAction(dataGridView10)));
                 }
 
                 // Items the user has already dealt with, summed over four counters. For example, 2
@@ -342,7 +341,7 @@ namespace CalsaDex.UserControls
             {
                 // Errors are logged and not rethrown. Updates already queued to the UI thread
                 // still apply, so a failure can leave some sections refreshed and others not.
-                A0KGMw837gq.WriteLog("SetScanResultBtnPos", ex.Message);
+                logger.WriteLog("SetScanResultBtnPos", ex.Message);
             }
         }
 
@@ -362,7 +361,7 @@ namespace CalsaDex.UserControls
             {
                 // Each handler logs under its own tag, so a logged failure can be traced to the
                 // button that caused it.
-                A0KGMw837gq.WriteLog("KgisclV2ol8", ex.Message);
+                logger.WriteLog("KgisclV2ol8", ex.Message);
             }
         }
 
@@ -375,7 +374,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("DB6sclei21", ex.Message);
+                logger.WriteLog("DB6sclei21", ex.Message);
             }
         }
 
@@ -388,7 +387,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("wPMsclLBR4", ex.Message);
+                logger.WriteLog("wPMsclLBR4", ex.Message);
             }
         }
 
@@ -401,7 +400,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("FZXsclfHGE", ex.Message);
+                logger.WriteLog("FZXsclfHGE", ex.Message);
             }
         }
 
@@ -414,7 +413,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("fZLsclgs2f", ex.Message);
+                logger.WriteLog("fZLsclgs2f", ex.Message);
             }
         }
 
@@ -427,7 +426,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("mlXsclvMSf", ex.Message);
+                logger.WriteLog("mlXsclvMSf", ex.Message);
             }
         }
 
@@ -440,7 +439,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                A0KGMw837gq.WriteLog("VVBsclhMgo", ex.Message);
+                logger.WriteLog("VVBsclhMgo", ex.Message);
             }
         }
 

@@ -1,11 +1,9 @@
 using System.Diagnostics;
 using System.ServiceModel;
 using CalsaDex.lang;
-using CalsaDex.SvcIdSecure;
 using System.Windows.Forms;
 using ElreTia;
 using System.Xml.Serialization;
-using CalsaDex.UIControl;
 using Microsoft.Win32.TaskScheduler;
 using System.Collections;
 using System;
@@ -25,11 +23,11 @@ namespace CalsaDex.UserControls
         {
             get
             {
-                return totalItemCount;
+                return count3;
             }
             set
             {
-                totalItemCount = value;
+                count3 = value;
             }
         }
 
@@ -39,12 +37,12 @@ namespace CalsaDex.UserControls
 
         public void InitControl()
         {
-            if (mainWindow == null)
+            if (cGlobal.MainForm == null)
             {
                 // Parent must be a frmMains or this cast throws, and it sits outside the try
                 // below. If Parent is still null, mainWindow stays null and the next call tries
                 // again.
-                mainWindow = (frmMains)this.Parent;
+                cGlobal.MainForm = (frmMains)this.Parent;
             }
 
             try
@@ -70,54 +68,53 @@ namespace CalsaDex.UserControls
         public ucScanner()
         {
             activeRowTracker = null;
-            RowTracker1 = null;
-            RowTracker2 = null;
-            RowTracker3 = null;
-            RowTracker4 = null;
-            RowTracker5 = null;
-            RowTracker6 = null;
-            RowTracker7 = null;
-            RowTracker8 = null;
-            RowTracker9 = null;
-            RowTracker10 = null;
-            RowTracker11 = null;
-            RowTracker12 = null;
-            RowTracker13 = null;
-            resultItems = new System.Collections.Hashtable();
+            gridHeader1 = null;
+            gridHeader2 = null;
+            gridHeader3 = null;
+            gridHeader4 = null;
+            gridHeader5 = null;
+            gridHeader6 = null;
+            gridHeader7 = null;
+            gridHeader8 = null;
+            gridHeader9 = null;
+            gridHeader10 = null;
+            gridHeader11 = null;
+            gridHeader12 = null;
+            gridHeader13 = null;
+            hashtable1 = new System.Collections.Hashtable();
             transDialog = new frmShowTransDialog();
-            scanComponent1 = null;
-            scanComponent2 = null;
-            scanComponent3 = null;
-            scanComponent4 = null;
-            scanComponent5 = null;
-            scanComponent6 = null;
-            scanComponent7 = null;
-            scanComponent8 = null;
-            scanComponent9 = null;
-            scanComponent10 = null;
-            scanComponent11 = null;
-            scanComponent12 = null;
-            scanComponent13 = null;
-            scanComponent14 = null;
-            scanComponent15 = null;
-            itemLookup = new System.Collections.Hashtable();
-            stateFlag1 = false;
-            stateFlag2 = false;
-            statusText = String.Empty;
-            stateFlag3 = false;
-            isCountSuspended = false;
-            stateFlag4 = false;
+            internetExplorer = null;
+            outlook = null;
+            thunderbird = null;
+            fireFox = null;
+            outlookExpress = null;
+            windowsMail = null;
+            fileSystem = null;
+            registry = null;
+            googleChrome = null;
+            scanning = null;
+            contentUpdater = null;
+            shredder = null;
+            rar = null;
+            unrar = null;
+            hashtable2 = new System.Collections.Hashtable();
+            flag1 = false;
+            flag2 = false;
+            text1 = String.Empty;
+            flag3 = false;
+            flag4 = false;
+            flag5 = false;
             // -2 is below every index a DataGridView reports, including -1 for header cells, so no
             // real cell can match it before the first one is recorded.
-            lastRowIndex = -2;
-            lastColumnIndex = -2;
-            totalItemCount = 0;
+            count1 = -2;
+            count2 = -2;
+            count3 = 0;
             m_DeletedItemCount = 0;
             m_RedactedItemCount = 0;
             m_EncryptedItemCount = 0;
             m_ExclusionItemCount = 0;
-            stateFlag5 = false;
-            gridContextMenu = new ContextMenu();
+            flag7 = false;
+            contextMenu1 = new ContextMenu();
             m_ScanSilently = false;
             oIETable = null;
             oFFTable = null;
@@ -130,33 +127,33 @@ namespace CalsaDex.UserControls
             oChromeCCTable = null;
             oOperaTable = null;
             oOperaCCTable = null;
-            stateFlag6 = false;
-            stateFlag7 = true;
+            flag8 = false;
+            flag9 = true;
             // Pages are counted from 1.
-            currentPage = 1;
-            toolTip = new ToolTip();
+            count4 = 1;
+            toolTip1 = new ToolTip();
             utility = null;
             // The logger is created before the try so the catch at the end can always write. Its
             // Logging, Area and ClassName are only set by InitializeLogger near the end, so
             // failures before that are logged without them.
             logger = new ElreTia.cLogger();
-            mainWindow = null;
+            cGlobal.MainForm = null;
 
             // 255 is the maximum byte value, so the fade starts fully opaque. It then moves by
             // animationStep (1), with animationLimit set to 10.
-            alphaLevel = byte.MaxValue;
-            stateFlag8 = true;
-            animationStep = 1;
-            animationLimit = 10;
-            scanStopwatch = new Stopwatch();
-            tickCount = 0;
-            stateFlag9 = false;
-            stateFlag10 = false;
-            stateFlag11 = false;
-            stateFlag12 = false;
-            stateFlag13 = false;
-            lastMessage = string.Empty;
-            stateFlag14 = false;
+            count5 = byte.MaxValue;
+            flag10 = true;
+            count6 = 1;
+            count7 = 10;
+            stopwatch = new Stopwatch();
+            count8 = 0;
+            flag11 = false;
+            flag12 = false;
+            flag13 = false;
+            flag14 = false;
+            flag15 = false;
+            text2 = string.Empty;
+            flag16 = false;
 
             // Any exception from here on is logged and swallowed. The control is then still
             // created, but setup stops at the failing step and later steps never run.
@@ -176,25 +173,25 @@ namespace CalsaDex.UserControls
                 btnReScan.Text = CalsaDex.lang.cResourceManager.LoadString("cmdScanAgain");
                 btnReport.Text = CalsaDex.lang.cResourceManager.LoadString("report_cmd");
 
-                SetupResultTabs();
+                SetLanguageText();
 
                 /*
                  * initialize the datagrid views so that auto generate colum settings is removed upon initialization.
                  */
-                ResultsGrid1.AutoGenerateColumns = false;
-                ResultsGrid2.AutoGenerateColumns = false;
-                ResultsGrid9.AutoGenerateColumns = false;
-                ResultsGrid10.AutoGenerateColumns = false;
-                ResultsGrid3.AutoGenerateColumns = false;
-                ResultsGrid4.AutoGenerateColumns = false;
-                ResultsGrid5.AutoGenerateColumns = false;
-                ResultsGrid6.AutoGenerateColumns = false;
-                ResultsGrid7.AutoGenerateColumns = false;
-                ResultsGrid8.AutoGenerateColumns = false;
+                dataGridView1.AutoGenerateColumns = false;
+                dataGridView2.AutoGenerateColumns = false;
+                dataGridView9.AutoGenerateColumns = false;
+                dataGridView10.AutoGenerateColumns = false;
+                dataGridView3.AutoGenerateColumns = false;
+                dataGridView4.AutoGenerateColumns = false;
+                dataGridView5.AutoGenerateColumns = false;
+                dataGridView6.AutoGenerateColumns = false;
+                dataGridView7.AutoGenerateColumns = false;
+                dataGridView8.AutoGenerateColumns = false;
 
                 InitializeScanSettings();
                 InitializeResultViews();
-                InitializeStatusPanel();
+                EnableDoubleBuffering();
 
                 bool result = true;
 
@@ -219,8 +216,8 @@ namespace CalsaDex.UserControls
                     btnIEResult.NormalIcon = btnIEResult.HoverIcon = btnIEResult.DownIcon = CalsaDex.Properties.Resources.ie;
                 }
 
-                InitializeMailOptions();
-                InitializeBrowserOptions();
+                SetupMailResultGrid();
+                UpdateResultTabs();
 
                 // Hidden by default before its options are set up; UpdateResultTabs only changes
                 // Enabled and icons, not Visible.
@@ -228,20 +225,20 @@ namespace CalsaDex.UserControls
                 pnlThunderbirdResult.Visible = false;
                 InitializeThunderbirdOptions();
 
-                InitializeContextMenu();
-                InitializeToolTips();
+                AddContextMenu();
+                hgyGpji9EKj();
                 InitializeTimers();
 
                 // The handler is called directly with a null sender and null args, so it must not
                 // use either one.
-                OnScanOptionsChanged(null, null);
+                OnResultTabChanged(null, null);
 
                 Control co = this;
                 // cUtility is handed this control itself, not the main window.
                 utility = new cUtility(co);
 
                 InitializeLogger();
-                FinishInitialization();
+                CreateDrawingObjects();
             }
             catch (Exception ex)
             {
@@ -258,11 +255,11 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (mainWindow != null)
+                if (cGlobal.MainForm != null)
                 {
-                    if (mainWindow.InvokeRequired)
+                    if (cGlobal.MainForm.InvokeRequired)
                     {
-                        mainWindow.Invoke(new MethodInvoker(UpdateResultTabs));
+                        cGlobal.MainForm.Invoke(new MethodInvoker(UpdateResultTabs));
                         return;
                     }
                 }
@@ -285,9 +282,9 @@ namespace CalsaDex.UserControls
 
                 // Result grids start disabled whatever the scan options are; only the tab buttons
                 // are decided here.
-                this.ResultsGrid1.Enabled = this.ResultsGrid3.Enabled = this.ResultsGrid2.Enabled = this.ResultsGrid5.Enabled = this.ResultsGrid4.Enabled = this.ResultsGrid6.Enabled = this.ResultsGrid9.Enabled = this.ResultsGrid10.Enabled = this.ResultsGrid7.Enabled = this.ResultsGrid8.Enabled = false;
-                this.TabButtonThree.Enabled = this.TabButtonOne.Enabled = true;
-                this.TabButtonFour.Enabled = this.TabButtonTwo.Enabled = true;
+                this.dataGridView1.Enabled = this.dataGridView3.Enabled = this.dataGridView2.Enabled = this.dataGridView5.Enabled = this.dataGridView4.Enabled = this.dataGridView6.Enabled = this.dataGridView9.Enabled = this.dataGridView10.Enabled = this.dataGridView7.Enabled = this.dataGridView8.Enabled = false;
+                this.resultTabButton3.Enabled = this.resultTabButton1.Enabled = true;
+                this.resultTabButton4.Enabled = this.resultTabButton2.Enabled = true;
                 // This tab depends only on the scan option. Unlike the other browsers, no
                 // installed check is made.
                 if (cGlobal.oWhat2Search.ScanOptions.InternetExplorer)

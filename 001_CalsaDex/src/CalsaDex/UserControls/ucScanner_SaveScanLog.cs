@@ -7,7 +7,6 @@ namespace CalsaDex.UserControls
     using System.Data;
     using ElreTia;
     using System.Data.SQLite;
-    using CalsaDex.Business_Logic;
     using Newtonsoft.Json;
     using System.Data.Common;
     using System.Runtime.Serialization.Json;
@@ -26,7 +25,7 @@ namespace CalsaDex.UserControls
 
             // When either create-log flag is off, only the per-grid latest results are written.
             // Neither the history tables nor the summary row are touched.
-            if (RC4GMgTMo6C.m_IsLog_CreateLogChecked == false)
+            if (cGlobal.MainForm.m_IsLog_CreateLogChecked == false)
             {
                 insertNewLogs();
                 return;
@@ -42,16 +41,16 @@ namespace CalsaDex.UserControls
 
             // The first six grids are counted by Rows.Count and the last four by RowCount. The sum
             // decides whether anything is logged at all.
-            nTotalItemCount = this.Gr5GhhhvULQ.Rows.Count +
-                this.W8ZGhsWwYbs.Rows.Count +
-                this.zUXGhgY3fFK.Rows.Count +
-                this.RjPGhap8KUE.Rows.Count +
-                this.ymnGhdO1DBL.Rows.Count +
-                this.KfSGhFrAGE0.Rows.Count +
-                this.sYVGh1YX5k0.RowCount +
-                this.hQ6GhSFjR18.RowCount +
-                this.pDcG0VIijA9.RowCount +
-                this.R0tG0DKjQIK.RowCount;
+            nTotalItemCount = this.dataGridView1.Rows.Count +
+                this.dataGridView2.Rows.Count +
+                this.dataGridView3.Rows.Count +
+                this.dataGridView4.Rows.Count +
+                this.dataGridView5.Rows.Count +
+                this.dataGridView6.Rows.Count +
+                this.dataGridView9.RowCount +
+                this.dataGridView10.RowCount +
+                this.dataGridView7.RowCount +
+                this.dataGridView8.RowCount;
 
             // A scan with no items in any grid stores nothing. The stopwatch is then left running,
             // and the summary and history stay as they were.
@@ -74,8 +73,8 @@ namespace CalsaDex.UserControls
 
             // The stopwatch is stopped here, so the elapsed time covers the scan up to the moment
             // it is saved.
-            this.vVNGMu2TOEn.Stop();
-            TimeSpan ts = vVNGMu2TOEn.Elapsed;
+            this.stopwatch.Stop();
+            TimeSpan ts = stopwatch.Elapsed;
 
             // Format the TimeSpan value.
             String elapsedTime = String.Format(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813644973),
@@ -208,135 +207,135 @@ namespace CalsaDex.UserControls
                     // Each grid is stored only if it has a DataSource. The cast assumes that
                     // source is a DataTable; any other type throws and is caught below, which
                     // skips the remaining grids.
-                    if (Gr5GhhhvULQ != null)
+                    if (dataGridView1 != null)
                     {
-                        if (this.Gr5GhhhvULQ.DataSource != null)
+                        if (this.dataGridView1.DataSource != null)
                         {
                             ElreTia.cGlobal.StoreLog(sLastLOCAL_PERSONAL_INFORMATION, nSummary_insertID, 
-                                (System.Data.DataTable)Gr5GhhhvULQ.DataSource);
+                                (System.Data.DataTable)dataGridView1.DataSource);
 
                             // Only grids 0, 1, 7 and 9 also get a clean-log entry. Their numeric
                             // type must match the index given to StoreScanResultTable.
-                            StoreScanCleanLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056435099), 0, (System.Data.DataTable)Gr5GhhhvULQ.DataSource);
+                            StoreScanCleanLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1056174645 ^ -1056435099), 0, (System.Data.DataTable)dataGridView1.DataSource);
                             // The grid index is the key of the latest-result row.
                             // LoadScanResultTable must be called with the same number to read this
                             // grid back.
-                            StoreScanResultTable(0, (System.Data.DataTable)Gr5GhhhvULQ.DataSource);
+                            StoreScanResultTable(0, (System.Data.DataTable)dataGridView1.DataSource);
                         }
                     }//INFORMATION
 
-                    if (W8ZGhsWwYbs != null)
+                    if (dataGridView2 != null)
                     {
-                        if (this.W8ZGhsWwYbs.DataSource != null)
+                        if (this.dataGridView2.DataSource != null)
                         {
                             ElreTia.cGlobal.StoreLog(sLastLOCAL_PERSONAL_EMAIL, nSummary_insertID, 
-                                (System.Data.DataTable)W8ZGhsWwYbs.DataSource);
+                                (System.Data.DataTable)dataGridView2.DataSource);
 
-                            StoreScanCleanLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126826109), 1, (System.Data.DataTable)W8ZGhsWwYbs.DataSource);
-                            StoreScanResultTable(1, (System.Data.DataTable)W8ZGhsWwYbs.DataSource);
+                            StoreScanCleanLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-2126566356 ^ 2126826109), 1, (System.Data.DataTable)dataGridView2.DataSource);
+                            StoreScanResultTable(1, (System.Data.DataTable)dataGridView2.DataSource);
                         }
                     }//EMAIL
 
-                    if (zUXGhgY3fFK != null)
+                    if (dataGridView3 != null)
                     {
-                        if (this.zUXGhgY3fFK.DataSource != null)
+                        if (this.dataGridView3.DataSource != null)
                         {
                             ElreTia.cGlobal.StoreLog(sLastLOCAL_PERSONAL_CREDIT_CARD, nSummary_insertID, 
-                                (System.Data.DataTable)zUXGhgY3fFK.DataSource);
-                            StoreScanResultTable(2, (System.Data.DataTable)zUXGhgY3fFK.DataSource);
+                                (System.Data.DataTable)dataGridView3.DataSource);
+                            StoreScanResultTable(2, (System.Data.DataTable)dataGridView3.DataSource);
                         }
                     }//CREDIT CARD
 
-                    if (RjPGhap8KUE != null)
+                    if (dataGridView4 != null)
                     {
-                        if (this.RjPGhap8KUE.DataSource != null)
+                        if (this.dataGridView4.DataSource != null)
                         {
                             ElreTia.cGlobal.StoreLog(sLastLOCAL_PERSONAL_ATTACHMENT, nSummary_insertID, 
-                                (System.Data.DataTable)RjPGhap8KUE.DataSource);
-                            StoreScanResultTable(3, (System.Data.DataTable)RjPGhap8KUE.DataSource);
+                                (System.Data.DataTable)dataGridView4.DataSource);
+                            StoreScanResultTable(3, (System.Data.DataTable)dataGridView4.DataSource);
                         }
                     }//Attachment
 
-                    if (ymnGhdO1DBL != null)
+                    if (dataGridView5 != null)
                     {
-                        if (this.ymnGhdO1DBL.DataSource != null)
+                        if (this.dataGridView5.DataSource != null)
                         {
                             ElreTia.cGlobal.StoreLog(sLastLOCAL_PERSONAL_SCREENSHOT, nSummary_insertID, 
-                                (System.Data.DataTable)ymnGhdO1DBL.DataSource);
-                            StoreScanResultTable(4, (System.Data.DataTable)ymnGhdO1DBL.DataSource);
+                                (System.Data.DataTable)dataGridView5.DataSource);
+                            StoreScanResultTable(4, (System.Data.DataTable)dataGridView5.DataSource);
                         }
                     }//ScreenShot
 
-                    if (KfSGhFrAGE0 != null)
+                    if (dataGridView6 != null)
                     {
-                        if (this.KfSGhFrAGE0.DataSource != null)
+                        if (this.dataGridView6.DataSource != null)
                         {
                             ElreTia.cGlobal.StoreLog(sLastLOCAL_PERSONAL_EXCLUSIONS, nSummary_insertID, 
-                                (System.Data.DataTable)KfSGhFrAGE0.DataSource);
-                            StoreScanResultTable(5, (System.Data.DataTable)KfSGhFrAGE0.DataSource);
+                                (System.Data.DataTable)dataGridView6.DataSource);
+                            StoreScanResultTable(5, (System.Data.DataTable)dataGridView6.DataSource);
                         }
                     }
 
-                    if (sYVGh1YX5k0 != null)
+                    if (dataGridView9 != null)
                     {
-                        if (this.sYVGh1YX5k0.DataSource != null)
+                        if (this.dataGridView9.DataSource != null)
                         {
                             // This grid uses index 7. Index 6 is not written by this method or by
                             // insertNewLogs.
                             ElreTia.cGlobal.StoreLog(sLastLOCAL_PERSONAL_CLEANUP, nSummary_insertID, 
-                                (System.Data.DataTable)sYVGh1YX5k0.DataSource);
-                            StoreScanCleanLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163922668), 7, (System.Data.DataTable)sYVGh1YX5k0.DataSource);
-                            StoreScanResultTable(7, (System.Data.DataTable)sYVGh1YX5k0.DataSource);
+                                (System.Data.DataTable)dataGridView9.DataSource);
+                            StoreScanCleanLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163922668), 7, (System.Data.DataTable)dataGridView9.DataSource);
+                            StoreScanResultTable(7, (System.Data.DataTable)dataGridView9.DataSource);
                         }
                     }
 
-                    if (hQ6GhSFjR18 != null)
+                    if (dataGridView10 != null)
                     {
-                        if (this.hQ6GhSFjR18.DataSource != null)
+                        if (this.dataGridView10.DataSource != null)
                         {
                             ElreTia.cGlobal.StoreLog(sLastLOCAL_PERSONAL_EMAIL_PATH, 
-                                nSummary_insertID, (System.Data.DataTable)hQ6GhSFjR18.DataSource);
+                                nSummary_insertID, (System.Data.DataTable)dataGridView10.DataSource);
 
-                            StoreScanResultTable(8, (System.Data.DataTable)hQ6GhSFjR18.DataSource);
+                            StoreScanResultTable(8, (System.Data.DataTable)dataGridView10.DataSource);
                         }
                     }
 
-                    if (pDcG0VIijA9 != null)
+                    if (dataGridView7 != null)
                     {
-                        if (this.pDcG0VIijA9.DataSource != null)
+                        if (this.dataGridView7.DataSource != null)
                         {
                             ElreTia.cGlobal.StoreLog(sLastLOCAL_PERSONAL_ENCRYPTED, 
-                                nSummary_insertID, (System.Data.DataTable)pDcG0VIijA9.DataSource);
-                            StoreScanCleanLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017614442), 9, (System.Data.DataTable)pDcG0VIijA9.DataSource);
-                            StoreScanResultTable(9, (System.Data.DataTable)pDcG0VIijA9.DataSource);
+                                nSummary_insertID, (System.Data.DataTable)dataGridView7.DataSource);
+                            StoreScanCleanLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1017350596 ^ 1017614442), 9, (System.Data.DataTable)dataGridView7.DataSource);
+                            StoreScanResultTable(9, (System.Data.DataTable)dataGridView7.DataSource);
                         }
                     }
 
 
-                    if (R0tG0DKjQIK != null)
+                    if (dataGridView8 != null)
                     {
-                        if (this.R0tG0DKjQIK.DataSource != null)
+                        if (this.dataGridView8.DataSource != null)
                         {
                             ElreTia.cGlobal.StoreLog(sLastLOCAL_PERSONAL_INFORMATION_PATH, nSummary_insertID, 
-                                (System.Data.DataTable)R0tG0DKjQIK.DataSource);
+                                (System.Data.DataTable)dataGridView8.DataSource);
 
-                            StoreScanResultTable(10, (System.Data.DataTable)R0tG0DKjQIK.DataSource);
+                            StoreScanResultTable(10, (System.Data.DataTable)dataGridView8.DataSource);
                         }
                     }
 
 
                     // The total is counted again after storing, and this second count is what the
                     // summary row records.
-                    nTotalItemCount = this.Gr5GhhhvULQ.Rows.Count +
-                        this.W8ZGhsWwYbs.Rows.Count +
-                        this.zUXGhgY3fFK.Rows.Count +
-                        this.RjPGhap8KUE.Rows.Count +
-                        this.ymnGhdO1DBL.Rows.Count +
-                        this.KfSGhFrAGE0.Rows.Count +
-                        this.sYVGh1YX5k0.RowCount +
-                        this.hQ6GhSFjR18.RowCount +
-                        this.pDcG0VIijA9.RowCount +
-                        this.R0tG0DKjQIK.RowCount;
+                    nTotalItemCount = this.dataGridView1.Rows.Count +
+                        this.dataGridView2.Rows.Count +
+                        this.dataGridView3.Rows.Count +
+                        this.dataGridView4.Rows.Count +
+                        this.dataGridView5.Rows.Count +
+                        this.dataGridView6.Rows.Count +
+                        this.dataGridView9.RowCount +
+                        this.dataGridView10.RowCount +
+                        this.dataGridView7.RowCount +
+                        this.dataGridView8.RowCount;
 
                     // The database is reopened because it was closed after the history state was
                     // read.
@@ -361,7 +360,7 @@ namespace CalsaDex.UserControls
             {
                 // Any failure is only logged by message. A partly written history entry is left in
                 // place.
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925776345), exc_NewAccount.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-925508573 ^ -925776345), exc_NewAccount.Message);
             }
         }
 
@@ -375,89 +374,89 @@ namespace CalsaDex.UserControls
             {
                 // A failure in one grid is caught once for the whole method, so the grids after it
                 // are not stored.
-                if (Gr5GhhhvULQ != null)
+                if (dataGridView1 != null)
                 {
-                    if (this.Gr5GhhhvULQ.DataSource != null)
+                    if (this.dataGridView1.DataSource != null)
                     {
-                        this.StoreScanResultTable(0, (System.Data.DataTable)Gr5GhhhvULQ.DataSource);
+                        this.StoreScanResultTable(0, (System.Data.DataTable)dataGridView1.DataSource);
                     }
                 }
 
-                if (W8ZGhsWwYbs != null)
+                if (dataGridView2 != null)
                 {
-                    if (this.W8ZGhsWwYbs.DataSource != null)
+                    if (this.dataGridView2.DataSource != null)
                     {
-                        this.StoreScanResultTable(1, (System.Data.DataTable)W8ZGhsWwYbs.DataSource);
+                        this.StoreScanResultTable(1, (System.Data.DataTable)dataGridView2.DataSource);
                     }
                 }
 
-                if (zUXGhgY3fFK != null)
+                if (dataGridView3 != null)
                 {
-                    if (this.zUXGhgY3fFK.DataSource != null)
+                    if (this.dataGridView3.DataSource != null)
                     {
-                        this.StoreScanResultTable(2, (System.Data.DataTable)zUXGhgY3fFK.DataSource);
+                        this.StoreScanResultTable(2, (System.Data.DataTable)dataGridView3.DataSource);
                     }
                 }
 
-                if (RjPGhap8KUE != null)
+                if (dataGridView4 != null)
                 {
-                    if (this.RjPGhap8KUE.DataSource != null)
+                    if (this.dataGridView4.DataSource != null)
                     {
-                        this.StoreScanResultTable(3, (System.Data.DataTable)RjPGhap8KUE.DataSource);
+                        this.StoreScanResultTable(3, (System.Data.DataTable)dataGridView4.DataSource);
                     }
                 }
 
-                if (ymnGhdO1DBL != null)
+                if (dataGridView5 != null)
                 {
-                    if (this.ymnGhdO1DBL.DataSource != null)
+                    if (this.dataGridView5.DataSource != null)
                     {
-                        this.StoreScanResultTable(4, (System.Data.DataTable)ymnGhdO1DBL.DataSource);
+                        this.StoreScanResultTable(4, (System.Data.DataTable)dataGridView5.DataSource);
                     }
                 }
 
-                if (KfSGhFrAGE0 != null)
+                if (dataGridView6 != null)
                 {
-                    if (this.KfSGhFrAGE0.DataSource != null)
+                    if (this.dataGridView6.DataSource != null)
                     {
-                        this.StoreScanResultTable(5, (System.Data.DataTable)KfSGhFrAGE0.DataSource);
+                        this.StoreScanResultTable(5, (System.Data.DataTable)dataGridView6.DataSource);
                     }
                 }
 
-                if (sYVGh1YX5k0 != null)
+                if (dataGridView9 != null)
                 {
-                    if (this.sYVGh1YX5k0.DataSource != null)
+                    if (this.dataGridView9.DataSource != null)
                     {
-                        this.StoreScanResultTable(7, (System.Data.DataTable)sYVGh1YX5k0.DataSource);
+                        this.StoreScanResultTable(7, (System.Data.DataTable)dataGridView9.DataSource);
                     }
                 }
 
-                if (hQ6GhSFjR18 != null)
+                if (dataGridView10 != null)
                 {
-                    if (this.hQ6GhSFjR18.DataSource != null)
+                    if (this.dataGridView10.DataSource != null)
                     {
-                        this.StoreScanResultTable(8, (System.Data.DataTable)hQ6GhSFjR18.DataSource);
+                        this.StoreScanResultTable(8, (System.Data.DataTable)dataGridView10.DataSource);
                     }
                 }
 
-                if (pDcG0VIijA9 != null)
+                if (dataGridView7 != null)
                 {
-                    if (this.pDcG0VIijA9.DataSource != null)
+                    if (this.dataGridView7.DataSource != null)
                     {
-                        this.StoreScanResultTable(9, (System.Data.DataTable)pDcG0VIijA9.DataSource);
+                        this.StoreScanResultTable(9, (System.Data.DataTable)dataGridView7.DataSource);
                     }
                 }
 
-                if (R0tG0DKjQIK != null)
+                if (dataGridView8 != null)
                 {
-                    if (this.R0tG0DKjQIK.DataSource != null)
+                    if (this.dataGridView8.DataSource != null)
                     {
-                        this.StoreScanResultTable(10, (System.Data.DataTable)R0tG0DKjQIK.DataSource);
+                        this.StoreScanResultTable(10, (System.Data.DataTable)dataGridView8.DataSource);
                     }
                 }
             }
             catch (Exception exc_NewAccount)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549268928), exc_NewAccount.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549268928), exc_NewAccount.Message);
             }
 
         }
@@ -501,7 +500,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception exc_NewAccount)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163580000), exc_NewAccount.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-163666758 ^ -163580000), exc_NewAccount.Message);
             }
             finally
             {
@@ -559,7 +558,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception exc_NewAccount)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213730119), exc_NewAccount.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213730119), exc_NewAccount.Message);
             }
             finally
             {
@@ -634,7 +633,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception exc_NewAccount)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977666638), exc_NewAccount.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977666638), exc_NewAccount.Message);
             }
             finally
             {
@@ -693,7 +692,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception exc_NewAccount)
             {
-                A0KGMw837gq.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977667042), exc_NewAccount.Message);
+                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1977929982 ^ 1977667042), exc_NewAccount.Message);
             }
             finally
             {
