@@ -181,7 +181,7 @@ namespace CalsaDex
 
                 btnOKNew.SetButtonFont(cGlobal.AppFontBoldBig);
 
-                if (!cUIGlobal.IsDefaultLanguage())
+                if (!cGlobal.IsDefaultLanguage())
                 {
                     // Non-default languages move the title down 2 pixels within the header.
                     lblTitle.Location = new Point(lblTitle.Location.X, lblTitle.Location.Y + 2);

@@ -223,7 +223,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cLog.Logger.WriteLog("BTN_OK_CLICK::" + ex.Message);
+                cGlobal.Logger.WriteLog("BTN_OK_CLICK::" + ex.Message);
             }
         }
 
@@ -236,7 +236,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cLog.Logger.WriteLog("BTN_CANCEL_CLICK::" + ex.Message);
+                cGlobal.Logger.WriteLog("BTN_CANCEL_CLICK::" + ex.Message);
             }
         }
 

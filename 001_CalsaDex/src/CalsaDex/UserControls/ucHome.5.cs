@@ -83,7 +83,7 @@ namespace CalsaDex.UserControls
                 // wording.
                 int num4 = (this.pLdjhmIuBx.m_DeletedItemCount + this.pLdjhmIuBx.m_RedactedItemCount) + this.pLdjhmIuBx.m_EncryptedItemCount + this.pLdjhmIuBx.m_ExclusionItemCount;
                 int totalItemCount = this.pLdjhmIuBx.m_TotalItemCount;
-                ucScanner.FindTotalIdentitiesCount(out num2, out identitiesFound);
+                ucScanner.Get_LastScanSummary(out num2, out identitiesFound);
                 if (totalItemCount > 0)
                 {
                     if (num4 > 0)

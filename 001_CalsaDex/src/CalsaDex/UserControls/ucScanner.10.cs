@@ -263,10 +263,10 @@ namespace CalsaDex.UserControls {
 				YrEGMpYhS8j = false;
 				// The selection state is cleared in the global settings as well as locally, so
 				// selections from a previous scan do not carry over to the new results.
-				cMyGlobalSettings.oScanSettings.chkSelectAll = false;
+				cGlobalSettings.oScanSettings.chkSelectAll = false;
 				this.text1 = string.Empty;
-				cMyGlobalSettings.oScanSettings.cTotalItemSelected = string.Empty;
-				cMyGlobalSettings.oScanSettings.cCurrentItemSelected = string.Empty;
+				cGlobalSettings.oScanSettings.cTotalItemSelected = string.Empty;
+				cGlobalSettings.oScanSettings.cCurrentItemSelected = string.Empty;
 
 				E2pGZkjr0B4();
 				chkShowInformation.Checked = false;

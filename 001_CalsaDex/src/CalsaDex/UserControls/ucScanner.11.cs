@@ -29,7 +29,7 @@ namespace CalsaDex.UserControls
                     {
                         this.dataGridView1.SuspendBinding();
                     });
-                    this.ApplyResultsFilterToFilter(this.dataGridView1, this.gridHeader1, 0, -1);
+                    this.HandleCheckBoxCellClick(this.dataGridView1, this.gridHeader1, 0, -1);
                     this.UIThread(delegate
                     {
                         this.dataGridView1.ResumeBinding();
@@ -52,7 +52,7 @@ namespace CalsaDex.UserControls
                 if (this.dataGridView2.RowCount > 0)
                 {
                     this.UIThread(() => this.dataGridView2.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.dataGridView2, this.gridHeader2, 0, -1);
+                    this.HandleCheckBoxCellClick(this.dataGridView2, this.gridHeader2, 0, -1);
                     this.UIThread(() => this.dataGridView2.ResumeBinding());
                 }
                 else
@@ -69,7 +69,7 @@ namespace CalsaDex.UserControls
                 if (this.dataGridView9.RowCount > 0)
                 {
                     this.UIThread(() => this.dataGridView9.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.dataGridView9, this.gridHeader10, 0, -1);
+                    this.HandleCheckBoxCellClick(this.dataGridView9, this.gridHeader10, 0, -1);
                     this.UIThread(() => this.dataGridView9.ResumeBinding());
                 }
                 else
@@ -86,7 +86,7 @@ namespace CalsaDex.UserControls
                 if (this.dataGridView10.RowCount > 0)
                 {
                     this.UIThread(() => this.dataGridView10.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.dataGridView10, this.gridHeader11, 0, -1);
+                    this.HandleCheckBoxCellClick(this.dataGridView10, this.gridHeader11, 0, -1);
                     this.UIThread(() => this.dataGridView10.ResumeBinding());
                 }
                 else
@@ -103,7 +103,7 @@ namespace CalsaDex.UserControls
                 if (this.dataGridView7.RowCount > 0)
                 {
                     this.UIThread(() => this.dataGridView7.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.dataGridView7, this.gridHeader12, 0, -1);
+                    this.HandleCheckBoxCellClick(this.dataGridView7, this.gridHeader12, 0, -1);
                     this.UIThread(() => this.dataGridView7.ResumeBinding());
                 }
                 else
@@ -120,7 +120,7 @@ namespace CalsaDex.UserControls
                 if (this.dataGridView8.RowCount > 0)
                 {
                     this.UIThread(() => this.dataGridView8.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.dataGridView8, this.gridHeader13, 0, -1);
+                    this.HandleCheckBoxCellClick(this.dataGridView8, this.gridHeader13, 0, -1);
                     this.UIThread(() => this.dataGridView8.ResumeBinding());
                 }
                 else
@@ -140,7 +140,7 @@ namespace CalsaDex.UserControls
                     if (this.dataGridView3.RowCount > 0)
                     {
                         this.UIThread(() => this.dataGridView3.SuspendBinding());
-                        this.ApplyResultsFilterToFilter(this.dataGridView3, this.gridHeader3, 0, -1);
+                        this.HandleCheckBoxCellClick(this.dataGridView3, this.gridHeader3, 0, -1);
                         this.UIThread(() => this.dataGridView3.ResumeBinding());
                     }
                     else
@@ -154,7 +154,7 @@ namespace CalsaDex.UserControls
                 if (this.dataGridView3.RowCount > 0)
                 {
                     this.UIThread(() => this.dataGridView3.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.dataGridView3, this.gridHeader3, 0, -1);
+                    this.HandleCheckBoxCellClick(this.dataGridView3, this.gridHeader3, 0, -1);
                     this.UIThread(() => this.dataGridView3.ResumeBinding());
                 }
                 else
@@ -171,7 +171,7 @@ namespace CalsaDex.UserControls
                 if (this.dataGridView4.RowCount > 0)
                 {
                     this.UIThread(() => this.dataGridView4.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.dataGridView4, this.gridHeader5, 0, -1);
+                    this.HandleCheckBoxCellClick(this.dataGridView4, this.gridHeader5, 0, -1);
                     this.UIThread(() => this.dataGridView4.ResumeBinding());
                 }
                 else
@@ -188,7 +188,7 @@ namespace CalsaDex.UserControls
                 if (this.dataGridView5.RowCount > 0)
                 {
                     this.UIThread(() => this.dataGridView5.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.dataGridView5, this.gridHeader6, 0, -1);
+                    this.HandleCheckBoxCellClick(this.dataGridView5, this.gridHeader6, 0, -1);
                     this.UIThread(() => this.dataGridView5.ResumeBinding());
                 }
                 else
@@ -205,7 +205,7 @@ namespace CalsaDex.UserControls
                 if (this.dataGridView6.RowCount > 0)
                 {
                     this.UIThread(() => this.dataGridView6.SuspendBinding());
-                    this.ApplyResultsFilterToFilter(this.dataGridView6, this.gridHeader7, 0, -1);
+                    this.HandleCheckBoxCellClick(this.dataGridView6, this.gridHeader7, 0, -1);
                     this.UIThread(() => this.dataGridView6.ResumeBinding());
                 }
                 else
@@ -251,7 +251,7 @@ namespace CalsaDex.UserControls
                                 // The CurrencyManager is refreshed before the grid, so the grid
                                 // repaints from the re-filtered binding list and not from the old
                                 // position data.
-                                this.dataGridView1.CurrencyManager.Refresh();
+                                this.dataGridView1.RefreshList();
                             });
                             this.UIThread(delegate
                             {
@@ -265,7 +265,7 @@ namespace CalsaDex.UserControls
                         {
                             this.UIThread(delegate
                             {
-                                this.dataGridView2.CurrencyManager.Refresh();
+                                this.dataGridView2.RefreshList();
                             });
                             this.UIThread(delegate
                             {
@@ -279,7 +279,7 @@ namespace CalsaDex.UserControls
                         {
                             this.UIThread(delegate
                             {
-                                this.dataGridView3.CurrencyManager.Refresh();
+                                this.dataGridView3.RefreshList();
                             });
                             this.UIThread(delegate
                             {
@@ -293,7 +293,7 @@ namespace CalsaDex.UserControls
                         {
                             this.UIThread(delegate
                             {
-                                this.dataGridView4.CurrencyManager.Refresh();
+                                this.dataGridView4.RefreshList();
                             });
                             this.UIThread(delegate
                             {
@@ -307,7 +307,7 @@ namespace CalsaDex.UserControls
                         {
                             this.UIThread(delegate
                             {
-                                this.dataGridView5.CurrencyManager.Refresh();
+                                this.dataGridView5.RefreshList();
                             });
                             this.UIThread(delegate
                             {
@@ -321,7 +321,7 @@ namespace CalsaDex.UserControls
                         {
                             this.UIThread(delegate
                             {
-                                this.dataGridView6.CurrencyManager.Refresh();
+                                this.dataGridView6.RefreshList();
                             });
                             this.UIThread(delegate
                             {
@@ -339,7 +339,7 @@ namespace CalsaDex.UserControls
                             {
                                 this.UIThread(delegate
                                 {
-                                    this.dataGridView7.CurrencyManager.Refresh();
+                                    this.dataGridView7.RefreshList();
                                 });
                                 this.UIThread(delegate
                                 {
@@ -351,7 +351,7 @@ namespace CalsaDex.UserControls
                         {
                             this.UIThread(delegate
                             {
-                                this.dataGridView8.CurrencyManager.Refresh();
+                                this.dataGridView8.RefreshList();
                             });
                             this.UIThread(delegate
                             {
@@ -368,7 +368,7 @@ namespace CalsaDex.UserControls
                             {
                                 this.UIThread(delegate
                                 {
-                                    this.dataGridView9.CurrencyManager.Refresh();
+                                    this.dataGridView9.RefreshList();
                                 });
                                 this.UIThread(delegate
                                 {
@@ -380,7 +380,7 @@ namespace CalsaDex.UserControls
                         {
                             this.UIThread(delegate
                             {
-                                this.dataGridView10.CurrencyManager.Refresh();
+                                this.dataGridView10.RefreshList();
                             });
                             this.UIThread(delegate
                             {
@@ -424,9 +424,9 @@ namespace CalsaDex.UserControls
             {
                 // State is reset before results are cleared, so nothing left from an earlier scan
                 // is used when the view is set up.
-                this.ResetScanState();
-                this.ClearScanResults();
-                this.InitializeScanView();
+                this.ClearGridHashValue();
+                this.clearAllDataGrids();
+                this.InitializeResultViews();
                 // The pre-scan task runs only when the current scan options ask for it. It runs
                 // synchronously before the view is shown.
                 if (ScanOptions.Current.RunPreScanTask)

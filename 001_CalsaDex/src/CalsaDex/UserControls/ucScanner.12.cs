@@ -69,7 +69,7 @@ namespace CalsaDex.UserControls
                 DataGrid_.DataSource = dg_.DataSource = _dgds.DataSource = dataGrid_.DataSource = dataGridView_.DataSource = DataGridViewname_.DataSource
                 = d4ata.DataSource = datagridview.DataSource = AS4.DataSource = a4S.DataSource = null;
 
-                cMultiResButton btnIEScan_ = gridHeader1, btnFFScan_ = gridHeader2, btnMSOutlook = gridHeader6,
+                u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp btnIEScan_ = gridHeader1, btnFFScan_ = gridHeader2, btnMSOutlook = gridHeader6,
                                 btnOutlookExpress = gridHeader5, btnGoogleChrome = gridHeader3, btnRegistryScan = gridHeader7,
                                 btnSkype = gridHeader9, btnThunderbird = gridHeader10, btnFS_ = gridHeader11, btnoperaEnableDisable = gridHeader4,
                                 btnDropBox_ = gridHeader12, btnBox_ = gridHeader13;
@@ -78,63 +78,63 @@ namespace CalsaDex.UserControls
                 // not stop the rest from being switched off.
                 if (btnFFScan_ != null)
                 {
-                    btnFFScan_.SetButtonStatus(false);
+                    btnFFScan_.yjLozWvOWG(false);
                 }
 
                 if (btnMSOutlook != null)
                 {
-                    btnMSOutlook.SetButtonStatus(false);
+                    btnMSOutlook.yjLozWvOWG(false);
                 }
 
                 if (btnIEScan_ != null)
                 {
-                    btnIEScan_.SetButtonStatus(false);
+                    btnIEScan_.yjLozWvOWG(false);
                 }
 
 
                 if (btnOutlookExpress != null)
                 {
-                    btnOutlookExpress.SetButtonStatus(false);
+                    btnOutlookExpress.yjLozWvOWG(false);
                 }
 
                 if (btnGoogleChrome != null)
                 {
-                    btnGoogleChrome.SetButtonStatus(false);
+                    btnGoogleChrome.yjLozWvOWG(false);
                 }
 
                 if (btnRegistryScan != null)
                 {
-                    btnRegistryScan.SetButtonStatus(false);
+                    btnRegistryScan.yjLozWvOWG(false);
                 }
 
                 if (btnSkype != null)
                 {
-                    btnSkype.SetButtonStatus(false);
+                    btnSkype.yjLozWvOWG(false);
                 }
 
                 if (btnThunderbird != null)
                 {
-                    btnThunderbird.SetButtonStatus(false);
+                    btnThunderbird.yjLozWvOWG(false);
                 }
 
                 if (btnFS_ != null)
                 {
-                    btnFS_.SetButtonStatus(false);
+                    btnFS_.yjLozWvOWG(false);
                 }
 
                 if (btnoperaEnableDisable != null)
                 {
-                    btnoperaEnableDisable.SetButtonStatus(false);
+                    btnoperaEnableDisable.yjLozWvOWG(false);
                 }
 
                 if (btnDropBox_ != null)
                 {
-                    btnDropBox_.SetButtonStatus(false);
+                    btnDropBox_.yjLozWvOWG(false);
                 }
 
                 if (btnBox_ != null)
                 {
-                    btnBox_.SetButtonStatus(false);
+                    btnBox_.yjLozWvOWG(false);
                 }
                 System.Data.DataTable dataTBT = null;
 

@@ -2,6 +2,7 @@
 
 using System;
 using System.Drawing;
+using CalsaDex.lang;
 using System.Windows.Forms;
 using ElreTia;
 using CalsaDex.Properties;
@@ -246,7 +247,7 @@ namespace CalsaDex.UserControls
 
 
                 // Colours are applied after every Enabled flag is final.
-                SetResultButtonColors();
+                btnColor();
 
                 SaveScanLog();
 
@@ -267,7 +268,7 @@ namespace CalsaDex.UserControls
                     string.Empty;
 
                 IdVG0t4U84S.Visible = false;
-                EnableCollapsePanel();
+                EnablePanel();
 
                 chkShowInformation.Enabled = true;
                 // Checking is forced off and the handler is then called directly, because setting
@@ -416,7 +417,7 @@ namespace CalsaDex.UserControls
                     string.Empty;
 
                 IdVG0t4U84S.Visible = false;
-                EnableCollapsePanel();
+                EnablePanel();
 
                 chkShowInformation.Enabled = true;
                 chkShowInformation.Checked = false;

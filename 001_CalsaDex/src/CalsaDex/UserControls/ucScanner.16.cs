@@ -465,11 +465,11 @@ namespace CalsaDex.UserControls
                         if (m_isCanceled)
                         {
                             Application.DoEvents();
-                            cMessageBox.Show(lang.cResourceManager.LoadString("IDS_SCANCANCELLED"), GlobalApp.ProductNameWithMark, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("IDS_SCANCANCELLED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         }
                         else if (ImFGMhAj9as)
                         {
-                            cMessageBox.Show(lang.cResourceManager.LoadString("IDS_USER_ABORTED"), GlobalApp.ProductNameWithMark, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("IDS_USER_ABORTED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         }
                     }
                     else
@@ -585,7 +585,7 @@ namespace CalsaDex.UserControls
                             break;
                         }
                 }
-                UpdateScanSummary();
+                E2pGZkjr0B4();
                 Application.DoEvents();
             }
             catch (Exception ex)

@@ -79,7 +79,7 @@ namespace CalsaDex.UserControls
 
                 if (tabIndex == 7)
                 {
-                    this.UIThread(delegate { grid.Visible = (bool)frmMain.S70AOHkIfEN.KL3AOCRYfLD; });
+                    this.UIThread(delegate { grid.Visible = true; });
                     this.UIThread(delegate { grid.ReadOnly = true; });
 
                     if (F0sG0vq74Of != null && F0sG0vq74Of.Count > 0 && table != null && table.Rows.Count > 0)
@@ -94,8 +94,8 @@ namespace CalsaDex.UserControls
 
                 if (tabIndex == 6)
                 {
-                    this.UIThread(delegate { grid.Visible = (bool)frmMain.S70AOHkIfEN.KL3AOCRYfLD; });
-                    this.UIThread(delegate { grid.ReadOnly = (bool)frmMain.S70AOHkIfEN.KL3AOCRYfLD; });
+                    this.UIThread(delegate { grid.Visible = true; });
+                    this.UIThread(delegate { grid.ReadOnly = true; });
 
                     if (F0sG0vq74Of != null && F0sG0vq74Of.Count > 0 && table != null && table.Rows.Count > 0)
                     {
@@ -329,8 +329,8 @@ namespace CalsaDex.UserControls
             {
                 if (item != null)
                 {
-                    this.UIThread(delegate { dataGridView1.Columns[cResourceManager.LoadString("SIC_COLUMN_ALLOWED")].ReadOnly = (bool)frmMain.S70AOHkIfEN.KL3AOCRYfLD; });
-                    this.UIThread(delegate { dataGridView1.Columns[cResourceManager.LoadString("SIC_COLUMN_FILTERED")].Visible = (bool)frmMain.S70AOHkIfEN.KL3AOCRYfLD; });
+                    this.UIThread(delegate { dataGridView1.Columns[cResourceManager.LoadString("SIC_COLUMN_ALLOWED")].ReadOnly = true; });
+                    this.UIThread(delegate { dataGridView1.Columns[cResourceManager.LoadString("SIC_COLUMN_FILTERED")].Visible = true; });
                 }
             }
             catch (Exception ex)

@@ -324,7 +324,7 @@ namespace CalsaDex.UserControls
 
                         // The results are rebuilt from the grid's live DataSource, not from the
                         // working copy.
-                        Hy6GZZywOni(2, (DataTable)dataGridView3.DataSource);
+                        GetScanSummary(2, (DataTable)dataGridView3.DataSource);
                     }
                     else
                     {
@@ -511,7 +511,7 @@ namespace CalsaDex.UserControls
 
                         }
 
-                        Hy6GZZywOni(2, (DataTable)dataGridView3.DataSource);
+                        GetScanSummary(2, (DataTable)dataGridView3.DataSource);
                     }
                     else
                     {

@@ -179,7 +179,7 @@ namespace CalsaDex.UserControls
                         }
                     }
 
-                    Hy6GZZywOni(5, (System.Data.DataTable)dataGridView6.DataSource);
+                    GetScanSummary(5, (System.Data.DataTable)dataGridView6.DataSource);
                 }
                 else
                 {
@@ -402,16 +402,16 @@ namespace CalsaDex.UserControls
                     case 1:
                         break;
                     case 2:
-                        zoMGBpJTvPV(status);
+                        cScanBackground(status);
                         break;
                     case 3:
-                        fpTGBbxm8Sj(status);
+                        StartDeletion(status);
                         break;
                     case 4:
-                        IwYGB43mo9O(status);
+                        SupStartScanner(status);
                         break;
                     case 5:
-                        TQcGByEyhwI(status);
+                        DeleteSelectedRegistryValues(status);
                         break;
                     case 6:
                         break;
@@ -468,7 +468,7 @@ namespace CalsaDex.UserControls
                             btnMSOutlookResult.Checked = true;
 
                             tabResults.SelectedIndex = 3;
-                            fpTGBbxm8Sj(status);
+                            StartDeletion(status);
                         }
 
                         if (dataGridView5.RowCount > 0 &&
@@ -476,14 +476,14 @@ namespace CalsaDex.UserControls
                         {
                             btnFileSystemResult.Checked = true;
                             tabResults.SelectedIndex = 4;
-                            IwYGB43mo9O(status);
+                            SupStartScanner(status);
                         }
 
                         if (dataGridView6.RowCount > 0 && gridHeader7 != null && (gridHeader7.sA7XGV3jxt() > 0))
                         {
                             btnRegistryResult.Checked = true;
                             tabResults.SelectedIndex = 5;
-                            TQcGByEyhwI(status);
+                            DeleteSelectedRegistryValues(status);
                         }
 
                         string summary = lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1540074294));
@@ -504,7 +504,7 @@ namespace CalsaDex.UserControls
                 }
 
                 // These run for every status except when the batch path returns early or throws.
-                ITDGZbYr7NH(status);
+                UpdateScanResultSections(status);
 
                 E2pGZkjr0B4();
 

@@ -174,11 +174,13 @@ namespace CalsaDex.UserControls
                             DataObj.oSQLitecommand.ExecuteNonQuery();
                         }
 
-                        if (DataObj.IsTableExists(ElreTia.cGlobal.Mjf4d5u8nS6.ToString()))
+                        if (!DataObj.IsTableExists(ElreTia.cGlobal.Mjf4d5u8nS6.ToString()))
                         {
                             string strCreateTable = "Create Table last_scan_summary_path (id INTEGER, path TEXT, icon_type INTEGER)";
                             DataObj.oSQLitecommand.CommandText = strCreateTable;
                             DataObj.oSQLitecommand.ExecuteNonQuery();
+                        }
+                        {
 
                             string strInsert = "Insert Into last_scan_summary (item_count,del_item_count,redact_item_count,enc_item_count,date_time,exc_item_count)" +
                                                 " Values (@item_count, @del_item_count, @redact_item_count, @enc_item_count, @date_time, @exc_item_count)";
@@ -188,7 +190,7 @@ namespace CalsaDex.UserControls
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@del_item_count", m_DeletedItemCount);
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@redact_item_count", m_RedactedItemCount);
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@enc_item_count", m_EncryptedItemCount);
-                            DataObj.oSQLitecommand.Parameters.AddWithValue("@date_time", dtScanDateTime.ToString( ElreTia.cGlobal.KH8GQ7t1PIm));
+                            DataObj.oSQLitecommand.Parameters.AddWithValue("@date_time", dtScanDateTime.ToString("yyyy-MM-dd HH:mm:ss"));
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@exc_item_count", m_ExclusionItemCount);
                             DataObj.oSQLitecommand.ExecuteNonQuery();
                             DataObj.oSQLitecommand.Parameters.Clear();
@@ -287,9 +289,8 @@ namespace CalsaDex.UserControls
                             {
                                 while (DRObjScanResult.Read())
                                 {
-                                    RedactedCount = Convert.ToInt32(DRObjScanResult[6]);
-                                    EncryptedCount = Convert.ToInt32( DRObjScanResult[2]) + 
-                                        Convert.ToInt32(DRObjScanResult[3]) + Convert.ToInt32(DRObjScanResult[4]);
+                                    RedactedCount = Convert.ToInt32(DRObjScanResult[2]);
+                                    EncryptedCount = Convert.ToInt32(DRObjScanResult[3]);
                                 }
                             }
                         }
@@ -334,7 +335,7 @@ namespace CalsaDex.UserControls
                 btnFileSystemResult.SubHeading =
                 btnRegistryResult.SubHeading =
                 btnThunderbirdResult.SubHeading =
-                btnChromeResult.SubHeading = ElreTia.cGlobal.KH8GQ7t1PIm;
+                btnChromeResult.SubHeading = "0";
 
                 if (gridHeader2 != null)
                 {
@@ -484,7 +485,7 @@ namespace CalsaDex.UserControls
                         break;
                 }
 
-                ITDGZbYr7NH(SelectedTab);
+                UpdateScanResultSections(SelectedTab);
 
                 if (tabResults != null)
                 {

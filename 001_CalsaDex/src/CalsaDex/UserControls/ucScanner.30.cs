@@ -196,7 +196,7 @@ namespace CalsaDex.UserControls
                                 // Counts one per redacted group, not per table row. A group of
                                 // three values lowers the total by one.
                                 m_TotalItemCount = m_TotalItemCount - 1 ;
-                                RedactSelectedRow(dTable, sRedactedRowFilter, ref m_RedactedItemCount);
+                                PurgeMatchingRows(dTable, sRedactedRowFilter, ref m_RedactedItemCount);
                                 // The dictionary maps each value as written to its type. It is
                                 // offered to the vault only after a successful redaction.
                                 AddIdentitiesToCustomVault(IdentityDictionary);
@@ -222,7 +222,7 @@ namespace CalsaDex.UserControls
                 // Binding the working copy back to the grid drops the view's earlier filter and
                 // sort state.
                 dataGridView6.DataSource = dTable;
-                DisableGridCheckBox();
+                DeactivateGridG1();
                 q94GhltSqq7.Visible = false;
                 RxwGhOvFHTr.Text = string.Empty;
                 cEJGhNyKl6r.Text = AmTGhIxnQ0t.Text = string.Empty;                   
@@ -249,7 +249,7 @@ namespace CalsaDex.UserControls
                 }
 
                 //Update Complance
-                SetComplianceAvailableValue(gridHeader7);
+                SetGridColumnFlags(gridHeader7);
                 if (gridHeader7 != null)
                     gridHeader7.yjLozWvOWG(false);
                 Application.DoEvents();

@@ -504,12 +504,12 @@ namespace CalsaDex.UserControls
 
                     case 3:
 
-                        acOGBF2tnEe(scanType);
+                        StartDeletion(scanType);
                         break;
 
                     case 4:
 
-                        zMTGB5teZsT(scanType);
+                        SupStartScanner(scanType);
                         break;
 
                     case 5:
@@ -551,13 +551,13 @@ namespace CalsaDex.UserControls
                                 {
                                     btnMSOutlookResult.Checked = true;
                                     tabResults.SelectedIndex = 3;
-                                    acOGBF2tnEe(scanType);
+                                    StartDeletion(scanType);
                                 }
                                 if (dataGridView5.RowCount > 0 && gridHeader6 != null && gridHeader6.sA7XGV3jxt() > 0)
                                 {
                                     btnFileSystemResult.Checked = true;
                                     tabResults.SelectedIndex = 4;
-                                    zMTGB5teZsT(scanType);
+                                    SupStartScanner(scanType);
                                 }
                                 Msg = cResourceManager.LoadString("str_FindResultMsg");
                                 if (m_isCanceled)
@@ -574,7 +574,7 @@ namespace CalsaDex.UserControls
                 }
                 // These steps run for every scan type unless the user cancelled above. The panel
                 // and labels below are cleared even if an exception was logged.
-                ITDGZbYr7NH(scanType);
+                UpdateScanResultSections(scanType);
                 E2pGZkjr0B4();
             }
             catch (Exception ex)

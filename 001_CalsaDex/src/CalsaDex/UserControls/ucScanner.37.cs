@@ -35,6 +35,7 @@ namespace CalsaDex.UserControls
 
             try
             {
+                moTicked = TickedRows();
                 // Cleared first so only the ShredWithSecurity branch can leave it true for the
                 // worker it starts.
                 bAddToVault = false;
@@ -613,7 +614,7 @@ namespace CalsaDex.UserControls
                 {
                     iToDisable = 0;
                     iToDisable = 3;
-                    REMGcB0l048(m.WParam, 0xF030, iToDisable);
+                    EnableMenuItem(m.WParam, 0xF030, iToDisable);
                 }
             }
             // A left-button press on the caption (WM_NCLBUTTONDOWN, HTCAPTION) is swallowed, so

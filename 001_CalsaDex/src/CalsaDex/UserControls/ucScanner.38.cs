@@ -151,14 +151,14 @@ namespace CalsaDex.UserControls
                 string oldValue = Regex.Replace(collection, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1328104876 - -775271754) ^ 2103359812), string.Empty);
                 // The image is disposed once it has been drawn, so this call must hand back an
                 // image that is not shared elsewhere.
-                Image image = this.GetCreditCardType(oldValue);
+                Image image = GetCreditCardType(oldValue);
                 if (e.ColumnIndex == 1)
                 {
                     DataGridViewCell cell = this.dataGridView10.Rows[e.RowIndex].Cells[1];
                     DataGridViewCell cell2 = this.dataGridView10.Rows[e.RowIndex].Cells[9];
                     // The tooltip is built from column 9. A null value converts to 0, and a value
                     // that is not a number throws and is logged.
-                    cell.ToolTipText = this.LmCGbsHtS1c(Convert.ToInt32(cell2.Value));
+                    cell.ToolTipText = this.Get_QueryDesc(Convert.ToInt32(cell2.Value));
                 }
                 e.Graphics.DrawImage(image, new Rectangle(e.CellBounds.X + 5, e.CellBounds.Y + 5, image.Width, image.Height));
                 e.Handled = true;

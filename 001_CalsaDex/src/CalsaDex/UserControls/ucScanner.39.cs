@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
+using ElreTia;
 
 namespace CalsaDex.UserControls
 {
@@ -1035,7 +1036,7 @@ namespace CalsaDex.UserControls
                                 // This runs only when no record exists. It builds the three-field
                                 // layout "time|count|scan time" that the branch above expects to
                                 // find and split on '|'.
-                                var stime = DateTime.Now.ToString("ddddd h:mm:ss tt");
+                                var stime = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
                                 ElreTia.cGlobal.oSQLiteDB.OneTimeCleanDateTime = stime + "|" + ElreTia.cGlobal.totalFreeItemFixed + "|" +
                                                                                                               ElreTia.cGlobal.sLastScanTime + "";
                             }

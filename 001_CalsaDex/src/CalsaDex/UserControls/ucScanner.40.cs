@@ -214,15 +214,15 @@ namespace CalsaDex.UserControls
 
                     // The headings are reset to their default resource text. The counts are added
                     // later by f_fillDataCount.
-                    this.UIThread(delegate() { btnIEResult.Heading = CalsaDex.lang.cResourceManager.LoadString("Res_4279"); });
+                    this.UIThread(delegate() { btnIEResult.Text = CalsaDex.lang.cResourceManager.LoadString("Res_4279"); });
 
                    
 
-                    this.UIThread(delegate() { btnChromeResult.Heading = CalsaDex.lang.cResourceManager.LoadString("Res_4270"); });
+                    this.UIThread(delegate() { btnChromeResult.Text = CalsaDex.lang.cResourceManager.LoadString("Res_4270"); });
 
-                    this.UIThread(delegate() { btnFirefoxResult.Heading = CalsaDex.lang.cResourceManager.LoadString("Res_4271"); });
+                    this.UIThread(delegate() { btnFirefoxResult.Text = CalsaDex.lang.cResourceManager.LoadString("Res_4271"); });
 
-                    this.UIThread(delegate() { btnRegistryResult.Heading = CalsaDex.lang.cResourceManager.LoadString("Res_4273"); });
+                    this.UIThread(delegate() { btnRegistryResult.Text = CalsaDex.lang.cResourceManager.LoadString("Res_4273"); });
 
 
                     // Clears the fix state left from an earlier run, so a new fix does not reuse

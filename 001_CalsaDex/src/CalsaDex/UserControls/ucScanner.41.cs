@@ -475,10 +475,10 @@ namespace CalsaDex.UserControls
 				{
 					return;
 				}
-                SetRemediationResults((DataGridView)sender, gridHeader13, e.ColumnIndex, e.RowIndex);
+                HandleCheckBoxCellClick((DataGridView)sender, gridHeader13, e.ColumnIndex, e.RowIndex);
 				// Clearing is prepared only after the remediation results for the clicked cell
 				// have been set.
-				ScanListview_PreClear();
+				ClearGridHashValue();
 			}
 			catch (Exception ex)
 			{

@@ -74,7 +74,7 @@ namespace CalsaDex.UserControls {
                             typeCell = dataGridView8.Rows[e.RowIndex].Cells[9];
                             // Convert.ToInt32 on a null cell gives 0; text that is not a number
                             // throws, and the catch below logs it.
-                            itemCell.ToolTipText = LmCGbsHtS1c(Convert.ToInt32(typeCell.Value));
+                            itemCell.ToolTipText = Get_QueryDesc(Convert.ToInt32(typeCell.Value));
                         }
 
                         e.Graphics.DrawImage(cardImage, new Rectangle(e.CellBounds.X + 5, e.CellBounds.Y + 5, cardImage.Width, cardImage.Height));
@@ -319,7 +319,7 @@ namespace CalsaDex.UserControls {
                             // Duplicate checking runs only when the filtered fill produced a
                             // table. Otherwise every input row is written.
                             if (existingSet.Tables.Count > 0) {
-                                cWorkQueryForDataTable workQuery = new cWorkQueryForDataTable();
+                                df workQuery = new df();
                                 workQuery.Index = rowIndex;
                                 workQuery.ScanTable = oDataTable;
                                 // Each input row gets its own decryptor. Existing log values are

@@ -167,7 +167,7 @@ namespace CalsaDex.UserControls
 			dataGridView4.CellFormatting += dgScanRedaction_CellFormatting;
 			dataGridView5.CellFormatting += dgScanITemDetails_CellFormatting;
 			dataGridView5.MouseDown += dgScanITemDetails_MouseDown;
-			dataGridView5.CellMouseDoubleClick += dgShredResults_CellMouseDoubleClick;
+			dataGridView5.CellDoubleClick += dgShredResults_CellMouseDoubleClick;
 			dataGridView6.CellFormatting += dgScanEncryption_CellFormatting;
 			dataGridView6.CellPainting += RegistryGrid_CellPainting;
 			dataGridView7.CellClick += DetailGrid_CellClick;

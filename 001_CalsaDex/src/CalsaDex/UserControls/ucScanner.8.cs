@@ -268,7 +268,7 @@ namespace CalsaDex.UserControls
  					if(cOutlook.IsOutlookInstalled()) {
  						// The exclusion list from the most recent scan setup is passed on
  						// unchanged.
- 						string exceptionList = ucHome.ExclusionListInRecentScan;
+ 						DataTable exceptionList = ucHome.ExclusionListInRecentScan;
  						outlook.Scan(exceptionList);	
  					}
 				}

@@ -208,7 +208,7 @@ namespace CalsaDex.UserControls
                     DataTable table = (DataTable)dataGridView5.DataSource;
                     if ((table != null))
                         table.Rows.Add(data);
-                    UpdateScanSummary();
+                    E2pGZkjr0B4();
                     // The subheading shows the running hit count in the localized format.
                     btnFileSystemResult.SubHeading = string.Format(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(188250615 + -337073321) ^ -148699934)), icnt);
                     ItemFoundProgressSub(icnt);
@@ -394,7 +394,7 @@ namespace CalsaDex.UserControls
                 // on the grids' row counts.
                 InitializeResultHandlers();
 
-                int dSelectedIndex = dListAppSorted();
+                int dSelectedIndex = InitializeControl();
 
                 SaveScanLog();
                 pnlScanProgress.Visible = false;
@@ -405,17 +405,17 @@ namespace CalsaDex.UserControls
                 YrEGMpYhS8j = false;
                 // The scan-running flag is cleared both here and on the shared session, so other
                 // screens see that the scan has ended.
-                MainUI.ScanSession.IsScanRunning = false;
+                cGlobal.bScanRunning = false;
 
                 // The report path and name are cleared, so a report from an earlier scan is not
                 // linked to these results.
                 m_ReportPath = String.Empty;
-                MainUI.ScanSession.ReportPath = m_ReportPath;
-                MainUI.ScanSession.ReportName = String.Empty;
+                cGlobal.ScanReportPath = m_ReportPath;
+                cGlobal.ScanReportName = String.Empty;
                 cpScanResItemCount.Visible = true;
                 lblScanStatus.Visible = false;
 
-                UpdatePageHeaderText();
+                SetLanguageText();
 
                 chkShowInformation.Checked = false;
                 Application.DoEvents();
@@ -558,14 +558,14 @@ namespace CalsaDex.UserControls
                 {
                     this.UIThread(delegate
                     {
-                        ShowFirefoxNoItems();
+                        ShowIENoItems();
                     });
                 }
                 else
                 {
                     this.UIThread(delegate
                     {
-                        ShowFirefoxResults();
+                        ShowIEResults();
                     });
                 }
             }
@@ -583,14 +583,14 @@ namespace CalsaDex.UserControls
                 {
                     this.UIThread(delegate
                     {
-                        ShowChromeNoItems();
+                        ShowIENoItems();
                     });
                 }
                 else
                 {
                     this.UIThread(delegate
                     {
-                        ShowChromeResults();
+                        ShowIEResults();
                     });
                 }
             }

@@ -233,9 +233,8 @@ namespace CalsaDex.UserControls
                 // use either one.
                 OnResultTabChanged(null, null);
 
-                Control co = this;
                 // cUtility is handed this control itself, not the main window.
-                utility = new cUtility(co);
+                utility = new cUtility(this);
 
                 InitializeLogger();
                 CreateDrawingObjects();

@@ -13,7 +13,7 @@ namespace CalsaDex.lang
     /// Holds the selected UI language and the list of available languages, persists the language to
     /// both registry hives, and checks companion product installs. Instances are not synchronised.
     /// </summary>
-    public class cScanSettings
+    public partial class cScanSettings
     {
         #region idSecure Data Members...
 

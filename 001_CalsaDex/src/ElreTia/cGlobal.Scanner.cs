@@ -1,0 +1,20 @@
+namespace ElreTia
+{
+    public partial class cGlobal
+    {
+        // Tables of the last scan's summary.
+        public const string KH8GQ7t1PIm = "last_scan_summary", cRf4WUfaQBV = KH8GQ7t1PIm, ZSxGQ3SCdZj = KH8GQ7t1PIm, Mjf4d5u8nS6 = "last_scan_summary_path";
+
+        // Report of the last scan session.
+        public static string ScanReportPath, ScanReportName;
+
+        /// <summary>
+        /// True while the interface shows the default language (English, or none chosen yet).
+        /// </summary>
+        public static bool IsDefaultLanguage()
+        {
+            CalsaDex.lang.cLanguageSettings oLang = CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings;
+            return oLang == null || string.Equals(oLang.NameAbbv, "EN", System.StringComparison.OrdinalIgnoreCase);
+        }
+    }
+}
