@@ -58,7 +58,7 @@ namespace CalsaDex.UserControls
             this._cancel = false;
             ControlExtensions.UIThread(this, () => { this.btnScan_Search.Enabled = false; });
             ControlExtensions.UIThread(this, () => { this.btbScan_DeleteItems.Visible = false; });
-            var _harvestName = this.GetHarvestName(mode);
+            var _harvestName = this.wyfGZSulPDs(mode);
             Application.DoEvents();
             int _rows = 0;
             try
@@ -86,7 +86,7 @@ namespace CalsaDex.UserControls
                     if (!skipDialogs)
                     {
                         _result = cMessageBox.Show(cResourceManager.LoadString("strIfProceedScanningNotRevertable"),
-                                                    cProgramInfo.Title, 
+                                                    cGlobal.GetProductName(), 
                                                    cMessageBox.CMButtons.YesNo, 
                                                    cMessageBox.CMIcon.Question);
                         if (_result != DialogResult.Yes)
@@ -94,7 +94,7 @@ namespace CalsaDex.UserControls
                             return false;
                         }
                     }
-                    ControlExtensions.UIThread(this, () => { this.ClearAllResults(); });
+                    ControlExtensions.UIThread(this, () => { this.ClearLastRun4(); });
                     // The handler is detached before unchecking select-all so that clearing the
                     // box does not fire the select-all logic over the rows that are about to be
                     // processed; it is attached again right after.
@@ -389,8 +389,8 @@ namespace CalsaDex.UserControls
                                                 // progress bar is advanced by i, and it is set to
                                                 // the full _rows at the end only when the run was
                                                 // not cancelled.
-                                                ControlExtensions.UIThread(this, () => { UpdateResultCountForEachTab(i); });
-                                                ControlExtensions.UIThread(this, () => { UpdateRecordBox(); });
+                                                ControlExtensions.UIThread(this, () => { DisplayToQuarantine(i); });
+                                                ControlExtensions.UIThread(this, () => { ClearLastRun5(); });
                                                 ControlExtensions.UIThread(this, () => { progressBar1.Value = i; });
 
                                                 if (this._StopAfterFoundOnePersonalInformation)
@@ -439,68 +439,68 @@ namespace CalsaDex.UserControls
                     {
                         if (_dgvPD != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVPDireadOnlyCells(ref _dgvPD); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvPD); });
                             ControlExtensions.UIThread(this, () => { _dgvPD.ReadOnly = false; });
                         }
                         if (_dgvEmail != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVEmailreadOnlyCells(ref _dgvEmail); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvEmail); });
                             ControlExtensions.UIThread(this, () => { _dgvEmail.ReadOnly = false; });
                         }
                         if (_dgvUrl != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVUrlDireadOnlyCells(ref _dgvUrl); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvUrl); });
                             ControlExtensions.UIThread(this, () => { _dgvUrl.ReadOnly = false; });
                         }
                         if (_dgvIban != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVIbanDireadOnlyCells(ref _dgvIban); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvIban); });
                             ControlExtensions.UIThread(this, () => { _dgvIban.ReadOnly = false; });
                         }
                         if (_dgvCC != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVCCDireadOnlyCells(ref _dgvCC); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvCC); });
                             ControlExtensions.UIThread(this, () => { _dgvCC.ReadOnly = false; });
                         }
                         if (_dgvCard != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVCardireadOnlyCells(ref _dgvCard); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvCard); });
                             ControlExtensions.UIThread(this, () => { _dgvCard.ReadOnly = false; });
                         }
                         if (_dgvIP != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVIPreadOnlyCells(ref _dgvIP); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvIP); });
                             ControlExtensions.UIThread(this, () => { _dgvIP.ReadOnly = false; });
                         }
                         if (_dgvPNL != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVPNLreadOnlyCells(ref _dgvPNL); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvPNL); });
                             ControlExtensions.UIThread(this, () => { _dgvPNL.ReadOnly = false; });
                         }
                         if (_dgvHD != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVHDreadOnlyCells(ref _dgvHD); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvHD); });
                             ControlExtensions.UIThread(this, () => { _dgvHD.ReadOnly = false; });
                         }
                         if (_dgvBP != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVBPDireadOnlyCells(ref _dgvBP); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvBP); });
                             ControlExtensions.UIThread(this, () => { _dgvBP.ReadOnly = false; });
                         }
                         if (_dgvCP != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVCPDireadOnlyCells(ref _dgvCP); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvCP); });
                             ControlExtensions.UIThread(this, () => { _dgvCP.ReadOnly = false; });
                         }
                         if (_dgvOther != null)
                         {
-                            ControlExtensions.UIThread(this, () => { this.UpdateDGVOtherreadOnlyCells(ref _dgvOther); });
+                            ControlExtensions.UIThread(this, () => { this.UpdateDGVreadOnlyCells(ref _dgvOther); });
                             ControlExtensions.UIThread(this, () => { _dgvOther.ReadOnly = false; });
                         }
 
                         if (_skyp && !this._blnNoResultFound)
                         {
-                            cMessageBox.Show(cResourceManager.LoadString("strNoResults"), cProgramInfo.Title, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                            cMessageBox.Show(cResourceManager.LoadString("strNoResults"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         }
                     }
                     else
@@ -508,7 +508,7 @@ namespace CalsaDex.UserControls
                         // No checked row was processed, either because nothing was selected or
                         // because every selected row was unchecked, so the user sees the
                         // no-results message.
-                        cMessageBox.Show(cResourceManager.LoadString("strNoResults"), cProgramInfo.Title, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+                        cMessageBox.Show(cResourceManager.LoadString("strNoResults"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     }
                 }
                 Application.DoEvents();

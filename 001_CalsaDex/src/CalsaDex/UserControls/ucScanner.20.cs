@@ -23,11 +23,11 @@ namespace CalsaDex.UserControls
 
             try
             {
-                string sDate = GetScanDate(1);
+                string sDate = wyfGZSulPDs(1);
 
                 // The silent item type skips this check, the confirmation and every result
                 // message, so it can run without user interaction.
-                if (Item != (int)AEItemTypes.Scan_Nao_Autorizado && gridHeader2.sA7XGV3jxt() == 0)
+                if (Item != (int)ScanType.Scan_Nao_Autorizado && gridHeader2.sA7XGV3jxt() == 0)
                 {
                     // Nothing selected to fix.
                     cMessageBox.Show(cResourceManager.LoadString("ScanNoItemSelectedToFix")
@@ -39,7 +39,7 @@ namespace CalsaDex.UserControls
 
                 if (dataGridView2.Rows.Count > 0)
                 {
-                    if (Item != (int)AEItemTypes.Scan_Nao_Autorizado)
+                    if (Item != (int)ScanType.Scan_Nao_Autorizado)
                     {
                         // Ask user for Show and Continue
                         DialogResult oDialogResult = cMessageBox.Show(cResourceManager.LoadString("btn14Fix_ConfirmToContinue")
@@ -54,7 +54,7 @@ namespace CalsaDex.UserControls
 
                     bNotifyScanInconsistency = false;
 
-                    ControlExtensions.UIThread(this, delegate { ReInitializeScannerUI(); });
+                    ControlExtensions.UIThread(this, delegate { ShowSelfProtectPanel(); });
                     // Clear the stop flag that is tested in the loop condition, so a stop left
                     // from an earlier run does not end this one before its first row.
                     m_isCanceled = false;
@@ -88,11 +88,11 @@ namespace CalsaDex.UserControls
                     }
 
                     // Invoke function to list out all entries in the database
-                    ControlExtensions.UIThread(this, delegate { ListBrowserEntries(); });
+                    ControlExtensions.UIThread(this, delegate { HideInfoLabel(); });
 
                     // GetScanReport and GetScanDate results are not read during the fix. Both are
                     // set to null once the loop ends.
-                    var oScanReport = GetScanReport(1);
+                    var oScanReport = ovZGZ1rDoad(1);
 
                     Action UIAction_StartFix = null;
                     int rCount = 0;
@@ -117,9 +117,9 @@ namespace CalsaDex.UserControls
                                 bNotifyScanInconsistency = true;
                                 rCount++;
 
-                                ControlExtensions.UIThread(this, delegate { UpdateUIActionProcess(); });
+                                ControlExtensions.UIThread(this, delegate { SetStatusLabelText5(); });
 
-                                ControlExtensions.UIThread(this, delegate { UpdateUIActionFix(); });
+                                ControlExtensions.UIThread(this, delegate { ShowStatusLabel5(); });
 
                                 if (cGlobalSettings.oScanSettings.CurrentLangSettings != null)
                                 {
@@ -129,7 +129,7 @@ namespace CalsaDex.UserControls
                                     // display is used.
                                     if (sLCode != cGlobal.cGLOBAL_CODE_EN)
                                     {
-                                        ControlExtensions.UIThread(this, delegate { ShowLocalizedFixProgress(rowIndex, rCount); });
+                                        ControlExtensions.UIThread(this, delegate { ShowFixProgress(rowIndex, rCount); });
                                     }
                                     else
                                     {
@@ -141,7 +141,7 @@ namespace CalsaDex.UserControls
                                     ControlExtensions.UIThread(this, delegate { ShowFixProgress(rowIndex, rCount); });
                                 }
 
-                                ControlExtensions.UIThread(this, delegate { UpdateFixProgressBar(rowIndex); });
+                                ControlExtensions.UIThread(this, delegate { DisplayToQuarantine(rowIndex); });
                                 // Pumps messages once per ticked row, so the progress display
                                 // updates and a stop click can set the flag checked above.
                                 Application.DoEvents();
@@ -156,7 +156,7 @@ namespace CalsaDex.UserControls
                                 // Remove any previously saved scanning records from database.
 
                                 DataTable dtScanCleanLogTemp = new DataTable();
-                                dtScanCleanLogTemp = cGlobal.GetScanCleanLog((int)AEItemTypes.FireFox);
+                                dtScanCleanLogTemp = cGlobal.GetScanCleanLog((int)ScanType.FF);
                                 var waitingSaveScanItemsQuery = from myRow in dtScanCleanLogTemp.AsEnumerable()
                                                                 where myRow.Field<string>(Constants.CON_COL_CPASSWORD) == sInc &&
                                                                     myRow.Field<string>(Constants.CON_COL_Application_Path) == sAppPath
@@ -169,7 +169,7 @@ namespace CalsaDex.UserControls
                                 foreach (DataRow curRow in waitingSaveScanItemsQuery)
                                 {
                                     // Remove from database after that.
-                                    RemoveAndSynchSSSAfterFIX(Convert.ToInt32(curRow[Constants.CON_COL_ID]), (int)AEItemTypes.FireFox);
+                                    WriteCleanLog(Convert.ToInt32(curRow[Constants.CON_COL_ID]), (int)ScanType.FF);
                                 }
 
                                 // Perform the Fix by calling the Respective DLL functions
@@ -215,15 +215,15 @@ namespace CalsaDex.UserControls
                     // done only after the loop, because the loop reads the grid by index and must
                     // not see rows disappear.
                     ControlExtensions.UIThread(this, delegate { dataGridView2.DataSource = dtInconsFixedReport; });
-                    FinishFirefoxFix();
+                    HideSelfProtectPanel4();
 
-                    ControlExtensions.UIThread(this, delegate { DeInitializeScannerUI(); });
+                    ControlExtensions.UIThread(this, delegate { HideSelfProtectPanel1(); });
                     ControlExtensions.UIThread(this, delegate { SetVisibilityForScanInProgressControls(false); });
                     ControlExtensions.UIThread(this, delegate { BtnSetVisibilityForScannerControls(true); });
                     ControlExtensions.UIThread(this, delegate { ShowFixStatusLabel(false); });
                     Application.DoEvents();
 
-                    if (Item != (int)AEItemTypes.Scan_Nao_Autorizado)
+                    if (Item != (int)ScanType.Scan_Nao_Autorizado)
                     {
                         // A stop takes precedence over the completion message.
                         // bNotifyScanInconsistency is set once any ticked row is reached, even if
@@ -254,19 +254,19 @@ namespace CalsaDex.UserControls
 
                     // This reads the data source set just above, so the labels reflect only the
                     // rows that remain.
-                    this.BindAllLabelsToDataGridView(1, (DataTable)dataGridView2.DataSource);
+                    this.GetScanSummary(1, (DataTable)dataGridView2.DataSource);
 
-                    this.BtnSetVisibilityForHIPSButtons(gridHeader2);
+                    this.SetGridColumnFlags(gridHeader2);
 
                     if (gridHeader2 != null)
                     {
-                        UIAction_StartFix = delegate { gridHeader2.i6VlTsZrsQn(0); };
+                        UIAction_StartFix = delegate { gridHeader2.Q1RXTitkQZ(0); };
                         ControlExtensions.UIThread(this, UIAction_StartFix);
                     }
                 }
                 else
                 {
-                    if (Item != (int)AEItemTypes.Scan_Nao_Autorizado)
+                    if (Item != (int)ScanType.Scan_Nao_Autorizado)
                     {
                         //No records present in Db
                         cMessageBox.Show(cResourceManager.LoadString("ScanNoDataFound_Firefox")
@@ -297,11 +297,11 @@ namespace CalsaDex.UserControls
             bool bNotifyScanInconsistency = false;
             try
             {
-                string sDate = GetScanDate(7);
+                string sDate = wyfGZSulPDs(7);
 
                 // The silent item type skips this selection check, the process check, the prompt
                 // and all result messages.
-                if (Item != (int)AEItemTypes.Scan_Nao_Autorizado && gridHeader10.sA7XGV3jxt() == 0)
+                if (Item != (int)ScanType.Scan_Nao_Autorizado && gridHeader10.sA7XGV3jxt() == 0)
                 {
                     // Nothing selected to fix.
                     cMessageBox.Show(cResourceManager.LoadString("ScanNoItemSelectedToFix")
@@ -313,7 +313,7 @@ namespace CalsaDex.UserControls
 
                 if (dataGridView9.Rows.Count > 0)
                 {
-                    if (Item != (int)AEItemTypes.Scan_Nao_Autorizado)
+                    if (Item != (int)ScanType.Scan_Nao_Autorizado)
                     {
                         // While the named process runs, the fix is refused. The flag set before
                         // returning is the same one set on Cancel below, so both exits look alike
@@ -340,7 +340,7 @@ namespace CalsaDex.UserControls
 
                     bNotifyScanInconsistency = false;
 
-                    ControlExtensions.UIThread(this, delegate { ReInitializeScannerUI(); });
+                    ControlExtensions.UIThread(this, delegate { ShowSelfProtectPanel(); });
                     // Clear the stop flag from any earlier run before the loop tests it.
                     m_isCanceled = false;
                     ControlExtensions.UIThread(this, delegate { SetVisibilityForScanInProgressControls(true); });
@@ -364,9 +364,9 @@ namespace CalsaDex.UserControls
 
 
                     // Invoke function to list out all entries in the database
-                    ControlExtensions.UIThread(this, delegate { ListBrowserEntries(); });
+                    ControlExtensions.UIThread(this, delegate { HideInfoLabel(); });
 
-                    var oScanReport = GetScanReport(7);
+                    var oScanReport = ovZGZ1rDoad(7);
 
                     Action UIAction_StartFix = null;
                     int rCount = 0;
@@ -390,16 +390,16 @@ namespace CalsaDex.UserControls
                                 bNotifyScanInconsistency = true;
                                 rCount++;
 
-                                ControlExtensions.UIThread(this, delegate { UpdateUIActionProcess(); });
+                                ControlExtensions.UIThread(this, delegate { SetStatusLabelText5(); });
 
-                                ControlExtensions.UIThread(this, delegate { UpdateUIActionFix(); });
+                                ControlExtensions.UIThread(this, delegate { ShowStatusLabel5(); });
 
                                 if (cGlobalSettings.oScanSettings.CurrentLangSettings != null)
                                 {
                                     string sLCode = cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
                                     if (sLCode != cGlobal.cGLOBAL_CODE_EN)
                                     {
-                                        ControlExtensions.UIThread(this, delegate { ShowLocalizedFixProgress(rowIndex, rCount); });
+                                        ControlExtensions.UIThread(this, delegate { ShowFixProgress(rowIndex, rCount); });
                                     }
                                     else
                                     {
@@ -411,7 +411,7 @@ namespace CalsaDex.UserControls
                                     ControlExtensions.UIThread(this, delegate { ShowFixProgress(rowIndex, rCount); });
                                 }
 
-                                ControlExtensions.UIThread(this, delegate { UpdateFixProgressBar(rowIndex); });
+                                ControlExtensions.UIThread(this, delegate { DisplayToQuarantine(rowIndex); });
 
                                 // Pumps messages so progress repaints and a stop click can be seen
                                 // at the next ticked row.
@@ -427,7 +427,7 @@ namespace CalsaDex.UserControls
 
                                 DataTable dtScanCleanLogTemp = new DataTable();
 
-                                dtScanCleanLogTemp = cGlobal.GetScanCleanLog((int)AEItemTypes.GoogleChrome);
+                                dtScanCleanLogTemp = cGlobal.GetScanCleanLog((int)ScanType.Chrome);
 
                                 var waitingSaveScanItemsQuery = from myRow in dtScanCleanLogTemp.AsEnumerable()
                                                                 where myRow.Field<string>(Constants.CON_COL_CPASSWORD) == sInc &&
@@ -440,7 +440,7 @@ namespace CalsaDex.UserControls
                                 foreach (DataRow curRow in waitingSaveScanItemsQuery)
                                 {
                                     // Remove from database after that.
-                                    RemoveAndSynchSSSAfterFIX(Convert.ToInt32(curRow[Constants.CON_COL_ID]), (int)AEItemTypes.GoogleChrome);
+                                    WriteCleanLog(Convert.ToInt32(curRow[Constants.CON_COL_ID]), (int)ScanType.Chrome);
                                 }
 
                                 // Perform the Fix by calling the Respective DLL functions
@@ -480,15 +480,15 @@ namespace CalsaDex.UserControls
                     // Bind the filtered copy after the loop, so the indexed grid reads inside the
                     // loop are unaffected.
                     ControlExtensions.UIThread(this, delegate { dataGridView9.DataSource = dtInconsFixedReport; });
-                    FinishChromeFix();
+                    HideSelfProtectPanel5();
 
-                    ControlExtensions.UIThread(this, delegate { DeInitializeScannerUI(); });
+                    ControlExtensions.UIThread(this, delegate { HideSelfProtectPanel1(); });
                     ControlExtensions.UIThread(this, delegate { SetVisibilityForScanInProgressControls(false); });
                     ControlExtensions.UIThread(this, delegate { BtnSetVisibilityForScannerControls(true); });
                     ControlExtensions.UIThread(this, delegate { ShowFixStatusLabel(false); });
                     Application.DoEvents();
 
-                    if (Item != (int)AEItemTypes.Scan_Nao_Autorizado)
+                    if (Item != (int)ScanType.Scan_Nao_Autorizado)
                     {
                         // A stop outranks the completion message. Reaching any ticked row counts
                         // as completed, even if its removal failed.
@@ -517,20 +517,20 @@ namespace CalsaDex.UserControls
                     }
 
                     // Labels are rebuilt from the data source bound just above.
-                    this.BindAllLabelsToDataGridView((int)AEItemTypes.GoogleChrome, (DataTable)dataGridView9.DataSource);
+                    this.GetScanSummary((int)ScanType.Chrome, (DataTable)dataGridView9.DataSource);
 
                     // Set the visibility of the HIPS buttons.
-                    this.BtnSetVisibilityForHIPSButtons(gridHeader10);
+                    this.SetGridColumnFlags(gridHeader10);
 
                     if (gridHeader10 != null)
                     {
-                        UIAction_StartFix = delegate { gridHeader10.i6VlTsZrsQn(0); };
+                        UIAction_StartFix = delegate { gridHeader10.Q1RXTitkQZ(0); };
                         ControlExtensions.UIThread(this, UIAction_StartFix);
                     }
                 }
                 else
                 {
-                    if (Item != (int)AEItemTypes.Scan_Nao_Autorizado)
+                    if (Item != (int)ScanType.Scan_Nao_Autorizado)
                     {
                         //No records present in Db
                         cMessageBox.Show(cResourceManager.LoadString("ScanNoDataFound_Replaston")

@@ -21,13 +21,13 @@ namespace CalsaDex.UserControls
             {
                 // Captured early so that the catch block can log under this caller name even if a
                 // later step throws.
-                sCaller = GetACurrentMethod(7);
+                sCaller = wyfGZSulPDs(7);
 
                 // Scan type 21 skips every dialog: the empty-list notice, the browser-running
                 // check, the confirmation and the closing message. Only the removal itself runs.
                 if (nScanType != 21)
                 {
-                    if (gridHeader11.RowCount == 0)
+                    if (dataGridView10.RowCount == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
@@ -54,13 +54,13 @@ namespace CalsaDex.UserControls
 
                     bHasError = false;
 
-                    this.UIThread(() => { UI_CleanPasswordBefore(); });
+                    this.UIThread(() => { ShowSelfProtectPanel(); });
 
                     // The loop runs only while this is false. It is reset here so that a stop from
                     // an earlier run does not end this one before it starts.
                     m_isCanceled = false;
 
-                    this.UIThread(() => { UI_CleanPasswordModifyEvent(); });
+                    this.UIThread(() => { SetCurrentTaskText1(); });
 
                     this.UIThread(() => { lblScaning.Visible = true; });
 
@@ -114,7 +114,7 @@ namespace CalsaDex.UserControls
 
                                 nCleanCount = nCleanCount + 1;
 
-                                this.UIThread(() => { UI_ChangeCleanRemote(); });
+                                this.UIThread(() => { SetCurrentTaskText2(); });
                                 this.UIThread(() => { this.Cursor = Cursors.WaitCursor; });
 
                                 // If no language settings are loaded, the default progress text is
@@ -124,7 +124,7 @@ namespace CalsaDex.UserControls
                                     var sLangID = cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
                                     if (sLangID == "ko")
                                     {
-                                        this.UIThread(() => { UI_ShowCleanProgressKo(sCaller, i, nCleanCount); });
+                                        this.UIThread(() => { UI_ShowCleanProgress(sCaller, i, nCleanCount); });
                                     }
                                     else
                                     {
@@ -133,10 +133,10 @@ namespace CalsaDex.UserControls
                                 }
                                 else
                                 {
-                                    this.UIThread(() => { UI_ShowCleanProgressDefault(sCaller, i, nCleanCount); });
+                                    this.UIThread(() => { UI_ShowCleanProgress(sCaller, i, nCleanCount); });
                                 }
 
-                                this.UIThread(() => { UI_UpdateCleanProgress(i, nCleanCount); });
+                                this.UIThread(() => { ShowFixProgress(i, nCleanCount); });
                                 // Pumps messages so the progress text is repainted before the
                                 // removal call blocks the thread.
                                 Application.DoEvents();
@@ -160,10 +160,10 @@ namespace CalsaDex.UserControls
                                     m_DeletedItemCount = m_DeletedItemCount + 1;
 
                                     // Guarded so the count never goes below zero.
-                                    if (gridHeader11.RowCount > 0)
-                                        this.UIThread(() => { gridHeader11.RowCount = gridHeader11.RowCount - 1; });
+                                    if (dataGridView10.RowCount > 0)
+                                        this.UIThread(() => { dataGridView10.RowCount = dataGridView10.RowCount - 1; });
 
-                                    var bShow = ShowIECleanLog(sBrowser, sCardName, "Credit card");
+                                    var bShow = AddToScanLog(sBrowser, sCardName, "Credit card");
                                     m_TotalItemCount = m_TotalItemCount - 1;
 
                                     #endregion // Delete from scanned list
@@ -180,7 +180,7 @@ namespace CalsaDex.UserControls
                     // once all removals are done.
                     this.UIThread(() => { dataGridView10.DataSource = dtbScannedItem; });
 
-                    RefreshCleanResult();
+                    RefreshGrid7();
 
                     this.UIThread(() => { lblScaning.Visible = false; });
                     this.UIThread(() => { lblScannedServer.Visible = false; });
@@ -203,14 +203,14 @@ namespace CalsaDex.UserControls
 
                     // Reads the DataSource just rebound above, so the scan result grid receives
                     // the reduced table.
-                    UpdateScanResultGridView(8, (DataTable)dataGridView10.DataSource);
+                    GetScanSummary(8, (DataTable)dataGridView10.DataSource);
 
-                    ENSetScanType(gridHeader11);
+                    SetGridColumnFlags(gridHeader11);
 
                     #region Clear uninstalled list
 
                     if (gridHeader11 != null)
-                        this.UIThread(() => { UI_ClearDeletedList(); });
+                        this.UIThread(() => { ClearTaskLabels2(); });
 
                     #endregion // Clear uninstalled list
                 }
@@ -239,12 +239,12 @@ namespace CalsaDex.UserControls
             try
             {
                 // Captured early so that the catch block can log under this caller name.
-                sCaller = GetACurrentMethod(6);
+                sCaller = wyfGZSulPDs(6);
 
                 // Scan type 21 runs without any dialogs, as in the credit card path.
                 if (nScanType != 21)
                 {
-                    if (gridHeader12.RowCount == 0)
+                    if (dataGridView7.RowCount == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("stCSPSE002"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
@@ -275,11 +275,11 @@ namespace CalsaDex.UserControls
 
                     bHasError = false;
 
-                    this.UIThread(() => { UI_CleanPasswordBefore(); });
+                    this.UIThread(() => { ShowSelfProtectPanel(); });
 
                     m_isCanceled = false;
 
-                    this.UIThread(() => { UI_CleanPasswordModifyEvent(); });
+                    this.UIThread(() => { SetCurrentTaskText1(); });
 
                     this.UIThread(() => { lblScaning.Visible = true; });
 
@@ -324,7 +324,7 @@ namespace CalsaDex.UserControls
 
                                 nCleanCount = nCleanCount + 1;
 
-                                this.UIThread(() => { UI_ChangeCleanRemote(); });
+                                this.UIThread(() => { SetCurrentTaskText2(); });
                                 this.UIThread(() => { this.Cursor = Cursors.WaitCursor; });
 
                                 if (cGlobalSettings.oScanSettings.CurrentLangSettings != null)
@@ -332,7 +332,7 @@ namespace CalsaDex.UserControls
                                     var sLangID = cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower();
                                     if (sLangID == "ko")
                                     {
-                                        this.UIThread(() => { UI_ShowCleanProgressKo(sCaller, i, nCleanCount); });
+                                        this.UIThread(() => { UI_ShowCleanProgress(sCaller, i, nCleanCount); });
                                     }
                                     else
                                     {
@@ -341,10 +341,10 @@ namespace CalsaDex.UserControls
                                 }
                                 else
                                 {
-                                    this.UIThread(() => { UI_ShowCleanProgressDefault(sCaller, i, nCleanCount); });
+                                    this.UIThread(() => { UI_ShowCleanProgress(sCaller, i, nCleanCount); });
                                 }
 
-                                this.UIThread(() => { UI_UpdateCleanProgress(i, nCleanCount); });
+                                this.UIThread(() => { ShowFixProgress(i, nCleanCount); });
                                 Application.DoEvents();
 
                                 // Column 1 holds the protocol and column 2 the server. Both are
@@ -371,7 +371,7 @@ namespace CalsaDex.UserControls
 
                                 foreach (var item in oUsers)
                                 {
-                                    ENSetScanRemoteLog(System.Convert.ToInt32(item["Scan_CID"]), 9);
+                                    WriteCleanLog(System.Convert.ToInt32(item["Scan_CID"]), 9);
                                 }
 
                                 #endregion // To create table with cleaned list
@@ -388,10 +388,10 @@ namespace CalsaDex.UserControls
                                     m_DeletedItemCount = m_DeletedItemCount + 1;
 
                                     // Guarded so the count never goes below zero.
-                                    if (gridHeader12.RowCount > 0)
-                                        gridHeader12.RowCount = gridHeader12.RowCount - 1;
+                                    if (dataGridView7.RowCount > 0)
+                                        dataGridView7.RowCount = dataGridView7.RowCount - 1;
 
-                                    var bShow = ShowIECleanLog(sBrowser, sUserName, "Protocol: " + sProtocol);
+                                    var bShow = AddToScanLog(sBrowser, sUserName, "Protocol: " + sProtocol);
                                     m_TotalItemCount = m_TotalItemCount - 1;
 
                                     #endregion Delete from scanned list
@@ -407,7 +407,7 @@ namespace CalsaDex.UserControls
                     // Rebound once after the loop finishes.
                     this.UIThread(() => { dataGridView7.DataSource = dtbScannedItem; });
 
-                    RefreshMultiCleanResult();
+                    RefreshGrid8AfterDetail();
 
                     this.UIThread(() => { lblScaning.Visible = false; });
                     this.UIThread(() => { lblScannedServer.Visible = false; });
@@ -430,14 +430,14 @@ namespace CalsaDex.UserControls
 
                     // Passes the table rebound above, so the grid gets the rows that were not
                     // removed.
-                    UpdateScanResultGridView(9, (DataTable)dataGridView7.DataSource);
+                    GetScanSummary(9, (DataTable)dataGridView7.DataSource);
 
-                    ENSetScanType(gridHeader12);
+                    SetGridColumnFlags(gridHeader12);
 
                     #region Clear uninstalled list
 
                     if (gridHeader12 != null)
-                        this.UIThread(() => { UI_ClearDeletedMultiList(); });
+                        this.UIThread(() => { ClearTaskLabels3(); });
 
                     #endregion // Clear uninstalled list
                 }

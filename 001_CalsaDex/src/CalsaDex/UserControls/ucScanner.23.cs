@@ -381,7 +381,7 @@ namespace CalsaDex.UserControls
                     // cDBX deletes by the match text and count in cells 13 and 14, not by file
                     // path.
                     var oDBX = new cDBX();
-                    oDBX.UpdateProgress += OnOptionalProgress;
+                    oDBX.UpdateProgress += UpdateScanProgress;
 
                     DataTable dtSearchResults = new DataTable();
                     if (dataGridView3.DataSource != null)

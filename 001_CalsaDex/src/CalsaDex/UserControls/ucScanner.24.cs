@@ -35,9 +35,9 @@ namespace CalsaDex.UserControls
             try 
             {
                 string cst;
-                cst = GetScanTypeName(3);
+                cst = wyfGZSulPDs(3);
 
-                ResetStatusPanel();
+                ClearTaskLabels1();
 
                 // With nothing selected the method returns before any buttons are disabled, so no
                 // UI state has to be restored.
@@ -59,7 +59,7 @@ namespace CalsaDex.UserControls
 
                 // The buttons and tool strip stay disabled until the loop ends so a second scan or
                 // delete cannot start over the same grid and Outlook connection.
-                this.UIThread(delegate { StartProgress(); });
+                this.UIThread(delegate { ResetTaskProgress1(); });
                 m_isCanceled = false;
                 this.UIThread(delegate { cmdDelete.Enabled = false; });
                 this.UIThread(delegate { cmdScan.Enabled = false; });
@@ -83,7 +83,7 @@ namespace CalsaDex.UserControls
                 bSelectedItems = false;                    
                 List<string> lstEmailaddrSuccess = new List<string>();
 
-                string strPara1 = GetScanTypeTitle(3);
+                string strPara1 = wyfGZSulPDs(3);
 
                 #region Outlook
 
@@ -113,7 +113,7 @@ namespace CalsaDex.UserControls
                     //
                     bSelectedItems = true;
 
-                    this.UIThread(delegate { StartProgress();  });
+                    this.UIThread(delegate { ResetTaskProgress1();  });
                     // RunWorkerAsync throws if the worker is still busy from the previous row; any
                     // exception here lands in the outer catch and ends the whole run.
                     this.UIThread(delegate { bwSorting.RunWorkerAsync(); });
@@ -205,12 +205,12 @@ namespace CalsaDex.UserControls
                             }
                         }
 
-                        bool isDeleted = AddToDataTable(dtArchiveInfo, strlogger, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1421693520) + strCategory, cShredExcludeBox.bDeletePdf);
+                        bool isDeleted = JU0GBsfLew6(dtArchiveInfo, strlogger, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1421693520) + strCategory, cShredExcludeBox.bDeletePdf);
 
                         // Counters change only on success, so a failed deletion still counts as
                         // remaining and is not logged.
                         m_TotalItemCount = m_TotalItemCount - 1;
-                        UpdateDeletedCount(dtArchiveInfo, strlogger, ref m_DeletedItemCount);
+                        RemoveMatchingRows(dtArchiveInfo, strlogger, ref m_DeletedItemCount);
                         //
                         // Add to the Run log
                         //
@@ -232,9 +232,9 @@ namespace CalsaDex.UserControls
                 // Write to the log
                 //
                 this.UIThread(delegate { logWriter.logData(dtMaster); });
-                endCommandAnimator();
+                HideSelfProtectPanel8();
 
-                this.UIThread(delegate { StopProgress(); });
+                this.UIThread(delegate { HideStatusLabel(); });
                 this.UIThread(delegate { cmdDelete.Enabled = true; });
                 this.UIThread(delegate { cmdScan.Enabled = true; });
                 this.UIThread(delegate { toolStrip1.Enabled = true; });
@@ -269,18 +269,18 @@ namespace CalsaDex.UserControls
                     }
                     // Results are refreshed only when at least one row was processed; with no
                     // selection the grid is left as it was.
-                    UpdateScanResults(3, (DataTable)dataGridView4.DataSource);
+                    GetScanSummary(3, (DataTable)dataGridView4.DataSource);
                 }
                 else if (CallerID != 21)
                 {
                     cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(150646)),
                         cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
-                ResetCommandState();
-                UpdateSelectionCounter(gridHeader5);
+                EnableReScan();
+                SetGridColumnFlags(gridHeader5);
 
                 if (gridHeader5 != null)
-                    this.UIThread(delegate { RefreshDataGridView(); });
+                    this.UIThread(delegate { RefreshGrid3(); });
                 System.Windows.Forms.Application.DoEvents();
 
             }

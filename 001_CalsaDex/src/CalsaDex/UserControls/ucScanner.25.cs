@@ -24,7 +24,7 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                string sLangIden = GetLanguageIdentifier(4);
+                string sLangIden = wyfGZSulPDs(4);
 
                 // Run mode 21 skips the selection check, the elevation check, the confirmation and
                 // the closing messages.
@@ -98,7 +98,7 @@ namespace CalsaDex.UserControls
                     pbScanning.Visible = true;
                 });
 
-                var oLangSettings = GetLanguageSettings(4);
+                var oLangSettings = ovZGZ1rDoad(4);
                 int iScannedIndex = 0;
                 int i = 0;
 
@@ -143,7 +143,7 @@ namespace CalsaDex.UserControls
 
                                 // A false result means the file can be shredded now. A true result
                                 // leaves the file alone and only warns the user.
-                                if (!ScannerFx(sFilePath))
+                                if (!IsFileLocked(sFilePath))
                                 {
                                     iScannedIndex = iScannedIndex + 1;
                                     this.UIThread(() =>
@@ -164,12 +164,12 @@ namespace CalsaDex.UserControls
                                         {
                                             this.UIThread(() =>
                                             {
-                                                drStart = (DataRow)dgvStart.NewRow();
+                                                drStart = ((DataTable)dgvStart.DataSource).NewRow();
                                                 drStart[0] = "defaultScan";
                                                 drStart[1] = "Default Account";
                                                 drStart[2] = "user";
                                                 drStart[3] = Environment.MachineName;
-                                                dgvStart.Rows.Add(drStart);
+                                                ((DataTable)dgvStart.DataSource).Rows.Add(drStart);
                                             });
 
                                         }
@@ -177,12 +177,12 @@ namespace CalsaDex.UserControls
                                         {
                                             this.UIThread(() =>
                                             {
-                                                drStart = (DataRow)dgvStart.NewRow();
+                                                drStart = ((DataTable)dgvStart.DataSource).NewRow();
                                                 drStart[0] = "default-de";
                                                 drStart[1] = "Standardkonto";
                                                 drStart[2] = "user";
                                                 drStart[3] = Environment.MachineName;
-                                                dgvStart.Rows.Add(drStart);
+                                                ((DataTable)dgvStart.DataSource).Rows.Add(drStart);
                                             });
                                         }
                                     }
@@ -190,12 +190,12 @@ namespace CalsaDex.UserControls
                                     {
                                         this.UIThread(() =>
                                         {
-                                            drStart = (DataRow)dgvStart.NewRow();
+                                            drStart = ((DataTable)dgvStart.DataSource).NewRow();
                                             drStart[0] = "default";
                                             drStart[1] = "Default Account";
                                             drStart[2] = "user";
                                             drStart[3] = Environment.MachineName;
-                                            dgvStart.Rows.Add(drStart);
+                                            ((DataTable)dgvStart.DataSource).Rows.Add(drStart);
                                         });
                                     }
 
@@ -242,14 +242,14 @@ namespace CalsaDex.UserControls
                                                     "'";
                                         }
 
-                                        var bSucc = UpdateDataTable(dtFinalData, sCond,
+                                        var bSucc = JU0GBsfLew6(dtFinalData, sCond,
                                             "FILE_NAME LIKE '%" + sFilePath,
                                             true);
                                         // This running total is recomputed by UpdateScopeTotalCnt
                                         // after the loop, so it only matters while the loop is
                                         // running.
                                         m_TotalItemCount = m_TotalItemCount - 1;
-                                        UpdateDeleteCount(dtFinalData, sCond, ref m_DeletedItemCount);
+                                        RemoveMatchingRows(dtFinalData, sCond, ref m_DeletedItemCount);
                                     }
                                 }
                                 else
@@ -320,10 +320,10 @@ namespace CalsaDex.UserControls
                                                             + sFilePath.Replace("'", "''") + "%'" + " AND PATTERN_KEYWORD = '"
                                                             + imgKey + "'";
 
-                                            var bSucc = UpdateDataTable(dtFinalData, sCond,
+                                            var bSucc = JU0GBsfLew6(dtFinalData, sCond,
                                                 "FILE_NAME LIKE '%" + sFilePath, true);
                                             m_TotalItemCount = m_TotalItemCount - 1;
-                                            UpdateDeleteCount(dtFinalData, sCond, ref m_DeletedItemCount);
+                                            RemoveMatchingRows(dtFinalData, sCond, ref m_DeletedItemCount);
                                         }
                                     }
                                 }
@@ -352,7 +352,7 @@ namespace CalsaDex.UserControls
                 lstdelfiles.Clear();
 
                 // Resets the file state used during the run before the grid is shown again.
-                ResetLealgalFiles();
+                ClearTaskLabels6();
 
                 this.UIThread(() =>
                 {
@@ -404,7 +404,7 @@ namespace CalsaDex.UserControls
 
                     // The grid is rebuilt from its data source only when at least one row was
                     // handled.
-                    gvStartInit(4, (DataTable)this.dataGridView5.DataSource);
+                    GetScanSummary(4, (DataTable)this.dataGridView5.DataSource);
                 }
                 else
                 {
@@ -422,7 +422,7 @@ namespace CalsaDex.UserControls
                 // dashboard read them.
                 UpdateScopeTotalCnt();
                 
-                fetchScanDetails(gridHeader6);
+                SetGridColumnFlags(gridHeader6);
 
                 // The dashboard is refreshed on the UI thread because it is a control owned by
                 // another view.
@@ -430,7 +430,7 @@ namespace CalsaDex.UserControls
                 {
                     this.UIThread(() => 
                     {
-                        gridHeader6.RefreshDashboard(0, string.Empty);
+                        dataGridView5.Refresh();
                     });
                 }
                 

@@ -17,7 +17,7 @@ namespace CalsaDex.UserControls
 		/// </summary>
 		private void RedactSelectedEmails(int callerId)
 		{
-			ResetRedactionState();
+			ClearTaskLabels4();
 			bool anyChecked = false;
 			List<string> recipients = new List<string>();
 			List<int> handledRows = new List<int>();
@@ -34,12 +34,12 @@ namespace CalsaDex.UserControls
 				{
 					// With nothing selected the method returns before the mail client object is
 					// created or any progress handler is attached.
-					if (scanner.GetSelectedCount() == 0)
+					if (gridHeader5.sA7XGV3jxt() == 0)
 					{
-						cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(717686496 ^ -978654582 ^ -277897188)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+						cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(717686496 ^ -978654582 ^ -277897188)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						return;
 					}
-					if (cMessageBox.Show(prompt, AppCaptions.Redact, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.No)
+					if (cMessageBox.Show(prompt, cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.No)
 					{
 						return;
 					}
@@ -67,16 +67,16 @@ namespace CalsaDex.UserControls
 				// which the loop condition checks.
 				Application.DoEvents();
 				DataTable results = new DataTable();
-				if (dgvResults.DataSource != null)
+				if (dataGridView4.DataSource != null)
 				{
 					// Works on a copy of the current view, so rows hidden by a filter or sort are
 					// not in results; the grid is rebound to this copy after the loop.
-					results = ((DataTable)dgvResults.DataSource).DefaultView.ToTable();
+					results = ((DataTable)dataGridView4.DataSource).DefaultView.ToTable();
 				}
 				int itemNumber = 0;
-				for (int rowIndex = 0; rowIndex < dgvResults.Rows.Count && !m_isCanceled; rowIndex++)
+				for (int rowIndex = 0; rowIndex < dataGridView4.Rows.Count && !m_isCanceled; rowIndex++)
 				{
-					DataGridViewRow row = dgvResults.Rows[rowIndex];
+					DataGridViewRow row = dataGridView4.Rows[rowIndex];
 					// Column 0 is the selection check box; a null value counts as unchecked.
 					if (row.Cells[0].Value == null || !(bool)row.Cells[0].Value)
 					{
@@ -146,10 +146,10 @@ namespace CalsaDex.UserControls
 						// Only the selected rows are scanned for partners. Rows whose column 14
 						// value differs from the current row's are skipped, so a group never mixes
 						// the two kinds.
-						foreach (DictionaryEntry entry in scanner.GetSelectedRows())
+						foreach (DictionaryEntry entry in gridHeader5.sGkofT7mgO())
 						{
 							int otherIndex = Convert.ToInt32(entry.Key);
-							DataGridViewRow otherRow = dgvResults.Rows[otherIndex];
+							DataGridViewRow otherRow = dataGridView4.Rows[otherIndex];
 							if (otherRow.Cells[14].Value != null && Convert.ToBoolean(otherRow.Cells[14].Value))
 							{
 								continue;
@@ -211,8 +211,8 @@ namespace CalsaDex.UserControls
 							// One group counts as one item, however many recipients it covers:
 							// with three grouped rows, m_TotalItemCount drops by 1 and not 3.
 							m_TotalItemCount = m_TotalItemCount - 1;
-							MarkRowsRedacted(results, filter, ref m_RedactedItemCount);
-							SaveRedactedItems(items);
+							RemoveMatchingRows(results, filter, ref m_RedactedItemCount);
+							AddIdentitiesToCustomVault(items);
 						}
 						// The lists are cleared rather than replaced because recipients is reused
 						// for the next group and must start empty.
@@ -254,10 +254,10 @@ namespace CalsaDex.UserControls
 							identityCount += matches.Length;
 						}
 						matchList = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672594914) + Convert.ToString(row.Cells[2].Value) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24512083);
-						foreach (DictionaryEntry entry in scanner.GetSelectedRows())
+						foreach (DictionaryEntry entry in gridHeader5.sGkofT7mgO())
 						{
 							int otherIndex = Convert.ToInt32(entry.Key);
-							DataGridViewRow otherRow = dgvResults.Rows[otherIndex];
+							DataGridViewRow otherRow = dataGridView4.Rows[otherIndex];
 							// This test is the reverse of the one in the first branch: a partner
 							// is skipped when its column 14 value is present and false, and a null
 							// value is accepted.
@@ -335,8 +335,8 @@ namespace CalsaDex.UserControls
 									+ cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1916543070 ^ 1916541628);
 							}
 							m_TotalItemCount = m_TotalItemCount - 1;
-							MarkRowsRedacted(results, filter, ref m_RedactedItemCount);
-							SaveRedactedItems(items);
+							RemoveMatchingRows(results, filter, ref m_RedactedItemCount);
+							AddIdentitiesToCustomVault(items);
 						}
 						recipients.Clear();
 						items.Clear();
@@ -345,8 +345,8 @@ namespace CalsaDex.UserControls
 				handledRows.Clear();
 				// Rebinding to the edited copy is what makes the marks from MarkRowsRedacted
 				// visible; SaveScanResults below reads this same table back from the grid.
-				dgvResults.DataSource = results;
-				RefreshResultsGrid();
+				dataGridView4.DataSource = results;
+				RefreshGrid3();
 				pnlRedactInfo.Visible = false;
 				lblRedactTitle.Text = string.Empty;
 				lblStatus.Text = lblCurrentItem.Text = string.Empty;
@@ -356,34 +356,34 @@ namespace CalsaDex.UserControls
 					{
 						if (!m_isCanceled)
 						{
-							cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002335535)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+							cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002335535)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						}
 						else
 						{
-							cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915049330)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+							cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915049330)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						}
 					}
 					// Results are saved even after a cancel, so the rows redacted before the
 					// cancel are kept.
-					SaveScanResults(3, (DataTable)dgvResults.DataSource);
+					GetScanSummary(3, (DataTable)dataGridView4.DataSource);
 				}
 				else if (callerId != 21)
 				{
-					cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009158452)), AppCaptions.Redact, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
+					cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009158452)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 				}
 				// Scanner state is restored and browsing re-enabled only on the normal path. After
 				// an exception the catch only writes the message to the event log, so this step is
 				// skipped and the user sees no message.
-				RestoreScannerState(scanner);
-				if (scanner != null)
+				SetGridColumnFlags(gridHeader5);
+				if (gridHeader5 != null)
 				{
-					scanner.SetBrowseDisabled(false);
+					gridHeader5.yjLozWvOWG(false);
 				}
 				Application.DoEvents();
 			}
 			catch (Exception ex)
 			{
-				cEventLog.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1752000673), ex.Message);
+				logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1219968201 - 531767198) ^ -1752000673), ex.Message);
 			}
 		}
 	}

@@ -33,7 +33,7 @@ namespace CalsaDex.UserControls
 				// confirmation prompt, and later shows no completion message.
 				if (pTaskID != 21)
 				{
-					if (scanningScreenView.SelectedScanItemsCount() == 0)
+					if (gridHeader1.sA7XGV3jxt() == 0)
 					{
 						cMessageBox.Show(
 							CalsaDex.lang.cResourceManager.LoadString("SC__SCAN_SELECT_ROW"),
@@ -60,7 +60,7 @@ namespace CalsaDex.UserControls
 				// A fresh updater is created each run so a handler or file path from a previous
 				// run does not carry over.
 				contentUpdater = new cContentUpdater();
-				contentUpdater.UpdateProgress += FileSystemScan_MainReadingProgress;
+				contentUpdater.UpdateProgress += OnRedactProgress;
 				contentUpdater.RedactChar = cGlobal.RedactChar;
 
 				affectedFileList = new List<string>();
@@ -180,7 +180,7 @@ namespace CalsaDex.UserControls
 											// the same file, so the file is opened and rewritten
 											// once with all of its identities instead of once per
 											// row.
-											foreach (DictionaryEntry foundItem in scanningScreenView.GetRowIndexIdentityTypes())
+											foreach (DictionaryEntry foundItem in gridHeader1.sGkofT7mgO())
 											{
 												int rowIndex2 = Convert.ToInt32(foundItem.Key);
 
@@ -230,7 +230,7 @@ namespace CalsaDex.UserControls
 													word.FilePathName = strFilePathName;
 													word.olstContentFound = affectedFileList;
 													word.MaxIdentitiesCount = identitiesCount;
-													word.UpdateProgress += cWordUpdateProgress;
+													word.UpdateProgress += OnRedactProgress;
 													redaction_succeeded = word.UpdateDOCXText();
 													// cWord and cExcel are disposed right after use; the
 													// RTF and plain-text redactors are not.
@@ -242,7 +242,7 @@ namespace CalsaDex.UserControls
 													excel.FilePathName = strFilePathName;
 													excel.olstContentFound = affectedFileList;
 													excel.MaxIdentitiesCount = identitiesCount;
-													excel.UpdateProgress += cExcelUpdateProgress;
+													excel.UpdateProgress += OnRedactProgress;
 													redaction_succeeded = excel.Update();
 													excel.Dispose();
 													break;
@@ -251,7 +251,7 @@ namespace CalsaDex.UserControls
 													rtf.FilePathName = strFilePathName;
 													rtf.olstContentFound = affectedFileList;
 													rtf.MaxIdentitiesCount = identitiesCount;
-													rtf.RedactProgress += cRtf2TextRedactProgress;
+													rtf.RedactProgress += OnOptionalProgress;
 													redaction_succeeded = rtf.Redact();
 													break;
 												default:
@@ -267,8 +267,8 @@ namespace CalsaDex.UserControls
 												// The total drops by one per redacted file, not per
 												// identity.
 												m_TotalItemCount = m_TotalItemCount - 1;
-												UpdateRedactedRows(dtDataGridView, log_message, ref m_RedactedItemCount);
-												SaveRedactedIdentities(dicContent);
+												RemoveMatchingRows(dtDataGridView, log_message, ref m_RedactedItemCount);
+												AddIdentitiesToCustomVault(dicContent);
 											}
 										}
 
@@ -375,18 +375,18 @@ namespace CalsaDex.UserControls
 
 						// The selected count is decremented once per checked row and never goes
 						// below zero.
-						if (scanningScreenView.SelectedScanItemsCount() <= 0)
+						if (gridHeader1.sA7XGV3jxt() <= 0)
 						{
-							scanningScreenView.SetSelectedScanItemsCount(0);
+							gridHeader1.Q1RXTitkQZ(0);
 						}
 						else
 						{
-							var count = scanningScreenView.SelectedScanItemsCount();
+							var count = gridHeader1.sA7XGV3jxt();
 							--count;
-							scanningScreenView.SetSelectedScanItemsCount(count);
+							gridHeader1.Q1RXTitkQZ(count);
 							// Removing row i keeps it from being picked up again by a later
 							// grouping pass.
-							scanningScreenView.GetRowIndexIdentityTypes().Remove(i);
+							gridHeader1.sGkofT7mgO().Remove(i);
 						}
 
 						dataGridView1.Refresh();
@@ -402,7 +402,7 @@ namespace CalsaDex.UserControls
 				lstError.Clear();
 				lstErrorAlreadyOpen.Clear();
 				dataGridView1.DataSource = dtDataGridView;
-				ADDSort();
+				RefreshGrid1();
 				panelProcessingInformation.Visible = false;
 				lblProcessingInformation.Text = string.Empty;
 				lblPath.Text = string.Empty;
@@ -443,7 +443,7 @@ namespace CalsaDex.UserControls
 
 					// The grid refresh runs whether the run completed or was stopped, as long as
 					// any row was checked.
-					RefreshGrid(4, (DataTable)dataGridView1.DataSource);
+					GetScanSummary(4, (DataTable)dataGridView1.DataSource);
 				}
 				else if (pTaskID != 21)
 				{
@@ -455,12 +455,12 @@ namespace CalsaDex.UserControls
 				}
 				
 
-				EnableDisableNavigationButtons(scanningScreenView);
+				SetGridColumnFlags(gridHeader1);
 
-				if (scanningScreenView != null)
+				if (gridHeader1 != null)
 				{
 					// The scan is marked as not completed after a redaction.
-					scanningScreenView.SetScanningIsCompleted(false);
+					gridHeader1.yjLozWvOWG(false);
 				}
 
 				Application.DoEvents();

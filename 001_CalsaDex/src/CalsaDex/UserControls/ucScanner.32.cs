@@ -39,7 +39,7 @@ namespace CalsaDex.UserControls
 				bool RtnbVal = callee == 21;
 				if ((!(RtnbVal)))
 				{
-					RtnbVal = gridHeader5.RowCount == 0;
+					RtnbVal = dataGridView4.RowCount == 0;
 					if (RtnbVal)
 					{
                         cMessageBox.Show(lang.cResourceManager.LoadString("sENCRYPTVALID"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
@@ -207,12 +207,12 @@ namespace CalsaDex.UserControls
 									RtnbVal = bSuccess;
 									if (RtnbVal)
 									{
-                                        bool bDeleteSuccess = dTable_RemoveItems_SysUI(dTable, sDummy1, "ItemName = '" + strItemPathNew, true);
+                                        bool bDeleteSuccess = JU0GBsfLew6(dTable, sDummy1, "ItemName = '" + strItemPathNew, true);
 
                                         // The total drops by one per protected item. The protected
                                         // count is recomputed from dTable rather than adjusted.
                                         m_TotalItemCount -= 1;
-										GetEncryptedItemsCount_SysUI(dTable, sDummy1, ref m_EncryptedItemCount);
+										RemoveMatchingRows(dTable, sDummy1, ref m_EncryptedItemCount);
 
 										lstProcessedItems.Add(sDummy);
 									}
@@ -231,7 +231,7 @@ namespace CalsaDex.UserControls
 				lstProcessedItems.Clear();
 				lstProcessedItems = null;
 
-				OutlookLoginCancel();
+				HideSelfProtectPanel6();
 
                 // Log off before Dispose, then clear the field so the next run creates a new
                 // instance.
@@ -281,7 +281,7 @@ namespace CalsaDex.UserControls
 					}
 
 					// Refresh mode 3 belongs to the protected-mail list; the restore path uses 4.
-					DataGridView_Refresh(3, (DataTable)dataGridView4.DataSource);
+					GetScanSummary(3, (DataTable)dataGridView4.DataSource);
 				}
 				else
 				{
@@ -293,11 +293,11 @@ namespace CalsaDex.UserControls
 				}
 
                 // The action button is disabled after each run until something enables it again.
-                CheckObject(gridHeader5);
+                SetGridColumnFlags(gridHeader5);
 				RtnbVal = gridHeader5 != null;
 				if (RtnbVal)
 				{
-					gridHeader5.Enabled = false;
+					dataGridView4.Enabled = false;
 				}
 
 				Application.DoEvents();
@@ -324,7 +324,7 @@ namespace CalsaDex.UserControls
             {
                 if (!(callee == 21))
                 {
-                    if (gridHeader6.RowCount == 0)
+                    if (dataGridView5.RowCount == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("sDECRYPTVALID"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						return;
@@ -393,7 +393,7 @@ namespace CalsaDex.UserControls
                             bool bSkipped = false;
                             // The target name uses the configured archive extension in the source
                             // file's folder.
-                            sDecryptedFile = GetConvertedOutlookItemName(Path.GetDirectoryName(sDecryptedFile), Path.GetFileNameWithoutExtension(sDecryptedFile), @"." + cGlobal.oWhat2Search.ScanOptions.ArchiveExtension, bSkipped);
+                            sDecryptedFile = GenerateFileNameWithIncrement(Path.GetDirectoryName(sDecryptedFile), Path.GetFileNameWithoutExtension(sDecryptedFile), @"." + cGlobal.oWhat2Search.ScanOptions.ArchiveExtension, bSkipped);
                             if (bSkipped)
                             {
                                 // When apply-to-all was ticked, the last answer is reused for
@@ -520,10 +520,10 @@ namespace CalsaDex.UserControls
                                             shredder.Stop = m_isCanceled;
                                             shredder.startShredder(cShredExcludeBox.bDeletePdf, null);
 
-                                            bSuccess = dTable_RemoveItems_SysUI(dTable, sFileNameKey, "ItemName = '" + sFileName, true);
+                                            bSuccess = JU0GBsfLew6(dTable, sFileNameKey, "ItemName = '" + sFileName, true);
 
                                             m_TotalItemCount -= 1;
-                                            GetEncryptedItemsCount_SysUI(dTable, sFileNameKey, ref m_EncryptedItemCount);
+                                            RemoveMatchingRows(dTable, sFileNameKey, ref m_EncryptedItemCount);
                                         }
                                         else
                                         {
@@ -562,7 +562,7 @@ namespace CalsaDex.UserControls
 
                 // The edited copy is bound back only after the loop, as in the protect path.
                 dataGridView5.DataSource = dTable;
-                ClearFileExtTypes();
+                ClearTaskLabels5();
 
                 extNotSupportedMessage.Clear();
                 lstAlreadyProcessedFiles.Clear();
@@ -607,7 +607,7 @@ namespace CalsaDex.UserControls
                     }
 
                     // Refresh mode 4 belongs to the restore list.
-                    DataGridView_Refresh(4, (DataTable)dataGridView5.DataSource);
+                    GetScanSummary(4, (DataTable)dataGridView5.DataSource);
                 }
                 else
                 {
@@ -619,11 +619,11 @@ namespace CalsaDex.UserControls
                     }
                 }
 
-                CheckObject(gridHeader6);
+                SetGridColumnFlags(gridHeader6);
                 RtnbVal = gridHeader6 != null;
                 if ((RtnbVal))
                 {
-                    gridHeader6.Enabled = false;
+                    dataGridView5.Enabled = false;
                 }
 
                 Application.DoEvents();

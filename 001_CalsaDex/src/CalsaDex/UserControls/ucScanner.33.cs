@@ -33,12 +33,12 @@ namespace CalsaDex.UserControls
                 {
                     maxlimit = true;
                     number = Convert.ToString(index);
-                    file = Path.Combine(folderPath, CalsaDex.lang.cResourceManager.LoadString(-542929355 << 1 ^ 1084355626) + number.PadLeft(i, '0') + fileExtension);
+                    file = Path.Combine(folderPath, CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-542929355 << 1 ^ 1084355626)) + number.PadLeft(i, '0') + fileExtension);
                     while (File.Exists(file))
                     {
                         index = index + 1;
                         number = Convert.ToString(index);
-                        file = Path.Combine(folderPath, CalsaDex.lang.cResourceManager.LoadString(-1004551510 >> 4 ^ 62534702) + number.PadLeft(i, '0') + fileExtension);
+                        file = Path.Combine(folderPath, CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1004551510 >> 4 ^ 62534702)) + number.PadLeft(i, '0') + fileExtension);
                     }
                 }
                 else
@@ -50,7 +50,7 @@ namespace CalsaDex.UserControls
                         {
                             // On the first pass index is 1, so the first retry is fileName plus
                             // the separator plus "1". The counter goes up at the end of each pass.
-                            file = Path.Combine(folderPath, fileName + CalsaDex.lang.cResourceManager.LoadString(~1135518555 ^ 1135502173) + Convert.ToString(index) + fileExtension);
+                            file = Path.Combine(folderPath, fileName + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1135518555 ^ 1135502173)) + Convert.ToString(index) + fileExtension);
                             // The counter can push a name over the limit after many retries. The
                             // search then starts again with the short form.
                             if (file.Length > HrwGMnRwPLF)
@@ -60,13 +60,13 @@ namespace CalsaDex.UserControls
                                 // the end of this pass, a taken "01" is followed by "02".
                                 index = 1;
                                 number = Convert.ToString(index);
-                                file = Path.Combine(folderPath, CalsaDex.lang.cResourceManager.LoadString(-1028325382 << 1 ^ -1989380410) + number.PadLeft(i, '0') + fileExtension);
+                                file = Path.Combine(folderPath, CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1028325382 << 1 ^ -1989380410)) + number.PadLeft(i, '0') + fileExtension);
                             }
                         }
                         else
                         {
                             number = Convert.ToString(index);
-                            file = Path.Combine(folderPath, CalsaDex.lang.cResourceManager.LoadString(-621021131 ^ -620731067 ^ 1493795830) + number.PadLeft(i, '0') + fileExtension);
+                            file = Path.Combine(folderPath, CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-621021131 ^ -620731067 ^ 1493795830)) + number.PadLeft(i, '0') + fileExtension);
                         }
                         index = index + 1;
                     }
@@ -76,7 +76,7 @@ namespace CalsaDex.UserControls
             {
                 // On any failure the last candidate built so far is still returned, and that file
                 // may already exist.
-                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(~-508885788 ^ 508614080), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-508885788 ^ 508614080)), ex.Message);
             }                      
             return file;
         }
@@ -99,7 +99,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(lang.cResourceManager.LoadString(1268988702 ^ 580271887), ex.Message);
+                logger.WriteLog(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1268988702 ^ 580271887)), ex.Message);
             }
         }
         /// <summary>
@@ -134,7 +134,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(-40119452 ^ -109746597 ^ 74293445), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-40119452 ^ -109746597 ^ 74293445)), ex.Message);
             }
         }
 
@@ -168,7 +168,7 @@ namespace CalsaDex.UserControls
                         e.Paint(e.CellBounds, DataGridViewPaintParts.All);
                         e.PaintBackground(e.ClipBounds, true);
                         Font tabFont = new Font(e.CellStyle.Font, FontStyle.Regular);                   
-                        e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(1985374031 ^ 1985619963), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
+                        e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1985374031 ^ 1985619963)), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
                         // Handled stops the grid from painting this cell's default content over
                         // the custom text.
                         e.Handled = true;
@@ -177,7 +177,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(-236566192 ^ -236817530), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-236566192 ^ -236817530)), ex.Message);
             }
         }
 
@@ -208,14 +208,14 @@ namespace CalsaDex.UserControls
                     {                   
                         e.PaintBackground(e.ClipBounds, true);
                         Font tabFont = new Font(e.CellStyle.Font, FontStyle.Regular);                   
-                        e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(~(-1344164285) ^ 1344156800), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
+                        e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~(-1344164285) ^ 1344156800)), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
                         e.Handled = true;
                     }
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(955206465 ^ 954953823), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 954953823)), ex.Message);
             }
         }
 
@@ -246,7 +246,7 @@ namespace CalsaDex.UserControls
                     {
                         e.PaintBackground(e.ClipBounds, true);
                         Font tabFont = new Font(e.CellStyle.Font, FontStyle.Regular);
-                        e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(~(-977836673) ^ 977872720), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
+                        e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~(-977836673) ^ 977872720)), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
                         e.Handled = true;
                     }
 
@@ -254,13 +254,13 @@ namespace CalsaDex.UserControls
                     {
                         // A null cell value throws here. The catch logs it, and the cell keeps its
                         // default painting because Handled is still false.
-                        if (e.Value.ToString() == CalsaDex.lang.cResourceManager.LoadString(~(-183405730) ^ -1854092804))
+                        if (e.Value.ToString() == CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~(-183405730) ^ -1854092804)))
                         {                       
                             e.PaintBackground(e.ClipBounds, true);
                             Font tabFont = new Font(e.CellStyle.Font, FontStyle.Bold);
                             // The bold text starts 70 pixels into the cell, not 4 like the other
                             // fixed texts.
-                            e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(1852788000 ^ 1852665106), tabFont, Brushes.Black, new Point(e.CellBounds.X + 70, e.CellBounds.Y + 8));
+                            e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1852788000 ^ 1852665106)), tabFont, Brushes.Black, new Point(e.CellBounds.X + 70, e.CellBounds.Y + 8));
                             e.Handled = true;
                         }
                     }
@@ -268,7 +268,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(unchecked(-(714187461)) ^ -714447243), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(714187461)) ^ -714447243)), ex.Message);
             }
         }
 
@@ -283,7 +283,7 @@ namespace CalsaDex.UserControls
                 if (cGlobal.ShowInformation)
                 {
                     DataGridView yourDataGridView = (DataGridView)sender;
-                    string newToolTip = string.Format(CalsaDex.lang.cResourceManager.LoadString(~1591161924 >> 2 ^ -397790480), chkShowInformation.Text);
+                    string newToolTip = string.Format(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1591161924 >> 2 ^ -397790480)), chkShowInformation.Text);
                     // Compares before assigning so the same text is not written again on every
                     // paint.
                     if (yourDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText != newToolTip)
@@ -294,7 +294,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(1401567076 ^ 1186381837), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1401567076 ^ 1186381837)), ex.Message);
             }
         }
 
@@ -315,19 +315,19 @@ namespace CalsaDex.UserControls
                     {
                         yourDataGridView.Columns[e.ColumnIndex].Width = 150;
                     }
-                    if (yourDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText != CalsaDex.lang.cResourceManager.LoadString(1789870953 ^ 1789804041))
+                    if (yourDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText != CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1789870953 ^ 1789804041)))
                     {
-                        yourDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = CalsaDex.lang.cResourceManager.LoadString(-1350289353 ^ -1350176041);
+                        yourDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1350289353 ^ -1350176041));
                     }
                     e.PaintBackground(e.ClipBounds, true);
                     Font tabFont = new Font(e.CellStyle.Font, FontStyle.Bold);
-                    e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(-1770098099 ^ -1770166036), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
+                    e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1770098099 ^ -1770166036)), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
                     e.Handled = true;
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(-926223006 ^ -604332802), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-926223006 ^ -604332802)), ex.Message);
             }
         }
 
@@ -380,10 +380,10 @@ namespace CalsaDex.UserControls
                     {
                         // Flag is passed by ref to GetImage. Whatever it holds afterwards becomes
                         // the cell tooltip.
-                        string Flag = CalsaDex.lang.cResourceManager.LoadString(-1561768763 ^ -1561610145);
+                        string Flag = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1561768763 ^ -1561610145));
                         e.Paint(e.CellBounds, DataGridViewPaintParts.All);
                         Image theImage = null;
-                        theImage = GetImage(dataGridView3, e.RowIndex, fileiconIndex, filenameIndex, ref Flag);
+                        theImage = GetRiskImage(dataGridView3, e.RowIndex, fileiconIndex, filenameIndex, ref Flag);
                         Point p = new Point();
                         // Centres the image in the cell. For example, a 40-pixel-wide cell and a
                         // 16-pixel image give an offset of (40-16)/2 = 12.
@@ -406,7 +406,7 @@ namespace CalsaDex.UserControls
                             // value is not drawn under the icon.
                             e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ErrorIcon | DataGridViewPaintParts.Focus | DataGridViewPaintParts.SelectionBackground);
                             Image icon = null;
-                            icon = GetPersonalFileIconImage(dataGridView3, e.RowIndex, fileiconIndex, lastitemIndex);
+                            icon = GetDataTypeImage(dataGridView3, e.RowIndex, fileiconIndex, lastitemIndex);
                             e.Graphics.DrawImage(icon, new Rectangle(e.CellBounds.X + 5, e.CellBounds.Y + 5, icon.Width, icon.Height));
                             e.Handled = true;
                             icon.Dispose();
@@ -443,7 +443,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(748713733 >> 4 ^ 485332004 ^ 515476143), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(748713733 >> 4 ^ 485332004 ^ 515476143)), ex.Message);
             }
         }
 
@@ -473,7 +473,7 @@ namespace CalsaDex.UserControls
                     {                       
                         e.PaintBackground(e.ClipBounds, true);
                         Font tabFont = new Font(e.CellStyle.Font, FontStyle.Regular);
-                        e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(772405592 ^ 772613658), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
+                        e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(772405592 ^ 772613658)), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
                         e.Handled = true;
                     }
                     else
@@ -484,7 +484,7 @@ namespace CalsaDex.UserControls
                         {
                             e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ErrorIcon | DataGridViewPaintParts.Focus | DataGridViewPaintParts.SelectionBackground);
                             Image icon = null;
-                            icon = GetPersonalFileIconImage(dataGridView4, e.RowIndex, 1, 2);
+                            icon = GetDataTypeImage(dataGridView4, e.RowIndex, 1, 2);
                             e.Graphics.DrawImage(icon, new Rectangle(e.CellBounds.X + 5, e.CellBounds.Y + 5, icon.Width, icon.Height));
                             e.Handled = true;
                             icon.Dispose();
@@ -495,7 +495,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(1054284231 ^ 1054514020), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1054284231 ^ 1054514020)), ex.Message);
             }
         }
 
@@ -525,7 +525,7 @@ namespace CalsaDex.UserControls
                     {                       
                         e.PaintBackground(e.ClipBounds, true);
                         Font tabFont = new Font(e.CellStyle.Font, FontStyle.Regular);                       
-                        e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(1915308394 ^ 1915224542), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
+                        e.Graphics.DrawString(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915308394 ^ 1915224542)), tabFont, Brushes.Black, new Point(e.CellBounds.X + 4, e.CellBounds.Y + 8));
                         e.Handled = true;
                     }
                     else
@@ -534,7 +534,7 @@ namespace CalsaDex.UserControls
                         {
                             e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ErrorIcon | DataGridViewPaintParts.Focus | DataGridViewPaintParts.SelectionBackground);
                             Image icon = null;
-                            icon = GetPersonalFileIconImage(dataGridView5, e.RowIndex, 1, 2);
+                            icon = GetDataTypeImage(dataGridView5, e.RowIndex, 1, 2);
                             e.Graphics.DrawImage(icon, new Rectangle(e.CellBounds.X + 5, e.CellBounds.Y + 5, icon.Width, icon.Height));
                             e.Handled = true;
                             icon.Dispose();
@@ -545,7 +545,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(~-1415465791 ^ 1415669227), ex.Message);
+                logger.WriteLog(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-1415465791 ^ 1415669227)), ex.Message);
             }
         }
 

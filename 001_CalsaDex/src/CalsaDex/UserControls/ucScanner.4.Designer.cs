@@ -23,7 +23,7 @@ namespace CalsaDex.UserControls
         {
             CompleteScan = 1,
             CustomScan = 2,
-            IE = 0, FF = 1, OE = 2, Outlook = 3, FileSystem = 4, Registry = 5, Chrome = 7, ChromeCC = 8, Opera = 9, OperaCC = 10
+            IE = 0, FF = 1, OE = 2, Outlook = 3, FileSystem = 4, Registry = 5, Chrome = 7, ChromeCC = 8, Opera = 9, OperaCC = 10, Scan_Nao_Autorizado = 21
         }
 
         public enum AIPAction

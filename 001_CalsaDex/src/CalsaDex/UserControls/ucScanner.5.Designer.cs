@@ -12,8 +12,8 @@ namespace CalsaDex.UserControls
 			lblChromeCount, lblChromeCCCount, lblOperaCount, lblOperaCCCount, lblScanStatus, lblLogoName, lblHeading1, lblHeading2, lblHeading3, lblHeading4,
 			lblHeading5, lblMaxTitle, lblDescription1, lblDescription2, lblDescription3, lblDescription4, lblDescription5, lblSubTitle, lblStatusValue,
 			lblStatusCaption, lblScanSummary, lblScanResultsTitle, lblScanNowMaxTitle, lblDetails, lblItemsFound, lblProgressLog, lblScaning, lblScannedServer,
-			lblServerNameBanner, lblProgress, lblIdentity, lblTotalTime, lblTotalTimeProgress, label_PIIText, label_CurrProcessing, lblStatProgress, lblAction,
-			lblFile, lblItemInfo, lblItemScanInfo, lblProgressBottom, lblPrgTop, lblCurrentItem, lblStatus, lblRedactTitle, lblPath, labelStatus, lblProcessingInformation;
+			lblServerNameBanner, label_PIIText, label_CurrProcessing, lblStatProgress, lblAction,
+			lblFile, lblCurrentItem, lblStatus, lblRedactTitle, lblPath, labelStatus, lblProcessingInformation;
 		private cLabel TZQG0d8s4a3;
 		public Label lbScanStatus;
 		private cMultiResButton QthG0mDJkGc;
@@ -21,7 +21,7 @@ namespace CalsaDex.UserControls
 			btnAdvancedFix, ActionButton, btnScan_Search, btbScan_DeleteItems, btnStart, btnStop, cmdDelete, cmdScan;
 		public System.Windows.Forms.cButton btnScanAll, btnScanAllPre, btnTabRefresh;
 		private PictureBox ieIcon, firefoxIcon, LJtGhzYfr7E, TYtG0ujY25s, picGrabing, wtoGhjts5nk, VipGh8jGqcu, fileSystemResultIndicator, LJ8GhfLRYIA,
-			RVrG0cgsN3y, EHbGh2twTlp, pb_ItemsFound, annieSpinner1, pbScanning;
+			RVrG0cgsN3y, EHbGh2twTlp, pb_ItemsFound, pbScanning;
 		private CustomPanel IdVG0t4U84S, q94GhltSqq7, fppGhq9DOgt, zRhG0KFQW72, QcwGhv9sKS1, W51GhVEQKQo, ynBG0nFkoiJ, sThG09r2Urb, UUCGhQcw6r1, Dg1G0s8nLtM,
 			RestoreFileDeleter, pnlThunderbirdResult, pnlOEWinMailResult, pnlScanProgress, pnlScanResult, pnlLayout1, pnlLayout2, pnlLayout3, pnlLayout4,
 			pnlLayout5, pnlLayout6, pnlLayout7, pnlLayout8, pnlLayout9, pnlLayout10, pnlLayout11, pnlLayout12, pnlLayout13, pnlLayout14, pnlLayout15,
@@ -30,11 +30,11 @@ namespace CalsaDex.UserControls
 		public GroupBox grp_IdentityType;
 		public cTab tabScanner;
 		public TabPage tabResult;
-		private ProgressBar pbScanProgress, WrkGh7K3Rfd, wrkRedactionProgress, pbRedact, currProgresspanel, seconderyProgress, pgrExtract;
+		private ProgressBar pbScanProgress, WrkGh7K3Rfd, pbRedact, currProgresspanel, seconderyProgress, pgrExtract;
 		private ToolTip ttClearShred;
-		private RadioButton rbClearShred, rbut_bpsc, rbut_bphc, rbut_bxlc, rbut_ftsc, rbut_shrsc, rbut_dphc, rbut_shrhc, rbut_fnsc, rbut_fnhc, rbut_dpsc2;
+		private RadioButton rbClearShred;
 		private CheckBox cbxSelectAll, cbRedact;
-		private DataGridView dgvIdentities, dgvRecord, dgvResults, dgvStart, dgvupdstatus;
+		private DataGridView dgvStart, dgvupdstatus;
 		private ToolStrip toolStrip1, pToolstrip;
 		private ToolStripMenuItem cleanToolStripMenuItem;
 		private BackgroundWorker bwSorting;
@@ -52,10 +52,8 @@ namespace CalsaDex.UserControls
 				lblMaxTitle = new Label(), lblDescription1 = new Label(), lblDescription2 = new Label(), lblDescription3 = new Label(), lblDescription4 = new Label(),
 				lblDescription5 = new Label(), lblSubTitle = new Label(), lblStatusValue = new Label(), lblStatusCaption = new Label(), lblScanSummary = new Label(),
 				lblScanResultsTitle = new Label(), lblScanNowMaxTitle = new Label(), lblDetails = new Label(), lblItemsFound = new Label(), lblProgressLog = new Label(),
-				lblScaning = new Label(), lblScannedServer = new Label(), lblServerNameBanner = new Label(), lblProgress = new Label(), lblIdentity = new Label(),
-				lblTotalTime = new Label(), lblTotalTimeProgress = new Label(), label_PIIText = new Label(), label_CurrProcessing = new Label(), lblStatProgress = new Label(),
-				lblAction = new Label(), lblFile = new Label(), lblItemInfo = new Label(), lblItemScanInfo = new Label(), lblProgressBottom = new Label(),
-				lblPrgTop = new Label(), lblCurrentItem = new Label(), lblStatus = new Label(), lblRedactTitle = new Label(), lblPath = new Label(),
+				lblScaning = new Label(), lblScannedServer = new Label(), lblServerNameBanner = new Label(), label_PIIText = new Label(), label_CurrProcessing = new Label(), lblStatProgress = new Label(),
+				lblAction = new Label(), lblFile = new Label(), lblCurrentItem = new Label(), lblStatus = new Label(), lblRedactTitle = new Label(), lblPath = new Label(),
 				labelStatus = new Label(), lblProcessingInformation = new Label(), TZQG0d8s4a3 = new cLabel(), lbScanStatus = new Label(), SelectedCountLbl = new Label() };
 			System.Windows.Forms.cButton[] buttons = {
 				tV6G0XRmtSO = new System.Windows.Forms.cButton(), kO5G0Pj0euq = new System.Windows.Forms.cButton(), diJG0BmCQ6f = new System.Windows.Forms.cButton(),
@@ -69,8 +67,7 @@ namespace CalsaDex.UserControls
 			PictureBox[] icons = {
 				ieIcon = new PictureBox(), firefoxIcon = new PictureBox(), LJtGhzYfr7E = new PictureBox(), TYtG0ujY25s = new PictureBox(), picGrabing = new PictureBox(),
 				wtoGhjts5nk = new PictureBox(), VipGh8jGqcu = new PictureBox(), fileSystemResultIndicator = new PictureBox(), LJ8GhfLRYIA = new PictureBox(),
-				RVrG0cgsN3y = new PictureBox(), EHbGh2twTlp = new PictureBox(), pb_ItemsFound = new PictureBox(), annieSpinner1 = new PictureBox(),
-				pbScanning = new PictureBox(), pbIcon = new PictureBox() };
+				RVrG0cgsN3y = new PictureBox(), EHbGh2twTlp = new PictureBox(), pb_ItemsFound = new PictureBox(), pbScanning = new PictureBox(), pbIcon = new PictureBox() };
 			CustomPanel[] panels = {
 				IdVG0t4U84S = new CustomPanel(), q94GhltSqq7 = new CustomPanel(), fppGhq9DOgt = new CustomPanel(), zRhG0KFQW72 = new CustomPanel(),
 				QcwGhv9sKS1 = new CustomPanel(), W51GhVEQKQo = new CustomPanel(), ynBG0nFkoiJ = new CustomPanel(), sThG09r2Urb = new CustomPanel(),
@@ -84,12 +81,10 @@ namespace CalsaDex.UserControls
 				pnlAdditionalInfo = new CustomPanel(), cpScanResItemCount = new CustomPanel(), customPanel2 = new CustomPanel(), customPanel3 = new CustomPanel(),
 				cplScanningBottom = new CustomPanel() };
 			ProgressBar[] bars = {
-				pbScanProgress = new ProgressBar(), WrkGh7K3Rfd = new ProgressBar(), wrkRedactionProgress = new ProgressBar(), pbRedact = new ProgressBar(),
+				pbScanProgress = new ProgressBar(), WrkGh7K3Rfd = new ProgressBar(), pbRedact = new ProgressBar(),
 				currProgresspanel = new ProgressBar(), seconderyProgress = new ProgressBar(), pgrExtract = new ProgressBar() };
 			RadioButton[] radios = {
-				rbClearShred = new RadioButton(), rbut_bpsc = new RadioButton(), rbut_bphc = new RadioButton(), rbut_bxlc = new RadioButton(), rbut_ftsc = new RadioButton(),
-				rbut_shrsc = new RadioButton(), rbut_dphc = new RadioButton(), rbut_shrhc = new RadioButton(), rbut_fnsc = new RadioButton(), rbut_fnhc = new RadioButton(),
-				rbut_dpsc2 = new RadioButton() };
+				rbClearShred = new RadioButton() };
 			cDataGridView[] grids = {
 				dataGridView1 = new cDataGridView(), dataGridView2 = new cDataGridView(), dataGridView3 = new cDataGridView(), dataGridView4 = new cDataGridView(),
 				dataGridView5 = new cDataGridView(), dataGridView6 = new cDataGridView(), dataGridView7 = new cDataGridView(), dataGridView8 = new cDataGridView(),
@@ -112,9 +107,6 @@ namespace CalsaDex.UserControls
 			tabResult = new TabPage();
 			tabResults = new cTab();
 			ttClearShred = new ToolTip(this.components);
-			dgvIdentities = new DataGridView();
-			dgvRecord = new DataGridView();
-			dgvResults = new DataGridView();
 			dgvStart = new DataGridView();
 			dgvupdstatus = new DataGridView();
 			toolStrip1 = new ToolStrip();
@@ -265,8 +257,7 @@ namespace CalsaDex.UserControls
 			customPanel3.Controls.AddRange(panels.Where(p => p.Parent == null && p != customPanel3).ToArray());
 			customPanel3.Controls.AddRange(bars.Where(b => b.Parent == null).ToArray());
 			customPanel3.Controls.AddRange(radios);
-			customPanel3.Controls.AddRange(new Control[] { cbxSelectAll, cbRedact, tlpData, tblShowLogsBelowDrivers, grp_IdentityType, tabScanner,
-				dgvIdentities, dgvRecord, dgvResults, dgvStart, dgvupdstatus, toolStrip1, pToolstrip });
+			customPanel3.Controls.AddRange(new Control[] { cbxSelectAll, cbRedact, tlpData, tblShowLogsBelowDrivers, grp_IdentityType, tabScanner, dgvStart, dgvupdstatus, toolStrip1, pToolstrip });
 			tabScanner.TabPages.Add(tabResult);
 			IdVG0t4U84S.Visible = false;
 			tScanResultPanel.Tick += tScanResultPanel_Tick;
