@@ -410,7 +410,7 @@ namespace CalsaDex.UserControls
 
             try {
                 internetExplorer = new cInternetExplorer();
-                internetExplorer.ShowIEProgress += OIExplorer_ShowProgress;
+                internetExplorer.ShowProgress += OIExplorer_ShowProgress;
                 internetExplorer.ItemFoundProgress += OIExplorer_ItemFoundProgress;
                 internetExplorer.What2Search = cGlobal.oWhat2Search;
                 // StartScan already checks this same condition. The repeat keeps the method
