@@ -3,7 +3,7 @@ namespace ElreTia
     public partial class cGlobal
     {
         // Tables of the last scan's summary.
-        public const string KH8GQ7t1PIm = "last_scan_summary", cRf4WUfaQBV = KH8GQ7t1PIm, ZSxGQ3SCdZj = KH8GQ7t1PIm, Mjf4d5u8nS6 = "last_scan_summary_path";
+        public const string Mjf4d5u8nS6 = "last_scan_summary_path";
 
         // Report of the last scan session.
         public static string ScanReportPath, ScanReportName;

@@ -166,7 +166,7 @@ namespace CalsaDex.UserControls
                 {
                     if (DataObj.OpenDatabase())
                     {
-                        if (!DataObj.IsTableExists(ElreTia.cGlobal.KH8GQ7t1PIm.ToString()))
+                        if (!DataObj.IsTableExists(ElreTia.cGlobal.TABLE_LAST_SCAN_SUMMARY.ToString()))
                         {
                             string strCreateTable = "Create Table last_scan_summary (item_count INTEGER, del_item_count INTEGER, " +
                                 "redact_item_count INTEGER, enc_item_count INTEGER, date_time TEXT, exc_item_count INTEGER)";
@@ -190,7 +190,7 @@ namespace CalsaDex.UserControls
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@del_item_count", m_DeletedItemCount);
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@redact_item_count", m_RedactedItemCount);
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@enc_item_count", m_EncryptedItemCount);
-                            DataObj.oSQLitecommand.Parameters.AddWithValue("@date_time", dtScanDateTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                            DataObj.oSQLitecommand.Parameters.AddWithValue("@date_time", dtScanDateTime.ToString(ElreTia.cGlobal.dateDBFormat));
                             DataObj.oSQLitecommand.Parameters.AddWithValue("@exc_item_count", m_ExclusionItemCount);
                             DataObj.oSQLitecommand.ExecuteNonQuery();
                             DataObj.oSQLitecommand.Parameters.Clear();
@@ -232,7 +232,7 @@ namespace CalsaDex.UserControls
                 {
                     if (DataObj.OpenDatabase())
                     {
-                        if (DataObj.IsTableExists(ElreTia.cGlobal.cRf4WUfaQBV.ToString()))
+                        if (DataObj.IsTableExists(ElreTia.cGlobal.TABLE_LAST_SCAN_SUMMARY.ToString()))
                         {
                             string strDelete = "Delete From last_scan_summary";
                             DataObj.oSQLitecommand.CommandText = strDelete;
@@ -280,7 +280,7 @@ namespace CalsaDex.UserControls
                 {
                     if (DataObj.OpenDatabase())
                     {
-                        if (DataObj.IsTableExists(ElreTia.cGlobal.ZSxGQ3SCdZj.ToString()))
+                        if (DataObj.IsTableExists(ElreTia.cGlobal.TABLE_LAST_SCAN_SUMMARY.ToString()))
                         {
                             string strQuery = "Select del_item_count,item_count,redact_item_count,enc_item_count,date_time,exc_item_count From last_scan_summary";
 

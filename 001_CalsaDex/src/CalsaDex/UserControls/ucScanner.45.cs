@@ -41,7 +41,8 @@ namespace CalsaDex.UserControls
 
 		private void InitializeScanSettings()
 		{
-			cGlobalSettings.oScanSettings.ucScanner = this;
+			if (cGlobalSettings.oScanSettings != null)
+				cGlobalSettings.oScanSettings.ucScanner = this;
 		}
 
 		/// <summary>
@@ -221,17 +222,20 @@ namespace CalsaDex.UserControls
 		private int ksqGZBfepyA()
 		{
 			m_TotalItemCount = ResultGrids.Sum(g => g.RowCount);
+			E2pGZkjr0B4();
+			return m_TotalItemCount;
+		}
+
+		/// <summary>
+		/// Shows the current finding and ticked counts.
+		/// </summary>
+		private void E2pGZkjr0B4()
+		{
 			this.UIThread(delegate
 			{
 				TZQG0d8s4a3.Text = m_TotalItemCount + " " + cResourceManager.LoadString(m_TotalItemCount == 1 ? "_Artifact" : "_Artifacts");
 				SelectedCountLbl.Text = TickedCount().ToString();
 			});
-			return m_TotalItemCount;
-		}
-
-		private void E2pGZkjr0B4()
-		{
-			ksqGZBfepyA();
 		}
 
 		private void iBQGcQH2Xc1()

@@ -136,12 +136,18 @@ namespace CalsaDex.UserControls
 				g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 				g.MouseClick += ResultGrid_MouseClick;
 				g.CellMouseClick += ResultGrid_CellMouseClick;
-				if (g != dataGridView7 && g != dataGridView10)
-					g.CellClick += ResultGrid_CellClick;
 			}
 			dataGridView8.Visible = dataGridView10.Visible = false;
 			foreach (cResultTabButton b in subTabs)
 				b.Dock = DockStyle.Top;
+			dataGridView1.CellClick += ResultGrid_CellClick;
+			dataGridView2.CellClick += Grid2_CellClick;
+			dataGridView3.CellClick += Grid4_CellClick;
+			dataGridView4.CellClick += Grid3_CellClick;
+			dataGridView5.CellClick += Grid5_CellClick;
+			dataGridView6.CellClick += Grid6_CellClick;
+			dataGridView8.CellClick += ResultGrid_CellClick;
+			dataGridView9.CellClick += ResultGrid_CellClick;
 			dataGridView1.SizeChanged += OnScanGridSizeChanged;
 			dataGridView2.SizeChanged += OnPanel1SizeChanged;
 			dataGridView3.SizeChanged += OnFileGridSizeChanged;
