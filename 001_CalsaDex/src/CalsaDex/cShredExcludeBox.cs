@@ -55,7 +55,6 @@ namespace CalsaDex
         /// This lable is to show message "Please select how you want to shred/exclude the selected items"
         /// </summary>
         private cLabel lblValidate;
-        private UserControls.ucScanner oScanner;
 
         /// <summary>
         /// This panel is for the radio buttons
@@ -102,7 +101,6 @@ namespace CalsaDex
         {
             // These fields are set before the try block, so they hold defined values even if
             // InitializeComponent or a later step throws.
-            oScanner = new ucScanner();      
             bIsPdfSelected = false;
             nPdfCount = 0;
             nSelectedCount = 0;
