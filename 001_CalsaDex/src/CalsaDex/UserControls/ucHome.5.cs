@@ -83,7 +83,7 @@ namespace CalsaDex.UserControls
                 // wording.
                 int num4 = (cGlobal.MainForm.m_DeletedItemCount + cGlobal.MainForm.m_RedactedItemCount) + cGlobal.MainForm.m_EncryptedItemCount + cGlobal.MainForm.m_ExclusionItemCount;
                 int totalItemCount = cGlobal.MainForm.m_TotalItemCount;
-                ucScanner.FindTotalIdentitiesCount(out num2, out identitiesFound);
+                ucScanner.Get_LastScanSummary(out num2, out identitiesFound);
                 if (totalItemCount > 0)
                 {
                     if (num4 > 0)
