@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CalsaDex.lang;
 using ElreTia;
-using CalsaDex.Helpers;
 
 namespace CalsaDex
 {
@@ -224,7 +223,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cLog.Logger.WriteLog("BTN_OK_CLICK::" + ex.Message);
+                cGlobal.Logger.WriteLog("BTN_OK_CLICK::" + ex.Message);
             }
         }
 
@@ -237,7 +236,7 @@ namespace CalsaDex
             }
             catch (Exception ex)
             {
-                cLog.Logger.WriteLog("BTN_CANCEL_CLICK::" + ex.Message);
+                cGlobal.Logger.WriteLog("BTN_CANCEL_CLICK::" + ex.Message);
             }
         }
 
