@@ -41,7 +41,7 @@ namespace CalsaDex.Tests
         static string[] Folders(ucSettings uc)
         {
             Call(uc, "ExcludedFoldersTab_Click", null, EventArgs.Empty);
-            return Field<DataGridView>(uc, "dgvLocations").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
+            return Field<DataGridView>(uc, "I2eTgavCa0").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
         }
 
         [Fact]
@@ -50,7 +50,7 @@ namespace CalsaDex.Tests
             using (var f = new Form())
             {
                 var uc = Show(f, new ucSettings());
-                var g = Field<DataGridView>(uc, "dgvLocations");
+                var g = Field<DataGridView>(uc, "I2eTgavCa0");
                 Folders(uc);
                 g.RowCount++;
                 g.Rows[g.RowCount - 1].Cells[1].Value = @"C:\Excluded";
@@ -70,7 +70,7 @@ namespace CalsaDex.Tests
                 var uc = Show(f, new ucSettings());
                 Call(uc, "LoadGeneralSettings");
                 bool[] bWanted = { false, true, false, true, true };
-                string[] sBoxes = { "chkAdvancedOption1", "chkAdvancedOption2", "chkAdvancedOption3", "chkAdvancedOption4", "chkOption1" };
+                string[] sBoxes = { "bO2ksGQ8fN", "QVOkhOHDnN", "nHgkwjpDJi", "sdckSVGNbj", "uF2kNonfYp" };
                 for (int i = 0; i < sBoxes.Length; i++)
                 {
                     Field<CheckBox>(uc, sBoxes[i]).Checked = bWanted[i];
@@ -91,26 +91,27 @@ namespace CalsaDex.Tests
             using (Answer(DialogResult.No))
             {
                 var uc = Show(f, new ucSettings());
-                Field<RadioButton>(uc, "rbFrequency3").Checked = true;
+                // Schedule types: pAkTjvNsAn none, cYHkTNKpP2 daily, Cu9kA1UX2W weekly; DgITrQZJ3V Monday to q45TQfJxfW Sunday.
+                Field<RadioButton>(uc, "cYHkTNKpP2").Checked = true;
                 Call(uc, "ucSettings_Save", null, EventArgs.Empty);
-                Assert.False(Field<Control>(uc, "btnSaveSchedule").Enabled);
+                Assert.False(Field<Control>(uc, "zALkcrqHML").Enabled);
                 Assert.Empty(new Microsoft.Win32.TaskScheduler.TaskService().RootFolder.Tasks);
 
-                Field<RadioButton>(uc, "rbFrequency4").Checked = true;
-                Field<CheckBox>(uc, "chkMonday").Checked = Field<CheckBox>(uc, "chkWednesday").Checked = true;
+                Field<RadioButton>(uc, "Cu9kA1UX2W").Checked = true;
+                Field<CheckBox>(uc, "DgITrQZJ3V").Checked = Field<CheckBox>(uc, "YBOT2P7Kh1").Checked = true;
                 Call(uc, "saveTriggerSettings", 2 + 8, new DateTime(2030, 1, 7, 10, 30, 0));
                 var r = Show(f, new ucSettings());
                 Call(r, "ScheduleLoad");
-                Assert.True(Field<RadioButton>(r, "rbFrequency4").Checked);
-                Assert.Equal(new[] { true, false, true }, new[] { "chkMonday", "chkTuesday", "chkWednesday" }.Select(s => Field<CheckBox>(r, s).Checked));
-                Assert.Equal(new DateTime(2030, 1, 7, 10, 30, 0), Field<DateTimePicker>(r, "dtpStartTime").Value);
+                Assert.True(Field<RadioButton>(r, "Cu9kA1UX2W").Checked);
+                Assert.Equal(new[] { true, false, true }, new[] { "DgITrQZJ3V", "V9hT3dkqWy", "YBOT2P7Kh1" }.Select(s => Field<CheckBox>(r, s).Checked));
+                Assert.Equal(new DateTime(2030, 1, 7, 10, 30, 0), Field<DateTimePicker>(r, "pClk4LKXak").Value);
 
-                Field<RadioButton>(uc, "rbFrequency1").Checked = true;
+                Field<RadioButton>(uc, "pAkTjvNsAn").Checked = true;
                 Call(uc, "saveTriggerSettings", 0, DateTime.Now);
                 r = Show(f, new ucSettings());
                 Call(r, "ScheduleLoad");
-                Assert.True(Field<RadioButton>(r, "rbFrequency1").Checked);
-                Assert.False(Field<RadioButton>(r, "rbFrequency4").Checked);
+                Assert.True(Field<RadioButton>(r, "pAkTjvNsAn").Checked);
+                Assert.False(Field<RadioButton>(r, "Cu9kA1UX2W").Checked);
             }
         }
         [Fact]

@@ -100,13 +100,13 @@ namespace CalsaDex.UserControls
                         {
                             // The parent is cast to frmMains only when no reference is held yet;
                             // an earlier reference is reused as it is.
-                            if (mainForm == null)
+                            if (TThkCnxXVZ == null)
                             {
-                                mainForm = (frmMains)this.Parent;
+                                TThkCnxXVZ = (frmMains)this.Parent;
                             }
 
                             // The main form opens its licence page.
-                            mainForm.btnDonate_Click(null, null);
+                            TThkCnxXVZ.btnDonate_Click(null, null);
                         }
 
                         // A trial install never reaches the export, whatever the user chose in the
@@ -137,7 +137,7 @@ namespace CalsaDex.UserControls
                         // The form is shown modally (second argument true), so its DialogResult
                         // below is final when read.
                         frmResetMasterPwd rfrmResetMasterPwd = new frmResetMasterPwd();
-                        mainForm.ShowExternalForm(rfrmResetMasterPwd, true);
+                        TThkCnxXVZ.ShowExternalForm(rfrmResetMasterPwd, true);
 
                         // Only OK from this form lets the export go on; any other result ends the
                         // method quietly.
@@ -156,7 +156,7 @@ namespace CalsaDex.UserControls
                             // parent, and is shown modally like the reset form.
                             frmPersonalInformationWizard rfrmWizard = new frmPersonalInformationWizard(false, false);
                             rfrmWizard.StartPosition = FormStartPosition.CenterParent;
-                            mainForm.ShowExternalForm(rfrmWizard, true);
+                            TThkCnxXVZ.ShowExternalForm(rfrmWizard, true);
 
                             // The export goes on only when the wizard closes with OK.
                             lResult = rfrmWizard.DialogResult;
@@ -206,13 +206,13 @@ namespace CalsaDex.UserControls
                             lFullFilePath = lSaveFileDialog.FileName;
 
                             //-----------------------------------------------
-                            frmPassword rfrmPassword = new frmPassword(mainForm.Location, this.Size);
+                            frmPassword rfrmPassword = new frmPassword(TThkCnxXVZ.Location, this.Size);
                             // This export has a single archive, so the option to apply the
                             // password to all files is hidden.
                             rfrmPassword.ShowApplyForAll = false;
 
                             // Shown modally; its result and Password are read after it closes.
-                            mainForm.ShowExternalForm(rfrmPassword, true);
+                            TThkCnxXVZ.ShowExternalForm(rfrmPassword, true);
 
                             // Only Abort cancels at this point; any other result goes on with
                             // whatever password was entered, which may be empty.
@@ -1126,7 +1126,7 @@ namespace CalsaDex.UserControls
                 //-----------------------------------------------
                 // Write Errog Log
                 //-----------------------------------------------
-                logger.WriteLog("DataExportImportDialog", ex.Message);
+                eiJkIRXMfl.WriteLog("DataExportImportDialog", ex.Message);
                 //-----------------------------------------------
             }
         }

@@ -29,7 +29,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog("getConfigData()", ex.Message);
+                eiJkIRXMfl.WriteLog("getConfigData()", ex.Message);
             }
         }
         private void decryptTable(DataTable dt, cDecrypt de)
@@ -60,7 +60,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog("decryptTable()", ex.Message);
+                eiJkIRXMfl.WriteLog("decryptTable()", ex.Message);
             }
         }
 
@@ -89,7 +89,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog("decryptTable_NetworkPrinters()", ex.Message);
+                eiJkIRXMfl.WriteLog("decryptTable_NetworkPrinters()", ex.Message);
             }
         }
         /// <summary>
@@ -161,7 +161,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog("ApplyXslAndEncrypt()", ex.Message);
+                eiJkIRXMfl.WriteLog("ApplyXslAndEncrypt()", ex.Message);
             }
             return transformOk;
         }
@@ -184,7 +184,7 @@ namespace CalsaDex.UserControls
                     {
                         // Enable: 3
                         // Disable: 4
-                        utility.ExecuteProcess(System.Environment.CommandLine, "sc config \"" + serviceName + "\" start= demand", false, true, true);
+                        b3ckvDUcfB.ExecuteProcess(System.Environment.CommandLine, "sc config \"" + serviceName + "\" start= demand", false, true, true);
                     }
                     regKey.Close();
                 }
@@ -232,7 +232,7 @@ namespace CalsaDex.UserControls
                     }
                     else
                     {
-                        btnSaveSchedule.Enabled = false;
+                        zALkcrqHML.Enabled = false;
                         return;
                     }
                 }
@@ -274,7 +274,7 @@ namespace CalsaDex.UserControls
                     TaskDesc = cGlobal.GetSchedulerName();
 
                     // combine date/time...
-                    timePicker = new DateTime(dtpStartDate.Value.Year, dtpStartDate.Value.Month, dtpStartDate.Value.Day, dtpStartTime.Value.Hour, dtpStartTime.Value.Minute, dtpStartTime.Value.Second);
+                    timePicker = new DateTime(Dc7kybnHOF.Value.Year, Dc7kybnHOF.Value.Month, Dc7kybnHOF.Value.Day, pClk4LKXak.Value.Hour, pClk4LKXak.Value.Minute, pClk4LKXak.Value.Second);
 
                     // new task...
                     td = ts.NewTask();
@@ -301,28 +301,28 @@ namespace CalsaDex.UserControls
                     s = new cTaskScheduler.TriggerSettings();
                     
                     
-                    if (rbFrequency4.Checked == true)
+                    if (Cu9kA1UX2W.Checked == true)
                     {
-                        s.Weekly.DaysOfWeek[0] = chkMonday.Checked;
-                        s.Weekly.DaysOfWeek[1] = chkTuesday.Checked;
-                        s.Weekly.DaysOfWeek[2] = chkWednesday.Checked;
-                        s.Weekly.DaysOfWeek[3] = chkThursday.Checked;
-                        s.Weekly.DaysOfWeek[4] = chkFriday.Checked;
-                        s.Weekly.DaysOfWeek[5] = chkSaturday.Checked;
-                        s.Weekly.DaysOfWeek[6] = chkSunday.Checked;
+                        s.Weekly.DaysOfWeek[0] = DgITrQZJ3V.Checked;
+                        s.Weekly.DaysOfWeek[1] = V9hT3dkqWy.Checked;
+                        s.Weekly.DaysOfWeek[2] = YBOT2P7Kh1.Checked;
+                        s.Weekly.DaysOfWeek[3] = kW9THnRTkk.Checked;
+                        s.Weekly.DaysOfWeek[4] = erYTfseanJ.Checked;
+                        s.Weekly.DaysOfWeek[5] = iQGTqc315T.Checked;
+                        s.Weekly.DaysOfWeek[6] = q45TQfJxfW.Checked;
 
                         
                         // iDayCount is a bit mask over the seven day check boxes. The control at
                         // index 6 holds bit 1 and indexes 0 to 5 hold bits 2 to 64. For example,
                         // indexes 0 and 2 checked give 2 + 8 = 10. A result of 0 means no day was
                         // chosen, and the weekly check further down rejects that.
-                        if (chkMonday.Checked == true) iDayCount = iDayCount + 2;
-                        if (chkTuesday.Checked == true) iDayCount = iDayCount + 4;
-                        if (chkWednesday.Checked == true) iDayCount = iDayCount + 8;
-                        if (chkThursday.Checked == true) iDayCount = iDayCount + 16;
-                        if (chkFriday.Checked == true) iDayCount = iDayCount + 32;
-                        if (chkSaturday.Checked == true) iDayCount = iDayCount + 64;
-                        if (chkSunday.Checked == true) iDayCount = iDayCount + 1;
+                        if (DgITrQZJ3V.Checked == true) iDayCount = iDayCount + 2;
+                        if (V9hT3dkqWy.Checked == true) iDayCount = iDayCount + 4;
+                        if (YBOT2P7Kh1.Checked == true) iDayCount = iDayCount + 8;
+                        if (kW9THnRTkk.Checked == true) iDayCount = iDayCount + 16;
+                        if (erYTfseanJ.Checked == true) iDayCount = iDayCount + 32;
+                        if (iQGTqc315T.Checked == true) iDayCount = iDayCount + 64;
+                        if (q45TQfJxfW.Checked == true) iDayCount = iDayCount + 1;
                         s.iWeekCount = iDayCount;
 
 
@@ -334,37 +334,37 @@ namespace CalsaDex.UserControls
                     {
                         // This option keeps only the index 5 day box and clears all the others. It
                         // is then saved with the weekly flags set further down.
-                        if (rbFrequency5.Checked == true)
+                        if (CfaTzYMy0J.Checked == true)
                         {
                             s.Weekly.DaysOfWeek[0] = false;
                             s.Weekly.DaysOfWeek[1] = false;
                             s.Weekly.DaysOfWeek[2] = false;
                             s.Weekly.DaysOfWeek[3] = false;
                             s.Weekly.DaysOfWeek[4] = false;
-                            s.Weekly.DaysOfWeek[5] = chkSaturday.Checked;
+                            s.Weekly.DaysOfWeek[5] = iQGTqc315T.Checked;
                             s.Weekly.DaysOfWeek[6] = false;
 
-                            if (chkSaturday.Checked == true) iDayCount = iDayCount + 64;
+                            if (iQGTqc315T.Checked == true) iDayCount = iDayCount + 64;
                             s.iWeekCount = iDayCount;
 
                             s.Daily.Interval = (ushort)ushort.Parse(timePicker.Hour.ToString());
                         }
                     }
 
-                    if (rbFrequency2.Checked == true)
+                    if (DkhkGhCFse.Checked == true)
                     {
-                        s.OneTimeOnly.Active = rbFrequency2.Checked;
+                        s.OneTimeOnly.Active = DkhkGhCFse.Checked;
                         s.OneTimeOnly.Date = timePicker;
                     }
 
-                    s.b_Daily = rbFrequency3.Checked == true;
-                    s.b_Weekly = rbFrequency4.Checked == true;
-                    s.b_Once = rbFrequency2.Checked == true;
-                    s.b_NoTask = rbFrequency1.Checked == true;
+                    s.b_Daily = cYHkTNKpP2.Checked == true;
+                    s.b_Weekly = Cu9kA1UX2W.Checked == true;
+                    s.b_Once = DkhkGhCFse.Checked == true;
+                    s.b_NoTask = pAkTjvNsAn.Checked == true;
 
                     // This must run after the four flags above are set, because it overrides them
                     // and forces a weekly schedule.
-                    if (rbFrequency5.Checked == true)
+                    if (CfaTzYMy0J.Checked == true)
                     {
                         s.b_Daily = false;
                         s.b_Once = false;
@@ -378,14 +378,14 @@ namespace CalsaDex.UserControls
 
                     // With no task chosen, the existing task is deleted and the settings are still
                     // saved, so the stored schedule reads 0.
-                    if (rbFrequency1.Checked == true)
+                    if (pAkTjvNsAn.Checked == true)
                     {
                         // try delete any existing task...
                         bProceed = cts.DeleteSchedule(TaskDesc);
 
                         // no need for scheduler to run app...
-                        isInitialized = false;
-                        bProceed1 = isInitialized;
+                        DmqkJjYeo9 = false;
+                        bProceed1 = DmqkJjYeo9;
 
                         // save trigger settings...
                         saveTriggerSettings(iDayCount, timePicker);
@@ -407,10 +407,10 @@ namespace CalsaDex.UserControls
                             }
                             else
                             {
-                                // When isInitialized is already true, the user is asked to confirm
+                                // When DmqkJjYeo9 is already true, the user is asked to confirm
                                 // before the schedule is created again. Answering No leaves
                                 // bProceed1 false and creates nothing.
-                                if (isInitialized == true)
+                                if (DmqkJjYeo9 == true)
                                 {
                                     dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_create"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
                                     bProceed1 = dialogResult.Equals(DialogResult.Yes);
@@ -424,7 +424,7 @@ namespace CalsaDex.UserControls
 
                                         string sPath = Application.ExecutablePath;
                                         string sArg = cGlobal.GetSchedulerCL_IdleTest();
-                                        if (rbScheduleOff.Checked == true) sArg = cGlobal.GetSchedulerCL_SecureFields();
+                                        if (c3XkZFwe9c.Checked == true) sArg = cGlobal.GetSchedulerCL_SecureFields();
 
                                         // The action must be added after CreateSchedule has filled
                                         // in the triggers and before registration.
@@ -436,7 +436,7 @@ namespace CalsaDex.UserControls
                                         // task that already has that name.
                                         ts.RootFolder.RegisterTaskDefinition(TaskDesc, td);
 
-                                        isInitialized = true;
+                                        DmqkJjYeo9 = true;
 
                                         // save trigger settings...
                                         saveTriggerSettings(iDayCount, timePicker);
@@ -450,7 +450,7 @@ namespace CalsaDex.UserControls
                         }
                         else
                         {
-                            if (rbFrequency2.Checked == true)
+                            if (DkhkGhCFse.Checked == true)
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_backintime"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 return;
@@ -463,7 +463,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception exc)
                 {
-                    logger.WriteLog("ucSettings_Save() -> new TaskDefinition", exc.Message);
+                    eiJkIRXMfl.WriteLog("ucSettings_Save() -> new TaskDefinition", exc.Message);
                 }
                 finally
                 {
@@ -475,7 +475,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog("ucSettgins_Save()", ex.Message);
+                eiJkIRXMfl.WriteLog("ucSettgins_Save()", ex.Message);
             }
         }
         
@@ -490,35 +490,35 @@ namespace CalsaDex.UserControls
                     // none, 1 once, 2 daily, 3 weekly. It stays 4 when none of these boxes is
                     // checked.
                     int iSchedule = 4;
-                    if (rbFrequency1.Checked == true) iSchedule = 0;
-                    else if (rbFrequency2.Checked == true) iSchedule = 1;
-                    else if (rbFrequency3.Checked == true) iSchedule = 2;
-                    else if (rbFrequency4.Checked == true) iSchedule = 3;
+                    if (pAkTjvNsAn.Checked == true) iSchedule = 0;
+                    else if (DkhkGhCFse.Checked == true) iSchedule = 1;
+                    else if (cYHkTNKpP2.Checked == true) iSchedule = 2;
+                    else if (Cu9kA1UX2W.Checked == true) iSchedule = 3;
 
 
                     int cm = 0;
-                    if (chkMonday.Checked == true) cm = 1;
+                    if (DgITrQZJ3V.Checked == true) cm = 1;
 
                     int ct = 0;
-                    if (chkTuesday.Checked == true) ct = 1;
+                    if (V9hT3dkqWy.Checked == true) ct = 1;
 
                     int cw = 0;
-                    if (chkWednesday.Checked == true) cw = 1;
+                    if (YBOT2P7Kh1.Checked == true) cw = 1;
 
                     int cth = 0;
-                    if (chkThursday.Checked == true) cth = 1;
+                    if (kW9THnRTkk.Checked == true) cth = 1;
 
                     int cf = 0;
-                    if (chkFriday.Checked == true) cf = 1;
+                    if (erYTfseanJ.Checked == true) cf = 1;
 
                     int cs = 0;
-                    if (chkSaturday.Checked == true) cs = 1;
+                    if (iQGTqc315T.Checked == true) cs = 1;
 
                     int cu = 0;
-                    if (chkSunday.Checked == true) cu = 1;
+                    if (q45TQfJxfW.Checked == true) cu = 1;
 
                     int bb = 0;
-                    if (rbScheduleOn.Checked == true) bb = 1;
+                    if (aCckBxqCDG.Checked == true) bb = 1;
 
 
                     if (c.IsTableExists("SCHEDULE") == false)
@@ -590,7 +590,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog("ucSettings_Save() - Trigger", ex.Message);
+                eiJkIRXMfl.WriteLog("ucSettings_Save() - Trigger", ex.Message);
             }
             finally
             {
@@ -628,7 +628,7 @@ namespace CalsaDex.UserControls
             // Only a time strictly later than now is valid. An equal time counts as in the past.
             isValid = (result > 0) ? true : false;
 
-            if (rbFrequency2.Checked.Equals(false))
+            if (DkhkGhCFse.Checked.Equals(false))
                 isValid = true;
 
             return isValid;

@@ -27,7 +27,7 @@ namespace CalsaDex.UserControls
           // logged inside SaveSettings.
           if (SaveSettings())
           {
-              if (chkAdvancedOption2.Checked)
+              if (QVOkhOHDnN.Checked)
                         {
               cGlobal.nONGrLZM5Qk();
                         }
@@ -36,14 +36,14 @@ namespace CalsaDex.UserControls
 
               // Both branches write the same DWord, 1 when checked and 0 when not. Only the
               // unchecked branch also deletes the two startup tasks.
-              if (chkOption1.Checked)
+              if (uF2kNonfYp.Checked)
                         {
-              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (chkOption1.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
+              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (uF2kNonfYp.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
                         }
                         else
                         {
 
-              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (chkOption1.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
+              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (uF2kNonfYp.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
 
               cGlobal.MainForm.DeleteScheduleSTARTUPTask("aD8QLtjPuiEQWJ5jcl");
               cGlobal.MainForm.DeleteScheduleSTARTUPTask("UyEyI3F9LdL29wBSwZUrh");
@@ -54,7 +54,7 @@ namespace CalsaDex.UserControls
                         // The integration is touched only when the checkbox differs from the state
                         // IsContextMenuHandlerRegistered reports. Saving again without changing it neither asks for
                         // elevation nor reinstalls anything.
-                        if (chkOption2.Checked != IsContextMenuHandlerRegistered())
+                        if (kUVk0WYgnF.Checked != IsContextMenuHandlerRegistered())
                         {
                             // If elevation succeeds, CheckElevation ends this process and restarts
                             // it elevated, so execution continues here only when already elevated
@@ -64,7 +64,7 @@ namespace CalsaDex.UserControls
                             {
                                 frmShowTransDialog transDialog = new frmShowTransDialog();
                 transDialog.Show((IWin32Window)this, lang.cResourceManager.LoadString("gLAiXeZAiY"));
-                                if (chkOption2.Checked)
+                                if (kUVk0WYgnF.Checked)
                                 {
                                     InstallOutlookIntegration();
                                 }
@@ -78,7 +78,7 @@ namespace CalsaDex.UserControls
                             {
                                 // Puts the checkbox back to the actual state so the panel does not
                                 // show an integration change that never happened.
-                                chkOption2.Checked = IsContextMenuHandlerRegistered();
+                                kUVk0WYgnF.Checked = IsContextMenuHandlerRegistered();
                             }
                         }
 
@@ -93,8 +93,8 @@ namespace CalsaDex.UserControls
                         {
               cMessageBox.Show(lang.cResourceManager.LoadString("SAyeCXdB5Po"),
               cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
-                            btnApply.Enabled = false;
-                            btnApply.Invalidate();
+                            RyrkdaE1f0.Enabled = false;
+                            RyrkdaE1f0.Invalidate();
                         }
 
 
@@ -102,7 +102,7 @@ namespace CalsaDex.UserControls
         }
         catch (Exception err)
         {
-          logger.WriteLog("RsrzDRxUqYg0k6OBsZUyg", err.Message);
+          eiJkIRXMfl.WriteLog("RsrzDRxUqYg0k6OBsZUyg", err.Message);
         }
         finally
         {
@@ -162,12 +162,12 @@ namespace CalsaDex.UserControls
       {
         // The timer is stopped first so this tick runs only once, even if the work below is slow
         // or throws.
-        timer.Enabled = false;
+        p5lk5niJbx.Enabled = false;
         try
         {
           frmShowTransDialog transDialog = new frmShowTransDialog();
           transDialog.Show((IWin32Window)this, "6fnEQtYg");
-          if (chkOption2.Checked)
+          if (kUVk0WYgnF.Checked)
           {
             InstallOutlookIntegration();
           }
@@ -181,7 +181,7 @@ namespace CalsaDex.UserControls
         }
         catch (Exception err)
         {
-          logger.WriteLog("tKsDuyTgdpIfPmUgE2Jf7", err.Message);
+          eiJkIRXMfl.WriteLog("tKsDuyTgdpIfPmUgE2Jf7", err.Message);
         }
       }
 
@@ -264,7 +264,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception err)
             {
-                logger.WriteLog("InstallOutlookIntegration", err.Message);
+                eiJkIRXMfl.WriteLog("InstallOutlookIntegration", err.Message);
             }
             finally
             {
@@ -330,7 +330,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception err)
             {
-                logger.WriteLog("fgqTjuSg8qIexvatM8DYw", err.Message);
+                eiJkIRXMfl.WriteLog("fgqTjuSg8qIexvatM8DYw", err.Message);
 
                 if (softwareKey != null)
                 {
@@ -408,9 +408,9 @@ namespace CalsaDex.UserControls
                 sql = "SELECT COUNT(*) FROM Settings WHERE Name = 'XmlFlag';";
                             data.oSQLitecommand.CommandText = sql;
                             object count = data.oSQLitecommand.ExecuteScalar();
-                            int reportFlag = (chkAdvancedOption2.Checked ? 1 : 0);
-              int xmlFlag = (chkAdvancedOption3.Checked? 1 : 0);
-              int pdfFlag = (chkAdvancedOption4.Checked? 1 : 0);
+                            int reportFlag = (QVOkhOHDnN.Checked ? 1 : 0);
+              int xmlFlag = (nHgkwjpDJi.Checked? 1 : 0);
+              int pdfFlag = (sdckSVGNbj.Checked? 1 : 0);
                             if (count != null)
                             {
                                 // An existing row is updated; otherwise the first row is inserted.
@@ -437,7 +437,7 @@ namespace CalsaDex.UserControls
                 sql = "SELECT COUNT(*) FROM smsSettings WHERE id = 1;";
                             data.oSQLitecommand.CommandText = sql;
                             object count = data.oSQLitecommand.ExecuteScalar();
-                int smsFlag = (chkAdvancedOption1.Checked ? 1 : 0);
+                int smsFlag = (bO2ksGQ8fN.Checked ? 1 : 0);
                             if (count != null)
                             {
                                 if (Convert.ToInt32(count) > 0)
@@ -462,7 +462,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception err)
                 {
-          logger.WriteLog("ajm6r0Q9XASP2PsZL", err.Message);
+          eiJkIRXMfl.WriteLog("ajm6r0Q9XASP2PsZL", err.Message);
                     if (inTransaction)
                     {
                         data.oSQLiteTransaction.Rollback();
@@ -494,50 +494,50 @@ namespace CalsaDex.UserControls
             {
         if (b)
         {
-                    btnSaveSchedule.Enabled = true;
+                    zALkcrqHML.Enabled = true;
                 }
                 else
                 {
-                    btnSaveSchedule.Enabled = false;
+                    zALkcrqHML.Enabled = false;
                 }
 
-                btnSaveSchedule.Invalidate();
+                zALkcrqHML.Invalidate();
             }
             catch (Exception err)
             {
-        logger.WriteLog("Th9jugmr7GcRcjcTq0WTP", err.Message);
+        eiJkIRXMfl.WriteLog("Th9jugmr7GcRcjcTq0WTP", err.Message);
             }
         }
 
         /// <summary>
-        /// Default scheduling clears every day checkbox and checks only chkSaturday, then disables
+        /// Default scheduling clears every day checkbox and checks only iQGTqc315T, then disables
         /// the three scheduling controls.
         /// </summary>
         private void rbDefaultScheduling_Click(object b, EventArgs c)
         {
             try
             {
-                if (rbFrequency5.Checked)
+                if (CfaTzYMy0J.Checked)
                 {
-          grpScheduleDays.Enabled = dtpStartTime.Enabled = dtpStartDate.Enabled = false;
-                    chkThursday.Checked = chkFriday.Checked = chkSaturday.Checked = chkSunday.Checked = chkWednesday.Checked = chkTuesday.Checked = chkMonday.Checked = false;
-          chkSaturday.Checked = true;
+          LsLTiRxS8D.Enabled = pClk4LKXak.Enabled = Dc7kybnHOF.Enabled = false;
+                    kW9THnRTkk.Checked = erYTfseanJ.Checked = iQGTqc315T.Checked = q45TQfJxfW.Checked = YBOT2P7Kh1.Checked = V9hT3dkqWy.Checked = DgITrQZJ3V.Checked = false;
+          iQGTqc315T.Checked = true;
                     // Rebuilt from its parts so the time keeps whole seconds and drops
                     // milliseconds, for example 14:03:27.512 becomes 14:03:27.
-                    dtpStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+                    pClk4LKXak.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
                 }
 
-        rbScheduleOn.Enabled = true;
-        rbScheduleOff.Enabled = true;
+        aCckBxqCDG.Enabled = true;
+        c3XkZFwe9c.Enabled = true;
         SetScheduleButtonEnabled(true);
       }
       catch (Exception err)
       {
-        logger.WriteLog("udJOmmD5E2RavKVJAxchib", err.Message);
+        eiJkIRXMfl.WriteLog("udJOmmD5E2RavKVJAxchib", err.Message);
       }
     }
     /// <summary>
-    /// Custom scheduling enables the time and dtpStartDate controls and clears every day checkbox,
+    /// Custom scheduling enables the time and Dc7kybnHOF controls and clears every day checkbox,
     /// leaving the choice of days to the user.
     /// </summary>
     private void rbOtherScheduling_Click(object b, EventArgs c)
@@ -545,23 +545,23 @@ namespace CalsaDex.UserControls
       try
       {
         SetScheduleButtonEnabled(true);
-        if (rbFrequency2.Checked)
+        if (DkhkGhCFse.Checked)
         {
-                    grpScheduleDays.Enabled = false;
-                    dtpStartDate.Enabled = dtpStartTime.Enabled = true;
-                    chkSunday.Checked = chkSaturday.Checked = chkFriday.Checked = chkThursday.Checked = chkWednesday.Checked = chkTuesday.Checked = chkMonday.Checked = false;
+                    LsLTiRxS8D.Enabled = false;
+                    Dc7kybnHOF.Enabled = pClk4LKXak.Enabled = true;
+                    q45TQfJxfW.Checked = iQGTqc315T.Checked = erYTfseanJ.Checked = kW9THnRTkk.Checked = YBOT2P7Kh1.Checked = V9hT3dkqWy.Checked = DgITrQZJ3V.Checked = false;
                     // Starts the proposed time five minutes ahead, for example 14:03 becomes
                     // 14:08, so it does not fall in the past before the user saves.
-                    dtpStartTime.Value = DateTime.Now.AddMinutes(5);
+                    pClk4LKXak.Value = DateTime.Now.AddMinutes(5);
                 }
 
-        rbScheduleOn.Enabled = true;
-        rbScheduleOff.Enabled = true;
+        aCckBxqCDG.Enabled = true;
+        c3XkZFwe9c.Enabled = true;
         SetScheduleButtonEnabled(true);
       }
       catch (Exception err)
       {
-        logger.WriteLog("tlIQ7pIeGsGSo6cwvkQjvO", err.Message);
+        eiJkIRXMfl.WriteLog("tlIQ7pIeGsGSo6cwvkQjvO", err.Message);
       }
     }
   }

@@ -35,28 +35,28 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (rbFrequency3.Checked == true)
+                if (cYHkTNKpP2.Checked == true)
                 {
-                    grpScheduleDays.Enabled = false;
-                    dtpStartDate.Enabled = false;
-                    dtpStartTime.Enabled = true;
+                    LsLTiRxS8D.Enabled = false;
+                    Dc7kybnHOF.Enabled = false;
+                    pClk4LKXak.Enabled = true;
 
-                    chkSunday.Checked = false;
-                    chkSaturday.Checked = false;
-                    chkFriday.Checked = false;
-                    chkThursday.Checked = false;
-                    chkWednesday.Checked = false;
-                    chkTuesday.Checked = false;
-                    chkMonday.Checked = false;
+                    q45TQfJxfW.Checked = false;
+                    iQGTqc315T.Checked = false;
+                    erYTfseanJ.Checked = false;
+                    kW9THnRTkk.Checked = false;
+                    YBOT2P7Kh1.Checked = false;
+                    V9hT3dkqWy.Checked = false;
+                    DgITrQZJ3V.Checked = false;
 
-                    dtpStartTime.Value = DateTime.Now;
+                    pClk4LKXak.Value = DateTime.Now;
                 }
 
                 // These two controls are enabled whatever the checked state, so they stay on after
                 // this option is unchecked. The weekly handler is the only one that turns them
                 // off.
-                rbScheduleOn.Enabled = true;
-                rbScheduleOff.Enabled = true;
+                aCckBxqCDG.Enabled = true;
+                c3XkZFwe9c.Enabled = true;
 
                 // Called even when the option was just unchecked, because unchecking one radio
                 // raises this event as well as checking another.
@@ -64,45 +64,45 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog("Schedule Option", ex.Message);
+                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
             }
         }
 
         /// <summary>
-        /// Daily option: the picker and grpScheduleDays are enabled and dtpStartDate is disabled, so only
+        /// Daily option: the picker and LsLTiRxS8D are enabled and Dc7kybnHOF is disabled, so only
         /// the time matters and the seven day boxes are cleared.
         /// </summary>
         private void scheduleOptionDaily(object sender, EventArgs e)
         {
             try
             {
-                if (rbFrequency4.Checked == true)
+                if (Cu9kA1UX2W.Checked == true)
                 {
-                    dtpStartTime.Enabled = true;
-                    grpScheduleDays.Enabled = true;
-                    dtpStartDate.Enabled = false;
+                    pClk4LKXak.Enabled = true;
+                    LsLTiRxS8D.Enabled = true;
+                    Dc7kybnHOF.Enabled = false;
 
-                    dtpStartTime.Value = DateTime.Now;
+                    pClk4LKXak.Value = DateTime.Now;
 
-                    chkSunday.Checked = false;
-                    chkSaturday.Checked = false;
-                    chkFriday.Checked = false;
-                    chkThursday.Checked = false;
-                    chkWednesday.Checked = false;
-                    chkTuesday.Checked = false;
-                    chkMonday.Checked = false;
+                    q45TQfJxfW.Checked = false;
+                    iQGTqc315T.Checked = false;
+                    erYTfseanJ.Checked = false;
+                    kW9THnRTkk.Checked = false;
+                    YBOT2P7Kh1.Checked = false;
+                    V9hT3dkqWy.Checked = false;
+                    DgITrQZJ3V.Checked = false;
 
-                    dtpStartTime.Value = DateTime.Now;
+                    pClk4LKXak.Value = DateTime.Now;
                 }
 
-                rbScheduleOn.Enabled = true;
-                rbScheduleOff.Enabled = true;
+                aCckBxqCDG.Enabled = true;
+                c3XkZFwe9c.Enabled = true;
 
                 SetScheduleButtonEnabled(true);
             }
             catch (Exception ex)
             {
-                logger.WriteLog("Schedule Option", ex.Message);
+                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
             }
         }
 
@@ -114,33 +114,33 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (rbFrequency1.Checked == true)
+                if (pAkTjvNsAn.Checked == true)
                 {
-                    dtpStartTime.Enabled = false;
-                    dtpStartDate.Enabled = false;
-                    grpScheduleDays.Enabled = false;
+                    pClk4LKXak.Enabled = false;
+                    Dc7kybnHOF.Enabled = false;
+                    LsLTiRxS8D.Enabled = false;
 
-                    chkSunday.Checked = false;
-                    chkSaturday.Checked = false;
-                    chkFriday.Checked = false;
-                    chkThursday.Checked = false;
-                    chkWednesday.Checked = false;
-                    chkTuesday.Checked = false;
-                    chkMonday.Checked = false;
+                    q45TQfJxfW.Checked = false;
+                    iQGTqc315T.Checked = false;
+                    erYTfseanJ.Checked = false;
+                    kW9THnRTkk.Checked = false;
+                    YBOT2P7Kh1.Checked = false;
+                    V9hT3dkqWy.Checked = false;
+                    DgITrQZJ3V.Checked = false;
 
-                    dtpStartTime.Value = DateTime.Now;
+                    pClk4LKXak.Value = DateTime.Now;
                 }
 
                 // Runs on both check and uncheck. If weekly is unchecked, these stay off until
                 // another option's handler enables them again.
-                rbScheduleOn.Enabled = false;
-                rbScheduleOff.Enabled = false;
+                aCckBxqCDG.Enabled = false;
+                c3XkZFwe9c.Enabled = false;
 
                 SetScheduleButtonEnabled(true);
             }
             catch (Exception ex)
             {
-                logger.WriteLog("Schedule Option", ex.Message);
+                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
             }
         }
 
@@ -164,14 +164,14 @@ namespace CalsaDex.UserControls
             {
                 // Only a click in column index 2 turns the exclusion buttons on. Clicks in other
                 // columns leave them in their current state.
-                if (dgvGeneral.CurrentCell.ColumnIndex == 2)
+                if (mMsT4dMRhJ.CurrentCell.ColumnIndex == 2)
                 {
                     enableDisableExcludedListBtn(true);
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog("Exclusion List Grid", ex.Message);
+                eiJkIRXMfl.WriteLog("Exclusion List Grid", ex.Message);
             }
         }
 

@@ -48,7 +48,7 @@ namespace CalsaDex.UserControls
             DataGridViewRow oRow = qv0TEPUeDy.CurrentRow;
             if (oRow != null && Convert.ToBoolean(oRow.Cells[0].Value) != bCheck)
             {
-                ToggleRowCheck(qv0TEPUeDy, settings, 0, oRow.Index);
+                ToggleRowCheck(qv0TEPUeDy, OOyk7JNlwS, 0, oRow.Index);
             }
         }
 

@@ -187,7 +187,7 @@ namespace CalsaDex.UserControls
         }
                      
         /// <summary>
-        /// Toggles the check box in column 0 of every row of qv0TEPUeDy and keeps settings's
+        /// Toggles the check box in column 0 of every row of qv0TEPUeDy and keeps OOyk7JNlwS's
         /// selected count in step with it. Only selectRow == -1 picks a grid; for any other value
         /// _gvUpdate stays null and nothing happens. Both flag values flip each row, so true and
         /// false differ only in branch order, not in effect: a checked row is cleared and an
@@ -204,10 +204,10 @@ namespace CalsaDex.UserControls
                 if (qv0TEPUeDy != null && qv0TEPUeDy.Rows.Count > 0)
                 {
                     _gvUpdate = qv0TEPUeDy;
-                    // Reads the settings field, which may be null. If it is null, the count
+                    // Reads the OOyk7JNlwS field, which may be null. If it is null, the count
                     // updates at 219 and 239 are outside a try, so they throw out of this method
                     // and the caller's catch logs it.
-                    _oldSelect = settings;
+                    _oldSelect = OOyk7JNlwS;
                 }
             }
             if (_gvUpdate != null && _gvUpdate.Rows.Count > 0)
@@ -315,7 +315,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511993056), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511993056), ex.Message);
             }
         }
 
@@ -331,7 +331,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052042081), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052042081), ex.Message);
             }
         }
 
@@ -343,7 +343,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579269704), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579269704), ex.Message);
             }
         }
 
@@ -355,7 +355,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495421897), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495421897), ex.Message);
             }
         }
 
@@ -370,10 +370,10 @@ namespace CalsaDex.UserControls
             {
                 // MenuItems.Add appends to the menu, so running Load a second time would add a
                 // second set of four items.
-                contextMenu.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1444905756 ^ -1444900762)), new EventHandler(_SelectCurrentDGVMenuItemClick));
-                contextMenu.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-316520960 ^ -316513720)), new EventHandler(_SelectAllDGVMenuItemClick));
-                contextMenu.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1758407022 - -1170571554) ^ -588100239)), new EventHandler(_UnselectCurrentDGVMenuItemClick));
-                contextMenu.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344845 >> 6 ^ -599449)), new EventHandler(_UnselectAllDGVMenuItemClick));
+                h58kOZrGuE.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1444905756 ^ -1444900762)), new EventHandler(_SelectCurrentDGVMenuItemClick));
+                h58kOZrGuE.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-316520960 ^ -316513720)), new EventHandler(_SelectAllDGVMenuItemClick));
+                h58kOZrGuE.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1758407022 - -1170571554) ^ -588100239)), new EventHandler(_UnselectCurrentDGVMenuItemClick));
+                h58kOZrGuE.MenuItems.Add(CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-38344845 >> 6 ^ -599449)), new EventHandler(_UnselectAllDGVMenuItemClick));
 
                 if (ElreTia.cGlobal.ShowTestCodes == true)
                 {
@@ -392,7 +392,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128394496), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128394496), ex.Message);
             }
         }
 
@@ -452,7 +452,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970914924), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970914924), ex.Message);
             }
         }
 
@@ -488,7 +488,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672590534), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672590534), ex.Message);
             }
         }
 
@@ -564,7 +564,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625869937), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625869937), ex.Message);
             }
         }
                 
@@ -584,7 +584,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143360568), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143360568), ex.Message);
             }
             finally
             {

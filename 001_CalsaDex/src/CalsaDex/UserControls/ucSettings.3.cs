@@ -24,27 +24,27 @@ namespace CalsaDex.UserControls
         private void LoadGeneralSettings()
         {
       // Disabled at load. Each CheckChanged handler below enables it again.
-      btnApply.Enabled = false;
+      RyrkdaE1f0.Enabled = false;
       // These defaults stay in place when the database, table or field is missing, or when a query
       // fails.
-      chkAdvancedOption1.Checked = true;
-      chkAdvancedOption2.Checked = true;
-      chkAdvancedOption3.Checked = true;
-      chkAdvancedOption4.Checked = true;
+      bO2ksGQ8fN.Checked = true;
+      QVOkhOHDnN.Checked = true;
+      nHgkwjpDJi.Checked = true;
+      sdckSVGNbj.Checked = true;
 
       // Only a stored 1, as btnSaveSettings_Click writes it, checks this box.
       if (Convert.ToString(cGlobal.GetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", 0)) == "1")
       {
-        chkOption1.Checked = true;
+        uF2kNonfYp.Checked = true;
       }
       else
       {
-        chkOption1.Checked = false;
+        uF2kNonfYp.Checked = false;
       }
 
       bool IsScheduleShouldEnabled = IsContextMenuHandlerRegistered();
 
-      chkOption2.Checked = IsScheduleShouldEnabled;
+      kUVk0WYgnF.Checked = IsScheduleShouldEnabled;
 
       ElreTia.cData oData = new ElreTia.cData();
       string SQL = string.Empty;
@@ -68,7 +68,7 @@ namespace CalsaDex.UserControls
 
               if (oValue != null)
               {
-                chkAdvancedOption1.Checked = Convert.ToBoolean(oValue);
+                bO2ksGQ8fN.Checked = Convert.ToBoolean(oValue);
               }
             }
             if (oData.IsTableExists("Settings"))
@@ -90,9 +90,9 @@ namespace CalsaDex.UserControls
                   {
                     // The first row's values are compared with 1, so any other value unchecks the
                     // box. A DBNull value throws, and the exception is logged by the outer catch.
-                    chkAdvancedOption2.Checked =  (Convert.ToInt32(dt.Rows[0].ItemArray[0]) == 1);
-                    chkAdvancedOption3.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[1]) == 1);
-                    chkAdvancedOption4.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[2]) == 1);
+                    QVOkhOHDnN.Checked =  (Convert.ToInt32(dt.Rows[0].ItemArray[0]) == 1);
+                    nHgkwjpDJi.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[1]) == 1);
+                    sdckSVGNbj.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[2]) == 1);
                   }
                   dt.Dispose();
                   dt = null;
@@ -104,7 +104,7 @@ namespace CalsaDex.UserControls
       }
       catch (Exception ex)
       {
-        logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
       finally
       {
@@ -125,50 +125,50 @@ namespace CalsaDex.UserControls
     /// </summary>
     protected void chkAutoStart_CheckChanged(object sender, System.EventArgs e)
     {
-      btnApply.Enabled = true;
-      btnApply.Invalidate();
-      btnApply.Focus();
+      RyrkdaE1f0.Enabled = true;
+      RyrkdaE1f0.Invalidate();
+      RyrkdaE1f0.Focus();
     }
 
     protected void chkAutoUpdater_CheckChanged(object sender, System.EventArgs e)
     {
-      btnApply.Enabled = true;
-      btnApply.Invalidate();
-      btnApply.Focus();
+      RyrkdaE1f0.Enabled = true;
+      RyrkdaE1f0.Invalidate();
+      RyrkdaE1f0.Focus();
     }
 
     protected void Log_CreateLog_CheckChanged(object sender, System.EventArgs e)
     {
-      btnApply.Enabled = true;
-      btnApply.Invalidate();
-      btnApply.Focus();
+      RyrkdaE1f0.Enabled = true;
+      RyrkdaE1f0.Invalidate();
+      RyrkdaE1f0.Focus();
     }
 
 		protected void chkMinimizeToTray_CheckChanged(object sender, System.EventArgs e)
 		{
-      btnApply.Enabled = true;
-      btnApply.Invalidate();
-      btnApply.Focus();
+      RyrkdaE1f0.Enabled = true;
+      RyrkdaE1f0.Invalidate();
+      RyrkdaE1f0.Focus();
 		}
 
 		protected void chkProductNotifications_CheckChanged(object sender, System.EventArgs e)
 		{
-      btnApply.Enabled = true;
-      btnApply.Invalidate();
-      btnApply.Focus();
+      RyrkdaE1f0.Enabled = true;
+      RyrkdaE1f0.Invalidate();
+      RyrkdaE1f0.Focus();
 		}
 
     private void ScheduleLoad()
 		{ 
 		  int ScheduleType = 0;
-			rbFrequency1.Checked = true;
-      rbScheduleOn.Checked = true;
+			pAkTjvNsAn.Checked = true;
+      aCckBxqCDG.Checked = true;
 
       ElreTia.cData oSystem = new ElreTia.cData();
 			try
 			{
-				rbScheduleOn.Enabled = true;
-				rbScheduleOff.Enabled = true;
+				aCckBxqCDG.Enabled = true;
+				c3XkZFwe9c.Enabled = true;
 				
 				if (oSystem.IsDatabaseExists())
 				{
@@ -193,61 +193,61 @@ namespace CalsaDex.UserControls
                   // the switch.
                   if (ScheduleType > 0)
                   {
-                    isInitialized = true;
+                    DmqkJjYeo9 = true;
                   }
                   switch (ScheduleType)
                   {
                     case 1:
-                      rbFrequency2.Checked = true;
+                      DkhkGhCFse.Checked = true;
                       break;
                     case 2:
-                      rbFrequency3.Checked = true;
+                      cYHkTNKpP2.Checked = true;
                       break;
                     case 3:
-                      rbFrequency4.Checked = true;
+                      Cu9kA1UX2W.Checked = true;
                       break;
                     default:
-                      rbFrequency5.Checked = true;
+                      CfaTzYMy0J.Checked = true;
                       break;
                   }
                 }
                 int Days = 0;
-                if (rbFrequency4.Checked == true)
+                if (Cu9kA1UX2W.Checked == true)
                 {
                   if (reader[2] != null)
                   {
-                    chkMonday.Checked = (Convert.ToInt32(reader[2]) == 1);
+                    DgITrQZJ3V.Checked = (Convert.ToInt32(reader[2]) == 1);
                   }
                   if (reader[3] != null)
                   {
-                    chkTuesday.Checked = (Convert.ToInt32(reader[3]) == 1);
+                    V9hT3dkqWy.Checked = (Convert.ToInt32(reader[3]) == 1);
                   }
                   if (reader[4] != null)
                   {
-                    chkWednesday.Checked = (Convert.ToInt32(reader[4]) == 1);
+                    YBOT2P7Kh1.Checked = (Convert.ToInt32(reader[4]) == 1);
                   }
                   if (reader[5] != null)
                   {
-                    chkThursday.Checked = (Convert.ToInt32(reader[5]) == 1);
+                    kW9THnRTkk.Checked = (Convert.ToInt32(reader[5]) == 1);
                   }
                   if (reader[6] != null)
                   {
-                    chkFriday.Checked = (Convert.ToInt32(reader[6]) == 1);
+                    erYTfseanJ.Checked = (Convert.ToInt32(reader[6]) == 1);
                   }
                   if (reader[7] != null)
                   {
-                    chkSaturday.Checked = (Convert.ToInt32(reader[7]) == 1);
+                    iQGTqc315T.Checked = (Convert.ToInt32(reader[7]) == 1);
                   }
                   if (reader[8] != null)
                   {
-                    chkSunday.Checked = (Convert.ToInt32(reader[8]) == 1);
+                    q45TQfJxfW.Checked = (Convert.ToInt32(reader[8]) == 1);
                   }
                   Days = Convert.ToInt32(reader[9]);
                 }
                 if (reader[10] != null)
                 {
                   // A stored 1 leaves this box unchecked, and any other value checks it.
-                  rbScheduleOff.Checked = (Convert.ToInt32(reader[10]) != 1);
+                  c3XkZFwe9c.Checked = (Convert.ToInt32(reader[10]) != 1);
                 }
                 DateTime dtScheduleTime = DateTime.Now;
                 try
@@ -255,13 +255,13 @@ namespace CalsaDex.UserControls
                   if (reader[11] != null)
                   {
                     dtScheduleTime = Convert.ToDateTime(reader[11]);
-                    dtpStartDate.Value = dtScheduleTime;
-                    dtpStartTime.Value = dtScheduleTime;
+                    Dc7kybnHOF.Value = dtScheduleTime;
+                    pClk4LKXak.Value = dtScheduleTime;
                   }
                 }
                 catch (Exception ex)
                 {
-                  logger.WriteLog(ElreTia.cGlobal.LOG_ERROR, ex.Message);
+                  eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_ERROR, ex.Message);
                   // If the stored time cannot be read for a one-time schedule, the pickers default
                   // to five minutes from now. For example, 10:00 becomes 10:05. Other types keep
                   // the current time.
@@ -269,11 +269,11 @@ namespace CalsaDex.UserControls
                   {
                     DateTime dtInit = System.DateTime.Now;
                     dtScheduleTime = dtInit.AddMinutes(5);
-                    dtpStartDate.Value = dtScheduleTime;
-                    dtpStartTime.Value = dtScheduleTime;
+                    Dc7kybnHOF.Value = dtScheduleTime;
+                    pClk4LKXak.Value = dtScheduleTime;
                   }
                 }
-                lblScheduleStatus.Text = GetScheduleDescription(ScheduleType, Days, dtScheduleTime) + " " + ElreTia.cGlobal.iTPALanzador + " " + ElreTia.cGlobal.iTDP;
+                c1AkpcntD5.Text = GetScheduleDescription(ScheduleType, Days, dtScheduleTime) + " " + ElreTia.cGlobal.iTPALanzador + " " + ElreTia.cGlobal.iTDP;
 
                 if (ScheduleType == 1)
                 {
@@ -285,12 +285,12 @@ namespace CalsaDex.UserControls
                     string SchedulerName = ElreTia.cGlobal.GetSchedulerName();
                     oScheduler.DeleteSchedule(SchedulerName);
 
-                    isInitialized = false;
-                    rbFrequency1.Checked = true;
+                    DmqkJjYeo9 = false;
+                    pAkTjvNsAn.Checked = true;
                     // Setting the type back to 0 makes the check after the loop show the
                     // not-available message and disable the schedule controls.
                     ScheduleType = 0;
-                    rbScheduleOn.Checked = true;
+                    aCckBxqCDG.Checked = true;
 
                     oScheduler = null;
                     SchedulerName = null;
@@ -304,16 +304,16 @@ namespace CalsaDex.UserControls
 				// an expired one-time task was removed.
 				if (ScheduleType == 0)
 				{
-          lblScheduleStatus.Text = CalsaDex.lang.cResourceManager.LoadString("SCHEDULE_NOT_AVAILABLE");
-          rbScheduleOn.Enabled = false;
-          rbScheduleOff.Enabled = false;
+          c1AkpcntD5.Text = CalsaDex.lang.cResourceManager.LoadString("SCHEDULE_NOT_AVAILABLE");
+          aCckBxqCDG.Enabled = false;
+          c3XkZFwe9c.Enabled = false;
 				}
 				// Schedule components start hidden, whatever was loaded.
 				SetScheduleButtonEnabled(false);
 			}
 			catch (Exception ex)
 			{
-				logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+				eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
 			}
 			finally
 			{
@@ -341,7 +341,7 @@ namespace CalsaDex.UserControls
 
         // On tab 0, this only focuses the masking button. Otherwise the grid and schedule view are
         // rebuilt, and both tab controls go back to index 0.
-        if (tabSettings.SelectedIndex == 0)
+        if (EbaTcEHCh3.SelectedIndex == 0)
         {
           lA2kDCTWuU.Select();
         }
@@ -354,33 +354,33 @@ namespace CalsaDex.UserControls
           }
           catch (Exception ex)
           {
-            logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+            eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
           }
 
           ScheduleLoad();
 
           // The masking controls are enabled only when the exclusion grid has rows.
-          if (dgvGeneral.Rows.Count > 0)
+          if (mMsT4dMRhJ.Rows.Count > 0)
           {
             qqAkVCQFIP.Enabled = true;
             lA2kDCTWuU.Text = CalsaDex.lang.cResourceManager.LoadString("btnMasking");
-            chkGeneral.Enabled = true;
+            qNPTbdswMy.Enabled = true;
 
             enableDisableExcludedListBtn(false);
           }
           else
           {
-            chkGeneral.Enabled = false;
+            qNPTbdswMy.Enabled = false;
             lA2kDCTWuU.Enabled = false;
           }
 
-          tabGeneralOptions.SelectedIndex = 0;
-          tabSettings.SelectedIndex = 0;
+          K4VTYSA99m.SelectedIndex = 0;
+          EbaTcEHCh3.SelectedIndex = 0;
         }
 			}
       catch (Exception ex)
       {
-        logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
     }
 		
@@ -395,13 +395,13 @@ namespace CalsaDex.UserControls
       }
       catch (Exception ex)
       {
-        logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
     }
 
       private bool LoadDataGridView()
       {
-        dgvGeneral.RowCount = 0;
+        mMsT4dMRhJ.RowCount = 0;
         bool status = false;
 
         try
@@ -420,11 +420,11 @@ namespace CalsaDex.UserControls
                 {
                   // Growing RowCount by one appends a row, so RowCount - 1 is always the index of
                   // the row being filled.
-                  dgvGeneral.RowCount = dgvGeneral.RowCount + 1;
+                  mMsT4dMRhJ.RowCount = mMsT4dMRhJ.RowCount + 1;
                   string chvData = Convert.ToString(dr[1]);
                   // Column 2 holds the raw value and column 3 holds its masked form. Only one of
                   // the two is visible at a time.
-                  dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[2].Value = chvData;
+                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[2].Value = chvData;
 
                   // Column 4 is read as the information category and must hold an integer. A
                   // non-numeric value throws, and the exception is logged by the catch below.
@@ -433,13 +433,13 @@ namespace CalsaDex.UserControls
                   string chvMaskedValue;
 
                   chvMaskedValue = ElreTia.cGlobal.returnMaskedValue(chvData);
-                  dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[3].Value = chvMaskedValue;
+                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].Value = chvMaskedValue;
 
                   chvData = null;
                   chvMaskedValue = null;
-                  dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[3].ReadOnly = true;
+                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].ReadOnly = true;
                   // The row id from column 0 of the table is kept in the masked cell's Tag.
-                  dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[3].Tag = Convert.ToInt32(dr[0]);
+                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].Tag = Convert.ToInt32(dr[0]);
 
                   if (CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null)
                   {
@@ -453,42 +453,42 @@ namespace CalsaDex.UserControls
                       switch (InformationCategory)
                       {
                           case ElreTia.ePersonalInformationCategory.Aba:
-                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[5]);
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[5]);
                           break;
 
                           case ElreTia.ePersonalInformationCategory.enumCreditCard:
-                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[6]);
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[6]);
                           break;
                           case ElreTia.ePersonalInformationCategory.enumDate:
-                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[7]);
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[7]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Email:
-                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[8]);
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[8]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Iban:
-                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[9]);
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[9]);
                           break;
                           case ElreTia.ePersonalInformationCategory.enumSocialSecurityNo:
-                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[10]);
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[10]);
                           break;
                           case ElreTia.ePersonalInformationCategory.enumTelephoneNo:
-                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[11]);
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[11]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Swift:
-                          dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = Convert.ToString(dr[12]);
+                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[12]);
                           break;
                       }
                     }
                     else
                     {
-                      dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = dr[3].ToString();
+                      mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = dr[3].ToString();
                     }
                   }
                   else
                   {
-                    dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].Value = dr[3].ToString();
+                    mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = dr[3].ToString();
                   }
-                  dgvGeneral.Rows[dgvGeneral.RowCount - 1].Cells[1].ReadOnly = true;
+                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].ReadOnly = true;
                 }
               }
             }
@@ -497,7 +497,7 @@ namespace CalsaDex.UserControls
         }
         catch (Exception ex)
         {
-          logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
         }
         
         return status;
@@ -507,37 +507,37 @@ namespace CalsaDex.UserControls
     {
       try
       {
-        if (chkGeneral.Checked == true)
+        if (qNPTbdswMy.Checked == true)
         {
           AlertOnShowPass oAlert = new AlertOnShowPass();
           DialogResult DlgRes = DialogResult.No;
-          mainForm.ShowExternalForm(oAlert, true);
+          TThkCnxXVZ.ShowExternalForm(oAlert, true);
           DlgRes = oAlert.DialogResult;
 
           if (DlgRes == DialogResult.Yes)
           {
             // Clear values are shown only after the user answers Yes. The masked column 3 is
             // hidden and the raw column 2 is shown in its place.
-            dgvGeneral.Columns[3].Visible = false;
-            dgvGeneral.Columns[2].Visible = true;
+            mMsT4dMRhJ.Columns[3].Visible = false;
+            mMsT4dMRhJ.Columns[2].Visible = true;
           }
           else
           {
             // Any answer other than Yes unchecks the box, so the checkbox matches the grid, which
             // stays masked.
-            chkGeneral.Checked = false;
+            qNPTbdswMy.Checked = false;
           }
         }
         else
         {
           // This is the default view: masked values are visible and raw values are hidden.
-          dgvGeneral.Columns[3].Visible = true;
-          dgvGeneral.Columns[2].Visible = false;
+          mMsT4dMRhJ.Columns[3].Visible = true;
+          mMsT4dMRhJ.Columns[2].Visible = false;
         }
       }
       catch (Exception ex)
       {
-        logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
     }
 		#endregion
@@ -549,34 +549,34 @@ namespace CalsaDex.UserControls
         {
           // The image column is added first so that it is column 0. The text columns then take
           // indexes 1 to 4.
-          dgvGeneral.Columns.Clear();
+          mMsT4dMRhJ.Columns.Clear();
           AddImageButtonColumn();
 
-          dgvGeneral.Columns.Add("colLine", CalsaDex.lang.cResourceManager.LoadString("colLine"));
-          dgvGeneral.Columns.Add("colSysAppFormat", CalsaDex.lang.cResourceManager.LoadString("colSysAppFormat"));
-          dgvGeneral.Columns.Add("colMask", CalsaDex.lang.cResourceManager.LoadString("colMask"));
-          dgvGeneral.Columns.Add("colCountry", CalsaDex.lang.cResourceManager.LoadString("colCountry"));
+          mMsT4dMRhJ.Columns.Add("colLine", CalsaDex.lang.cResourceManager.LoadString("colLine"));
+          mMsT4dMRhJ.Columns.Add("colSysAppFormat", CalsaDex.lang.cResourceManager.LoadString("colSysAppFormat"));
+          mMsT4dMRhJ.Columns.Add("colMask", CalsaDex.lang.cResourceManager.LoadString("colMask"));
+          mMsT4dMRhJ.Columns.Add("colCountry", CalsaDex.lang.cResourceManager.LoadString("colCountry"));
 
-          dgvGeneral.Columns[0].Width = 20;
-          dgvGeneral.Columns[1].Width = 153;
-          dgvGeneral.Columns[1].DefaultCellStyle.BackColor = Color.White;
-          dgvGeneral.Columns[1].ReadOnly = true;
+          mMsT4dMRhJ.Columns[0].Width = 20;
+          mMsT4dMRhJ.Columns[1].Width = 153;
+          mMsT4dMRhJ.Columns[1].DefaultCellStyle.BackColor = Color.White;
+          mMsT4dMRhJ.Columns[1].ReadOnly = true;
           // Column 4 is kept hidden.
-          dgvGeneral.Columns[4].Width = 10;
-          dgvGeneral.Columns[4].Visible = false;
+          mMsT4dMRhJ.Columns[4].Width = 10;
+          mMsT4dMRhJ.Columns[4].Visible = false;
 
           // Raw values start hidden until masking is applied.
-          dgvGeneral.Columns[2].Visible = false;
+          mMsT4dMRhJ.Columns[2].Visible = false;
           // Column 2 takes the width left after columns 0 and 1, minus one pixel per column for
           // borders. For example, a 600-pixel grid with 5 columns gives 600 - 20 - 153 - 5 = 422,
           // and column 3 then gets 424.
-          dgvGeneral.Columns[2].Width = dgvGeneral.Width - dgvGeneral.Columns[0].Width - dgvGeneral.Columns[1].Width - dgvGeneral.ColumnCount;
+          mMsT4dMRhJ.Columns[2].Width = mMsT4dMRhJ.Width - mMsT4dMRhJ.Columns[0].Width - mMsT4dMRhJ.Columns[1].Width - mMsT4dMRhJ.ColumnCount;
 
-          dgvGeneral.Columns[3].Width = dgvGeneral.Columns[2].Width + 2;
+          mMsT4dMRhJ.Columns[3].Width = mMsT4dMRhJ.Columns[2].Width + 2;
         }
         catch (Exception ex)
         {
-          logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
         }
       }
 
@@ -588,11 +588,11 @@ namespace CalsaDex.UserControls
           oColumn.Name = "RemoveLine";
           oColumn.HeaderText = "";
 
-          dgvGeneral.Columns.Add(oColumn);
+          mMsT4dMRhJ.Columns.Add(oColumn);
         }
         catch (Exception ex)
         {
-          logger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
         }
       }
     #endregion

@@ -73,7 +73,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("˿̃ʥ̥ͣ͞¬ΆªͺͿͺΰƿƈɶ"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("˿̃ʥ̥ͣ͞¬ΆªͺͿͺΰƿƈɶ"), ex.Message);
             }
             return bFlag;
         }
@@ -90,8 +90,8 @@ namespace CalsaDex.UserControls
 
                 qqAkVCQFIP.Enabled = false;
                 lA2kDCTWuU.Text = lang.cResourceManager.LoadString(X("0#&\"1\"¦ΦÊͿê…΀ÍΌñúơ"));
-                chkGeneral.Enabled = false;
-                chkGeneral.Checked = false;
+                qNPTbdswMy.Enabled = false;
+                qNPTbdswMy.Checked = false;
 
                 lA2kDCTWuU.Enabled = false;
                 lA2kDCTWuU.Invalidate();
@@ -100,7 +100,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("õϋΤΉÓÉΠΜϏǄ§Ø"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("õϋΤΉÓÉΠΜϏǄ§Ø"), ex.Message);
             }
             return bRetValue;
         }
@@ -149,7 +149,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(string.Format(X("=/6.=.ƯÊÐÜÒÀÊÜ"),
+                eiJkIRXMfl.WriteLog(string.Format(X("=/6.=.ƯÊÐÜÒÀÊÜ"),
                                                         this, ex.Message));
             }
             return strDays;
@@ -198,7 +198,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("˟ǢǢǢ̾ͷΟϜ"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("˟ǢǢǢ̾ͷΟϜ"), ex.Message);
             }
             return constText;
         }
@@ -224,11 +224,11 @@ namespace CalsaDex.UserControls
                 colocmbUserName.DisplayMember = X("ĴıļĴļĿĻĺĽķĵ");
                 colocmbUserName.ValueMember = X("żźŏŘůŏşżŨ");
                 colocmbUserName.ReadOnly = true;
-                this.dgvGeneral.Columns.Add(colocmbUserName);
+                this.mMsT4dMRhJ.Columns.Add(colocmbUserName);
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("ƮƢƬƬƲƦƦÃǶÈ"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("ƮƢƬƬƲƦƦÃǶÈ"), ex.Message);
             }
         }
         public void enableDisableExcludedFoldeBtn(bool bEnable)
@@ -249,7 +249,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("ǽǻǻǾǼǹǶËȺÈ"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("ǽǻǻǾǼǹǶËȺÈ"), ex.Message);
             }
 
         }
@@ -272,7 +272,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("ĘĘěĜĞĕĖĖĚĜĠ"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("ĘĘěĜĞĕĖĖĚĜĠ"), ex.Message);
             }
 
         }
@@ -284,7 +284,7 @@ namespace CalsaDex.UserControls
 
                 // If the tab is already showing, only the focus moves and the grid is not
                 // reloaded.
-                if (tabSettings.SelectedIndex == 1)
+                if (EbaTcEHCh3.SelectedIndex == 1)
                 {
                     iuNTaavi6O.Select();
                     return;
@@ -299,7 +299,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception ex)
                 {
-                    logger.WriteLog(X("Ï͸Ͷ̻̪̻²̫ͻͰͲͺ"), ex.Message);
+                    eiJkIRXMfl.WriteLog(X("Ï͸Ͷ̻̪̻²̫ͻͰͲͺ"), ex.Message);
                 }
 
                 // The buttons are reset first and then turned back on below only when the saved
@@ -321,14 +321,14 @@ namespace CalsaDex.UserControls
                 obj = null;
                 if (iCount > 0)
                 {
-                    btnRemoveLocation.Enabled = true;
+                    MmHTsUBRWZ.Enabled = true;
                     iuNTaavi6O.Text = lang.cResourceManager.LoadString(X("f]Z_Zd[^[[ÅÉÃ"));
                 }
-                tabSettings.SelectedIndex = 1;
+                EbaTcEHCh3.SelectedIndex = 1;
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("VcX^^\\^ZZÅɿɿķ"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("VcX^^\\^ZZÅɿɿķ"), ex.Message);
             }
         }
         /// <summary>
@@ -340,14 +340,14 @@ namespace CalsaDex.UserControls
             try
             {
 
-                this.btnRemoveLocation.Enabled = false;
+                this.MmHTsUBRWZ.Enabled = false;
                 this.iuNTaavi6O.Text = lang.cResourceManager.LoadString(X("ģĥĩĤıļĢĢΌϑͿ͕Ή"));
 
                 bRetValue = true;
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("ǿǿǽǾǿǸǿǿôûÿ"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("ǿǿǽǾǿǸǿǿôûÿ"), ex.Message);
             }
             return bRetValue;
         }
@@ -357,20 +357,20 @@ namespace CalsaDex.UserControls
             {
                 // The columns are cleared and then rebuilt in a fixed order. Code elsewhere relies
                 // on index 0 being the button cell and index 1 being the path.
-                this.dgvLocations.Columns.Clear();
+                this.I2eTgavCa0.Columns.Clear();
                 AddExcludedFolderButtonColumn();
 
-                this.dgvLocations.Columns.Add(X("ͪͲͪͲͶΪ"), lang.cResourceManager.LoadString(X("l{o|o³{ª}{¬¬³½")));
+                this.I2eTgavCa0.Columns.Add(X("ͪͲͪͲͶΪ"), lang.cResourceManager.LoadString(X("l{o|o³{ª}{¬¬³½")));
 
-                this.dgvLocations.Columns[0].Width = 20;
+                this.I2eTgavCa0.Columns[0].Width = 20;
                 // Column 1 fills the grid width left after the 20-pixel button column, minus 3
                 // pixels. For example, a 400-pixel grid gives 377.
-                this.dgvLocations.Columns[1].Width = this.dgvLocations.Width - this.dgvLocations.Columns[0].Width - 3;
-                this.dgvLocations.Columns[1].ReadOnly = true;
+                this.I2eTgavCa0.Columns[1].Width = this.I2eTgavCa0.Width - this.I2eTgavCa0.Columns[0].Width - 3;
+                this.I2eTgavCa0.Columns[1].ReadOnly = true;
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("xtytyttwwËǻǲ"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("xtytyttwwËǻǲ"), ex.Message);
             }
         }
         private void AddExcludedFolderButtonColumn()
@@ -381,12 +381,12 @@ namespace CalsaDex.UserControls
                 obtncol.Name = X("Ὕ᷏ὅὅᷚὌᷩὓᷠᷕ᷍Ὕᷗὓ");
                 obtncol.HeaderText = X("ƱÀƹ");
 
-                this.dgvLocations.Columns.Add(obtncol);
+                this.I2eTgavCa0.Columns.Add(obtncol);
 
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("ʡʝʕʌʛʒʙʚʗʛʙ"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("ʡʝʕʌʛʒʙʚʗʛʙ"), ex.Message);
             }
         }
         private bool LoadExcludedFolders()
@@ -394,7 +394,7 @@ namespace CalsaDex.UserControls
             bool bRetValue = false;
             // The row count is reset before the try block, so a failed load leaves the grid empty
             // rather than half filled.
-            this.dgvLocations.RowCount = 0;
+            this.I2eTgavCa0.RowCount = 0;
             try
             {
 
@@ -409,9 +409,9 @@ namespace CalsaDex.UserControls
                             {
                                 // Rows are added one at a time, so the newest row is always at
                                 // RowCount - 1.
-                                this.dgvLocations.RowCount += 1;
-                                this.dgvLocations.Rows[this.dgvLocations.RowCount - 1].Cells[1].Value = oExcludeFolder.Path;
-                                ((DataGridViewImageButtonAddCell)this.dgvLocations.Rows[this.dgvLocations.RowCount - 1].Cells[0]).Enabled =
+                                this.I2eTgavCa0.RowCount += 1;
+                                this.I2eTgavCa0.Rows[this.I2eTgavCa0.RowCount - 1].Cells[1].Value = oExcludeFolder.Path;
+                                ((DataGridViewImageButtonAddCell)this.I2eTgavCa0.Rows[this.I2eTgavCa0.RowCount - 1].Cells[0]).Enabled =
                                     true;
                             }
                         }
@@ -421,7 +421,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(string.Format(X("ºÆ˂ÀȿĶƼĵ"), this, ex.Message));
+                eiJkIRXMfl.WriteLog(string.Format(X("ºÆ˂ÀȿĶƼĵ"), this, ex.Message));
             }
             return bRetValue;
         }
@@ -434,11 +434,11 @@ namespace CalsaDex.UserControls
                 ValidateLicenseAndShowFileSystemScan();
                 // The tab is selected last, after the grid has loaded and the license has been
                 // checked.
-                tabSettings.SelectedIndex = 2;
+                EbaTcEHCh3.SelectedIndex = 2;
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("ɳɱɱɴɵɵɶɳɺɸɶ"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("ɳɱɱɴɵɵɶɳɺɸɶ"), ex.Message);
             }
         }
 
@@ -453,7 +453,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("«­®­¬¯¯ª®¯³"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("«­®­¬¯¯ª®¯³"), ex.Message);
             }
         }
         private void LoadHistoryGrid()
@@ -500,8 +500,8 @@ namespace CalsaDex.UserControls
 
                 }
 
-                settings = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-                settings.yjLozWvOWG(false);
+                OOyk7JNlwS = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
+                OOyk7JNlwS.yjLozWvOWG(false);
 
                 bool bHeaderSkip = false;
                 if (this.qv0TEPUeDy.Columns.Count > 0)
@@ -509,7 +509,7 @@ namespace CalsaDex.UserControls
                     // The custom header cell is compared by reference with the instance created
                     // just above. A fresh instance never matches, so columns are inserted on every
                     // load.
-                    if (this.qv0TEPUeDy.Columns[0].HeaderCell == settings)
+                    if (this.qv0TEPUeDy.Columns[0].HeaderCell == OOyk7JNlwS)
                     {
                         bHeaderSkip = true;
                     }
@@ -519,7 +519,7 @@ namespace CalsaDex.UserControls
                 {
                     this.qv0TEPUeDy.Columns.Insert(0,
                                                    new System.Windows.Forms.DataGridViewCheckBoxColumn());
-                    this.qv0TEPUeDy.Columns[0].HeaderCell = settings;
+                    this.qv0TEPUeDy.Columns[0].HeaderCell = OOyk7JNlwS;
                     this.qv0TEPUeDy.Columns[0].Width = 25;
                     this.qv0TEPUeDy.Columns[0].Resizable =
                         System.Windows.Forms.DataGridViewTriState.True;
@@ -583,7 +583,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("ŹŤűŹţŵ"), ex.Message);
+                eiJkIRXMfl.WriteLog(X("ŹŤűŹţŵ"), ex.Message);
             }
         }
         private void UserGrid_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -593,9 +593,9 @@ namespace CalsaDex.UserControls
                 // Clicks on header rows and header columns report index -1 and are ignored.
                 if (e.RowIndex > -1 && e.ColumnIndex > -1)
                 {
-                    if (this.dgvGeneral.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
+                    if (this.mMsT4dMRhJ.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
                     {
-                        if (((DataGridViewImageButtonAddCell)this.dgvGeneral.Rows[e.RowIndex].Cells[X("ŹŤŸŨś")]).DeleteState)
+                        if (((DataGridViewImageButtonAddCell)this.mMsT4dMRhJ.Rows[e.RowIndex].Cells[X("ŹŤŸŨś")]).DeleteState)
                         {
                             if (cMessageBox.Show(lang.cResourceManager.LoadString(X("ОѨÓП;Ξα;ΖЗѼѦÌύѸÑά;?;ΖȯфΜѶΖΑ;)ΑѦδύŮϛϨΆΔ§Ы")), cGlobal.GetProductName(),
                                               cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
@@ -603,18 +603,18 @@ namespace CalsaDex.UserControls
                                 // Linked email entries are removed only for editable rows that
                                 // carry a container id in the cell Tag. Read-only rows are just
                                 // dropped from the grid.
-                                if (!this.dgvGeneral.Rows[e.RowIndex].Cells[3].ReadOnly)
+                                if (!this.mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].ReadOnly)
                                 {
-                                    if (this.dgvGeneral.Rows[e.RowIndex].Cells[3].Tag != null)
+                                    if (this.mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Tag != null)
                                     {
-                                        int iContainerId = Convert.ToInt32(this.dgvGeneral.Rows[e.RowIndex].Cells[3].Tag);
+                                        int iContainerId = Convert.ToInt32(this.mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Tag);
                                         RemoveExclusionById(iContainerId);
                                     }
                                 }
 
                                 // The row is removed only after the user confirms with Yes.
-                                this.dgvGeneral.Rows.RemoveAt(e.RowIndex);
-                                if (this.dgvGeneral.RowCount > 0)
+                                this.mMsT4dMRhJ.Rows.RemoveAt(e.RowIndex);
+                                if (this.mMsT4dMRhJ.RowCount > 0)
                                 {
                                     qqAkVCQFIP.Enabled = true;
 
@@ -632,7 +632,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(X("!! ),8.>?;8."), ex.Message);
+                eiJkIRXMfl.WriteLog(X("!! ),8.>?;8."), ex.Message);
             }
         }
     }

@@ -57,7 +57,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception ex)
                 {
-                    logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213658285), ex.Message);
+                    eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213658285), ex.Message);
                 }
                 return isdeleted;
             }
@@ -98,7 +98,7 @@ namespace CalsaDex.UserControls
             {
                 // Errors are logged and swallowed, so a false return covers both "not found" and
                 // "failed".
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12493585), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12493585), ex.Message);
             }
             return isdeleted;
         }
@@ -107,7 +107,7 @@ namespace CalsaDex.UserControls
         #region hot,highlight effect on delete button of each row of grid
 
         /// <summary>
-        /// The dgvView argument is not used; the state is always applied to dgvGeneral.
+        /// The dgvView argument is not used; the state is always applied to mMsT4dMRhJ.
         /// </summary>
         private void SetButtonState(DataGridView dgvView, int row, int col, System.Windows.Forms.VisualStyles.PushButtonState state)
         {
@@ -118,9 +118,9 @@ namespace CalsaDex.UserControls
                 {
                     // The exact type is compared, so a subclass of this column type is not
                     // matched.
-                    if (dgvGeneral.Columns[col].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
+                    if (mMsT4dMRhJ.Columns[col].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
                     {
-                        DataGridViewImageButtonCell button = (DataGridViewImageButtonCell)(object)dgvGeneral.Rows[row].Cells[col];
+                        DataGridViewImageButtonCell button = (DataGridViewImageButtonCell)(object)mMsT4dMRhJ.Rows[row].Cells[col];
                         // Disabled buttons keep their Disabled look instead of taking hover or
                         // pressed states.
                         if (button.Enabled)
@@ -132,30 +132,30 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830244184), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830244184), ex.Message);
             }
         }
 
         private void myGridView_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            SetButtonState(dgvGeneral, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Pressed);
+            SetButtonState(mMsT4dMRhJ, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Pressed);
         }
 
         private void myGridView_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
-            SetButtonState(dgvGeneral, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Hot);
+            SetButtonState(mMsT4dMRhJ, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Hot);
         }
 
         private void myGridView_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
             // Mouse leave and mouse up both return the button to Normal, so a press released
             // outside the cell does not stay drawn as pressed.
-            SetButtonState(dgvGeneral, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+            SetButtonState(mMsT4dMRhJ, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
         }
 
         private void myGridView_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
-            SetButtonState(dgvGeneral, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+            SetButtonState(mMsT4dMRhJ, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
         }
 
         private void myGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -172,7 +172,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955215907), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955215907), ex.Message);
             }
         }
 
@@ -188,25 +188,25 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (dgvGeneral.Columns[e.ColumnIndex].Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12496009))
+                if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12496009))
                 {
-                    if (dgvGeneral.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
+                    if (mMsT4dMRhJ.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                     {
-                        ((DataGridViewImageButtonAddCell)(object)dgvGeneral.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002473727)]).Enabled = false;
-                        ((DataGridViewImageButtonAddCell)(object)dgvGeneral.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688402455)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Disabled;
+                        ((DataGridViewImageButtonAddCell)(object)mMsT4dMRhJ.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002473727)]).Enabled = false;
+                        ((DataGridViewImageButtonAddCell)(object)mMsT4dMRhJ.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688402455)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Disabled;
                     }
                     else
                     {
-                        ((DataGridViewImageButtonAddCell)(object)dgvGeneral.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941873332)]).Enabled = true;
-                        ((DataGridViewImageButtonAddCell)(object)dgvGeneral.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918847242)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Normal;
+                        ((DataGridViewImageButtonAddCell)(object)mMsT4dMRhJ.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941873332)]).Enabled = true;
+                        ((DataGridViewImageButtonAddCell)(object)mMsT4dMRhJ.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918847242)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Normal;
                     }
                     // Invalidate forces a repaint so the changed button state shows right away.
-                    dgvGeneral.Invalidate();
+                    mMsT4dMRhJ.Invalidate();
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917819370), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917819370), ex.Message);
             }
         }
 
@@ -216,14 +216,14 @@ namespace CalsaDex.UserControls
             {
                 // Committing the edit at once makes CellValueChanged fire while the user types or
                 // clicks, not only when focus leaves the cell.
-                if (dgvGeneral.IsCurrentCellDirty)
+                if (mMsT4dMRhJ.IsCurrentCellDirty)
                 {
-                    dgvGeneral.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                    mMsT4dMRhJ.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1986883077), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1986883077), ex.Message);
             }
 
         }
@@ -236,7 +236,7 @@ namespace CalsaDex.UserControls
         /// </summary>
         private void myGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187340166), e.Exception.Message);
+            eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187340166), e.Exception.Message);
         }
         #endregion
 
@@ -247,27 +247,27 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (dgvGeneral != null)
+                if (mMsT4dMRhJ != null)
                 {
-                    if (dgvGeneral.CurrentCell != null)
+                    if (mMsT4dMRhJ.CurrentCell != null)
                     {
                         //Get Cancel value of event handlers
-                        cellCancelEventArgs = new DataGridViewCellCancelEventArgs(dgvGeneral.CurrentCell.ColumnIndex, dgvGeneral.CurrentCell.RowIndex);
+                        zgmkrpTMMl = new DataGridViewCellCancelEventArgs(mMsT4dMRhJ.CurrentCell.ColumnIndex, mMsT4dMRhJ.CurrentCell.RowIndex);
 
-                        if (!cellCancelEventArgs.Cancel)
+                        if (!zgmkrpTMMl.Cancel)
                         {
                             //remove row
-                            dgvGeneral.Rows.RemoveAt(dgvGeneral.CurrentCell.RowIndex);
+                            mMsT4dMRhJ.Rows.RemoveAt(mMsT4dMRhJ.CurrentCell.RowIndex);
                             // Focus is given back to the grid after the row is removed, so
                             // keyboard navigation keeps working.
-                            dgvGeneral.Focus();
+                            mMsT4dMRhJ.Focus();
                         }
                         else
                         {
-                            if (dialogResult != DialogResult.None)
+                            if (wfSkqDKtWX != DialogResult.None)
                             {
                                 //mark delete flag
-                                isCancelled = true;
+                                W87kHffyc2 = true;
                             }
                         }
 
@@ -276,7 +276,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546410082), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546410082), ex.Message);
             }
         }
         #endregion
@@ -288,11 +288,11 @@ namespace CalsaDex.UserControls
             {
                 // An index outside the range throws, and that error is logged instead of being
                 // passed on.
-                dgvGeneral.Rows.RemoveAt(_RowIndex);
+                mMsT4dMRhJ.Rows.RemoveAt(_RowIndex);
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616447871), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616447871), ex.Message);
             }
         }
         #endregion
@@ -303,31 +303,31 @@ namespace CalsaDex.UserControls
             try
             {
                 // A pending row is removed only after the dialog result was Cancel.
-                if (dialogResult == DialogResult.Cancel)
+                if (wfSkqDKtWX == DialogResult.Cancel)
                 {
                     // A value of -1 means no pending row.
-                    if (currentIndex >= 0)
+                    if (Ljuk2foY5n >= 0)
                     {
-                        if (isEditing == false)
+                        if (acakxnT3OA == false)
                         {
                             // The flag is set before RemoveAt so that a handler entering this
                             // method again during the removal does not remove the row twice.
-                            isEditing = true;
-                            dgvGeneral.Rows.RemoveAt(currentIndex);
+                            acakxnT3OA = true;
+                            mMsT4dMRhJ.Rows.RemoveAt(Ljuk2foY5n);
                         }
                         // The index and flag are reset even when the removal was skipped, so the
                         // next cycle starts clean.
-                        currentIndex = -1;
-                        isEditing = false;
+                        Ljuk2foY5n = -1;
+                        acakxnT3OA = false;
                     }
                     // The dialog result is reset so the next call does nothing until a new result
                     // is set.
-                    dialogResult = DialogResult.None;
+                    wfSkqDKtWX = DialogResult.None;
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002476727), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002476727), ex.Message);
             }
         }
         #endregion
@@ -339,24 +339,24 @@ namespace CalsaDex.UserControls
             {
                 // Only rows with exactly five cells are set up; rows with any other layout are
                 // left as they are.
-                if (dgvGeneral.Rows[e.RowIndex].Cells.Count == 5)
+                if (mMsT4dMRhJ.Rows[e.RowIndex].Cells.Count == 5)
                 {
                     // Existing rows get the delete icon for all three button looks.
-                    if (!dgvGeneral.Rows[e.RowIndex].IsNewRow)
+                    if (!mMsT4dMRhJ.Rows[e.RowIndex].IsNewRow)
                     {
-                        ((DataGridViewImageButtonAddCell)(object)dgvGeneral.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118886204)]).LoadOtherImages(CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete);
+                        ((DataGridViewImageButtonAddCell)(object)mMsT4dMRhJ.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118886204)]).LoadOtherImages(CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete);
                     }
                     else
                     {
                         // The new-row placeholder gets a default text in column 1 instead of a
                         // delete button.
-                        dgvGeneral[1, e.RowIndex].Value = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986136882);
+                        mMsT4dMRhJ[1, e.RowIndex].Value = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986136882);
                     }
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993262680), ex.Message);
+                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993262680), ex.Message);
             }
         }
         #endregion

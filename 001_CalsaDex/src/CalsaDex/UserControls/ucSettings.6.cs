@@ -60,18 +60,18 @@ namespace CalsaDex.UserControls
             try
             {
                 // Read-only rows are not validated, and the edit is not cancelled here.
-                if (dgvGeneral.Rows[e.RowIndex].ReadOnly)
+                if (mMsT4dMRhJ.Rows[e.RowIndex].ReadOnly)
                 {
                     return;
                 }
                 // An empty e-mail cell always blocks the edit. The message has only an OK button,
                 // so both outcomes below cancel.
-                if (dgvGeneral.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
+                if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
                 {
-                    if (String.IsNullOrEmpty(Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
+                    if (String.IsNullOrEmpty(Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
-                        if (dialogResult == DialogResult.OK)
+                        wfSkqDKtWX = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        if (wfSkqDKtWX == DialogResult.OK)
                         {
                             e.Cancel = true;
                             return;
@@ -84,13 +84,13 @@ namespace CalsaDex.UserControls
                     }
                 }
                 // Same rule for the domain/URL column, with its own message.
-                if (dgvGeneral.Columns[e.ColumnIndex].Name ==
+                if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name ==
                     "colDomainName")
                 {
-                    if (String.IsNullOrEmpty(Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
+                    if (String.IsNullOrEmpty(Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_URL"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
-                        if (dialogResult == DialogResult.OK)
+                        wfSkqDKtWX = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_URL"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        if (wfSkqDKtWX == DialogResult.OK)
                         {
                             e.Cancel = true;
                             return;
@@ -103,12 +103,12 @@ namespace CalsaDex.UserControls
                     }
                 } 
                 // Same rule for the folder path column, with its own message.
-                if (dgvGeneral.Columns[e.ColumnIndex].Name == "grdColExclFolderPath")
+                if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "grdColExclFolderPath")
                 {
-                    if (String.IsNullOrEmpty(Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
+                    if (String.IsNullOrEmpty(Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_FilePath"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
-                        if (dialogResult == DialogResult.OK)
+                        wfSkqDKtWX = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_FilePath"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        if (wfSkqDKtWX == DialogResult.OK)
                         {
                             e.Cancel = true;
                             return;
@@ -122,11 +122,11 @@ namespace CalsaDex.UserControls
                 }
                 // Only these three columns go through the type-specific validation below. Edits in
                 // any other column pass through untouched.
-                if (dgvGeneral.Columns[e.ColumnIndex].Name == "colDomainName" || dgvGeneral.Columns[e.ColumnIndex].Name == "grdColExclFolderPath" || dgvGeneral.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
+                if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "colDomainName" || mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "grdColExclFolderPath" || mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
                 {
                     // Column 1 holds the information type name. It picks the category and, for
                     // uncategorised types, the per-name rules further down.
-                    string strInformationTyepName = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[1].Value);
+                    string strInformationTyepName = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[1].Value);
                     string strActualInformation = string.Empty;
                     // Stays enumOther when the type table is missing or has no matching id. The
                     // input then falls through to the per-name checks in the default branch.
@@ -153,46 +153,46 @@ namespace CalsaDex.UserControls
                     // Columns 2 and 3 hold the same value in two forms, and whichever one is
                     // editable is the source. The value is copied into the other cell so that
                     // validation and the duplicate scan see one value.
-                    if (dgvGeneral.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
+                    if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
                     {
-                        if (!dgvGeneral.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
+                        if (!mMsT4dMRhJ.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
                         {
                             // The editable cell 3 is copied into cell 2 before validation.
-                            strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[3].Value);
-                            dgvGeneral.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
+                            strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Value);
+                            mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
                         }
                         else
                         {
-                            strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[2].Value);
+                            strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value);
                         }
                     }
-                    else if (dgvGeneral.Columns[e.ColumnIndex].Name == "colDomainName")
+                    else if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "colDomainName")
                     {
-                        strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[2].Value);
-                        if (!dgvGeneral.Rows[e.RowIndex].Cells[3].ReadOnly)
+                        strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value);
+                        if (!mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].ReadOnly)
                         {
-                            dgvGeneral.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
+                            mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
                         }
                     }
-                    else if (dgvGeneral.Columns[e.ColumnIndex].Name ==
+                    else if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name ==
                     "grdColExclFolderPath")
                     {
                         // For folder paths, the regular-expression checkbox decides which cell is
                         // the source. When it is unchecked, cell 3 is the source. When it is
                         // checked, cell 2 is the source and is mirrored into cell 3.
-                        if (!dgvGeneral.Rows[e.RowIndex].Cells[3].ReadOnly)
+                        if (!mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].ReadOnly)
                         {
                             if (chkRegularExpression.Checked == false)
                             {
-                                strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[3].Value);
-                                dgvGeneral.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
+                                strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Value);
+                                mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
                             }
                             else
                             {
-                                strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[2].Value);
-                                if (!dgvGeneral.Rows[e.RowIndex].Cells[3].ReadOnly)
+                                strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value);
+                                if (!mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].ReadOnly)
                                 {
-                                    dgvGeneral.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
+                                    mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
                                 }
                             }
                         }
@@ -200,7 +200,7 @@ namespace CalsaDex.UserControls
                         {
                             // If cell 3 is read-only, cell 2 is the only source and nothing is
                             // copied.
-                            strActualInformation = Convert.ToString(dgvGeneral.Rows[e.RowIndex].Cells[2].Value);
+                            strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value);
                         }
                     }
 
@@ -209,25 +209,25 @@ namespace CalsaDex.UserControls
                     if (!string.IsNullOrEmpty(strActualInformation.Trim()))
                     {
                         bool isValidInput = false;
-                        // The four known categories use format checkers, which may set dialogResult.
+                        // The four known categories use format checkers, which may set wfSkqDKtWX.
                         // Every other category is checked by type name against a length limit and
                         // character rules.
                         switch (enumPersonalInformationCategory)
                         {
                             case ePersonalInformationCategory.enumSocialSecurityNo:
-                                isValidInput = utility.IsValidSSN(strActualInformation, ref dialogResult);
+                                isValidInput = b3ckvDUcfB.IsValidSSN(strActualInformation, ref wfSkqDKtWX);
                                 break;
                             case ePersonalInformationCategory.enumCreditCard:
-                                isValidInput = utility.IsValidCreditCard(strActualInformation, ref dialogResult);
+                                isValidInput = b3ckvDUcfB.IsValidCreditCard(strActualInformation, ref wfSkqDKtWX);
                                 break;
                             case ePersonalInformationCategory.enumTelephoneNo:
-                                isValidInput = utility.IsValidTelephoneNo(strActualInformation, ref dialogResult);
+                                isValidInput = b3ckvDUcfB.IsValidTelephoneNo(strActualInformation, ref wfSkqDKtWX);
                                 break;
                             case ePersonalInformationCategory.enumDate:
                                 // The date checker takes the value by ref and may rewrite it. The
                                 // rewritten form is stored back into the cells once the value is
                                 // accepted.
-                                isValidInput = utility.IsValidDate(ref strActualInformation, ref dialogResult);
+                                isValidInput = b3ckvDUcfB.IsValidDate(ref strActualInformation, ref wfSkqDKtWX);
                                 break;
                             default:
                                 // The rules are checked in order: length limit first, then spaces
@@ -242,12 +242,12 @@ namespace CalsaDex.UserControls
                                         // a message text.
                                         if (strActualInformation.Length > 50)
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (!IsValidEncoding(strActualInformation))
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -260,12 +260,12 @@ namespace CalsaDex.UserControls
                                         // check. Spaces are allowed here.
                                         if (strActualInformation.Length > 20)
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenVlidationTwenty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenVlidationTwenty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (!IsValidEncoding(strActualInformation))
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -279,17 +279,17 @@ namespace CalsaDex.UserControls
                                         // strictest per-name rule.
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsSpecialChar(strActualInformation))
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -304,12 +304,12 @@ namespace CalsaDex.UserControls
                                         // whitespace. Other characters are not checked.
                                         if (strActualInformation.Length > 50)
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -320,12 +320,12 @@ namespace CalsaDex.UserControls
                                     case lang.csLanguageHandler.strPID14:
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -338,12 +338,12 @@ namespace CalsaDex.UserControls
                                         // allowed.
                                         if (strActualInformation.Length > 12)
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwelve"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwelve"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -357,7 +357,7 @@ namespace CalsaDex.UserControls
                                     lang.csLanguageHandler.strCustomInfo:
                                         if (strActualInformation.Length > 75)
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationSeventyFive"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationSeventyFive"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -368,12 +368,12 @@ namespace CalsaDex.UserControls
                                     case lang.csLanguageHandler.strPID302:
                                         if (strActualInformation.Length > 100)
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -386,12 +386,12 @@ namespace CalsaDex.UserControls
                                         // rule below.
                                         if (strActualInformation.Length > 200)
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -410,7 +410,7 @@ namespace CalsaDex.UserControls
 
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            dialogResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -429,10 +429,10 @@ namespace CalsaDex.UserControls
                             // checked.
                             if (enumPersonalInformationCategory == ePersonalInformationCategory.enumDate)
                             {
-                                dgvGeneral.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
-                                if (!dgvGeneral.Rows[e.RowIndex].Cells[3].ReadOnly)
+                                mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
+                                if (!mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].ReadOnly)
                                 {
-                                    dgvGeneral.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
+                                    mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
                                 }
                             }
 
@@ -441,7 +441,7 @@ namespace CalsaDex.UserControls
                             // an entry does not count as a duplicate of itself.
                             bool isDuplicate = false;
 
-                            foreach (DataGridViewRow row in dgvGeneral.Rows)
+                            foreach (DataGridViewRow row in mMsT4dMRhJ.Rows)
                             {
                                 // Rows whose type cell is null are skipped. This includes the
                                 // blank new-entry row.
@@ -495,14 +495,14 @@ namespace CalsaDex.UserControls
                                 // throw on Rows[-1] or Cells[-1].
                                 if (e.RowIndex > -1 && e.ColumnIndex > -1)
                                 {
-                                    DataGridViewImageButtonCell imgCell = (DataGridViewImageButtonCell)(dgvGeneral.Rows[e.RowIndex].Cells[0]);
-                                    if (!((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(dgvGeneral.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).DeleteState)
+                                    DataGridViewImageButtonCell imgCell = (DataGridViewImageButtonCell)(mMsT4dMRhJ.Rows[e.RowIndex].Cells[0]);
+                                    if (!((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(mMsT4dMRhJ.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).DeleteState)
                                     {
                                         if (imgCell.Enabled)
                                         {
-                                            ((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(dgvGeneral.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).LoadOtherImages(Resources.icon_delete, Resources.icon_delete, Resources.icon_delete);
+                                            ((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(mMsT4dMRhJ.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).LoadOtherImages(Resources.icon_delete, Resources.icon_delete, Resources.icon_delete);
                                             // The grid is redrawn so the new icon shows at once.
-                                            dgvGeneral.Invalidate();
+                                            mMsT4dMRhJ.Invalidate();
                                         }
                                     }
 
@@ -524,13 +524,13 @@ namespace CalsaDex.UserControls
                             // event finishes, because this event is cancelling the current edit.
                             if (chkRegularExpression.Checked)
                             {
-                                utility.SetControlPropertyValue(dgvGeneral, "CurrentCell", dgvGeneral.Rows[e.RowIndex].Cells[2]);
-                                dgvGeneral.BeginInvoke((MethodInvoker)delegate { dgvGeneral.BeginEdit(true); });
+                                b3ckvDUcfB.SetControlPropertyValue(mMsT4dMRhJ, "CurrentCell", mMsT4dMRhJ.Rows[e.RowIndex].Cells[2]);
+                                mMsT4dMRhJ.BeginInvoke((MethodInvoker)delegate { mMsT4dMRhJ.BeginEdit(true); });
                             }
                             else
                             {
-                                utility.SetControlPropertyValue(dgvGeneral, "CurrentCell", dgvGeneral.Rows[e.RowIndex].Cells[3]);
-                                dgvGeneral.BeginInvoke((MethodInvoker)delegate { dgvGeneral.BeginEdit(true); });
+                                b3ckvDUcfB.SetControlPropertyValue(mMsT4dMRhJ, "CurrentCell", mMsT4dMRhJ.Rows[e.RowIndex].Cells[3]);
+                                mMsT4dMRhJ.BeginInvoke((MethodInvoker)delegate { mMsT4dMRhJ.BeginEdit(true); });
                             }
                             e.Cancel = true;
                         }
@@ -541,15 +541,15 @@ namespace CalsaDex.UserControls
                         // row with no type is left alone, and the edit goes ahead.
                         if (!String.IsNullOrEmpty(strInformationTyepName))
                         {
-                            dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_Info"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+                            wfSkqDKtWX = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_Info"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                             // Cancel removes the row. The index is stored in objvalue, and the
                             // removal is queued with BeginInvoke, so the row is not deleted while
                             // the grid is still inside this event. OK keeps the row and blocks the
                             // edit.
-                            if (dialogResult == DialogResult.Cancel)
+                            if (wfSkqDKtWX == DialogResult.Cancel)
                             {
                                 objvalue = e.RowIndex;
-                                dgvGeneral.BeginInvoke(new delExclusionlist_gvExclusionRemoveRow(gvExclusionlist_gvExclusionRemoveRow));
+                                mMsT4dMRhJ.BeginInvoke(new delExclusionlist_gvExclusionRemoveRow(gvExclusionlist_gvExclusionRemoveRow));
                             }
                             else
                                 e.Cancel = true;
@@ -561,7 +561,7 @@ namespace CalsaDex.UserControls
             {
                 // Any exception is only logged. e.Cancel keeps whatever it held when the exception
                 // was thrown, so the edit may still go ahead.
-                logger.WriteLog("rs_eng_gvExclusionList_CellBeginEdit", ex.Message);
+                eiJkIRXMfl.WriteLog("rs_eng_gvExclusionList_CellBeginEdit", ex.Message);
             }
         }
     }

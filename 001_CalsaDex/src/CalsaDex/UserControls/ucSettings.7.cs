@@ -18,34 +18,34 @@ namespace CalsaDex.UserControls
             {
                 frmNewKeyword frmNewKeyword = new frmNewKeyword();
                 frmNewKeyword.bIsVault = false;
-                frmNewKeyword.PvDetails = this.dgvGeneral;
+                frmNewKeyword.PvDetails = this.mMsT4dMRhJ;
                 frmNewKeyword.DialogTitle = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471387283));
                 frmNewKeyword.SaveButtonTitle = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575048399));
                 frmNewKeyword.StartPosition = FormStartPosition.CenterParent;
                 // The dialog is disposed right after it is shown, so the grid is reloaded and the
                 // controls are reset afterwards.
-                this.mainForm.ShowExternalForm(frmNewKeyword, true);
+                this.TThkCnxXVZ.ShowExternalForm(frmNewKeyword, true);
                 frmNewKeyword.Dispose();
                 frmNewKeyword = null;                
                 this.LoadExclusionTable();
                 // Controls are enabled from the reloaded row count, so a cancelled dialog on an
                 // empty grid leaves them disabled.
-                if (this.dgvGeneral.Rows.Count > 0)
+                if (this.mMsT4dMRhJ.Rows.Count > 0)
                 {
                     this.qqAkVCQFIP.Enabled = true;
                     this.lA2kDCTWuU.Text = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976789400));
-                    this.chkGeneral.Enabled = true;
+                    this.qNPTbdswMy.Enabled = true;
                     this.enableDisableExcludedListBtn(false);
                 }
                 else
                 {
-                    this.chkGeneral.Enabled = false;
+                    this.qNPTbdswMy.Enabled = false;
                     this.lA2kDCTWuU.Enabled = false;
                 }
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970907620), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970907620), ex.Message);
             }
         }
 
@@ -54,25 +54,25 @@ namespace CalsaDex.UserControls
             try
             {
                 // The new row is always the last one, and only its column 1 is made editable.
-                this.dgvGeneral.RowCount++;
-                this.dgvGeneral.Rows[this.dgvGeneral.RowCount - 1].Cells[1].Value = rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294719911);
-                int num = this.dgvGeneral.RowCount - 1;
-                this.dgvGeneral.Rows[num].Cells[1].ReadOnly = false;
+                this.mMsT4dMRhJ.RowCount++;
+                this.mMsT4dMRhJ.Rows[this.mMsT4dMRhJ.RowCount - 1].Cells[1].Value = rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294719911);
+                int num = this.mMsT4dMRhJ.RowCount - 1;
+                this.mMsT4dMRhJ.Rows[num].Cells[1].ReadOnly = false;
                 // The checkbox picks which cell becomes current, column 2 or column 3.
-                if (this.chkGeneral.Checked)
+                if (this.qNPTbdswMy.Checked)
                 {
-                    this.utility.SetControlPropertyValue(this.dgvGeneral, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1638456244 ^ 1638440884), this.dgvGeneral.Rows[num].Cells[2]);
+                    this.b3ckvDUcfB.SetControlPropertyValue(this.mMsT4dMRhJ, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1638456244 ^ 1638440884), this.mMsT4dMRhJ.Rows[num].Cells[2]);
                     // BeginInvoke defers editing until this event finishes, so the current-cell
                     // change lands first. Passing true selects all of the cell text.
-                    this.dgvGeneral.BeginInvoke(new delBoolCallback(this.dgvGeneral.BeginEdit), new object[]
+                    this.mMsT4dMRhJ.BeginInvoke(new delBoolCallback(this.mMsT4dMRhJ.BeginEdit), new object[]
                     {
                         true
                     });
                 }
                 else
                 {
-                    this.utility.SetControlPropertyValue(this.dgvGeneral, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052047011), this.dgvGeneral.Rows[num].Cells[3]);
-                    this.dgvGeneral.BeginInvoke(new delBoolCallback(this.dgvGeneral.BeginEdit), new object[]
+                    this.b3ckvDUcfB.SetControlPropertyValue(this.mMsT4dMRhJ, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052047011), this.mMsT4dMRhJ.Rows[num].Cells[3]);
+                    this.mMsT4dMRhJ.BeginInvoke(new delBoolCallback(this.mMsT4dMRhJ.BeginEdit), new object[]
                     {
                         true
                     });
@@ -80,7 +80,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623789907), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623789907), ex.Message);
             }
         }
 
@@ -93,25 +93,25 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (e.RowIndex > -1 && e.ColumnIndex > -1 && this.dgvLocations.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
+                if (e.RowIndex > -1 && e.ColumnIndex > -1 && this.I2eTgavCa0.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
                 {
-                    DataGridViewImageButtonCell dataGridViewImageButtonCell = (DataGridViewImageButtonCell)this.dgvLocations.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    DataGridViewImageButtonCell dataGridViewImageButtonCell = (DataGridViewImageButtonCell)this.I2eTgavCa0.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     // DeleteState is checked first, so the confirmation only appears for cells in
                     // the delete state. The row is removed only after a Yes answer and a
                     // successful save.
-                    if (((DataGridViewImageButtonAddCell)this.dgvLocations.Rows[e.RowIndex].Cells[rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434750840)]).DeleteState && cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488896811)), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
+                    if (((DataGridViewImageButtonAddCell)this.I2eTgavCa0.Rows[e.RowIndex].Cells[rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434750840)]).DeleteState && cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488896811)), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
                     {
                         // Column 1 holds the folder path that is matched against the saved
                         // exclusion list.
-                        string folderPath = System.Convert.ToString(this.dgvLocations.Rows[e.RowIndex].Cells[1].Value);
+                        string folderPath = System.Convert.ToString(this.I2eTgavCa0.Rows[e.RowIndex].Cells[1].Value);
                         if (this.RemoveExcludedFolder(folderPath))
                         {
-                            this.dgvLocations.Rows.RemoveAt(e.RowIndex);
+                            this.I2eTgavCa0.Rows.RemoveAt(e.RowIndex);
                             // An empty list takes the separate reset path in ResetExcludedFolderButtons instead of
                             // the re-enable path.
-                            if (this.dgvLocations.RowCount > 0)
+                            if (this.I2eTgavCa0.RowCount > 0)
                             {
-                                this.btnRemoveLocation.Enabled = true;
+                                this.MmHTsUBRWZ.Enabled = true;
                                 this.iuNTaavi6O.Text = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-1200797821)) ^ 1200787185));
                             }
                             else
@@ -124,7 +124,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970907364), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970907364), ex.Message);
             }
         }
 
@@ -158,7 +158,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381996592), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381996592), ex.Message);
             }
             return result;
         }
@@ -181,28 +181,28 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213669621), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213669621), ex.Message);
             }
         }
 
         private void ExcludedFoldersGrid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            this.SetImageButtonState(this.dgvLocations, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Pressed);
+            this.SetImageButtonState(this.I2eTgavCa0, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Pressed);
         }
 
         private void ExcludedFoldersGrid_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
-            this.SetImageButtonState(this.dgvLocations, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Hot);
+            this.SetImageButtonState(this.I2eTgavCa0, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Hot);
         }
 
         private void ExcludedFoldersGrid_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
-            this.SetImageButtonState(this.dgvLocations, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+            this.SetImageButtonState(this.I2eTgavCa0, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
         }
 
         private void ExcludedFoldersGrid_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
-            this.SetImageButtonState(this.dgvLocations, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+            this.SetImageButtonState(this.I2eTgavCa0, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
         }
 
         private void ExcludedFoldersGrid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -219,7 +219,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521814152), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521814152), ex.Message);
             }
         }
 
@@ -228,14 +228,14 @@ namespace CalsaDex.UserControls
             try
             {
                 // The placeholder new row is skipped so it gets no delete images.
-                if (this.dgvLocations.Rows[e.RowIndex].Cells.Count > 0 && !this.dgvLocations.Rows[e.RowIndex].IsNewRow)
+                if (this.I2eTgavCa0.Rows[e.RowIndex].Cells.Count > 0 && !this.I2eTgavCa0.Rows[e.RowIndex].IsNewRow)
                 {
-                    ((DataGridViewImageButtonAddCell)this.dgvLocations.Rows[e.RowIndex].Cells[rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955218557)]).LoadOtherImages(Properties.Resources.icon_delete, Properties.Resources.icon_delete, Properties.Resources.icon_delete);
+                    ((DataGridViewImageButtonAddCell)this.I2eTgavCa0.Rows[e.RowIndex].Cells[rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955218557)]).LoadOtherImages(Properties.Resources.icon_delete, Properties.Resources.icon_delete, Properties.Resources.icon_delete);
                 }
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119792712), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119792712), ex.Message);
             }
         }
 
@@ -247,12 +247,12 @@ namespace CalsaDex.UserControls
                 // not change the check state.
                 if (e.ColumnIndex <= 0)
                 {
-                    this.ToggleRowCheck((DataGridView)sender, this.settings, e.ColumnIndex, e.RowIndex);
+                    this.ToggleRowCheck((DataGridView)sender, this.OOyk7JNlwS, e.ColumnIndex, e.RowIndex);
                 }
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90175973), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90175973), ex.Message);
             }
         }
 
@@ -266,13 +266,13 @@ namespace CalsaDex.UserControls
             try
             {
                 // Both fields take the clicked row, so a header click leaves them at -1.
-                this.selectedRowIndex = rowIndex;
-                this.selectedColumnIndex = rowIndex;
+                this.xpikl0Vbs9 = rowIndex;
+                this.jgIkUJJhEf = rowIndex;
                 bool flag = false;
                 bool value = false;
                 if (columnIndex == 0)
                 {
-                    this.isLoading = false;
+                    this.A80kEB3Te2 = false;
                     // A header click sets every row to the opposite of the all-checked flag. The
                     // flag itself is not flipped here; callers set it before and after the call.
                     if (rowIndex == -1)
@@ -321,7 +321,7 @@ namespace CalsaDex.UserControls
                         {
                             // Marks that this click selected the row, which allows the single
                             // increment below. It is cleared at the end of the method.
-                            this.isDirty = true;
+                            this.R1FkW4LfTf = true;
                         }
                         value = !flag;
                         // The header flag becomes true only when this row is now checked and every
@@ -356,7 +356,7 @@ namespace CalsaDex.UserControls
                     if (grid.Rows[rowIndex].Selected)
                     {
                         bool flag2 = System.Convert.ToBoolean(grid.Rows[rowIndex].Cells[0].Value);
-                        if (flag2 && this.isDirty)
+                        if (flag2 && this.R1FkW4LfTf)
                         {
                             // The count is capped at the row count, so a repeated increment cannot
                             // go past the number of rows.
@@ -406,11 +406,11 @@ namespace CalsaDex.UserControls
                     this.EnableHistoryButtons(false);
                 }
                 grid.Invalidate();
-                this.isDirty = false;
+                this.R1FkW4LfTf = false;
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24178037), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24178037), ex.Message);
             }
         }
 
@@ -423,12 +423,12 @@ namespace CalsaDex.UserControls
                     DataGridViewCustomHeaderPainter.HeaderImage = Properties.Resources.header_Grid_BG;
                     // The header checkbox is drawn from the all-checked flag, so the flag must be
                     // updated before the grid repaints.
-                    DataGridViewCustomHeaderPainter.Paint(e, this.settings.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, this.OOyk7JNlwS.p4MojoRXdO(), false);
                 }
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-565063451 ^ -565077847), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-565063451 ^ -565077847), ex.Message);
             }
         }
 
@@ -437,11 +437,11 @@ namespace CalsaDex.UserControls
             try
             {
                 bool flag = false;
-                flag = this.settings.p4MojoRXdO();
+                flag = this.OOyk7JNlwS.p4MojoRXdO();
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271894838), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271894838), ex.Message);
             }
         }
 
@@ -458,9 +458,9 @@ namespace CalsaDex.UserControls
             {
                 if (this.qv0TEPUeDy != null && this.qv0TEPUeDy.Rows.Count > 0)
                 {
-                    this.settings.yjLozWvOWG(!isChecked);
-                    this.ToggleRowCheck(this.qv0TEPUeDy, this.settings, 0, -1);
-                    this.settings.yjLozWvOWG(isChecked);
+                    this.OOyk7JNlwS.yjLozWvOWG(!isChecked);
+                    this.ToggleRowCheck(this.qv0TEPUeDy, this.OOyk7JNlwS, 0, -1);
+                    this.OOyk7JNlwS.yjLozWvOWG(isChecked);
                     this.qv0TEPUeDy.Refresh();
                 }
             }
@@ -474,7 +474,7 @@ namespace CalsaDex.UserControls
             try
             {
                 // Menu item 3 is hidden on every mouse-up, so the menu needs at least four items.
-                this.contextMenu.MenuItems[3].Visible = false;
+                this.h58kOZrGuE.MenuItems[3].Visible = false;
                 dataGridView = (System.Windows.Forms.DataGridView)sender;
                 if (e.Button == MouseButtons.Right)
                 {
@@ -484,40 +484,40 @@ namespace CalsaDex.UserControls
                     {
                         if (dataGridView == null || dataGridView.Rows.Count <= 0)
                         {
-                            this.contextMenu.MenuItems[0].Enabled = false;
-                            this.contextMenu.MenuItems[1].Enabled = false;
-                            this.contextMenu.MenuItems[2].Enabled = false;
+                            this.h58kOZrGuE.MenuItems[0].Enabled = false;
+                            this.h58kOZrGuE.MenuItems[1].Enabled = false;
+                            this.h58kOZrGuE.MenuItems[2].Enabled = false;
                         }
                         else
                         {
-                            this.contextMenu.MenuItems[0].Enabled = true;
-                            this.contextMenu.MenuItems[1].Enabled = true;
-                            this.contextMenu.MenuItems[2].Enabled = true;
+                            this.h58kOZrGuE.MenuItems[0].Enabled = true;
+                            this.h58kOZrGuE.MenuItems[1].Enabled = true;
+                            this.h58kOZrGuE.MenuItems[2].Enabled = true;
                             // UpdateSelectionCount reads SelectedRows[0], so it is only called
                             // when the grid has rows.
                             hasSelection = this.UpdateSelectionCount(ref dataGridView, false, 0, -1);
                         }
                         // The item at index 2 follows whether anything is selected or counted.
-                        this.contextMenu.MenuItems[2].Enabled = hasSelection;
+                        this.h58kOZrGuE.MenuItems[2].Enabled = hasSelection;
                         // A state of 1 (all counted) disables item 0 and a state of 2 (none
                         // counted) disables item 1. In a mixed state both items keep the values
                         // set above.
                         int num = this.GetCheckAllState(-1, ref dataGridView);
                         if (num.Equals(1))
                         {
-                            this.contextMenu.MenuItems[0].Enabled = false;
-                            this.contextMenu.MenuItems[1].Enabled = true;
+                            this.h58kOZrGuE.MenuItems[0].Enabled = false;
+                            this.h58kOZrGuE.MenuItems[1].Enabled = true;
                         }
                         else
                         {
                             num = this.GetCheckAllState(-1, ref dataGridView);
                             if (num.Equals(2))
                             {
-                                this.contextMenu.MenuItems[1].Enabled = false;
-                                this.contextMenu.MenuItems[0].Enabled = true;
+                                this.h58kOZrGuE.MenuItems[1].Enabled = false;
+                                this.h58kOZrGuE.MenuItems[0].Enabled = true;
                             }
                         }
-                        this.contextMenu.Show((System.Windows.Forms.Control)sender, new System.Drawing.Point(e.X, e.Y));
+                        this.h58kOZrGuE.Show((System.Windows.Forms.Control)sender, new System.Drawing.Point(e.X, e.Y));
                         // Pumps pending messages so the menu and the grid repaint before the
                         // handler returns.
                         System.Windows.Forms.Application.DoEvents();
@@ -536,23 +536,23 @@ namespace CalsaDex.UserControls
                                         dataGridView.SelectedRows[i].Cells[0].Value = true;
                                         // The count is clamped to the row count while newly
                                         // selected rows are being checked.
-                                        if (this.settings.sA7XGV3jxt() >= dataGridView.Rows.Count)
+                                        if (this.OOyk7JNlwS.sA7XGV3jxt() >= dataGridView.Rows.Count)
                                         {
-                                            this.settings.Q1RXTitkQZ(dataGridView.Rows.Count);
+                                            this.OOyk7JNlwS.Q1RXTitkQZ(dataGridView.Rows.Count);
                                         }
                                         else
                                         {
-                                            this.settings.Q1RXTitkQZ(this.settings.sA7XGV3jxt() + 1);
+                                            this.OOyk7JNlwS.Q1RXTitkQZ(this.OOyk7JNlwS.sA7XGV3jxt() + 1);
                                         }
                                     }
                                 }
                                 // The header flag is set when every row is selected or the count
                                 // has reached the row count.
-                                if (dataGridView.SelectedRows.Count.Equals(dataGridView.Rows.Count) || this.settings.sA7XGV3jxt().Equals(dataGridView.Rows.Count))
+                                if (dataGridView.SelectedRows.Count.Equals(dataGridView.Rows.Count) || this.OOyk7JNlwS.sA7XGV3jxt().Equals(dataGridView.Rows.Count))
                                 {
                                     flag = true;
                                 }
-                                this.settings.yjLozWvOWG(flag);
+                                this.OOyk7JNlwS.yjLozWvOWG(flag);
                                 dataGridView.Refresh();
                             }
                         }
@@ -561,7 +561,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271894868), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271894868), ex.Message);
             }
         }
 
@@ -580,27 +580,27 @@ namespace CalsaDex.UserControls
                 {
                     try
                     {
-                        if (this.settings.sA7XGV3jxt() < grid.Rows.Count)
+                        if (this.OOyk7JNlwS.sA7XGV3jxt() < grid.Rows.Count)
                         {
                            
                             // It increments only while the current click has just selected a row,
                             // which stops double counting.
-                            if (this.isDirty)
+                            if (this.R1FkW4LfTf)
                             {
-                                this.settings.Q1RXTitkQZ(this.settings.sA7XGV3jxt() + 1);
+                                this.OOyk7JNlwS.Q1RXTitkQZ(this.OOyk7JNlwS.sA7XGV3jxt() + 1);
                             }
                         }
                         else
                         {
-                            this.settings.Q1RXTitkQZ(grid.Rows.Count);
+                            this.OOyk7JNlwS.Q1RXTitkQZ(grid.Rows.Count);
                         }
                     }
                     catch (System.Exception ex)
                     {
-                        this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413492689), rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549027508) + ex.Message);
+                        this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413492689), rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549027508) + ex.Message);
                     }
                 }
-                else if (this.settings.sA7XGV3jxt() > 0 || grid.SelectedRows.Count > 0)
+                else if (this.OOyk7JNlwS.sA7XGV3jxt() > 0 || grid.SelectedRows.Count > 0)
                 {
                     result = true;
                 }
@@ -618,11 +618,11 @@ namespace CalsaDex.UserControls
             int result = 0;
             if (rowIndex == -1)
             {
-                if (this.settings.sA7XGV3jxt().Equals(grid.Rows.Count))
+                if (this.OOyk7JNlwS.sA7XGV3jxt().Equals(grid.Rows.Count))
                 {
                     result = 1;
                 }
-                else if (this.settings.sA7XGV3jxt().Equals(0))
+                else if (this.OOyk7JNlwS.sA7XGV3jxt().Equals(0))
                 {
                     result = 2;
                 }
@@ -644,7 +644,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009290294), ex.Message);
+                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009290294), ex.Message);
             }
         }
 
@@ -657,7 +657,7 @@ namespace CalsaDex.UserControls
                 {
                     string text = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623793043);
                     // An empty grid shows a message instead of saving.
-                    if (this.dgvGeneral.RowCount <= 0)
+                    if (this.mMsT4dMRhJ.RowCount <= 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78426908)) + text + rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1539950830), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     }
@@ -671,14 +671,14 @@ namespace CalsaDex.UserControls
                         {
                             cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549027292)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                             this.LoadExclusionTable();
-                            this.chkGeneral.Enabled = true;
+                            this.qNPTbdswMy.Enabled = true;
                             this.enableDisableExcludedListBtn(false);
                         }
                     }
                 }
                 catch (System.Exception ex)
                 {
-                    this.logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236462569), ex.Message);
+                    this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236462569), ex.Message);
                 }
             }
         }

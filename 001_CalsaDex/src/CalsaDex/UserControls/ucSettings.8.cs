@@ -18,7 +18,7 @@ namespace CalsaDex.UserControls
 			bool flag = false;
 			try
 			{
-				foreach (DataGridViewRow value in this.dgvGeneral.Rows)
+				foreach (DataGridViewRow value in this.mMsT4dMRhJ.Rows)
 				{
 					// Convert.ToString turns a null cell into an empty string, so a fresh row with
 					// no category or value does not throw here.
@@ -50,29 +50,29 @@ namespace CalsaDex.UserControls
 						switch (text)
 						{
 						case "Credit Card Numbers":
-							flag = this.utility.IsValidCreditCard(text3, ref dialogResult);
+							flag = this.b3ckvDUcfB.IsValidCreditCard(text3, ref wfSkqDKtWX);
 							break;
 						case "Dates of Birth (DOB)":
-							flag = this.utility.IsValidDate(ref text3, ref dialogResult);
+							flag = this.b3ckvDUcfB.IsValidDate(ref text3, ref wfSkqDKtWX);
 							break;
 						case "Social Security Numbers (SSNs)":
-							flag = this.utility.IsValidSSN(text3, ref dialogResult);
+							flag = this.b3ckvDUcfB.IsValidSSN(text3, ref wfSkqDKtWX);
 							break;
 						case "Telephone Numbers":
-							flag = this.utility.IsValidTelephoneNo(text3, ref dialogResult);
+							flag = this.b3ckvDUcfB.IsValidTelephoneNo(text3, ref wfSkqDKtWX);
 							break;
 						case "First Names":
 						case "Last Names":
-							// Each failing branch stores the user's OK/Cancel answer in dialogResult
+							// Each failing branch stores the user's OK/Cancel answer in wfSkqDKtWX
 							// for the caller; the check itself still fails either way.
 							if (text3.Length > 50)
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (!IsValidName(text3))
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValuePersonalInfo"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValuePersonalInfo"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -85,12 +85,12 @@ namespace CalsaDex.UserControls
 							// messages, unlike the 50-character limit for first and last names.
 							if (text3.Length > 20)
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValueLength"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValueLength"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (!IsValidName(text3))
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -101,17 +101,17 @@ namespace CalsaDex.UserControls
 						case "Middle Names":
 							if (text3.Length > 100)
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleName"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleName"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasInvalidMiddleInitialChar(text3))
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialChar"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialChar"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -124,12 +124,12 @@ namespace CalsaDex.UserControls
 						case "Email Addresses":
 							if (text3.Length > 50)
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidUserDefinedValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidUserDefinedValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -140,12 +140,12 @@ namespace CalsaDex.UserControls
 						case "URL/URI":
 							if (text3.Length > 100)
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InValidURLValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InValidURLValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -156,7 +156,7 @@ namespace CalsaDex.UserControls
 						case "VIN Numbers":
 							if (text3.Length > 75)
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidVINValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidVINValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -167,12 +167,12 @@ namespace CalsaDex.UserControls
 						case "Bank Account Numbers":
 							if (text3.Length > 100)
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidBankAccValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidBankAccValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -183,12 +183,12 @@ namespace CalsaDex.UserControls
 						case "Postal Codes":
 							if (text3.Length > 200)
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue200CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue200CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidPostalCodeValue200"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidPostalCodeValue200"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -198,7 +198,7 @@ namespace CalsaDex.UserControls
 							break;
 						default:
 							// Unlisted categories allow up to 200 characters. The over-length
-							// message here is OK-only and its answer is not stored, so dialogResult
+							// message here is OK-only and its answer is not stored, so wfSkqDKtWX
 							// keeps whatever an earlier row left in it.
 							if (text3.Length > 200)
 							{
@@ -207,7 +207,7 @@ namespace CalsaDex.UserControls
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.dialogResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidRegEx"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidRegEx"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -235,7 +235,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.logger.WriteLog("ComboBoxMiddleMaiden_SelectedIndexChanged", ex.Message);
+				this.eiJkIRXMfl.WriteLog("ComboBoxMiddleMaiden_SelectedIndexChanged", ex.Message);
 				// On an exception the last row's outcome is returned, which may be true if the
 				// failure came after a passing row.
 				result = flag;
@@ -255,7 +255,7 @@ namespace CalsaDex.UserControls
 				cPersonalInformationType cPersonalInformationType = new cPersonalInformationType();
 				cPersonalInformationType.Load(true);
 				cExclusionList cExclusionList = new cExclusionList();
-				foreach (DataGridViewRow value in this.dgvGeneral.Rows)
+				foreach (DataGridViewRow value in this.mMsT4dMRhJ.Rows)
 				{
 					int num = -1;
 					string text = Convert.ToString(value.Cells[2].Value);
@@ -291,7 +291,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.logger.WriteLog("UpdateExclusionListEx", ex.Message);
+				this.eiJkIRXMfl.WriteLog("UpdateExclusionListEx", ex.Message);
 			}
 			return result;
 		}
@@ -309,13 +309,13 @@ namespace CalsaDex.UserControls
 					cExclusionList.ClearAll();
 					cExclusionList = null;
 					this.ResetUserListControls();
-					this.dgvGeneral.Rows.Clear();
+					this.mMsT4dMRhJ.Rows.Clear();
 					cMessageBox.Show(lang.cResourceManager.LoadString("ExcludedIDSelectedList"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 				}
 			}
 			catch (Exception ex)
 			{
-				this.logger.WriteLog("BtnClearValues_Click", ex.Message);
+				this.eiJkIRXMfl.WriteLog("BtnClearValues_Click", ex.Message);
 			}
 		}
 		/// <summary>
@@ -327,7 +327,7 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				if (this.dgvLocations.RowCount <= 0)
+				if (this.I2eTgavCa0.RowCount <= 0)
 				{
 					cMessageBox.Show(lang.cResourceManager.LoadString("NogResultsFound"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 				}
@@ -349,7 +349,7 @@ namespace CalsaDex.UserControls
 							this.iuNTaavi6O.Text = lang.cResourceManager.LoadString("BtnTxt_Save");
 							// The control enabled here stays disabled until the first successful
 							// match.
-							this.btnRemoveLocation.Enabled = true;
+							this.MmHTsUBRWZ.Enabled = true;
 						}
 						this.LoadExcludedFolders();
 						this.enableDisableExcludedFoldeBtn(false);
@@ -358,7 +358,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.logger.WriteLog("btnMatchCase_Click", ex.Message);
+				this.eiJkIRXMfl.WriteLog("btnMatchCase_Click", ex.Message);
 			}
 		}
 	}

@@ -64,7 +64,7 @@ namespace CalsaDex.UserControls
                 }
                 //sets the exclude folder list of cGlobalOptions.oWhat2Search
                 cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList = new List<cIncludeExcludeFolder>();
-                foreach (DataGridViewRow row in dgvLocations.Rows)
+                foreach (DataGridViewRow row in I2eTgavCa0.Rows)
                 {
                     cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList.Add(new cIncludeExcludeFolder(Convert.ToString(row.Cells[1].Value), true));
                 }
@@ -76,7 +76,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(Resources.ExcepionsStr, ex.Message);
+                eiJkIRXMfl.WriteLog(Resources.ExcepionsStr, ex.Message);
             }
             return bSuccess;
         }
@@ -90,20 +90,20 @@ namespace CalsaDex.UserControls
                     // The grid is cleared before saving, so the defaults are saved with no
                     // excluded folders.
                     ResetExcludedFolderButtons();
-                    dgvLocations.Rows.Clear();
+                    I2eTgavCa0.Rows.Clear();
                     SaveExcludeFolders();
                     cMessageBox.Show(cResourceManager.LoadString("IDMSG_REMOVED_EXC"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
             }
             catch (Exception ex)
             {
-                logger.WriteLog(Resources.ExcepionsStr, ex.Message);
+                eiJkIRXMfl.WriteLog(Resources.ExcepionsStr, ex.Message);
             }
         }
 
         private void AddExcludeFolder_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+            if (DTxkFT8Al2.ShowDialog() == DialogResult.OK)
             {
                 // The dialog is modal, so the control may have been disposed while it was open.
                 // Touching the grid after that would throw.
@@ -113,8 +113,8 @@ namespace CalsaDex.UserControls
                 }
 
                 //check specified path is already exist
-                string folder = folderBrowserDialog.SelectedPath;
-                foreach (DataGridViewRow row in dgvLocations.Rows)
+                string folder = DTxkFT8Al2.SelectedPath;
+                foreach (DataGridViewRow row in I2eTgavCa0.Rows)
                 {
                     if (row.Cells[1].Value != null) //check cell value
                     {
@@ -320,10 +320,10 @@ namespace CalsaDex.UserControls
                 // The row is appended only after every duplicate and overlap check has returned
                 // without a match. The path goes in cell 1, which is the column SaveExcludeFolders
                 // reads back.
-                dgvLocations.RowCount++;
-                this.dgvLocations.Rows[dgvLocations.RowCount - 1].Cells[1].Value = folderBrowserDialog.SelectedPath;
-                ((DataGridViewImageButtonAddCell)this.dgvLocations.Rows[dgvLocations.RowCount - 1].Cells[0]).Enabled = (true);
-                this.dgvLocations.Rows[dgvLocations.RowCount - 1].Cells[1].ToolTipText = folderBrowserDialog.SelectedPath;
+                I2eTgavCa0.RowCount++;
+                this.I2eTgavCa0.Rows[I2eTgavCa0.RowCount - 1].Cells[1].Value = DTxkFT8Al2.SelectedPath;
+                ((DataGridViewImageButtonAddCell)this.I2eTgavCa0.Rows[I2eTgavCa0.RowCount - 1].Cells[0]).Enabled = (true);
+                this.I2eTgavCa0.Rows[I2eTgavCa0.RowCount - 1].Cells[1].ToolTipText = DTxkFT8Al2.SelectedPath;
                 bool bSetting = false;
                 // Saving rewrites the whole exclude list from the grid. The confirmation and
                 // follow-up UI updates only happen when that save succeeds.
@@ -331,7 +331,7 @@ namespace CalsaDex.UserControls
                 if (bSetting == true)
                 {
                     cMessageBox.Show(cResourceManager.LoadString("FMSG_CM_EXC_REMOVED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
-                    this.btnRemoveLocation.Enabled = (true);
+                    this.MmHTsUBRWZ.Enabled = (true);
                     LoadExcludedFolders();
                 }
             }
@@ -437,7 +437,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                logger.WriteLog(Resources.ExcepionsStr, ex.Message);
+                eiJkIRXMfl.WriteLog(Resources.ExcepionsStr, ex.Message);
             }
         }
 

@@ -46,9 +46,9 @@ namespace CalsaDex.UserControls
         /// </summary>
         private void InitLogger()
         {
-            logger.Logging = cGlobal.Logging;
-            logger.Area = cGlobal.Area;
-            logger.ClassName = X("::\u0009\u000b\u0019\u0001\u0016\u001b\u000e\u0005\u0003\n\u0019\u001b");
+            eiJkIRXMfl.Logging = cGlobal.Logging;
+            eiJkIRXMfl.Area = cGlobal.Area;
+            eiJkIRXMfl.ClassName = X("::\u0009\u000b\u0019\u0001\u0016\u001b\u000e\u0005\u0003\n\u0019\u001b");
         }
 
         /// <summary>
@@ -60,11 +60,11 @@ namespace CalsaDex.UserControls
         {
             // An owner that was already assigned is kept, so calling this again does not rebind to
             // a new Parent.
-            if (mainForm==null)
+            if (TThkCnxXVZ==null)
             {
-                mainForm = (frmMains)Parent;
+                TThkCnxXVZ = (frmMains)Parent;
             }
-            utility = new cUtility(mainForm);
+            b3ckvDUcfB = new cUtility(TThkCnxXVZ);
             // This invokes the handler directly with a null EventArgs, so that handler must not
             // read its second argument.
             this.hvtnTvXBu(this, null);
@@ -77,24 +77,24 @@ namespace CalsaDex.UserControls
         public ucSettings()
         {
             this.vkvG3FFheJ = null;
-            this.logger = new ElreTia.cLogger();
+            this.eiJkIRXMfl = new ElreTia.cLogger();
             // Fields -2, -2 and -1 start at these negative values rather than 0. Keep them if
             // other code compares against them.
-            this.selectedRowIndex = -2;
-            this.selectedColumnIndex = -2;
-            this.isLoading = false;
-            this.isDirty = false;
-            this.isInitialized = false;
-            this.contextMenu = new ContextMenu();
-            this.isEditing = false;
-            this.mainForm = null;
-            this.utility = null;
-            this.settings = null;
-            this.isSaving = false;
-            this.isCancelled = false;
-            this.dialogResult = System.Windows.Forms.DialogResult.None;
-            this.currentIndex = -1;
-            this.cellCancelEventArgs = null;
+            this.xpikl0Vbs9 = -2;
+            this.jgIkUJJhEf = -2;
+            this.A80kEB3Te2 = false;
+            this.R1FkW4LfTf = false;
+            this.DmqkJjYeo9 = false;
+            this.h58kOZrGuE = new ContextMenu();
+            this.acakxnT3OA = false;
+            this.TThkCnxXVZ = null;
+            this.b3ckvDUcfB = null;
+            this.OOyk7JNlwS = null;
+            this.WxVki4WILX = false;
+            this.W87kHffyc2 = false;
+            this.wfSkqDKtWX = System.Windows.Forms.DialogResult.None;
+            this.Ljuk2foY5n = -1;
+            this.zgmkrpTMMl = null;
             // This has to run before anything below, because the following lines set properties on
             // child controls that must already exist.
             InitializeComponent();
@@ -135,7 +135,7 @@ namespace CalsaDex.UserControls
                 G6qkLSfa7F.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827287548));
                 fSpTpuYKNG.Text = CalsaDex.lang.cResourceManager.LoadString("ChangeLicenceDir_Text");
                 qqAkVCQFIP.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1516982424 ^ 505195726 ^ -1148707386));
-                chkGeneral.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546417780));
+                qNPTbdswMy.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546417780));
                 qWiT0vKYRd.Text = CalsaDex.lang.cResourceManager.LoadString("Settings_Text");
                 EF8k92fcNX.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1156917186 ^ -1156921586));
                 jAjTwUrZyV.Text = CalsaDex.lang.cResourceManager.LoadString("OpenSettingsDir_Text");
@@ -148,37 +148,37 @@ namespace CalsaDex.UserControls
                 // FormatException, which ends the loop of assignments here.
                 jfUkKIqYef.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString("Default_Text"), cGlobal.GetProductName());
                 oWdkkK0hEG.Text = CalsaDex.lang.cResourceManager.LoadString("Security_Text");
-                rbFrequency5.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityBasic_Text");
-                rbFrequency2.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityAdvanced_Text");
-                rbFrequency3.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityUltra_Text");
-                rbFrequency4.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityNormal_Text");
-                rbFrequency1.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityDeveloper_Text");
+                CfaTzYMy0J.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityBasic_Text");
+                DkhkGhCFse.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityAdvanced_Text");
+                cYHkTNKpP2.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityUltra_Text");
+                Cu9kA1UX2W.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityNormal_Text");
+                pAkTjvNsAn.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityDeveloper_Text");
                 PdFkYrYamW.Text = CalsaDex.lang.cResourceManager.LoadString("CompareFilesSetting_Text");
                 lahT7nVat0.Text = CalsaDex.lang.cResourceManager.LoadString("ChangeDownloadDir_Text");
-                chkMonday.Text = CalsaDex.lang.cResourceManager.LoadString("BlockLATEXFiles_Text");
-                chkTuesday.Text = CalsaDex.lang.cResourceManager.LoadString("BlockH264Files_Text");
-                chkWednesday.Text = CalsaDex.lang.cResourceManager.LoadString("AutoScaleResolution_Text");
-                chkThursday.Text = CalsaDex.lang.cResourceManager.LoadString("SecureWatermark_Text");
-                chkFriday.Text = CalsaDex.lang.cResourceManager.LoadString("BlockPHPFiles_Text");
-                chkSaturday.Text = CalsaDex.lang.cResourceManager.LoadString("CreateLogAlways_Text");
-                chkSunday.Text = CalsaDex.lang.cResourceManager.LoadString("BlockILLUSTRATORFiles_Text");
-                rbScheduleOn.Text = CalsaDex.lang.cResourceManager.LoadString("Random_Text");
-                rbScheduleOff.Text = CalsaDex.lang.cResourceManager.LoadString("NoOption_Text");
-                lblScheduleStatus.Text = CalsaDex.lang.cResourceManager.LoadString("OLSessionSetting_Text");
-                btnSaveSchedule.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
+                DgITrQZJ3V.Text = CalsaDex.lang.cResourceManager.LoadString("BlockLATEXFiles_Text");
+                V9hT3dkqWy.Text = CalsaDex.lang.cResourceManager.LoadString("BlockH264Files_Text");
+                YBOT2P7Kh1.Text = CalsaDex.lang.cResourceManager.LoadString("AutoScaleResolution_Text");
+                kW9THnRTkk.Text = CalsaDex.lang.cResourceManager.LoadString("SecureWatermark_Text");
+                erYTfseanJ.Text = CalsaDex.lang.cResourceManager.LoadString("BlockPHPFiles_Text");
+                iQGTqc315T.Text = CalsaDex.lang.cResourceManager.LoadString("CreateLogAlways_Text");
+                q45TQfJxfW.Text = CalsaDex.lang.cResourceManager.LoadString("BlockILLUSTRATORFiles_Text");
+                aCckBxqCDG.Text = CalsaDex.lang.cResourceManager.LoadString("Random_Text");
+                c3XkZFwe9c.Text = CalsaDex.lang.cResourceManager.LoadString("NoOption_Text");
+                c1AkpcntD5.Text = CalsaDex.lang.cResourceManager.LoadString("OLSessionSetting_Text");
+                zALkcrqHML.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
                 s9oTdqiR3l.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
                 nNFTuVUZqg.Text = CalsaDex.lang.cResourceManager.LoadString("Refresh_Text");
                 iuNTaavi6O.Text = CalsaDex.lang.cResourceManager.LoadString("Refresh_Text");
-                btnRemoveLocation.Text = CalsaDex.lang.cResourceManager.LoadString("Change_Text");
+                MmHTsUBRWZ.Text = CalsaDex.lang.cResourceManager.LoadString("Change_Text");
                 lA2kDCTWuU.Text = CalsaDex.lang.cResourceManager.LoadString("Refresh_Text");
-                btnApply.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
+                RyrkdaE1f0.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
                 mJSkujgcl5.Text = CalsaDex.lang.cResourceManager.LoadString("AdbFull_Text");
                 MrBknOfZBs.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915173192));
-                chkAdvancedOption2.Text = CalsaDex.lang.cResourceManager.LoadString("CheckDebugger_Text");
+                QVOkhOHDnN.Text = CalsaDex.lang.cResourceManager.LoadString("CheckDebugger_Text");
                 i13kaeICBQ.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915173356));
-                chkAdvancedOption3.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271886006));
+                nHgkwjpDJi.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271886006));
                 O2lkgf2ler.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381988650));
-                chkAdvancedOption1.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190779212));
+                bO2ksGQ8fN.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190779212));
                 KokGzCEQrS.Text = CalsaDex.lang.cResourceManager.LoadString("Explorer_Text");
                 lilTknTRUl.Text = CalsaDex.lang.cResourceManager.LoadString("AdbFull_Text");
                 pM3TT9U83l.Text = CalsaDex.lang.cResourceManager.LoadString("OL_Text");
@@ -186,9 +186,9 @@ namespace CalsaDex.UserControls
                 XvYTARiUcs.Text = CalsaDex.lang.cResourceManager.LoadString("ChromeF_Text");
                 LZ9kb7il7R.Text = CalsaDex.lang.cResourceManager.LoadString("OLSessionSettingInfo_Text");
                 iG9kRpIuHm.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1422122662));
-                chkAdvancedOption4.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970914742));
+                sdckSVGNbj.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970914742));
                 mCwk1b32TL.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414005388));
-                chkOption1.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897710147));
+                uF2kNonfYp.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897710147));
             }
             catch (Exception)
             {
