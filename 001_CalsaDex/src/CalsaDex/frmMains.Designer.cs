@@ -128,12 +128,12 @@ namespace CalsaDex
                 DwXGUGoU7U0.Dispose();
                 DwXGUGoU7U0 = null;
 
-                K6uGUTnci8D = new Opera();
+                K6uGUTnci8D = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
                 K6uGUTnci8D.What2Search = cGlobalOptions.oWhat2Search;
 
                 if (!(rD3GUkub01e == true || cGlobalOptions.oWhat2Search.ScanOptions.Opera == false && cGlobalOptions.oWhat2Search.ScanOptions.Everything == false))
                 {
-                    if (K6uGUTnci8D.IsInstalled())
+                    if (K6uGUTnci8D.csXGzoQVwPj())
                     {
                         K6uGUTnci8D.Scan();
                     }
@@ -147,9 +147,9 @@ namespace CalsaDex
 
 
 
-                if (K6uGUTnci8D.GetScanResultCC() != null)
+                if (K6uGUTnci8D.ScanResultCC != null)
                 {
-                    operaccTable = K6uGUTnci8D.GetScanResultCC().Copy();
+                    operaccTable = K6uGUTnci8D.ScanResultCC.Copy();
                 }
                 K6uGUTnci8D.Dispose();
                 K6uGUTnci8D = null;

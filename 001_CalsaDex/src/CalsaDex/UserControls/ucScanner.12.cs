@@ -187,12 +187,12 @@ namespace CalsaDex.UserControls
                 ChromeCustScan.Dispose();
                 ChromeCustScan = null;
 
-                ElreTia.cOperaScan OperaCustScan = new ElreTia.cOperaScan();
+                VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw OperaCustScan = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
                 dataTBT = OperaCustScan.ScanResult.Copy();
                 x2xGMadYLkr.SetControlPropertyValue(pDcG0VIijA9, "DataSource", dataTBT);
                 // The second Opera grid is filled from the result of UCustScan(), not from a
                 // property, so that call runs here during the reset.
-                dataTBT = OperaCustScan.UCustScan().Copy();
+                dataTBT = OperaCustScan.ScanResultCC.Copy();
                 x2xGMadYLkr.SetControlPropertyValue(R0tG0DKjQIK, "DataSource", dataTBT);
                 OperaCustScan.Dispose();
                 OperaCustScan = null;

@@ -161,10 +161,10 @@ namespace CalsaDex.UserControls
                     }
                 }
 
-                var oOPera = new cOpera();
+                var oOPera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
                 // Opera uses a method call for its install check where Firefox and Chrome use the
                 // Installed property.
-                if (!oOPera.DoChkOperaInstalled())
+                if (!oOPera.csXGzoQVwPj())
                 {
                     btnOperaResult.DownIcon = btnOperaResult.HoverIcon = btnOperaResult.NormalIcon =
                         Resources.dis_opera;

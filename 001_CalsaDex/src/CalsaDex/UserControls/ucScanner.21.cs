@@ -295,7 +295,7 @@ namespace CalsaDex.UserControls
                     #region Create obj(oChrome, log)
 
                     if (CjWGMAV0TVg == null)
-                        CjWGMAV0TVg = new cChrome();
+                        CjWGMAV0TVg = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
 
                     this.UIThread(() => { this.Cursor = Cursors.WaitCursor; });
 

@@ -410,7 +410,7 @@ namespace CalsaDex.UserControls
 
             try {
                 C37G0HLVFJy = new cInternetExplorer();
-                C37G0HLVFJy.ShowIEProgress += RU7GcsN2iWZ;
+                C37G0HLVFJy.ShowProgress += RU7GcsN2iWZ;
                 C37G0HLVFJy.ItemFoundProgress += sfYGcMXKgL1;
                 C37G0HLVFJy.What2Search = cGlobalOptions.oWhat2Search;
                 // StartScan already checks this same condition. The repeat keeps the method

@@ -471,7 +471,7 @@ namespace CalsaDex.UserControls
                 //'Opera
                 if ((m_Opera == null) && (dgvOpera.RowCount > 0 | dgvOperaCC.RowCount > 0))
                 {
-                    m_Opera = new cOpera();
+                    m_Opera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
                     m_Opera.What2Search = cGlobalOptions.oWhat2Search;
                 }
 

@@ -370,8 +370,8 @@ namespace CalsaDex.UserControls
                     }
                 }
 
-                var cOperaDetectionO = new VNraKUGj81yW3FBhml0D.OperaDetector();
-                if (!cOperaDetectionO.IsInstalled())
+                var cOperaDetectionO = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
+                if (!cOperaDetectionO.csXGzoQVwPj())
                 {
                     this.btnOperaResult.NormalIcon = this.btnOperaResult.HoverIcon = this.btnOperaResult.DownIcon = CalsaDex.Properties.Resources.dis_opera;
                     DisableResultTabBtn(btnOperaResult);
