@@ -96,6 +96,23 @@ namespace CalsaDex.Tests
         }
 
         [Fact]
+        public void InternetExplorerFindsAndRemovesPlantedItems()
+        {
+            string sStore = Path.Combine(sHome, "history.txt"), sTime = DateTime.UtcNow.ToFileTimeUtc().ToString();
+            Environment.SetEnvironmentVariable("URLHISTORY_FILE", sStore);
+            File.WriteAllLines(sStore, new[] { "https://a.example/\t" + Ssn + "\t" + sTime, "https://b.example/\tcard " + Card + "\t" + sTime, "https://c.example/\t" + Phone + "\t" + sTime });
+            var oIE = new cInternetExplorer { What2Search = What2Search() };
+            Assert.True(oIE.Scan());
+            string sValues = Values(oIE.ScanResult, "Type");
+            Assert.Contains("123-45-6789", sValues);
+            Assert.Contains("555-123-4567", sValues);
+            Assert.Contains(Card, sValues);
+            oIE.RemoveSavedURL((string)oIE.ScanResult.Select("Type LIKE '%123-45-6789%'")[0]["Website"]);
+            Assert.DoesNotContain("a.example", File.ReadAllText(sStore));
+            Assert.Contains("b.example", File.ReadAllText(sStore));
+        }
+
+        [Fact]
         public void FirefoxFindsAndRemovesPlantedItems()
         {
             string sRoot = Path.Combine(sHome, "config", "Mozilla", "Firefox"), sProfile = Path.Combine(sRoot, "Profiles", "t.default");
