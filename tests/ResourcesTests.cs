@@ -12,7 +12,7 @@ namespace CalsaDex.Tests
         [Fact]
         public void LanguageIniNameAndImagesResolve()
         {
-            Assert.Equal("lang_en.ini", Res("LANG_EN_INI"));
+            Assert.Equal("English.ini", Res("LANG_EN_INI"));
             Assert.IsType<Bitmap>(Res("G_ic_AIP_SelectedBg"));
             Assert.IsType<Icon>(Res("Icon_myComputer"));
         }

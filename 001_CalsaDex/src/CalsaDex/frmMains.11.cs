@@ -44,7 +44,7 @@ namespace CalsaDex
 				}
 			}
 			cGlobal.I2tGQlpLBbJ = true;
-			cGlobal.rpCGQLouh1y = true;
+			cGlobal.bHiddenToTray = true;
 			base.Hide();
 			base.ShowInTaskbar = false;
 			// The icon is made invisible while its icon, menu and balloon text are still assigned,
@@ -71,7 +71,7 @@ namespace CalsaDex
 					openForm.WindowState = FormWindowState.Minimized;
 				}
 			}
-			cGlobal.rpCGQLouh1y = true;
+			cGlobal.bHiddenToTray = true;
 			base.Hide();
 			base.ShowInTaskbar = false;
 			// The icon must be visible here, since the window is hidden and off the taskbar and
@@ -81,8 +81,8 @@ namespace CalsaDex
 			this.notifyIconForSystray.ContextMenuStrip = this.contextMenuForSystray;
 			// The localized "NotifyBalloonMsg" resource is a format string whose {0} gets
 			// cGlobal.R5AGQh1o8tb. The same value is used as the balloon title.
-			this.notifyIconForSystray.BalloonTipText = string.Format(cResourceManager.LoadString("NotifyBalloonMsg"), cGlobal.R5AGQh1o8tb);
-			this.notifyIconForSystray.BalloonTipTitle = cGlobal.R5AGQh1o8tb;
+			this.notifyIconForSystray.BalloonTipText = string.Format(cResourceManager.LoadString("NotifyBalloonMsg"), cGlobal.GetProductName());
+			this.notifyIconForSystray.BalloonTipTitle = cGlobal.GetProductName();
 		}
 
 		/// <summary>
@@ -109,12 +109,12 @@ namespace CalsaDex
 		/// </summary>
 		private static bool IsPreferredLanguage(cLanguageSettings a)
 		{
-			cClientEnum.LanguageIdentifier langIdentifier = a.LangIdentifier;
-			Type typeFromHandle = typeof(cClientEnum.LanguageIdentifier);
+			cLanguageSettings.LanguageIdentifier langIdentifier = a.LangIdentifier;
+			Type typeFromHandle = typeof(cLanguageSettings.LanguageIdentifier);
 			int num = cGlobalSettings.oScanSettings.LanguagePref;
 			// Enum.Parse accepts a numeric string even when no member has that value, so an
 			// unknown preference matches no language and does not throw.
-			return langIdentifier == (cClientEnum.LanguageIdentifier)Enum.Parse(typeFromHandle, num.ToString());
+			return langIdentifier == (cLanguageSettings.LanguageIdentifier)Enum.Parse(typeFromHandle, num.ToString());
 		}
 
 		/// <summary>

@@ -59,7 +59,11 @@ namespace CalsaDex
             idTabButtonLoadLastScan,
             idTabButtonSummary,
             idTabButtonOneDayAfterClean,
-            idTabUtilitiesKit
+            idTabUtilitiesKit,
+            idTabButtonAdminSetup,
+            idTabButtonResult,
+            idTabButtonBuyNow,
+            idTabButtonAbout
         };
 
         public enum enumWhat2search_gvVaultSearchEnum
@@ -138,7 +142,7 @@ namespace CalsaDex
 
                     // The scanning animation only plays when this check returns false; otherwise
                     // the loader is shown without it.
-                    if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.Y0hGr961irO() == false)
+                    if (cGlobal.IsStandardDpi() == false)
                     {
                         uu8GUMA1CPb.PlayScanningAvi(uu8GUMA1CPb.pictureBoxAVI.Handle);
                     }

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using AIP.FreeTrail;
 using System.Runtime.InteropServices;
-using ElreTia.cEnums;
+using static ElreTia.cEnums;
 using Microsoft.Win32;
 using EbSecure;
 using CalsaDex.lang;
@@ -94,7 +94,7 @@ namespace CalsaDex
       WebBrowserOneTimeReg.IsWebBrowserContextMenuEnabled = false;
       WebBrowserOneTimeReg.WebBrowserShortcutsEnabled = false;
       WebBrowserOneTimeReg.ObjectForScripting = this;
-      WebBrowserOneTimeReg.ScriptErrorsSuppressed = cGlobal.EXCEPTION_CONDITION;
+      WebBrowserOneTimeReg.ScriptErrorsSuppressed = cGlobal.bSuppressJavaScriptError;
       WebBrowserOneTimeReg.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler( WebBrowserOneTimeReg_DocumentCompleted );
       WebBrowserOneTimeReg.DocumentText = Properties.Resources.DLG_OneTimeRegistration;
       _restartApplication = false;
@@ -123,13 +123,13 @@ namespace CalsaDex
         WebBrowserOneTimeReg.Document.InvokeScript( "SetXmlStrings", GetStrings() );
 
         // Check whether server has been informed that trial is cleaned to propose request email
-        if( xGlobalSettings.InstallDB.IsServerInformedForFreeCleaning == 1 )
+        if( cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning == 1 )
         {
           // Last recorded email address
           string sEmailAddress = string.Empty;
 
           // Get last recorded email
-          sEmailAddress = xGlobalSettings.InstallDB.GetFreeEmailAddress().Trim();
+          sEmailAddress = cGlobal.oSQLiteDB.GetFreeEmailAddress().Trim();
           if( !string.IsNullOrEmpty( sEmailAddress ) )
           {
             // Set email address
@@ -144,7 +144,7 @@ namespace CalsaDex
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
     }
 
@@ -154,7 +154,7 @@ namespace CalsaDex
     {
       if( cGlobal.bCanShowFreeEditionPrompt == true )
       {
-        MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_FreeTrialKeyReuest" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+        cMessageBox.Show( cResourceManager.LoadString( "Messege_FreeTrialKeyReuest" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
       }
     }
 
@@ -245,7 +245,7 @@ namespace CalsaDex
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
     }
     public void frmClose()
@@ -267,7 +267,7 @@ namespace CalsaDex
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
 
 
@@ -292,22 +292,22 @@ namespace CalsaDex
         // Email address is not empty
         if( string.IsNullOrEmpty( sEmailAddress ) )
         {
-          MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_PleaseEnterEmailAddress" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+          cMessageBox.Show( cResourceManager.LoadString( "Messege_PleaseEnterEmailAddress" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
           return;
         }
 
         // Email form is valid
         if( !IsEmailAddressValid( sEmailAddress ) )
         {
-          MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_FreeEmailIdNotValid" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+          cMessageBox.Show( cResourceManager.LoadString( "Messege_FreeEmailIdNotValid" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
           return;
         }
 
         // Free key is not validaed
-        if( xGlobalSettings.InstallDB.IsServerInformedForFreeCleaning == 1 && string.Compare( xGlobalSettings.InstallDB.GetFreeEmailAddress().Trim(), sEmailAddress, true ) == 0 )
+        if( cGlobal.oSQLiteDB.IsServerInformedForFreeCleaning == 1 && string.Compare( cGlobal.oSQLiteDB.GetFreeEmailAddress().Trim(), sEmailAddress, true ) == 0 )
         {
 
-          MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_AlreadyRequestedForFreeKey" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+          cMessageBox.Show( cResourceManager.LoadString( "Messege_AlreadyRequestedForFreeKey" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
           return;
         }
 
@@ -317,7 +317,7 @@ namespace CalsaDex
         if( IsRequestSuccessful )
         {
 
-          MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_FreeKeyRequestSuccessfulSendMail" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+          cMessageBox.Show( cResourceManager.LoadString( "Messege_FreeKeyRequestSuccessfulSendMail" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
 
           WebBrowserOneTimeReg.Document.InvokeScript( "SetAttribute", new string[] { "txtRequestEmail" } );
         }
@@ -325,20 +325,20 @@ namespace CalsaDex
         {
           if( bSendWithMailMessage )
           {
-            if( MessageBoxEx.Show( this, sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes )
+            if( cMessageBox.Show( sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question, this ) == DialogResult.Yes )
             {
               Process.Start( xGlobalSettings.GetLinkWithParameter( pLinkAdresses.szWeblinkLocalizedEmail_to_Address, cSecureEnums.cDefineString.PARAMETER_MSG_SUBJECT_WHICH_LIKE_SUPPORT_REQUEST ) ); // Goto Mail program
             }
           }
           else
           {
-            MessageBoxEx.Show( this, sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+            cMessageBox.Show( sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
           }
         }
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
 
 
@@ -353,7 +353,7 @@ namespace CalsaDex
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
     }
 
@@ -376,7 +376,7 @@ namespace CalsaDex
           m_oArmaHelper = new cArmadilloHelper();
 
           // Last recorded email address
-          string sRequestTempEmailAddress = xGlobalSettings.InstallDB.GetFreeEmailAddress().Trim();
+          string sRequestTempEmailAddress = cGlobal.oSQLiteDB.GetFreeEmailAddress().Trim();
           string sFullRegistration_KEY = string.Empty; // Will be used in facade registration
 
           // WebBrowser control needs to run in Main UI thread
@@ -400,7 +400,7 @@ namespace CalsaDex
             DisableEnableFrom( false ); //Enable From
             this.UIThread( new Action( () =>
             {
-              MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_KeyIsEmpty" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information ); //Show messge
+              cMessageBox.Show( cResourceManager.LoadString( "Messege_KeyIsEmpty" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this ); //Show messge
             } ) );
 
             return; // Exit
@@ -426,12 +426,12 @@ namespace CalsaDex
                 DisableEnableFrom( false ); //Enable From
                 this.UIThread( new Action( () =>
                 {
-                  MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_FreeEditionAppliedSuccessfully" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information ); //Show messge
+                  cMessageBox.Show( cResourceManager.LoadString( "Messege_FreeEditionAppliedSuccessfully" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this ); //Show messge
                 } ) );
 
                 // We should remember that trail has been cleaned
                 cGlobal.bFreeEditionApplied = true;
-                xGlobalSettings.InstallDB.SetFreeAppRegistered( 1 );
+                cGlobal.oSQLiteDB.SetFreeAppRegistered( 1 );
 
                 this.UIThread( new Action( () =>
                 {
@@ -442,11 +442,11 @@ namespace CalsaDex
               {
                 this.UIThread( new Action( () =>
                 {
-                  MessageBoxEx.Show( this, sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+                  cMessageBox.Show( sMessegeAfterProcess, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
                 } ) );
 
                 // We should remember that trail has not been cleaned
-                xGlobalSettings.InstallDB.SetFreeAppRegistered( 0 );
+                cGlobal.oSQLiteDB.SetFreeAppRegistered( 0 );
                 cGlobal.bFreeEditionApplied = false;
               }
 
@@ -457,7 +457,7 @@ namespace CalsaDex
               DisableEnableFrom( false ); //Enable From
               this.UIThread( new Action( () =>
               {
-                MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_FreeLicenceCodeEntationFailed" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+                cMessageBox.Show( cResourceManager.LoadString( "Messege_FreeLicenceCodeEntationFailed" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
               } ) );
             }
 
@@ -491,7 +491,7 @@ namespace CalsaDex
                 {
                   this.UIThread( new Action( () =>
                   {
-                    MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+                    cMessageBox.Show( cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
                   } ) );
                 }
               }
@@ -501,7 +501,7 @@ namespace CalsaDex
                 {
                   ACTIVATION_MESSAGES eMsgOuter = (ACTIVATION_MESSAGES)Enum.Parse( typeof( ACTIVATION_MESSAGES ), ( (int)iActionToTake ).ToString() );
                   string sLocalMsg = GetActivationMessege( eMsgOuter );
-                  MessageBoxEx.Show( this, sLocalMsg, cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
+                  cMessageBox.Show( sLocalMsg, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this );
                 } );
               }
 
@@ -525,7 +525,7 @@ namespace CalsaDex
                 {
                   this.UIThread( new Action( () =>
                   {
-                    MessageBoxEx.Show( this, cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information ); //Show message
+                    cMessageBox.Show( cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this ); //Show message
                   } ) );
 
                 }
@@ -542,7 +542,7 @@ namespace CalsaDex
       {
         DisableEnableFrom( false );
 
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       } // try...catch
     } // oInitilizeProcessWorker_DoWork(...)
 
@@ -658,7 +658,7 @@ namespace CalsaDex
       }
       catch( Exception ex )
       {
-        xGlobalSettings.eventLog.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
+        cGlobal.Logger.WriteLog( String.Format( "Form: {0}, Message: {1}", this.Name, ex.Message ) );
       }
     }
 

@@ -50,7 +50,7 @@ namespace CalsaDex
         private void InitLogger()
         {
             oLogger.Logging = ElreTia.cGlobal.Logging;
-            oLogger.Area = cUIGlobal.gsAppName;
+            oLogger.Area = cGlobal.GetProductName();
             oLogger.ClassName = "frmRegistration_NL";
         }
 
@@ -68,11 +68,11 @@ namespace CalsaDex
             {
                 lblTitle.Text = lang.cResourceManager.LoadString("NL_FREE_APP_TRIAL");
             }
-            this.Text = string.Format(lang.cResourceManager.LoadString("CLB_KEYCODE_REGD"), cUIGlobal.gsAppName);
+            this.Text = string.Format(lang.cResourceManager.LoadString("CLB_KEYCODE_REGD"), cGlobal.GetProductName());
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             if (lblCopyright != null)
             {
-                lblCopyright.Text = string.Concat(cGlobal.GetCopyrightInformation(), " ", string.Format(lang.cResourceManager.LoadString("NL_FREE_APP_TRIAL_USE_NOW"), cUIGlobal.gsAppName));
+                lblCopyright.Text = string.Concat(cGlobal.GetCopyrightInformation(), " ", string.Format(lang.cResourceManager.LoadString("NL_FREE_APP_TRIAL_USE_NOW"), cGlobal.GetProductName()));
             }
             if (lblHeading != null)
             {
@@ -110,9 +110,9 @@ namespace CalsaDex
             oUtility = new cUtility(oOwnerForm);
             InitLogger();
             // The dialog is kept out of the taskbar while a live main form exists.
-            if (cUIGlobal.oMainForm != null)
+            if (cGlobal.MainForm != null)
             {
-                if (!cUIGlobal.oMainForm.IsDisposed)
+                if (!cGlobal.MainForm.IsDisposed)
                 {
                     this.ShowInTaskbar = false;
                 }
@@ -150,7 +150,7 @@ namespace CalsaDex
                 txtEmail.Font = cGlobal.AppFontMoreBiggerRegular;
                 lnkPasteEmail.Font = cGlobal.AppFontSmallRegular;
                 lblTitle.Font = cGlobal.AppFontUKTitleSemiBold;
-                cUIGlobal.SetButtonFont(btnActivate, cGlobal.AppFontMoreBiggerBold);
+                btnActivate.SetButtonFont(cGlobal.AppFontMoreBiggerBold);
                 lnkPasteKey.Font = cGlobal.AppFontSmallRegular;
                 lblMoneyBack.Font = cGlobal.AppFontSmallRegular;
                 # region localization string
@@ -164,7 +164,7 @@ namespace CalsaDex
                     {
                         if (sCultureCode == "fr")
                         {
-                            if (cUIGlobal.IsHighDpi() == false)
+                            if (cGlobal.IsStandardDpi() == false)
                             {
                                 lblSubHeading.Font = cGlobal.AppFont10pxRegular;
                             }
@@ -297,7 +297,7 @@ namespace CalsaDex
                 string strRegdKey = System.Convert.ToString(txtKey.Text).Trim();
                 if (string.IsNullOrEmpty(strRegdName))
                 {
-                    System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("NL_VALIDATE_YOUR_NAME"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                    cMessageBox.Show(lang.cResourceManager.LoadString("NL_VALIDATE_YOUR_NAME"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
                 }
                 else
@@ -307,7 +307,7 @@ namespace CalsaDex
                         
                         if (string.IsNullOrEmpty(strRegdKey))
                         {
-                            System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("NL_VALIDATE_YOUR_KEY_4TRIAL"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                            cMessageBox.Show(lang.cResourceManager.LoadString("NL_VALIDATE_YOUR_KEY_4TRIAL"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         }
                         else
                         {
@@ -322,7 +322,7 @@ namespace CalsaDex
                                 // could start a new trial.
                                 if (cGlobal.cRegDetails.IsExpired == true && cGlobal.cRegDetails.Key.ToLower() == strRegdKey.ToLower())
                                 {
-                                    System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("NL_IS_ALREADY_UTILIZED_REGKEY"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("NL_IS_ALREADY_UTILIZED_REGKEY"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                 }
                                 else
                                 {
@@ -353,21 +353,21 @@ namespace CalsaDex
                                             // set.
                                             this.UIThread(delegate
                                             {
-                                                System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("NL_FREE_TRAIL_ACTIVATED"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                                                cMessageBox.Show(lang.cResourceManager.LoadString("NL_FREE_TRAIL_ACTIVATED"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                 cGlobal.bRegistrationChanged = true;
                                             });
                                             RestartApplication = true;
                                         }
                                         else
                                         {
-                                            System.Windows.Forms.MessageBoxEx.Show(this, sMsg, cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                                            cMessageBox.Show(sMsg, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                         }
                                     }
                                     // The free-app flag is stored before Close, so the flag is
                                     // saved even if closing raises events that read it.
                                     if (res == true)
                                     {
-                                        cUIGlobal.oAppSettings.SetFreeAppRegistered(1);
+                                        cGlobal.oSQLiteDB.SetFreeAppRegistered(1);
                                         this.Close();
                                     }
                                 }
@@ -382,7 +382,7 @@ namespace CalsaDex
                     }
                     else
                     {
-                        System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("NL_REGISTRATION_EMAIL_VALIDATE"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("NL_REGISTRATION_EMAIL_VALIDATE"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                     }
                 }
             }
@@ -488,7 +488,7 @@ namespace CalsaDex
         }
         private void frmRegistration_NL_Paint(object sender, PaintEventArgs e)
         {
-            cUIGlobal.DrawFormBorder(this, e);
+            cGlobal.DrawFormBorder(this, e);
         }
         private void txtUserName_Validating(object sender, CancelEventArgs e)
         {
@@ -547,7 +547,7 @@ namespace CalsaDex
         #endregion
         private void frmRegistration_NL_Load(object sender, System.EventArgs e)
         {
-            if (cUIGlobal.oMainForm != null)
+            if (cGlobal.MainForm != null)
             {
 
             }
@@ -614,7 +614,7 @@ namespace CalsaDex
                             {
                                 this.UIThread(delegate
                                 {
-                                    System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("ERR_REGD_KEY_NOT_VALID"), cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                                    cMessageBox.Show(lang.cResourceManager.LoadString("ERR_REGD_KEY_NOT_VALID"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
                                 });
                             }
@@ -631,7 +631,7 @@ namespace CalsaDex
 
                             this.UIThread(delegate
                             {
-                                System.Windows.Forms.MessageBoxEx.Show(this, sActivationMsg, cGlobal.DATABASE_DIR_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                                cMessageBox.Show(sActivationMsg, cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             });
                             DisableEnableFrom(false);
                         }
@@ -797,7 +797,7 @@ namespace CalsaDex
             }
             catch (Exception ex3)
             {
-                cUIGlobal.oLogger.WriteLog(string.Format("Error in {0}: Message:{1}", this.Name, ex3.Message));
+                cGlobal.Logger.WriteLog(string.Format("Error in {0}: Message:{1}", this.Name, ex3.Message));
             }
         }
         private void lblSubHeading_Click(object sender, System.EventArgs e)

@@ -19,8 +19,8 @@ namespace CalsaDex.UserControls
             {
 
                 if (this.IsAllFroceScan
-                    || cGlobalOptions.oWhat2Search.ScanOptions.InternetExplorer
-                    || cGlobalOptions.oWhat2Search.ScanOptions.Everything)
+                    || cGlobal.oWhat2Search.ScanOptions.InternetExplorer
+                    || cGlobal.oWhat2Search.ScanOptions.Everything)
                 {
                     cInternetExplorer oIExplorer = new cInternetExplorer();
 
@@ -33,7 +33,7 @@ namespace CalsaDex.UserControls
                     oIExplorer.ShowProgress += new ElreTia.cInternetExplorer.delShowProgress(OIExplorer_ShowProgress);
                     oIExplorer.ItemFoundProgress += new cInternetExplorer.delItemFoundProgress(OIExplorer_ItemFoundProgress);
 
-                    oIExplorer.What2Search = cGlobalOptions.oWhat2Search;
+                    oIExplorer.What2Search = cGlobal.oWhat2Search;
                     // Blocks until the scan ends; the handlers below receive its events meanwhile.
                     oIExplorer.Scan();
                 }
@@ -71,7 +71,7 @@ namespace CalsaDex.UserControls
             // thread.
             if (this.InvokeRequired)
             {
-                parameterizedDelegateObject d = new parameterizedDelegateObject(OIExplorer_ItemFoundProgress);
+                ItemsFoundCallback d = new ItemsFoundCallback(OIExplorer_ItemFoundProgress);
                 this.Invoke(d, new object[] { iIndex, collItem });
             }
             else
@@ -130,8 +130,8 @@ namespace CalsaDex.UserControls
 
                 if (this.m_oSelectAllIECheckBoxCell == null)
                 {
-                    this.m_oSelectAllIECheckBoxCell = new cDataGridViewCheckBoxHeaderCell();
-                    this.m_oSelectAllIECheckBoxCell.Checked = false;
+                    this.m_oSelectAllIECheckBoxCell = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
+                    this.m_oSelectAllIECheckBoxCell.yjLozWvOWG(false);
                 }
 
                 bool isGridHeaderSet = false;

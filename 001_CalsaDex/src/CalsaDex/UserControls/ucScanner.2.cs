@@ -6,6 +6,7 @@ using CalsaDex.Forms;
 using CalsaDex.Helpers;
 using CalsaDex.lang;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 using ElreTia;
 namespace CalsaDex.UserControls
 {
@@ -148,7 +149,7 @@ namespace CalsaDex.UserControls
 				this.btnGoSecondary.HoverFont = cGlobal.AppFontMoreBiggerBold;
 				this.btnGoSecondary.Cursor = Cursors.Hand;
 				lblDescription5.Font = cGlobal.AppFontNormalRegular;
-				ControlFontHelper.ApplyFont(lblScanResultsTitle, cGlobal.AppFontUKTitleSemiBold);
+				lblScanResultsTitle.Font = cGlobal.AppFontUKTitleSemiBold;
 				lblScanSummary.Font = cGlobal.AppFontBigRegular;
 				SelectedCountLbl.Font = cGlobal.AppFontMoreBigBold;
 				// With no current language settings, nothing below runs and every control keeps

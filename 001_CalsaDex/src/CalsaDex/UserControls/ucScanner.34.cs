@@ -1,6 +1,7 @@
 using ElreTia;
 using Microsoft.Win32;
 using CalsaDex.Properties;
+using Resources = CalsaDex.Properties.Resources;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -470,7 +471,7 @@ namespace CalsaDex.UserControls
 							YXIGM6JAE4E.MenuItems[5].Enabled = hasItems;
 							YXIGM6JAE4E.MenuItems[4].Visible = hasItems;
 							YXIGM6JAE4E.MenuItems[5].Visible = hasItems;
-							if (rrOKugGrXphHaHKHntka.yiQybsGrojPSclAoao1I.kQDGQwiaZQO)
+							if (cGlobal.kQDGQwiaZQO)
 							{
 								YXIGM6JAE4E.MenuItems[4].Enabled = false;
 								YXIGM6JAE4E.MenuItems[5].Enabled = false;

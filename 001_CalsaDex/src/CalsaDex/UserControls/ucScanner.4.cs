@@ -30,14 +30,14 @@ namespace CalsaDex.UserControls
                 m_oFirefoxTab.ShowProgress += new ElreTia.cFireFox.delShowProgress(m_oFirefoxTab_ShowProgress);
                 m_oFirefoxTab.ItemFoundProgress += new cFireFox.delItemFoundProgress(m_oFirefoxTab_ItemFoundProgress);
 
-                m_oFirefoxTab.What2Search = cGlobalOptions.oWhat2Search;
+                m_oFirefoxTab.What2Search = cGlobal.oWhat2Search;
 
                 // Only the Firefox check reads What2Search through the scanner, which was just
                 // given the same global object, so both flags come from
                 // cGlobalOptions.oWhat2Search.
                 if (this.IsAllFroceScan
                     || m_oFirefoxTab.What2Search.ScanOptions.Firefox
-                    || cGlobalOptions.oWhat2Search.ScanOptions.Everything)
+                    || cGlobal.oWhat2Search.ScanOptions.Everything)
                 {
 
                     // A forced scan still does nothing when Firefox is not installed.
@@ -106,8 +106,8 @@ namespace CalsaDex.UserControls
                 // marks the grid as already set up.
                 if (this.m_oSelectAllFireFoxCheckBoxCell == null)
                 {
-                    this.m_oSelectAllFireFoxCheckBoxCell = new cDataGridViewCheckBoxHeaderCell();
-                    this.m_oSelectAllFireFoxCheckBoxCell.Checked = false;
+                    this.m_oSelectAllFireFoxCheckBoxCell = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
+                    this.m_oSelectAllFireFoxCheckBoxCell.yjLozWvOWG(false);
                 }
 
                 if (this.firefoxResultDataGridView.ColumnCount > 0)
@@ -226,7 +226,7 @@ namespace CalsaDex.UserControls
         {
             if (this.InvokeRequired)
             {
-                parameterizedDelegateObject d = new parameterizedDelegateObject(m_oFirefoxTab_ItemFoundProgress);
+                ItemsFoundCallback d = new ItemsFoundCallback(m_oFirefoxTab_ItemFoundProgress);
                 this.Invoke(d, new object[] { iIndex, collItem });
             }
             else

@@ -27,8 +27,8 @@ namespace CalsaDex.UserControls
                     // check below depends on it being the same object on every call.
                     if (zGridViewSelectAllFilesHeader == null)
                     {
-                        zGridViewSelectAllFilesHeader = new SelectAllColumnGridViewHeader();
-                        zGridViewSelectAllFilesHeader.SelectAllAll(false);
+                        zGridViewSelectAllFilesHeader = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
+                        zGridViewSelectAllFilesHeader.yjLozWvOWG(false);
                     }
 
                     bool columnIsNew = false;
@@ -147,7 +147,7 @@ namespace CalsaDex.UserControls
 
                         // Admin users have two more columns hidden on top of the ones hidden for
                         // everyone.
-                        if (cGlobalOptions.CurUser.IsAdmin)
+                        if (cGlobal.CurUser.IsAdmin)
                         {
                             this.gvwResult.Columns[6].Visible = false;//message-id
                             this.gvwResult.Columns[12].Visible = false;//content type
@@ -181,13 +181,13 @@ namespace CalsaDex.UserControls
             try
             {
                 coOutlookExpress = new cOutlookExpress();
-                coOutlookExpress.What2Search = cGlobalOptions.oWhat2Search;
+                coOutlookExpress.What2Search = cGlobal.oWhat2Search;
                 coOutlookExpress.ScanProgress += new cOutlookExpress.delScanProgress(OutlookExpress_ScanProgress);
                 coOutlookExpress.ItemFoundProgress += new cOutlookExpress.delItemFoundProgress(coOutlookExpress_ItemFoundProgress);
 
                 // The object and its handlers are set up even when no scan runs. It is disposed
                 // below on every path that does not throw.
-                if ((m_WindowsMail == true) || (cGlobalOptions.oWhat2Search.ScanOptions.OutlookExpress) || (cGlobalOptions.oWhat2Search.ScanOptions.Everything))
+                if ((m_WindowsMail == true) || (cGlobal.oWhat2Search.ScanOptions.OutlookExpress) || (cGlobal.oWhat2Search.ScanOptions.Everything))
                 {
                     // Nothing is scanned when the client is not installed. That is not treated as
                     // an error.
@@ -216,7 +216,7 @@ namespace CalsaDex.UserControls
             // row is added, so rows arrive in the order they were found.
             if (this.InvokeRequired)
             {
-                delItemFoundProgress d = new delItemFoundProgress(coOutlookExpress_ItemFoundProgress);
+                ItemsFoundCallback d = new ItemsFoundCallback(coOutlookExpress_ItemFoundProgress);
                 this.Invoke(d, new object[] { count, dataset });
             }
             else

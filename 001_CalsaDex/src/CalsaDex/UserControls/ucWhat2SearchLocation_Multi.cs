@@ -75,7 +75,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 		}
 
@@ -117,7 +117,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 		}
 
@@ -141,7 +141,7 @@ namespace CalsaDex.UserControls
 						{
 							cMessageBox.Show(
 								lang.cResourceManager.LoadString("cue_CustomScan_InvalidSearchLocation"),
-								UIHelper.MessageBoxTitle,
+								cGlobal.GetProductName(),
 								cMessageBox.CMButtons.OK,
 								cMessageBox.CMIcon.Information,
 								this.ParentForm);
@@ -161,7 +161,7 @@ namespace CalsaDex.UserControls
 							{
 								cMessageBox.Show(
 									lang.cResourceManager.LoadString("cue_CustomScan_AlreadyExist"),
-									UIHelper.MessageBoxTitle,
+									cGlobal.GetProductName(),
 									cMessageBox.CMButtons.OK,
 									cMessageBox.CMIcon.Information,
 									this.ParentForm);
@@ -185,7 +185,7 @@ namespace CalsaDex.UserControls
 									{
 										cMessageBox.Show(
 											lang.cResourceManager.LoadString("cue_CustomScan_ParentExist"),
-											UIHelper.MessageBoxTitle,
+											cGlobal.GetProductName(),
 											cMessageBox.CMButtons.OK,
 											cMessageBox.CMIcon.Information,
 											this.ParentForm);
@@ -211,7 +211,7 @@ namespace CalsaDex.UserControls
 								{
 									cMessageBox.Show(
 										lang.cResourceManager.LoadString("cue_CustomScan_HasBeenExcluded"),
-										UIHelper.MessageBoxTitle,
+										cGlobal.GetProductName(),
 										cMessageBox.CMButtons.OK,
 										cMessageBox.CMIcon.Information,
 										this.ParentForm);
@@ -222,7 +222,7 @@ namespace CalsaDex.UserControls
 								{
 									cMessageBox.Show(
 										lang.cResourceManager.LoadString("cue_CustomScan_HasBeenExcluded"),
-										UIHelper.MessageBoxTitle,
+										cGlobal.GetProductName(),
 										cMessageBox.CMButtons.OK,
 										cMessageBox.CMIcon.Information,
 										this.ParentForm);
@@ -246,7 +246,7 @@ namespace CalsaDex.UserControls
 											{
 												cMessageBox.Show(
 													lang.cResourceManager.LoadString("cue_CustomScan_ParentExcludeWSubFolder"),
-													UIHelper.MessageBoxTitle,
+													cGlobal.GetProductName(),
 													cMessageBox.CMButtons.OK,
 													cMessageBox.CMIcon.Information,
 													this.ParentForm);
@@ -269,7 +269,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion
@@ -296,7 +296,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion
@@ -315,7 +315,7 @@ namespace CalsaDex.UserControls
 			{
 				// Label
 				this.lblCustomScanLocation.Font = cGlobal.AppFontUKTitleSmallBold;
-				this.btnScan.SetFont(cGlobal.AppFontBoldBig);
+				this.btnScan.SetButtonFont(cGlobal.AppFontBoldBig);
 				this.chkIncludeSubFolders.Font = cGlobal.AppFontBigRegular;
 				this.lblIn.Font = cGlobal.AppFontUKTitleSmallBold;
 
@@ -330,15 +330,15 @@ namespace CalsaDex.UserControls
 
 					if (sLCIDShortName != @"en")
 					{
-						this.btnAdd.SetFont(cGlobal.AppFontMainBorderTitleBold);
-						this.btnRemove.SetFont(cGlobal.AppFontMainBorderTitleBold);
+						this.btnAdd.SetButtonFont(cGlobal.AppFontMainBorderTitleBold);
+						this.btnRemove.SetButtonFont(cGlobal.AppFontMainBorderTitleBold);
 
 						if (sLCIDShortName == @"fr" ||
 							sLCIDShortName == @"ge" ||
 							sLCIDShortName == @"nl")
 						{
 							this.btnAdd.TextTop = 6.0f;
-							this.btnRemove.SetFont(cGlobal.AppFontUKTitleSmallBold);
+							this.btnRemove.SetButtonFont(cGlobal.AppFontUKTitleSmallBold);
 						}
 					}
 				}
@@ -347,7 +347,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 		}
 
@@ -376,7 +376,7 @@ namespace CalsaDex.UserControls
 				{
 					switch (oScanOptions.FileSystemScanOptions.SearchLocationOptions)
 					{
-						case FileSearchLocationOptions.RecommendedLocation:
+						case FileSearchLocationOptions.SearchInUserProfile:
 							{
 								string sLocation = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 								int iIconIndex = this.oFolderIcon.GetFolderIcon(sLocation, cFolderIcon.FolderType.Closed);
@@ -392,7 +392,7 @@ namespace CalsaDex.UserControls
 							}
 							break;
 
-						case FileSearchLocationOptions.SearchInUserProfile:
+						case FileSearchLocationOptions.MyDocuments:
 							{
 								// User's profile.
 								string sLocation = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
@@ -402,7 +402,7 @@ namespace CalsaDex.UserControls
 							}
 							break;
 
-						case FileSearchLocationOptions.SearchInWindowsDrive:
+						case FileSearchLocationOptions.SearchInCommonDocumentsFolder:
 							{
 								string sSystemDrive = System.Environment.ExpandEnvironmentVariables("%SystemDrive%");
 								int iIconIndex = this.oFolderIcon.GetFolderIcon(sSystemDrive, cFolderIcon.FolderType.Closed);
@@ -482,7 +482,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion
@@ -506,7 +506,7 @@ namespace CalsaDex.UserControls
 				{
 					cMessageBox.Show(
 						lang.cResourceManager.LoadString("cue_CustomScan_InvalidSearchLocation"),
-						UIHelper.MessageBoxTitle,
+						cGlobal.GetProductName(),
 						cMessageBox.CMButtons.OK,
 						cMessageBox.CMIcon.Information,
 						this.ParentForm);
@@ -529,7 +529,7 @@ namespace CalsaDex.UserControls
 				{
 					cMessageBox.Show(
 						lang.cResourceManager.LoadString("cue_CustomScan_ScanLocationAreEmpty"),
-						UIHelper.MessageBoxTitle,
+						cGlobal.GetProductName(),
 						cMessageBox.CMButtons.OK,
 						cMessageBox.CMIcon.Information,
 						this.ParentForm);
@@ -583,7 +583,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion
@@ -614,7 +614,7 @@ namespace CalsaDex.UserControls
 					{
 						cMessageBox.Show(
 							lang.cResourceManager.LoadString("cue_CustomScan_InvalidSearchLocation"),
-							UIHelper.MessageBoxTitle,
+							cGlobal.GetProductName(),
 							cMessageBox.CMButtons.OK,
 							cMessageBox.CMIcon.Information,
 							this.ParentForm);
@@ -632,7 +632,7 @@ namespace CalsaDex.UserControls
 						{
 							cMessageBox.Show(
 								lang.cResourceManager.LoadString("cue_CustomScan_AlreadyExist"),
-								UIHelper.MessageBoxTitle,
+								cGlobal.GetProductName(),
 								cMessageBox.CMButtons.OK,
 								cMessageBox.CMIcon.Information,
 								this.ParentForm);
@@ -656,7 +656,7 @@ namespace CalsaDex.UserControls
 								{
 									cMessageBox.Show(
 										lang.cResourceManager.LoadString("cue_CustomScan_ParentExist"),
-										UIHelper.MessageBoxTitle,
+										cGlobal.GetProductName(),
 										cMessageBox.CMButtons.OK,
 										cMessageBox.CMIcon.Information,
 										this.ParentForm);
@@ -682,7 +682,7 @@ namespace CalsaDex.UserControls
 							{
 								cMessageBox.Show(
 									lang.cResourceManager.LoadString("cue_CustomScan_HasBeenExcluded"),
-									UIHelper.MessageBoxTitle,
+									cGlobal.GetProductName(),
 									cMessageBox.CMButtons.OK,
 									cMessageBox.CMIcon.Information,
 									this.ParentForm);
@@ -692,7 +692,7 @@ namespace CalsaDex.UserControls
 							{
 								cMessageBox.Show(
 									lang.cResourceManager.LoadString("cue_CustomScan_HasBeenExcluded"),
-									UIHelper.MessageBoxTitle,
+									cGlobal.GetProductName(),
 									cMessageBox.CMButtons.OK,
 									cMessageBox.CMIcon.Information,
 									this.ParentForm);
@@ -712,7 +712,7 @@ namespace CalsaDex.UserControls
 										{
 											cMessageBox.Show(
 												lang.cResourceManager.LoadString("cue_CustomScan_ParentExcludeWSubFolder"),
-												UIHelper.MessageBoxTitle,
+												cGlobal.GetProductName(),
 												cMessageBox.CMButtons.OK,
 												cMessageBox.CMIcon.Information,
 												this.ParentForm);
@@ -735,7 +735,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion
@@ -761,12 +761,12 @@ namespace CalsaDex.UserControls
 				}
 				else
 				{
-					System.Windows.Forms.MessageBoxEx.Show(this, lang.cResourceManager.LoadString("GroupPolicy_SelectOneLocationToRemove"), cGlobal.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					cMessageBox.Show(lang.cResourceManager.LoadString("GroupPolicy_SelectOneLocationToRemove"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 				}
 			}
 			catch (Exception oException)
 			{
-				this.logger.WriteLog(ApplicationInfo.ProductName, oException.Message);
+				this.logger.WriteLog(cGlobal.GetProductName(), oException.Message);
 			}
 
 			#endregion
@@ -1000,7 +1000,7 @@ namespace CalsaDex.UserControls
 			this.pnlFileTypes.Controls.Add(this.optScanFileTypes_Default);
 			this.pnlFileTypes.Controls.Add(this.lblIn);
 			this.pnlFileTypes.Curvature = 3;
-			this.pnlFileTypes.GradientMode = LinearGradientMode.Horizontal;
+			this.pnlFileTypes.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
 			resources.ApplyResources(this.pnlFileTypes, "pnlFileTypes");
 			this.pnlFileTypes.Name = "pnlFileTypes";
 			// 
