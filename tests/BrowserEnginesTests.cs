@@ -16,6 +16,7 @@ namespace CalsaDex.Tests
 
         public BrowserEnginesTests()
         {
+            Directory.CreateDirectory(sHome);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(sHome, "data"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(sHome, "config"));
         }
