@@ -1336,9 +1336,9 @@ namespace ElreTia
             return _RetVal;
         }
         /// <summary>
-        /// Returns true only when neither character directly before nor after the match is an ASCII
-        /// letter or digit. A match at the very start or end of the text leaves that side at -1,
-        /// which passes. Lowercasing first folds A-Z into the 97-122 range, so only one
+        /// Returns true only when the characters directly before and after the match are both ASCII
+        /// letters or digits. A match at the very start or end of the text leaves that side at -1,
+        /// so it yields false. Lowercasing first folds A-Z into the 97-122 range, so only one
         /// letter range is tested. If an exception is thrown, it is logged and the initial true is
         /// returned.
         /// </summary>
@@ -1376,7 +1376,7 @@ namespace ElreTia
                 {
                     match2 = false;
                 }
-                _RetVal = !match1 && !match2;
+                _RetVal = match1 && match2;
             }
             catch (Exception ex)
             {
@@ -1441,7 +1441,7 @@ namespace ElreTia
                 {
                     match2 = false;
                 }
-                _RetVal = !match1 && !match2;
+                _RetVal = match1 && match2;
 
                 if (_RetVal){
                     _RetVal = bCheckCardDigits(m.Value);
