@@ -470,13 +470,8 @@ namespace CalsaDex.UserControls
                 //'Opera
                 if ((m_Opera == null) && (dgvOpera.RowCount > 0 | dgvOperaCC.RowCount > 0))
                 {
-<<<<<<< HEAD
                     m_Opera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
-                    m_Opera.What2Search = cGlobalOptions.oWhat2Search;
-=======
-                    m_Opera = new cOpera();
                     m_Opera.What2Search = cGlobal.oWhat2Search;
->>>>>>> main
                 }
 
                 // Windows versions before major version 6 use the Outlook Express cleaner. Later
