@@ -13,16 +13,19 @@ namespace CalsaDex.Tests
     {
         const string Ssn = "SSN: 123-45-6789", Card = "4111111111111111", Phone = "Call 555-123-4567 now";
         readonly string sHome = Path.Combine(Path.GetTempPath(), "aipbr-" + Guid.NewGuid().ToString("N"));
+        readonly string[] sVars = { "XDG_DATA_HOME", "XDG_CONFIG_HOME", "URLHISTORY_FILE" }, sSaved;
 
         public BrowserEnginesTests()
         {
             Directory.CreateDirectory(sHome);
+            sSaved = sVars.Select(Environment.GetEnvironmentVariable).ToArray();
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(sHome, "data"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(sHome, "config"));
         }
 
         public void Dispose()
         {
+            for (int i = 0; i < sVars.Length; i++) Environment.SetEnvironmentVariable(sVars[i], sSaved[i]);
             Directory.Delete(sHome, true);
         }
 
