@@ -125,12 +125,12 @@ namespace CalsaDex
                 googleChrome.Dispose();
                 googleChrome = null;
 
-                opera = new Opera();
+                opera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
                 opera.What2Search = cGlobal.oWhat2Search;
 
                 if (!(isScanCancelled == true || cGlobal.oWhat2Search.ScanOptions.Opera == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
-                    if (opera.IsInstalled())
+                    if (opera.csXGzoQVwPj())
                     {
                         opera.Scan();
                     }
@@ -144,9 +144,9 @@ namespace CalsaDex
 
 
 
-                if (opera.GetScanResultCC() != null)
+                if (opera.ScanResultCC != null)
                 {
-                    operaccTable = opera.GetScanResultCC().Copy();
+                    operaccTable = opera.ScanResultCC.Copy();
                 }
                 opera.Dispose();
                 opera = null;
