@@ -1014,6 +1014,49 @@ namespace ElreTia
 
       return bResult;
     }
+
+    /// <summary>
+    /// Deletes the message whose index table is at nMsgIndex by overwriting its stored text with spaces.
+    /// </summary>
+    public bool Delete(string sDBXFilePathName, int nMsgIndex)
+    {
+      bool bResult = false;
+      try
+      {
+        using (FileStream oStream = new FileStream(sDBXFilePathName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+        {
+          BinaryReader oReader = new BinaryReader(oStream);
+          oStream.Seek(nMsgIndex + 10, SeekOrigin.Begin);
+          int nCount = oReader.ReadByte(), iBlockOffset = 0;
+          oStream.Seek(1, SeekOrigin.Current);
+          for (int j = 0; j < nCount && iBlockOffset == 0; j++)
+          {
+            uint uiEntry = oReader.ReadUInt32();
+            if ((uiEntry & 0xFF) == 132)
+              iBlockOffset = (int)(uiEntry >> 8);
+            else if ((uiEntry & 0xFF) == 4)
+            {
+              oStream.Seek(nMsgIndex + 12 + (uiEntry >> 8) + 4 * nCount, SeekOrigin.Begin);
+              iBlockOffset = oReader.ReadInt32();
+            }
+          }
+          while (iBlockOffset != 0)
+          {
+            oStream.Seek(iBlockOffset + 8, SeekOrigin.Begin);
+            int nBytes = oReader.ReadInt16();
+            oStream.Seek(2, SeekOrigin.Current);
+            iBlockOffset = oReader.ReadInt32();
+            oStream.Write(Encoding.ASCII.GetBytes(new string(' ', nBytes)), 0, nBytes);
+            bResult = true;
+          }
+        }
+      }
+      catch (Exception oExec)
+      {
+        m_oLogger.WriteLog("Delete", oExec.Message);
+      }
+      return bResult;
+    }
     #endregion public methods
 
     #region IDisposable and delegate(s)

@@ -31,7 +31,7 @@ namespace ElreTia
         {
             m_oLoger.Logging = cGlobal.Logging;
             m_oLoger.Area = cGlobal.Area;
-            m_oLoger.ClassName = cLanguageHandler.indexTranslation_EN.obfinem_12346;
+            m_oLoger.ClassName = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(12346);
         }
 
         #endregion // Events
@@ -177,7 +177,7 @@ namespace ElreTia
                 // ignored. Otherwise only the single file at EmlFilePathName is read.
                 if (isAutoLoadEmlList)
                 {
-                    string[] strFile = System.IO.Directory.GetFiles(sEmlFileName, cLanguageHandler.indexTranslation_EN.obfinem_53652);
+                    string[] strFile = System.IO.Directory.GetFiles(sEmlFileName, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(53652));
                     for (int iCount = 0; iCount < strFile.Length; iCount++)
                     {
                         string strEmlFile = strFile[iCount];
@@ -199,7 +199,7 @@ namespace ElreTia
             }
             catch (System.Exception oEx)
             {
-                m_oLoger.WriteLog(cLanguageHandler.indexTranslation_EN.obfinem_54043, oEx.Message);
+                m_oLoger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(54043), oEx.Message);
                 lstEml = null;
             }
             finally
@@ -243,7 +243,7 @@ namespace ElreTia
             }
             catch (System.Exception oEx)
             {
-                m_oLoger.WriteLog(cLanguageHandler.indexTranslation_EN.obfinem_53652, oEx.Message);
+                m_oLoger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(53652), oEx.Message);
             }
             return subject;
         }

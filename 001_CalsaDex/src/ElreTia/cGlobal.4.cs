@@ -218,15 +218,15 @@ namespace ElreTia
 				bool flag = !cGlobal.bIsRedemptionDllUnRegistered;
 				if (flag)
 				{
-					cGlobal.RegisterComDll(text, false);
+					Redemption.RedemptionLoader.Register(text, false);
 					cGlobal.bIsRedemptionDllUnRegistered = true;
-					cGlobal.RegisterComDll(text, true);
+					Redemption.RedemptionLoader.Register(text, true);
 				}
 				// A second registration runs only if the library still can't be loaded.
-				flag = !cGlobal.IsDllRegistered(text);
+				flag = !Redemption.RedemptionLoader.IsRegistered(text);
 				if (flag)
 				{
-					cGlobal.RegisterComDll(text, true);
+					Redemption.RedemptionLoader.Register(text, true);
 				}
 			}
 			catch (Exception ex)

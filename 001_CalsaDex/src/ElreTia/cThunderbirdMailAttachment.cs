@@ -1,0 +1,6 @@
+namespace ElreTia
+{
+    public class cThunderbirdMailAttachment : cAttachment
+    {
+    }
+}
