@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using ElreTia;
+using Microsoft.Win32;
+using MimeKit;
+using Xunit;
+
+namespace CalsaDex.Tests
+{
+    public class MailTests : IDisposable
+    {
+        const string SSN = "123-45-6789", Card = "4111 1111 1111 1111";
+        static readonly string Eml = "From: Ann <ann@example.com>\r\nTo: bob@example.com\r\nSubject: Planted\r\nDate: Mon, 1 Jan 2024 10:00:00 +0000\r\nMIME-Version: 1.0\r\n" +
+            "Content-Type: multipart/mixed; boundary=\"XX\"\r\n\r\n--XX\r\nContent-Type: text/plain\r\n\r\nHello, my SSN is " + SSN + ".\r\n--XX\r\n" +
+            "Content-Type: text/plain; name=\"card.txt\"\r\nContent-Disposition: attachment; filename=\"card.txt\"\r\nContent-Transfer-Encoding: base64\r\n\r\n" +
+            Convert.ToBase64String(Encoding.ASCII.GetBytes("card " + Card + " here")) + "\r\n--XX--\r\n";
+        readonly string sRoot = Path.Combine(Path.GetTempPath(), "mailtest" + Guid.NewGuid().ToString("N")), sMail;
+
+        public MailTests()
+        {
+            sMail = Path.Combine(sRoot, "Profile1", "Store1", "Inbox", "a.eml");
+            Directory.CreateDirectory(Path.GetDirectoryName(sMail));
+            File.WriteAllText(sMail, Eml);
+            Environment.SetEnvironmentVariable("RDO_STORE_ROOT", sRoot);
+            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey("Outlook.Application"))
+                oKey.SetValue("", "Outlook.Application.16");
+            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey(@"Outlook.Application\Outlook.Application.16\CLSID"))
+                oKey.SetValue("", typeof(MailTests).Assembly.Location);
+        }
+
+        public void Dispose()
+        {
+            Registry.ClassesRoot.DeleteSubKeyTree("Outlook.Application", false);
+            Directory.Delete(sRoot, true);
+        }
+
+        static cOutlook NewOutlook()
+        {
+            cWhat2Search o = new cWhat2Search { ScanOptions = new cScanOptions() };
+            o.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions { SearchOptions = new cCommonSearchOptions(), ScanAttachments = true };
+            cGeneralSearchOption g = o.ScanOptions.OutlookSearchOptions.SearchOptions.GeneralSearchOptions;
+            g.SocialSecNo = g.CreditCard = g.Telephone = true;
+            return new cOutlook { What2Search = o };
+        }
+
+        // Scans the store and gives the row of the planted SSN: profile, store id, item id.
+        static string[] ScanForSsn(cOutlook oOutlook)
+        {
+            Assert.True(oOutlook.Scan());
+            DataRow[] aRows = oOutlook.ScanResult.Rows.Cast<DataRow>().ToArray();
+            Assert.Contains(aRows, r => r[1].ToString() == Card && r[11].ToString() == "True" && r[12].ToString() == "card.txt");
+            DataRow oRow = aRows.Single(r => r[1].ToString() == SSN);
+            Assert.Equal("False", oRow[11].ToString());
+            Assert.Equal("Planted", oRow[8]);
+            return new[] { oRow[3].ToString(), oRow[4].ToString(), oRow[5].ToString() };
+        }
+
+        static MimeMessage Stored(string[] aIds) => MimeMessage.Load(aIds[2]);
+        static string AttachmentText(MimeMessage oMessage) => oMessage.Attachments.OfType<TextPart>().Single().Text;
+
+        [Fact]
+        public void RedactMasksTheFoundValuesInTheStoredMail()
+        {
+            cOutlook oOutlook = NewOutlook();
+            string[] aIds = ScanForSsn(oOutlook);
+            Assert.True(oOutlook.ReplaceText(aIds[0], aIds[1], aIds[2], new List<string> { SSN, Card }, "card.txt"));
+            MimeMessage oMessage = Stored(aIds);
+            Assert.Contains("SSN is XXXXXXXXXXX.", oMessage.TextBody);
+            Assert.Equal("card XXXXXXXXXXXXXXXXXXX here", AttachmentText(oMessage));
+        }
+
+        [Fact]
+        public void DeleteShredsTheValuesThenRemovesTheMail()
+        {
+            cOutlook oOutlook = NewOutlook();
+            string[] aIds = ScanForSsn(oOutlook);
+            Assert.True(oOutlook.DeleteEmail(aIds[0], aIds[1], aIds[2], new List<string> { SSN, Card }, "card.txt"));
+            MimeMessage oMessage = Stored(aIds);
+            Assert.DoesNotContain(SSN, oMessage.TextBody);
+            Assert.Equal("card                     here", AttachmentText(oMessage));
+            Assert.True(oOutlook.DeleteEmail(aIds[0], aIds[1], aIds[2]));
+            Assert.False(File.Exists(sMail));
+        }
+
+        [Fact]
+        public void EncryptReplacesTheMailByAnEncryptedAttachment()
+        {
+            cOutlook oOutlook = NewOutlook();
+            string[] aIds = ScanForSsn(oOutlook);
+            Assert.True(oOutlook.EncryptEmail(aIds[0], aIds[1], aIds[2], "pw1"));
+            MimeMessage oMessage = Stored(aIds);
+            Assert.Equal(cGlobal.SUBJECT_2_SEARCH, oMessage.Subject);
+            Assert.DoesNotContain(SSN, oMessage.TextBody);
+            MimePart oArchive = oMessage.Attachments.OfType<MimePart>().Single(a => a.FileName == "EncryptedEmail");
+            string sZip = Path.Combine(sRoot, "a.zip"), sOut = Path.Combine(sRoot, "out");
+            using (FileStream oStream = File.Create(sZip))
+                oArchive.Content.DecodeTo(oStream);
+            Assert.True(new cEncryptionType { SourceFileName = sZip, EncryptFileName = sOut, Password = "pw1" }.Decrypt());
+            Assert.Contains(SSN, File.ReadAllText(Directory.GetFiles(sOut, "*.msg").Single()));
+            Assert.Empty(NewOutlookScan());
+        }
+
+        string[] NewOutlookScan()
+        {
+            cOutlook oOutlook = NewOutlook();
+            Assert.True(oOutlook.Scan());
+            return oOutlook.ScanResult.Rows.Cast<DataRow>().Where(r => r[11].ToString() == "False").Select(r => r[1].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void EmlParserKeepsSubjectBodyAndAttachmentAsStored()
+        {
+            cEml oEml = new cEmlParser().Parse(Eml);
+            Assert.Equal("Planted", oEml.Subject);
+            Assert.Equal("Ann <ann@example.com>", oEml.From);
+            Assert.Equal(new[] { "bob@example.com" }, oEml.To);
+            Assert.Contains(SSN, oEml.TextBody);
+            cAttachment oAttachment = Assert.Single(oEml.Attachments);
+            Assert.Equal("card.txt", oAttachment.FileName);
+            Assert.Equal("base64", oAttachment.ContentTransferEncoding);
+            Assert.Equal("card " + Card + " here", Encoding.ASCII.GetString(Convert.FromBase64String((string)oAttachment.Content)));
+            cThunderbirdMail oMail = new cThunderbirdMailParser().Parse("From - Mon Jan 01 10:00:00 2024\r\n" + Eml);
+            Assert.Equal("Planted", oMail.Subject);
+            Assert.IsType<cThunderbirdMailAttachment>(Assert.Single(oMail.Attachments));
+        }
+    }
+}
