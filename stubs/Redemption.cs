@@ -133,8 +133,8 @@ namespace Redemption
         public int BodyFormat { get => (int)(html != null ? OlBodyFormat.olFormatHTML : OlBodyFormat.olFormatPlain); set => html = value == (int)OlBodyFormat.olFormatPlain ? null : HTMLBody; }
         public string MessageClass => M.Headers["X-Message-Class"] ?? "IPM.Note";
         public string EntryID => P;
-        public string SenderName => M.From.Mailboxes.Select(a => a.Name ?? a.Address).FirstOrDefault() ?? "";
-        public string To => string.Join("; ", M.To.Mailboxes.Select(a => a.Name ?? a.Address));
+        public string SenderName => M.From.Mailboxes.Select(Show).FirstOrDefault() ?? "";
+        public string To => string.Join("; ", M.To.Mailboxes.Select(Show));
         public DateTime ReceivedTime => M.Date == DateTimeOffset.MinValue ? File.GetLastWriteTime(P) : M.Date.LocalDateTime;
         public RDOAttachments Attachments => new RDOAttachments(this);
         public void Save() { Build(); M.WriteTo(P); }
@@ -150,6 +150,7 @@ namespace Redemption
             foreach (MimeEntity e in Atts) (e.ContentId != null && !e.IsAttachment ? b.LinkedResources : b.Attachments).Add(e);
             M.Body = b.ToMessageBody();
         }
+        static string Show(MailboxAddress a) => string.IsNullOrEmpty(a.Name) ? a.Address : a.Name;
         static string Strip(string h) => h == null ? null : WebUtility.HtmlDecode(Regex.Replace(h, "<[^>]*>", ""));
     }
 

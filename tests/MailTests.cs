@@ -15,7 +15,7 @@ namespace CalsaDex.Tests
     {
         const string SSN = "123-45-6789", Card = "4111 1111 1111 1111";
         static readonly string Eml = "From: Ann <ann@example.com>\r\nTo: bob@example.com\r\nSubject: Planted\r\nDate: Mon, 1 Jan 2024 10:00:00 +0000\r\nMIME-Version: 1.0\r\n" +
-            "Content-Type: multipart/mixed; boundary=\"XX\"\r\n\r\n--XX\r\nContent-Type: text/plain\r\n\r\nHello, my SSN is " + SSN + ".\r\n--XX\r\n" +
+            "Content-Type: multipart/mixed; boundary=\"XX\"\r\n\r\n--XX\r\nContent-Type: text/plain\r\n\r\nHello, my SSN is " + SSN + ", thanks.\r\n--XX\r\n" +
             "Content-Type: text/plain; name=\"card.txt\"\r\nContent-Disposition: attachment; filename=\"card.txt\"\r\nContent-Transfer-Encoding: base64\r\n\r\n" +
             Convert.ToBase64String(Encoding.ASCII.GetBytes("card " + Card + " here")) + "\r\n--XX--\r\n";
         readonly string sRoot = Path.Combine(Path.GetTempPath(), "mailtest" + Guid.NewGuid().ToString("N")), sMail;
@@ -69,7 +69,7 @@ namespace CalsaDex.Tests
             string[] aIds = ScanForSsn(oOutlook);
             Assert.True(oOutlook.ReplaceText(aIds[0], aIds[1], aIds[2], new List<string> { SSN, Card }, "card.txt"));
             MimeMessage oMessage = Stored(aIds);
-            Assert.Contains("SSN is XXXXXXXXXXX.", oMessage.TextBody);
+            Assert.Contains("SSN is XXXXXXXXXXX, thanks.", oMessage.TextBody);
             Assert.Equal("card XXXXXXXXXXXXXXXXXXX here", AttachmentText(oMessage));
         }
 

@@ -21,7 +21,7 @@ namespace ElreTia
             MimeMessage oMsg = MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(sEml.StartsWith("From ") ? sEml.Substring(sEml.IndexOf('\n') + 1) : sEml)));
             MimeEntity oBody = oMsg.Body;
             M oEml = new M();
-            oEml.From = oMsg.From.ToString();
+            oEml.From = oMsg.Headers[HeaderId.From];
             oEml.To = oMsg.To.Select(a => a.ToString()).ToList();
             oEml.Cc = oMsg.Cc.Select(a => a.ToString()).ToList();
             oEml.SentDate = oMsg.Headers[HeaderId.Date];
