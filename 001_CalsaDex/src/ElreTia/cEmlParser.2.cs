@@ -23,11 +23,9 @@ namespace ElreTia
             M oEml = new M();
             oEml.From = oMsg.Headers[HeaderId.From];
             oEml.To = oMsg.To.Select(a => a.ToString()).ToList();
-            oEml.Cc = oMsg.Cc.Select(a => a.ToString()).ToList();
             oEml.SentDate = oMsg.Headers[HeaderId.Date];
             oEml.Subject = Raw(oMsg.Headers.FirstOrDefault(h => h.Id == HeaderId.Subject)?.RawValue);
             oEml.MessageID = oMsg.MessageId;
-            oEml.ContentType = oBody?.ContentType.MimeType;
             oEml.CharSet = oBody?.ContentType.Charset;
             oEml.ContentTransferEncoding = oBody?.Headers[HeaderId.ContentTransferEncoding]?.Trim().ToLower();
             oEml.Attachments = new List<cAttachment>();
@@ -48,12 +46,11 @@ namespace ElreTia
                         oEml.TextBody = sContent;
                     else
                         oEml.HTMLBody = sContent;
-                    oEml.Parts?.Add(new cEmlPart { ContentType = oEntity.ContentType.MimeType, CharSet = oEntity.ContentType.Charset, ContentTransferEncoding = sEncoding, Body = sContent });
+                    oEml.Parts?.Add(new cEmlPart { ContentType = oEntity.ContentType.MimeType, CharSet = oEntity.ContentType.Charset, ContentTransferEncoding = sEncoding });
                 }
                 else
                 {
-                    string sName = oEntity is MessagePart ? (oEntity.ContentDisposition?.FileName ?? "message.eml") : ((MimePart)oEntity).FileName ?? "attachment";
-                    oEml.Attachments.Add(new A { FileName = sName, Name = sName, ContentType = oEntity.ContentType.MimeType, CharSet = oEntity.ContentType.Charset, ContentTransferEncoding = sEncoding, ContentDisposition = oEntity.ContentDisposition?.Disposition, Content = sContent });
+                    oEml.Attachments.Add(new A { FileName = (oEntity as MimePart)?.FileName ?? oEntity.ContentDisposition?.FileName ?? "attachment", ContentTransferEncoding = sEncoding, Content = sContent });
                 }
             }
             return oEml;
