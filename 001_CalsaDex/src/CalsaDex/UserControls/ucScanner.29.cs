@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using CyneDex;
 using System.Windows.Forms;
 using ElreTia;
 using AdvancedIdentityProtector;
@@ -34,7 +33,7 @@ namespace CalsaDex.UserControls
 				// confirmation prompt, and later shows no completion message.
 				if (pTaskID != 21)
 				{
-					if (scanningScreenView.SelectedScanItemsCount() == 0)
+					if (gridHeader1.sA7XGV3jxt() == 0)
 					{
 						cMessageBox.Show(
 							CalsaDex.lang.cResourceManager.LoadString("SC__SCAN_SELECT_ROW"),
@@ -60,13 +59,13 @@ namespace CalsaDex.UserControls
 				
 				// A fresh updater is created each run so a handler or file path from a previous
 				// run does not carry over.
-				_ContentUpdater = new cContentUpdater();
-				_ContentUpdater.UpdateProgress += cContentUpdaterUpdateProgress;
-				_ContentUpdater.RedactChar = cGlobal.RedactChar;
+				contentUpdater = new cContentUpdater();
+				contentUpdater.UpdateProgress += OnRedactProgress;
+				contentUpdater.RedactChar = cGlobal.RedactChar;
 
 				affectedFileList = new List<string>();
 				affectedRowIndexList = new List<int>();
-				Stop = false;
+				m_isCanceled = false;
 
 				progressBar1.Value = 0;
 				progressBar1.Maximum = 100;
@@ -101,10 +100,10 @@ namespace CalsaDex.UserControls
 
 				// The loop walks every grid row, not only selected ones; Stop is read on each
 				// pass, so a cancel takes effect between rows, never in the middle of a file.
-				while (i < dataGridView1.Rows.Count && !Stop)
+				while (i < dataGridView1.Rows.Count && !m_isCanceled)
 				{
 					Application.DoEvents();
-					_ContentUpdater.Stop = Stop;
+					contentUpdater.Stop = m_isCanceled;
 
 					if (dataGridView1.Rows[i].Cells[0].Value != null && Convert.ToBoolean(dataGridView1.Rows[i].Cells[0].Value))
 					{
@@ -181,7 +180,7 @@ namespace CalsaDex.UserControls
 											// the same file, so the file is opened and rewritten
 											// once with all of its identities instead of once per
 											// row.
-											foreach (DictionaryEntry foundItem in scanningScreenView.GetRowIndexIdentityTypes())
+											foreach (DictionaryEntry foundItem in gridHeader1.sGkofT7mgO())
 											{
 												int rowIndex2 = Convert.ToInt32(foundItem.Key);
 
@@ -231,7 +230,7 @@ namespace CalsaDex.UserControls
 													word.FilePathName = strFilePathName;
 													word.olstContentFound = affectedFileList;
 													word.MaxIdentitiesCount = identitiesCount;
-													word.UpdateProgress += cWordUpdateProgress;
+													word.UpdateProgress += OnRedactProgress;
 													redaction_succeeded = word.UpdateDOCXText();
 													// cWord and cExcel are disposed right after use; the
 													// RTF and plain-text redactors are not.
@@ -243,7 +242,7 @@ namespace CalsaDex.UserControls
 													excel.FilePathName = strFilePathName;
 													excel.olstContentFound = affectedFileList;
 													excel.MaxIdentitiesCount = identitiesCount;
-													excel.UpdateProgress += cExcelUpdateProgress;
+													excel.UpdateProgress += OnRedactProgress;
 													redaction_succeeded = excel.Update();
 													excel.Dispose();
 													break;
@@ -252,13 +251,13 @@ namespace CalsaDex.UserControls
 													rtf.FilePathName = strFilePathName;
 													rtf.olstContentFound = affectedFileList;
 													rtf.MaxIdentitiesCount = identitiesCount;
-													rtf.RedactProgress += cRtf2TextRedactProgress;
+													rtf.RedactProgress += OnOptionalProgress;
 													redaction_succeeded = rtf.Redact();
 													break;
 												default:
-													_ContentUpdater.FilePathName = strFilePathName;
-													_ContentUpdater.MaxIdentitiesCount = identitiesCount;
-													redaction_succeeded = _ContentUpdater.Update(affectedFileList);
+													contentUpdater.FilePathName = strFilePathName;
+													contentUpdater.MaxIdentitiesCount = identitiesCount;
+													redaction_succeeded = contentUpdater.Update(affectedFileList);
 													break;
 											}
 
@@ -268,8 +267,8 @@ namespace CalsaDex.UserControls
 												// The total drops by one per redacted file, not per
 												// identity.
 												m_TotalItemCount = m_TotalItemCount - 1;
-												UpdateRedactedRows(dtDataGridView, log_message, ref m_RedactedItemCount);
-												SaveRedactedIdentities(dicContent);
+												RemoveMatchingRows(dtDataGridView, log_message, ref m_RedactedItemCount);
+												AddIdentitiesToCustomVault(dicContent);
 											}
 										}
 
@@ -376,18 +375,18 @@ namespace CalsaDex.UserControls
 
 						// The selected count is decremented once per checked row and never goes
 						// below zero.
-						if (scanningScreenView.SelectedScanItemsCount() <= 0)
+						if (gridHeader1.sA7XGV3jxt() <= 0)
 						{
-							scanningScreenView.SetSelectedScanItemsCount(0);
+							gridHeader1.Q1RXTitkQZ(0);
 						}
 						else
 						{
-							var count = scanningScreenView.SelectedScanItemsCount();
+							var count = gridHeader1.sA7XGV3jxt();
 							--count;
-							scanningScreenView.SetSelectedScanItemsCount(count);
+							gridHeader1.Q1RXTitkQZ(count);
 							// Removing row i keeps it from being picked up again by a later
 							// grouping pass.
-							scanningScreenView.GetRowIndexIdentityTypes().Remove(i);
+							gridHeader1.sGkofT7mgO().Remove(i);
 						}
 
 						dataGridView1.Refresh();
@@ -403,7 +402,7 @@ namespace CalsaDex.UserControls
 				lstError.Clear();
 				lstErrorAlreadyOpen.Clear();
 				dataGridView1.DataSource = dtDataGridView;
-				ADDSort();
+				RefreshGrid1();
 				panelProcessingInformation.Visible = false;
 				lblProcessingInformation.Text = string.Empty;
 				lblPath.Text = string.Empty;
@@ -413,7 +412,7 @@ namespace CalsaDex.UserControls
 				{
 					if (pTaskID != 21)
 					{
-						if (!Stop)
+						if (!m_isCanceled)
 						{
 							if (bFileIsReadOnly)
 							{
@@ -444,7 +443,7 @@ namespace CalsaDex.UserControls
 
 					// The grid refresh runs whether the run completed or was stopped, as long as
 					// any row was checked.
-					RefreshGrid(4, (DataTable)dataGridView1.DataSource);
+					GetScanSummary(4, (DataTable)dataGridView1.DataSource);
 				}
 				else if (pTaskID != 21)
 				{
@@ -456,12 +455,12 @@ namespace CalsaDex.UserControls
 				}
 				
 
-				EnableDisableNavigationButtons(scanningScreenView);
+				SetGridColumnFlags(gridHeader1);
 
-				if (scanningScreenView != null)
+				if (gridHeader1 != null)
 				{
 					// The scan is marked as not completed after a redaction.
-					scanningScreenView.SetScanningIsCompleted(false);
+					gridHeader1.yjLozWvOWG(false);
 				}
 
 				Application.DoEvents();
