@@ -8,6 +8,14 @@ namespace CalsaDex
 {
     public partial class frmMains : Form
     {
+        public enum eMainPageTabOption { OPTIONSETTINGS = 3 }
+
+        public enum eSettingSubpage { PROGRAMSETTINGSSCAN = 0 }
+
+        public bool LOG__CREATE_LOG_FIRST_TIME;
+        public bool bIsFixScreen;
+        public bool blnStartScanPage;
+
         /// <summary>
         /// Lets the eight registered messages through the message filter, so a second launch can
         /// reach this window.

@@ -342,7 +342,7 @@ namespace CalsaDex
         #endregion
 
         #region "Events"
-        private void cScanner_Click(object sender, EventArgs e)
+        internal void cScanner_Click(object sender, EventArgs e)
         {
             try
             {

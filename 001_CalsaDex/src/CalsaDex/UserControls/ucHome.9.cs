@@ -168,7 +168,7 @@ namespace CalsaDex.UserControls
 
         private void cmdHomePageScanWhatsAppDB_Click(object sender, EventArgs e)
         {
-            cGlobal.MainForm.cScan_Click(null, null);
+            cGlobal.MainForm.cScanner_Click(null, null);
         }
 
         private void ucHome_Paint(object sender, PaintEventArgs e)

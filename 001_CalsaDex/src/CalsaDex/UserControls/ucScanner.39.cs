@@ -614,9 +614,6 @@ namespace CalsaDex.UserControls
                     cGlobal.MainForm.DiableEnableControls(false);
                 }
 
-                // This call always goes through UIThread and runs on both branches above, whatever
-                // the item count.
-                this.UIThread(delegate { cGlobal.MainForm.lPrivate2KillProcess(); });
 
                 // The busy flags, the status text and the last tab label are cleared before the
                 // next screen is shown. A new job started from that screen then finds a clean
@@ -780,7 +777,6 @@ namespace CalsaDex.UserControls
                     cGlobal.MainForm.DiableEnableControls(false);
                 }
 
-                this.UIThread(delegate { cGlobal.MainForm.lPrivate2KillProcess(); });
 
                 YrEGMpYhS8j = false;
                 ElreTia.cGlobal.bScanRunning = false;
@@ -978,7 +974,6 @@ namespace CalsaDex.UserControls
                     cGlobal.MainForm.DiableEnableControls(false);
                 }
 
-                this.UIThread(delegate { cGlobal.MainForm.lPrivate2KillProcess(); });
 
                 YrEGMpYhS8j = false;
                 ElreTia.cGlobal.bScanRunning = false;
