@@ -168,7 +168,7 @@ namespace ElreTia
 
         public static void AddToExclusionList(List<string> oList)
         {
-            foreach (string sExt in new[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp", ".mp3", ".wav", ".avi", ".mp4", ".mpg", ".wmv", ".zip", ".rar", ".7z" })
+            foreach (string sExt in new[] { "jpg", "jpeg", "gif", "png", "bmp", "mp3", "wav", "avi", "mp4", "mpg", "wmv", "zip", "rar", "7z" })
                 if (!oList.Contains(sExt)) oList.Add(sExt);
         }
 
