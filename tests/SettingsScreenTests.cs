@@ -1,13 +1,20 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using CalsaDex.UserControls;
 using ElreTia;
+using Microsoft.Win32.TaskScheduler;
 using Xunit;
 using static CalsaDex.Tests.SettingsTests;
 
 namespace CalsaDex.Tests
 {
+    // The screens run in the main window as the program opens them; a new main window stands for a restart.
+    [Collection("Settings")]
     public class SettingsScreenTests
     {
         // Language and fonts as Program.Main readies them, with the INI beside the tests.
@@ -16,26 +23,66 @@ namespace CalsaDex.Tests
             lang.cScanSettings oScan = lang.cGlobalSettings.oScanSettings;
             if (oScan.CurrentLangSettings == null)
             {
-                oScan.CurrentLangSettings = new lang.cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "English.ini"),
+                oScan.CurrentLangSettings = new lang.cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "English.ini"),
                     "English", "Arial", 0, lang.cLanguageSettings.LanguageIdentifier.Lang_English, null, "english_flag") { CountryAbbv = "us" };
                 oScan.LanguageDetails.Add(oScan.CurrentLangSettings);
                 lang.cResourceManager.LoadStringsFromIni(oScan.CurrentLangSettings);
                 cGlobal.InitFonts();
             }
+            LocalServices.Server.StartAll();
         }
 
-        static T Show<T>(Form f, T uc) where T : Control
+        internal static frmMains Main()
         {
-            f.Controls.Add(uc);
-            return uc;
+            cGlobal.bSkipAutoScan = true;
+            frmMains m = new frmMains();
+            m.Show();
+            return m;
         }
 
-        static Timer Answer(DialogResult r)
+        // The main window's own close ends the program, so a restart drops it and opens a new one.
+        static frmMains Restart(frmMains m)
         {
+            m.Dispose();
+            return Main();
+        }
+
+        static ucSettings Settings(frmMains m)
+        {
+            Call(m, "Settings_Click", null, EventArgs.Empty);
+            return m.oSettingsUI;
+        }
+
+        // Runs act while a timer answers each message box with r (else OK), closes the folder picker with OK
+        // and hands any other open form to onForm; returns the texts of the boxes.
+        internal static List<string> Answer(DialogResult r, Action act, Action<Form> onForm = null)
+        {
+            var texts = new List<string>();
+            Exception err = null;
+            bool bBusy = false;
             var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) => Application.OpenForms.OfType<cMessageBox>().ToList().ForEach(m => m.DialogResult = r);
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is cMessageBox)
+                    {
+                        texts.Add(f.Controls.OfType<Label>().First().Text);
+                        f.Controls.OfType<Button>().OrderBy(b => b.DialogResult != r).First().PerformClick();
+                    }
+                    else if (f.GetType().DeclaringType == typeof(CommonDialog))
+                        f.DialogResult = DialogResult.OK;
+                    else if (onForm != null && !bBusy && f.Visible && !(f is frmMains))
+                    {
+                        bBusy = true;
+                        try { onForm(f); } catch (Exception x) { err = err ?? x; } finally { bBusy = false; }
+                    }
+                }
+            };
             t.Start();
-            return t;
+            try { act(); } finally { t.Stop(); }
+            if (err != null) throw err;
+            return texts;
         }
 
         static string[] Folders(ucSettings uc)
@@ -44,99 +91,149 @@ namespace CalsaDex.Tests
             return Field<DataGridView>(uc, "I2eTgavCa0").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
         }
 
-        [Fact]
-        public void ExcludedFoldersStayAfterReloadUntilRemoved()
+        static string NewDir()
         {
-            using (var f = new Form())
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "aip-" + Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        [Fact]
+        public void ExcludedFoldersStayAfterARestartUntilRemoved()
+        {
+            string sDir = NewDir(), sOther = NewDir();
+            frmMains m = Main();
+            ucSettings uc = Settings(m);
+            Folders(uc);
+            foreach (string s in new[] { sDir, sOther })
             {
-                var uc = Show(f, new ucSettings());
-                var g = Field<DataGridView>(uc, "I2eTgavCa0");
-                Folders(uc);
-                g.RowCount++;
-                g.Rows[g.RowCount - 1].Cells[1].Value = @"C:\Excluded";
-                Assert.True((bool)Call(uc, "SaveExcludeFolders"));
-                Assert.Contains(@"C:\Excluded", Folders(Show(f, new ucSettings())));
-                Assert.True((bool)Call(uc, "RemoveExcludedFolder", @"C:\Excluded"));
-                Assert.DoesNotContain(@"C:\Excluded", Folders(Show(f, new ucSettings())));
+                Field<FolderBrowserDialog>(uc, "DTxkFT8Al2").SelectedPath = s;
+                Assert.Equal(new[] { lang.cResourceManager.LoadString("FMSG_CM_EXC_REMOVED") }, Answer(DialogResult.OK, () => Call(uc, "AddExcludeFolder_LinkClicked", null, null)));
             }
+            m = Restart(m);
+            uc = Settings(m);
+            Assert.Equal(new[] { sDir, sOther }, Folders(uc));
+            // The grid's remove button finds its cell by a hidden column name, so the removal it calls runs here.
+            Assert.True((bool)Call(uc, "RemoveExcludedFolder", sDir));
+            m = Restart(m);
+            uc = Settings(m);
+            Assert.Equal(new[] { sOther }, Folders(uc));
+            Answer(DialogResult.Yes, () => Call(uc, "RestoreDefaults_Click", null, EventArgs.Empty));
+            m = Restart(m);
+            Assert.Empty(Folders(Settings(m)));
+            m.Dispose();
         }
 
         [Fact]
         public void GeneralOptionsSaveAndLoad()
         {
-            using (var f = new Form())
-            using (Answer(DialogResult.OK))
+            frmMains m = Main();
+            ucSettings uc = Settings(m);
+            bool[] bWanted = { false, true, false, true, true };
+            string[] sBoxes = { "bO2ksGQ8fN", "QVOkhOHDnN", "nHgkwjpDJi", "sdckSVGNbj", "uF2kNonfYp" };
+            for (int i = 0; i < sBoxes.Length; i++)
             {
-                var uc = Show(f, new ucSettings());
-                Call(uc, "LoadGeneralSettings");
-                bool[] bWanted = { false, true, false, true, true };
-                string[] sBoxes = { "bO2ksGQ8fN", "QVOkhOHDnN", "nHgkwjpDJi", "sdckSVGNbj", "uF2kNonfYp" };
-                for (int i = 0; i < sBoxes.Length; i++)
-                {
-                    Field<CheckBox>(uc, sBoxes[i]).Checked = bWanted[i];
-                }
-                Call(uc, "btnSaveSettings_Click", null, EventArgs.Empty);
-
-                var r = Show(f, new ucSettings());
-                Call(r, "LoadGeneralSettings");
-                Assert.Equal(bWanted, sBoxes.Select(s => Field<CheckBox>(r, s).Checked));
+                Field<CheckBox>(uc, sBoxes[i]).Checked = bWanted[i];
             }
+            Answer(DialogResult.OK, () => Field<Control>(uc, "RyrkdaE1f0").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Field<Control>(uc, "RyrkdaE1f0"), new object[] { EventArgs.Empty }));
+            m = Restart(m);
+            uc = Settings(m);
+            Assert.Equal(bWanted, sBoxes.Select(s => Field<CheckBox>(uc, s).Checked));
+            m.Dispose();
         }
 
-        [Fact]
-        public void ScheduleIsRefusedUnregisteredAndItsSettingsRoundTrip()
+        static TaskDefinition Task(string sDir)
         {
-            Environment.SetEnvironmentVariable("TASKSCHEDULER_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sched-" + Guid.NewGuid().ToString("N")));
-            using (var f = new Form())
-            using (Answer(DialogResult.No))
+            string sFile = Path.Combine(sDir, cGlobal.GetSchedulerName());
+            if (!File.Exists(sFile)) return null;
+            using (FileStream fs = File.OpenRead(sFile)) return (TaskDefinition)new XmlSerializer(typeof(TaskDefinition)).Deserialize(fs);
+        }
+
+        static List<string> SaveSchedule(ucSettings uc, DialogResult r) => Answer(r, () => Call(uc, "ucSettings_Save", null, EventArgs.Empty));
+
+        [Fact]
+        public void SchedulesAreRefusedUnregisteredAndBehindTheCheckRecordLoadAndDeleteATask()
+        {
+            string sDir = NewDir();
+            Environment.SetEnvironmentVariable("TASKSCHEDULER_DIR", sDir);
+            DateTime dt = new DateTime(2030, 1, 7, 10, 30, 0);
+            frmMains m = Main();
+            ucSettings uc = Settings(m);
+            Field<RadioButton>(uc, "cYHkTNKpP2").Checked = true;
+            Assert.Equal(new[] { lang.cResourceManager.LoadString("cms_pro_version") }, SaveSchedule(uc, DialogResult.No));
+            Assert.False(Field<Control>(uc, "zALkcrqHML").Enabled);
+            Assert.Empty(Directory.GetFiles(sDir));
+            cGlobal.cRegDetails.IsRegistered = true;
+            try
             {
-                var uc = Show(f, new ucSettings());
-                // Schedule types: pAkTjvNsAn none, cYHkTNKpP2 daily, Cu9kA1UX2W weekly; DgITrQZJ3V Monday to q45TQfJxfW Sunday.
+                // Daily, then weekly on Monday and Wednesday.
+                m = Restart(m);
+                uc = Settings(m);
                 Field<RadioButton>(uc, "cYHkTNKpP2").Checked = true;
-                Call(uc, "ucSettings_Save", null, EventArgs.Empty);
-                Assert.False(Field<Control>(uc, "zALkcrqHML").Enabled);
-                Assert.Empty(new Microsoft.Win32.TaskScheduler.TaskService().RootFolder.Tasks);
+                Field<DateTimePicker>(uc, "Dc7kybnHOF").Value = Field<DateTimePicker>(uc, "pClk4LKXak").Value = dt;
+                SaveSchedule(uc, DialogResult.Yes);
+                TaskDefinition td = Task(sDir);
+                Assert.Equal(dt, Assert.IsType<DailyTrigger>(td.Triggers.Single()).StartBoundary);
+                Assert.Equal(Application.ExecutablePath, td.Actions.Single().Path);
+                Assert.Equal(cGlobal.GetSchedulerCL_IdleTest(), td.Actions.Single().Arguments);
 
                 Field<RadioButton>(uc, "Cu9kA1UX2W").Checked = true;
                 Field<CheckBox>(uc, "DgITrQZJ3V").Checked = Field<CheckBox>(uc, "YBOT2P7Kh1").Checked = true;
-                Call(uc, "saveTriggerSettings", 2 + 8, new DateTime(2030, 1, 7, 10, 30, 0));
-                var r = Show(f, new ucSettings());
-                Call(r, "ScheduleLoad");
-                Assert.True(Field<RadioButton>(r, "Cu9kA1UX2W").Checked);
-                Assert.Equal(new[] { true, false, true }, new[] { "DgITrQZJ3V", "V9hT3dkqWy", "YBOT2P7Kh1" }.Select(s => Field<CheckBox>(r, s).Checked));
-                Assert.Equal(new DateTime(2030, 1, 7, 10, 30, 0), Field<DateTimePicker>(r, "pClk4LKXak").Value);
+                Field<DateTimePicker>(uc, "Dc7kybnHOF").Value = Field<DateTimePicker>(uc, "pClk4LKXak").Value = dt;
+                SaveSchedule(uc, DialogResult.Yes);
+                Assert.Equal(DaysOfTheWeek.Monday | DaysOfTheWeek.Wednesday, Assert.IsType<WeeklyTrigger>(Task(sDir).Triggers.Single()).DaysOfWeek);
+                m = Restart(m);
+                uc = Settings(m);
+                Assert.True(Field<RadioButton>(uc, "Cu9kA1UX2W").Checked);
+                Assert.Equal(new[] { true, false, true }, new[] { "DgITrQZJ3V", "V9hT3dkqWy", "YBOT2P7Kh1" }.Select(s => Field<CheckBox>(uc, s).Checked));
+                Assert.Equal(dt, Field<DateTimePicker>(uc, "pClk4LKXak").Value);
 
                 Field<RadioButton>(uc, "pAkTjvNsAn").Checked = true;
-                Call(uc, "saveTriggerSettings", 0, DateTime.Now);
-                r = Show(f, new ucSettings());
-                Call(r, "ScheduleLoad");
-                Assert.True(Field<RadioButton>(r, "pAkTjvNsAn").Checked);
-                Assert.False(Field<RadioButton>(r, "Cu9kA1UX2W").Checked);
-            }
-        }
-        [Fact]
-        public void UtilityKitListsTheProductsOfTheUpdateServerIni()
-        {
-            string sIni = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(LocalServices.UpdateServer).Assembly.Location), "www", "utilitieskit.ini");
-            string sServed = System.IO.File.ReadAllText(sIni);
-            System.IO.File.WriteAllText(sIni, "[AUXTutilitiesSection]\r\nTotalPBUtilities=2\r\n[UtilityProductName1]\r\nValue=Disk Tidy\r\n[UtilityProductName2]\r\nValue=Web Guard\r\n");
-            LocalServices.Server.StartAll();
-            try
-            {
-                new cUpdator().Check_Utility_kit();
+                SaveSchedule(uc, DialogResult.OK);
+                Assert.Null(Task(sDir));
+                m = Restart(m);
+                uc = Settings(m);
+                Assert.True(Field<RadioButton>(uc, "pAkTjvNsAn").Checked);
+                Assert.False(Field<RadioButton>(uc, "Cu9kA1UX2W").Checked);
+                m.Dispose();
             }
             finally
             {
-                System.IO.File.WriteAllText(sIni, sServed);
+                cGlobal.cRegDetails.IsRegistered = false;
             }
-            using (var f = new Form())
+        }
+
+        [Fact]
+        public void UtilityKitListsTheProductsOfTheUpdateServer()
+        {
+            frmMains m = Main();
+            Call(m, "checkForUpdateToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "Disk Tidy", "Web Guard" }, m.oUtilityKit.Controls.OfType<ucProducts>().Select(p => p.lblname.Text).OrderBy(s => s));
+            m.Dispose();
+        }
+
+        [Fact]
+        public void FoldersChosenInThePickerAreWhereTheNextScanLooks()
+        {
+            string sDir = NewDir();
+            File.WriteAllText(Path.Combine(sDir, "note.txt"), "SSN 123-45-6789");
+            frmMains m = Main();
+            Answer(DialogResult.OK, () => Call(m.oHomeUI, "lblWhat2SearchLocation_LinkClicked", null, null), f =>
             {
-                var kit = Show(f, new ucUtilityKit());
-                kit.GetType().GetField("products", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(kit, new ucProducts[3]);
-                kit.RefreshDetails(true);
-                Call(kit, "ArrangeProducts");
-                Assert.Equal(new[] { "Disk Tidy", "Web Guard" }, kit.Controls.OfType<ucProducts>().Select(p => p.lblname.Text).OrderBy(s => s));
-            }
+                if (!(f is frmWhat2SearchLocation_Multi)) return;
+                Control uc = f.Controls[0];
+                var lst = Field<CheckedListBox>(uc, "lstWhat2SearchLocation");
+                lst.Items.Clear();
+                lst.Items.Add(sDir, true);
+                Field<RadioButton>(uc, "optScanFileTypes_All").Checked = true;
+                Call(uc, "btnScan_Click", null, EventArgs.Empty);
+            });
+            m.oHomeUI.what2search_chkFileSystem.Checked = Field<CheckBox>(m.oHomeUI, "QmmzpUdQ5c").Checked = true;
+            bool bSaved = false;
+            Assert.Empty(Answer(DialogResult.OK, () => bSaved = m.oHomeUI.SaveCustomScanSettings()));
+            Assert.True(bSaved);
+            cFileSystem oScan = new cFileSystem { What2Search = cGlobal.oWhat2Search };
+            Assert.True(oScan.Scan());
+            Assert.Contains(oScan.ScanResult.Rows.Cast<DataRow>(), r => Convert.ToString(r[4]) == "note.txt");
+            m.Dispose();
         }
     }
 }

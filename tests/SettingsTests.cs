@@ -9,6 +9,7 @@ using Xunit;
 
 namespace CalsaDex.Tests
 {
+    [Collection("Settings")]
     public class SettingsTests
     {
         internal static T Field<T>(object o, string sName) => (T)o.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
