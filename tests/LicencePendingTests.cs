@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AIP.FreeTrail;
@@ -7,7 +9,6 @@ using Xunit;
 
 namespace CalsaDex.Tests
 {
-    // Waits on cGlobal.6 (cUpdator, FreeAppTrialProtection) and frmMains (frmHelp, frmAbout).
     public partial class LicenceTests
     {
         [Fact]
@@ -43,6 +44,37 @@ namespace CalsaDex.Tests
                     form.Show();
                     Assert.True(form.Visible);
                 }
+        }
+
+        // From the main window: the register tab refuses any key, help checks for updates and opens about, a click on the window opens live support.
+        [Fact]
+        public void MainWindowRefusesKeysFindsNoUpdateAndOpensAboutAndSupport()
+        {
+            frmMains m = SettingsScreenTests.Main();
+            var aSeen = new List<string>();
+            Action<Form> oAct = f =>
+            {
+                aSeen.Add(f.GetType().Name);
+                if (f is frmRegistration)
+                {
+                    ((TextBox)typeof(frmRegistration).GetField("txtRegKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f)).Text = Key;
+                    Call(f, "OnSubmitClicked", null, EventArgs.Empty);
+                }
+                if (!(f is frmShowTransDialog || f is frmHelp)) f.DialogResult = DialogResult.Abort;
+            };
+            Assert.Equal(new[] { cResourceManager.LoadString("RegCodeInValidMsg") }, SettingsScreenTests.Answer(DialogResult.OK, () => Call(m, "NavigationItemChanged", null, EventArgs.Empty), oAct));
+            Assert.False(cGlobal.cRegDetails.IsRegistered || new cArmadilloHelper().IsRegistered());
+
+            Call(m, "btnHelp_Click", null, EventArgs.Empty);
+            frmHelp help = Application.OpenForms.OfType<frmHelp>().Single();
+            Assert.Equal(new[] { string.Format(cResourceManager.LoadString("SET_CHECK_FOR_UPDATE_MSG"), cGlobal.GetProductName()) }, SettingsScreenTests.Answer(DialogResult.OK, () => Call(help, "btnCheckUpdates_Click", null, EventArgs.Empty)));
+            Call(m, "btnHelp_Click", null, EventArgs.Empty);
+            SettingsScreenTests.Answer(DialogResult.OK, () => Call(Application.OpenForms.OfType<frmHelp>().Single(), "btnAbout_Click", null, EventArgs.Empty), oAct);
+            Assert.Contains(nameof(frmAbout), aSeen);
+
+            Call(m, "frmMains_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 100, 0));
+            Assert.Contains(Application.OpenForms.OfType<frmLiveSupport>(), f => f.Visible);
+            m.Dispose();
         }
     }
 }

@@ -11,6 +11,7 @@ using Xunit;
 
 namespace CalsaDex.Tests
 {
+    [Collection("Settings")]
     public partial class LicenceTests
     {
         const string Key = "AIP-1234-5678-9ABC-DEF0";
@@ -19,8 +20,7 @@ namespace CalsaDex.Tests
         {
             Environment.SetEnvironmentVariable("LOCALSERVICES_DATA", Path.Combine(Path.GetTempPath(), "ls-" + Guid.NewGuid().ToString("N")));
             LocalServices.Server.StartAll();
-            if (cGlobalSettings.oScanSettings.CurrentLangSettings == null)
-                cGlobalSettings.oScanSettings.CurrentLangSettings = new cLanguageSettings { NameAbbv = "en-us" };
+            SettingsScreenTests.Ready();
         }
 
         // Runs act, answers the first message box it shows with OK and returns that box's text.

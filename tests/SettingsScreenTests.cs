@@ -32,6 +32,8 @@ namespace CalsaDex.Tests
             LocalServices.Server.StartAll();
         }
 
+        internal static void Ready() { }
+
         internal static frmMains Main()
         {
             cGlobal.bSkipAutoScan = true;
@@ -54,12 +56,12 @@ namespace CalsaDex.Tests
         }
 
         // Runs act while a timer answers each message box with r (else OK), closes the folder picker with OK
-        // and hands any other open form to onForm; returns the texts of the boxes.
+        // and hands each other open form once to onForm (from a timer of its own, so this one still answers its boxes); returns the texts of the boxes.
         internal static List<string> Answer(DialogResult r, Action act, Action<Form> onForm = null)
         {
             var texts = new List<string>();
             Exception err = null;
-            bool bBusy = false;
+            var handed = new HashSet<Form>();
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
@@ -72,10 +74,11 @@ namespace CalsaDex.Tests
                     }
                     else if (f.GetType().DeclaringType == typeof(CommonDialog))
                         f.DialogResult = DialogResult.OK;
-                    else if (onForm != null && !bBusy && f.Visible && !(f is frmMains))
+                    else if (onForm != null && f.Visible && !(f is frmMains) && handed.Add(f))
                     {
-                        bBusy = true;
-                        try { onForm(f); } catch (Exception x) { err = err ?? x; } finally { bBusy = false; }
+                        var t2 = new Timer { Interval = 1 };
+                        t2.Tick += (s2, e2) => { t2.Stop(); try { onForm(f); } catch (Exception x) { err = err ?? x; } };
+                        t2.Start();
                     }
                 }
             };

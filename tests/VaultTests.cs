@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -97,7 +98,65 @@ namespace CalsaDex.Tests
             Assert.False(bReg || bDb);
         }
 
-        static object Get(object o, string sName) => o.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        static void Wait(Func<bool> bDone)
+        {
+            for (DateTime dtEnd = DateTime.Now.AddSeconds(20); !bDone() && DateTime.Now < dtEnd; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+        }
+
+        // The vault tab as the main window opens it: the trial meets the limit reminder; behind the licence check an
+        // empty vault offers the setup wizard and a set-up one asks for the master password.
+        [Fact]
+        public void VaultTabOpensOnlyBehindTheLicenceCheckAndThroughItsPrompts()
+        {
+            frmMains m = SettingsScreenTests.Main();
+            var aSeen = new List<string>();
+            Action oOpen = () => Call(m, "SecureValut_Click", null, EventArgs.Empty);
+            Action<Form> oCancel = f => { aSeen.Add(f.GetType().Name); if (!(f is frmShowTransDialog)) f.DialogResult = DialogResult.Cancel; };
+            SettingsScreenTests.Answer(DialogResult.OK, oOpen, oCancel);
+            Assert.Contains(nameof(frmLimitReminder), aSeen);
+            Assert.NotEqual(frmMains.eScreenName.idTabButtonSecureVault, m.oCurrentScreen);
+
+            cGlobal.cRegDetails.IsRegistered = true;
+            try
+            {
+                Assert.Equal(new[] { lang.cResourceManager.LoadString("idLoadPersonalVault_No_Info_Found") }, SettingsScreenTests.Answer(DialogResult.No, oOpen));
+                Assert.NotEqual(frmMains.eScreenName.idTabButtonSecureVault, m.oCurrentScreen);
+                SettingsScreenTests.Answer(DialogResult.Yes, oOpen, f =>
+                {
+                    if (!(f is frmPersonalInformationWizard)) return;
+                    ((TextBox)Get(f, "txtPersonalInfoName")).Text = "Ann";
+                    ((TextBox)Get(f, "txtPersonalInfoEmail")).Text = "ann@example.org";
+                    Call(f, "btnNext_Click", null, EventArgs.Empty);
+                    ((TextBox)Get(f, "FIIGeOb8Um3")).Text = ((TextBox)Get(f, "uQCGe7oxGAX")).Text = "Secret#1";
+                    Call(f, "btnPasswordNext_Click", null, EventArgs.Empty);
+                });
+                Assert.Equal(frmMains.eScreenName.idTabButtonSecureVault, m.oCurrentScreen);
+                Assert.True(m.oVaultUI.Visible);
+                m.Dispose();
+
+                m = SettingsScreenTests.Main();
+                aSeen.Clear();
+                SettingsScreenTests.Answer(DialogResult.OK, oOpen, oCancel);
+                Assert.Contains(nameof(frmResetMasterPwd), aSeen);
+                Assert.NotEqual(frmMains.eScreenName.idTabButtonSecureVault, m.oCurrentScreen);
+                SettingsScreenTests.Answer(DialogResult.No, oOpen, f =>
+                {
+                    if (f is frmResetMasterPwd p && Submit(p, "wrong", eAnswer: DialogResult.No) == DialogResult.None) Submit(p, "Secret#1");
+                });
+                Assert.Equal(frmMains.eScreenName.idTabButtonSecureVault, m.oCurrentScreen);
+                ComboBox oNames = (ComboBox)Get(Get(m.oVaultUI, "oVault"), "PvCboName");
+                Wait(() => oNames.Items.Count > 0);
+                // The names column the list shows is a hidden string, so the row itself is checked.
+                Assert.Contains(oNames.Items.Cast<System.Data.DataRowView>(), r => r.Row.ItemArray.Contains("Ann"));
+                m.Dispose();
+            }
+            finally
+            {
+                cGlobal.cRegDetails.IsRegistered = false;
+            }
+        }
+
+        static object Get(object o, string sName) => o.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 
         static void Call(object o, string sName, params object[] aArgs) => o.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, aArgs);
 

@@ -33,7 +33,7 @@ namespace LocalServices
             HttpListener l = new HttpListener();
             l.Prefixes.Add(sPrefix);
             try { l.Start(); }
-            catch (HttpListenerException) { return false; }
+            catch (Exception e) when (e is HttpListenerException || e is System.Net.Sockets.SocketException) { return false; }
             new Thread(() =>
             {
                 while (l.IsListening)
