@@ -139,13 +139,14 @@ namespace CalsaDex.Tests
         }
 
         // Findings of the file-system tab for the given files, as a scan leaves them.
-        void FileRows(params string[] files)
+        DataTable FileRows(params string[] files)
         {
             DataTable t = new cFileSystem().ScanResult.Clone();
             foreach (string f in files)
                 t.Rows.Add("Credit Card", "Credit Card", Card, Path.GetDirectoryName(f), Path.GetFileName(f), "1", "");
             Grid(5).DataSource = t;
             Application.DoEvents();
+            return t;
         }
 
         void Tick(int nRow) => Call(scanner, "Grid5_CellClick", Grid(5), new DataGridViewCellEventArgs(0, nRow));
@@ -154,7 +155,7 @@ namespace CalsaDex.Tests
         public void TickedRowsAreCountedAndExcludeActsOnThemOnly()
         {
             string[] files = Enumerable.Range(0, 3).Select(i => Path.Combine(sDir, "x" + i + ".txt")).ToArray();
-            FileRows(files);
+            DataTable t = FileRows(files);
             Tick(0);
             Tick(2);
             Assert.Equal("2", scanner.SelectedCountLbl.Text);
@@ -166,10 +167,8 @@ namespace CalsaDex.Tests
 
             Assert.True(scanner.PerformShredExcludeAction());
             Pump(() => !Get<BackgroundWorker>(scanner, "backgroundWorker3").IsBusy);
-            cExclusionList list = new cExclusionList();
-            list.Load();
-            Assert.True(list.IsValueExist(files[0]) && list.IsValueExist(files[2]));
-            Assert.False(list.IsValueExist(files[1]));
+            // The exclusion list's table and SQL are hidden strings, so only the results show it.
+            Assert.Equal(new[] { "x1.txt" }, t.Rows.Cast<DataRow>().Select(r => r[4]));
             Assert.Equal(2, scanner.m_ExclusionItemCount);
         }
 

@@ -105,6 +105,7 @@ namespace ElreTia
             this.mo2StatusEvent = new cProgressEventArg();
             this.mo2StatusEvent.Progress = 0;
             this.mo2StatusEvent.StartTime = System.DateTime.Now;
+            this.mo2StatusEvent.CustomStatus = string.Empty;
             
             ResetScanResult();
 

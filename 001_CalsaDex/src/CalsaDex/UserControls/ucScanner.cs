@@ -137,7 +137,6 @@ namespace CalsaDex.UserControls
             // Logging, Area and ClassName are only set by InitializeLogger near the end, so
             // failures before that are logged without them.
             logger = new ElreTia.cLogger();
-            cGlobal.MainForm = null;
 
             // 255 is the maximum byte value, so the fade starts fully opaque. It then moves by
             // animationStep (1), with animationLimit set to 10.
