@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
+using System.Data.SQLite;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CalsaDex.UserControls;
 using ElreTia;
+using Microsoft.Win32;
 using Xunit;
 
 namespace CalsaDex.Tests
@@ -187,6 +189,72 @@ namespace CalsaDex.Tests
             Assert.False(File.Exists(files[1]));
             Assert.Equal(1, Grid(5).Rows.Count);
             Assert.Equal(1, scanner.m_DeletedItemCount);
+        }
+
+        static void Sql(string sFile, string sSql, params object[] oValues)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(sFile));
+            using (var c = new SQLiteConnection("Data Source=" + sFile))
+            using (var cmd = new SQLiteCommand(sSql, c))
+            {
+                c.Open();
+                for (int i = 0; i < oValues.Length; i++) cmd.Parameters.AddWithValue("@p" + i, oValues[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static string Text(DataGridView g) => string.Join("|", ((DataTable)g.DataSource).Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+
+        // Browser profiles, IE history, an Outlook store, files and a registry value, planted where the engines look.
+        [Fact]
+        public void AScanFindsWhatIsPlantedInEveryLocationAndShowsItInItsTab()
+        {
+            string[] aVars = { "XDG_DATA_HOME", "XDG_CONFIG_HOME", "URLHISTORY_FILE", "RDO_STORE_ROOT" };
+            string[] aSaved = aVars.Select(Environment.GetEnvironmentVariable).ToArray();
+            string sData = Path.Combine(sDir, "data"), sConfig = Path.Combine(sDir, "config"), sFiles = Path.Combine(sDir, "files");
+            try
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", sConfig);
+                Environment.SetEnvironmentVariable("URLHISTORY_FILE", Path.Combine(sDir, "history.txt"));
+                Environment.SetEnvironmentVariable("RDO_STORE_ROOT", Path.Combine(sDir, "mail"));
+                foreach (string sProfile in new[] { Path.Combine(sData, "Google", "Chrome", "User Data", "Default"), Path.Combine(sConfig, "Opera Software", "Opera Stable") })
+                {
+                    Sql(Path.Combine(sProfile, "Web Data"), "CREATE TABLE autofill(name, value); CREATE TABLE credit_cards(guid, name_on_card, expiration_month, expiration_year, card_number_encrypted BLOB, date_modified); INSERT INTO autofill VALUES('ssn', @p0); INSERT INTO credit_cards VALUES('g1', 'Jo', 1, 2030, @p1, 0)", "SSN " + SSN, System.Text.Encoding.UTF8.GetBytes("4111111111111111"));
+                    Sql(Path.Combine(sProfile, "History"), "CREATE TABLE urls(url, title)");
+                    Sql(Path.Combine(sProfile, "Login Data"), "CREATE TABLE logins(origin_url, username_value, password_value BLOB)");
+                }
+                string sFox = Path.Combine(sConfig, "Mozilla", "Firefox");
+                Directory.CreateDirectory(Path.Combine(sFox, "Profiles", "t.default"));
+                File.WriteAllText(Path.Combine(sFox, "profiles.ini"), "[Profile0]\nName=default\nIsRelative=1\nPath=Profiles/t.default\n");
+                Sql(Path.Combine(sFox, "Profiles", "t.default", "formhistory.sqlite"), "CREATE TABLE moz_formhistory(fieldname, value); INSERT INTO moz_formhistory VALUES('ssn', @p0)", "SSN " + SSN);
+                File.WriteAllText(Path.Combine(sDir, "history.txt"), "https://a.example/\tSSN " + SSN + "\t" + DateTime.UtcNow.ToFileTimeUtc() + "\n");
+                string sMail = Path.Combine(sDir, "mail", "Profile1", "Store1", "Inbox", "a.eml");
+                Directory.CreateDirectory(Path.GetDirectoryName(sMail));
+                File.WriteAllText(sMail, "From: a@example.com\r\nTo: b@example.com\r\nSubject: Planted\r\nContent-Type: text/plain\r\n\r\nMy SSN is " + SSN + " here\r\n");
+                using (RegistryKey k = Registry.ClassesRoot.CreateSubKey("Outlook.Application")) k.SetValue("", "Outlook.Application.16");
+                using (RegistryKey k = Registry.ClassesRoot.CreateSubKey(@"Outlook.Application\Outlook.Application.16\CLSID")) k.SetValue("", GetType().Assembly.Location);
+                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(@"Software\ScannerTest")) k.SetValue("Note", "SSN " + SSN);
+                Directory.CreateDirectory(sFiles);
+                File.WriteAllText(Path.Combine(sFiles, "a.txt"), "SSN " + SSN);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", sData);
+
+                cWhat2Search w = What2Search(true);
+                w.ScanOptions.FileSystemScanOptions.IncludeFolderList.Clear();
+                w.ScanOptions.FileSystemScanOptions.IncludeFolderList.Add(new cIncludeExcludeFolder(sFiles, true));
+                w.ScanOptions.InternetExplorer = w.ScanOptions.Firefox = w.ScanOptions.Chrome = w.ScanOptions.Opera = w.ScanOptions.Outlook = true;
+                w.ScanOptions.OutlookSearchOptions = new cOutlookSearchOptions { SearchOptions = w.ScanOptions.FileSystemScanOptions.SearchOptions };
+                cGlobal.oWhat2Search = w;
+                Assert.False(Scan().Cancel);
+            }
+            finally
+            {
+                for (int i = 0; i < aVars.Length; i++) Environment.SetEnvironmentVariable(aVars[i], aSaved[i]);
+                Registry.ClassesRoot.DeleteSubKeyTree("Outlook.Application", false);
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\ScannerTest", false);
+            }
+            foreach (int n in new[] { 1, 2, 4, 5, 6, 7, 9 })
+                Assert.Contains(SSN, Text(Grid(n)));
+            Assert.Contains("4111111111111111", Text(Grid(8)) + Text(Grid(10)));
         }
 
         [Fact]
