@@ -105,7 +105,7 @@ namespace ElreTia
             this.mo2StatusEvent = new cProgressEventArg();
             this.mo2StatusEvent.Progress = 0;
             this.mo2StatusEvent.StartTime = System.DateTime.Now;
-            this.mo2StatusEvent.CustomStatus = string.Empty;
+            this.mo2StatusEvent.CustomStatus = this.mo2StatusEvent.FileName = string.Empty;
             
             ResetScanResult();
 

@@ -162,10 +162,10 @@ namespace CalsaDex.UserControls
             this.cplFooterMain.Dock = DockStyle.Bottom;
             this.cplFooterMain.Height = 60;
             this.cplFooterMain.Controls.AddRange(new Control[] { cbtnBack, cBtnCompleteScan, cbtnStartScan, cBtnPrivacyIdScan, BGlzL6tQPa });
-            this.cbtnBack.SetBounds(140, 12, 150, 35);
-            this.cBtnCompleteScan.SetBounds(300, 12, 150, 35);
-            this.cbtnStartScan.SetBounds(460, 12, 150, 35);
-            this.cBtnPrivacyIdScan.SetBounds(460, 12, 150, 35);
+            this.cbtnBack.SetBounds(460, 22, 150, 35);
+            this.cBtnCompleteScan.SetBounds(630, 22, 150, 35);
+            this.cbtnStartScan.SetBounds(630, 22, 150, 35);
+            this.cBtnPrivacyIdScan.SetBounds(630, 22, 150, 35);
             this.cbtnStartScan.Name = "cbtnStartScan";
             this.cBtnCompleteScan.Name = "cBtnCompleteScan";
             this.cBtnPrivacyIdScan.Name = "cBtnPrivacyIdScan";

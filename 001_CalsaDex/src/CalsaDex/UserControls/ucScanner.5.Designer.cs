@@ -126,8 +126,14 @@ namespace CalsaDex.UserControls
 			tabResults.Dock = DockStyle.Fill;
 			for (int i = 0; i < 6; i++)
 				pages[i].Controls.Add(grids[i]);
-			pages[6].Controls.AddRange(new Control[] { grids[6], grids[7], resultTabButton4, resultTabButton2 });
-			pages[7].Controls.AddRange(new Control[] { grids[8], grids[9], resultTabButton3, resultTabButton1 });
+			// Opera and Chrome: a bar of two views above their two grids.
+			for (int i = 6; i < 8; i++)
+			{
+				Panel bar = new Panel { Dock = DockStyle.Top, Height = 30 }, body = new Panel { Dock = DockStyle.Fill };
+				bar.Controls.AddRange(new Control[] { subTabs[9 - i], subTabs[7 - i] });
+				body.Controls.AddRange(new Control[] { grids[2 * i - 6], grids[2 * i - 5] });
+				pages[i].Controls.AddRange(new Control[] { body, bar });
+			}
 			foreach (cDataGridView g in grids)
 			{
 				g.Dock = DockStyle.Fill;
@@ -139,7 +145,10 @@ namespace CalsaDex.UserControls
 			}
 			dataGridView8.Visible = dataGridView10.Visible = false;
 			foreach (cResultTabButton b in subTabs)
-				b.Dock = DockStyle.Top;
+			{
+				b.Dock = DockStyle.Left;
+				b.Width = 200;
+			}
 			dataGridView1.CellClick += ResultGrid_CellClick;
 			dataGridView2.CellClick += Grid2_CellClick;
 			dataGridView3.CellClick += Grid4_CellClick;
