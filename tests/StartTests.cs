@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -13,30 +14,26 @@ namespace CalsaDex.Tests
     {
         static readonly string sLog = Environment.GetEnvironmentVariable("AIP_START_LOG");
 
-        static void Call(object o, string sMethod)
+        // The program's own exit ends the process, so the parent runs the test again in a child
+        // process that starts through Program.Main with the given switches and walks the window
+        // from a timer; each step appends what it saw to the log.
+        static string RunChild(string sMethod, string sArgs)
         {
-            o.GetType().GetMethod(sMethod, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+            string log = Path.GetTempFileName(), store = Path.GetTempFileName();
+            File.Delete(store);
+            var psi = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" -noshadow -method {2}.{3}", Environment.GetCommandLineArgs()[0],
+                typeof(StartTests).Assembly.Location, typeof(StartTests).FullName, sMethod)) { UseShellExecute = false };
+            psi.EnvironmentVariables["AIP_START_LOG"] = log;
+            psi.EnvironmentVariables["AIP_START_ARGS"] = sArgs;
+            psi.EnvironmentVariables["AIPSYS_STORE"] = store;
+            Process p = Process.Start(psi);
+            Assert.True(p.WaitForExit(600000));
+            Assert.Equal(0, p.ExitCode);
+            return File.ReadAllText(log).Trim().TrimEnd('|');
         }
 
-        // The program's own exit ends the process, so the parent runs this test again in a child
-        // process that starts through Program.Main and walks the window from a timer.
-        [Fact]
-        public void StartsAsUnregisteredTrialSwitchesTabsHidesToTrayRestoresAndExits()
+        static void Walk(Func<frmMains, int, string> step)
         {
-            if (sLog == null)
-            {
-                string log = Path.GetTempFileName(), store = Path.GetTempFileName();
-                File.Delete(store);
-                var psi = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" -noshadow -method {2}.{3}", Assembly.GetEntryAssembly().Location,
-                    typeof(StartTests).Assembly.Location, typeof(StartTests).FullName, nameof(StartsAsUnregisteredTrialSwitchesTabsHidesToTrayRestoresAndExits))) { UseShellExecute = false };
-                psi.EnvironmentVariables["AIP_START_LOG"] = log;
-                psi.EnvironmentVariables["AIPSYS_STORE"] = store;
-                Process p = Process.Start(psi);
-                Assert.True(p.WaitForExit(600000));
-                Assert.Equal("up trial|settings|home|tray|restored|exit", File.ReadAllText(log).Trim());
-                Assert.Equal(0, p.ExitCode);
-                return;
-            }
             var t = new Thread(() =>
             {
                 int nStep = 0;
@@ -44,25 +41,67 @@ namespace CalsaDex.Tests
                 timer.Tick += delegate
                 {
                     frmMains f = cGlobal.MainForm;
-                    if (f == null || !f.Visible && nStep != 3) return;
-                    string s = null;
-                    switch (nStep++)
-                    {
-                        case 0: s = !cGlobal.cRegDetails.IsRegistered && !cGlobal.cRegDetails.IsExpired && cGlobal.cRegDetails.DaysLeft > 0 ? "up trial" : "up"; Call(f, "Settings_Click"); break;
-                        case 1: s = f.oCurrentScreen == frmMains.eScreenName.idTabButtonSettings ? "settings" : "no settings"; Call(f, "HomeNavigationItemChanged"); break;
-                        case 2: s = f.oCurrentScreen == frmMains.eScreenName.idTabButtonHome ? "home" : "no home"; Call(f, "btnClose_Click"); break;
-                        case 3: s = !f.Visible && cGlobal.bHiddenToTray ? "tray" : "no tray"; f.contextMenuForSystray.Items[0].PerformClick(); break;
-                        case 4: s = f.Visible ? "restored" : "not restored"; File.AppendAllText(sLog, s + "|exit"); timer.Stop(); f.contextMenuForSystray.Items[1].PerformClick(); return;
-                    }
-                    File.AppendAllText(sLog, s + "|");
+                    if (f == null || !f.IsHandleCreated) return;
+                    string s = step(f, nStep++);
+                    if (s == null) nStep--;
+                    else File.AppendAllText(sLog, s + "|");
                 };
                 timer.Start();
-                typeof(frmMains).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+                typeof(frmMains).Assembly.EntryPoint.Invoke(null, new object[] { Environment.GetEnvironmentVariable("AIP_START_ARGS").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries) });
             });
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             t.Join(540000);
             Environment.Exit(1);
+        }
+
+        static void Click(frmMains f, string sMethod)
+        {
+            MethodInfo m = typeof(frmMains).GetMethod(sMethod, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            f.BeginInvoke((MethodInvoker)(() => m.Invoke(f, new object[] { null, EventArgs.Empty })));
+        }
+
+        [Fact]
+        public void StartsAsUnregisteredTrialSwitchesTabsHidesToTrayRestoresAndExits()
+        {
+            if (sLog == null)
+            {
+                Assert.Equal("up trial|settings|limit reminder|no vault|home|tray|restored|exit", RunChild(nameof(StartsAsUnregisteredTrialSwitchesTabsHidesToTrayRestoresAndExits), ""));
+                return;
+            }
+            Walk((f, nStep) =>
+            {
+                if (!f.Visible && nStep != 5) return null;
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal);
+                switch (nStep)
+                {
+                    case 0: Click(f, "Settings_Click"); return !cGlobal.cRegDetails.IsRegistered && !cGlobal.cRegDetails.IsExpired && cGlobal.cRegDetails.DaysLeft > 0 ? "up trial" : "up";
+                    case 1: Click(f, "SecureValut_Click"); return f.oCurrentScreen == frmMains.eScreenName.idTabButtonSettings ? "settings" : "no settings";
+                    case 2: if (dlg == null) return null; dlg.Close(); return dlg is frmLimitReminder ? "limit reminder" : dlg.GetType().Name;
+                    case 3: if (dlg != null) return null; Click(f, "HomeNavigationItemChanged"); return f.oCurrentScreen != frmMains.eScreenName.idTabButtonSecureVault ? "no vault" : "vault";
+                    case 4: Click(f, "btnClose_Click"); return f.oCurrentScreen == frmMains.eScreenName.idTabButtonHome ? "home" : "no home";
+                    case 5: string s = !f.Visible && cGlobal.bHiddenToTray ? "tray" : "no tray"; f.contextMenuForSystray.Items[0].PerformClick(); return s;
+                    case 6: f.BeginInvoke((MethodInvoker)(() => f.contextMenuForSystray.Items[1].PerformClick())); return "restored|exit";
+                }
+                return null;
+            });
+        }
+
+        [Fact]
+        public void ScheduledScanSwitchStartsTheScan()
+        {
+            if (sLog == null)
+            {
+                Assert.Equal("scan", RunChild(nameof(ScheduledScanSwitchStartsTheScan), "/U"));
+                return;
+            }
+            Walk((f, nStep) =>
+            {
+                if (!cGlobal.bScanScreenOpened) return null;
+                File.AppendAllText(sLog, "scan");
+                Environment.Exit(0);
+                return null;
+            });
         }
     }
 }

@@ -70,9 +70,9 @@ namespace CalsaDex
             this.picCompanyLogo.BackColor = System.Drawing.Color.Transparent;
             this.picCompanyLogo.BackgroundImage = global::CalsaDex.Properties.Resources.company_logo;
             this.picCompanyLogo.Cursor = System.Windows.Forms.Cursors.Hand;
-            resources.ApplyResources(this.picCompanyLogo, "picCompanyLogo");
+            resources.ApplyResources(this.picCompanyLogo, "IE7GUnQYUrY");
             this.picCompanyLogo.InitialImage = global::CalsaDex.Properties.Resources.company_logo;
-            this.picCompanyLogo.Name = "picCompanyLogo";
+            this.picCompanyLogo.Name = "IE7GUnQYUrY";
             this.picCompanyLogo.TabStop = false;
             this.picCompanyLogo.Click += new System.EventHandler(this.showVideoGuidePageToolStripMenuItem_Click);
             // 
@@ -87,14 +87,14 @@ namespace CalsaDex
             // 
             // systrayOpenMenuItem
             // 
-            this.systrayOpenMenuItem.Name = "systrayOpenMenuItem";
-            resources.ApplyResources(this.systrayOpenMenuItem, "systrayOpenMenuItem");
+            this.systrayOpenMenuItem.Name = "CRaGUdBF4hi";
+            resources.ApplyResources(this.systrayOpenMenuItem, "CRaGUdBF4hi");
             this.systrayOpenMenuItem.Click += new System.EventHandler(this.notifyIcon_Open);
             // 
             // systrayExitMenuItem
             // 
-            this.systrayExitMenuItem.Name = "systrayExitMenuItem";
-            resources.ApplyResources(this.systrayExitMenuItem, "systrayExitMenuItem");
+            this.systrayExitMenuItem.Name = "z7TGUuli4vf";
+            resources.ApplyResources(this.systrayExitMenuItem, "z7TGUuli4vf");
             this.systrayExitMenuItem.Click += new System.EventHandler(this.mnuExit_Click);
             // 
             // oBgWorker1
@@ -123,11 +123,11 @@ namespace CalsaDex
             // pnlHeader
             // 
             this.pnlHeader.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.pnlHeader, "pnlHeader");
+            resources.ApplyResources(this.pnlHeader, "REVGULdqcTH");
             this.pnlHeader.Controls.Add(this.lblPhone);
             this.pnlHeader.Controls.Add(this.lblHeaderTitle);
             this.pnlHeader.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pnlHeader.Name = "pnlHeader";
+            this.pnlHeader.Name = "REVGULdqcTH";
             this.pnlHeader.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel2_MouseDown);
             this.pnlHeader.MouseMove += new System.Windows.Forms.MouseEventHandler(this.showLiveSupportNagToolStripMenuItem_Click);
             // 
@@ -138,8 +138,8 @@ namespace CalsaDex
             // 
             // contextMenuLanguage
             // 
-            resources.ApplyResources(this.contextMenuLanguage, "contextMenuLanguage");
-            this.contextMenuLanguage.Name = "contextMenuLanguage";
+            resources.ApplyResources(this.contextMenuLanguage, "bZ8GU1dHuE7");
+            this.contextMenuLanguage.Name = "bZ8GU1dHuE7";
             this.contextMenuLanguage.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.popUpMenu_ItemClicked);
             // 
             // picLanguageFlag
@@ -147,8 +147,8 @@ namespace CalsaDex
             this.picLanguageFlag.BackColor = System.Drawing.Color.Transparent;
             this.picLanguageFlag.Cursor = System.Windows.Forms.Cursors.Hand;
             this.picLanguageFlag.Image = global::CalsaDex.Properties.Resources.english_flag;
-            resources.ApplyResources(this.picLanguageFlag, "picLanguageFlag");
-            this.picLanguageFlag.Name = "picLanguageFlag";
+            resources.ApplyResources(this.picLanguageFlag, "jX8GUNmB4vW");
+            this.picLanguageFlag.Name = "jX8GUNmB4vW";
             this.picLanguageFlag.TabStop = false;
             this.picLanguageFlag.Click += new System.EventHandler(this.settingsClick);
             // 
@@ -157,8 +157,8 @@ namespace CalsaDex
             this.picLanguageArrow.BackColor = System.Drawing.Color.Transparent;
             this.picLanguageArrow.Cursor = System.Windows.Forms.Cursors.Hand;
             this.picLanguageArrow.Image = global::CalsaDex.Properties.Resources.down_arrow;
-            resources.ApplyResources(this.picLanguageArrow, "picLanguageArrow");
-            this.picLanguageArrow.Name = "picLanguageArrow";
+            resources.ApplyResources(this.picLanguageArrow, "yr5GUIcthAl");
+            this.picLanguageArrow.Name = "yr5GUIcthAl";
             this.picLanguageArrow.TabStop = false;
             this.picLanguageArrow.Click += new System.EventHandler(this.settings_btn2_Click);
             // 
@@ -172,10 +172,10 @@ namespace CalsaDex
             this.lnkLabelMain.BackColor = System.Drawing.Color.Transparent;
             this.lnkLabelMain.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lnkLabelMain.DisabledLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(180)))), ((int)(((byte)(0)))));
-            resources.ApplyResources(this.lnkLabelMain, "lnkLabelMain");
+            resources.ApplyResources(this.lnkLabelMain, "TsiGUEIUyex");
             this.lnkLabelMain.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(180)))), ((int)(((byte)(0)))));
             this.lnkLabelMain.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(180)))), ((int)(((byte)(0)))));
-            this.lnkLabelMain.Name = "lnkLabelMain";
+            this.lnkLabelMain.Name = "TsiGUEIUyex";
             this.lnkLabelMain.TabStop = true;
             this.lnkLabelMain.UseCompatibleTextRendering = true;
             this.lnkLabelMain.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(180)))), ((int)(((byte)(0)))));
@@ -195,14 +195,14 @@ namespace CalsaDex
             this.cUtilityKit.DownForeColor = System.Drawing.Color.White;
             this.cUtilityKit.DownHeight = 36;
             this.cUtilityKit.DownImage = global::CalsaDex.Properties.Resources.utility_kit_down;
-            resources.ApplyResources(this.cUtilityKit, "cUtilityKit");
+            resources.ApplyResources(this.cUtilityKit, "j1xGUluSvOQ");
             this.cUtilityKit.ForeColor = System.Drawing.Color.White;
             this.cUtilityKit.GroupName = "MainMenu";
             this.cUtilityKit.HoverFont = null;
             this.cUtilityKit.HoverForeColor = System.Drawing.Color.White;
             this.cUtilityKit.HoverImage = global::CalsaDex.Properties.Resources.utility_kit_hover;
             this.cUtilityKit.MinimumFontSize = 7F;
-            this.cUtilityKit.Name = "cUtilityKit";
+            this.cUtilityKit.Name = "j1xGUluSvOQ";
             this.cUtilityKit.NormalFont = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.cUtilityKit.NormalForeColor = System.Drawing.Color.White;
             this.cUtilityKit.NormalHeight = 36;
@@ -215,10 +215,10 @@ namespace CalsaDex
             this.lblInfoLine1.AlternateFont = null;
             this.lblInfoLine1.AutoEllipsis = true;
             this.lblInfoLine1.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.lblInfoLine1, "lblInfoLine1");
+            resources.ApplyResources(this.lblInfoLine1, "WuyGUSWYP7P");
             this.lblInfoLine1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(206)))), ((int)(((byte)(206)))));
             this.lblInfoLine1.MainFont = null;
-            this.lblInfoLine1.Name = "lblInfoLine1";
+            this.lblInfoLine1.Name = "WuyGUSWYP7P";
             // 
             // btnHeaderAction
             // 
@@ -233,20 +233,20 @@ namespace CalsaDex
             this.btnHeaderAction.DownFont = null;
             this.btnHeaderAction.DownForeColor = System.Drawing.Color.Empty;
             this.btnHeaderAction.DownIcon = null;
-            this.btnHeaderAction.DownImage = ((System.Drawing.Image)(resources.GetObject("btnHeaderAction.DownImage")));
+            this.btnHeaderAction.DownImage = ((System.Drawing.Image)(resources.GetObject("KYpGUVyNBm8.DownImage")));
             this.btnHeaderAction.HoverFont = null;
             this.btnHeaderAction.HoverForeColor = System.Drawing.Color.Empty;
             this.btnHeaderAction.HoverIcon = null;
-            this.btnHeaderAction.HoverImage = ((System.Drawing.Image)(resources.GetObject("btnHeaderAction.HoverImage")));
+            this.btnHeaderAction.HoverImage = ((System.Drawing.Image)(resources.GetObject("KYpGUVyNBm8.HoverImage")));
             this.btnHeaderAction.IconLeft = 0F;
             this.btnHeaderAction.IconTop = 0F;
-            resources.ApplyResources(this.btnHeaderAction, "btnHeaderAction");
+            resources.ApplyResources(this.btnHeaderAction, "KYpGUVyNBm8");
             this.btnHeaderAction.MinimumFontSize = 7F;
-            this.btnHeaderAction.Name = "btnHeaderAction";
+            this.btnHeaderAction.Name = "KYpGUVyNBm8";
             this.btnHeaderAction.NormalFont = null;
             this.btnHeaderAction.NormalForeColor = System.Drawing.Color.Empty;
             this.btnHeaderAction.NormalIcon = null;
-            this.btnHeaderAction.NormalImage = ((System.Drawing.Image)(resources.GetObject("btnHeaderAction.NormalImage")));
+            this.btnHeaderAction.NormalImage = ((System.Drawing.Image)(resources.GetObject("KYpGUVyNBm8.NormalImage")));
             this.btnHeaderAction.TabStop = false;
             this.btnHeaderAction.TextLeft = 0F;
             this.btnHeaderAction.TextTop = 0F;
@@ -260,10 +260,10 @@ namespace CalsaDex
             // 
             this.lblHeaderTitle.AlternateFont = null;
             this.lblHeaderTitle.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.lblHeaderTitle, "lblHeaderTitle");
+            resources.ApplyResources(this.lblHeaderTitle, "KuhGU9DesaJ");
             this.lblHeaderTitle.ForeColor = System.Drawing.Color.White;
             this.lblHeaderTitle.MainFont = null;
-            this.lblHeaderTitle.Name = "lblHeaderTitle";
+            this.lblHeaderTitle.Name = "KuhGU9DesaJ";
             this.lblHeaderTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblSupportTitle_MouseDown);
             // 
             // cScanner
@@ -279,14 +279,14 @@ namespace CalsaDex
             this.cScanner.DownForeColor = System.Drawing.Color.Black;
             this.cScanner.DownHeight = 36;
             this.cScanner.DownImage = global::CalsaDex.Properties.Resources.tab_d;
-            resources.ApplyResources(this.cScanner, "cScanner");
+            resources.ApplyResources(this.cScanner, "q8vGUDBrXVx");
             this.cScanner.ForeColor = System.Drawing.Color.White;
             this.cScanner.GroupName = "MainMenu";
             this.cScanner.HoverFont = null;
             this.cScanner.HoverForeColor = System.Drawing.Color.White;
             this.cScanner.HoverImage = global::CalsaDex.Properties.Resources.tab_h;
             this.cScanner.MinimumFontSize = 7F;
-            this.cScanner.Name = "cScanner";
+            this.cScanner.Name = "q8vGUDBrXVx";
             this.cScanner.NormalFont = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.cScanner.NormalForeColor = System.Drawing.Color.White;
             this.cScanner.NormalHeight = 36;
@@ -308,14 +308,14 @@ namespace CalsaDex
             this.cRegister.DownForeColor = System.Drawing.Color.Black;
             this.cRegister.DownHeight = 36;
             this.cRegister.DownImage = global::CalsaDex.Properties.Resources.register_down;
-            resources.ApplyResources(this.cRegister, "cRegister");
+            resources.ApplyResources(this.cRegister, "YfuGUeHDHlO");
             this.cRegister.ForeColor = System.Drawing.Color.Black;
             this.cRegister.GroupName = "MainMenu";
             this.cRegister.HoverFont = null;
             this.cRegister.HoverForeColor = System.Drawing.Color.Black;
             this.cRegister.HoverImage = global::CalsaDex.Properties.Resources.register_hover;
             this.cRegister.MinimumFontSize = 7F;
-            this.cRegister.Name = "cRegister";
+            this.cRegister.Name = "YfuGUeHDHlO";
             this.cRegister.NormalFont = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.cRegister.NormalForeColor = System.Drawing.Color.Black;
             this.cRegister.NormalHeight = 36;
@@ -328,10 +328,10 @@ namespace CalsaDex
             this.lblInfoLine2.AlternateFont = null;
             this.lblInfoLine2.AutoEllipsis = true;
             this.lblInfoLine2.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.lblInfoLine2, "lblInfoLine2");
+            resources.ApplyResources(this.lblInfoLine2, "SfsGUmNghgG");
             this.lblInfoLine2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(206)))), ((int)(((byte)(206)))));
             this.lblInfoLine2.MainFont = null;
-            this.lblInfoLine2.Name = "lblInfoLine2";
+            this.lblInfoLine2.Name = "SfsGUmNghgG";
             // 
             // cSetting
             // 
@@ -381,9 +381,9 @@ namespace CalsaDex
             this.btnMin.HoverImage = global::CalsaDex.Properties.Resources.btn_Min_h;
             this.btnMin.IconLeft = 0F;
             this.btnMin.IconTop = 0F;
-            resources.ApplyResources(this.btnMin, "btnMin");
+            resources.ApplyResources(this.btnMin, "O79GUwF4r1d");
             this.btnMin.MinimumFontSize = 7F;
-            this.btnMin.Name = "btnMin";
+            this.btnMin.Name = "O79GUwF4r1d";
             this.btnMin.NormalFont = null;
             this.btnMin.NormalForeColor = System.Drawing.Color.Empty;
             this.btnMin.NormalIcon = null;
@@ -417,9 +417,9 @@ namespace CalsaDex
             this.btnClose.HoverImage = global::CalsaDex.Properties.Resources.btn_CloseWithMin_h;
             this.btnClose.IconLeft = 0F;
             this.btnClose.IconTop = 0F;
-            resources.ApplyResources(this.btnClose, "btnClose");
+            resources.ApplyResources(this.btnClose, "DTcGUgRrkja");
             this.btnClose.MinimumFontSize = 7F;
-            this.btnClose.Name = "btnClose";
+            this.btnClose.Name = "DTcGUgRrkja";
             this.btnClose.NormalFont = null;
             this.btnClose.NormalForeColor = System.Drawing.Color.Empty;
             this.btnClose.NormalIcon = null;

@@ -110,6 +110,7 @@ namespace CalsaDex
                 SetLanguageFlag(cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv);
 
                 setFonts();
+                SetLanguageText();
                 
                 this.Text = lang.cResourceManager.LoadString("frmMains_ElvoVelSecure");
 

@@ -314,7 +314,7 @@ namespace CalsaDex
 
 
                 //Force the FirstRun Instance
-                this.ShowScreen(5, 5, 0);
+                this.ShowScreen(1, 1, 0);
                 this.ShowInTaskbar = true;
                 this.Show();
                 this.Activate();
