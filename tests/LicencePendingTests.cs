@@ -66,15 +66,16 @@ namespace CalsaDex.Tests
             Assert.False(cGlobal.cRegDetails.IsRegistered || new cArmadilloHelper().IsRegistered());
 
             Call(m, "btnHelp_Click", null, EventArgs.Empty);
-            frmHelp help = Application.OpenForms.OfType<frmHelp>().Single();
+            frmHelp help = Application.OpenForms.OfType<frmHelp>().Single(f => !f.InvokeRequired);
             Assert.Equal(new[] { string.Format(cResourceManager.LoadString("SET_CHECK_FOR_UPDATE_MSG"), cGlobal.GetProductName()) }, SettingsScreenTests.Answer(DialogResult.OK, () => Call(help, "btnCheckUpdates_Click", null, EventArgs.Empty)));
             Call(m, "btnHelp_Click", null, EventArgs.Empty);
-            SettingsScreenTests.Answer(DialogResult.OK, () => Call(Application.OpenForms.OfType<frmHelp>().Single(), "btnAbout_Click", null, EventArgs.Empty), oAct);
+            SettingsScreenTests.Answer(DialogResult.OK, () => Call(Application.OpenForms.OfType<frmHelp>().Single(f => !f.InvokeRequired), "btnAbout_Click", null, EventArgs.Empty), oAct);
             Assert.Contains(nameof(frmAbout), aSeen);
 
             Call(m, "frmMains_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 100, 0));
             Assert.Contains(Application.OpenForms.OfType<frmLiveSupport>(), f => f.Visible);
-            m.Dispose();
+            m.HideLiveSupportNag();
+            SettingsScreenTests.Drop(m);
         }
     }
 }

@@ -42,10 +42,16 @@ namespace CalsaDex.Tests
             return m;
         }
 
-        // The main window's own close ends the program, so a restart drops it and opens a new one.
+        // The main window's own close ends the program, so a test drops it: its browser poll stops and it is disposed.
+        internal static void Drop(frmMains m)
+        {
+            Field<Timer>(m, "uiTimer")?.Stop();
+            m.Dispose();
+        }
+
         static frmMains Restart(frmMains m)
         {
-            m.Dispose();
+            Drop(m);
             return Main();
         }
 
@@ -55,7 +61,7 @@ namespace CalsaDex.Tests
             return m.oSettingsUI;
         }
 
-        // Runs act while a timer answers each message box with r (else OK), closes the folder picker with OK
+        // Runs act while a timer answers each message box of this thread with r (else OK), closes the folder picker with OK
         // and hands each other open form once to onForm (from a timer of its own, so this one still answers its boxes); returns the texts of the boxes.
         internal static List<string> Answer(DialogResult r, Action act, Action<Form> onForm = null)
         {
@@ -65,7 +71,7 @@ namespace CalsaDex.Tests
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => !o.InvokeRequired).ToList())
                 {
                     if (f is cMessageBox)
                     {
@@ -122,7 +128,7 @@ namespace CalsaDex.Tests
             Answer(DialogResult.Yes, () => Call(uc, "RestoreDefaults_Click", null, EventArgs.Empty));
             m = Restart(m);
             Assert.Empty(Folders(Settings(m)));
-            m.Dispose();
+            Drop(m);
         }
 
         [Fact]
@@ -140,7 +146,7 @@ namespace CalsaDex.Tests
             m = Restart(m);
             uc = Settings(m);
             Assert.Equal(bWanted, sBoxes.Select(s => Field<CheckBox>(uc, s).Checked));
-            m.Dispose();
+            Drop(m);
         }
 
         static TaskDefinition Task(string sDir)
@@ -196,7 +202,7 @@ namespace CalsaDex.Tests
                 uc = Settings(m);
                 Assert.True(Field<RadioButton>(uc, "pAkTjvNsAn").Checked);
                 Assert.False(Field<RadioButton>(uc, "Cu9kA1UX2W").Checked);
-                m.Dispose();
+                Drop(m);
             }
             finally
             {
@@ -210,7 +216,7 @@ namespace CalsaDex.Tests
             frmMains m = Main();
             Call(m, "checkForUpdateToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "Disk Tidy", "Web Guard" }, m.oUtilityKit.Controls.OfType<ucProducts>().Select(p => p.lblname.Text).OrderBy(s => s));
-            m.Dispose();
+            Drop(m);
         }
 
         [Fact]
@@ -236,7 +242,7 @@ namespace CalsaDex.Tests
             cFileSystem oScan = new cFileSystem { What2Search = cGlobal.oWhat2Search };
             Assert.True(oScan.Scan());
             Assert.Contains(oScan.ScanResult.Rows.Cast<DataRow>(), r => Convert.ToString(r[4]) == "note.txt");
-            m.Dispose();
+            Drop(m);
         }
     }
 }

@@ -132,7 +132,7 @@ namespace CalsaDex.Tests
                 });
                 Assert.Equal(frmMains.eScreenName.idTabButtonSecureVault, m.oCurrentScreen);
                 Assert.True(m.oVaultUI.Visible);
-                m.Dispose();
+                SettingsScreenTests.Drop(m);
 
                 m = SettingsScreenTests.Main();
                 aSeen.Clear();
@@ -148,7 +148,7 @@ namespace CalsaDex.Tests
                 Wait(() => oNames.Items.Count > 0);
                 // The names column the list shows is a hidden string, so the row itself is checked.
                 Assert.Contains(oNames.Items.Cast<System.Data.DataRowView>(), r => r.Row.ItemArray.Contains("Ann"));
-                m.Dispose();
+                SettingsScreenTests.Drop(m);
             }
             finally
             {
