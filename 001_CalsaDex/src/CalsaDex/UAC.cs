@@ -15,6 +15,12 @@ namespace CalsaDex
 
         public static bool CanElevate() => Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6;
 
+        public static void Elevate(ref bool bElevated)
+        {
+            bool bError = false;
+            Elevate("", ref bError, ref bElevated);
+        }
+
         public static void Elevate(string sArguments, ref bool bError, ref bool bElevated)
         {
             try

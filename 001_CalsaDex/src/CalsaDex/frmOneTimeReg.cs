@@ -609,7 +609,7 @@ namespace CalsaDex
         {
           _parent.UIThread( () =>
             {
-              ( (frmMains)_parent).contextMenuForSystray.Items[ 2 ].Enabled = !bDisable;
+              ( (frmMains)_parent).contextMenuForSystray.Items[ 1 ].Enabled = !bDisable;
             } );
         }
 

@@ -148,35 +148,5 @@ namespace CalsaDex.UserControls
 				StoreScanCleanLog("ScanCleanLog", 3, dt);
 			}
 		}
-
-		/// <summary>
-		/// Rights of the running process.
-		/// </summary>
-		private static class UAC
-		{
-			public static bool AmElevated()
-			{
-				try { return new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator); }
-				catch (Exception) { return false; }
-			}
-
-			public static bool CanElevate()
-			{
-				return Environment.OSVersion.Platform == PlatformID.Win32NT;
-			}
-
-			public static void Elevate(ref bool bElevated)
-			{
-				try
-				{
-					Process.Start(new ProcessStartInfo(Application.ExecutablePath) { Verb = "runas", UseShellExecute = true });
-					bElevated = true;
-				}
-				catch (Win32Exception)
-				{
-					bElevated = false;
-				}
-			}
-		}
 	}
 }

@@ -7,13 +7,6 @@ namespace System.Windows.Forms
     public class cTreeView : TreeView
     {
     }
-
-    /// <summary>
-    /// Declared for the result grids' headers; nothing creates one.
-    /// </summary>
-    public class ResultGridHeader : Control
-    {
-    }
 }
 
 namespace ElreTia.cButton
