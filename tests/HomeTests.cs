@@ -17,18 +17,7 @@ namespace CalsaDex.Tests
         // Readies language and fonts as Program.Main does, with the INI beside the tests.
         static frmMains Main()
         {
-            lang.cScanSettings oScan = lang.cGlobalSettings.oScanSettings;
-            if (oScan.CurrentLangSettings == null)
-            {
-                oScan.CurrentLangSettings = new lang.cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "English.ini"),
-                    "English", "Arial", 0, lang.cLanguageSettings.LanguageIdentifier.Lang_English, null, "english_flag") { CountryAbbv = "us" };
-                oScan.LanguageDetails.Add(oScan.CurrentLangSettings);
-                lang.cResourceManager.LoadStringsFromIni(oScan.CurrentLangSettings);
-                cGlobal.InitFonts();
-            }
-            cGlobal.bSkipAutoScan = true;
-            frmMains main = new frmMains();
-            main.Show();
+            frmMains main = SettingsScreenTests.Main();
             main.ShowScreen(1, 1, 0);
             return main;
         }

@@ -26,18 +26,7 @@ namespace CalsaDex.Tests
         public ScannerTests()
         {
             Directory.CreateDirectory(sDir);
-            lang.cScanSettings oScan = lang.cGlobalSettings.oScanSettings;
-            if (oScan.CurrentLangSettings == null)
-            {
-                oScan.CurrentLangSettings = new lang.cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "English.ini"),
-                    "English", "Arial", 0, lang.cLanguageSettings.LanguageIdentifier.Lang_English, null, "english_flag") { CountryAbbv = "us" };
-                oScan.LanguageDetails.Add(oScan.CurrentLangSettings);
-                lang.cResourceManager.LoadStringsFromIni(oScan.CurrentLangSettings);
-                cGlobal.InitFonts();
-            }
-            cGlobal.bSkipAutoScan = true;
-            main = new frmMains();
-            main.Show();
+            main = SettingsScreenTests.Main();
             main.ShowScreen(5, 5, 0);
             scanner = main.oScannerUI;
             Application.DoEvents();
