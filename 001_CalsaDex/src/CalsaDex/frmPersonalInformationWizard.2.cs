@@ -179,7 +179,7 @@ namespace CalsaDex
                     // here. The password is trimmed later by btnApply_Click.
                     if (FIIGeOb8Um3.Text != uQCGe7oxGAX.Text)
                     {
-                        cMessageBox.Show(lang.cResourceManager.LoadString("samePassword"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                        cMessageBox.Show(lang.cResourceManager.LoadString("PwdConfirmpwdMismatch"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                         return;
                     }
                     else

@@ -156,7 +156,21 @@ namespace CalsaDex.UserControls
             Flow(tabScanArea, is5z6MvIZd, e9tzmqwfJG, what2search_chkInternetExplorer, what2search_chkFirefox, what2search_chkChrome, what2search_chkOpera,
                 what2search_chkMicrosoftOutlook, what2search_chkThunderbird, what2search_chkOutlookExpress, what2search_chkFileSystem, what2Search_chkRegsitry, EREzwWVITP, iYIzsCl2uB);
             this.is5z6MvIZd.Text = cResourceManager.LoadString("cue_CustomScan_Area");
-            this.e9tzmqwfJG.Text = cResourceManager.LoadString("FULLYSCAN_TITLE");
+            this.e9tzmqwfJG.Text = cResourceManager.LoadString("strFullScan");
+            this.what2search_chkOpera.Text = cResourceManager.LoadString("strWhatToSearch_Opera");
+            this.EREzwWVITP.Text = cResourceManager.LoadString("strWhatToSearch_Attachments");
+            this.U1Wz4ux5tE.Text = cResourceManager.LoadString("strLookFor_CreditCards");
+            this.QmmzpUdQ5c.Text = cResourceManager.LoadString("strLookFor_SSN");
+            this.r0uzyvdnpc.Text = cResourceManager.LoadString("strLookFor_Telephone");
+            this.qHNzB2ScDO.Text = cResourceManager.LoadString("strLookFor_Vault");
+            this.wG9z0EslBT.Text = cResourceManager.LoadString("strAddFoundToVault");
+            this.rdDesktopOnlyHome.Text = cResourceManager.LoadString("strLocation_Desktop");
+            this.rdFileSystemOnlyHome.Text = cResourceManager.LoadString("strLocation_FileSystem");
+            // Scan options size to their captions, so each reads in full.
+            foreach (ButtonBase c in new ButtonBase[] { is5z6MvIZd, e9tzmqwfJG, what2search_chkInternetExplorer, what2search_chkFirefox, what2search_chkChrome, what2search_chkOpera,
+                what2search_chkMicrosoftOutlook, what2search_chkThunderbird, what2search_chkOutlookExpress, what2search_chkFileSystem, what2Search_chkRegsitry, EREzwWVITP,
+                rdDesktopOnlyHome, rdFileSystemOnlyHome, U1Wz4ux5tE, QmmzpUdQ5c, r0uzyvdnpc, qHNzB2ScDO, wG9z0EslBT })
+                c.AutoSize = true;
             this.lblWhat2SearchLocation.Text = cResourceManager.LoadString("cue_CustomScan_Where_information");
             this.lblWhat2SearchLocation.AutoSize = true;
             this.cplFooterMain.Dock = DockStyle.Bottom;

@@ -82,7 +82,7 @@ namespace CalsaDex.UserControls
                             lblLocation.Visible = true;
                             picIdentityIcon.Visible = true;
                             pnlIdentityIcon.Visible = true;
-                            lblSource.Text = CalsaDex.lang.cResourceManager.LoadString("MSG_Source: ") + ": " + Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[7].Value);
+                            lblSource.Text = CalsaDex.lang.cResourceManager.LoadString("MSG_Source") + ": " + Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[7].Value);
                             lblLocation.Text = CalsaDex.lang.cResourceManager.LoadString("MSG_Location") + ": " + Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[6].Value);
                             picIdentityIcon.Image = GetSecureItemImageType(Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[5].Value), Convert.ToString(PvGvDetails.Rows[e.RowIndex].Cells[3].Value));
                         }

@@ -234,11 +234,13 @@ namespace CalsaDex.UserControls
 				x += 22;
 			}
 			QthG0mDJkGc.SetBounds(640, 4, 80, 28);
+			QthG0mDJkGc.Text = lang.cResourceManager.LoadString("Scanner_Stop");
 			QthG0mDJkGc.Click += iBtnStop_Click;
 			diJG0BmCQ6f.Click += LU2GprADGVH;
 			Scan_Result_btnGo.SetBounds(640, 36, 80, 28);
 			Scan_Result_btnGo.Click += OpenFreeCleaningForm_24Hours;
 			tV6G0XRmtSO.SetBounds(724, 36, 80, 28);
+			tV6G0XRmtSO.Text = lang.cResourceManager.LoadString("Scanner_Cancel");
 			tV6G0XRmtSO.Click += btnShredExcludeFiles_Click;
 			btnReScan.SetBounds(724, 4, 80, 28);
 			btnReScan.Click += r9QGbGRX0lo;

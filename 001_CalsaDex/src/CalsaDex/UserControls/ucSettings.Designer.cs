@@ -266,6 +266,18 @@ namespace CalsaDex.UserControls
             {
                 Put(oOthers[i], tabPageGeneralOptions, 5 + i % 4 * 190, 5 + i / 4 * 24, 185, 22);
             }
+            // Captions: each menu button and its tab page name the page it shows.
+            rbGeneral.Text = tabPageGeneral.Text = lang.cResourceManager.LoadString("Settings_ExcludedInformation");
+            rbLocations.Text = tabPageLocations.Text = lang.cResourceManager.LoadString("Settings_ExcludedFolders");
+            rbSearch.Text = tabPageSearch.Text = lang.cResourceManager.LoadString("Settings_History");
+            rbSchedule.Text = tabPageSchedule.Text = lang.cResourceManager.LoadString("Settings_Schedule");
+            rbAdvanced.Text = tabPageAdvanced.Text = grpAdvanced.Text = lang.cResourceManager.LoadString("Settings_GeneralOptions");
+            tabPageGeneralOptions.Text = lang.cResourceManager.LoadString("Settings_OtherOptions");
+            lnkGeneral.Text = lang.cResourceManager.LoadString("Settings_AddKeyword");
+            lnkLocations.Text = lang.cResourceManager.LoadString("Settings_AddFolder");
+            chkRegularExpression.Text = lang.cResourceManager.LoadString("Settings_RegularExpressions");
+            kUVk0WYgnF.Text = lang.cResourceManager.LoadString("Settings_OutlookIntegration");
+            LsLTiRxS8D.Text = lang.cResourceManager.LoadString("Settings_Days");
             rbGeneral.Click += LoadInitialSettings;
             rbLocations.Click += ExcludedFoldersTab_Click;
             rbSearch.Click += HistoryTab_Click;

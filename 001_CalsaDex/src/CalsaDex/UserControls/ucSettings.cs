@@ -166,8 +166,8 @@ namespace CalsaDex.UserControls
                 c3XkZFwe9c.Text = CalsaDex.lang.cResourceManager.LoadString("NoOption_Text");
                 c1AkpcntD5.Text = CalsaDex.lang.cResourceManager.LoadString("OLSessionSetting_Text");
                 zALkcrqHML.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
-                s9oTdqiR3l.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
-                nNFTuVUZqg.Text = CalsaDex.lang.cResourceManager.LoadString("Refresh_Text");
+                s9oTdqiR3l.Text = CalsaDex.lang.cResourceManager.LoadString("Delete_Text");
+                nNFTuVUZqg.Text = CalsaDex.lang.cResourceManager.LoadString("Export_Text");
                 iuNTaavi6O.Text = CalsaDex.lang.cResourceManager.LoadString("Refresh_Text");
                 MmHTsUBRWZ.Text = CalsaDex.lang.cResourceManager.LoadString("Change_Text");
                 lA2kDCTWuU.Text = CalsaDex.lang.cResourceManager.LoadString("Refresh_Text");
