@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using CalsaDex.UserControls;
+using ElreTia;
+using Xunit;
+using static CalsaDex.Tests.SettingsTests;
+
+namespace CalsaDex.Tests
+{
+    public class TextsTests
+    {
+        static string Text(string sKey) => lang.cResourceManager.LoadString(sKey);
+
+        // The language files: the same sections and keys in the same order, each key once whatever its case (a repeat
+        // drops its whole section when loaded), and each translation keeps the placeholders of its English text.
+        [Fact]
+        public void GermanIniTranslatesEachEnglishKey()
+        {
+            string sDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "001_CalsaDex", "lang");
+            cIniFile oEn = new cIniFile(Path.Combine(sDir, "English.ini")), oDe = new cIniFile(Path.Combine(sDir, "German.ini"));
+            Assert.Equal(oEn.GetSectionNames(), oDe.GetSectionNames());
+            foreach (string sSection in oEn.GetSectionNames())
+            {
+                var lsEn = oEn.GetSectionValuesAsList(sSection);
+                var lsDe = oDe.GetSectionValuesAsList(sSection);
+                Assert.Equal(lsEn.Select(kv => kv.Key), lsDe.Select(kv => kv.Key));
+                Assert.Equal(lsEn.Count, lsEn.Select(kv => kv.Key.ToUpperInvariant()).Distinct().Count());
+                Func<string, string> fPlaceholders = s => string.Join(" ", Regex.Matches(s, @"\{[^}]*\}|\\n").Cast<Match>().Select(m => m.Value).OrderBy(v => v));
+                Assert.Equal(lsEn.Select(kv => kv.Key + " " + fPlaceholders(kv.Value)), lsDe.Select(kv => kv.Key + " " + fPlaceholders(kv.Value)));
+            }
+        }
+
+        // The scanner's Stop asks about the action that runs: exclude, secure shred, shred, or else the task itself.
+        [Fact]
+        public void StopAsksAboutTheRunningAction()
+        {
+            frmMains m = SettingsScreenTests.Main();
+            try
+            {
+                m.ShowScreen(5, 5, 0);
+                foreach (var o in new[] { (ucScanner.AIPAction.Exclude, "checkfolderis12969"), (ucScanner.AIPAction.ShredWithSecurity, "pscri817"),
+                    (ucScanner.AIPAction.Shred, "sbp9249"), (ucScanner.AIPAction.None, "scripkws5307") })
+                {
+                    ucScanner.eAIPAction = o.Item1;
+                    Assert.Equal(new[] { Text(o.Item2) }, SettingsScreenTests.Answer(DialogResult.No, () => Call(m.oScannerUI, "iBtnStop_Click", null, EventArgs.Empty)));
+                }
+            }
+            finally
+            {
+                ucScanner.eAIPAction = ucScanner.AIPAction.None;
+                SettingsScreenTests.Drop(m);
+            }
+        }
+
+        // The vault wizard answers two different passwords with the mismatch text.
+        [Fact]
+        public void PasswordMismatchIsNamed()
+        {
+            SettingsScreenTests.Ready();
+            using (frmPersonalInformationWizard oWizard = new frmPersonalInformationWizard(false, false))
+            {
+                Field<TextBox>(oWizard, "FIIGeOb8Um3").Text = "Secret#1";
+                Field<TextBox>(oWizard, "uQCGe7oxGAX").Text = "Secret#2";
+                Assert.Equal(new[] { Text("PwdConfirmpwdMismatch") }, SettingsScreenTests.Answer(DialogResult.OK, () => Call(oWizard, "btnPasswordNext_Click", null, EventArgs.Empty)));
+            }
+        }
+    }
+}
