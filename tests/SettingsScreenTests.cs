@@ -17,18 +17,11 @@ namespace CalsaDex.Tests
     [Collection("Settings")]
     public class SettingsScreenTests
     {
-        // Language and fonts as Program.Main readies them, with the INI beside the tests.
+        // Language and fonts as Program.Main readies them, with the INI files beside the tests.
         static SettingsScreenTests()
         {
-            lang.cScanSettings oScan = lang.cGlobalSettings.oScanSettings;
-            if (oScan.CurrentLangSettings == null)
-            {
-                oScan.CurrentLangSettings = new lang.cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "English.ini"),
-                    "English", "Arial", 0, lang.cLanguageSettings.LanguageIdentifier.Lang_English, null, "english_flag") { CountryAbbv = "us" };
-                oScan.LanguageDetails.Add(oScan.CurrentLangSettings);
-                lang.cResourceManager.LoadStringsFromIni(oScan.CurrentLangSettings);
-                cGlobal.InitFonts();
-            }
+            if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings == null)
+                Program.SetLanguage();
             LocalServices.Server.StartAll();
         }
 

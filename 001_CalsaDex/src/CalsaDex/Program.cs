@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CalsaDex.lang;
@@ -14,15 +15,7 @@ namespace CalsaDex
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            // Languages: English ships beside the exe; the registry choice wins when it is known.
-            cLanguageSettings oEnglish = new cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", Properties.Resources.LANG_EN_INI, "English", "Arial", 0,
-                cLanguageSettings.LanguageIdentifier.Lang_English, Properties.Resources.english_flag, "english_flag") { CountryAbbv = "us" };
-            cScanSettings oScan = cGlobalSettings.oScanSettings;
-            oScan.LanguageDetails.Add(oEnglish);
-            oScan.GetLanguageFromRegistry();
-            oScan.CurrentLangSettings = oScan.LanguageDetails.FirstOrDefault(l => l.NameAbbv == oScan.LanguageCode) ?? oEnglish;
-            cResourceManager.LoadStringsFromIni(oScan.CurrentLangSettings);
-            cGlobal.InitFonts();
+            SetLanguage();
 
             // Licence state from the licence library.
             cArmadilloHelper oArm = new cArmadilloHelper();
@@ -40,5 +33,25 @@ namespace CalsaDex
         }
 
         static partial void ShowMainForm(bool bShowSettings);
+
+        /// <summary>
+        /// Languages: English and German ship beside the exe; the registry choice wins when it is known.
+        /// Then that language's strings and the fonts. Main and the tests call this.
+        /// </summary>
+        internal static void SetLanguage()
+        {
+            string sDir = Path.GetDirectoryName(typeof(Program).Assembly.Location);
+            cLanguageSettings oEnglish = new cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", Path.Combine(sDir, Properties.Resources.LANG_EN_INI), "English", "Arial", 0,
+                cLanguageSettings.LanguageIdentifier.Lang_English, Properties.Resources.english_flag, "english_flag") { CountryAbbv = "us" };
+            cLanguageSettings oGerman = new cLanguageSettings("de", "Deutsch", Path.Combine(sDir, "German.ini"), "German", "Arial", 0,
+                cLanguageSettings.LanguageIdentifier.Lang_German__Standard_, Properties.Resources.german_flag, "german_flag") { CountryAbbv = "de" };
+            cScanSettings oScan = cGlobalSettings.oScanSettings;
+            oScan.LanguageDetails.Add(oEnglish);
+            oScan.LanguageDetails.Add(oGerman);
+            oScan.GetLanguageFromRegistry();
+            oScan.CurrentLangSettings = oScan.LanguageDetails.FirstOrDefault(l => l.NameAbbv == oScan.LanguageCode) ?? oEnglish;
+            cResourceManager.LoadStringsFromIni(oScan.CurrentLangSettings);
+            cGlobal.InitFonts();
+        }
     }
 }
