@@ -325,7 +325,7 @@ namespace CalsaDex
                         // swallows that, so the change is simply abandoned.
                         CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings = CalsaDex.lang.cGlobalSettings.oScanSettings.LanguageDetails.Where(oLang => oLang.DisplayName.ToLower() == sClikedMenuOption.ToLower()).First();
 
-                        CalsaDex.lang.cGlobalSettings.oScanSettings.LanguagePref =
+                        CalsaDex.lang.cGlobalSettings.oScanSettings.LanguageID =
                               (int)CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.LangIdentifier;
 
                         CalsaDex.lang.cGlobalSettings.oScanSettings.LanguageCode =

@@ -63,8 +63,9 @@ namespace CalsaDex
 				}
 			}
 			cGlobal.bHiddenToTray = true;
-			base.Hide();
+			// Off the taskbar before it hides: under Mono a hidden form taken off the taskbar shows again.
 			base.ShowInTaskbar = false;
+			base.Hide();
 			// The icon must be visible here, since the window is hidden and off the taskbar and
 			// the tray icon is the only thing left to click.
 			this.notifyIconForSystray.Visible = true;
@@ -94,7 +95,7 @@ namespace CalsaDex
 		}
 
 		/// <summary>
-		/// Matches a language against the numeric LanguagePref setting. The int is turned to its
+		/// Matches a language against the numeric LanguageID setting. The int is turned to its
 		/// decimal string and parsed back by Enum.Parse as a member value, so 3 becomes the enum
 		/// member whose value is 3.
 		/// </summary>
@@ -102,7 +103,7 @@ namespace CalsaDex
 		{
 			cLanguageSettings.LanguageIdentifier langIdentifier = a.LangIdentifier;
 			Type typeFromHandle = typeof(cLanguageSettings.LanguageIdentifier);
-			int num = cGlobalSettings.oScanSettings.LanguagePref;
+			int num = cGlobalSettings.oScanSettings.LanguageID;
 			// Enum.Parse accepts a numeric string even when no member has that value, so an
 			// unknown preference matches no language and does not throw.
 			return langIdentifier == (cLanguageSettings.LanguageIdentifier)Enum.Parse(typeFromHandle, num.ToString());

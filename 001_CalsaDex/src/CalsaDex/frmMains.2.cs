@@ -108,6 +108,7 @@ namespace CalsaDex
                 else
                     cGlobalSettings.oScanSettings.CurrentLangSettings = cGlobalSettings.oScanSettings.LanguageDetails.Where(lang => lang.NameAbbv == newLanCode).FirstOrDefault() ?? cGlobalSettings.oScanSettings.CurrentLangSettings;
                 SetLanguageFlag(cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv);
+                lstLangDs.ForEach(AddLanguageMenuItem);
 
                 setFonts();
                 SetLanguageText();

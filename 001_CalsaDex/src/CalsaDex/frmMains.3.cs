@@ -149,7 +149,11 @@ namespace CalsaDex
                 this.cScanner.Text = cResourceManager.LoadString("txtMarkAsDeleted");
                 this.cSecureValut.Text = cResourceManager.LoadString("txtSecureVault");
                 this.cSetting.Text = cResourceManager.LoadString("txtSettings");
-                this.lblHeaderTitle.Text = cResourceManager.LoadString("txtVersion");
+                this.lblHeaderTitle.Text = cResourceManager.LoadString("txtVersion") + " " + cGlobal.GetApplicationVersion();
+                this.cRegister.Text = cResourceManager.LoadString("REGISTER");
+                this.lblInfoLine2.Text = cGlobal.GetProductName();
+                this.ShowRunningStatus();
+                this.lnkLabelMain.Text = cResourceManager.LoadString("{COMPANY_WEBSITE_LINK}");
             }
             catch (Exception)
             {

@@ -262,6 +262,7 @@ namespace CalsaDex
                         // that the hide was intentional, and DoToggleIsVisible clears it when the
                         // window is restored.
                         cGlobal.bHiddenToTray = true;
+						this.MinimizeToSystemTray();
 						this.Hide();
 						return;
 					}

@@ -63,6 +63,8 @@ namespace CalsaDex
                         default:
                             return;
                     }
+                    // The Welcome tab leads back home from every other screen; home hides it.
+                    this.cNBWelcome.Visible = true;
 
                     if (sTableIdToShow.Equals(1))
                     {
@@ -620,6 +622,7 @@ namespace CalsaDex
                     if (this.IsTrialUser())
                     {
                         cGlobal.bHiddenToTray = true;
+                        this.MinimizeToSystemTray();
                         this.Hide();
                         c.Cancel = true;
                         return;

@@ -111,6 +111,10 @@ namespace CalsaDex
                     Owner.Left = (workingArea.Width - this.Width) / 2 + workingArea.Left - 1;
                 }
                 CenterToParent();
+                // Centred on this form and kept inside the working area, where Windows places a CenterParent form.
+                oDisplayForm.StartPosition = FormStartPosition.Manual;
+                oDisplayForm.Location = new Point(Math.Max(workingArea.Left, Math.Min(Left + (Width - oDisplayForm.Width) / 2, workingArea.Right - oDisplayForm.Width)),
+                    Math.Max(workingArea.Top, Math.Min(Top + (Height - oDisplayForm.Height) / 2, workingArea.Bottom - oDisplayForm.Height)));
                 if (ShowAsDialog)
                 {
                     oDisplayForm.ShowDialog(this);
