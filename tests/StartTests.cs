@@ -17,7 +17,7 @@ namespace CalsaDex.Tests
         // The program's own exit ends the process, so the parent runs the test again in a child
         // process that starts through Program.Main with the given switches and walks the window
         // from a timer; each step appends what it saw to the log.
-        static string RunChild(string sMethod, string sArgs)
+        static string RunChild(string sMethod, string sArgs, int nExit = 0, string sRegistry = null)
         {
             string log = Path.GetTempFileName(), store = Path.GetTempFileName();
             File.Delete(store);
@@ -26,9 +26,10 @@ namespace CalsaDex.Tests
             psi.EnvironmentVariables["AIP_START_LOG"] = log;
             psi.EnvironmentVariables["AIP_START_ARGS"] = sArgs;
             psi.EnvironmentVariables["AIPSYS_STORE"] = store;
+            if (sRegistry != null) psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = sRegistry;
             Process p = Process.Start(psi);
             Assert.True(p.WaitForExit(600000));
-            Assert.Equal(0, p.ExitCode);
+            Assert.Equal(nExit, p.ExitCode);
             return File.ReadAllText(log).Trim().TrimEnd('|');
         }
 
@@ -80,10 +81,49 @@ namespace CalsaDex.Tests
                     case 2: if (dlg == null) return null; dlg.Close(); return dlg is frmLimitReminder ? "limit reminder" : dlg.GetType().Name;
                     case 3: if (dlg != null) return null; Click(f, "HomeNavigationItemChanged"); return f.oCurrentScreen != frmMains.eScreenName.idTabButtonSecureVault ? "no vault" : "vault";
                     case 4: Click(f, "btnClose_Click"); return f.oCurrentScreen == frmMains.eScreenName.idTabButtonHome ? "home" : "no home";
-                    case 5: string s = !f.Visible && cGlobal.bHiddenToTray ? "tray" : "no tray"; f.contextMenuForSystray.Items[0].PerformClick(); return s;
+                    case 5: string s = !f.Visible && cGlobal.bHiddenToTray && f.notifyIconForSystray.Visible ? "tray" : "no tray"; f.contextMenuForSystray.Items[0].PerformClick(); return s;
                     case 6: f.BeginInvoke((MethodInvoker)(() => f.contextMenuForSystray.Items[1].PerformClick())); return "restored|exit";
                 }
                 return null;
+            });
+        }
+
+        // The flag's menu lists English and German; choosing German stores it (in a registry of the test's own) and restarts,
+        // and the next start shows the captions German.ini gives.
+        [Fact]
+        public void LanguageMenuChoiceShowsAfterARestart()
+        {
+            string[] aKeys = { "txtSecureVault", "txtSettings", "REGISTER" };
+            if (sLog == null)
+            {
+                string sRegistry = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "aip-reg-" + Guid.NewGuid().ToString("N"))).FullName;
+                Assert.Equal("English,Deutsch", RunChild(nameof(LanguageMenuChoiceShowsAfterARestart), "", 255, sRegistry));
+                string[] aIni = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "German.ini"));
+                string[] aShown = RunChild(nameof(LanguageMenuChoiceShowsAfterARestart), "", 0, sRegistry).Split(',');
+                Assert.Equal(new[] { ((int)lang.cLanguageSettings.LanguageIdentifier.Lang_German__Standard_).ToString() }
+                    .Concat(aKeys.Select(k => aIni.First(l => l.StartsWith(k + "=")).Substring(k.Length + 1))), aShown);
+                SettingsScreenTests.Ready();
+                Assert.NotEqual(aKeys.Select(lang.cResourceManager.LoadString), aShown.Skip(1));
+                return;
+            }
+            Walk((f, nStep) =>
+            {
+                if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv == "de")
+                {
+                    File.AppendAllText(sLog, lang.cGlobalSettings.oScanSettings.LanguageID + "," + string.Join(",", new Control[] { f.cSecureValut, f.cSetting, f.cRegister }.Select(c => c.Text)));
+                    Environment.Exit(0);
+                }
+                if (nStep > 0) return null;
+                // The choice ends this process at once; Mono writes registry values lazily, and at exit only from the main domain.
+                AppDomain.CurrentDomain.ProcessExit += delegate
+                {
+                    var oCompany = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + lang.cGlobalSettings.GetCompanyName());
+                    foreach (string sKey in oCompany?.GetSubKeyNames() ?? new string[0]) oCompany.OpenSubKey(sKey).Flush();
+                };
+                var menu = SettingsTests.Field<ContextMenuStrip>(f, "contextMenuLanguage");
+                f.BeginInvoke((MethodInvoker)(() => SettingsScreenTests.Answer(DialogResult.Yes, () => typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items[1]) }))));
+                return string.Join(",", menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
             });
         }
 
