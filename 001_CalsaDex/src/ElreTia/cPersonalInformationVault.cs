@@ -796,9 +796,10 @@ namespace ElreTia
 					try
 					{
 						int num = -1;
-						string commandText = "UPDATE pii_vault SET start_at = @Flag WHERE id = " + Id;
+						string commandText = "UPDATE pii_vault SET start_at = @Flag WHERE id = @Id";
 						cData.oSQLitecommand.CommandText = commandText;
 						cData.oSQLitecommand.Parameters.AddWithValue("@Flag", flag);
+						cData.oSQLitecommand.Parameters.AddWithValue("@Id", Id);
 						num = cData.oSQLitecommand.ExecuteNonQuery();
 						dbTransaction.Commit();
 					}
