@@ -22,8 +22,9 @@ namespace ElreTia
         // True when the text holds no digit.
         public static bool nmUGrJ89ZY8(string s) => !s.Any(char.IsDigit);
 
-        // A key refused in name fields, and a key allowed in number fields.
-        public static bool qpFGrUYtKlN(char c) => !char.IsControl(c) && !char.IsLetter(c) && c != ' ' && c != '-' && c != '\'' && c != '.';
+        // True for a special character, a key refused in a vault value: values hold letters and digits, and card numbers,
+        // SSNs and phone numbers their separators (space, '-', '(', ')', '+'), as the value checks and the scan's patterns take them.
+        public static bool qpFGrUYtKlN(char c) => !char.IsControl(c) && !char.IsLetterOrDigit(c) && " -()+".IndexOf(c) < 0;
 
         public static bool RsIGrEcJ1b1(char c) => char.IsControl(c) || char.IsDigit(c) || c == ' ' || c == '-';
     }
