@@ -6,7 +6,7 @@ namespace CalsaDex
     public partial class frmPersonalInformationWizard : Form
     {
         private cTextBox vA6GezCXZUe, dULGe2ywemD, FIIGeOb8Um3, uQCGe7oxGAX;
-        private cNavigateButton cycGd02RXDL, POfGdsFkyD1, U5BGdM9rQoi;
+        private cNavigateButton POfGdsFkyD1, U5BGdM9rQoi;
 
         // Tab 0: name, e-mail and the personal-information grid; tab 1: master password; tab 2: finish.
         private void InitializeComponent()
@@ -28,12 +28,13 @@ namespace CalsaDex
             pnlKeywords = new Panel { Location = new Point(10, 140), Size = new Size(510, 170) };
             dgPersonalInformationKeywords = new cDataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
             chkIncludePersonalInfo = new cCheckBox { Location = new Point(10, 315), AutoSize = true };
-            cycGd02RXDL = new cNavigateButton { Location = new Point(430, 320), Size = new Size(90, 30) };
             lblValidate = new Label { Location = new Point(10, 8), AutoSize = true };
             FIIGeOb8Um3 = new cTextBox { Location = new Point(10, 40), Width = 250, UseSystemPasswordChar = true };
             uQCGe7oxGAX = new cTextBox { Location = new Point(10, 70), Width = 250, UseSystemPasswordChar = true };
             btnFinish = new cMultiResButton { Location = new Point(270, 68), Size = new Size(90, 26) };
-            POfGdsFkyD1 = new cNavigateButton { Location = new Point(430, 320), Size = new Size(90, 30) };
+            // The password step's button checks both boxes before it applies; btnFinish stays off the page (it starts
+            // disabled and nothing enables it).
+            POfGdsFkyD1 = new cNavigateButton { Location = new Point(270, 66), Size = new Size(90, 30), Text = "Apply" };
             lblPersInfo = new cLabel { Location = new Point(10, 8), AutoSize = true };
             U5BGdM9rQoi = new cNavigateButton { Location = new Point(430, 320), Size = new Size(90, 30) };
             pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
@@ -63,12 +64,12 @@ namespace CalsaDex
             btnClearAll = new cMultiResButton();
             pnlSaveClose = new cButton();
             pnlKeywords.Controls.Add(dgPersonalInformationKeywords);
-            tabPersonalInformation.Controls.AddRange(new Control[] { lblPersonalInformationLabel, lbstrPersonalInformation, txtPersonalInfoName, txtPersonalInfoEmail, cmbPersonalInfoSensitive, vA6GezCXZUe, dULGe2ywemD, btnMarkAsSensitive, pnlKeywords, chkIncludePersonalInfo, cycGd02RXDL });
-            tabValidate.Controls.AddRange(new Control[] { lblValidate, FIIGeOb8Um3, uQCGe7oxGAX, btnFinish, POfGdsFkyD1 });
+            tabPersonalInformation.Controls.AddRange(new Control[] { lblPersonalInformationLabel, lbstrPersonalInformation, txtPersonalInfoName, txtPersonalInfoEmail, cmbPersonalInfoSensitive, vA6GezCXZUe, dULGe2ywemD, btnMarkAsSensitive, pnlKeywords, chkIncludePersonalInfo });
+            tabValidate.Controls.AddRange(new Control[] { lblValidate, FIIGeOb8Um3, uQCGe7oxGAX, POfGdsFkyD1 });
             tabFinish.Controls.AddRange(new Control[] { lblPersInfo, U5BGdM9rQoi });
             tabWizard.TabPages.AddRange(new TabPage[] { tabPersonalInformation, tabValidate, tabFinish });
             pnlButtons.Controls.AddRange(new Control[] { btnClose, linkSkipPIScan, btnBack, btnNext, btnCancel });
-            cycGd02RXDL.Click += btnNext_Click;
+            btnNext.Click += btnNext_Click;
             POfGdsFkyD1.Click += btnPasswordNext_Click;
             U5BGdM9rQoi.Click += btnClose_Click;
             btnFinish.Click += btnApply_Click;
@@ -82,6 +83,8 @@ namespace CalsaDex
             vA6GezCXZUe.KeyPress += txtValue_KeyPress;
             txtPersonalInfoName.Validating += txtFirstName_Validating;
             tabWizard.SelectedIndexChanged += m_tabcontrol_SelectedIndexChanged;
+            // The step buttons take the state of the tab the wizard opens on.
+            Load += m_tabcontrol_SelectedIndexChanged;
             pnlKeywords.Paint += m_flowlayoutpanel_Paint;
             dgPersonalInformationKeywords.CellContentClick += dgvPersonalInfo_CellContentClick;
             dgPersonalInformationKeywords.CellMouseDown += dgvPersonalInfo_CellMouseDown;

@@ -380,26 +380,26 @@ namespace CalsaDex
 				switch (selectedIndex)
 				{
 				case 0:
-					this.cycGd02RXDL.Enabled = true;
-					this.cycGd02RXDL.Selected = true;
+					this.btnNext.Enabled = true;
+					this.btnNext.Selected = true;
 					this.POfGdsFkyD1.Enabled = false;
 					this.U5BGdM9rQoi.Enabled = false;
 					break;
 				case 1:
-					this.cycGd02RXDL.Enabled = false;
+					this.btnNext.Enabled = false;
 					this.POfGdsFkyD1.Enabled = true;
 					this.POfGdsFkyD1.Selected = true;
 					this.U5BGdM9rQoi.Enabled = false;
 					break;
 				case 2:
-					this.cycGd02RXDL.Enabled = false;
+					this.btnNext.Enabled = false;
 					this.POfGdsFkyD1.Enabled = false;
 					this.U5BGdM9rQoi.Enabled = true;
 					this.U5BGdM9rQoi.Selected = true;
 					break;
 				default:
-					this.cycGd02RXDL.Enabled = true;
-					this.cycGd02RXDL.Selected = true;
+					this.btnNext.Enabled = true;
+					this.btnNext.Selected = true;
 					this.POfGdsFkyD1.Enabled = false;
 					this.U5BGdM9rQoi.Enabled = false;
 					break;

@@ -290,12 +290,11 @@ namespace CalsaDex
                 btnNext.Enabled = false;
                 cUtility ut = new cUtility(this);
                 btnFinish.Enabled = false;
-                // Without a third step there is nothing to move on to. Next is hidden, the finish
-                // button reads "Save" instead of the "sDone" text that setDesignProperties gave
-                // it, and Clear All is hidden.
+                // Without a third step the finish button reads "Save" instead of the "sDone" text
+                // that setDesignProperties gave it, and Clear All is hidden. Next stays: it is the
+                // first step's way on to the password.
                 if (!cShowThirdTab)
                 {
-                    btnNext.Visible = false;
                     BtnPersonalInformationToolFinish.Text = lang.cResourceManager.LoadString("Button_Save");
                     btnClearAll.Visible = false;
                 }
