@@ -470,8 +470,8 @@ namespace CalsaDex.UserControls
 		}
 
 		/// <summary>
-		/// Shred: every ticked finding is removed at its source; with a secure shred its value is
-		/// kept in the vault first. Removed rows leave the results in cleanAllSelectedRemainingItmes.
+		/// Shred: every ticked finding is removed at its source; with a secure shred its value (of a
+		/// file, the number found in it) is kept in the vault first. Removed rows leave the results in cleanAllSelectedRemainingItmes.
 		/// </summary>
 		private void aIPGetBrowsingActivityUpdateDataView()
 		{
@@ -482,7 +482,7 @@ namespace CalsaDex.UserControls
 					try
 					{
 						if (bAddToVault)
-							AddIdentitiesToCustomVault(Col(row, "Type", 3), ItemValue(nGrid, row), Col(row, "Type", 3));
+							AddIdentitiesToCustomVault(Col(row, "Type", 3), nGrid == 4 ? Col(row, "VirusName", 2) : ItemValue(nGrid, row), Col(row, "Type", 3));
 						if (RemoveItem(nGrid, row))
 						{
 							m_DeletedItemCount++;
