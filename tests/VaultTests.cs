@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -7,6 +9,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CalsaDex.AIPRegistration;
+using CalsaDex.UserControls;
 using ElreTia;
 using Xunit;
 
@@ -96,6 +99,114 @@ namespace CalsaDex.Tests
             Assert.True(bReg && bDb);
             new cMasterPwd().ValidatePassword("Secret#1", out bReg, out bDb);
             Assert.False(bReg || bDb);
+        }
+
+        // The value box as the wizard joins it: the characters of a card number, an SSN, a phone number and a name or ID go in
+        // key by key, editing keys too; any other special character is refused.
+        [Fact]
+        public void TheValueBoxTakesEachCategorysCharactersAndRefusesSpecialOnes()
+        {
+            SettingsScreenTests.Ready();
+            using (frmPersonalInformationWizard oWizard = new frmPersonalInformationWizard(false, false))
+            {
+                Control oBox = (Control)Get(oWizard, "vA6GezCXZUe");
+                Func<char, bool> bTakes = c =>
+                {
+                    KeyPressEventArgs e = new KeyPressEventArgs(c);
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oBox, new object[] { e });
+                    return !e.Handled;
+                };
+                foreach (string sValue in new[] { "4111 1111-1111 1111", "123-45-6789", "+1 (555) 123-4567 x2", "ORG-5521 Ann Lee", "\b\u0003\u0016" })
+                    Assert.All(sValue, c => Assert.True(bTakes(c), "refused " + c));
+                Assert.All("!#$%&*./:;<=>?@_~\"'", c => Assert.False(bTakes(c), "took " + c));
+            }
+        }
+
+        // First-time setup through the wizard's own buttons: keywords of three categories go into the list, Next moves on,
+        // the password step refuses an empty or mismatched confirmation, and Apply stores the profile and its keywords.
+        [Fact]
+        public void TheWizardsNextMovesOnAndItsKeywordsAreStored()
+        {
+            SettingsScreenTests.Ready();
+            using (frmPersonalInformationWizard oWizard = new frmPersonalInformationWizard(false, false))
+            {
+                oWizard.Show();
+                Application.DoEvents();
+                cNavigateButton oNext = (cNavigateButton)Get(oWizard, "btnNext");
+                Assert.True(oNext.Visible && oNext.Enabled);
+                Assert.Equal(lang.cResourceManager.LoadString("tiNext"), oNext.Text);
+                ((TextBox)Get(oWizard, "txtPersonalInfoName")).Text = "Ann";
+                ((TextBox)Get(oWizard, "txtPersonalInfoEmail")).Text = "ann@example.org";
+                ComboBox oTypes = (ComboBox)Get(oWizard, "cmbPersonalInfoSensitive");
+                foreach (string[] aKeyword in new[] { new[] { "Credit Card", "4111111111111111" }, new[] { "Social Security No", "123-45-6789" }, new[] { "Telephone No", "(555) 123-4567" } })
+                {
+                    oTypes.SelectedIndex = oTypes.FindStringExact(aKeyword[0]);
+                    ((TextBox)Get(oWizard, "vA6GezCXZUe")).Text = aKeyword[1];
+                    ((cMultiResButton)Get(oWizard, "btnMarkAsSensitive")).PerformClick();
+                }
+                Assert.Equal(3, ((DataGridView)Get(oWizard, "dgPersonalInformationKeywords")).RowCount);
+                Answering(DialogResult.OK, oNext.PerformClick);
+                TabControl oTabs = (TabControl)Get(oWizard, "tabWizard");
+                Assert.Equal(1, oTabs.SelectedIndex);
+
+                cNavigateButton oApply = (cNavigateButton)Get(oWizard, "POfGdsFkyD1");
+                Assert.True(oApply.Visible && oApply.Enabled);
+                ((TextBox)Get(oWizard, "FIIGeOb8Um3")).Text = "Secret#1";
+                foreach (string sConfirm in new[] { "", "Secret#2" })
+                {
+                    ((TextBox)Get(oWizard, "uQCGe7oxGAX")).Text = sConfirm;
+                    Answering(DialogResult.OK, oApply.PerformClick);
+                    Assert.Equal(1, oTabs.SelectedIndex);
+                    Assert.Equal(-1, new cPersonalInformationVault().GetMasterIdFromName("Ann"));
+                }
+                ((TextBox)Get(oWizard, "uQCGe7oxGAX")).Text = "Secret#1";
+                Answering(DialogResult.OK, oApply.PerformClick);
+                Assert.Equal(DialogResult.OK, oWizard.DialogResult);
+            }
+            Assert.NotEqual(-1, new cPersonalInformationVault().GetMasterIdFromName("Ann"));
+            Assert.Equal(new[] { "4111111111111111", "123-45-6789", "(555) 123-4567" }, Values());
+        }
+
+        // Shred with security from the shred/exclude box, behind the licence check: the ticked finding's value goes into the
+        // vault and its file is shredded.
+        [Fact]
+        public void ShredWithSecurityMovesAFindingIntoTheVault()
+        {
+            cPersonalInformationVault.Email = "bo@example.org";
+            Assert.True(new cPersonalInformationVault { Name = "Bo" }.Save());
+            string sDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "vault-" + Guid.NewGuid().ToString("N"))).FullName;
+            string sFile = Path.Combine(sDir, "card.txt");
+            File.WriteAllText(sFile, "card 4111 1111 1111 1111");
+            frmMains m = SettingsScreenTests.Main();
+            m.ShowScreen(5, 5, 0);
+            ucScanner oScanner = m.oScannerUI;
+            DataGridView oGrid = (DataGridView)Get(oScanner, "dataGridView5");
+            DataTable t = new cFileSystem().ScanResult.Clone();
+            t.Rows.Add("Credit Card", "Credit Card", "4111 1111 1111 1111", sDir, "card.txt", "1", "");
+            oGrid.DataSource = t;
+            Application.DoEvents();
+            Call(oScanner, "Grid5_CellClick", oGrid, new DataGridViewCellEventArgs(0, 0));
+            bool bExpired = cGlobal.cRegDetails.IsExpired;
+            cGlobal.cRegDetails.IsRegistered = true;
+            cGlobal.cRegDetails.IsExpired = false;
+            try
+            {
+                cShredExcludeBox oBox = new cShredExcludeBox(new List<int> { 1 }, true, 0);
+                oBox.Controls.Find("pnlContainer", true)[0].Controls.OfType<RadioButton>().First(r => Convert.ToString(r.Tag) == "ShredWithSecurity").Checked = true;
+                Call(oBox, "btnOKNew_Click", null, EventArgs.Empty);
+                Assert.Equal(ucScanner.AIPAction.ShredWithSecurity, ucScanner.eAIPAction);
+                Assert.True(oScanner.PerformShredExcludeAction());
+                BackgroundWorker oWorker = (BackgroundWorker)Get(oScanner, "backgroundWorker2");
+                Wait(() => !oWorker.IsBusy);
+            }
+            finally
+            {
+                cGlobal.cRegDetails.IsRegistered = false;
+                cGlobal.cRegDetails.IsExpired = bExpired;
+            }
+            Assert.False(File.Exists(sFile));
+            Assert.Equal(new[] { "4111 1111 1111 1111" }, Values());
+            SettingsScreenTests.Drop(m);
         }
 
         static void Wait(Func<bool> bDone)
