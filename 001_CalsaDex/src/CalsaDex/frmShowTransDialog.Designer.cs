@@ -65,7 +65,7 @@ namespace CalsaDex
 
         public void Show(IWin32Window owner, string sMessage, bool ShowFixerAvi, Bitmap sFileType)
         {
-            Owner = (Form)owner;
+            Owner = ((Control)owner).FindForm();
             oProgCtrl.StartPosition = FormStartPosition.CenterParent;
             CenterToParent();
             base.Show(owner);
