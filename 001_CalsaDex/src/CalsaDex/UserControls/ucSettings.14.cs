@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -83,6 +84,32 @@ namespace CalsaDex.UserControls
         private static bool HasAnInvalidSpecialCharacter(string sText) => sText.IndexOfAny("<>\"|;".ToCharArray()) >= 0 || !IsValidEncoding(sText);
 
         private bool IsAnyDataFormatChecked() => dtgDataFormat.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToBoolean(r.Cells[0].Value));
+
+        /// <summary>
+        /// Lists in the export grid each personal-information type the program offers, in the columns
+        /// btnDataExport_Click reads: check box, type id (the item reference), type name, how many vault
+        /// values are of that type, and the vault profiles holding them.
+        /// </summary>
+        private void LoadDataFormatGrid()
+        {
+            var oTypes = new cPersonalInformationType();
+            var oVault = new cPersonalInformationVault();
+            oTypes.Load();
+            bool bVault = oVault.Load();
+            dtgDataFormat.Columns.Clear();
+            dtgDataFormat.Columns.Add(new DataGridViewCheckBoxColumn { Width = 25 });
+            dtgDataFormat.Columns.Add("ItemReference", "");
+            dtgDataFormat.Columns.Add("ItemType", lang.cResourceManager.LoadString("IDS_TYPE"));
+            dtgDataFormat.Columns.Add("ItemCount", lang.cResourceManager.LoadString("ItemCount"));
+            dtgDataFormat.Columns.Add("ProfileName", lang.cResourceManager.LoadString("IDS_PROFILENAME").TrimEnd(':'));
+            dtgDataFormat.Columns[1].Visible = false;
+            foreach (DataRow oType in oTypes.PersonalInformationTypeTable.Rows)
+            {
+                DataRow[] oValues = bVault ? oVault.VaultDetailTable.Select("type = " + oType["Id"]) : new DataRow[0];
+                dtgDataFormat.Rows.Add(false, oType["Id"], oType["Name"], oValues.Length,
+                    string.Join(", ", oValues.SelectMany(v => oVault.VaultMasterTable.Select("id = " + v["tab_id"])).Select(p => Convert.ToString(p["name"])).Distinct()));
+            }
+        }
 
         /// <summary>
         /// Packs the exported file, written beside the target under sFileName, into the target

@@ -431,6 +431,7 @@ namespace CalsaDex.UserControls
             {
                 EnableHistoryButtons(false);
                 LoadHistoryGrid();
+                LoadDataFormatGrid();
                 ValidateLicenseAndShowFileSystemScan();
                 // The tab is selected last, after the grid has loaded and the license has been
                 // checked.

@@ -303,6 +303,7 @@ namespace CalsaDex.UserControls
             qv0TEPUeDy.ColumnHeaderMouseClick += CheckGrid_ColumnHeaderMouseClick;
             qv0TEPUeDy.MouseUp += CheckGrid_MouseUp;
             qv0TEPUeDy.DataSourceChanged += CheckGrid_Changed;
+            dtgDataFormat.CellClick += CheckGrid_CellClick;
             s9oTdqiR3l.Click += DeleteSelectedInformation_Click;
             nNFTuVUZqg.Click += btnDataExport_Click;
             pAkTjvNsAn.CheckedChanged += scheduleOptionWeekly;
