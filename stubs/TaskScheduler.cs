@@ -9,8 +9,8 @@ using System.Xml.Serialization;
 
 namespace Microsoft.Win32.TaskScheduler
 {
-    public enum TaskLogonType { None, Password, S4U, InteractiveToken, Group, ServiceAccount, InteractiveTokenOrPassword }
-    public enum TaskRunLevel { LUA, Highest }
+    public enum TaskLogonType { InteractiveToken }
+    public enum TaskRunLevel { Highest }
     [Flags]
     public enum DaysOfTheWeek : short { Sunday = 1, Monday = 2, Tuesday = 4, Wednesday = 8, Thursday = 16, Friday = 32, Saturday = 64, AllDays = 127 }
 
