@@ -79,7 +79,13 @@ namespace CalsaDex.Tests
                         f.Controls.OfType<Button>().OrderBy(b => b.DialogResult != r).First().PerformClick();
                     }
                     else if (f.GetType().DeclaringType == typeof(CommonDialog))
-                        f.DialogResult = DialogResult.OK;
+                    {
+                        // A file dialog saves under the name it offers, in the current folder; the folder picker keeps the path the test set.
+                        if (f.Controls.OfType<ComboBox>().Any())
+                            ((Button)f.AcceptButton).PerformClick();
+                        else
+                            f.DialogResult = DialogResult.OK;
+                    }
                     else if (onForm != null && f.Visible && !(f is frmMains) && handed.Add(f))
                     {
                         var t2 = new Timer { Interval = 1 };
@@ -142,7 +148,9 @@ namespace CalsaDex.Tests
             {
                 Field<CheckBox>(uc, sBoxes[i]).Checked = bWanted[i];
             }
-            Answer(DialogResult.OK, () => Field<Control>(uc, "RyrkdaE1f0").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Field<Control>(uc, "RyrkdaE1f0"), new object[] { EventArgs.Empty }));
+            // The integration option is saved too: its change is applied and confirmed.
+            Field<CheckBox>(uc, "kUVk0WYgnF").Checked = true;
+            Assert.Equal(new[] { lang.cResourceManager.LoadString("SAyeCXdB5Po") }, Answer(DialogResult.OK, () => Field<Control>(uc, "RyrkdaE1f0").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Field<Control>(uc, "RyrkdaE1f0"), new object[] { EventArgs.Empty })));
             m = Restart(m);
             uc = Settings(m);
             Assert.Equal(bWanted, sBoxes.Select(s => Field<CheckBox>(uc, s).Checked));
@@ -208,6 +216,52 @@ namespace CalsaDex.Tests
             {
                 cGlobal.cRegDetails.IsRegistered = false;
             }
+        }
+
+        // The export grid lists the types the program offers with the vault's count of each; ticking one enables the
+        // export, which behind the licence check asks for the master and archive passwords and writes a passworded archive.
+        [Fact]
+        public void ExportGridListsTheFormatsAndAnExportWritesAFile()
+        {
+            Assert.True(new cMasterPwd().SetPassword("Secret#1"));
+            var oVault = new cPersonalInformationVault { Name = "Ex" };
+            oVault.AddValues(new cPersonalInformationType().GetPersonalInformationTypeId("Credit Card"), "4111111111111111", "manual");
+            Assert.True(oVault.Save());
+            string sDir = NewDir(), sCwd = Environment.CurrentDirectory;
+            frmMains m = Main();
+            ucSettings uc = Settings(m);
+            Call(uc, "HistoryTab_Click", null, EventArgs.Empty);
+            var grid = Field<DataGridView>(uc, "dtgDataFormat");
+            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == "Social Security No");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[3].Value > 0);
+            Assert.Equal(new object[] { "Credit Card", 1, "Ex" }, new[] { row.Cells[2].Value, row.Cells[3].Value, row.Cells[4].Value });
+            Call(uc, "CheckGrid_CellClick", grid, new DataGridViewCellEventArgs(0, row.Index));
+            Assert.True(Field<Control>(uc, "nNFTuVUZqg").Enabled);
+            cGlobal.cRegDetails.IsRegistered = true;
+            Environment.CurrentDirectory = sDir;
+            try
+            {
+                Assert.StartsWith(lang.cResourceManager.LoadString("IDS_DATAEXPORTSUCCEED"), Answer(DialogResult.OK, () => Call(uc, "btnDataExport_Click", null, EventArgs.Empty), f =>
+                {
+                    if (f is frmResetMasterPwd)
+                    {
+                        Field<TextBox>(f, "txtPassword").Text = "Secret#1";
+                        Call(f, "btnOk_Click", null, EventArgs.Empty);
+                    }
+                    else if (f is frmPassword)
+                    {
+                        Field<TextBox>(f, "txtNewPassword").Text = Field<TextBox>(f, "txtConfirmPassword").Text = "Zip#1";
+                        Call(f, "cButton4_Click", null, EventArgs.Empty);
+                    }
+                }).Single());
+            }
+            finally
+            {
+                cGlobal.cRegDetails.IsRegistered = false;
+                Environment.CurrentDirectory = sCwd;
+            }
+            Assert.Equal("PK", new string(File.ReadAllText(Path.Combine(sDir, "Export.xml")).Take(2).ToArray()));
+            Drop(m);
         }
 
         [Fact]
