@@ -195,7 +195,8 @@ namespace CalsaDex.Tests
                 Field<RadioButton>(uc, "Cu9kA1UX2W").Checked = true;
                 Field<CheckBox>(uc, "DgITrQZJ3V").Checked = Field<CheckBox>(uc, "YBOT2P7Kh1").Checked = true;
                 Field<DateTimePicker>(uc, "Dc7kybnHOF").Value = Field<DateTimePicker>(uc, "pClk4LKXak").Value = dt;
-                SaveSchedule(uc, DialogResult.Yes);
+                // The task that exists is replaced once the user agrees.
+                Assert.Equal(new[] { "cms_schedule_create", "cms_schedule_success" }.Select(lang.cResourceManager.LoadString), SaveSchedule(uc, DialogResult.Yes));
                 Assert.Equal(DaysOfTheWeek.Monday | DaysOfTheWeek.Wednesday, Assert.IsType<WeeklyTrigger>(Task(sDir).Triggers.Single()).DaysOfWeek);
                 m = Restart(m);
                 uc = Settings(m);
