@@ -97,7 +97,7 @@ namespace CalsaDex.UserControls
             oTypes.Load();
             bool bVault = oVault.Load();
             dtgDataFormat.Columns.Clear();
-            dtgDataFormat.Columns.Add(new DataGridViewCheckBoxColumn { Width = 25 });
+            dtgDataFormat.Columns.Add(new DataGridViewCheckBoxColumn { Width = 25, ReadOnly = true });
             dtgDataFormat.Columns.Add("ItemReference", "");
             dtgDataFormat.Columns.Add("ItemType", lang.cResourceManager.LoadString("IDS_TYPE"));
             dtgDataFormat.Columns.Add("ItemCount", lang.cResourceManager.LoadString("ItemCount"));
