@@ -34,6 +34,21 @@ namespace CalsaDex.Tests
 
         internal static void Ready() { }
 
+        // Sets the program's own licence state for a test (the licence library refuses everything); disposing puts back the one before.
+        internal static IDisposable Licence(bool bRegistered, bool bExpired, long nDaysLeft)
+        {
+            var old = (cGlobal.cRegDetails.IsRegistered, cGlobal.cRegDetails.IsExpired, cGlobal.cRegDetails.DaysLeft);
+            (cGlobal.cRegDetails.IsRegistered, cGlobal.cRegDetails.IsExpired, cGlobal.cRegDetails.DaysLeft) = (bRegistered, bExpired, nDaysLeft);
+            return new Undo(() => (cGlobal.cRegDetails.IsRegistered, cGlobal.cRegDetails.IsExpired, cGlobal.cRegDetails.DaysLeft) = old);
+        }
+
+        sealed class Undo : IDisposable
+        {
+            readonly Action a;
+            public Undo(Action a) { this.a = a; }
+            public void Dispose() => a();
+        }
+
         internal static frmMains Main()
         {
             cGlobal.bSkipAutoScan = true;
@@ -164,14 +179,14 @@ namespace CalsaDex.Tests
             string sDir = NewDir();
             Environment.SetEnvironmentVariable("TASKSCHEDULER_DIR", sDir);
             DateTime dt = new DateTime(2030, 1, 7, 10, 30, 0);
+            using var _ = Licence(false, true, 0);
             frmMains m = Main();
             ucSettings uc = Settings(m);
             Field<RadioButton>(uc, "cYHkTNKpP2").Checked = true;
             Assert.Equal(new[] { lang.cResourceManager.LoadString("cms_pro_version") }, SaveSchedule(uc, DialogResult.No));
             Assert.False(Field<Control>(uc, "zALkcrqHML").Enabled);
             Assert.Empty(Directory.GetFiles(sDir));
-            cGlobal.cRegDetails.IsRegistered = true;
-            try
+            using (Licence(true, false, 30))
             {
                 // Daily, then weekly on Monday and Wednesday.
                 m = Restart(m);
@@ -203,10 +218,6 @@ namespace CalsaDex.Tests
                 Assert.True(Field<RadioButton>(uc, "pAkTjvNsAn").Checked);
                 Assert.False(Field<RadioButton>(uc, "Cu9kA1UX2W").Checked);
                 Drop(m);
-            }
-            finally
-            {
-                cGlobal.cRegDetails.IsRegistered = false;
             }
         }
 

@@ -19,13 +19,11 @@ namespace CalsaDex.Tests
         // from a timer; each step appends what it saw to the log.
         static string RunChild(string sMethod, string sArgs)
         {
-            string log = Path.GetTempFileName(), store = Path.GetTempFileName();
-            File.Delete(store);
+            string log = Path.GetTempFileName();
             var psi = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" -noshadow -method {2}.{3}", Environment.GetCommandLineArgs()[0],
                 typeof(StartTests).Assembly.Location, typeof(StartTests).FullName, sMethod)) { UseShellExecute = false };
             psi.EnvironmentVariables["AIP_START_LOG"] = log;
             psi.EnvironmentVariables["AIP_START_ARGS"] = sArgs;
-            psi.EnvironmentVariables["AIPSYS_STORE"] = store;
             Process p = Process.Start(psi);
             Assert.True(p.WaitForExit(600000));
             Assert.Equal(0, p.ExitCode);
@@ -61,12 +59,13 @@ namespace CalsaDex.Tests
             f.BeginInvoke((MethodInvoker)(() => m.Invoke(f, new object[] { null, EventArgs.Empty })));
         }
 
+        // A new user's copy is unregistered and expired: the home screen shows the expiry notice.
         [Fact]
-        public void StartsAsUnregisteredTrialSwitchesTabsHidesToTrayRestoresAndExits()
+        public void StartsUnregisteredAndExpiredSwitchesTabsHidesToTrayRestoresAndExits()
         {
             if (sLog == null)
             {
-                Assert.Equal("up trial|settings|limit reminder|no vault|home|tray|restored|exit", RunChild(nameof(StartsAsUnregisteredTrialSwitchesTabsHidesToTrayRestoresAndExits), ""));
+                Assert.Equal("up expired|settings|limit reminder|no vault|home|tray|restored|exit", RunChild(nameof(StartsUnregisteredAndExpiredSwitchesTabsHidesToTrayRestoresAndExits), ""));
                 return;
             }
             Walk((f, nStep) =>
@@ -75,7 +74,11 @@ namespace CalsaDex.Tests
                 Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal);
                 switch (nStep)
                 {
-                    case 0: Click(f, "Settings_Click"); return !cGlobal.cRegDetails.IsRegistered && !cGlobal.cRegDetails.IsExpired && cGlobal.cRegDetails.DaysLeft > 0 ? "up trial" : "up";
+                    case 0:
+                        Control notice = (Control)typeof(UserControls.ucHome).GetField("rwfz77wmYp", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f.oHomeUI);
+                        bool bExpired = !cGlobal.cRegDetails.IsRegistered && cGlobal.cRegDetails.IsExpired && cGlobal.cRegDetails.DaysLeft == 0 && notice.Parent.Parent.Visible && notice.Text == lang.cResourceManager.LoadString("licence_expired");
+                        Click(f, "Settings_Click");
+                        return bExpired ? "up expired" : "up";
                     case 1: Click(f, "SecureValut_Click"); return f.oCurrentScreen == frmMains.eScreenName.idTabButtonSettings ? "settings" : "no settings";
                     case 2: if (dlg == null) return null; dlg.Close(); return dlg is frmLimitReminder ? "limit reminder" : dlg.GetType().Name;
                     case 3: if (dlg != null) return null; Click(f, "HomeNavigationItemChanged"); return f.oCurrentScreen != frmMains.eScreenName.idTabButtonSecureVault ? "no vault" : "vault";

@@ -44,26 +44,17 @@ namespace CalsaDex.Tests
         }
 
         [Fact]
-        public void LicenceRunsAsTrialAndRefusesEveryKey()
+        public void LicenceRefusesEveryKeyAndTheTrial()
         {
-            string store = Path.Combine(TempDir(), "aipsys");
-            Environment.SetEnvironmentVariable("AIPSYS_STORE", store);
             var a = new cArmadilloHelper();
 
             Assert.False(a.IsRegistered());
-            Assert.False(a.Expired());
-            Assert.Equal(30, a.DaysLeft());
+            Assert.True(a.Expired());
+            Assert.Equal(0, a.DaysLeft());
             Assert.False(a.IsValidKey("", "ABCD-EFGH-1234", false));
             Assert.False(a.InstallKey("", "ABCD-EFGH-1234", true));
             Assert.False(cGlobal.cRegDetails.IsRegistered);
             Assert.Equal("", a.UserKey());
-
-            a.SetExpireKey();
-            Assert.True(a.Expired());
-            Assert.Equal(0, a.DaysLeft());
-
-            File.WriteAllText(store, (DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 31 * 86400) + " 0\n");
-            Assert.True(a.Expired());
         }
 
         [Fact]

@@ -103,11 +103,12 @@ namespace CalsaDex.Tests
             for (DateTime dtEnd = DateTime.Now.AddSeconds(20); !bDone() && DateTime.Now < dtEnd; System.Threading.Thread.Sleep(20)) Application.DoEvents();
         }
 
-        // The vault tab as the main window opens it: the trial meets the limit reminder; behind the licence check an
+        // The vault tab as the main window opens it: an unregistered, expired copy meets the limit reminder; behind the licence check an
         // empty vault offers the setup wizard and a set-up one asks for the master password.
         [Fact]
         public void VaultTabOpensOnlyBehindTheLicenceCheckAndThroughItsPrompts()
         {
+            using var _ = SettingsScreenTests.Licence(false, true, 0);
             frmMains m = SettingsScreenTests.Main();
             var aSeen = new List<string>();
             Action oOpen = () => Call(m, "SecureValut_Click", null, EventArgs.Empty);
@@ -116,8 +117,7 @@ namespace CalsaDex.Tests
             Assert.Contains(nameof(frmLimitReminder), aSeen);
             Assert.NotEqual(frmMains.eScreenName.idTabButtonSecureVault, m.oCurrentScreen);
 
-            cGlobal.cRegDetails.IsRegistered = true;
-            try
+            using (SettingsScreenTests.Licence(true, false, 30))
             {
                 Assert.Equal(new[] { lang.cResourceManager.LoadString("idLoadPersonalVault_No_Info_Found") }, SettingsScreenTests.Answer(DialogResult.No, oOpen));
                 Assert.NotEqual(frmMains.eScreenName.idTabButtonSecureVault, m.oCurrentScreen);
@@ -149,10 +149,6 @@ namespace CalsaDex.Tests
                 // The names column the list shows is a hidden string, so the row itself is checked.
                 Assert.Contains(oNames.Items.Cast<System.Data.DataRowView>(), r => r.Row.ItemArray.Contains("Ann"));
                 SettingsScreenTests.Drop(m);
-            }
-            finally
-            {
-                cGlobal.cRegDetails.IsRegistered = false;
             }
         }
 

@@ -141,6 +141,8 @@ namespace CalsaDex.UserControls
             Flow(this.pnlSummary, lblDetectedText);
             Flow(this.sjsGAp5iilF, o5nGAKEZmCQ);
             Flow(this.EFFzvE3Ynj, rwfz77wmYp, rp9zfU0JcL);
+            this.rwfz77wmYp.Text = cResourceManager.LoadString("licence_expired");
+            this.rwfz77wmYp.AutoSize = true;
             Flow(this.tabScanWelcome, Heading, lblWelcomeHeading, lblScanIdentities, lblScanIdentitiesText, linkReadMore, btnHomeScan, pnlMain, lblMessageText, pnlSummary, lblAction,
                 btnWelcomeFixNow, kQCGAtITZQ7, hngzEBrSLj, sjsGAp5iilF, EFFzvE3Ynj, wxUzCOaAPT);
             Flow(this.U6PjEbJkyu, wSKjUkXa7q, jLvjlA6e8k);
