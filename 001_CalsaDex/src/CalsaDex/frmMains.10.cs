@@ -406,7 +406,7 @@ namespace CalsaDex
                 // Opens the page in the default browser, then raises the handler with null
                 // arguments.
                 System.Diagnostics.Process.Start(ElreTia.cGlobal.BuildUrl(ElreTia.cGlobal.Pn2wMTs2jp, cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495156443)));
-                ElreTia.cGlobal.MainForm.btnDonate_Click(null, null);
+                ElreTia.cGlobal.MainForm.NavigationItemChanged(null, null);
             }
             catch (Exception ex)
             {

@@ -490,9 +490,9 @@ namespace CalsaDex
             {
                 oArmideolHelper = new cArmadilloHelper();
 
-                // Expired keys are checked online too, not only registered ones. Any result but 1
-                // (success) disables activationTimer, and when the key action requires it, the key
-                // is marked expired and the application restarts.
+                // Expired keys are checked online too, not only registered ones. A nonzero result
+                // disables fgmGUpSUKAv, and when the key action requires it, the key is marked
+                // expired and the application restarts.
                 if (cGlobal.cRegDetails.IsRegistered || cGlobal.cRegDetails.IsExpired)
                 {
                     IntPtr REF = IntPtr.Zero;
@@ -506,7 +506,7 @@ namespace CalsaDex
                     hResult = oArmideolHelper.ActivateOnline(cGlobal.cRegDetails.Key, REF, 33,
                                     cEnums.eVerificationTime.AppLaunch,
                                     out KeyActionToTake, out VaultTotalFeature, out IsLocal);
-                    if (hResult == 1)
+                    if (hResult == 0)
                     {
                         activationTimer.Enabled = true;
                     }

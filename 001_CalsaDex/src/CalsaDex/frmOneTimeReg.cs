@@ -510,10 +510,24 @@ namespace CalsaDex
             {
               if( iRetVal == 0 ) // ActivateOnline returns value 0
               {
-                this.UIThread( new Action( () =>
+                if( m_oArmaHelper.InstallKey( string.Empty, sFullRegistration_KEY, true, false ) )
                 {
-                  cMessageBox.Show( cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this ); //Show message
-                } ) );
+                  _restartApplication = true;
+                  this.UIThread( new Action( () =>
+                  {
+                    this.Close();
+                  } ) );
+
+                  return;
+                }
+                else
+                {
+                  this.UIThread( new Action( () =>
+                  {
+                    cMessageBox.Show( cResourceManager.LoadString( "Messege_Failed" ), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this ); //Show message
+                  } ) );
+
+                }
               } // iRetVal == 0 
 
               DisableEnableFrom( false ); //Enable From

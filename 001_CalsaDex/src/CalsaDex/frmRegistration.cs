@@ -1219,9 +1219,19 @@ namespace CalsaDex
                             }
                             else
                             {
-                                System.Action action = delegate
-                                    { ShowKeyNetworkIssueDialog();                                            };
-                                this.UIThread(action);
+                                if (!oArmadilloHelper.Expired())
+                                {
+                                    ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
+                                    System.Diagnostics.Process.Start(Application.ExecutablePath);
+                                    Application.Exit();
+                                    Environment.Exit(1);
+                                }
+                                else
+                                {
+                                    System.Action action = delegate
+                                        { ShowKeyNetworkIssueDialog();                                            };
+                                    this.UIThread(action);
+                                }
                             }
                         }
                         else
@@ -1259,9 +1269,42 @@ namespace CalsaDex
                     }
                     else if (dwCanActivate == 0)
                     {
-                        System.Action action = delegate
-                        {    ShowKeyNetworkIssueDialog();                                    };
-                        this.UIThread(action);
+
+                        bool install = oArmadilloHelper.InstallKey(string.Empty, strRegKey, true, false);
+                        if (install == true)
+                        {
+                            // Save RegKey value to Registery
+                            ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_KEY, strRegKey, Microsoft.Win32.RegistryValueKind.String);
+
+                            // Indicate that the software is Registered to avoid registration at every time 
+                            ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
+
+                            // Relaunch ourselves
+                            System.Diagnostics.Process.Start(Application.ExecutablePath);
+                            Application.Exit();
+                            Environment.Exit(-1);
+                        }
+                        else
+                        {
+                            ElreTia.cArmadilloHelper oArm = new ElreTia.cArmadilloHelper();
+
+                            if (!oArm.Expired())
+                            {
+                                // Indicate that the software is Registered to avoid registration at every time 
+                                ElreTia.cGlobal.SetRegistryValue(ElreTia.cGlobal.REGSTR_ISREGISTERED, 1, Microsoft.Win32.RegistryValueKind.DWord);
+
+                                // Relaunch ourselves
+                                System.Diagnostics.Process.Start(Application.ExecutablePath);
+                                Application.Exit();
+                                Environment.Exit(-1);
+                            }
+                            else
+                            {
+                                System.Action action = delegate
+                                {    ShowKeyNetworkIssueDialog();                                    };
+                                this.UIThread(action);
+                            }
+                        }
                     }
                 }
                 catch (Exception ex)

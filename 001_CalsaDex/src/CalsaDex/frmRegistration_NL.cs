@@ -587,8 +587,8 @@ namespace CalsaDex
                     cEnums.ACTIVATION_MESSAGES eActivationValue;
                     cEnums.eKeyActionToTake eActionToTake = cEnums.eKeyActionToTake.KEY_RESERVED;
                     // A result of 1 means the server answered and eActionToTake says what to do
-                    // with the key. A result of 0 is a refusal. Any other value only re-enables
-                    // the form.
+                    // with the key. A result of 0 goes straight to a local install. Any other
+                    // value only re-enables the form.
                     int res = oArmadilloHelper.ActivateOnline(sRegdKey, hWnd, 33, cEnums.eVerificationTime.Register, out eActionToTake, out ipDays, out ipHours);
 
                     if (res == 1)
@@ -636,14 +636,22 @@ namespace CalsaDex
                     }
                     else
                     {
-                        if (res == 0)
+                        // InstallKey is called only when res is 0. The && short-circuits for any
+                        // other result.
+                        if ((res == 0) && oArmadilloHelper.InstallKey(string.Empty, sRegdKey, true, false))
                         {
+
+                            RestartApplication = true;
                             this.UIThread(delegate
                             {
-                                cMessageBox.Show(lang.cResourceManager.LoadString("ERR_REGD_KEY_NOT_VALID"), cGlobal.DATABASE_DIR_APP_NAME, cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
+                                this.Close();
                             });
                         }
-                        DisableEnableFrom(false);
+                        else
+                        {
+
+                            DisableEnableFrom(false);
+                        }
                     }
                 }
             }

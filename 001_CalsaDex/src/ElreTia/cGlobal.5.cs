@@ -98,7 +98,7 @@ namespace ElreTia
 
         #region Setup, licence and launch state
         public static cEnums.eSetupType SetupType = cEnums.eSetupType.Normal;
-        public static bool IsTrialVersion => !cRegDetails.IsRegistered;
+        public static bool IsTrialVersion => !(cRegDetails.IsRegistered && !cRegDetails.IsExpired);
         public const int REMAINING_DAYS = 5, RESULT_TOASTER_INTERVAL = 240;
         public const double ACTIVATION_TIMER_INTERVAL = 3600000, AUTO_SCAN_INTERVAL = 1000;
         public static List<string> PARAM_LIST = new List<string>(), PARAM_LIST_FOR_NL;

@@ -326,7 +326,7 @@ namespace CalsaDex.UserControls
                             {
                                 // The registration form is opened before the free-clean check, so
                                 // both can happen after one dialog.
-                                cGlobal.MainForm.btnDonate_Click(null, null);
+                                cGlobal.MainForm.NavigationItemChanged(null, null);
                             }
 
                             if (frmF24HrsFreeClean.StartFreeClean)

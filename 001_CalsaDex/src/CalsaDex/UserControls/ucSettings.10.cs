@@ -105,8 +105,9 @@ namespace CalsaDex.UserControls
                                 TThkCnxXVZ = (frmMains)this.Parent;
                             }
 
-                            // The main form opens its licence page.
-                            TThkCnxXVZ.btnDonate_Click(null, null);
+                            // The licence page is opened through its own handler, with both
+                            // arguments null, in the same way as the main menu item.
+                            TThkCnxXVZ.NavigationItemChanged(null, null);
                         }
 
                         // A trial install never reaches the export, whatever the user chose in the

@@ -227,7 +227,7 @@ namespace CalsaDex.UserControls
 
                     if (dialogResult == DialogResult.Yes)
                     {
-                        cGlobal.MainForm.btnDonate_Click(null, null);
+                        cGlobal.MainForm.NavigationItemChanged(null, null);
                         return;
                     }
                     else
