@@ -35,21 +35,29 @@ namespace CalsaDex.Tests
             Assert.Equal("1-800-555-0100", updator.PhoneDetails.DefaultPhoneNo);
         }
 
+        // About tells an unregistered, expired copy that its licence has expired and offers to register.
         [Fact]
         public void HelpAndAboutOpen()
         {
+            using var _ = SettingsScreenTests.Licence(false, true, 0);
             foreach (Form form in new Form[] { new frmHelp(), new frmAbout() })
                 using (form)
                 {
                     form.Show();
                     Assert.True(form.Visible);
                 }
+            using (frmAbout about = new frmAbout())
+            {
+                Assert.Equal(cResourceManager.LoadString("licence_expired"), ((Control)typeof(frmAbout).GetField("aboutLblRegOrTrial", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(about)).Text);
+                Assert.Equal(cResourceManager.LoadString("Au_Register_now"), ((Control)typeof(frmAbout).GetField("uc_MultiResButton1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(about)).Text);
+            }
         }
 
         // From the main window: the register tab refuses any key, help checks for updates and opens about, a click on the window opens live support.
         [Fact]
         public void MainWindowRefusesKeysFindsNoUpdateAndOpensAboutAndSupport()
         {
+            using var _ = SettingsScreenTests.Licence(false, true, 0);
             frmMains m = SettingsScreenTests.Main();
             var aSeen = new List<string>();
             Action<Form> oAct = f =>

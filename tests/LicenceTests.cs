@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -49,6 +50,7 @@ namespace CalsaDex.Tests
         [Fact]
         public void AnyKeyIsRefusedAndTheProgramStaysUnregistered()
         {
+            using var _ = SettingsScreenTests.Licence(false, true, 0);
             using (frmRegistration reg = new frmRegistration())
             {
                 reg.Show();
@@ -61,6 +63,54 @@ namespace CalsaDex.Tests
             Assert.False(arm.InstallKey(string.Empty, Key, true));
             Assert.False(cGlobal.cRegDetails.IsRegistered);
             Assert.NotEqual(1, Convert.ToInt32(cGlobal.GetRegistryValue(cGlobal.REGSTR_ISREGISTERED, 0)));
+        }
+
+        // Choosing to upgrade where the program offers it (a schedule on an unregistered copy) opens the registration form.
+        [Fact]
+        public void UpgradeChoiceOpensTheRegistrationForm()
+        {
+            using var _ = SettingsScreenTests.Licence(false, true, 0);
+            frmMains m = SettingsScreenTests.Main();
+            Call(m, "Settings_Click", null, EventArgs.Empty);
+            SettingsTests.Field<RadioButton>(m.oSettingsUI, "cYHkTNKpP2").Checked = true;
+            var aSeen = new List<string>();
+            Assert.Equal(new[] { cResourceManager.LoadString("cms_pro_version") }, SettingsScreenTests.Answer(DialogResult.Yes, () => Call(m.oSettingsUI, "ucSettings_Save", null, EventArgs.Empty), f =>
+            {
+                aSeen.Add(f.GetType().Name);
+                if (f is frmRegistration) f.DialogResult = DialogResult.Abort;
+            }));
+            Assert.Contains(nameof(frmRegistration), aSeen);
+            SettingsScreenTests.Drop(m);
+        }
+
+        // The offer nag's "do not show again" is the flag the start-up reads before showing it; a first install records a date the install-day count reads.
+        [Fact]
+        public void OfferNagNeverShownAgainAndFirstInstallDateIsReadBack()
+        {
+            using var _ = SettingsScreenTests.Licence(true, false, 30);
+            using (frmUnRegisteredNagIndefinately nag = new frmUnRegisteredNagIndefinately())
+            {
+                nag.Show();
+                nag.chkDontAskAgain.Checked = true;
+                Call(nag, "chkDontAskAgain_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(0, Convert.ToInt32(cGlobal.GetRegistryValue("NAG_STARTUP", 1)));
+            cGlobal.PARAM_LIST = new List<string> { cGlobal.PARAM_FIRSTINSTALL };
+            frmMains m = null;
+            var aSeen = new List<string>();
+            try
+            {
+                SettingsScreenTests.Answer(DialogResult.OK, () => m = SettingsScreenTests.Main(), f => { if (!(f is frmShowTransDialog)) f.DialogResult = DialogResult.OK; });
+                Assert.Equal("0", cGlobal.GetDaysSinceInstall());
+                SettingsScreenTests.Answer(DialogResult.OK, () => Call(m, "showDiscountNag"), f => aSeen.Add(f.GetType().Name));
+                Assert.DoesNotContain(nameof(frmUnRegisteredNagIndefinately), aSeen);
+            }
+            finally
+            {
+                cGlobal.PARAM_LIST = new List<string>();
+                cGlobal.SetRegistryValue("NAG_STARTUP", 1, Microsoft.Win32.RegistryValueKind.DWord);
+                if (m != null) SettingsScreenTests.Drop(m);
+            }
         }
 
         [Fact]

@@ -209,7 +209,7 @@ namespace CalsaDex
                 }
                 else if (cGlobal.PARAM_LIST != null && cGlobal.PARAM_LIST.Contains(cGlobal.PARAM_FIRSTINSTALL))
                 {
-                    cGlobal.FirstInstallDate = DateTime.Now.ToString("DATE_FORMAT");
+                    cGlobal.FirstInstallDate = DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     if (cGlobal.oSQLiteDB.Get_AFTINSTS == "1")
                     {
                         // The after-install URL is fired only when the request file's AFTINSTS

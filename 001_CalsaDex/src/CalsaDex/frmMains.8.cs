@@ -252,10 +252,11 @@ System.Windows.Forms.DialogResult myNagResult = oNagFrmRoboform.ShowDialog();
 if (myNagResult != DialogResult.OK)
 {
 System.Windows.Forms.Application.Exit();
+Environment.Exit(0);
 }
 else
 {
-btnDonate_Click(null, null);
+NavigationItemChanged(null, null);
 System.Windows.Forms.Application.Run(this);
 }
 }

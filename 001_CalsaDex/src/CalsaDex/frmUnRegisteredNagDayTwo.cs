@@ -264,7 +264,7 @@ namespace CalsaDex
                 // OK is set and the form closed only after the store page starts. If reading the
                 // URL or starting the process throws, the form stays open and the error is only
                 // logged.
-                Process.Start(Convert.ToString(cGlobal.GetRegistryValue("BUY_NOW_URL")));
+                Process.Start(Convert.ToString(cGlobal.GetRegistryValue("BUY_NOW_URL", cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, "/purchase.php"))));
                 DialogResult = DialogResult.OK;
                 this.Close();
             }

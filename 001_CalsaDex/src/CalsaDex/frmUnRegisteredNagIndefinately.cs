@@ -111,7 +111,7 @@ namespace CalsaDex
 
             // record this preference to registry
             int show = (!this.NeverShowDialog) ? 1 : 0;
-            cGlobal.SetRegistryValue("REG_CHK_NEVER_SHOW_DIALOG_EVERY_DAY_3", show, RegistryValueKind.DWord);
+            cGlobal.SetRegistryValue("NAG_STARTUP", show, RegistryValueKind.DWord);
         }
 
         private void btnTryForFree_Click(object sender, System.EventArgs e)
@@ -119,7 +119,7 @@ namespace CalsaDex
             try
         {
                 // If the URL lookup or launch throws, the form stays open with no result set.
-                System.Diagnostics.Process.Start(Convert.ToString(cGlobal.GetRegistryValue("REG_URL_REGISTER_GUARANTEE")));
+                System.Diagnostics.Process.Start(Convert.ToString(cGlobal.GetRegistryValue("REG_URL_REGISTER_GUARANTEE", cGlobal.BuildUrl(cGlobal.Pn2wMTs2jp, "/purchase.php"))));
           this.DialogResult = DialogResult.OK;
           this.Close();
         }
