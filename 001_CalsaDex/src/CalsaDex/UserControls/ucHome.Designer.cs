@@ -143,6 +143,7 @@ namespace CalsaDex.UserControls
             Flow(this.EFFzvE3Ynj, rwfz77wmYp, rp9zfU0JcL);
             this.rwfz77wmYp.Text = cResourceManager.LoadString("licence_expired");
             this.rwfz77wmYp.AutoSize = true;
+            this.sjsGAp5iilF.Visible = this.EFFzvE3Ynj.Visible = false;
             Flow(this.tabScanWelcome, Heading, lblWelcomeHeading, lblScanIdentities, lblScanIdentitiesText, linkReadMore, btnHomeScan, pnlMain, lblMessageText, pnlSummary, lblAction,
                 btnWelcomeFixNow, kQCGAtITZQ7, hngzEBrSLj, sjsGAp5iilF, EFFzvE3Ynj, wxUzCOaAPT);
             Flow(this.U6PjEbJkyu, wSKjUkXa7q, jLvjlA6e8k);
