@@ -14,6 +14,9 @@ namespace CalsaDex
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // A window event's unhandled exception is logged and the program goes on, as Windows Forms' own
+            // exception box lets the user continue; Mono's default would end the program instead.
+            Application.ThreadException += (s, e) => new cLogger().WriteLog("ThreadException", e.Exception.Message);
 
             SetLanguage();
 
