@@ -86,8 +86,9 @@ namespace CalsaDex.Tests
             ScanAndRemoveChromium(new cGoogleChrome(), sProfile);
         }
 
+        // Opera runs Chrome's engine (removal is Chrome's test) on its own profile folder, and reports its card count.
         [Fact]
-        public void OperaFindsAndRemovesPlantedItems()
+        public void OperaScansItsOwnProfileAndReportsItsCards()
         {
             string sProfile = Path.Combine(sHome, "config", "Opera Software", "Opera Stable");
             PlantChromium(sProfile);
@@ -95,7 +96,8 @@ namespace CalsaDex.Tests
             int nCards = 0;
             oOpera.t6tGznd7ByU((n, a) => nCards = n);
             Assert.True(oOpera.csXGzoQVwPj());
-            ScanAndRemoveChromium(oOpera, sProfile);
+            oOpera.What2Search = What2Search();
+            Assert.True(oOpera.Scan());
             Assert.Equal(1, nCards);
         }
 

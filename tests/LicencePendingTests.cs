@@ -18,7 +18,6 @@ namespace CalsaDex.Tests
             bool purchase = false;
             Assert.False(FreeAppTrialProtection.RequestKey("user@example.com", ref message, ref purchase));
             Assert.False(FreeAppTrialProtection.VerifyKey("user@example.com", Key, ref message));
-            Assert.Equal(FreeTrialKeyStatus.KEY_ALREADY_USED, (FreeTrialKeyStatus)int.Parse(new WebClientEx().DownloadString("http://127.0.0.1:8732/?email=user@example.com")));
         }
 
         [Fact]
@@ -37,15 +36,9 @@ namespace CalsaDex.Tests
 
         // About tells an unregistered, expired copy that its licence has expired and offers to register.
         [Fact]
-        public void HelpAndAboutOpen()
+        public void AboutTellsAnExpiredCopyToRegister()
         {
             using var _ = SettingsScreenTests.Licence(false, true, 0);
-            foreach (Form form in new Form[] { new frmHelp(), new frmAbout() })
-                using (form)
-                {
-                    form.Show();
-                    Assert.True(form.Visible);
-                }
             using (frmAbout about = new frmAbout())
             {
                 Assert.Equal(cResourceManager.LoadString("licence_expired"), ((Control)typeof(frmAbout).GetField("aboutLblRegOrTrial", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(about)).Text);

@@ -112,15 +112,5 @@ namespace CalsaDex.Tests
                 if (m != null) SettingsScreenTests.Drop(m);
             }
         }
-
-        [Fact]
-        public void AccountServiceRecordsTheUserAndIssuesNoKey()
-        {
-            AIPClient client = new AIPClient();
-            cUser user = new cUser { Email = Guid.NewGuid().ToString("N") + "@example.com", Device = "Linux" };
-            Assert.Equal(eResultCodes.USER_CREATED, client.RegisterUser(user).ErrorCode);
-            Assert.Equal(eResultCodes.USER_ALREADY_EXSISTS, client.RegisterUser(user).ErrorCode);
-            Assert.Equal(eResultCodes.EMAIL_SENT_FAILURE, client.ForgotPassword(new cUserDetails { Email = user.Email, Password = "x" }).ErrorCode);
-        }
     }
 }

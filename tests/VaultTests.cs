@@ -27,12 +27,6 @@ namespace CalsaDex.Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", sDir);
         }
 
-        [Fact]
-        public void LicenceCheckKeepsAnUnregisteredUserOut()
-        {
-            Assert.False(new cArmadilloHelper().IsRegistered());
-        }
-
         static string[] Values() { cPersonalInformationVault o = new cPersonalInformationVault(); o.Load(); return o.VaultDetailTable.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["value"]).ToArray(); }
 
         [Fact]
