@@ -23,7 +23,7 @@ namespace CalsaDex.Tests
             lang.cScanSettings oScan = lang.cGlobalSettings.oScanSettings;
             if (oScan.CurrentLangSettings == null)
             {
-                oScan.CurrentLangSettings = new lang.cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "English.ini"),
+                oScan.CurrentLangSettings = new lang.cLanguageSettings(cGlobal.cGLOBAL_NAME_EN, "English", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "English.ini"),
                     "English", "Arial", 0, lang.cLanguageSettings.LanguageIdentifier.Lang_English, null, "english_flag") { CountryAbbv = "us" };
                 oScan.LanguageDetails.Add(oScan.CurrentLangSettings);
                 lang.cResourceManager.LoadStringsFromIni(oScan.CurrentLangSettings);
@@ -227,13 +227,13 @@ namespace CalsaDex.Tests
             frmMains m = Main();
             Answer(DialogResult.OK, () => Call(m.oHomeUI, "lblWhat2SearchLocation_LinkClicked", null, null), f =>
             {
-                if (!(f is frmWhat2SearchLocation_Multi)) return;
+                if (!(f is frmWhat2SearchLocation)) return;
                 Control uc = f.Controls[0];
-                var lst = Field<CheckedListBox>(uc, "lstWhat2SearchLocation");
+                var lst = Field<ListView>(uc, "lstWhereToScan");
                 lst.Items.Clear();
-                lst.Items.Add(sDir, true);
-                Field<RadioButton>(uc, "optScanFileTypes_All").Checked = true;
-                Call(uc, "btnScan_Click", null, EventArgs.Empty);
+                lst.Items.Add(sDir);
+                Field<RadioButton>(uc, "optSecificFileTypes").Checked = true;
+                Call(uc, "btnPreviousStep_Click", null, EventArgs.Empty);
             });
             m.oHomeUI.what2search_chkFileSystem.Checked = Field<CheckBox>(m.oHomeUI, "QmmzpUdQ5c").Checked = true;
             bool bSaved = false;

@@ -15,7 +15,7 @@ namespace CalsaDex
             Application.SetCompatibleTextRenderingDefault(false);
 
             // Languages: English ships beside the exe; the registry choice wins when it is known.
-            cLanguageSettings oEnglish = new cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", Properties.Resources.LANG_EN_INI, "English", "Arial", 0,
+            cLanguageSettings oEnglish = new cLanguageSettings(cGlobal.cGLOBAL_NAME_EN, "English", Properties.Resources.LANG_EN_INI, "English", "Arial", 0,
                 cLanguageSettings.LanguageIdentifier.Lang_English, Properties.Resources.english_flag, "english_flag") { CountryAbbv = "us" };
             cScanSettings oScan = cGlobalSettings.oScanSettings;
             oScan.LanguageDetails.Add(oEnglish);

@@ -104,7 +104,7 @@ namespace CalsaDex
                 newLanCode = cGlobalSettings.oScanSettings.LanguageCode;
                 // An unknown code keeps the language Program.Main chose.
                 if (string.IsNullOrEmpty(cGlobalSettings.oScanSettings.LanguageCode))
-                    cGlobalSettings.oScanSettings.CurrentLangSettings = cGlobalSettings.oScanSettings.LanguageDetails.Where(lang => lang.NameAbbv == cGlobal.cGLOBAL_CODE_EN).First();
+                    cGlobalSettings.oScanSettings.CurrentLangSettings = cGlobalSettings.oScanSettings.LanguageDetails.Where(lang => lang.NameAbbv.ToLower() == cGlobal.cGLOBAL_CODE_EN).First();
                 else
                     cGlobalSettings.oScanSettings.CurrentLangSettings = cGlobalSettings.oScanSettings.LanguageDetails.Where(lang => lang.NameAbbv == newLanCode).FirstOrDefault() ?? cGlobalSettings.oScanSettings.CurrentLangSettings;
                 SetLanguageFlag(cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv);
@@ -237,7 +237,7 @@ namespace CalsaDex
                         }
 
                         isEnglishLanguageFound = false;
-                        if (cGlobalSettings.oScanSettings.CurrentLangSettings != null && cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == cGlobal.cGLOBAL_CODE_EN)
+                        if (cGlobalSettings.oScanSettings.CurrentLangSettings != null && cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == cGlobal.cGLOBAL_CODE_EN)
                         {
                             isEnglishLanguageFound = true;
                         }
@@ -341,7 +341,7 @@ namespace CalsaDex
 
                 // Free-cleanup prompts are handled only for en-us. Every other language hides the
                 // button and clears bOnlyScan25Per first.
-                if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == cGlobal.cGLOBAL_CODE_EN)
+                if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == cGlobal.cGLOBAL_CODE_EN)
                 {
                     //Show welcome and free clean nag. First time only.1
                     

@@ -204,7 +204,7 @@ namespace CalsaDex
                 {
                     // In any language other than English, the plain startup reminder is shown and
                     // the offer is skipped.
-                    if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() != cGlobal.cGLOBAL_CODE_EN)
+                    if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() != cGlobal.cGLOBAL_CODE_EN)
                     {
                         ShowStartupNag();
                         return;
@@ -354,7 +354,7 @@ namespace CalsaDex
 
                 // In English an unregistered user is stopped by either the one-time free-clean
                 // rule or the 24-hour rule. In other languages only the one-time rule applies.
-                if (CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == cGlobal.cGLOBAL_CODE_EN)
+                if (CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == cGlobal.cGLOBAL_CODE_EN)
                 {
                     if (!ElreTia.cGlobal.cRegDetails.IsRegistered)
                     {

@@ -137,6 +137,9 @@ namespace ElreTia
         #region Updater, languages, formats and tables
         public const int strSkipLogicCount = 3, iHaFintevalmilliSeconds = 1000;
         public const double dSaveOldStateMinutes = 30;
+        // English as the language list holds it: the free-clean checks compare it as "EN", the
+        // others lower-case the code and compare it with cGLOBAL_CODE_EN.
+        public const string cGLOBAL_NAME_EN = "EN";
         public const string cGLOBAL_CODE_EN = "en", cGLOBAL_CODE_FRENCH = "fr", cGLOBAL_CODE_GERMAN = "ge", cGLOBAL_CODE_DUTCH = "nl",
             cGLOBAL_CODE_SPANISCH = "es", cGLOBAL_CODE_ITALIAN = "it", cGLOBAL_CODE_PORTUGESE = "pt", cGLOBAL_CODE_RUSSIAN = "ru",
             cGLOBAL_CODE_BULGARIAN = "bg", cGLOBAL_CODE_CANADIANFRENCH = "fr-ca", cGLOBAL_CODE_AUSTRALIAENGLISH = "en-au",

@@ -21,7 +21,7 @@ namespace CalsaDex.UserControls
         {
             // English installs run both trial checks; every other language runs only the
             // one-time-clean check, so the 24-hour limit never applies outside "en".
-            if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToString() == "en")
+            if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == "en")
             {
                 if (!ElreTia.cGlobal.cRegDetails.IsRegistered)
                 {
