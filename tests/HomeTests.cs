@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CalsaDex.UserControls;
@@ -60,6 +62,60 @@ namespace CalsaDex.Tests
             Assert.True(main.oScannerUI.Visible);
             Assert.False(main.oHomeUI.Visible);
             main.Close();
+        }
+
+        // With a vault entry the wizard reads its saved choices back through the search options (a
+        // category's Exclude tick, the add-to-vault option), and a scan with them still finds numbers.
+        [Fact]
+        public void WithAVaultEntryTheWizardKeepsItsChoicesAndTheScanStillFindsNumbers()
+        {
+            string sData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            string sDir = Path.Combine(Path.GetTempPath(), "vaultscan" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sDir);
+            try
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", sDir + "-data");
+                File.WriteAllText(Path.Combine(sDir, "a.txt"), "SSN 123-45-6789");
+                cPersonalInformationVault.Email = "bo@example.org";
+                Assert.True(new cPersonalInformationVault { Name = "Bo" }.Save());
+                cPersonalInformationVault vault = new cPersonalInformationVault { Name = "Bo", Id = new cPersonalInformationVault().GetMasterIdFromName("Bo") };
+                Assert.True(vault.AddValues(new cPersonalInformationType().GetPersonalInformationTypeId("Credit Card"), "4111 1111 1111 1111", "manual"));
+                Assert.True(vault.InsertSelectedRecords());
+
+                frmMains main = Home();
+                ucHome home = main.oHomeUI;
+                home.what2search_chkFileSystem.Checked = Get<CheckBox>(home, "QmmzpUdQ5c").Checked = true;
+                Click(Get<Control>(home, "cbtnStartScan"));
+                DataGridView dgv = Get<DataGridView>(home, "dgvResults");
+                dgv.Rows[0].Cells[4].Value = false;
+                dgv.Rows[1].Cells[4].Value = true;
+                Assert.True(home.SaveCustomScanSettings());
+                main.Close();
+
+                main = Home();
+                home = main.oHomeUI;
+                dgv = Get<DataGridView>(home, "dgvResults");
+                Assert.Equal(new[] { false, true }, new[] { 0, 1 }.Select(i => Convert.ToBoolean(dgv.Rows[i].Cells[4].Value)));
+                Assert.True(Get<CheckBox>(home, "wG9z0EslBT").Enabled);
+                Click(Get<Control>(home, "cbtnStartScan"));
+                Assert.True(home.SaveCustomScanSettings());
+                cFileSystemScanOptions fs = cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions;
+                Assert.NotEmpty(fs.SearchOptions.VaultSearchOptions.Rows);
+                fs.FileTypeScanOptions = SearchInFilters.SearchInAllFilesTypes;
+                fs.SearchLocationOptions = FileSearchLocationOptions.SearchInCustomLocations;
+                fs.IncludeFolderList.Clear();
+                fs.IncludeFolderList.Add(new cIncludeExcludeFolder(sDir, true));
+                cFileSystem scan = new cFileSystem { What2Search = cGlobal.oWhat2Search };
+                Assert.True(scan.Scan());
+                Assert.Contains(scan.ScanResult.Rows.Cast<DataRow>(), r => Convert.ToString(r[1]) == "123-45-6789");
+                main.Close();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", sData);
+                Directory.Delete(sDir, true);
+                Directory.Delete(sDir + "-data", true);
+            }
         }
 
         [Fact]

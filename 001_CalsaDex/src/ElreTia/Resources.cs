@@ -16,7 +16,8 @@ namespace ElreTia
         public const string TABLE_NAME_MiscOptions = "tblMiscOptions";
         public const string TABLE_NAME_MiscOptions_Old = "MiscOptions";
         public const string TABLE_NAME_VaultOption = "tblVaultOption";
-        // LoadSearchOptions reads back, by ICallingModule, the rows SaveSearchOptions writes.
+        // LoadSearchOptions reads back, by ICallingModule, the rows SaveSearchOptions writes; the
+        // vault filters of cFilterText and the home screen read them by the field names below.
         public const string TABLE_NAME_SearchOptions = "tblSearchOptions";
         public const string TABLE_NAME_FILTER = TABLE_NAME_SearchOptions;
 
@@ -54,9 +55,14 @@ namespace ElreTia
         public const string FIELD_NAME_THUNDERBIRD = "THUNDERBIRD";
         public const string FIELD_NAME_CHROME = "CHROME";
         public const string FIELD_NAME_Safari = "Safari";
-        public const string FIELD_NAME_CallingModuleID = "CallingModuleID";
-        public const string FIELD_NAME_ISearch = "ISearch";
+        // The type id (column 1) and whether its search is on (column 2), as the filters read them.
+        public const string FIELD_NAME_CallingModuleID = "PersonalInfoType_Id";
+        public const string FIELD_NAME_ISearch = "Active";
         public const string FIELD_NAME_ICallingModule = "ICallingModule";
+        // Filled from the row by the table's triggers: its module, its type id and its type's category.
+        public const string FIELD_NAME_CallingModule = "CallingModule";
+        public const string FIELD_NAME_Value = "value";
+        public const string FIELD_NAME_Category = "Category";
 
         public const string ExcepionsStr = "Exception";
         public const string DLCPersonalInformationVaultSplitter = "\\";

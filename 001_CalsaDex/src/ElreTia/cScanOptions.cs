@@ -1046,6 +1046,23 @@ namespace ElreTia
         }
 
         /// <summary>
+        /// The search-options table, one row per personal-information type and calling module.
+        /// The vault filters read a row's module also as CallingModule, its type also as value and
+        /// the type's category as Category; two triggers keep these filled.
+        /// </summary>
+        private static string CreateSearchOptionsSql()
+        {
+            string sTable = ElreTia.Resources.TABLE_NAME_SearchOptions;
+            string sFill = " ON " + sTable + " BEGIN UPDATE " + sTable + " SET " + ElreTia.Resources.FIELD_NAME_CallingModule + " = NEW." + ElreTia.Resources.FIELD_NAME_ICallingModule + ", "
+                + ElreTia.Resources.FIELD_NAME_Value + " = NEW." + ElreTia.Resources.FIELD_NAME_CallingModuleID + ", " + ElreTia.Resources.FIELD_NAME_Category + " = (SELECT PersonalInformationCategory FROM "
+                + IdSecureData.TABLE_PERSONL_INFORMATION_TYPE + " WHERE Id = NEW." + ElreTia.Resources.FIELD_NAME_CallingModuleID + ") WHERE rowid = NEW.rowid; END;";
+            return CreateTableSql(sTable, ElreTia.Resources.FIELD_NAME_ID, ElreTia.Resources.FIELD_NAME_CallingModuleID, ElreTia.Resources.FIELD_NAME_ISearch, ElreTia.Resources.FIELD_NAME_ICallingModule,
+                ElreTia.Resources.FIELD_NAME_CallingModule, ElreTia.Resources.FIELD_NAME_Value, ElreTia.Resources.FIELD_NAME_Category)
+                + "; CREATE TRIGGER " + sTable + "_Added AFTER INSERT" + sFill
+                + " CREATE TRIGGER " + sTable + "_Changed AFTER UPDATE OF " + ElreTia.Resources.FIELD_NAME_ICallingModule + sFill;
+        }
+
+        /// <summary>
         /// Writes the mail, file-system, source-flag and vault tables, then the queued filter rows.
         /// The database file and each missing option table are created first.
         /// </summary>
@@ -1503,7 +1520,7 @@ namespace ElreTia
                 oData.oSQLitecommand.Transaction = oTransaction;
                 try
                 {
-                    strSql = CreateTableSql(ElreTia.Resources.TABLE_NAME_SearchOptions, ElreTia.Resources.FIELD_NAME_ID, ElreTia.Resources.FIELD_NAME_CallingModuleID, ElreTia.Resources.FIELD_NAME_ISearch, ElreTia.Resources.FIELD_NAME_ICallingModule);
+                    strSql = CreateSearchOptionsSql();
                     oData.oSQLitecommand.CommandText = strSql;
                     oData.oSQLitecommand.ExecuteNonQuery();
                     oTransaction.Commit();
@@ -1612,7 +1629,7 @@ namespace ElreTia
                 oData.oSQLitecommand.Transaction = oTransaction;
                 try
                 {
-                    strSql = CreateTableSql(ElreTia.Resources.TABLE_NAME_SearchOptions, ElreTia.Resources.FIELD_NAME_ID, ElreTia.Resources.FIELD_NAME_CallingModuleID, ElreTia.Resources.FIELD_NAME_ISearch, ElreTia.Resources.FIELD_NAME_ICallingModule);
+                    strSql = CreateSearchOptionsSql();
                     oData.oSQLitecommand.CommandText = strSql;
                     oData.oSQLitecommand.ExecuteNonQuery();
                     oTransaction.Commit();
