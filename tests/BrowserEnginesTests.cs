@@ -130,7 +130,7 @@ namespace CalsaDex.Tests
             oFireFox.ItemFoundProgress += (n, a) => nFound = n;
             Assert.True(oFireFox.Installed);
             Assert.True(oFireFox.Scan());
-            string sValues = Values(oFireFox.ScanResult, "Value");
+            string sValues = Values(oFireFox.ScanResult, "Data");
             Assert.Contains("123-45-6789", sValues);
             Assert.Contains("555-123-4567", sValues);
             Assert.Contains(Card, sValues);

@@ -44,12 +44,6 @@ namespace CalsaDex.Tests
             return (T)(f != null ? f.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o));
         }
 
-        static void Set(object o, string name, object value)
-        {
-            FieldInfo f = o.GetType().GetField(name, Any);
-            if (f != null) f.SetValue(o, value); else o.GetType().GetProperty(name, Any).SetValue(o, value);
-        }
-
         static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
 
         static void Pump(Func<bool> done)
@@ -104,7 +98,6 @@ namespace CalsaDex.Tests
         [Fact]
         public void AScanCanBePausedAndStopped()
         {
-            bool bPaused = false;
             Thread worker = new Thread(() => { while (true) Thread.Sleep(10); }) { IsBackground = true };
             worker.Start();
             scanner.WorkerThread = worker;
@@ -113,71 +106,205 @@ namespace CalsaDex.Tests
             Call(scanner, "ResumeWorker");
             Pump(() => (worker.ThreadState & ThreadState.Suspended) == 0);
 
-            for (int i = 0; i < 200; i++)
+            for (int i = 0; i < 1000; i++)
                 File.WriteAllText(Path.Combine(sDir, i + ".txt"), "SSN " + SSN);
             cGlobal.oWhat2Search = What2Search(true);
-            DoWorkEventArgs e = Scan(() => Pump(() =>
+            Control stop = Get<Control>(scanner, "QthG0mDJkGc");
+            List<string> asked = null;
+            DoWorkEventArgs e = Scan(() =>
             {
-                if (Grid(5).Rows.Count == 0) return false;
-                Set(scanner, "StopRequested", true);
-                Set(scanner, "m_StopScan", true);
-                bPaused = true;
-                return true;
-            }));
-            Assert.True(bPaused);
+                Pump(() => Grid(5).Rows.Count > 0);
+                // Stop pauses the scan and asks: No lets it go on, Yes ends it before the registry stage.
+                asked = SettingsScreenTests.Answer(DialogResult.No, () => Press(stop));
+                Assert.Equal(0, (int)(scanner.WorkerThread.ThreadState & (ThreadState.Suspended | ThreadState.Stopped)));
+                SettingsScreenTests.Answer(DialogResult.Yes, () => Press(stop));
+            });
+            Assert.Single(asked);
             Assert.True(e.Cancel);
             Assert.Equal(0, Grid(6).Rows.Count);
         }
 
-        // Findings of the file-system tab for the given files, as a scan leaves them.
-        DataTable FileRows(params string[] files)
+        // Five files with one number each, and a registry value, found by a scan of both.
+        string[] ScanPlanted()
         {
-            DataTable t = new cFileSystem().ScanResult.Clone();
-            foreach (string f in files)
-                t.Rows.Add("Credit Card", "Credit Card", Card, Path.GetDirectoryName(f), Path.GetFileName(f), "1", "");
-            Grid(5).DataSource = t;
+            string[] files = Enumerable.Range(0, 5).Select(i => Path.Combine(sDir, "f" + i + ".txt")).ToArray();
+            for (int i = 0; i < files.Length; i++)
+                File.WriteAllText(files[i], "SSN 123-45-678" + i);
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(@"Software\ScannerTest")) k.SetValue("Note", "SSN " + SSN);
+            cGlobal.oWhat2Search = What2Search(true);
+            Scan();
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\ScannerTest", false);
+            Get<TabControl>(scanner, "tabResults").SelectedIndex = 4;
             Application.DoEvents();
-            return t;
+            Assert.Equal(5, Grid(5).RowCount);
+            return files;
         }
 
-        void Tick(int nRow) => Call(scanner, "Grid5_CellClick", Grid(5), new DataGridViewCellEventArgs(0, nRow));
-
-        [Fact]
-        public void TickedRowsAreCountedAndExcludeActsOnThemOnly()
+        // A left click on a row's check box as the grid gets it: button down and up, then the click.
+        static void ClickTick(DataGridView g, int nRow)
         {
-            string[] files = Enumerable.Range(0, 3).Select(i => Path.Combine(sDir, "x" + i + ".txt")).ToArray();
-            DataTable t = FileRows(files);
-            Tick(0);
-            Tick(2);
-            Assert.Equal("2", scanner.SelectedCountLbl.Text);
+            System.Drawing.Rectangle r = g.GetCellDisplayRectangle(0, nRow, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string s in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                Call(g, s, e);
+            Application.DoEvents();
+        }
 
-            var box = new cShredExcludeBox(new List<int> { 2 }, true, 0);
-            box.Controls.Find("pnlContainer", true)[0].Controls.OfType<RadioButton>().First(r => Convert.ToString(r.Tag) == "Exclude").Checked = true;
+        static void SpaceTick(DataGridView g, int nRow)
+        {
+            g.CurrentCell = g[0, nRow];
+            Call(g, "OnKeyDown", new KeyEventArgs(Keys.Space));
+            Call(g, "OnKeyUp", new KeyEventArgs(Keys.Space));
+            Application.DoEvents();
+        }
+
+        string[] TickedFiles() => Grid(5).Rows.Cast<DataGridViewRow>().Where(r => Convert.ToBoolean(r.Cells[0].Value))
+            .Select(r => Path.Combine(sDir, Convert.ToString(((DataRowView)r.DataBoundItem)["File Name"]))).ToArray();
+
+        // Clicks Go; the shred/exclude box, once open, is handed to onBox.
+        List<string> Go(DialogResult r, Action<cShredExcludeBox> onBox = null) => SettingsScreenTests.Answer(r,
+            () => Press(Get<Control>(scanner, "Scan_Result_btnGo")),
+            f => { if (f is cShredExcludeBox && onBox != null) onBox((cShredExcludeBox)f); });
+
+        static void Press(Control c) => typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
+
+        static void Choose(cShredExcludeBox box, string sAction)
+        {
+            box.Controls.Find("pnlContainer", true)[0].Controls.OfType<RadioButton>().First(b => Convert.ToString(b.Tag) == sAction).Checked = true;
             Call(box, "btnOKNew_Click", null, EventArgs.Empty);
-            Assert.Equal(ucScanner.AIPAction.Exclude, ucScanner.eAIPAction);
-
-            Assert.True(scanner.PerformShredExcludeAction());
-            Pump(() => !Get<BackgroundWorker>(scanner, "backgroundWorker3").IsBusy);
-            // The exclusion list's table and SQL are hidden strings, so only the results show it.
-            Assert.Equal(new[] { "x1.txt" }, t.Rows.Cast<DataRow>().Select(r => r[4]));
-            Assert.Equal(2, scanner.m_ExclusionItemCount);
         }
 
         [Fact]
-        public void ShredRemovesTheTickedFilesAndKeepsTheRest()
+        public void TicksByMouseAndSpaceStayAndAreCountedPerTab()
         {
-            string[] files = Enumerable.Range(0, 2).Select(i => Path.Combine(sDir, "s" + i + ".txt")).ToArray();
-            foreach (string f in files) File.WriteAllText(f, "card " + Card);
-            FileRows(files);
-            Tick(1);
-            Set(scanner, "moTicked", Call(scanner, "TickedRows"));
-            Call(scanner, "aIPGetBrowsingActivityUpdateDataView");
-            Call(scanner, "cleanAllSelectedRemainingItmes");
-            Application.DoEvents();
-            Assert.True(File.Exists(files[0]));
-            Assert.False(File.Exists(files[1]));
-            Assert.Equal(1, Grid(5).Rows.Count);
-            Assert.Equal(1, scanner.m_DeletedItemCount);
+            string[] files = ScanPlanted();
+            RegDetails saved = Registered(true, false);
+            try
+            {
+                // Nothing ticked: Go answers that there is nothing to clean.
+                Assert.Equal(new[] { lang.cResourceManager.LoadString("strsErrorCleanExApp") }, Go(DialogResult.OK));
+                DataGridView g = Grid(5);
+                ClickTick(g, 1);
+                ClickTick(g, 3);
+                ClickTick(g, 3);
+                Assert.Equal("1", scanner.SelectedCountLbl.Text);
+                SpaceTick(g, 3);
+                Assert.Equal("2", scanner.SelectedCountLbl.Text);
+                string[] ticked = TickedFiles();
+                Assert.Equal(2, ticked.Length);
+
+                TabControl tabs = Get<TabControl>(scanner, "tabResults");
+                tabs.SelectedIndex = 5;
+                Assert.Equal("0", scanner.SelectedCountLbl.Text);
+                ClickTick(Grid(6), 0);
+                Assert.Equal("1", scanner.SelectedCountLbl.Text);
+                tabs.SelectedIndex = 4;
+                Assert.Equal("2", scanner.SelectedCountLbl.Text);
+
+                // The box counts the ticks of every tab, and they outlast it.
+                int nInBox = -1;
+                Go(DialogResult.OK, box => { nInBox = Get<int>(box, "nSelectedCount"); box.Close(); });
+                Assert.Equal(3, nInBox);
+                Assert.Equal(ticked, TickedFiles());
+            }
+            finally { Registered(saved); }
+        }
+
+        [Theory]
+        [InlineData("Shred", true)]
+        [InlineData("ShredWithSecurity", true)]
+        [InlineData("Exclude", false)]
+        public void ShredSecureShredAndExcludeActOnTheTickedRowsOnly(string sAction, bool bRemovesFiles)
+        {
+            string sData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            RegDetails saved = Registered(true, false);
+            try
+            {
+                // A vault of its own, which the secure shred fills (outside the scanned folder, as the
+                // scan passes over the program's data).
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", sDir + "-data");
+                cPersonalInformationVault.Email = "bo@example.org";
+                Assert.True(new cPersonalInformationVault { Name = "Bo" }.Save());
+                string[] files = ScanPlanted();
+                int nRegistry = Grid(6).RowCount;
+                ClickTick(Grid(5), 0);
+                ClickTick(Grid(5), 2);
+                string[] ticked = TickedFiles();
+
+                Go(DialogResult.OK, box => Choose(box, sAction));
+                Pump(() => !new[] { "backgroundWorker1", "backgroundWorker2", "backgroundWorker3" }.Any(w => Get<BackgroundWorker>(scanner, w).IsBusy));
+
+                Assert.Equal(files.Where(f => !bRemovesFiles || !ticked.Contains(f)), files.Where(File.Exists));
+                Assert.Equal(3, Grid(5).RowCount);
+                Assert.Empty(TickedFiles());
+                Assert.Equal(nRegistry, Grid(6).RowCount);
+                Assert.Equal(2, bRemovesFiles ? scanner.m_DeletedItemCount : scanner.m_ExclusionItemCount);
+                cPersonalInformationVault vault = new cPersonalInformationVault();
+                vault.Load();
+                Assert.Equal(sAction == "ShredWithSecurity" ? 2 : 0, vault.VaultDetailTable.Rows.Count);
+            }
+            finally
+            {
+                Registered(saved);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", sData);
+                Directory.Delete(sDir + "-data", true);
+            }
+        }
+
+        struct RegDetails { public bool IsRegistered, IsExpired; public long DaysLeft; }
+
+        static RegDetails Registered(bool bRegistered, bool bExpired)
+        {
+            RegDetails old = new RegDetails { IsRegistered = cGlobal.cRegDetails.IsRegistered, IsExpired = cGlobal.cRegDetails.IsExpired, DaysLeft = cGlobal.cRegDetails.DaysLeft };
+            Registered(new RegDetails { IsRegistered = bRegistered, IsExpired = bExpired, DaysLeft = 30 });
+            return old;
+        }
+
+        static void Registered(RegDetails d)
+        {
+            cGlobal.cRegDetails.IsRegistered = d.IsRegistered;
+            cGlobal.cRegDetails.IsExpired = d.IsExpired;
+            cGlobal.cRegDetails.DaysLeft = d.DaysLeft;
+        }
+
+        // An unregistered English user: within a day of the first free clean the 24-hour free clean is
+        // offered and removes the ticked files; a day later only the after-free-clean reminder shows.
+        [Fact]
+        public void TheFreeCleanIsOfferedWithinADayAndThenNoMore()
+        {
+            string sCleaned = cGlobal.oSQLiteDB.OneTimeCleanDateTime;
+            RegDetails saved = Registered(false, false);
+            try
+            {
+                string[] files = ScanPlanted();
+                ClickTick(Grid(5), 1);
+                ClickTick(Grid(5), 4);
+                string[] ticked = TickedFiles();
+                var shown = new List<Form>();
+                SettingsScreenTests.Answer(DialogResult.OK, () => Press(Get<Control>(scanner, "Scan_Result_btnGo")), f =>
+                {
+                    shown.Add(f);
+                    if (f is frm24HoursFreeClean) Call(f, "btnViewPurchasePage_Click", null, EventArgs.Empty);
+                });
+                Assert.Contains(shown, f => f is frm24HoursFreeClean);
+                Pump(() => !Get<BackgroundWorker>(scanner, "backgroundWorker1").IsBusy);
+                Assert.Equal(files.Except(ticked), files.Where(File.Exists));
+
+                cGlobal.oSQLiteDB.OneTimeCleanDateTime = DateTime.Now.AddHours(-25).ToString("dd/MM/yyyy HH:mm:ss") + "|2|";
+                scanner.Visible = true;
+                Application.DoEvents();
+                ClickTick(Grid(5), 0);
+                shown.Clear();
+                SettingsScreenTests.Answer(DialogResult.OK, () => Press(Get<Control>(scanner, "Scan_Result_btnGo")), f => { shown.Add(f); f.Close(); });
+                Assert.Contains(shown, f => f is Nags.AfterFree24HoursCleanNag);
+                Assert.DoesNotContain(shown, f => f is frm24HoursFreeClean);
+                Assert.Equal(3, files.Count(File.Exists));
+            }
+            finally
+            {
+                Registered(saved);
+                cGlobal.oSQLiteDB.OneTimeCleanDateTime = sCleaned;
+            }
         }
 
         static void Sql(string sFile, string sSql, params object[] oValues)
@@ -243,6 +370,8 @@ namespace CalsaDex.Tests
             }
             foreach (int n in new[] { 1, 2, 4, 5, 6, 7, 9 })
                 Assert.Contains(SSN, Text(Grid(n)));
+            // Each Firefox column shows the results' column of its name.
+            Assert.Contains(Grid(2).Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Caption"].Value) == "ssn" && Convert.ToString(r.Cells["Description"].Value) == "SSN " + SSN);
             Assert.Contains("4111111111111111", Text(Grid(8)) + Text(Grid(10)));
         }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace u9ZJQ2oQTfAA1eAo9w6
@@ -24,9 +26,10 @@ namespace u9ZJQ2oQTfAA1eAo9w6
             allSelected = value;
         }
 
+        // The count is that of the ticked rows once the cell heads a grid.
         public int sA7XGV3jxt()
         {
-            return selectedCount;
+            return DataGridView == null ? selectedCount : DataGridView.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToBoolean(r.Cells[0].Value));
         }
 
         public void Q1RXTitkQZ(int count)

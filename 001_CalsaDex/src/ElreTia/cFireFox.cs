@@ -18,7 +18,7 @@ namespace ElreTia
         private string msRoot = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Mozilla", "Firefox");
 
         public cFireFox()
-            : base("Location", "UserName", "File", "Type", "Value", "ValueMasked", "TypeID")
+            : base("Caption", "Description", "File", "Type", "Data", "ValueMasked", "TypeID")
         {
         }
 

@@ -271,6 +271,8 @@ namespace CalsaDex.UserControls
                 EnablePanel();
 
                 chkShowInformation.Enabled = true;
+                // As in EnableTab: the scan is over, so it can be run again.
+                btnReScan.Enabled = true;
                 // Checking is forced off and the handler is then called directly, because setting
                 // Checked to a value it already has does not raise CheckedChanged.
                 chkShowInformation.Checked = false;

@@ -511,7 +511,9 @@ namespace CalsaDex.UserControls
 						data.Refresh();
 					}
 				}
-				else if (args.Button == MouseButtons.Left && data.HitTest(args.X, args.Y).RowIndex > -1)
+				// A click in the check-box column is left to the grid's cell-click handler, which
+				// ticks or unticks that row.
+				else if (args.Button == MouseButtons.Left && data.HitTest(args.X, args.Y).RowIndex > -1 && data.HitTest(args.X, args.Y).ColumnIndex > 0)
 				{
 					if (data != null && data.Rows.Count > 0)
 					{

@@ -24,8 +24,10 @@ namespace CalsaDex.UserControls
 		private hN68QnorjdpIK73RBlp activeRowTracker;
 		public bool blnIsAnalyticsSend;
 		public string strScannerName, strProductName;
-		// Ticked rows of each result grid (dataGridView1..10), taken when a shred or exclude starts.
+		// Ticked rows of each result grid (dataGridView1..10) and the grids' tables, taken when a
+		// shred or exclude starts.
 		private List<DataRow>[] moTicked;
+		private DataTable[] moTables;
 
 		public bool showPictureStop { get { return RVrG0cgsN3y.Visible; } set { RVrG0cgsN3y.Visible = value; } }
 		public bool showLnkLabelStopScan { get { return QthG0mDJkGc.Visible; } set { QthG0mDJkGc.Visible = value; } }
@@ -212,11 +214,12 @@ namespace CalsaDex.UserControls
 		}
 
 		/// <summary>
-		/// Shows the selected count for the current scan and returns the number of findings.
+		/// The number of ticked rows on the result tab shown (both grids of the Opera and Chrome
+		/// tabs); the selected-count label shows it.
 		/// </summary>
 		public int TickedCount()
 		{
-			return ResultGrids.Sum(g => g.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToBoolean(r.Cells[0].Value)));
+			return ResultGrids.Where(g => tabResults.SelectedTab != null && tabResults.SelectedTab.Contains(g)).Sum(g => g.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToBoolean(r.Cells[0].Value)));
 		}
 
 		private int ksqGZBfepyA()
@@ -227,13 +230,15 @@ namespace CalsaDex.UserControls
 		}
 
 		/// <summary>
-		/// Shows the current finding and ticked counts.
+		/// Shows the current finding and ticked counts; findings are the rows of the result grids,
+		/// the one just found included.
 		/// </summary>
 		private void E2pGZkjr0B4()
 		{
 			this.UIThread(delegate
 			{
-				TZQG0d8s4a3.Text = m_TotalItemCount + " " + cResourceManager.LoadString(m_TotalItemCount == 1 ? "_Artifact" : "_Artifacts");
+				int nFound = ResultGrids.Sum(g => g.RowCount);
+				TZQG0d8s4a3.Text = nFound + " " + cResourceManager.LoadString(nFound == 1 ? "_Artifact" : "_Artifacts");
 				SelectedCountLbl.Text = TickedCount().ToString();
 			});
 		}
@@ -403,10 +408,12 @@ namespace CalsaDex.UserControls
 		}
 
 		/// <summary>
-		/// Keeps the ticked rows of every result grid, before the workers empty the grids.
+		/// Keeps the ticked rows and the table of every result grid, before the workers empty the
+		/// grids.
 		/// </summary>
 		private List<DataRow>[] TickedRows()
 		{
+			moTables = ResultGrids.Select(g => g.DataSource as DataTable).ToArray();
 			return ResultGrids.Select(g => g.Rows.Cast<DataGridViewRow>()
 				.Where(r => Convert.ToBoolean(r.Cells[0].Value) && r.DataBoundItem is DataRowView)
 				.Select(r => ((DataRowView)r.DataBoundItem).Row).ToList()).ToArray();
@@ -429,7 +436,7 @@ namespace CalsaDex.UserControls
 			{
 				case 0: return Col(row, "Website", 0);
 				case 3: return Col(row, "SENSITIVE VALUE", 10);
-				case 4: return Path.Combine(Col(row, "File Path", 3), Col(row, "File Name", 4));
+				case 4: return Col(row, "Type", 1);
 				case 5: return Col(row, "Value", 1);
 				case 7:
 				case 9: return Col(row, "Card Number", 1);
@@ -438,7 +445,17 @@ namespace CalsaDex.UserControls
 		}
 
 		/// <summary>
+		/// The type name of a row of result grid nGrid; the file-system rows keep the found value
+		/// under "Type" and the type under "Name".
+		/// </summary>
+		private static string ItemType(int nGrid, DataRow row)
+		{
+			return nGrid == 4 ? Col(row, "Name", 0) : Col(row, "Type", 3);
+		}
+
+		/// <summary>
 		/// Removes one ticked finding where it was found; true when its source no longer holds it.
+		/// A file-system row names the whole file ("File Path"), which is shredded if it is there.
 		/// </summary>
 		private bool RemoveItem(int nGrid, DataRow row)
 		{
@@ -448,13 +465,13 @@ namespace CalsaDex.UserControls
 					(internetExplorer = internetExplorer ?? new cInternetExplorer()).RemoveSavedURL(Col(row, "Website", 0));
 					return true;
 				case 1:
-					return (fireFox = fireFox ?? new cFireFox()).RemovePassword(Col(row, "Location", 0), Col(row, "UserName", 1));
+					return (fireFox = fireFox ?? new cFireFox()).RemovePassword(Col(row, "Caption", 0), Col(row, "Description", 1));
 				case 3:
 					return (outlook = outlook ?? new cOutlook()).DeleteEmail(Col(row, "OUTLOOK PROFILE NAME", 3), Col(row, "STORE ID", 4), Col(row, "ITEM ID", 5));
 				case 4:
 					shredder = new cShredder();
-					shredder.FilePath = ItemValue(nGrid, row);
-					return !File.Exists(shredder.FilePath) || shredder.startShredder(cShredExcludeBox.bDeletePdf, null);
+					shredder.FilePath = Col(row, "File Path", 3);
+					return File.Exists(shredder.FilePath) && shredder.startShredder(cShredExcludeBox.bDeletePdf, null);
 				case 5:
 					return (registry = registry ?? new cRegistry()).DeleteValue(Col(row, "Key", 3), Col(row, "ValueName", 4));
 				case 6:
@@ -482,7 +499,7 @@ namespace CalsaDex.UserControls
 					try
 					{
 						if (bAddToVault)
-							AddIdentitiesToCustomVault(Col(row, "Type", 3), ItemValue(nGrid, row), Col(row, "Type", 3));
+							AddIdentitiesToCustomVault(ItemType(nGrid, row), ItemValue(nGrid, row), ItemType(nGrid, row));
 						if (RemoveItem(nGrid, row))
 						{
 							m_DeletedItemCount++;
@@ -511,7 +528,7 @@ namespace CalsaDex.UserControls
 				{
 					int nTypeId;
 					int.TryParse(Col(row, "TypeID", -1), out nTypeId);
-					if (SaveExcludeData(nTypeId, Col(row, "Type", 3), ItemValue(nGrid, row)) == 0)
+					if (SaveExcludeData(nTypeId, ItemType(nGrid, row), ItemValue(nGrid, row)) == 0)
 						m_ExclusionItemCount++;
 					else
 						moTicked[nGrid].Remove(row);
@@ -520,29 +537,24 @@ namespace CalsaDex.UserControls
 		}
 
 		/// <summary>
-		/// The handled findings leave the result tables; the grids show what remains.
+		/// The handled findings leave the result tables; every grid shows what remains of its own,
+		/// and the counts go to the last-scan summary the home screen shows.
 		/// </summary>
 		private void cleanAllSelectedRemainingItmes()
 		{
 			DataGridView[] grids = ResultGrids;
-			DataTable[] tables = new DataTable[grids.Length];
 			for (int nGrid = 0; nGrid < grids.Length; nGrid++)
 			{
 				foreach (DataRow row in moTicked[nGrid])
-				{
-					tables[nGrid] = row.Table;
 					row.Table.Rows.Remove(row);
-				}
 				moTicked[nGrid].Clear();
 			}
 			this.UIThread(delegate
 			{
 				for (int nGrid = 0; nGrid < grids.Length; nGrid++)
-				{
-					if (tables[nGrid] != null)
-						grids[nGrid].DataSource = tables[nGrid];
-				}
+					grids[nGrid].DataSource = moTables[nGrid];
 				ksqGZBfepyA();
+				Save_LastScanSummary();
 			});
 		}
 
@@ -663,7 +675,7 @@ namespace CalsaDex.UserControls
 			public int yhFT0CSmkNm;
 
 			public void DdnT0W6emV3() { yhFT0CSmkNm = Math.Max(0, yhFT0CSmkNm - w3yT0x2RO2H.BboT0VC9DsP.Rows.Count); }
-			public void Dk4T0Jpf1cm() { w3yT0x2RO2H.LK7T0DZc3nR.SelectedCountLbl.Text = yhFT0CSmkNm.ToString(); }
+			public void Dk4T0Jpf1cm() { w3yT0x2RO2H.LK7T0DZc3nR.SelectedCountLbl.Text = w3yT0x2RO2H.LK7T0DZc3nR.TickedCount().ToString(); }
 		}
 
 		private sealed class au
@@ -682,7 +694,7 @@ namespace CalsaDex.UserControls
 			public aq NSkT0QnKtqT;
 			public int zvBT0fClUsk;
 
-			public void aKtT02gZBQ2() { NSkT0QnKtqT.LK7T0DZc3nR.SelectedCountLbl.Text = Math.Max(0, zvBT0fClUsk).ToString(); }
+			public void aKtT02gZBQ2() { NSkT0QnKtqT.LK7T0DZc3nR.SelectedCountLbl.Text = NSkT0QnKtqT.LK7T0DZc3nR.TickedCount().ToString(); }
 		}
 
 		private sealed class aw

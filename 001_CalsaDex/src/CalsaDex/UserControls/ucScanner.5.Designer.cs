@@ -138,6 +138,8 @@ namespace CalsaDex.UserControls
 			{
 				g.Dock = DockStyle.Fill;
 				g.AllowUserToAddRows = false;
+				// A tick is set by the grid's cell-click handler (mouse or Space), never edited in place.
+				g.ReadOnly = true;
 				g.RowHeadersVisible = false;
 				g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 				g.MouseClick += ResultGrid_MouseClick;
@@ -196,6 +198,7 @@ namespace CalsaDex.UserControls
 			dataGridView10.RowsAdded += KW9GpOi5NXs;
 			dataGridView10.Sorted += g3MGpxUDfPn;
 			tabResults.SelectedIndexChanged += OnResultTabChanged;
+			tabResults.SelectedIndexChanged += (s, e) => ShowSelectedCount(TickedCount());
 
 			// Source buttons above the results, each showing its tab.
 			customPanel2.Dock = DockStyle.Top;
