@@ -134,7 +134,7 @@ namespace CalsaDex.Tests
             cGlobal.oWhat2Search = What2Search(true);
             Scan();
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\ScannerTest", false);
-            Get<TabControl>(scanner, "tabResults").SelectedIndex = 4;
+            Press(Get<Control>(scanner, "btnFileSystemResult"));
             Application.DoEvents();
             Assert.Equal(5, Grid(5).RowCount);
             return files;
@@ -238,7 +238,9 @@ namespace CalsaDex.Tests
                 Assert.Equal(3, Grid(5).RowCount);
                 Assert.Empty(TickedFiles());
                 Assert.Equal(nRegistry, Grid(6).RowCount);
-                Assert.Equal(2, bRemovesFiles ? scanner.m_DeletedItemCount : scanner.m_ExclusionItemCount);
+                // The home screen's summary shows what was removed or excluded and what is left.
+                Assert.Equal(2, bRemovesFiles ? main.m_DeletedItemCount : main.m_ExclusionItemCount);
+                Assert.Equal(3 + nRegistry, main.m_TotalItemCount);
                 cPersonalInformationVault vault = new cPersonalInformationVault();
                 vault.Load();
                 Assert.Equal(sAction == "ShredWithSecurity" ? 2 : 0, vault.VaultDetailTable.Rows.Count);

@@ -32,6 +32,8 @@ namespace CalsaDex.UserControls
                 } else {
                     utility.SetControlPropertyValue(DosGhr47bkA, "Text", string.Format(lang.cResourceManager.LoadString("res_1465"), m_TotalItemCount));
                 }
+                // The results' own count follows every finding too, whichever stage found it.
+                E2pGZkjr0B4();
                 // Pumps pending messages so the updated label can repaint while the scan
                 // continues.
                 Application.DoEvents();

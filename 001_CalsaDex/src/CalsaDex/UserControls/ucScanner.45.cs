@@ -554,6 +554,8 @@ namespace CalsaDex.UserControls
 				for (int nGrid = 0; nGrid < grids.Length; nGrid++)
 					grids[nGrid].DataSource = moTables[nGrid];
 				ksqGZBfepyA();
+				// The summary holds one row, which the home screen reads.
+				Delete_LastScanSummary();
 				Save_LastScanSummary();
 			});
 		}
