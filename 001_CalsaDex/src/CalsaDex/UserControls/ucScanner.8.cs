@@ -287,9 +287,6 @@ namespace CalsaDex.UserControls
 		public void EnableDisableImage(PictureBox pb, bool var)
 		{
 			pb.Visible = var;
-			// A source's image shows as its stage starts, and the progress bar starts again with it.
-			if (var)
-				pbScanProgress.Value = 0;
 		}
 
 		private void OnOutlookItemFound(int count, object[] row)
