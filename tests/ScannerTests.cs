@@ -269,12 +269,44 @@ namespace CalsaDex.Tests
             cGlobal.cRegDetails.DaysLeft = d.DaysLeft;
         }
 
+        // The free clean writes the time of the first one machine-wide; this puts the program's machine
+        // values back as they were.
+        static Action KeepMachineValues()
+        {
+            string sKey = ((string)typeof(cGlobal).GetMethod("GetVersionIndependentKeyPath", Any).Invoke(null, null)).Substring(@"HKEY_CURRENT_USER\".Length);
+            string[] aParts = sKey.Split('\\');
+            // The first key of the path that is not there yet, if any.
+            string sNew = Enumerable.Range(1, aParts.Length).Select(i => string.Join("\\", aParts.Take(i))).FirstOrDefault(p =>
+            {
+                using (RegistryKey k = Registry.LocalMachine.OpenSubKey(p)) return k == null;
+            });
+            Dictionary<string, object> saved = null;
+            if (sNew == null)
+                using (RegistryKey k = Registry.LocalMachine.OpenSubKey(sKey))
+                    saved = k.GetValueNames().ToDictionary(n => n, n => k.GetValue(n));
+            return () =>
+            {
+                if (sNew != null)
+                {
+                    Registry.LocalMachine.DeleteSubKeyTree(sNew, false);
+                    return;
+                }
+                using (RegistryKey k = Registry.LocalMachine.OpenSubKey(sKey, true))
+                {
+                    foreach (string n in k.GetValueNames().Where(n => !saved.ContainsKey(n)))
+                        k.DeleteValue(n);
+                    foreach (KeyValuePair<string, object> v in saved)
+                        k.SetValue(v.Key, v.Value);
+                }
+            };
+        }
+
         // An unregistered English user: within a day of the first free clean the 24-hour free clean is
         // offered and removes the ticked files; a day later only the after-free-clean reminder shows.
         [Fact]
         public void TheFreeCleanIsOfferedWithinADayAndThenNoMore()
         {
-            string sCleaned = cGlobal.oSQLiteDB.OneTimeCleanDateTime;
+            Action restore = KeepMachineValues();
             RegDetails saved = Registered(false, false);
             try
             {
@@ -305,7 +337,7 @@ namespace CalsaDex.Tests
             finally
             {
                 Registered(saved);
-                cGlobal.oSQLiteDB.OneTimeCleanDateTime = sCleaned;
+                restore();
             }
         }
 
