@@ -44,7 +44,7 @@ namespace CalsaDex
         internal static void SetLanguage()
         {
             string sDir = Path.GetDirectoryName(typeof(Program).Assembly.Location);
-            cLanguageSettings oEnglish = new cLanguageSettings(cGlobal.cGLOBAL_CODE_EN, "English", Path.Combine(sDir, Properties.Resources.LANG_EN_INI), "English", "Arial", 0,
+            cLanguageSettings oEnglish = new cLanguageSettings(cGlobal.cGLOBAL_NAME_EN, "English", Path.Combine(sDir, Properties.Resources.LANG_EN_INI), "English", "Arial", 0,
                 cLanguageSettings.LanguageIdentifier.Lang_English, Properties.Resources.english_flag, "english_flag") { CountryAbbv = "us" };
             cLanguageSettings oGerman = new cLanguageSettings("de", "Deutsch", Path.Combine(sDir, "German.ini"), "German", "Arial", 0,
                 cLanguageSettings.LanguageIdentifier.Lang_German__Standard_, Properties.Resources.german_flag, "german_flag") { CountryAbbv = "de" };

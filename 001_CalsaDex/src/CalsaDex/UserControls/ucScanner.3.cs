@@ -32,6 +32,8 @@ namespace CalsaDex.UserControls
                 } else {
                     utility.SetControlPropertyValue(DosGhr47bkA, "Text", string.Format(lang.cResourceManager.LoadString("res_1465"), m_TotalItemCount));
                 }
+                // The results' own count follows every finding too, whichever stage found it.
+                E2pGZkjr0B4();
                 // Pumps pending messages so the updated label can repaint while the scan
                 // continues.
                 Application.DoEvents();
@@ -48,6 +50,9 @@ namespace CalsaDex.UserControls
         /// worker thread.
         /// </summary>
         private void ShowHideImage(PictureBox pictureBox, bool visible) {
+            // A source's image shows as its stage starts, and the progress bar starts again with it.
+            if (visible)
+                utility.SetControlPropertyValue(pbScanProgress, "Value", 0);
 
             if (pictureBox.InvokeRequired) {
                 SetPictureBoxEnabledCallback delEnableDisable = new SetPictureBoxEnabledCallback(EnableDisableImage);
