@@ -32,14 +32,11 @@ namespace CalsaDex.Tests
             DataGridView grid = new DataGridView { AllowUserToAddRows = false };
             grid.Columns.Add(new DataGridViewCheckBoxColumn { HeaderCell = header });
             grid.Rows.Add(3);
-            // The grids find their check column by this very instance, and tick-all ticks every row
-            // and fills its map with every row index; the count is that of the ticked rows.
+            // The grids find their check column by this very instance, and tick-all fills its map
+            // with every row index and sets the count to the row count.
             Assert.Same(header, grid.Columns[0].HeaderCell);
             for (int i = 0; i < grid.Rows.Count; i++)
-            {
-                grid.Rows[i].Cells[0].Value = true;
                 header.sGkofT7mgO().Add(i, string.Empty);
-            }
             header.Q1RXTitkQZ(grid.Rows.Count);
             header.yjLozWvOWG(true);
             Assert.True(header.p4MojoRXdO());

@@ -49,7 +49,7 @@ namespace CalsaDex.Tests
             Assert.True(saved.Load());
             Assert.True(saved.FileSystem && saved.Registry);
             Assert.False(saved.InternetExplorer || saved.Outlook);
-            main.Close();
+            SettingsScreenTests.Drop(main);
         }
 
         [Fact]
@@ -61,7 +61,7 @@ namespace CalsaDex.Tests
             Assert.NotNull(cGlobal.oWhat2Search.ScanOptions);
             Assert.True(main.oScannerUI.Visible);
             Assert.False(main.oHomeUI.Visible);
-            main.Close();
+            SettingsScreenTests.Drop(main);
         }
 
         // With a vault entry the wizard reads its saved choices back through the search options (a
@@ -90,7 +90,7 @@ namespace CalsaDex.Tests
                 dgv.Rows[0].Cells[4].Value = false;
                 dgv.Rows[1].Cells[4].Value = true;
                 Assert.True(home.SaveCustomScanSettings());
-                main.Close();
+                SettingsScreenTests.Drop(main);
 
                 main = Home();
                 home = main.oHomeUI;
@@ -108,7 +108,7 @@ namespace CalsaDex.Tests
                 cFileSystem scan = new cFileSystem { What2Search = cGlobal.oWhat2Search };
                 Assert.True(scan.Scan());
                 Assert.Contains(scan.ScanResult.Rows.Cast<DataRow>(), r => Convert.ToString(r[1]) == "123-45-6789");
-                main.Close();
+                SettingsScreenTests.Drop(main);
             }
             finally
             {
@@ -142,7 +142,7 @@ namespace CalsaDex.Tests
             Assert.Equal(string.Format(lang.cResourceManager.LoadString("Strings.Summarytextid"), 3), Get<Label>(home, "lblSummary").Text);
             Assert.Equal(3, home.ScanChildTab.SelectedIndex);
             Assert.True(home.clblIdentityTracesHeading.Visible);
-            main.Close();
+            SettingsScreenTests.Drop(main);
         }
     }
 }

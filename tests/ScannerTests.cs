@@ -34,7 +34,7 @@ namespace CalsaDex.Tests
 
         public void Dispose()
         {
-            main.Close();
+            SettingsScreenTests.Drop(main);
             Directory.Delete(sDir, true);
         }
 

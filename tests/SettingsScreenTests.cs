@@ -228,6 +228,8 @@ namespace CalsaDex.Tests
         [Fact]
         public void ExportGridListsTheFormatsAndAnExportWritesAFile()
         {
+            string sData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", NewDir());
             Assert.True(new cMasterPwd().SetPassword("Secret#1"));
             var oVault = new cPersonalInformationVault { Name = "Ex" };
             oVault.AddValues(new cPersonalInformationType().GetPersonalInformationTypeId("Credit Card"), "4111111111111111", "manual");
@@ -267,6 +269,7 @@ namespace CalsaDex.Tests
             }
             Assert.Equal("PK", new string(File.ReadAllText(Path.Combine(sDir, "Export.xml")).Take(2).ToArray()));
             Drop(m);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", sData);
         }
 
         [Fact]

@@ -18,8 +18,12 @@ namespace CalsaDex.Tests
     // Runs alone: it points the data folder (XDG_DATA_HOME) at a fresh temp dir per test.
     [CollectionDefinition("Vault", DisableParallelization = true)]
     [Collection("Vault")]
-    public class VaultTests
+    public class VaultTests : IDisposable
     {
+        readonly string sData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+
+        public void Dispose() => Environment.SetEnvironmentVariable("XDG_DATA_HOME", sData);
+
         public VaultTests()
         {
             string sDir = Path.Combine(Path.GetTempPath(), "vault-" + Guid.NewGuid().ToString("N"));
@@ -176,7 +180,7 @@ namespace CalsaDex.Tests
             ucScanner oScanner = m.oScannerUI;
             DataGridView oGrid = (DataGridView)Get(oScanner, "dataGridView5");
             DataTable t = new cFileSystem().ScanResult.Clone();
-            t.Rows.Add("Credit Card", "Credit Card", "4111 1111 1111 1111", sDir, "card.txt", "1", "");
+            t.Rows.Add("Credit Card", "4111 1111 1111 1111", "Credit Card", sFile, "card.txt", "1", "");
             oGrid.DataSource = t;
             Application.DoEvents();
             Call(oScanner, "Grid5_CellClick", oGrid, new DataGridViewCellEventArgs(0, 0));

@@ -1,6 +1,4 @@
-using System;
 using System.Collections;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace u9ZJQ2oQTfAA1eAo9w6
@@ -26,10 +24,9 @@ namespace u9ZJQ2oQTfAA1eAo9w6
             allSelected = value;
         }
 
-        // The count is that of the ticked rows once the cell heads a grid.
         public int sA7XGV3jxt()
         {
-            return DataGridView == null ? selectedCount : DataGridView.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToBoolean(r.Cells[0].Value));
+            return selectedCount;
         }
 
         public void Q1RXTitkQZ(int count)
