@@ -207,6 +207,28 @@ namespace CalsaDex.Tests
             SettingsScreenTests.Drop(m);
         }
 
+        // A finding the vault already holds (same value, same place) is not stored a second time.
+        [Fact]
+        public void AFindingTheVaultHoldsIsNotStoredTwice()
+        {
+            cPersonalInformationVault.Email = "bo@example.org";
+            Assert.True(new cPersonalInformationVault { Name = "Bo" }.Save());
+            frmMains m = SettingsScreenTests.Main();
+            ucScanner.bAddToVault = true;
+            try
+            {
+                MethodInfo oAdd = typeof(ucScanner).GetMethod("AddIdentitiesToCustomVault", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string), typeof(string), typeof(string) }, null);
+                for (int i = 0; i < 2; i++)
+                    oAdd.Invoke(m.oScannerUI, new object[] { "Credit Card", "4111 1111 1111 1111", "Credit Card" });
+            }
+            finally
+            {
+                ucScanner.bAddToVault = false;
+                SettingsScreenTests.Drop(m);
+            }
+            Assert.Equal(new[] { "4111 1111 1111 1111" }, Values());
+        }
+
         static void Wait(Func<bool> bDone)
         {
             for (DateTime dtEnd = DateTime.Now.AddSeconds(20); !bDone() && DateTime.Now < dtEnd; System.Threading.Thread.Sleep(20)) Application.DoEvents();
