@@ -43,7 +43,10 @@ namespace CalsaDex
                         // Any answer other than OK ends the application. OK resumes it by running
                         // a message loop on this form.
                         if (result != DialogResult.OK)
+                        {
                             Application.Exit();
+                            Environment.Exit(0);
+                        }
                         else
                         {
                             if (!oScannerUI.IsDisposed)
@@ -65,7 +68,7 @@ namespace CalsaDex
 
 
       
-        public void btnDonate_Click(object sender, EventArgs e)
+        private void btnDonate_Click(object sender, EventArgs e)
         {
             string sTemp = ElreTia.cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488840131), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2110721050 ^ -699931832 ^ -1417056990)).ToString();
             if (sTemp == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955219547))

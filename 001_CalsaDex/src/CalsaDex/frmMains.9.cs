@@ -535,6 +535,7 @@ namespace CalsaDex
                                 // Any answer other than OK ends the application; OK shows the main
                                 // form and runs its message loop.
                                 Application.Exit();
+                                System.Environment.Exit(0);
                                 //abort
                             }
                             else
@@ -551,6 +552,7 @@ namespace CalsaDex
                             if (dr != DialogResult.OK)
                             {
                                 Application.Exit();
+                                System.Environment.Exit(0);
                                 //abort
                             }
                             else
@@ -567,6 +569,7 @@ namespace CalsaDex
                             if (dr != DialogResult.OK)
                             {
                                 Application.Exit();
+                                System.Environment.Exit(0);
                                 //abort
                             }
                             else
