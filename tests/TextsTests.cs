@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -52,6 +53,37 @@ namespace CalsaDex.Tests
             {
                 ucScanner.eAIPAction = ucScanner.AIPAction.None;
                 SettingsScreenTests.Drop(m);
+            }
+        }
+
+        // A message box's buttons give their answers in the language the program shows.
+        [Fact]
+        public void MessageBoxButtonsAnswerInTheCurrentLanguage()
+        {
+            SettingsScreenTests.Ready();
+            Dictionary<string, string> dEnglish = lang.cGlobalSettings.dResStrings;
+            try
+            {
+                lang.cGlobalSettings.dResStrings = new Dictionary<string, string>();
+                lang.cResourceManager.LoadStringsFromIni(lang.cGlobalSettings.oScanSettings.LanguageDetails.First(l => l.NameAbbv == "de"));
+                string[] asButtons = null;
+                Timer t = new Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    cMessageBox box = Application.OpenForms.OfType<cMessageBox>().FirstOrDefault();
+                    if (box == null)
+                        return;
+                    t.Stop();
+                    asButtons = box.Controls.OfType<Button>().Select(b => b.Text).ToArray();
+                    box.DialogResult = DialogResult.Cancel;
+                };
+                t.Start();
+                cMessageBox.Show("?", "Test", cMessageBox.CMButtons.YesNoCancel, cMessageBox.CMIcon.Question);
+                Assert.Equal(new[] { "Ja", "Nein", "Abbrechen" }, asButtons);
+            }
+            finally
+            {
+                lang.cGlobalSettings.dResStrings = dEnglish;
             }
         }
 

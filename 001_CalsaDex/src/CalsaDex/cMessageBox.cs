@@ -67,13 +67,21 @@ namespace ElreTia
             int width = Math.Max(Math.Max(textSize.Width + 76, results.Length * 87 + 24), 280);
             for (int i = 0; i < results.Length; i++)
             {
-                Button button = new Button { Text = i == 0 && !string.IsNullOrEmpty(okText) ? okText : results[i].ToString(), DialogResult = results[i], Bounds = new Rectangle(width - (results.Length - i) * 87, y, 75, 25) };
+                Button button = new Button { Text = i == 0 && !string.IsNullOrEmpty(okText) ? okText : ButtonText(results[i]), DialogResult = results[i], Bounds = new Rectangle(width - (results.Length - i) * 87, y, 75, 25) };
                 Controls.Add(button);
                 if (i == 0)
                     AcceptButton = button;
                 CancelButton = button;
             }
             ClientSize = new Size(width, y + 37);
+        }
+
+        /// <summary>
+        /// A button reads its answer in the current language.
+        /// </summary>
+        private static string ButtonText(DialogResult result)
+        {
+            return CalsaDex.lang.cResourceManager.LoadString(result == DialogResult.Yes ? "btnYes" : result == DialogResult.No ? "btnNo" : result == DialogResult.OK ? "strBtnOK" : "btnCancel");
         }
     }
 }

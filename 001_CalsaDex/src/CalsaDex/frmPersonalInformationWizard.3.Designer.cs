@@ -34,9 +34,9 @@ namespace CalsaDex
             btnFinish = new cMultiResButton { Location = new Point(270, 68), Size = new Size(90, 26) };
             // The password step's button checks both boxes before it applies; btnFinish stays off the page (it starts
             // disabled and nothing enables it).
-            POfGdsFkyD1 = new cNavigateButton { Location = new Point(270, 66), Size = new Size(90, 30), Text = "Apply" };
+            POfGdsFkyD1 = new cNavigateButton { Location = new Point(270, 66), Size = new Size(90, 30), Text = lang.cResourceManager.LoadString("qApply") };
             lblPersInfo = new cLabel { Location = new Point(10, 8), AutoSize = true };
-            U5BGdM9rQoi = new cNavigateButton { Location = new Point(430, 320), Size = new Size(90, 30) };
+            U5BGdM9rQoi = new cNavigateButton { Location = new Point(430, 320), Size = new Size(90, 30), Text = lang.cResourceManager.LoadString("strBtnClose") };
             pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
             btnBack = new cNavigateButton { Location = new Point(240, 5), Size = new Size(90, 30) };
             btnNext = new cNavigateButton { Location = new Point(335, 5), Size = new Size(90, 30) };
@@ -63,6 +63,11 @@ namespace CalsaDex
             BtnPersonalInformationToolFinish = new cMultiResButton();
             btnClearAll = new cMultiResButton();
             pnlSaveClose = new cButton();
+            // Each box the checks require shows what it takes.
+            txtPersonalInfoName.WatermarkBanner = lang.cResourceManager.LoadString("Name");
+            txtPersonalInfoEmail.WatermarkBanner = lang.cResourceManager.LoadString("Email");
+            FIIGeOb8Um3.WatermarkBanner = lang.cResourceManager.LoadString("lblNewPassword");
+            uQCGe7oxGAX.WatermarkBanner = lang.cResourceManager.LoadString("lblConfirmPassword");
             pnlKeywords.Controls.Add(dgPersonalInformationKeywords);
             tabPersonalInformation.Controls.AddRange(new Control[] { lblPersonalInformationLabel, lbstrPersonalInformation, txtPersonalInfoName, txtPersonalInfoEmail, cmbPersonalInfoSensitive, vA6GezCXZUe, dULGe2ywemD, btnMarkAsSensitive, pnlKeywords, chkIncludePersonalInfo });
             tabValidate.Controls.AddRange(new Control[] { lblValidate, FIIGeOb8Um3, uQCGe7oxGAX, POfGdsFkyD1 });

@@ -210,6 +210,7 @@ namespace CalsaDex.UserControls
 				x += 98;
 				customPanel2.Controls.Add(b);
 			}
+			btnOperaResult.Text = lang.cResourceManager.LoadString("strWhatToSearch_Opera");
 			btnIEResult.Click += ShowSaResults_Click;
 			btnFirefoxResult.Click += ShowPeResults_Click;
 			btnOEWinMailResult.Click += ShowSecondSectionResults_Click;
