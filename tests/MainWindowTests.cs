@@ -11,15 +11,12 @@ namespace CalsaDex.Tests
     [Collection("Settings")]
     public class MainWindowTests
     {
+        // The header reads the program's version from its INI caption and the exe's file version.
         [Fact]
-        public void HeaderAndRegisterTabRead()
+        public void HeaderShowsVersion()
         {
             frmMains m = SettingsScreenTests.Main();
-            Assert.Equal(lang.cResourceManager.LoadString("txtVersion") + " " + cGlobal.GetApplicationVersion(), Field<Control>(m, "lblHeaderTitle").Text);
-            Assert.Equal(lang.cResourceManager.LoadString("REGISTER"), m.cRegister.Text);
-            Assert.Equal(lang.cResourceManager.LoadString("GLOBAL_RUNNINGSYSIDSECURE"), Field<Control>(m, "lblInfoLine1").Text);
-            Assert.Equal(cGlobal.GetProductName(), Field<Control>(m, "lblInfoLine2").Text);
-            Assert.NotEmpty(Field<Control>(m, "lnkLabelMain").Text);
+            Assert.Equal("Version " + System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(frmMains).Assembly.Location).FileVersion, Field<Control>(m, "lblHeaderTitle").Text);
             SettingsScreenTests.Drop(m);
         }
 

@@ -491,7 +491,7 @@ namespace CalsaDex
                 oArmideolHelper = new cArmadilloHelper();
 
                 // Expired keys are checked online too, not only registered ones. A nonzero result
-                // disables fgmGUpSUKAv, and when the key action requires it, the key is marked
+                // disables activationTimer, and when the key action requires it, the key is marked
                 // expired and the application restarts.
                 if (cGlobal.cRegDetails.IsRegistered || cGlobal.cRegDetails.IsExpired)
                 {

@@ -591,7 +591,58 @@ namespace CalsaDex
                 }
                 else
                 {
-                    ShowResultRoasterNag();
+
+                    if (Convert.ToBoolean(cGlobal.GetRegistryValue(cGlobal.WelcomeScreenStart_key, 1)))
+                    {
+
+                        int Count = Convert.ToInt32(cGlobal.GetRegistryValue(cGlobal.WelcomeAppearCount_key, 0));
+                        // The results popup is shown at most three times: the count is raised
+                        // after each showing, and from 3 on the discount reminder is shown
+                        // instead.
+                        if (Count < 3)
+                        {
+                            // With no items and a count under 3, nothing is shown.
+                            if (m_TotalItemCount > 0)
+                            {
+                                if (oResultPopup == null)
+                                {
+                                    oResultPopup = new frmResultRoaster();
+                                }
+
+                                oResultPopup.IdentityCount = m_TotalItemCount;
+                                DialogResult dr = oResultPopup.ShowDialog();
+                                // The count is saved before the result is checked, so a cancelled
+                                // popup still counts as one showing.
+                                cGlobal.SetRegistryValue(cGlobal.WelcomeAppearCount_key, Count + 1, RegistryValueKind.DWord);
+
+                                if (dr != DialogResult.OK)
+                                {
+                                    Application.Exit();
+                                    System.Environment.Exit(0);
+                                    //abort
+                                }
+                                else
+                                {
+
+                                    // The home timer is enabled only while the scanner control
+                                    // still exists.
+                                    if (!oScannerUI.IsDisposed)
+                                    {
+                                        oHomeUI.timer1.Enabled = true;
+                                    }
+                                    Application.Run(this);
+                                }
+                            }
+                        }
+                        else
+                        {
+                            showDiscountNag();
+                        }
+                    }
+                    else
+                    {
+                        showDiscountNag();
+                    }
                 }
             }
             catch (Exception ex)

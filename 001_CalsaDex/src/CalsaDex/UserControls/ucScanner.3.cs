@@ -50,9 +50,6 @@ namespace CalsaDex.UserControls
         /// worker thread.
         /// </summary>
         private void ShowHideImage(PictureBox pictureBox, bool visible) {
-            // A source's image shows as its stage starts, and the progress bar starts again with it.
-            if (visible)
-                utility.SetControlPropertyValue(pbScanProgress, "Value", 0);
 
             if (pictureBox.InvokeRequired) {
                 SetPictureBoxEnabledCallback delEnableDisable = new SetPictureBoxEnabledCallback(EnableDisableImage);

@@ -364,7 +364,7 @@ namespace CalsaDex.UserControls
             // when the later steps roll back.
             if (!data.IsTableExists("Settings"))
                         {
-                sql = "CREATE TABLE Settings ( Name VARCHAR(20), Value VACHAR(20), PdfElement BOOL DEFAULT 0, PRIMARY KEY(Name) );";
+                sql = "CREATE TABLE Settings ( Name VARCHAR(20), Value VACHAR(20), PRIMARY KEY(Name) );";
                             data.oSQLitecommand.CommandText = sql;
                             data.oSQLitecommand.ExecuteNonQuery();
                         }
@@ -393,6 +393,12 @@ namespace CalsaDex.UserControls
                             if (!data.IsFieldExists("Settings", "XmlElement"))
                             {
                 sql = "ALTER TABLE Settings ADD COLUMN XmlElement BOOL DEFAULT 0;";
+                                data.oSQLitecommand.CommandText = sql;
+                                data.oSQLitecommand.ExecuteNonQuery();
+                            }
+                            if (!data.IsFieldExists("Settings", "PdfElement"))
+                            {
+                sql = "ALTER TABLE Settings ADD COLUMN PdfElement BOOL DEFAULT 0;";
                                 data.oSQLitecommand.CommandText = sql;
                                 data.oSQLitecommand.ExecuteNonQuery();
                             }
