@@ -190,6 +190,8 @@ namespace CalsaDex.Tests
                 Assert.Equal("1", scanner.SelectedCountLbl.Text);
                 SpaceTick(g, 3);
                 Assert.Equal("2", scanner.SelectedCountLbl.Text);
+                // Tall enough for its font, or Mono draws no count.
+                Assert.True(scanner.SelectedCountLbl.Font.Height <= scanner.SelectedCountLbl.Height);
                 string[] ticked = TickedFiles();
                 Assert.Equal(2, ticked.Length);
 
@@ -407,6 +409,13 @@ namespace CalsaDex.Tests
             // Each Firefox column shows the results' column of its name.
             Assert.Contains(Grid(2).Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Caption"].Value) == "ssn" && Convert.ToString(r.Cells["Description"].Value) == "SSN " + SSN);
             Assert.Contains("4111111111111111", Text(Grid(8)) + Text(Grid(10)));
+            // Each browser's card view shows its card grid in front.
+            foreach (var v in new[] { new { Tab = "btnChromeResult", View = 1, Cards = 10 }, new { Tab = "btnOperaResult", View = 2, Cards = 8 } })
+            {
+                Press(Get<Control>(scanner, v.Tab));
+                Press(Get<Control>(scanner, "resultTabButton" + v.View));
+                Assert.Same(Grid(v.Cards), Grid(v.Cards).Parent.Controls.Cast<Control>().First(c => c.Visible));
+            }
         }
 
         [Fact]

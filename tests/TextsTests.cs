@@ -87,6 +87,29 @@ namespace CalsaDex.Tests
             }
         }
 
+        // The limit reminder, the free-clean offer and About draw their texts: each shown label is as tall as its font and
+        // inside its panel, each button's text fits it at its smallest font (else its font fitting repaints without end
+        // and nothing after it is drawn), and each form fits a 900-pixel-high screen.
+        [Fact]
+        public void NagsAndAboutHaveRoomForTheirTexts()
+        {
+            SettingsScreenTests.Ready();
+            Func<Control, IEnumerable<Control>> fAll = null;
+            fAll = c => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(fAll(k)));
+            foreach (Form f in new Form[] { new frmLimitReminder(), new frm24HoursFreeClean(1, false), new frmAbout() })
+                using (f)
+                {
+                    f.Show();
+                    Assert.True(f.Height <= 900, f.Name);
+                    foreach (Label l in fAll(f).OfType<Label>().Where(l => l.Visible && l.Text != ""))
+                        Assert.True(l.Font.Height <= l.Height && l.Top >= 0 && l.Top + l.Font.Height <= l.Parent.ClientSize.Height, f.Name + "." + l.Name);
+                    foreach (cMultiResButton b in fAll(f).OfType<cMultiResButton>().Where(b => b.Text != ""))
+                        using (System.Drawing.Font oSmallest = new System.Drawing.Font(b.Font.FontFamily, b.MinimumFontSize, b.Font.Style, b.Font.Unit))
+                            Assert.True(TextRenderer.MeasureText(b.Text, oSmallest).Width <= b.Width, f.Name + "." + b.Name);
+                    f.Close();
+                }
+        }
+
         // The vault wizard answers two different passwords with the mismatch text.
         [Fact]
         public void PasswordMismatchIsNamed()

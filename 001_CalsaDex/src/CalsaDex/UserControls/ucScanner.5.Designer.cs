@@ -126,12 +126,12 @@ namespace CalsaDex.UserControls
 			tabResults.Dock = DockStyle.Fill;
 			for (int i = 0; i < 6; i++)
 				pages[i].Controls.Add(grids[i]);
-			// Opera and Chrome: a bar of two views above their two grids.
+			// Opera and Chrome: a bar of two views above their two grids; the card grid lies in front, shown or hidden by its view.
 			for (int i = 6; i < 8; i++)
 			{
 				Panel bar = new Panel { Dock = DockStyle.Top, Height = 30 }, body = new Panel { Dock = DockStyle.Fill };
 				bar.Controls.AddRange(new Control[] { subTabs[9 - i], subTabs[7 - i] });
-				body.Controls.AddRange(new Control[] { grids[2 * i - 6], grids[2 * i - 5] });
+				body.Controls.AddRange(new Control[] { grids[2 * i - 5], grids[2 * i - 6] });
 				pages[i].Controls.AddRange(new Control[] { body, bar });
 			}
 			foreach (cDataGridView g in grids)
@@ -150,6 +150,8 @@ namespace CalsaDex.UserControls
 			{
 				b.Dock = DockStyle.Left;
 				b.Width = 200;
+				// Named apart, so checking one view unchecks the other (siblings are told apart by Name).
+				b.Name = "resultTabButton" + (System.Array.IndexOf(subTabs, b) + 1);
 			}
 			dataGridView1.CellClick += ResultGrid_CellClick;
 			dataGridView2.CellClick += Grid2_CellClick;
@@ -248,7 +250,7 @@ namespace CalsaDex.UserControls
 			tV6G0XRmtSO.Click += btnShredExcludeFiles_Click;
 			btnReScan.SetBounds(724, 4, 80, 28);
 			btnReScan.Click += r9QGbGRX0lo;
-			SelectedCountLbl.SetBounds(210, 44, 60, 16);
+			SelectedCountLbl.SetBounds(210, 42, 60, 24);
 			SelectedCountLbl.Text = "0";
 			chkShowInformation.SetBounds(280, 44, 120, 20);
 			chkShowInformation.CheckedChanged += chkShowInformation_CheckedChanged;
