@@ -165,6 +165,23 @@ namespace CalsaDex.Tests
             Drop(m);
         }
 
+        // The add-keyword dialog finds the chosen type's category in the type table by its Id, so a Date is checked as a date.
+        [Fact]
+        public void AnExcludedKeywordOfTheDateTypeIsCheckedAsADate()
+        {
+            var t = new cPersonalInformationType();
+            t.Load();
+            using (var f = new frmNewKeyword())
+            {
+                var cbo = Field<ComboBox>(f, "cboCategories");
+                cbo.DataSource = t.PersonalInformationTypeTable;
+                cbo.DisplayMember = "Name";
+                cbo.SelectedIndex = t.PersonalInformationTypeTable.Rows.IndexOf(t.PersonalInformationTypeTable.Select("Name = 'Date'")[0]);
+                Field<Control>(f, "txtKeyword").Text = "31-02-2020";
+                Assert.Equal(new[] { lang.cResourceManager.LoadString(cGlobal.Messages.VALIDDATE) }, Answer(DialogResult.OK, () => Assert.False((bool)Call(f, "SaveKeyword"))));
+            }
+        }
+
         static TaskDefinition Task(string sDir)
         {
             string sFile = Path.Combine(sDir, cGlobal.GetSchedulerName());

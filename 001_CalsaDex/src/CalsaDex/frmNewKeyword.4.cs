@@ -107,9 +107,8 @@ namespace CalsaDex
                 if (cPersonalInformationType.PersonalInformationTypeTable != null)
                 {
                     // The filter is built by string concatenation with the numeric id, for example
-                    // "PersonalInformationTypeID=7". Column index 2 of the matching row holds the
-                    // category number.
-                    var rows = cPersonalInformationType.PersonalInformationTypeTable.Select("PersonalInformationTypeID=" +
+                    // "Id=7". Column index 2 of the matching row holds the category number.
+                    var rows = cPersonalInformationType.PersonalInformationTypeTable.Select("Id=" +
                                                                                       intPersonalInformationTypeId);
 
                     if (rows != null)
