@@ -95,6 +95,35 @@ namespace CalsaDex.Tests
             Assert.Equal(4, Get<TabControl>(scanner, "tabResults").SelectedIndex);
         }
 
+        // The item counts of the last-scan summary's rows, as the home screen reads them.
+        static List<int> SummaryCounts()
+        {
+            List<int> counts = new List<int>();
+            using (cData db = new cData())
+            {
+                db.OpenDatabase();
+                db.oSQLitecommand.CommandText = "Select item_count From last_scan_summary";
+                using (SQLiteDataReader r = db.oSQLitecommand.ExecuteReader())
+                    while (r.Read()) counts.Add(Convert.ToInt32(r[0]));
+                db.oSQLiteConnection.Close();
+            }
+            return counts;
+        }
+
+        [Fact]
+        public void AScanStartedOnScreenSavesItsSummaryAtItsEnd()
+        {
+            File.WriteAllText(Path.Combine(sDir, "a.txt"), "card " + Card + " and SSN " + SSN);
+            cGlobal.oWhat2Search = What2Search(false);
+            BackgroundWorker w = Get<BackgroundWorker>(main, "oBgWorker1");
+            bool bDone = false;
+            w.RunWorkerCompleted += (s, e) => bDone = true;
+            w.RunWorkerAsync();
+            Pump(() => bDone);
+            Assert.True(scanner.m_TotalItemCount >= 2);
+            Assert.Equal(new[] { scanner.m_TotalItemCount }, SummaryCounts());
+        }
+
         [Fact]
         public void AScanCanBePausedAndStopped()
         {
@@ -241,6 +270,7 @@ namespace CalsaDex.Tests
                 // The home screen's summary shows what was removed or excluded and what is left.
                 Assert.Equal(2, bRemovesFiles ? main.m_DeletedItemCount : main.m_ExclusionItemCount);
                 Assert.Equal(3 + nRegistry, main.m_TotalItemCount);
+                Assert.Single(SummaryCounts());
                 cPersonalInformationVault vault = new cPersonalInformationVault();
                 vault.Load();
                 Assert.Equal(sAction == "ShredWithSecurity" ? 2 : 0, vault.VaultDetailTable.Rows.Count);

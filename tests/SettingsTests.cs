@@ -61,5 +61,37 @@ namespace CalsaDex.Tests
                 Assert.Equal(new[] { sDir }, Field<ListView>(uc, "lstWhereToScan").Items.Cast<ListViewItem>().Select(i => i.Text));
             }
         }
+
+        [Fact]
+        public void ThePickersTreeOpensTheRootDriveAndAllFileTypesComeBack()
+        {
+            string sDir = Path.Combine(Path.GetTempPath(), "pick-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sDir);
+            using (var f = new Form())
+            {
+                var uc = new ucWhat2SearchLocation();
+                f.Controls.Add(uc);
+                var tv = Field<TreeView>(uc, "tvSearch");
+                Field<ListView>(uc, "lstWhereToScan").Items.Clear();
+                // Down the tree from the drive "/" to the folder, as clicks open it.
+                TreeNode node = tv.Nodes[0];
+                foreach (string sPart in new[] { "/" }.Concat(sDir.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries)))
+                {
+                    node.Expand();
+                    node = node.Nodes.Cast<TreeNode>().First(n => n.Text == sPart);
+                }
+                tv.SelectedNode = node;
+                Call(uc, "btnAdd_Click", null, EventArgs.Empty);
+                Field<RadioButton>(uc, "optSecificFileTypes").Checked = true;
+                Call(uc, "btnPreviousStep_Click", null, EventArgs.Empty);
+            }
+            using (var f = new Form())
+            {
+                var uc = new ucWhat2SearchLocation();
+                f.Controls.Add(uc);
+                Assert.Equal(sDir, Field<ListView>(uc, "lstWhereToScan").Items.Cast<ListViewItem>().Single().Text.Replace('\\', '/'));
+                Assert.True(Field<RadioButton>(uc, "optSecificFileTypes").Checked);
+            }
+        }
     }
 }

@@ -250,6 +250,9 @@ namespace CalsaDex.UserControls
                 btnColor();
 
                 SaveScanLog();
+                // The summary the home screen reads is saved here at scan end: InitializeControl,
+                // which saves it through SetScanResultBtnPos, runs only when saved results load.
+                Save_LastScanSummary();
 
                 // Disable the progress bar and show the Go - Search button     
 

@@ -563,7 +563,6 @@ namespace CalsaDex.UserControls
 		private void aIPFinalize(bool bExclude)
 		{
 			this.UIThread(insertNewLogs);
-			Save_LastScanSummary();
 			if (bExclude)
 				ucHome.ExclusionListInRecentScan = new cExclusionList().ExclusionTable;
 		}

@@ -185,9 +185,9 @@ namespace CalsaDex.UserControls
                         break;
                     case ElreTia.SearchInFilters.SearchInDefaultFilters:
                         break;
-                    case ElreTia.SearchInFilters.SearchInAllFilesTypes:
-                        break;
                     case ElreTia.SearchInFilters.SearchInFileTypes:
+                        break;
+                    case ElreTia.SearchInFilters.SearchInAllFilesTypes:
                         optSecificFileTypes.Checked = true;
                         break;
                     }
@@ -319,8 +319,9 @@ namespace CalsaDex.UserControls
                     string path = e.Node.FullPath.Substring(RootPathLength);
                     // Drive nodes show as "C:" (see LoadDrive), so the trailing backslash is
                     // needed to get "C:\", the drive root, rather than "C:", which means the
-                    // current directory on that drive.
-                    path = path + "\\";
+                    // current directory on that drive. A drive named "/" (Mono) already ends in
+                    // a separator, so no backslash follows it: "//" would be taken for UNC.
+                    path = (path + "\\").Replace("/\\", "/");
                     DirectoryInfo directoryInfo = new DirectoryInfo(path);
                     // This removes the placeholder child added by LoadDrive or GetDirectories, and
                     // any children from an earlier expansion, so repeated expands rebuild the list
@@ -345,7 +346,7 @@ namespace CalsaDex.UserControls
                 {
                     string text = tvSearch.SelectedNode.FullPath;
                     // This uses the same root prefix strip as tvSearch_BeforeExpand.
-                    text = text.Substring(RootPathLength);
+                    text = text.Substring(RootPathLength).Replace("/\\", "/");
                     if (Directory.Exists(text))
                     {
                         foreach (ListViewItem item in lstWhereToScan.Items)
@@ -514,8 +515,8 @@ namespace CalsaDex.UserControls
                     // list view exactly. Exclusions are left untouched.
                     cScanOptions.FileSystemScanOptions.IncludeFolderList.Clear();
                     // A checked optSecificFileTypes is stored as SearchInAllFilesTypes, and
-                    // otherwise SearchInDefaultFilters is stored. On load, only SearchInFileTypes
-                    // and SearchInKeywords move the radio buttons.
+                    // otherwise SearchInDefaultFilters is stored. On load, SearchInAllFilesTypes
+                    // checks optSecificFileTypes again.
                     if (optSecificFileTypes.Checked)
                     {
                         cScanOptions.FileSystemScanOptions.FileTypeScanOptions = ElreTia.SearchInFilters.SearchInAllFilesTypes;
