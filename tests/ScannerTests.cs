@@ -439,12 +439,15 @@ namespace CalsaDex.Tests
             // Each Firefox column shows the results' column of its name.
             Assert.Contains(Grid(2).Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Caption"].Value) == "ssn" && Convert.ToString(r.Cells["Description"].Value) == "SSN " + SSN);
             Assert.Contains("4111111111111111", Text(Grid(8)) + Text(Grid(10)));
-            // Each browser's card view shows its card grid in front.
-            foreach (var v in new[] { new { Tab = "btnChromeResult", View = 1, Cards = 10 }, new { Tab = "btnOperaResult", View = 2, Cards = 8 } })
+            // Each browser's card view shows its card grid in front, its findings view the browser grid, however often its tab is pressed.
+            foreach (var v in new[] { new { Tab = "btnChromeResult", View = 1, Cards = 10, Other = 3, Found = 9 }, new { Tab = "btnOperaResult", View = 2, Cards = 8, Other = 4, Found = 7 } })
             {
                 Press(Get<Control>(scanner, v.Tab));
                 Press(Get<Control>(scanner, "resultTabButton" + v.View));
                 Assert.Same(Grid(v.Cards), Grid(v.Cards).Parent.Controls.Cast<Control>().First(c => c.Visible));
+                Press(Get<Control>(scanner, "resultTabButton" + v.Other));
+                Press(Get<Control>(scanner, v.Tab));
+                Assert.Same(Grid(v.Found), Grid(v.Cards).Parent.Controls.Cast<Control>().First(c => c.Visible));
             }
         }
 

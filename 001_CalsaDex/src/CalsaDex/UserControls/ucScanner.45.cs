@@ -382,7 +382,11 @@ namespace CalsaDex.UserControls
 
 		private void DisplayAction(DataGridView grid)
 		{
-			grid.Visible = grid.RowCount > 0 || grid == dataGridView1 || grid == dataGridView9 || grid == dataGridView7;
+			// A card grid is shown by its view button only; an empty one is hidden.
+			if (grid == dataGridView8 || grid == dataGridView10)
+				grid.Visible = grid.Visible && grid.RowCount > 0;
+			else
+				grid.Visible = grid.RowCount > 0 || grid == dataGridView1 || grid == dataGridView9 || grid == dataGridView7;
 			grid.Refresh();
 		}
 
