@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using AIP.FreeTrail;
@@ -32,6 +33,23 @@ namespace CalsaDex.Tests
             cUpdator updator = new cUpdator();
             Assert.Equal(cEnumUpdator.eUpdateStatus.None, updator.CheckForUpdate(true, cEnumUpdator.eCheckForUpdateType.Check_Primary_Server, string.Empty));
             Assert.Equal("1-800-555-0100", updator.PhoneDetails.DefaultPhoneNo);
+        }
+
+        // Download fetches the offered file from the update server, named as the lower-cased update.ini names it.
+        [Fact]
+        public void DownloadFetchesTheOfferedFile()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            string sUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)l.LocalEndpoint).Port + "/";
+            l.Stop();
+            Assert.True(new LocalServices.UpdateServer().Start(sUrl));
+            string sFile = Path.Combine(cGlobal.GetUpdatePath(), "disktidysetup.exe");
+            File.Delete(sFile);
+            frmUpdates upd = new frmUpdates();
+            typeof(frmUpdates).GetField("oUpdate", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(upd, new cUpdateDetails { UpdateUrl = sUrl + "disktidysetup.exe", LocalDownloadPath = sFile });
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(upd.Controls.OfType<Button>().First(), new object[] { EventArgs.Empty });
+            Assert.Equal(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "www", "DiskTidySetup.exe")), File.ReadAllText(sFile));
         }
 
         // About tells an unregistered, expired copy that its licence has expired and offers to register.

@@ -117,12 +117,6 @@ namespace CalsaDex.Tests
                     Environment.Exit(0);
                 }
                 if (nStep > 0) return null;
-                // The choice ends this process at once; Mono writes registry values lazily, and at exit only from the main domain.
-                AppDomain.CurrentDomain.ProcessExit += delegate
-                {
-                    var oCompany = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + lang.cGlobalSettings.GetCompanyName());
-                    foreach (string sKey in oCompany?.GetSubKeyNames() ?? new string[0]) oCompany.OpenSubKey(sKey).Flush();
-                };
                 var menu = SettingsTests.Field<ContextMenuStrip>(f, "contextMenuLanguage");
                 f.BeginInvoke((MethodInvoker)(() => SettingsScreenTests.Answer(DialogResult.Yes, () => typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items[1]) }))));

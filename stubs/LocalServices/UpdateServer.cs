@@ -1,5 +1,7 @@
-// Stands in for the update server (App.config UpdateUrl*, UtilitiesUrl): answers GET /<name> with the file of that name kept in www/ beside the server, whatever the query.
+// Stands in for the update server (App.config UpdateUrl*, UtilitiesUrl): answers GET /<name> with the file of that name kept in www/ beside the server, whatever its case and the query.
+using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 
 namespace LocalServices
@@ -8,8 +10,9 @@ namespace LocalServices
     {
         protected override void Answer(HttpListenerContext c)
         {
-            string sFile = Path.Combine(Path.GetDirectoryName(typeof(UpdateServer).Assembly.Location), "www", Path.GetFileName(c.Request.Url.AbsolutePath));
-            if (File.Exists(sFile))
+            string sFile = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(UpdateServer).Assembly.Location), "www"))
+                .FirstOrDefault(f => string.Equals(Path.GetFileName(f), Path.GetFileName(c.Request.Url.AbsolutePath), StringComparison.OrdinalIgnoreCase));
+            if (sFile != null)
                 Reply(c, 200, "text/plain", File.ReadAllText(sFile));
             else
                 Reply(c, 404, "text/plain", "not found");

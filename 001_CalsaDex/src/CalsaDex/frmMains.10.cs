@@ -344,6 +344,7 @@ namespace CalsaDex
                         ElreTia.cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265735891), 1, Microsoft.Win32.RegistryValueKind.DWord);
                         // Starts a fresh copy and then ends this one. Environment.Exit(-1) ends
                         // the process even if Application.Exit leaves forms or threads running.
+                        RemoveNotifyIcon();
                         System.Diagnostics.Process.Start(Application.ExecutablePath);
                         Application.Exit();
                         Environment.Exit(-1);

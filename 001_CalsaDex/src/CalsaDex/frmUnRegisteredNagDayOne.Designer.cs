@@ -164,7 +164,7 @@ namespace CalsaDex
             // 
             // btnClose
             // 
-            btnClose.BackColor = System.Drawing.Color.Transparent;
+            btnClose.BackColor = System.Drawing.Color.Gray;
             btnClose.DecreaseFontSizeAccordingToContent = true;
             btnClose.DialogResult = System.Windows.Forms.DialogResult.None;
             btnClose.DisabledFont = null;

@@ -77,7 +77,7 @@ namespace CalsaDex
             this.btnProtectNow.UseTextLeft = false;
             this.btnProtectNow.UseTextTop = false;
             this.btnProtectNow.Click += btnProtectNow_Click;
-            this.btnClose.BackColor = System.Drawing.Color.Transparent;
+            this.btnClose.BackColor = System.Drawing.Color.Gray;
             this.btnClose.DecreaseFontSizeAccordingToContent = true;
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnClose.DisabledFont = null;

@@ -87,7 +87,7 @@ namespace CalsaDex
             // 
             // closebtn
             // 
-            this.closebtn.BackColor = System.Drawing.Color.Transparent;
+            this.closebtn.BackColor = System.Drawing.Color.Gray;
             this.closebtn.DecreaseFontSizeAccordingToContent = true;
             this.closebtn.DialogResult = System.Windows.Forms.DialogResult.None;
             this.closebtn.DisabledFont = null;

@@ -28,7 +28,7 @@ namespace CalsaDex
             btnClose.SetBounds(308, 90, 100, 28);
             btnDownload.Text = cResourceManager.LoadString("STR_DLGUPDATE_ACTION");
             btnClose.Text = cResourceManager.LoadString("STR_DLGUPDATE_CLOSE");
-            btnDownload.Click += (s, e) => { Process.Start(oUpdate.UpdateUrl); Close(); };
+            btnDownload.Click += (s, e) => { if (oUpdate.OpenInBrowser == 1) Process.Start(oUpdate.UpdateUrl); else new System.Net.WebClient().DownloadFile(oUpdate.UpdateUrl, oUpdate.LocalDownloadPath); Close(); };
             btnClose.Click += (s, e) => Close();
             Controls.AddRange(new Control[] { lblStatus, btnDownload, btnClose });
             Load += (s, e) => { if (!bChecked) fCheckForUpdate(); };

@@ -278,6 +278,7 @@ namespace CalsaDex.lang
                     {
                         userKey.SetValue(import.i1RTn12l1QK(unchecked(-(735545536)) ^ -735514480), this.LanguageCode, RegistryValueKind.String);
                         userKey.SetValue(import.i1RTn12l1QK(-1266023599 ^ -1265990475), this.LanguageID, RegistryValueKind.DWord);
+                        userKey.Close();
                     }
 
                     // Opening with write access under LocalMachine throws for a non-elevated
@@ -291,6 +292,7 @@ namespace CalsaDex.lang
                     {
                         localMachineKey.SetValue(import.i1RTn12l1QK(unchecked(-(1204842984)) ^ -1204876856), this.LanguageCode, RegistryValueKind.String);
                         localMachineKey.SetValue(import.i1RTn12l1QK(543797298 << 2 ^ -2119809236), this.LanguageID, RegistryValueKind.DWord);
+                        localMachineKey.Close();
                     }
                 }
                 catch (Exception)
@@ -312,6 +314,7 @@ namespace CalsaDex.lang
                         {
                             userKey.SetValue(import.i1RTn12l1QK(917828700 ^ 917795724), this.LanguageCode, RegistryValueKind.String);
                             userKey.SetValue(import.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128350288), this.LanguageID, RegistryValueKind.DWord);
+                            userKey.Close();
                         }
                     }
                 }
