@@ -33,6 +33,8 @@ namespace CalsaDex.Tests
             Assert.Equal(@"C:\Docs\Private", r.FileSystemScanOptions.ExcludeFolderList.Single().Path);
         }
 
+        // A folder opened down the picker's tree from the drive "/" and added with All file types is the next scan's location,
+        // and both come back when the picker opens again.
         [Fact]
         public void FolderChosenInThePickerIsTheNextScansLocation()
         {
@@ -43,37 +45,7 @@ namespace CalsaDex.Tests
                 var uc = new ucWhat2SearchLocation();
                 f.Controls.Add(uc);
                 var tv = Field<TreeView>(uc, "tvSearch");
-                var lst = Field<ListView>(uc, "lstWhereToScan");
-                lst.Items.Clear();
-                tv.SelectedNode = tv.Nodes[0].Nodes.Add(sDir, sDir);
-                Call(uc, "btnAdd_Click", null, EventArgs.Empty);
-                Call(uc, "btnPreviousStep_Click", null, EventArgs.Empty);
-            }
-
-            var o = new cScanOptions();
-            Assert.True(o.Load());
-            Assert.Equal(FileSearchLocationOptions.SearchInCustomLocations, o.FileSystemScanOptions.SearchLocationOptions);
-            Assert.Equal(sDir, o.FileSystemScanOptions.IncludeFolderList.Single().Path);
-            using (var f = new Form())
-            {
-                var uc = new ucWhat2SearchLocation();
-                f.Controls.Add(uc);
-                Assert.Equal(new[] { sDir }, Field<ListView>(uc, "lstWhereToScan").Items.Cast<ListViewItem>().Select(i => i.Text));
-            }
-        }
-
-        [Fact]
-        public void ThePickersTreeOpensTheRootDriveAndAllFileTypesComeBack()
-        {
-            string sDir = Path.Combine(Path.GetTempPath(), "pick-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sDir);
-            using (var f = new Form())
-            {
-                var uc = new ucWhat2SearchLocation();
-                f.Controls.Add(uc);
-                var tv = Field<TreeView>(uc, "tvSearch");
                 Field<ListView>(uc, "lstWhereToScan").Items.Clear();
-                // Down the tree from the drive "/" to the folder, as clicks open it.
                 TreeNode node = tv.Nodes[0];
                 foreach (string sPart in new[] { "/" }.Concat(sDir.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries)))
                 {
@@ -85,6 +57,11 @@ namespace CalsaDex.Tests
                 Field<RadioButton>(uc, "optSecificFileTypes").Checked = true;
                 Call(uc, "btnPreviousStep_Click", null, EventArgs.Empty);
             }
+
+            var o = new cScanOptions();
+            Assert.True(o.Load());
+            Assert.Equal(FileSearchLocationOptions.SearchInCustomLocations, o.FileSystemScanOptions.SearchLocationOptions);
+            Assert.Equal(sDir, o.FileSystemScanOptions.IncludeFolderList.Single().Path.Replace('\\', '/'));
             using (var f = new Form())
             {
                 var uc = new ucWhat2SearchLocation();
