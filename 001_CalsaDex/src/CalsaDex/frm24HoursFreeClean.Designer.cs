@@ -135,7 +135,7 @@ namespace CalsaDex
             // 
             // btnCloseX
             // 
-            this.btnCloseX.BackColor = System.Drawing.Color.Gray;
+            this.btnCloseX.BackColor = System.Drawing.Color.White;
             this.btnCloseX.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnCloseX.DecreaseFontSizeAccordingToContent = true;
             this.btnCloseX.DialogResult = System.Windows.Forms.DialogResult.None;

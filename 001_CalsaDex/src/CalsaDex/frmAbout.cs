@@ -954,7 +954,7 @@ namespace CalsaDex
             // 
             // btnClose
             // 
-            this.btnClose.BackColor = Color.Gray;
+            this.btnClose.BackColor = Color.Transparent;
             this.btnClose.Cursor = Cursors.Hand;
             this.btnClose.DecreaseFontSizeAccordingToContent = true;
             this.btnClose.DialogResult = DialogResult.None;

@@ -107,7 +107,7 @@ namespace CalsaDex
             // 
             // picClose
             // 
-            this.picClose.BackColor = System.Drawing.Color.Gray;
+            this.picClose.BackColor = System.Drawing.Color.White;
             this.picClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.picClose.DecreaseFontSizeAccordingToContent = true;
             this.picClose.DialogResult = System.Windows.Forms.DialogResult.None;

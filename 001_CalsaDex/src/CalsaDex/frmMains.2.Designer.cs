@@ -144,7 +144,7 @@ namespace CalsaDex
             // 
             // picLanguageFlag
             // 
-            this.picLanguageFlag.BackColor = System.Drawing.Color.Gray;
+            this.picLanguageFlag.BackColor = System.Drawing.Color.Transparent;
             this.picLanguageFlag.Cursor = System.Windows.Forms.Cursors.Hand;
             this.picLanguageFlag.Image = global::CalsaDex.Properties.Resources.english_flag;
             resources.ApplyResources(this.picLanguageFlag, "jX8GUNmB4vW");
@@ -154,7 +154,7 @@ namespace CalsaDex
             // 
             // picLanguageArrow
             // 
-            this.picLanguageArrow.BackColor = System.Drawing.Color.Gray;
+            this.picLanguageArrow.BackColor = System.Drawing.Color.Transparent;
             this.picLanguageArrow.Cursor = System.Windows.Forms.Cursors.Hand;
             this.picLanguageArrow.Image = global::CalsaDex.Properties.Resources.down_arrow;
             resources.ApplyResources(this.picLanguageArrow, "yr5GUIcthAl");
@@ -183,7 +183,7 @@ namespace CalsaDex
             // 
             // cUtilityKit
             // 
-            this.cUtilityKit.BackColor = System.Drawing.Color.Gray;
+            this.cUtilityKit.BackColor = System.Drawing.Color.White;
             this.cUtilityKit.Checked = false;
             this.cUtilityKit.Cursor = System.Windows.Forms.Cursors.Hand;
             this.cUtilityKit.DecreaseFontSizeAccordingToContent = true;
@@ -222,7 +222,7 @@ namespace CalsaDex
             // 
             // btnHeaderAction
             // 
-            this.btnHeaderAction.BackColor = System.Drawing.Color.Gray;
+            this.btnHeaderAction.BackColor = System.Drawing.Color.Transparent;
             this.btnHeaderAction.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnHeaderAction.DecreaseFontSizeAccordingToContent = true;
             this.btnHeaderAction.DialogResult = System.Windows.Forms.DialogResult.None;

@@ -361,7 +361,7 @@ namespace CalsaDex
             // 
             // btn_Minimize
             // 
-            this.btn_Minimize.BackColor = System.Drawing.Color.Gray;
+            this.btn_Minimize.BackColor = System.Drawing.Color.Transparent;
             this.btn_Minimize.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btn_Minimize.DecreaseFontSizeAccordingToContent = true;
             this.btn_Minimize.DialogResult = System.Windows.Forms.DialogResult.None;

@@ -1245,7 +1245,7 @@ namespace CalsaDex
             // 
             // btnClose
             // 
-            this.btnClose.BackColor = System.Drawing.Color.Gray;
+            this.btnClose.BackColor = System.Drawing.Color.Transparent;
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.DecreaseFontSizeAccordingToContent = true;
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.None;
