@@ -241,6 +241,19 @@ namespace CalsaDex.Tests
             finally { Registered(saved); }
         }
 
+        // A left click on the header's select-all box ticks every row of the tab.
+        [Fact]
+        public void TheHeaderBoxTicksEveryRegistryRow()
+        {
+            ScanPlanted();
+            Press(Get<Control>(scanner, "btnRegistryResult"));
+            DataGridView g = Grid(6);
+            ClickTick(g, -1);
+            Assert.NotEqual(0, g.RowCount);
+            Assert.All(g.Rows.Cast<DataGridViewRow>(), r => Assert.True(Convert.ToBoolean(r.Cells[0].Value)));
+            Assert.Equal(g.RowCount.ToString(), scanner.SelectedCountLbl.Text);
+        }
+
         [Theory]
         [InlineData("Shred", true)]
         [InlineData("ShredWithSecurity", true)]
