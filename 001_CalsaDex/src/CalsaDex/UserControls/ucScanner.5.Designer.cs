@@ -161,14 +161,18 @@ namespace CalsaDex.UserControls
 			dataGridView6.CellClick += Grid6_CellClick;
 			dataGridView8.CellClick += ResultGrid_CellClick;
 			dataGridView9.CellClick += ResultGrid_CellClick;
-			// Mono raises no CellClick (row -1) for a column-header click, only ColumnHeaderMouseClick: the header's select-all box reaches the same handlers by it.
-			dataGridView2.ColumnHeaderMouseClick += (s, e) => Grid2_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
-			dataGridView3.ColumnHeaderMouseClick += (s, e) => Grid4_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
-			dataGridView4.ColumnHeaderMouseClick += (s, e) => Grid3_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
-			dataGridView5.ColumnHeaderMouseClick += (s, e) => Grid5_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
-			dataGridView6.ColumnHeaderMouseClick += (s, e) => Grid6_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
-			dataGridView7.ColumnHeaderMouseClick += (s, e) => DetailGrid_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
-			dataGridView10.ColumnHeaderMouseClick += (s, e) => pdVGpEReIpi(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+			// Mono raises no CellClick (row -1) for a column-header click, only ColumnHeaderMouseClick: the header's select-all box reaches the same handlers by it
+			// (under .NET the header click already raises CellClick).
+			if (System.Type.GetType("Mono.Runtime") != null)
+			{
+				dataGridView2.ColumnHeaderMouseClick += (s, e) => Grid2_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+				dataGridView3.ColumnHeaderMouseClick += (s, e) => Grid4_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+				dataGridView4.ColumnHeaderMouseClick += (s, e) => Grid3_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+				dataGridView5.ColumnHeaderMouseClick += (s, e) => Grid5_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+				dataGridView6.ColumnHeaderMouseClick += (s, e) => Grid6_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+				dataGridView7.ColumnHeaderMouseClick += (s, e) => DetailGrid_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+				dataGridView10.ColumnHeaderMouseClick += (s, e) => pdVGpEReIpi(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+			}
 			dataGridView1.SizeChanged += OnScanGridSizeChanged;
 			dataGridView2.SizeChanged += OnPanel1SizeChanged;
 			dataGridView3.SizeChanged += OnFileGridSizeChanged;
