@@ -114,6 +114,7 @@ namespace CalsaDex
             this.lblTitle.TabIndex = 7;
             this.lblTitle.Text = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(41288);
             this.lblTitle.TextAlign = ContentAlignment.MiddleLeft;
+            this.btnClose.BackColor = Color.Gray;
             this.btnClose.DecreaseFontSizeAccordingToContent = true;
             this.btnClose.DialogResult = DialogResult.None;
             this.btnClose.DisabledFont = null;

@@ -43,10 +43,7 @@ namespace CalsaDex
                         // Any answer other than OK ends the application. OK resumes it by running
                         // a message loop on this form.
                         if (result != DialogResult.OK)
-                        {
                             Application.Exit();
-                            Environment.Exit(0);
-                        }
                         else
                         {
                             if (!oScannerUI.IsDisposed)
@@ -342,9 +339,9 @@ namespace CalsaDex
                         LbMGUsooveK = true;
 
                         ElreTia.cGlobal.SetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1265735891), 1, Microsoft.Win32.RegistryValueKind.DWord);
+                        RemoveNotifyIcon();
                         // Starts a fresh copy and then ends this one. Environment.Exit(-1) ends
                         // the process even if Application.Exit leaves forms or threads running.
-                        RemoveNotifyIcon();
                         System.Diagnostics.Process.Start(Application.ExecutablePath);
                         Application.Exit();
                         Environment.Exit(-1);

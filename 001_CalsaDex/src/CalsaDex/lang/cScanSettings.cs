@@ -278,7 +278,6 @@ namespace CalsaDex.lang
                     {
                         userKey.SetValue(import.i1RTn12l1QK(unchecked(-(735545536)) ^ -735514480), this.LanguageCode, RegistryValueKind.String);
                         userKey.SetValue(import.i1RTn12l1QK(-1266023599 ^ -1265990475), this.LanguageID, RegistryValueKind.DWord);
-                        userKey.Close();
                     }
 
                     // Opening with write access under LocalMachine throws for a non-elevated
@@ -314,7 +313,6 @@ namespace CalsaDex.lang
                         {
                             userKey.SetValue(import.i1RTn12l1QK(917828700 ^ 917795724), this.LanguageCode, RegistryValueKind.String);
                             userKey.SetValue(import.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128350288), this.LanguageID, RegistryValueKind.DWord);
-                            userKey.Close();
                         }
                     }
                 }
