@@ -175,12 +175,13 @@ namespace CalsaDex.UserControls
 		}
 
 		/// <summary>
-		/// Go and the second action button follow whether any row of the grid is ticked.
+		/// Go and the second action button are enabled once a row of the grid is ticked, and never
+		/// disabled here, as by the other grids' UpdateGrid*Actions (the cell click calls this before it ticks the row).
 		/// </summary>
 		private void UpdateTickedActions(DataGridView grid)
 		{
-			bool bTicked = grid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToBoolean(r.Cells[0].Value));
-			Scan_Result_btnGo.Enabled = tV6G0XRmtSO.Enabled = bTicked;
+			if (grid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToBoolean(r.Cells[0].Value)))
+				Scan_Result_btnGo.Enabled = tV6G0XRmtSO.Enabled = true;
 			Scan_Result_btnGo.Refresh();
 		}
 
