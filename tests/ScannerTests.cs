@@ -254,6 +254,20 @@ namespace CalsaDex.Tests
             Assert.Equal(g.RowCount.ToString(), scanner.SelectedCountLbl.Text);
         }
 
+        // A mouse tick on a row not yet selected counts for Clean (Mono raises the click before it selects the row).
+        [Fact]
+        public void AMouseTickOnAnUnselectedRowLetsCleanGoOn()
+        {
+            ScanPlanted();
+            RegDetails saved = Registered(true, false);
+            try
+            {
+                ClickTick(Grid(5), 0);
+                Assert.Empty(Go(DialogResult.OK, box => box.Close()));
+            }
+            finally { Registered(saved); }
+        }
+
         [Theory]
         [InlineData("Shred", true)]
         [InlineData("ShredWithSecurity", true)]

@@ -179,6 +179,11 @@ namespace CalsaDex.UserControls
                                 ControlExtensions.UIThread(this, new Action(context.QdZT0gdVANi));
                             }
                         }
+                        // An untick takes its row off the count again (a click leaves its row selected).
+                        else if (context.fQQT0RAgOBI.sA7XGV3jxt() > 0)
+                        {
+                            ControlExtensions.UIThread(this, new Action(context.CljT0m7cCoq));
+                        }
                         // The same duplicate-key guard as in the select-all loop.
                         if (!context.fQQT0RAgOBI.sGkofT7mgO().ContainsKey(context.Tq2T0SWNSUE))
                         {

@@ -162,9 +162,12 @@ namespace CalsaDex.UserControls
 			dataGridView8.CellClick += ResultGrid_CellClick;
 			dataGridView9.CellClick += ResultGrid_CellClick;
 			// Mono raises no CellClick (row -1) for a column-header click, only ColumnHeaderMouseClick: the header's select-all box reaches the same handlers by it
-			// (under .NET the header click already raises CellClick).
+			// (under .NET the header click already raises CellClick). And Mono raises a row's CellClick as the button goes down, before it
+			// selects the row (.NET on release, after): the row is selected first, as the tick handlers count a tick on a selected row only.
 			if (System.Type.GetType("Mono.Runtime") != null)
 			{
+				foreach (cDataGridView g in grids)
+					g.CellMouseDown += (s, e) => { if (e.Button == MouseButtons.Left) g.Rows[e.RowIndex].Selected = true; };
 				dataGridView2.ColumnHeaderMouseClick += (s, e) => Grid2_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
 				dataGridView3.ColumnHeaderMouseClick += (s, e) => Grid4_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
 				dataGridView4.ColumnHeaderMouseClick += (s, e) => Grid3_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
