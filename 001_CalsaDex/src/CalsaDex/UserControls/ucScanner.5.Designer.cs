@@ -167,7 +167,7 @@ namespace CalsaDex.UserControls
 			if (System.Type.GetType("Mono.Runtime") != null)
 			{
 				foreach (cDataGridView g in grids)
-					g.CellMouseDown += (s, e) => { if (e.Button == MouseButtons.Left) g.Rows[e.RowIndex].Selected = true; };
+					g.CellMouseDown += (s, e) => { if (e.Button == MouseButtons.Left && e.RowIndex >= 0) g.Rows[e.RowIndex].Selected = true; };
 				dataGridView2.ColumnHeaderMouseClick += (s, e) => Grid2_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
 				dataGridView3.ColumnHeaderMouseClick += (s, e) => Grid4_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
 				dataGridView4.ColumnHeaderMouseClick += (s, e) => Grid3_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
