@@ -476,24 +476,7 @@ namespace CalsaDex.Tests
                 Press(Get<Control>(scanner, v.Tab));
                 Assert.Same(Grid(v.Found), Grid(v.Cards).Parent.Controls.Cast<Control>().First(c => c.Visible));
             }
-        }
-
-        // A tick in Chrome's findings view leaves Clean enabled (its click refreshes the buttons before it ticks the row).
-        [Fact]
-        public void ATickInChromesFindingsLeavesCleanEnabled()
-        {
-            string sData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-            try
-            {
-                Environment.SetEnvironmentVariable("XDG_DATA_HOME", sDir);
-                Sql(Path.Combine(sDir, "Google", "Chrome", "User Data", "Default", "Web Data"), "CREATE TABLE autofill(name, value); CREATE TABLE credit_cards(guid, name_on_card, expiration_month, expiration_year, card_number_encrypted BLOB, date_modified); INSERT INTO autofill VALUES('ssn', @p0)", SSN);
-                cWhat2Search w = What2Search(false);
-                w.ScanOptions.FileSystem = false;
-                w.ScanOptions.Chrome = true;
-                cGlobal.oWhat2Search = w;
-                Scan();
-            }
-            finally { Environment.SetEnvironmentVariable("XDG_DATA_HOME", sData); }
+            // A tick in Chrome's findings view leaves Clean enabled (its click refreshes the buttons before it ticks the row).
             Press(Get<Control>(scanner, "btnChromeResult"));
             Press(Get<Control>(scanner, "resultTabButton3"));
             ClickTick(Grid(9), 0);
