@@ -615,9 +615,10 @@ namespace CalsaDex.UserControls
                         }
                     }
                 }
-                // The saved result holds only merged rows, and the edits made in place are kept
-                // only when the same table was merged too.
-                customInformation.CustomVaultDetailTable = customTable;
+                // The saved result holds only merged rows when any were merged; otherwise the
+                // loaded table, with its edits made in place, is kept.
+                if (customTable.Rows.Count > 0)
+                    customInformation.CustomVaultDetailTable = customTable;
                 cGlobal.oWhat2Search.CustomInformationVault = customInformation;
             }
         }
