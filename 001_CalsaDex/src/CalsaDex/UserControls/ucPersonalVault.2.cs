@@ -231,11 +231,11 @@ namespace CalsaDex.UserControls
 						bool flag2 = ((DataGridViewImageButtonAddCell)(object)dataGridViewRow.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955212795)]).DeleteState;
 						if (flag2)
 						{
-							flag2 = (dataGridViewRow.Cells[1].Value != null && dataGridViewRow.Cells[3].Value != null);
+							flag2 = (dataGridViewRow.Cells[2].Value != null && dataGridViewRow.Cells[3].Value != null);
 							if (flag2)
 							{
-								string vaultKeyName = dataGridViewRow.Cells[1].Value.ToString();
-								string vaultValue = dataGridViewRow.Cells[2].Value.ToString().Trim();
+								string vaultKeyName = dataGridViewRow.Cells[2].Value.ToString();
+								string vaultValue = dataGridViewRow.Cells[3].Value.ToString().Trim();
 								cPersonalInformationType cPersonalInformationType = new cPersonalInformationType();
 								// The key name shown in the row is turned into a type id before
 								// the value is stored.
