@@ -83,7 +83,7 @@ namespace CalsaDex.UserControls
                         {
                             // Reached only after the checksum passes; since the pattern above
                             // allows only digits, the grouping check then sees no separator and
-                            // fails for any value that has digits.
+                            // passes.
                             isValidCC = isValidCCInvalidPattern(sText);
                         }
                         if (!isValidCC)
@@ -169,10 +169,10 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    // With no separator, the value passes only when it holds no digit at all,
-                    // because removing digits must leave the text unchanged.
+                    // With no separator, the value passes only when it holds nothing but digits,
+                    // because removing every other character must leave the text unchanged.
                     temp = sText;
-                    temp = System.Text.RegularExpressions.Regex.Replace(temp, "[0-9]", string.Empty);
+                    temp = System.Text.RegularExpressions.Regex.Replace(temp, "[^0-9]", string.Empty);
                     if (temp == sText) // there is nothing valid to remove from sText 
                     {
                         isValidPattern = true;
