@@ -26,16 +26,15 @@ namespace CalsaDex.UserControls
                 // also becomes empty.
                 string sPattern = @"^(?:.{1,100}\s)?(\d{4})(?:\s.{1,100})?$";
                 string sText1 = Regex.Replace(sText, sPattern, string.Empty);
-                // Because a bare "1234" is also erased by the pattern, this branch fires for it
-                // too, so the method only returns true when the pattern does not match and the
-                // length is four, such as "12a4".
-                if (sText != sText1)
+                // A bare "1234" is also erased by the pattern, so this branch fires only when the
+                // text changed and is not exactly four characters long.
+                if (sText != sText1 && sText.Length != 4)
                 {
                     oDialogResult = cMessageBox.Show("Only 4 digits are entered in the field."
                                  , cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
                                  cMessageBox.CMIcon.Information, oParentForm);
                 }
-                else if (sText.Length != 4)
+                else if (sText.Length != 4 || sText1.Length != 0)
                 {
                     oDialogResult = cMessageBox.Show("Less than 4 digits was entered in the field."
                                  , cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
@@ -125,12 +124,12 @@ namespace CalsaDex.UserControls
             {
                 string sPattern = @"^(?:.{1,100}\s)?(\d{4})(?:\s.{1,100})?$";
                 string sText1 = Regex.Replace(sText, sPattern, string.Empty);
-                if (sText != sText1)
+                if (sText != sText1 && sText.Length != 4)
                 {
                     oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_CREDITCARD_FOURDIGIT_STRING_MANY_ERROR_MESSAGE"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel,
                        cMessageBox.CMIcon.Question, this.ParentForm);
                 }
-                else if (sText.Length != 4)
+                else if (sText.Length != 4 || sText1.Length != 0)
                 {
                     oDialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("CL_CREDITCARD_FOURDIGIT_STRING_FEW_ERROR_MESSAGE"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel,
                        cMessageBox.CMIcon.Question, this.ParentForm);
