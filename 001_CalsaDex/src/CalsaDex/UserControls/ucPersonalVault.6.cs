@@ -203,6 +203,7 @@ namespace CalsaDex.UserControls
                     if (!string.IsNullOrEmpty(sPIValue.Trim()))
                     {
                         bool sSaveStatus = false;
+                        m_oDialogResult = DialogResult.None;
 
                         #region Check Type
                         switch (cPIType)
@@ -321,8 +322,7 @@ namespace CalsaDex.UserControls
 
                         // Cancel on any invalid-format prompt restores the old value and name into
                         // columns 2 and 3, then reloads the whole grid from the vault. All unsaved
-                        // edits are dropped. When the value was valid, Cancel only comes from an
-                        // earlier stale answer, and the method just returns.
+                        // edits are dropped. When the value was valid, the method just returns.
                         if (m_oDialogResult == DialogResult.Cancel)
                         {
                             m_nEditRowIndex = e.RowIndex;
