@@ -104,6 +104,12 @@ namespace CalsaDex.UserControls
                     _type = new cPersonalInformationType();
                     ControlExtensions.UIThread(this, () => { this.cbxSelectAll.CheckedChanged += this.cbSelectAll_CheckedChanged; });
                     System.Collections.IDictionaryEnumerator enumerator;
+                    Hashtable _selectedRows = new Hashtable();
+                    System.Collections.IDictionaryEnumerator _preEnumerator = tab.GetSelectedRows().GetEnumerator();
+                    while (_preEnumerator.MoveNext())
+                    {
+                        _selectedRows[_preEnumerator.Key] = dgv.Rows[Convert.ToInt32(_preEnumerator.Key)];
+                    }
                     enumerator = tab.GetSelectedRows().GetEnumerator();
                     int row = 0;
                     int i = 0;
@@ -124,11 +130,11 @@ namespace CalsaDex.UserControls
                             return true;
                         }
                         bool _b = false;
-                        // The enumerator key is taken as a row index into dgv, so it is only valid
-                        // against the grid as it stood when the selection was collected.
+                        // The enumerator key is taken as a row index into dgv; the row object for
+                        // it was resolved against the grid as it stood when the selection was collected.
                         row = Convert.ToInt32(enumerator.Key);
                         DataGridViewRow _row;
-                        _row = dgv.Rows[row];
+                        _row = (DataGridViewRow)_selectedRows[enumerator.Key];
                         _b = Convert.ToBoolean(_row.Cells[0].Value);
                         // Column 0 holds the check-box state. Rows that appear in the selection
                         // but are unchecked are passed over without being saved.
@@ -347,12 +353,9 @@ namespace CalsaDex.UserControls
                                             }
                                             else
                                             {
-                                                // Removing by index shifts every later row up one,
-                                                // while the enumerator still yields the indices
-                                                // recorded before the loop; after one removal, later
-                                                // keys point one row past the intended row or beyond
-                                                // the end of the grid.
-                                                dgv.Rows.RemoveAt(row);
+                                                // The row is removed by reference, so later rows
+                                                // shifting up does not affect which row is removed.
+                                                dgv.Rows.Remove(_row);
 
                                                 //#19939 
                                                 if (tab.GetSelectedCount() > 0)
@@ -529,6 +532,8 @@ namespace CalsaDex.UserControls
                 _type = null;
                 _skyp = false;
                 _objOutlook = null;
+                ControlExtensions.UIThread(this, () => { this.cbxSelectAll.Enabled = true; });
+                ControlExtensions.UIThread(this, () => { this.btnScan_Search.Enabled = true; });
 
             }
 
