@@ -197,12 +197,11 @@ namespace CalsaDex.UserControls
                                 {
                                     // Substring(0, 4) throws when the key is shorter than four
                                     // characters; the exception is logged and this term is
-                                    // skipped. A four-character prefix can never equal
-                                    // "TERMS_FOUND", so this comparison never holds and the key is
-                                    // always applied as it is.
+                                    // skipped. A key starting with the column prefix becomes a
+                                    // negated filter; any other key is applied as it is.
                                     string prefix = filterKey.Substring(0, 4);
 
-                                    if (!prefix.Equals("TERMS_FOUND", StringComparison.OrdinalIgnoreCase))
+                                    if (!prefix.Equals("SIC_", StringComparison.OrdinalIgnoreCase))
                                     {
                                         dv.RowFilter = filterKey;
                                     }
