@@ -154,10 +154,9 @@ namespace CalsaDex.UserControls
                                 {
                                     if (dVersion == utils.WIN_VERSIONS.WIN8.ToString())
                                     {
-                                        // On Windows 8 the cache name is always read from the
-                                        // first row of the copied table, not from the row being
+                                        // On Windows 8 the cache name is read from the row being
                                         // cleaned.
-                                        strThumb = Convert.ToString(dtURLList.Rows[0]["CachedRemoteFileNameColumn"]);
+                                        strThumb = Convert.ToString(((DataRowView)dataGridView1.Rows[i1].DataBoundItem)["CachedRemoteFileNameColumn"]);
                                         internetExplorer.RemoveIE_Win8(strThumb, type, strURL, TMP);
                                     }
                                     else
