@@ -171,10 +171,10 @@ namespace CalsaDex.UserControls
                                 strContainsIdentity = Regex.Escape(l_identity);
 
                                 // Quotes are doubled inside each literal, which is the DataTable
-                                // expression syntax for a quote. The "FilePath" column is matched
-                                // against the mail id, and "[File Path]" against the folder. These
-                                // two column names are different.
-                                l_WMEmails = dt.Select("FilePath = '" +
+                                // expression syntax for a quote. The "[Mailbox Path]" column is
+                                // matched against the mail id, and "[File Path]" against the
+                                // folder. These two column names are different.
+                                l_WMEmails = dt.Select("[Mailbox Path] = '" +
                                                         l_mailid.Replace("'", "''") +
                                                         "' AND " +
                                                         "[File Path] = '" +
@@ -251,7 +251,7 @@ namespace CalsaDex.UserControls
                                     sDictIdentityandContext.Add(sIdentity, l_iContext);
 
                                     #region IdentityRedaction
-                                    DataRow[] l_WMEmailsNew = dt.Select("FilePath = '" +
+                                    DataRow[] l_WMEmailsNew = dt.Select("[Mailbox Path] = '" +
                                                                     l_mailid.Replace("'", "''") + "' AND " +
                                                                     "[File Path] = '" +
                                                                     l_filepath.Replace("'", "''") +
@@ -556,8 +556,10 @@ namespace CalsaDex.UserControls
                                     sDictIdentityandContext = null;
                                     strQuery = string.Empty;
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    logger.WriteLog("RedactItems2", ex.Message);
+                                    l_Identities.Clear();
                                     continue;
                                 }
                             }
