@@ -216,6 +216,10 @@ namespace CalsaDex.UserControls
 
 										lstProcessedItems.Add(sDummy);
 									}
+									else
+									{
+										bFileExt = true;
+									}
 
                                 }
 							}
