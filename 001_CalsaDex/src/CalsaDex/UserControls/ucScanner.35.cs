@@ -651,8 +651,8 @@ namespace CalsaDex.UserControls
                             {
                                 if ((tabIndex >= 0))
                                 {
-                                    if ((!selection.sGkofT7mgO().ContainsKey(i)))
-                                        selection.sGkofT7mgO().ContainsKey(i);
+                                    if ((selection.sGkofT7mgO().ContainsKey(i)))
+                                        selection.sGkofT7mgO().Remove(i);
                                 }
 
                                 if ((selection.sA7XGV3jxt() > 0))
