@@ -40,11 +40,11 @@ namespace CalsaDex.UserControls
 			                _Query = "Select EXPORATION_SIZE from " + cGlobalVariables.t_TotalCounts;
 			                _oData.oSQLitecommand.CommandText = _Query;
 			                _oSqreader = _oData.oSQLitecommand.ExecuteReader();
-			                // Only one value is selected, yet the value is read from index 1. When
+			                // Only one value is selected and it is read from index 0. When
 			                // the table holds several rows, the last row read wins.
 			                while (_oSqreader.Read())
 			                {
-			                    _TotalCount = Convert.ToInt32(_oSqreader[1]);
+			                    _TotalCount = Convert.ToInt32(_oSqreader[0]);
 			                }
 			            }
 			        }
