@@ -238,7 +238,7 @@ namespace CalsaDex.UserControls
                     // Starting font size in pixels. Russian starts 2 px smaller, likely because
                     // its words run longer.
                     float FontSizeInCell = 20;
-                    if (cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == "ru")
+                    if (cGlobalSettings.oScanSettings.CurrentLangSettings != null && cGlobalSettings.oScanSettings.CurrentLangSettings.NameAbbv.ToLower() == "ru")
                     {
                         FontSizeInCell = 18;
                     }
