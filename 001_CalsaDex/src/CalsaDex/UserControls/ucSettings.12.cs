@@ -223,9 +223,10 @@ namespace CalsaDex.UserControls
 
                     // The same ProcessStartInfo object is shared by all three processes. Setting
                     // Arguments through process.StartInfo changes that shared object, and FileName
-                    // stays the compiler path.
+                    // is switched to the registration tool for both registration runs.
                     process = new Process();
                     process.StartInfo = startInfo;
+                    process.StartInfo.FileName = Path.Combine(runtimeDir, "RegAsm.exe");
                     process.StartInfo.Arguments = "/install /codebase " + Path.Combine(startupPath, redemptionDll);
                     process.Start();
                     process.WaitForExit();
