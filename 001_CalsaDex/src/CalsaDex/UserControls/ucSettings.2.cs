@@ -189,9 +189,8 @@ namespace CalsaDex.UserControls
         /// <summary>
         /// Toggles the check box in column 0 of every row of qv0TEPUeDy and keeps OOyk7JNlwS's
         /// selected count in step with it. Only selectRow == -1 picks a grid; for any other value
-        /// _gvUpdate stays null and nothing happens. Both flag values flip each row, so true and
-        /// false differ only in branch order, not in effect: a checked row is cleared and an
-        /// unchecked row is checked.
+        /// _gvUpdate stays null and nothing happens. True checks every row and false clears every
+        /// row, with the count moved once per row and kept between zero and the row count.
         /// </summary>
         private void ckckedAllDGV(bool selectAllpReloadRow, int selectRow)
         {
@@ -215,12 +214,12 @@ namespace CalsaDex.UserControls
                 for (int i = 0; i < _gvUpdate.Rows.Count; i++)
                 {
                     // Convert.ToBoolean returns false for a null cell value, so an unset cell
-                    // counts as unchecked and gets checked.
+                    // counts as unchecked.
                     bool selectRowStatus = Convert.ToBoolean(_gvUpdate.Rows[i].Cells[0].Value);
                                          
                     if (selectAllpReloadRow)
                     {
-                        if (selectRowStatus)
+                        if (selectRowStatus && !selectAllpReloadRow)
                         {
                             _gvUpdate.Rows[i].Cells[0].Value = false;
                             try
@@ -259,7 +258,7 @@ namespace CalsaDex.UserControls
                     }
                     else
                     {
-                        if (!selectRowStatus)
+                        if (!selectRowStatus && selectAllpReloadRow)
                         {
                             _gvUpdate.Rows[i].Cells[0].Value = true;
                             try
@@ -304,8 +303,8 @@ namespace CalsaDex.UserControls
         }
                 
         /// <summary>
-        /// Context-menu handler. It calls the same toggle routine as Select All, so it flips every
-        /// row instead of only clearing them.
+        /// Context-menu handler. It calls the same routine as Select All with false, so it clears
+        /// every row.
         /// </summary>
         private void _UnselectAllDGVMenuItemClick(object sender, EventArgs e)
         {
