@@ -494,8 +494,8 @@ namespace CalsaDex.UserControls
                             this.h58kOZrGuE.MenuItems[1].Enabled = true;
                             this.h58kOZrGuE.MenuItems[2].Enabled = true;
                             // UpdateSelectionCount reads SelectedRows[0], so it is only called
-                            // when the grid has rows.
-                            hasSelection = this.UpdateSelectionCount(ref dataGridView, false, 0, -1);
+                            // when the grid has selected rows.
+                            hasSelection = dataGridView.SelectedRows.Count > 0 ? this.UpdateSelectionCount(ref dataGridView, false, 0, -1) : this.OOyk7JNlwS.sA7XGV3jxt() > 0;
                         }
                         // The item at index 2 follows whether anything is selected or counted.
                         this.h58kOZrGuE.MenuItems[2].Enabled = hasSelection;
@@ -522,9 +522,12 @@ namespace CalsaDex.UserControls
                         // handler returns.
                         System.Windows.Forms.Application.DoEvents();
                     }
-                    else
-                    {
-                        if (e.Button == MouseButtons.Left)
+                }
+                else
+                {
+                    // Only a click on a data row ticks the selected rows, so the header's
+                    // untick-all is not undone here.
+                    if (e.Button == MouseButtons.Left && dataGridView.HitTest(e.X, e.Y).RowIndex > -1)
                         {
                             if (dataGridView != null && dataGridView.Rows.Count > 0)
                             {
@@ -556,7 +559,6 @@ namespace CalsaDex.UserControls
                                 dataGridView.Refresh();
                             }
                         }
-                    }
                 }
             }
             catch (System.Exception ex)
