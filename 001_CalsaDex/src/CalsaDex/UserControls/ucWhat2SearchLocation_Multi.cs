@@ -395,7 +395,7 @@ namespace CalsaDex.UserControls
 								// User's profile.
 								string sLocation = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 								int iIconIndex = this.oFolderIcon.GetFolderIcon(sLocation, cFolderIcon.FolderType.Closed);
-								this.lstWhat2SearchLocation.Items.Add(sLocation.ToLower(), Convert.ToBoolean(iIconIndex));
+								this.lstWhat2SearchLocation.Items.Add(sLocation.ToLower(), true);
 								this.chkIncludeSubFolders.Checked = true;
 							}
 							break;
