@@ -497,11 +497,9 @@ namespace CalsaDex
                     // be nothing left to act on.
                     if (this.nSelectedCount == this.nPdfCount)
                     {
-                        // ValidateSelectedAction is called here only to learn the current action.
-                        // It also sets eAIPAction and, with the security option checked, can show
-                        // the vault prompt or the wizard from a checkbox change.
-                        if (this.ValidateSelectedAction() &&
-                            ucScanner.eAIPAction != ucScanner.AIPAction.Exclude)
+                        // The radio buttons are read directly to learn the current action, so a
+                        // checkbox change never shows the vault prompt or the wizard.
+                        if (this.rdoShred.Checked || this.rdoShredWithSecurity.Checked)
                         {
                             this.btnOKNew.Enabled = false;
                             this.btnOKNew.Invalidate();
