@@ -823,7 +823,7 @@ namespace CalsaDex
             this.lnkLblLangAndLook.MinimumFontSize = 7f;
             this.lnkLblLangAndLook.Name = "lnkLblLangAndLook";
             this.lnkLblLangAndLook.TabStop = true;
-            this.lnkLblLangAndLook.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkLblMacOsReport_LinkClicked);
+            this.lnkLblLangAndLook.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkLblLangAndLook_LinkClicked);
             // 
             // lblTechSupport
             // 
