@@ -474,12 +474,12 @@ namespace CalsaDex
                         // control is hidden right after.
                         oHomeUI.LoadLastScanSummary();
 
-                        oOneDayAfterCleanUI.Size = oHomeUI.Size;
-                        oOneDayAfterCleanUI.Location = oHomeUI.Location;
                         if (oOneDayAfterCleanUI == null)
                         {
                             oOneDayAfterCleanUI = new ucOneDayAfterClean();
                         }
+                        oOneDayAfterCleanUI.Size = oHomeUI.Size;
+                        oOneDayAfterCleanUI.Location = oHomeUI.Location;
                         // Added to Controls on every visit so the control is parented to this form
                         // before it is brought to the front.
                         this.Controls.Add(oOneDayAfterCleanUI);
