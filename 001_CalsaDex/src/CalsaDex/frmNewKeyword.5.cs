@@ -198,7 +198,7 @@ namespace CalsaDex
                     // licence, health care and passport 50, departmental 100, employee 100, tax
                     // 12, student 75, bank account 100, and 200 for anything else. Student Number
                     // has no content check beyond its length.
-                    switch (keywordTypeId)
+                    switch (cboCategories.Text)
                     {
                         case "Common Given Name":
                         case "Common Surname":
