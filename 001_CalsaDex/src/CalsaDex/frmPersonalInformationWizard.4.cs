@@ -187,7 +187,7 @@ namespace CalsaDex {
 					break;
 				default:
 
-					switch (nPersonalInformationTypeID) {
+					switch (this.cmbPersonalInfoSensitive.Text.Trim().ToLower()) {
 						case "email":
 						case "emails":
 							if (nPersonalInformationValue.Length > 50) {
