@@ -213,6 +213,7 @@ namespace CalsaDex
             {
               bool blnValue = false;
               cUtility Utility = new cUtility(this);
+              this.mButtonClicked = DialogResult.None;
               switch (enumPvDefCategoryDateType)
               {
                 case ePersonalInformationCategory.enumSocialSecurityNo:
