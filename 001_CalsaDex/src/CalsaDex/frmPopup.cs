@@ -367,10 +367,15 @@ namespace CalsaDex
                     //Register the task in the root folder
                     ts.RootFolder.RegisterTaskDefinition(strTaskName, td);
                 }
+                else
+                {
+                    _scanDelay = 0;
+                }
             }
             catch (Exception ex)
             {
                 _logger.WriteLog("startTaskSche", ex.Message);
+                _scanDelay = 0;
             }
             finally
             {
