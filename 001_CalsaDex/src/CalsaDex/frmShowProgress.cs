@@ -194,7 +194,7 @@ namespace CalsaDex
                 // The open must come first, because the window, put and play commands all refer to
                 // the alias it creates. The literal "myVideo" has to stay equal to VideoAlias,
                 // which the put command uses.
-                mciCommand = String.Format(@"open ""{0}"" type avivideo alias {1}", Path.Combine(Application.StartupPath, "sta.mp4"), "myVideo");
+                mciCommand = String.Format(@"open ""{0}"" type mpegvideo alias {1}", Path.Combine(Application.StartupPath, "sta.mp4"), "myVideo");
                 SendMCIString(mciCommand, IntPtr.Zero);
 
                 mciCommand = String.Format(@"window {0} handle {1}", "myVideo", PictureBoxHandle);
