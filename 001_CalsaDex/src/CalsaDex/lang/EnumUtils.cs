@@ -31,10 +31,14 @@ namespace CalsaDex.lang
         public static String TValueOf<T>(Enum value)
         {
             var field = value.GetType().GetField(value.ToString());
-            // The result is cast to DBFileNameAttribute[], so any T other than DBFileNameAttribute
-            // throws an invalid cast.
-            var attribs = (DBFileNameAttribute[])field.GetCustomAttributes(typeof(T), false);
-            if (attribs.Length > 0) return attribs[0].Value;
+            // T has no common attribute base here, so its Value member is read by reflection.
+            var attribs = field.GetCustomAttributes(typeof(T), false);
+            if (attribs.Length > 0)
+            {
+                var valueProperty = attribs[0].GetType().GetProperty("Value");
+                if (valueProperty != null) return (String)valueProperty.GetValue(attribs[0], null);
+                return (String)attribs[0].GetType().GetField("Value").GetValue(attribs[0]);
+            }
             return value.ToString();
         }
 
