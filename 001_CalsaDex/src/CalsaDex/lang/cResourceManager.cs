@@ -84,10 +84,11 @@ namespace CalsaDex.lang
                         // Union compares whole key/value pairs, so a key already loaded with a
                         // different value survives as two pairs and ToDictionary throws. The catch
                         // then drops that entire section, keeping what earlier sections loaded.
-                        // Keys are upper-cased here, so keys that differ only in case also
-                        // collide.
+                        // Keys are upper-cased before the union, so keys that differ only in case
+                        // are treated as one key.
                         cGlobalSettings.dResStrings = cGlobalSettings.dResStrings
                                   .Union(iniLanguage.GetSectionValuesAsList(section)
+                                  .Select(kvp => new KeyValuePair<String, String>(kvp.Key.ToUpper(), kvp.Value))
                                   .GroupBy(stringToGroupBy => stringToGroupBy.Key)
                                   .Select(kvp => kvp.First()))
                                   .ToDictionary(s => s.Key.ToUpper(), s => s.Value);
@@ -121,6 +122,7 @@ namespace CalsaDex.lang
                     {
                         cGlobalSettings.dResStrings = cGlobalSettings.dResStrings
                                   .Union(iniLanguage.GetSectionValuesAsList(section)
+                                  .Select(kvp => new KeyValuePair<String, String>(kvp.Key.ToUpper(), kvp.Value))
                                   .GroupBy(stringToGroupBy => stringToGroupBy.Key)
                                   .Select(kvp => kvp.First()))
                                   .ToDictionary(s => s.Key.ToUpper(), s => s.Value);
@@ -407,12 +409,12 @@ namespace CalsaDex.lang
 
                 if (sValue.IndexOf(Properties.Resources.CURLY_BRACKET_OPEN + "PROCESS_NAME" + Properties.Resources.CURLY_BRACKET_CLOSE) != -1)
                 {
-                    sValue = sValue.Replace(Properties.Resources.CURLY_BRACKET_OPEN + "PROCESS_NAME" + Properties.Resources.CURLY_BRACKET_CLOSE, Properties.Resources.CURLY_BRACKET_OPEN + "PRODUCT_NAME" + Properties.Resources.CURLY_BRACKET_CLOSE);
+                    sValue = sValue.Replace(Properties.Resources.CURLY_BRACKET_OPEN + "PROCESS_NAME" + Properties.Resources.CURLY_BRACKET_CLOSE, ElreTia.cGlobal.DATABASE_DIR_APP_NAME);
                 }
 
                 if (sValue.IndexOf(Properties.Resources.CURLY_BRACKET_OPEN + "USER_APP_NAME" + Properties.Resources.CURLY_BRACKET_CLOSE) != -1)
                 {
-                    sValue = sValue.Replace(Properties.Resources.CURLY_BRACKET_OPEN + "USER_APP_NAME" + Properties.Resources.CURLY_BRACKET_CLOSE, Properties.Resources.CURLY_BRACKET_OPEN + "PRODUCT_NAME" + Properties.Resources.CURLY_BRACKET_CLOSE);
+                    sValue = sValue.Replace(Properties.Resources.CURLY_BRACKET_OPEN + "USER_APP_NAME" + Properties.Resources.CURLY_BRACKET_CLOSE, ElreTia.cGlobal.DATABASE_DIR_APP_NAME);
                 }
 
                 if (sValue.IndexOf(Properties.Resources.CURLY_BRACKET_OPEN + "PRODUCT_NO" + Properties.Resources.CURLY_BRACKET_CLOSE) != -1)
