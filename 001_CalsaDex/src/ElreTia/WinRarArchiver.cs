@@ -314,7 +314,7 @@ namespace ElreTia
                 }
                 else
                 {
-                    sAry = sAry + "-NR"; // disable subfolder recursion ;
+                    sAry = sAry + "-r-"; // disable subfolder recursion ;
                 }
 
                 if (m_bUsePassword)
