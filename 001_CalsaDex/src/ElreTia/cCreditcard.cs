@@ -97,6 +97,7 @@ namespace ElreTia
 
             try
             {
+                sCardNo = sCardNo.Replace(" ", "").Replace("-", "");
                 // The length guard keeps Substring(0, 6) below in range. Numbers of 10 characters
                 // or fewer are always Invalid.
                 if (!String.IsNullOrEmpty(sCardNo) && sCardNo.Length > 10)
@@ -157,7 +158,7 @@ namespace ElreTia
                     {
                         cardtype = CreditCardType.Dankort;
                     }
-                    else if ((firstNum == "650"))
+                    else if ((firstNum == "4"))
                     {
                         cardtype = CreditCardType.Visa;
                     }
