@@ -124,6 +124,7 @@ namespace ElreTia
             }
             catch (Exception ex)
             {
+                oCustomVaultDetailTable = new DataTable();
             }
             finally
             {
