@@ -483,6 +483,10 @@ namespace ElreTia
             bResult = false;
           }
         }
+        else
+        {
+          bResult = false;
+        }
       }
       catch (Exception oExec)
       {
@@ -602,8 +606,10 @@ namespace ElreTia
         #endregion Parse DBX file
 
         #region Open file streams
-        if (m_oFileStream == null)
+        if (m_oFileStream == null || m_oBinaryWriter == null)
         {
+          if (m_oFileStream != null)
+          { m_oFileStream.Close(); }
           m_oFileStream = new System.IO.FileStream(sDBXFilePathName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
           m_oBinaryReader = new System.IO.BinaryReader(m_oFileStream);
           m_oBinaryWriter = new System.IO.BinaryWriter(m_oFileStream);
@@ -681,7 +687,7 @@ namespace ElreTia
             m_oBinaryReader.BaseStream.Seek(2, SeekOrigin.Current);
             iBlockOffset = m_oBinaryReader.ReadInt32();
             uiByteCount2 += uiByteCount;
-            sTemp = new String(m_oBinaryReader.ReadChars((int)uiByteCount));
+            sTemp = Encoding.ASCII.GetString(m_oBinaryReader.ReadBytes((int)uiByteCount));
 
             if (!m_bCaseSensitiveSearch)
             { sTemp = sTemp.ToLower(); }
@@ -745,7 +751,7 @@ namespace ElreTia
                     nOffsetBegin = m_oProgress.ProgressPercentage;
                   }
                 }
-                catch { }
+                catch { bResult = false; }
               } //end while loop
 
               //special case : cross boundary
@@ -916,7 +922,7 @@ namespace ElreTia
                 baTemp = Encoding.ASCII.GetBytes(sSubject);
                 m_oBinaryWriter.Write(baTemp);
                 m_oBinaryWriter.Flush();
-                m_oBinaryWriter.Write(0);
+                m_oBinaryWriter.Write((byte)0);
                 m_oBinaryWriter.Flush();
               }
 
