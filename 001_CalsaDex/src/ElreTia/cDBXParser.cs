@@ -120,6 +120,7 @@ namespace ElreTia
                     m_oDBX.ShowParseProgress += new cDBX.delShowParseProgress(DBX_ShowParseProgress);
                 }
 
+                lstEml = null;
                 m_oDBX.DBXFilePathName = sDBXFilePathName;
                 if (m_oDBX.ValidDBX)  // 정상 dbx 유무 확인
                 {
@@ -139,7 +140,9 @@ namespace ElreTia
 
                         } // foreach file list
                     } // end read dbx
+                    else bResult = false;
                 } // end valid dbx
+                else bResult = false;
             }
             catch (Exception ex)
             {
