@@ -64,7 +64,8 @@ namespace ElreTia
                 // Stream stream
                 ms.Position = 0;
 
-                byte[] key = Encoding.UTF8.GetBytes(strKey.Substring(0, 32));
+                byte[] key = new byte[32];
+                Array.Copy(Encoding.UTF8.GetBytes(strKey), key, 32);
 
                 // Crypto
                 var crypto = new RijndaelManaged();
