@@ -191,7 +191,7 @@ namespace ElreTia
                 string sDestiFullPath = sDestiPath + sDestiFileName;          // 암호화 파일 저장 경로
 
                 // 대상 파일 읽기
-                FileStream fsSrc = new FileStream(sSrcFullPath, FileMode.Open);
+                FileStream fsSrc = new FileStream(sSrcFullPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 // 암호화된 파일 저장을 위해 파일 stream 생성            
                 FileStream fsDesti = new FileStream(sDestiFullPath, FileMode.Create);
