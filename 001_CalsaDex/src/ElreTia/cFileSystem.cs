@@ -540,8 +540,8 @@ namespace ElreTia
         #endregion
 
         /// <summary>
-        /// Note the inverted status text: a true result from ScanFileSystem sets the "Not able to
-        /// scan" message, and a false result sets "Scan Stopped By user" only when mbStop is set.
+        /// A false result from ScanFileSystem sets "Scan Stopped By user" when mbStop is set and
+        /// the "Not able to scan" message otherwise; a true result leaves the status text as is.
         /// Callers that show CustomStatus see that text as written.
         /// </summary>
         public bool Scan(DataTable exclusionListInRecentScan = null)
@@ -550,7 +550,7 @@ namespace ElreTia
             try
             {
                 bScan = ScanFileSystem(exclusionListInRecentScan);
-                if (bScan == true)
+                if (bScan == false && mbStop == false)
                 {
                     this.mo2StatusEvent.FileName = string.Empty;
                     this.mo2StatusEvent.Path = string.Empty;
