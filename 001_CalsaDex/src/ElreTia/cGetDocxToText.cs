@@ -90,9 +90,9 @@ namespace ElreTia
 
                 nsmgr.AddNamespace("pr1", "http://schemas.openxmlformats.org/package/2006/relationships");
 
-                // The first Relationship is taken whatever its Type, and its Target is used as the
-                // main part path.
-                XmlNode node = doc.DocumentElement.SelectSingleNode("//pr1:Relationship", nsmgr);
+                // The Relationship whose Type ends in officeDocument is taken, and its Target is
+                // used as the main part path.
+                XmlNode node = doc.DocumentElement.SelectSingleNode("//pr1:Relationship[substring(@Type, string-length(@Type) - 14) = '/officeDocument']", nsmgr);
 
                 if (node != null)
                 {
@@ -274,7 +274,7 @@ namespace ElreTia
 
             ZipArchive archive = new ZipArchive(file);
 
-            AbstractFile fileToRead = archive.GetFile(filename);
+            AbstractFile fileToRead = archive.GetFile(retTextValues);
 
             if (fileToRead.Exists)
             {
