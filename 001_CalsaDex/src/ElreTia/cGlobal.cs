@@ -185,6 +185,7 @@ namespace ElreTia
                 {
                     if(oData.oSQLiteDataAdapter!=null) oData.oSQLiteDataAdapter.Dispose();
                     if (oData.oSQLiteCommandBuilder != null) oData.oSQLiteCommandBuilder.Dispose();
+                    oData.CloseDatabase();
                     
                 }
             }
@@ -343,6 +344,13 @@ namespace ElreTia
             {
                 bFlag = false;
             }
+            finally
+            {
+                if (oData != null)
+                {
+                    oData.CloseDatabase();
+                }
+            }
 
             return bFlag;
         }
@@ -387,6 +395,13 @@ namespace ElreTia
             catch
             {
                 bFlag = false;
+            }
+            finally
+            {
+                if (oData != null)
+                {
+                    oData.CloseDatabase();
+                }
             }
 
             return bFlag;
@@ -434,6 +449,13 @@ namespace ElreTia
             catch
             {
                 bFlag = false;
+            }
+            finally
+            {
+                if (oData != null)
+                {
+                    oData.CloseDatabase();
+                }
             }
 
             return bFlag;
