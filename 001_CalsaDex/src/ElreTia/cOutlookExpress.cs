@@ -136,13 +136,14 @@ namespace ElreTia
                                                         strFolderPath = Environment.ExpandEnvironmentVariables(strFolderPath);
 
                                                         // The store path and the account name are joined
-                                                        // with "_" into one entry, and the scan loops split
-                                                        // them back on "_", taking the first piece as the
+                                                        // with "|", which no Windows path holds, into one
+                                                        // entry, and the scan loops split them back at the
+                                                        // first "|", taking the first piece as the
                                                         // folder on disk and the second as the label shown
                                                         // in progress and results. For example, a store root
                                                         // of C:\Mail and an account name of Main become
-                                                        // "C:\Mail_Main".
-                                                        strFolderPath = strFolderPath + "_" + strBouncyCastleWindowName;
+                                                        // "C:\Mail|Main".
+                                                        strFolderPath = strFolderPath + "|" + strBouncyCastleWindowName;
                                                         // The same store root under the same account name is
                                                         // listed once, so identities that share a store are
                                                         // not counted or scanned twice.
@@ -302,7 +303,7 @@ namespace ElreTia
                     {
                         if (!string.IsNullOrEmpty(pathnfolder))
                         {
-                            string[] pth_fldr = pathnfolder.Split(new string[] { "_" }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] pth_fldr = pathnfolder.Split(new string[] { "|" }, 2, StringSplitOptions.None);
                             if (pth_fldr.Length > 0)
                             {
                                 string path = pth_fldr[0];
@@ -373,7 +374,7 @@ namespace ElreTia
                     {
                         if (!string.IsNullOrEmpty(pathnfolder))
                         {
-                            string[] pth_fldr = pathnfolder.Split(new string[] { "_" }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] pth_fldr = pathnfolder.Split(new string[] { "|" }, 2, StringSplitOptions.None);
                             if (pth_fldr.Length > 0)
                             {
                                 string path = pth_fldr[0];
@@ -512,11 +513,9 @@ namespace ElreTia
                             {
                                 strDateContent = oMatch[0].Value;
                             }
-                            // The format "dd MMM yyyy" needs a two-digit day, so a matched
-                            // fragment such as "5 Mar 2013" fails to parse and leaves the mail
-                            // unfiltered. Passing a null provider uses the current culture's month
-                            // names.
-                            bool dtPrase = DateTime.TryParseExact(strDateContent, "dd MMM yyyy", null, System.Globalization.DateTimeStyles.None, out dtDate);
+                            // The format "d MMM yyyy" accepts a one- or two-digit day, and the
+                            // invariant culture supplies the English month names of the header.
+                            bool dtPrase = DateTime.TryParseExact(strDateContent, "d MMM yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtDate);
                             if (dtPrase == true)
                             {
                                 switch (m_oWhat2Search.ScanOptions.OutlookSearchOptions.OnlyCheckNewerMails)
