@@ -150,8 +150,8 @@ namespace ElreTia
             return sReturn;
         }
         /// <summary>
-        /// Any load or extraction failure returns an empty string, so callers cannot tell a failed
-        /// file from a PDF without text.
+        /// Any load or extraction failure is passed on to the caller, which logs it and returns an
+        /// empty string.
         /// </summary>
         private static string StaticParsePdfText(string sPath)
         {
@@ -167,11 +167,11 @@ namespace ElreTia
             }
             catch (Exception)
             {
-                return string.Empty;
+                throw;
             }
             finally
             {
-                // Closes the document on every path, including the returns inside try and catch.
+                // Closes the document on every path, including the return inside try and the rethrow in catch.
                 if (doc != null)
                 {
                     doc.close();
