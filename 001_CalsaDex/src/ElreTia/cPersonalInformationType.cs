@@ -318,7 +318,7 @@ namespace ElreTia
                     if (oData.IsTableExists(IdSecureData.TABLE_PERSONL_INFORMATION_TYPE))
                     {
                         //OTHER
-                        InsertRecords(oData, IdSecureDataDefault.PERSONL_INFORMATION_TYPE_CREDITCARD, ePersonalInformationCategory.enumOther, 1, IdSecureDataDefault.PERSONL_INFORMATION_TYPE_LANGUAGE_DANISH_CREDITCARD,
+                        InsertRecords(oData, IdSecureDataDefault.PERSONL_INFORMATION_TYPE_CREDITCARD, ePersonalInformationCategory.enumCreditCard, 1, IdSecureDataDefault.PERSONL_INFORMATION_TYPE_LANGUAGE_DANISH_CREDITCARD,
                             IdSecureDataDefault.PERSONL_INFORMATION_TYPE_LANGUAGE_DUTCH_CREDITCARD,
                             IdSecureDataDefault.PERSONL_INFORMATION_TYPE_LANGUAGE_FINNISH_CREDITCARD,
                             IdSecureDataDefault.PERSONL_INFORMATION_TYPE_LANGUAGE_FRENCH_CREDITCARD,
@@ -346,6 +346,7 @@ namespace ElreTia
                            IdSecureDataDefault.PERSONL_INFORMATION_TYPE_LANGUAGE_SWEDISH_CPR);
 
                         //CREDIT CARD
+                        if (GetPersonalInformationTypeId(IdSecureDataDefault.PERSONL_INFORMATION_TYPE_CREDITCARD) == -1)
                         InsertRecords(oData, IdSecureDataDefault.PERSONL_INFORMATION_TYPE_CREDITCARD, ePersonalInformationCategory.enumCreditCard, 1, IdSecureDataDefault.PERSONL_INFORMATION_TYPE_LANGUAGE_DANISH_CREDITCARD,
                             IdSecureDataDefault.PERSONL_INFORMATION_TYPE_LANGUAGE_DUTCH_CREDITCARD,
                             IdSecureDataDefault.PERSONL_INFORMATION_TYPE_LANGUAGE_FINNISH_CREDITCARD,
@@ -814,10 +815,10 @@ namespace ElreTia
                             if (oIsPredefinedPersonalInformationType == false)
                             {
                                 // The update runs only when looking up the current name returns
-                                // this object's own Id. A name that no row has yet returns -1, and
-                                // a name held by another row returns that row's Id. In both cases
-                                // no row is changed and the method returns false.
-                                if (GetPersonalInformationTypeId(m_Name) == m_Id)
+                                // this object's own Id, or -1 for a name that no row has yet. A
+                                // name held by another row returns that row's Id; then no row is
+                                // changed and the method returns false.
+                                if (GetPersonalInformationTypeId(m_Name) == m_Id || GetPersonalInformationTypeId(m_Name) == -1)
                                 {
                                     sQuery = "UPDATE " + IdSecureData.TABLE_PERSONL_INFORMATION_TYPE + " SET Name = @NAME , PersonalInformationCategory = @CATEGORY  WHERE Id = @ID ";
                                     oData.oSQLitecommand.CommandText = sQuery;
