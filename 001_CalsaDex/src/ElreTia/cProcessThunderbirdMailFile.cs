@@ -230,6 +230,7 @@ namespace ElreTia
 
 
                         sMboxFolder = null;
+                        bRetVal = true;
 
                     }
 
