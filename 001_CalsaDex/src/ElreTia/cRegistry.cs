@@ -564,7 +564,7 @@ namespace ElreTia
                     {
 
                         //get value from subkey
-                        objValue = subKey.GetValue(sValueName);
+                        objValue = subKey.GetValue(sValueName, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
                         sValue = string.Empty;
                         if (objValue != null)
                         {
