@@ -1062,7 +1062,7 @@ namespace ElreTia
                                 // This picks a date like "Tue, 5 Mar 2024 14:07:09" out of the
                                 // Date header; any time-zone suffix is dropped before the exact
                                 // parse.
-                                string patternDate = @"\w{3}, ([0-9]|[1-9][0-9]) \w{3} [1-9][0-9][0-9]{2} (0[0-9]|1[1-9]|2[0-3]):([0-5][0-9]):([0-5][0-9])";
+                                string patternDate = @"\w{3}, ([0-9]|[1-9][0-9]) \w{3} [1-9][0-9][0-9]{2} (0[0-9]|1[0-9]|2[0-3]):([0-5][0-9]):([0-5][0-9])";
                                 string input = oMail.SentDate;
 
                                 MatchCollection matches = Regex.Matches(oMail.SentDate,
@@ -1638,7 +1638,7 @@ namespace ElreTia
                             // Create Mask 
                             string sToDelete = string.Empty;
                             // Update to Do Pad left of mask
-                            sToDelete = "00000000" + sToDelete.PadLeft(nMailLength - 6, ' ');
+                            sToDelete = "00000000" + sToDelete.PadLeft(nMailLength - 8, ' ');
 
                             //Open the file in read write mode
                             FileStream oFileStream = new FileStream(@"" + sPath, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
@@ -2004,11 +2004,13 @@ namespace ElreTia
                                 }
                                 // store new data
                                 FileStream oFileStream = new FileStream(@"" + sPath, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
-                                StreamWriter writer = new StreamWriter(oFileStream);
+                                // The text goes back in the encoding it was read in, without a byte-order
+                                // mark, which would land in the middle of the file.
+                                StreamWriter writer = new StreamWriter(oFileStream, Encoding.Default.GetPreamble().Length == 0 ? Encoding.Default : new UTF8Encoding(false));
 
                                 int item_old_position = -1;
                                 int oldPosition = 0;
-                                // Body and subject text are searched only after the first
+                                // Body text is searched only after the first
                                 // "Content-Transfer-Encoding" header. The +1 also turns a -1 "not
                                 // found" result into a search from position 0.
                                 oldPosition = singleConversionMembers.IndexOf("Content-Transfer-Encoding", StringComparison.CurrentCultureIgnoreCase);
@@ -2066,7 +2068,7 @@ namespace ElreTia
                                 if (string.IsNullOrEmpty(myCThunderbirdMail.Subject) == false)
                                 {
                                     item_old_position = -1;
-                                    item_old_position = singleConversionMembers.IndexOf(myCThunderbirdMail.Subject.Trim(), oldPosition);
+                                    item_old_position = singleConversionMembers.IndexOf(myCThunderbirdMail.Subject.Trim());
                                     if (item_old_position != -1)
                                     {
 
