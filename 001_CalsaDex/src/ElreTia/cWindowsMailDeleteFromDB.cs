@@ -240,6 +240,11 @@ namespace ElreTia
         /// </summary>
         List<string> m_Redact_Items_List = new List<string>();
         List<List<string>> m_Redact_Text_L = new List<List<string>>();
+        /// <summary>
+        /// Rebuilt on each redact run, parallel to m_Index_List: the word list for m_Index_List[i]
+        /// is m_Index_Text_L[i].
+        /// </summary>
+        List<List<string>> m_Index_Text_L = null;
 
         cProgressEventArg m_oProgressEventArg = null;
         cLogger m_oLogger = new cLogger();
@@ -383,9 +388,8 @@ namespace ElreTia
                                 }
                             }
                             break;
-                        // String columns are not read, so they stay DBNull in the row.
+                        // String columns are read by the same code as binary columns.
                         case "System.String":
-                            break;
                         case "System.Byte[]":
                             pBuffer = pData;
                             nRet = JetRetrieveColumn(jetSession, jetTable, Convert.ToInt32(oCol.ExtendedProperties["JET_columnid"]), pBuffer, 8192, ref nActualLen, 0, ref jetinfo);
@@ -497,6 +501,10 @@ namespace ElreTia
                     // stays open between calls.
                     CloseDatabase();
                 }
+                else
+                {
+                    CloseDatabase();
+                }
             }
             catch (Exception e)
             {
@@ -516,6 +524,7 @@ namespace ElreTia
                 if (OpenDatabase())
                 {
                     m_Index_List = new List<int>();
+                    m_Index_Text_L = new List<List<string>>();
                     dt = GetData("Message2");
 
                     if (dt != null)
@@ -534,6 +543,7 @@ namespace ElreTia
                                     // DeleteMailsFromDB.
                                     int Index = Convert.ToInt32(dr[0].ToString()) + 1;
                                     m_Index_List.Add(Index);
+                                    m_Index_Text_L.Add(m_Redact_Text_L[m_Redact_Items_List.IndexOf(sEntry_Id)]);
                                 }
                             }
 
@@ -555,6 +565,10 @@ namespace ElreTia
                             dt = null;
                         }
                     }
+                    CloseDatabase();
+                }
+                else
+                {
                     CloseDatabase();
                 }
             }
@@ -861,14 +875,14 @@ namespace ElreTia
                     JetCloseDatabase(m_jetSession, m_nDbId, 0);
                     JetDetachDatabase(m_jetSession, m_DbFullFileName);
                 }
-                if (m_jetSession.ToInt32() != 0)
+                if (m_jetSession != IntPtr.Zero)
                 {
                     JetEndSession(m_jetSession, 0);
                 }
                 // The handles are reset even if no end call ran, so the next OpenDatabase starts
                 // from zero.
                 m_jetSession = IntPtr.Zero;
-                if (m_jetInstance.ToInt32() != 0)
+                if (m_jetInstance != IntPtr.Zero)
                 {
                     JetTerm(m_jetInstance);
                 }
@@ -1348,7 +1362,7 @@ namespace ElreTia
                                                             // both are removed at that same position to keep the
                                                             // two lists lined up.
                                                             int index = m_Index_List.IndexOf(I);
-                                                            m_Redact_Text_L.RemoveAt(index);
+                                                            m_Index_Text_L.RemoveAt(index);
                                                             m_Index_List.Remove(I);
 
                                                             if (RedactProgress != null)
@@ -1447,7 +1461,7 @@ namespace ElreTia
             try
             {
                 int nIdx = m_Index_List.IndexOf(nIndex);
-                List<string> list = m_Redact_Text_L[nIdx];
+                List<string> list = m_Index_Text_L[nIdx];
                 foreach (string s in list)
                 {
                     // The word is escaped so that regex characters in it match literally.
