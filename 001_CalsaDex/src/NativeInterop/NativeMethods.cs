@@ -22,7 +22,7 @@ namespace NativeInterop
         [DllImport("kernel32.dll", EntryPoint="SystemTimeToFileTime", CharSet=CharSet.Auto)]
         public static extern bool SystemTimeToFileTime(ref NativeMethods.SystemTime systemTime, ref FILETIME fileTime);
 
-        [DllImport("shlwapi.dll", EntryPoint="UrlCanonicalize", CharSet=CharSet.Ansi, SetLastError=true, ExactSpelling=true)]
+        [DllImport("shlwapi.dll", EntryPoint="UrlCanonicalize", CharSet=CharSet.Ansi, SetLastError=true, ExactSpelling=false)]
         public static extern int UrlCanonicalize([MarshalAs(UnmanagedType.VBByRefStr)] ref string url, StringBuilder canonicalized, ref int length, NativeMethods.UrlCanonicalizeFlags flags);
 
         [Flags]
