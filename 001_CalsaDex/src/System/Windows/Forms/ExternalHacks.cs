@@ -126,7 +126,7 @@ namespace System.Windows.Forms
             // Tries the minimum size first to see whether the text fits at all.
             this.Font = new System.Drawing.Font(this.Font.FontFamily, mMinimumFontSize, this.Font.Style, this.Font.Unit);
 
-            if (this.Width >= this.PreferredSize.Width && this.Height >= this.PreferredSize.Height)
+            if (this.Width < this.PreferredSize.Width || this.Height < this.PreferredSize.Height)
             {
                 mTempFont = this.Font.Size;
                 return;
