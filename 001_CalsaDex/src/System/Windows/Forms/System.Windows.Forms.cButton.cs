@@ -863,7 +863,17 @@ namespace System.Windows.Forms
         /// </summary>
         public void PerformClick()
         {
+            ApplyDialogResult();
             base.OnClick(EventArgs.Empty);
+        }
+
+        private void ApplyDialogResult()
+        {
+            Form form = FindForm();
+            if (form is object && dialogResult != Forms.DialogResult.None)
+            {
+                form.DialogResult = dialogResult;
+            }
         }
 
         /// <summary>
@@ -972,7 +982,10 @@ namespace System.Windows.Forms
                 }
             }
 
-            base.OnMouseDown(e);
+            if (e is object)
+            {
+                base.OnMouseDown(e);
+            }
         }
 
         /// <summary>
@@ -1051,13 +1064,16 @@ namespace System.Windows.Forms
                 }
             }
 
-            base.OnMouseUp(e);
+            if (e is object)
+            {
+                base.OnMouseUp(e);
+            }
         }
 
         /// <summary>
         /// Space works as a true press: key down shows the pressed look, and key up restores the
-        /// look and clicks. Enter clicks at once on key down. Every key-down and key-up message is
-        /// reported as handled, so the base class never sees them.
+        /// look and clicks. Enter clicks at once on key down. Space and Enter messages are
+        /// reported as handled; other keys go on to the base class.
         /// </summary>
         public override bool PreProcessMessage(ref Message msg)
         {
@@ -1083,7 +1099,7 @@ namespace System.Windows.Forms
                     }
                 }
 
-                v = true;
+                v = (int)msg.WParam == 32 || base.PreProcessMessage(ref msg);
             }
             else if (msg.Msg == 256) // Key Down
             {
@@ -1099,7 +1115,7 @@ namespace System.Windows.Forms
                     PerformClick();
                 }
 
-                v = true;
+                v = (int)msg.WParam == 32 || (int)msg.WParam == 13 || base.PreProcessMessage(ref msg);
             }
             else
             {
@@ -1293,6 +1309,7 @@ namespace System.Windows.Forms
             }
             else
             {
+                ApplyDialogResult();
                 base.OnClick(e);
             }
         }
