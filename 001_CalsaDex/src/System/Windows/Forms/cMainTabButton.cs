@@ -293,9 +293,9 @@ namespace System.Windows.Forms
         public override Font Font
         {
             get { return base.Font; }
-            // Every Font assignment also replaces NormalFont, so applying the hover or down font
-            // here also makes it the font restored in the normal state.
-            set { base.Font = value; NormalFont = base.Font; Refresh(); }
+            // A Font assignment also replaces NormalFont, except when the hover, down or disabled
+            // font is applied, so the normal state keeps its own font.
+            set { base.Font = value; if (value == null || (value != fDownFont && value != fHoverFont && value != fDisabledFont)) NormalFont = base.Font; Refresh(); }
         }
         private Font fNormalFont;
         [Category("Appearance"), Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
@@ -909,13 +909,16 @@ namespace System.Windows.Forms
                     }
                 }
                 this.Refresh();
-                base.OnMouseUp(e);
+                if (e != null)
+                {
+                    base.OnMouseUp(e);
+                }
             }
         }
         /// <summary>
         /// Space acts like a mouse press on key down and like a click on key up. Return clicks at
         /// once on key down. Escape or Tab while Space is held cancels the press without clicking.
-        /// Every key-down and key-up message is reported as handled, so no key, Tab included, goes
+        /// Space and Return messages are reported as handled; every other key, Tab included, goes
         /// on to normal processing while this button has focus.
         /// </summary>
         public override bool PreProcessMessage(ref Message msg)
@@ -938,7 +941,7 @@ namespace System.Windows.Forms
                         OnMouseUp(null);
                     }
                 }
-                fReturn = true;
+                fReturn = ((int)msg.WParam == KEY_SPACE) || ((int)msg.WParam == KEY_RETURN) || base.PreProcessMessage(ref msg);
             }
             else if (msg.Msg == WM_KEYDOWN)
             {
@@ -951,7 +954,7 @@ namespace System.Windows.Forms
                 {
                     PerformClick();
                 }
-                fReturn = true;
+                fReturn = ((int)msg.WParam == KEY_SPACE) || ((int)msg.WParam == KEY_RETURN) || base.PreProcessMessage(ref msg);
             }
             else
             {
