@@ -1130,6 +1130,7 @@ namespace System.Windows.Forms
             // Bitmap.
             Bitmap d = new Bitmap(b);
             Bitmap e = d.Clone(c, d.PixelFormat); 
+            d.Dispose();
             Image img = e;
 
             return img;
@@ -1191,6 +1192,7 @@ namespace System.Windows.Forms
                     // scaled, so the middle keeps its pixel pattern at any width.
                     pe.Graphics.DrawImage(middleImageCropared, new Rectangle(leftImageWidth, 0, distanceBetweenRightSideAndMiddleImageToFillWithImage, middleImage.Height), middleLeftPosition, 0, middleImageWidth, middleImage.Height, GraphicsUnit.Pixel, imageAttributes);
                     pe.Graphics.DrawImage(rightImage, new Rectangle(leftImageWidth + distanceBetweenRightSideAndMiddleImageToFillWithImage, 0, rightImageWidth, rightImage.Height), rightSideLeftPosition, 0, rightImageWidth, rightImage.Height, GraphicsUnit.Pixel);
+                    middleImageCropared.Dispose();
                 }
             }
             else
@@ -1199,7 +1201,7 @@ namespace System.Windows.Forms
                 // control.
                 if (middleImage != null)
                 {
-                    pe.Graphics.Clear(Color.Red);
+                    pe.Graphics.Clear(BackColor);
 
                     ImageAttributes imageAttributes = new ImageAttributes();
                     imageAttributes.SetWrapMode(System.Drawing.Drawing2D.WrapMode.Tile);
@@ -1218,6 +1220,7 @@ namespace System.Windows.Forms
 
                     Image middleImageCropared = CropImage(middleImage, new Rectangle(middleLeftPosition, 0, middleImageWidth, middleImage.Height));
                     pe.Graphics.DrawImage(middleImageCropared, new Rectangle(0, 0, distanceBetweenRightSideAndMiddleImageToFillWithImage, middleImage.Height), middleLeftPosition, 0, middleImageWidth, middleImage.Height, GraphicsUnit.Pixel, imageAttributes);
+                    middleImageCropared.Dispose();
 
                 }
             }
@@ -1563,9 +1566,10 @@ namespace System.Windows.Forms
 						currentIcon = normalIcon;
                 }
             }
-            // The base handler runs with the same argument, which is null when this is called
-            // internally from OnMouseDown or OnLostFocus.
-            base.OnMouseUp(e);
+            // The base handler runs only for a real release; the argument is null when this is
+            // called internally from OnMouseDown or OnLostFocus.
+            if (e != null)
+                base.OnMouseUp(e);
         }
 
         /// <summary>
