@@ -151,7 +151,7 @@ namespace System.Windows.Forms
                 {
                     if (m_disabledImage != null)
                     {
-                        base.Image = m_normalImage;
+                        base.Image = m_disabledImage;
                         m_bhover = false;
                         m_bmouseDown = false;
                         m_bOnMouseClick = false;
@@ -219,7 +219,12 @@ namespace System.Windows.Forms
         public Image NormalImage
         {
             get { return m_normalImage; }
-            set { m_normalImage = value; }
+            set
+            {
+                m_normalImage = value;
+                if (!m_bhover && !m_bmouseDown && !m_bselected)
+                    base.Image = value;
+            }
         }
 
         [Category("Appearance")]
@@ -670,9 +675,8 @@ namespace System.Windows.Forms
 
                     cNavigateButton current = (cNavigateButton)control;
                     // Same-named groups count as one group; a null GroupName matches other null
-                    // names. A button whose Text equals this one's is treated as this button and
-                    // is not reset.
-                    if (current.GroupName != this.GroupName || current.Text == this.Text)
+                    // names. This button itself is skipped and is not reset.
+                    if (current.GroupName != this.GroupName || current == this)
                         continue;
 
                     // The icon, image and flags are restored from each button's normal fields.
@@ -692,7 +696,7 @@ namespace System.Windows.Forms
                 m_bselected = true;
                 this.m_iconImage = this.m_iconselectedImage;
                 this.Image = this.m_selectedImage;
-                this.Font = this.m_selectedFont;
+                base.Font = this.m_selectedFont;
                 this.ForeColor = this.m_selectedForeColor;
                 bchval = false;
             }
@@ -727,6 +731,10 @@ namespace System.Windows.Forms
         protected override void OnLostFocus(EventArgs e)
         {
             base.OnLostFocus(e);
+            if (LostFocus != null)
+            {
+                LostFocus(this, e);
+            }
 
         }
 
