@@ -102,9 +102,9 @@ namespace System.Windows.Forms
             Font newFont = new System.Drawing.Font(this.Font.FontFamily, MinimumFontSize, this.Font.Style,
                 this.Font.Unit);
             this.Font = newFont;
-            // If the text fits even at MinimumFontSize, that size is kept and the search below is
-            // skipped.
-            if ((this.Width >= this.PreferredSize.Width) && (this.Height >= this.PreferredSize.Height))
+            // If the text does not fit even at MinimumFontSize, that size is kept and the search
+            // below is skipped.
+            if ((this.Width < this.PreferredSize.Width) || (this.Height < this.PreferredSize.Height))
             {
                 minimumFontSize = this.Font.Size;
                 return;
@@ -122,6 +122,10 @@ namespace System.Windows.Forms
                 if (sizeToTest <= 1f)
                 {
                     break;
+                }
+                if (sizeToTest < MinimumFontSize)
+                {
+                    sizeToTest = MinimumFontSize;
                 }
                 newFont = new System.Drawing.Font(this.Font.FontFamily, sizeToTest, this.Font.Style,
         this.Font.Unit);
