@@ -263,9 +263,10 @@ namespace System.Windows.Forms
 			set
 			{
 				base.Font = value;
-				// Every Font assignment, including state changes made inside this class, also
-				// replaces NormalFont.
-				NormalFont = base.Font;
+				// A Font assignment replaces NormalFont, except when it applies the down, hover or
+				// disabled font.
+				if (value != _downFont && value != _hoverFont && value != _disabledFont)
+					NormalFont = base.Font;
 				Refresh();
 			}
 		}
@@ -624,9 +625,9 @@ namespace System.Windows.Forms
 
 		public void PerformClick()
 		{
-			// This calls base.OnClick, not the override. A programmatic click, Space or Enter,
-			// raises Click without selecting the button in its group.
-			base.OnClick(EventArgs.Empty);
+			// This calls the OnClick override. A programmatic click, Space or Enter, selects the
+			// button in its group and raises Click.
+			OnClick(EventArgs.Empty);
 		}
 
 		public void ApplyResources()
@@ -800,10 +801,6 @@ namespace System.Windows.Forms
 						base.Image = _downImage;
 
 					Focus();
-					// This resets the visual state before the pressed flag is set. OnMouseUp
-					// clears m_isMouseDown and repaints, so m_isMouseDown must be assigned after
-					// this call.
-					OnMouseUp(null);
 					m_isMouseDown = true;
 
 					Refresh();
@@ -888,7 +885,8 @@ namespace System.Windows.Forms
 						OnMouseUp(null);
 					}
 				}
-				return true;
+				if (msg.WParam == (System.IntPtr)Keys.Space)
+					return true;
 			}
 
 			//if keydown
@@ -905,7 +903,8 @@ namespace System.Windows.Forms
 					// Enter clicks at once, with no pressed look.
 					PerformClick();
 				}
-				return true;
+				if (msg.WParam == (System.IntPtr)Keys.Space || msg.WParam == (System.IntPtr)Keys.Return)
+					return true;
 			}
 
 			return base.PreProcessMessage(ref msg);
@@ -1041,7 +1040,7 @@ namespace System.Windows.Forms
 						if (obj is cRadioButton)
 						{
 							tgrButton = (cRadioButton)obj;
-							if (tgrButton.GroupName == GroupName && tgrButton.Text != Text)
+							if (tgrButton.GroupName == GroupName && tgrButton != this)
 							{
 								tgrButton.Checked = false;
 								if (tgrButton.Enabled == true)
