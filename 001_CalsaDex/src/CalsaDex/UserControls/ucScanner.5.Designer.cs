@@ -150,7 +150,7 @@ namespace CalsaDex.UserControls
 			{
 				b.Dock = DockStyle.Left;
 				b.Width = 200;
-				// Named apart, so checking one view unchecks the other (siblings are told apart by Name).
+				// Each view button is named by its place.
 				b.Name = "resultTabButton" + (System.Array.IndexOf(subTabs, b) + 1);
 			}
 			dataGridView1.CellClick += ResultGrid_CellClick;

@@ -956,10 +956,10 @@ namespace System.Windows.Forms
         }
 
         /// <summary>
-        /// Puts back the look for the current state: disabled, hover or normal. It then restores
-        /// normalHeight and moves the button down by increaseTop. It returns false if any step
-        /// throws, and the exception is swallowed. The Top shift does not look at isRaised, so each
-        /// call moves the button down by increaseTop whatever its current position.
+        /// Puts back the look for the current state: disabled, hover or normal. If the button is
+        /// raised, it then restores normalHeight and moves the button down by increaseTop. It
+        /// returns false if any step throws, and the exception is swallowed. A button that is not
+        /// raised keeps its height and position.
         /// </summary>
         private bool RestoreUncheckedState()
         {
@@ -1057,11 +1057,14 @@ namespace System.Windows.Forms
                 // normalHeight is taken from Height when the constructor runs, unless NormalHeight
                 // is set later. Resizing the button after that does not change the height it
                 // returns to here.
-                Height = normalHeight;
+                if (isRaised)
+                {
+                    Height = normalHeight;
 
-                // This undoes the upward shift that CheckThisButton applies when it raises the
-                // button.
-                Top = Top + increaseTop;
+                    // This undoes the upward shift that CheckThisButton applies when it raises the
+                    // button.
+                    Top = Top + increaseTop;
+                }
 
                 isRaised = false;
 
@@ -1672,11 +1675,10 @@ namespace System.Windows.Forms
                 if (!string.IsNullOrEmpty(subHeading) && pe != null)
                 {
                     // This falls back to the normal subheading font when no state has set one yet.
-                    // If SubHeadingNormalFont is also null, the MeasureString call below receives
-                    // a null font.
+                    // If SubHeadingNormalFont is also null, the control font is used.
                     if (currentSubHeadingFont == null)
                     {
-                        currentSubHeadingFont = subHeadingNormalFont;
+                        currentSubHeadingFont = subHeadingNormalFont ?? Font;
                     }
 
                     // Color.Empty means no state colour has been assigned yet. A colour set on
@@ -1810,8 +1812,8 @@ namespace System.Windows.Forms
         /// sibling with the same GroupName, then shows the down look and raises the button.
         /// isUpdatingGroup stays true during the loop so that setting Checked does not start
         /// another group pass. Nothing happens when the button has no Parent, not even setting
-        /// isChecked. Siblings are told apart by Name, so two buttons with the same Name in one
-        /// parent are never unchecked by each other.
+        /// isChecked. Siblings are told apart by reference, so buttons that share a Name are
+        /// still unchecked by each other.
         /// </summary>
         private void CheckThisButton()
         {
@@ -1834,7 +1836,7 @@ namespace System.Windows.Forms
                             // group of their own.
                             if (guy.Checked &&
                                 guy.GroupName == GroupName &&
-                                guy.Name != this.Name)
+                                guy != this)
                             {
                                 // Setting Checked to false on a sibling runs its
                                 // RestoreUncheckedState. That resets its height and moves its Top
