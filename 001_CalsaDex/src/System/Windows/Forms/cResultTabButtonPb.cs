@@ -1390,10 +1390,13 @@ namespace System.Windows.Forms
                     currentSubHeadingForeColor = subHeadingNormalForeColor;
                 }
 
-                // Height and Top are reset even if isExpanded is false. Calling this twice on an
-                // unexpanded button moves it down by IncreaseTop each time.
-                Height = normalHeight;
-                Top += increaseTop;
+                // Height and Top are reset only if CheckInGroup grew the button.
+                if (isExpanded)
+                {
+                    Height = normalHeight;
+                    Top += increaseTop;
+                }
+
                 isExpanded = false;
                 result = true;
             }
@@ -1764,14 +1767,17 @@ namespace System.Windows.Forms
                 }
 
                 Refresh();
-                base.OnMouseUp(e);
+                if (e != null)
+                {
+                    base.OnMouseUp(e);
+                }
             }
         }
 
         /// <summary>
-        /// Key messages are intercepted before normal dispatch. The two message codes tested here
-        /// always return true, so the base class never sees them. Any other message falls through
-        /// to the base implementation.
+        /// Key messages are intercepted before normal dispatch. Space and Enter messages of the two
+        /// codes tested here return true, so the base class never sees them. Any other key or
+        /// message falls through to the base implementation.
         /// </summary>
         public override bool PreProcessMessage(ref Message msg)
         {
@@ -1799,7 +1805,7 @@ namespace System.Windows.Forms
                     }
                 }
 
-                return true;
+                return (int)msg.WParam == 32 || base.PreProcessMessage(ref msg);
             }
 
             if (msg.Msg == 256)
@@ -1820,7 +1826,7 @@ namespace System.Windows.Forms
                     PerformClick();
                 }
 
-                return true;
+                return (int)msg.WParam == 32 || (int)msg.WParam == 13 || base.PreProcessMessage(ref msg);
             }
 
             return base.PreProcessMessage(ref msg);
@@ -1989,7 +1995,7 @@ namespace System.Windows.Forms
             {
                 if (currentSubHeadingFont == null)
                 {
-                    currentSubHeadingFont = subHeadingNormalFont;
+                    currentSubHeadingFont = subHeadingNormalFont ?? Font;
                 }
 
                 SolidBrush subHeadingBrush = null;
@@ -1998,15 +2004,15 @@ namespace System.Windows.Forms
                 subHeading = subHeading.Replace("<font color=red>", "");
                 subHeading = subHeading.Replace("</font>", "");
                 SizeF subHeadingSize;
-                // After stripping, only the green marker itself, or text that Convert.ToInt32
-                // accepts, can be painted. Any other text throws from the conversion during paint.
-                // Positive numbers are red, while zero and negative numbers are green.
+                // After stripping, the green marker itself is painted grey. Positive numbers are
+                // red, while zero, negative numbers and any other text are green.
+                int subHeadingCount = 0;
                 if (subHeading == "<font color=green>")
                 {
                     subHeadingBrush = new SolidBrush(Color.FromArgb(108, 108, 108));
                     subHeadingSize = pe.Graphics.MeasureString("</font>", currentSubHeadingFont);
                 }
-                else if (Convert.ToInt32(subHeading) > 0)
+                else if (int.TryParse(subHeading, out subHeadingCount) && subHeadingCount > 0)
                 {
                     subHeadingBrush = new SolidBrush(Color.FromArgb(254, 43, 42));
                     subHeadingSize = pe.Graphics.MeasureString(subHeading, currentSubHeadingFont);
@@ -2093,7 +2099,7 @@ namespace System.Windows.Forms
                     PointF drawPoint = new PointF(subHeadingPoint.X, subHeadingPoint.Y + 2f);
                     pe.Graphics.DrawString("</font>", currentSubHeadingFont, subHeadingBrush, drawPoint);
                 }
-                else if (Convert.ToInt32(subHeading) > 0)
+                else if (subHeadingCount > 0)
                 {
                     if (length == 1)
                     {
