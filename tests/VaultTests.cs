@@ -65,6 +65,17 @@ namespace CalsaDex.Tests
             Assert.Equal("Bo", cPersonalInformationVault.Fetch());
         }
 
+        // A fresh type table holds the credit card type once, in the credit card category.
+        [Fact]
+        public void TheCreditCardTypeIsSeededOnceAsACard()
+        {
+            cPersonalInformationType oType = new cPersonalInformationType();
+            oType.Load();
+            System.Data.DataRow[] aRows = oType.PersonalInformationTypeTable.Select("Name = 'Credit Card'");
+            Assert.Single(aRows);
+            Assert.Equal((int)ePersonalInformationCategory.enumCreditCard, Convert.ToInt32(aRows[0]["PersonalInformationCategory"]));
+        }
+
         [Fact]
         public void SetupCreatesAProfileWhosePasswordUnlocksTheVault()
         {
