@@ -380,11 +380,11 @@ namespace CalsaDex.UserControls
 								int iIconIndex = this.oFolderIcon.GetFolderIcon(sLocation, cFolderIcon.FolderType.Closed);
 								// Paths are shown in lower case, which matters for the
 								// case-insensitive duplicate checks in btnAdd_Click.
-								this.lstWhat2SearchLocation.Items.Add(sLocation.ToLower(), Convert.ToBoolean(iIconIndex));
+								this.lstWhat2SearchLocation.Items.Add(sLocation.ToLower(), true);
 
 								sLocation = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 								iIconIndex = this.oFolderIcon.GetFolderIcon(sLocation, cFolderIcon.FolderType.Closed);
-								this.lstWhat2SearchLocation.Items.Add(sLocation.ToLower(), Convert.ToBoolean(iIconIndex));
+								this.lstWhat2SearchLocation.Items.Add(sLocation.ToLower(), true);
 
 								this.chkIncludeSubFolders.Checked = true;
 							}
@@ -472,7 +472,7 @@ namespace CalsaDex.UserControls
 					// User's profile.
 					string sLocation = System.Environment.ExpandEnvironmentVariables("%UserProfile%");
 					int iIconIndex = this.oFolderIcon.GetFolderIcon(sLocation, cFolderIcon.FolderType.Closed);
-					this.lstWhat2SearchLocation.Items.Add(sLocation.ToLower(), Convert.ToBoolean(iIconIndex));
+					this.lstWhat2SearchLocation.Items.Add(sLocation.ToLower(), true);
 					this.chkIncludeSubFolders.Checked = true;
 				}
 
