@@ -70,5 +70,23 @@ namespace CalsaDex.Tests
                 Assert.True(Field<RadioButton>(uc, "optSecificFileTypes").Checked);
             }
         }
+
+        // The non-English picker lists the saved default folders ticked, so its Save has a location to keep.
+        [Theory]
+        [InlineData(FileSearchLocationOptions.SearchInUserProfile)]
+        [InlineData(FileSearchLocationOptions.MyDocuments)]
+        public void TheMultiPickerListsTheDefaultFoldersTicked(FileSearchLocationOptions eOption)
+        {
+            var o = new cScanOptions();
+            o.Load();
+            o.FileSystemScanOptions.SearchLocationOptions = eOption;
+            o.Save();
+            using (var uc = new ucWhat2SearchLocation_Multi())
+            {
+                var lst = Field<CheckedListBox>(uc, "lstWhat2SearchLocation");
+                Assert.NotEmpty(lst.Items);
+                Assert.Equal(lst.Items.Count, lst.CheckedItems.Count);
+            }
+        }
     }
 }
