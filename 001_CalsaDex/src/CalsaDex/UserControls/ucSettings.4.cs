@@ -481,12 +481,10 @@ namespace CalsaDex.UserControls
                     var adpAllAccessData = new System.Data.SQLite.SQLiteDataAdapter(oSQLite.oSQLitecommand);
                     adpAllAccessData.Fill(dsAllAccessData);
 
-                    // The database is closed only when the table exists. If it is missing, the
-                    // database that was opened is left open.
-                    oSQLite.CloseDatabase();
                     this.qv0TEPUeDy.DataSource = dsAllAccessData.Tables[0];
 
                 }
+                oSQLite.CloseDatabase();
 
                 // With no table, an empty typed table is bound instead, so the fixed column setup
                 // below still has a data source.
