@@ -1074,12 +1074,12 @@ namespace ElreTia
                                 {
                                     input = matches[0].Value;
                                 }
-                                // With a null provider, day and month names are parsed in the
-                                // current culture. If parsing fails, dtReceived stays MinValue and
+                                // The invariant culture supplies the English day and month names
+                                // of the header. If parsing fails, dtReceived stays MinValue and
                                 // the date filter is skipped, so the message is scanned anyway.
                                 bool bGoodToParse = DateTime.TryParseExact(input,
                                                                            "ddd, d MMM yyyy HH:mm:ss",
-                                                                           null,
+                                                                           System.Globalization.CultureInfo.InvariantCulture,
                                                                            System.Globalization.DateTimeStyles.None,
                                                                            out dtReceived);
 
