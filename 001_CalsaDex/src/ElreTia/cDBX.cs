@@ -413,7 +413,7 @@ namespace ElreTia
             iBlockOffset = m_oBinaryReader.ReadInt32();
             ulTotalByteCount = ulTotalByteCount + ulByteCount;
 
-            oDBXEmail.Append(new String(m_oBinaryReader.ReadChars((int)ulByteCount)));
+            oDBXEmail.Append(Encoding.UTF8.GetString(m_oBinaryReader.ReadBytes((int)ulByteCount)));
           }
 
           m_lstEmls.Add(oDBXEmail.ToString());
