@@ -771,7 +771,7 @@ namespace ElreTia
             }
             finally
             {
-                if (pData.ToInt32() != 0)
+                if (pData != IntPtr.Zero)
                 {
                     pData = IntPtr.Zero;
                 }
@@ -786,7 +786,7 @@ namespace ElreTia
                 }
             }
             // finished with the JetTable
-            if (jetTable.ToInt32() != 0)
+            if (jetTable != IntPtr.Zero)
             {
                 JetCloseTable(m_jetSession, jetTable); // jetTable
             }
@@ -1107,7 +1107,7 @@ namespace ElreTia
             }
             finally
             {
-                if (pData.ToInt32() != 0)
+                if (pData != IntPtr.Zero)
                 {
                     pData = IntPtr.Zero;
                 }
@@ -1128,7 +1128,7 @@ namespace ElreTia
                 }
             }
             // finished with the JetTable
-            if (jetTable.ToInt32() != 0)
+            if (jetTable != IntPtr.Zero)
             {
                 JetCloseTable(m_jetSession, jetTable); // jetTable
             }
@@ -1423,7 +1423,7 @@ namespace ElreTia
             }
             finally
             {
-                if (pData.ToInt32() != 0)
+                if (pData != IntPtr.Zero)
                 {
                     pData = IntPtr.Zero;
                 }
@@ -1444,7 +1444,7 @@ namespace ElreTia
                 }
             }
             // finished with the JetTable
-            if (jetTable.ToInt32() != 0)
+            if (jetTable != IntPtr.Zero)
             {
                 JetCloseTable(m_jetSession, jetTable); // jetTable
             }
