@@ -112,6 +112,19 @@ namespace CalsaDex.Tests
         }
 
         [Fact]
+        public void ThunderbirdRedactAndDeleteStayWithinTheMail()
+        {
+            string sFirst = "From - Mon Jan 01 10:00:00 2024\r\nSubject: SSN " + SSN + "\r\nContent-Transfer-Encoding: 7bit\r\n\r\nMy SSN is " + SSN + ".\r\n\r\n";
+            string sSecond = "From - Tue Jan 02 10:00:00 2024\r\nSubject: Next\r\n\r\nHello\r\n", sPath = Path.Combine(sRoot, "Inbox");
+            File.WriteAllText(sPath, sFirst + sSecond);
+            cThunderbird oThunderbird = new cThunderbird();
+            Assert.True(oThunderbird.RedactMail(sPath, 0, sFirst.Length, SSN));
+            Assert.Equal((sFirst + sSecond).Replace(SSN, "XXXXXXXXXXX"), File.ReadAllText(sPath));
+            Assert.True(oThunderbird.DeleteMail(sPath, 0, sFirst.Length));
+            Assert.EndsWith(sSecond, File.ReadAllText(sPath));
+        }
+
+        [Fact]
         public void EmlParserKeepsSubjectBodyAndAttachmentAsStored()
         {
             cEml oEml = new cEmlParser().Parse(Eml);
