@@ -135,5 +135,19 @@ namespace CalsaDex.Tests
             }
             finally { Registry.CurrentUser.DeleteSubKeyTree(@"Software\FilesTest", false); }
         }
+
+        [Fact]
+        public void RedactingAnExpandableValueKeepsItsVariables()
+        {
+            using (RegistryKey oKey = Registry.CurrentUser.CreateSubKey(@"Software\FilesTestExpand"))
+                oKey.SetValue("Note", @"%HOME%\notes SSN " + SSN, RegistryValueKind.ExpandString);
+            try
+            {
+                Assert.True(new cRegistry().RedactValue(Registry.CurrentUser.Name + @"\Software\FilesTestExpand", "Note", Regex.Escape(SSN)));
+                using (RegistryKey oKey = Registry.CurrentUser.OpenSubKey(@"Software\FilesTestExpand"))
+                    Assert.Equal(@"%HOME%\notes SSN XXXXXXXXXXX", oKey.GetValue("Note", null, RegistryValueOptions.DoNotExpandEnvironmentNames));
+            }
+            finally { Registry.CurrentUser.DeleteSubKeyTree(@"Software\FilesTestExpand", false); }
+        }
     }
 }
