@@ -1451,9 +1451,9 @@ namespace System.Windows.Forms
         }
 
         /// <summary>
-        /// WM_KEYUP (0x0101) and WM_KEYDOWN (0x0100) are handled here and reported as processed, so
-        /// no key-down or key-up reaches normal key handling while this button has focus. This
-        /// includes Tab and arrow keys. Other messages go to the base class.
+        /// WM_KEYUP (0x0101) and WM_KEYDOWN (0x0100) are handled here. A Space key-down or key-up
+        /// and an Enter key-down are reported as processed; other keys, Tab and arrow keys
+        /// included, go on to the base class, as do other messages.
         /// </summary>
         public override bool PreProcessMessage(ref Message msg)
         {
@@ -1478,7 +1478,7 @@ namespace System.Windows.Forms
                     }
                 }
                 
-                result = true;
+                result = ((int)msg.WParam) == 32 || base.PreProcessMessage(ref msg);
             }
             else if (msg.Msg == 0x0100)
             {
@@ -1494,7 +1494,7 @@ namespace System.Windows.Forms
                     // Enter clicks on key-down with no pressed look in between.
                     PerformClick();
                 }
-                result = true;
+                result = ((int)msg.WParam) == 32 || ((int)msg.WParam) == 13 || base.PreProcessMessage(ref msg);
             }
             else
             {
