@@ -68,6 +68,27 @@ namespace CalsaDex.Tests
         }
 
         [Fact]
+        public void TabLeavesAFocusedButtonAndEnterStillClicksIt()
+        {
+            foreach (Control button in new Control[] { new cButton(), new cRadioButton(), new cResultTabButton(), new cResultTabButtonPb() })
+                using (Form form = new Form())
+                {
+                    TextBox first = new TextBox(), next = new TextBox();
+                    int clicks = 0;
+                    button.Click += (s, e) => clicks++;
+                    form.Controls.AddRange(new Control[] { first, button, next });
+                    form.Show();
+                    button.Focus();
+                    Message key = Message.Create(button.Handle, 0x100, (System.IntPtr)Keys.Return, System.IntPtr.Zero);
+                    Assert.True(button.PreProcessMessage(ref key));
+                    Assert.Equal(1, clicks);
+                    key = Message.Create(button.Handle, 0x100, (System.IntPtr)Keys.Tab, System.IntPtr.Zero);
+                    button.PreProcessMessage(ref key);
+                    Assert.Same(next, form.ActiveControl);
+                }
+        }
+
+        [Fact]
         public void MessageBoxAnswersAndReportsApplyToAll()
         {
             Assert.Equal(DialogResult.Yes, Answer(DialogResult.Yes, true, () => cMessageBox.Show("Decrypt this file?", "Test", cMessageBox.CMButtons.YesNoCancel, cMessageBox.CMIcon.Question, null, true, "")));
