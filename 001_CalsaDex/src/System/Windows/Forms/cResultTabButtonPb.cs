@@ -2189,7 +2189,7 @@ namespace System.Windows.Forms
 
         /// <summary>
         /// This makes this button the single checked member of its group. Every sibling under the
-        /// same Parent that is a cResultTabButtonPb with an equal GroupName and a different Name is
+        /// same Parent that is a cResultTabButtonPb with an equal GroupName, other than this one, is
         /// unchecked first. Then this button takes its down look and grows.
         /// </summary>
         private void CheckInGroup()
@@ -2210,9 +2210,9 @@ namespace System.Windows.Forms
                 foreach (object item in Parent.Controls)
                 {
                     cResultTabButtonPb other = item as cResultTabButtonPb;
-                    // Siblings are matched by Name, not by reference. Two buttons with the same
-                    // Name are treated as the same button, so neither unchecks the other.
-                    if (other != null && other.Checked && other.GroupName == GroupName && other.Name != Name)
+                    // Siblings are told apart by reference, so buttons that share a Name still
+                    // uncheck each other.
+                    if (other != null && other.Checked && other.GroupName == GroupName && other != this)
                     {
                         // Unchecking a sibling runs its RestoreAppearance. That shrinks it back to
                         // NormalHeight and moves its Top down by its own IncreaseTop.
