@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using ElreTia;
-using u9ZJQ2oQTfAA1eAo9w6;
 using Xunit;
 
 namespace CalsaDex.Tests
@@ -28,7 +27,7 @@ namespace CalsaDex.Tests
         [Fact]
         public void HeaderCheckCellKeepsTheSelectionOfItsGrid()
         {
-            hN68QnorjdpIK73RBlp header = new hN68QnorjdpIK73RBlp();
+            cDataGridViewCheckBoxHeaderCell header = new cDataGridViewCheckBoxHeaderCell();
             DataGridView grid = new DataGridView { AllowUserToAddRows = false };
             grid.Columns.Add(new DataGridViewCheckBoxColumn { HeaderCell = header });
             grid.Rows.Add(3);
@@ -36,12 +35,12 @@ namespace CalsaDex.Tests
             // with every row index and sets the count to the row count.
             Assert.Same(header, grid.Columns[0].HeaderCell);
             for (int i = 0; i < grid.Rows.Count; i++)
-                header.sGkofT7mgO().Add(i, string.Empty);
-            header.Q1RXTitkQZ(grid.Rows.Count);
-            header.yjLozWvOWG(true);
-            Assert.True(header.p4MojoRXdO());
-            Assert.Equal(3, header.sA7XGV3jxt());
-            Assert.Equal(new[] { 0, 1, 2 }, header.sGkofT7mgO().Keys.Cast<int>().OrderBy(k => k));
+                header.GetSelectedRows().Add(i, string.Empty);
+            header.SetSelectedCount(grid.Rows.Count);
+            header.SetAllSelected(true);
+            Assert.True(header.IsSelectAll());
+            Assert.Equal(3, header.GetSelectedCount());
+            Assert.Equal(new[] { 0, 1, 2 }, header.GetSelectedRows().Keys.Cast<int>().OrderBy(k => k));
 
             cResultDataGridView result = new cResultDataGridView();
             result.GetSelectedRows().Add(4, string.Empty);

@@ -45,8 +45,8 @@ namespace CalsaDex.UserControls
 				((DataGridViewColumn)this.PvGvDetails.Columns[0]).Width = 20;
 				// This custom header cell adds a checkbox to the header of column 1. It is kept in
 				// a field so other code can reach it after the grid is built.
-				this.AQni4exCYu = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-				this.AQni4exCYu.yjLozWvOWG(false);
+				this.AQni4exCYu = new cDataGridViewCheckBoxHeaderCell();
+				this.AQni4exCYu.SetAllSelected(false);
 				this.PvGvDetails.Columns.Insert(1, new DataGridViewCheckBoxColumn());
 				((DataGridViewColumn)this.PvGvDetails.Columns[1]).HeaderCell = this.AQni4exCYu;
 				((DataGridViewColumn)this.PvGvDetails.Columns[1]).Width = 25;

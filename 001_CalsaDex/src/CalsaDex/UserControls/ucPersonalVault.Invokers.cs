@@ -4,7 +4,7 @@ namespace CalsaDex.UserControls
 {
     public partial class ucPersonalVault : UserControl
     {
-        private u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp AQni4exCYu;
+        private cDataGridViewCheckBoxHeaderCell AQni4exCYu;
         private bool sQxipZ2ufQ, LdPiKLYd9B, D2yiycekRZ, FSXiYOgZoI, RR8incovEM;
 
         private delegate bool delPvBeginEdit(bool selectAll);

@@ -36,7 +36,7 @@ namespace CalsaDex.UserControls
         /// toggles every row; any other row toggles just that row and keeps the header state and
         /// the ticked count in step with it.
         /// </summary>
-        private void PvGvDetails_CellContentClick(DataGridView d, u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp e, int col, int row)
+        private void PvGvDetails_CellContentClick(DataGridView d, cDataGridViewCheckBoxHeaderCell e, int col, int row)
         {
             try
             {
@@ -54,15 +54,15 @@ namespace CalsaDex.UserControls
                             // Every row gets the opposite of the current all-checked state, so a
                             // header click ticks all rows when not all were ticked and clears them
                             // all otherwise.
-                            d.Rows[i].Cells[1].Value = e.p4MojoRXdO() == true ? false : true;
+                            d.Rows[i].Cells[1].Value = e.IsSelectAll() == true ? false : true;
                             try
                             {
                                 // Each index is added before the all-checked test below; if every
                                 // row ends up unticked, that branch clears the dictionary again.
                                 // The ContainsKey test keeps indexes that were already ticked from
                                 // being added twice.
-                                if (!e.sGkofT7mgO().ContainsKey(i))
-                                    e.sGkofT7mgO().Add(i, string.Empty);
+                                if (!e.GetSelectedRows().ContainsKey(i))
+                                    e.GetSelectedRows().Add(i, string.Empty);
                             }
                             catch
                             {
@@ -71,15 +71,15 @@ namespace CalsaDex.UserControls
                         }
                         // The all-checked flag is not changed here, so after an untick-all it
                         // still reads true until a later single-row click sets it.
-                        if (e.p4MojoRXdO() == true)
+                        if (e.IsSelectAll() == true)
                         {
-                            e.sGkofT7mgO().Clear();
-                            e.Q1RXTitkQZ(0);
+                            e.GetSelectedRows().Clear();
+                            e.SetSelectedCount(0);
                            
                         }
                         else
                         {
-                            e.Q1RXTitkQZ(d.Rows.Count);
+                            e.SetSelectedCount(d.Rows.Count);
 
                         }
                     }
@@ -115,21 +115,21 @@ namespace CalsaDex.UserControls
                                 }
                             }
                         }
-                        e.yjLozWvOWG(checkAll);
+                        e.SetAllSelected(checkAll);
 
                         if (Convert.ToBoolean(d.Rows[row].Cells[1].Value))
                         {
                             // The count moves by one per single click. It only stays equal to the
                             // size of the checked-row map because rows that are already present are not
                             // counted twice in the normal click flow.
-                            e.Q1RXTitkQZ(e.sA7XGV3jxt() + 1);
-                            if (!e.sGkofT7mgO().ContainsKey(row))
-                                e.sGkofT7mgO().Add(row, string.Empty);
+                            e.SetSelectedCount(e.GetSelectedCount() + 1);
+                            if (!e.GetSelectedRows().ContainsKey(row))
+                                e.GetSelectedRows().Add(row, string.Empty);
                         }
                         else
                         {
-                            e.Q1RXTitkQZ(e.sA7XGV3jxt() - 1);
-                            e.sGkofT7mgO().Remove(row);
+                            e.SetSelectedCount(e.GetSelectedCount() - 1);
+                            e.GetSelectedRows().Remove(row);
                         }
                     }
                 }
@@ -139,7 +139,7 @@ namespace CalsaDex.UserControls
                 FSXiYOgZoI = false;
 
                 // The action control is enabled only while at least one row is counted as ticked.
-                if (e.sA7XGV3jxt() > 0)
+                if (e.GetSelectedCount() > 0)
                 {
                     btnSecondary.Enabled = true;
                 }
@@ -152,7 +152,7 @@ namespace CalsaDex.UserControls
                 // unticks instead of ticking rows that do not exist.
                 if (d.Rows.Count <= 0)
                 {
-                    e.yjLozWvOWG(true);
+                    e.SetAllSelected(true);
                 }
                 btnSecondary.Invalidate();
                 d.Refresh();

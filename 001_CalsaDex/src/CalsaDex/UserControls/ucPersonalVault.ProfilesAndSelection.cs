@@ -66,7 +66,7 @@ namespace CalsaDex.UserControls
                                     btnSecondary.Invalidate();
                                     btnPrimary.Invalidate();
                                 }
-                                AQni4exCYu.yjLozWvOWG(false);
+                                AQni4exCYu.SetAllSelected(false);
                             }
                         }
                     }
@@ -422,7 +422,7 @@ namespace CalsaDex.UserControls
                 if (e.RowIndex == -1 && AQni4exCYu != null && AQni4exCYu.Visible)
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, AQni4exCYu.p4MojoRXdO(), true);
+                    DataGridViewCustomHeaderPainter.Paint(e, AQni4exCYu.IsSelectAll(), true);
                 }    
                 
             }
@@ -471,7 +471,7 @@ namespace CalsaDex.UserControls
                     PvChkShowPwd.Enabled = false;
                 }
 
-                AQni4exCYu.yjLozWvOWG(false);
+                AQni4exCYu.SetAllSelected(false);
             }
             catch (Exception ex)
             {
@@ -704,7 +704,7 @@ namespace CalsaDex.UserControls
                         btnPrimary.Invalidate();
                     }
 
-                    AQni4exCYu.yjLozWvOWG(false);
+                    AQni4exCYu.SetAllSelected(false);
                     cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ProfileDeleted"), cGlobal.GetProductName(),
                         cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 

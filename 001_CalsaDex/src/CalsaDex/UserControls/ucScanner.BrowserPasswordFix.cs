@@ -27,7 +27,7 @@ namespace CalsaDex.UserControls
 
                 // The silent item type skips this check, the confirmation and every result
                 // message, so it can run without user interaction.
-                if (Item != (int)ScanType.Scan_Nao_Autorizado && gridHeader2.sA7XGV3jxt() == 0)
+                if (Item != (int)ScanType.Scan_Nao_Autorizado && gridHeader2.GetSelectedCount() == 0)
                 {
                     // Nothing selected to fix.
                     cMessageBox.Show(cResourceManager.LoadString("ScanNoItemSelectedToFix")
@@ -189,10 +189,10 @@ namespace CalsaDex.UserControls
 
                                     // Guard against the selected count going below zero when more
                                     // removals succeed than it recorded.
-                                    if (gridHeader2.sA7XGV3jxt() > 0)
+                                    if (gridHeader2.GetSelectedCount() > 0)
                                     {
                                         // Decrement the UI Label for Applications
-                                        Action UIAction_SetAppCount = delegate { gridHeader2.Q1RXTitkQZ(gridHeader2.sA7XGV3jxt() - 1); };
+                                        Action UIAction_SetAppCount = delegate { gridHeader2.SetSelectedCount(gridHeader2.GetSelectedCount() - 1); };
                                         ControlExtensions.UIThread(this, UIAction_SetAppCount);
                                     }
 
@@ -260,7 +260,7 @@ namespace CalsaDex.UserControls
 
                     if (gridHeader2 != null)
                     {
-                        UIAction_StartFix = delegate { gridHeader2.Q1RXTitkQZ(0); };
+                        UIAction_StartFix = delegate { gridHeader2.SetSelectedCount(0); };
                         ControlExtensions.UIThread(this, UIAction_StartFix);
                     }
                 }
@@ -301,7 +301,7 @@ namespace CalsaDex.UserControls
 
                 // The silent item type skips this selection check, the process check, the prompt
                 // and all result messages.
-                if (Item != (int)ScanType.Scan_Nao_Autorizado && gridHeader10.sA7XGV3jxt() == 0)
+                if (Item != (int)ScanType.Scan_Nao_Autorizado && gridHeader10.GetSelectedCount() == 0)
                 {
                     // Nothing selected to fix.
                     cMessageBox.Show(cResourceManager.LoadString("ScanNoItemSelectedToFix")
@@ -455,9 +455,9 @@ namespace CalsaDex.UserControls
                                     m_DeletedItemCount++;
 
                                     // This guard keeps the selected count from going negative.
-                                    if (gridHeader10.sA7XGV3jxt() > 0)
+                                    if (gridHeader10.GetSelectedCount() > 0)
                                     {
-                                        gridHeader10.Q1RXTitkQZ(gridHeader10.sA7XGV3jxt() - 1);
+                                        gridHeader10.SetSelectedCount(gridHeader10.GetSelectedCount() - 1);
                                     }
 
                                     // Add this to the ScanLog and Db also.
@@ -524,7 +524,7 @@ namespace CalsaDex.UserControls
 
                     if (gridHeader10 != null)
                     {
-                        UIAction_StartFix = delegate { gridHeader10.Q1RXTitkQZ(0); };
+                        UIAction_StartFix = delegate { gridHeader10.SetSelectedCount(0); };
                         ControlExtensions.UIThread(this, UIAction_StartFix);
                     }
                 }

@@ -149,7 +149,7 @@ namespace CalsaDex.UserControls
                 if (e.RowIndex == -1)
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader1.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader1.IsSelectAll(), false);
                 }
 
                 if (e.RowIndex != -1)
@@ -192,7 +192,7 @@ namespace CalsaDex.UserControls
                 if (e.RowIndex == -1)
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader4.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader4.IsSelectAll(), false);
                 }
 
                 if (e.RowIndex != -1)
@@ -230,7 +230,7 @@ namespace CalsaDex.UserControls
                 if (e.RowIndex == -1)
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader2.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader2.IsSelectAll(), false);
                 }
 
                 if (e.RowIndex != -1)
@@ -365,7 +365,7 @@ namespace CalsaDex.UserControls
                 if ((e.RowIndex == -1))
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader3.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader3.IsSelectAll(), false);
                 }
 
                 if ((e.RowIndex != -1))
@@ -458,7 +458,7 @@ namespace CalsaDex.UserControls
                 if ((e.RowIndex == -1))
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader5.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader5.IsSelectAll(), false);
                 }
 
                 if ((e.RowIndex != -1))
@@ -510,7 +510,7 @@ namespace CalsaDex.UserControls
                 if ((e.RowIndex == -1))
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader6.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader6.IsSelectAll(), false);
                 }
 
                 if ((e.RowIndex != -1))

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ElreTia;
 using CalsaDex.lang;
-using u9ZJQ2oQTfAA1eAo9w6;
 namespace CalsaDex.UserControls
 {
     public partial class ucScanner : UserControl
@@ -27,98 +26,98 @@ namespace CalsaDex.UserControls
                     // Tab -1 reads the counter from mwXG0EcVFBm, while every other tab reads its
                     // own selection object. The caller must pass the grid that belongs to the same
                     // tab, or the comparison means nothing.
-                    count = gridHeader8.sA7XGV3jxt();
+                    count = gridHeader8.GetSelectedCount();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = gridHeader8.sA7XGV3jxt();
+                        count = gridHeader8.GetSelectedCount();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 0)
                 {
-                    count = gridHeader1.sA7XGV3jxt();
+                    count = gridHeader1.GetSelectedCount();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = gridHeader1.sA7XGV3jxt();
+                        count = gridHeader1.GetSelectedCount();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 1)
                 {
-                    count = gridHeader2.sA7XGV3jxt();
+                    count = gridHeader2.GetSelectedCount();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = gridHeader2.sA7XGV3jxt();
+                        count = gridHeader2.GetSelectedCount();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 2)
                 {
-                    count = gridHeader3.sA7XGV3jxt();
+                    count = gridHeader3.GetSelectedCount();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = gridHeader3.sA7XGV3jxt();
+                        count = gridHeader3.GetSelectedCount();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 3)
                 {
-                    count = gridHeader5.sA7XGV3jxt();
+                    count = gridHeader5.GetSelectedCount();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = gridHeader5.sA7XGV3jxt();
+                        count = gridHeader5.GetSelectedCount();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 4)
                 {
-                    count = gridHeader6.sA7XGV3jxt();
+                    count = gridHeader6.GetSelectedCount();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = gridHeader6.sA7XGV3jxt();
+                        count = gridHeader6.GetSelectedCount();
                         if ((count.Equals(0)))
                             state = 2;
                     }
                 }
                 else if (tabIndex == 5)
                 {
-                    count = gridHeader7.sA7XGV3jxt();
+                    count = gridHeader7.GetSelectedCount();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = gridHeader7.sA7XGV3jxt();
+                        count = gridHeader7.GetSelectedCount();
                         if ((count.Equals(0)))
                             state = 2;
                     }
@@ -130,28 +129,28 @@ namespace CalsaDex.UserControls
                     // two must keep the same mapping.
                     if ((resultTabButton2.Checked))
                     {
-                        count = gridHeader13.sA7XGV3jxt();
+                        count = gridHeader13.GetSelectedCount();
                         if ((count.Equals(grid.Rows.Count)))
                         {
                             state = 1;
                         }
                         else
                         {
-                            count = gridHeader13.sA7XGV3jxt();
+                            count = gridHeader13.GetSelectedCount();
                             if ((count.Equals(0)))
                                 state = 2;
                         }
                     }
                     else
                     {
-                        count = gridHeader12.sA7XGV3jxt();
+                        count = gridHeader12.GetSelectedCount();
                         if ((count.Equals(grid.Rows.Count)))
                         {
                             state = 1;
                         }
                         else
                         {
-                            count = gridHeader12.sA7XGV3jxt();
+                            count = gridHeader12.GetSelectedCount();
                             if ((count.Equals(0)))
                                 state = 2;
                         }
@@ -163,28 +162,28 @@ namespace CalsaDex.UserControls
                     // counters.
                     if ((resultTabButton1.Checked))
                     {
-                        count = gridHeader11.sA7XGV3jxt();
+                        count = gridHeader11.GetSelectedCount();
                         if ((count.Equals(grid.Rows.Count)))
                         {
                             state = 1;
                         }
                         else
                         {
-                            count = gridHeader11.sA7XGV3jxt();
+                            count = gridHeader11.GetSelectedCount();
                             if ((count.Equals(0)))
                                 state = 2;
                         }
                     }
                     else
                     {
-                        count = gridHeader10.sA7XGV3jxt();
+                        count = gridHeader10.GetSelectedCount();
                         if ((count.Equals(grid.Rows.Count)))
                         {
                             state = 1;
                         }
                         else
                         {
-                            count = gridHeader10.sA7XGV3jxt();
+                            count = gridHeader10.GetSelectedCount();
                             if ((count.Equals(0)))
                                 state = 2;
                         }
@@ -192,14 +191,14 @@ namespace CalsaDex.UserControls
                 }
                 else if (tabIndex == 8)
                 {
-                    count = gridHeader4.sA7XGV3jxt();
+                    count = gridHeader4.GetSelectedCount();
                     if ((count.Equals(grid.Rows.Count)))
                     {
                         state = 1;
                     }
                     else
                     {
-                        count = gridHeader4.sA7XGV3jxt();
+                        count = gridHeader4.GetSelectedCount();
                         if ((count.Equals(0)))
                             state = 2;
                     }
@@ -236,9 +235,9 @@ namespace CalsaDex.UserControls
                 if ((e.RowIndex == -1))
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = global::CalsaDex.Properties.Resources.header_Grid_BG;
-                    // The header painter always takes uPHG0Uj5iYR.p4MojoRXdO(), whichever grid
+                    // The header painter always takes uPHG0Uj5iYR.IsSelectAll(), whichever grid
                     // raised the event.
-                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader7.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader7.IsSelectAll(), false);
                 }
 
                 if ((e.RowIndex != -1))
@@ -532,7 +531,7 @@ namespace CalsaDex.UserControls
         private void InvertChecks(bool tracked, int tabIndex)
         {
             System.Windows.Forms.DataGridView grid = null;
-            hN68QnorjdpIK73RBlp selection = null;
+            cDataGridViewCheckBoxHeaderCell selection = null;
             int before, after, i;
             bool isChecked, allChecked;
             cz update;
@@ -633,7 +632,7 @@ namespace CalsaDex.UserControls
                 // The count is captured before the loop so the label can be shifted by the net
                 // change and not recounted. For example, 3 checked out of 5, fully inverted, gives
                 // 2 checked and moves the label by -1.
-                before = selection.sA7XGV3jxt();
+                before = selection.GetSelectedCount();
                 for (i = 0; i < grid.Rows.Count; ++i)
                 {
                     // A null cell converts to false, so a row that was never set is treated as
@@ -651,18 +650,18 @@ namespace CalsaDex.UserControls
                             {
                                 if ((tabIndex >= 0))
                                 {
-                                    if ((selection.sGkofT7mgO().ContainsKey(i)))
-                                        selection.sGkofT7mgO().Remove(i);
+                                    if ((selection.GetSelectedRows().ContainsKey(i)))
+                                        selection.GetSelectedRows().Remove(i);
                                 }
 
-                                if ((selection.sA7XGV3jxt() > 0))
+                                if ((selection.GetSelectedCount() > 0))
                                 {
                                     // Decrements stop at zero, so a counter already out of step
                                     // cannot go negative.
-                                    selection.Q1RXTitkQZ(selection.sA7XGV3jxt() - 1);
+                                    selection.SetSelectedCount(selection.GetSelectedCount() - 1);
                                 }
                                 else
-                                    selection.Q1RXTitkQZ(0);
+                                    selection.SetSelectedCount(0);
                             }
                             catch
                             {
@@ -680,8 +679,8 @@ namespace CalsaDex.UserControls
                                     // Keys are added only for real tab indexes and only once,
                                     // since the key is checked first, so inverting twice does not
                                     // duplicate entries.
-                                    if ((!selection.sGkofT7mgO().ContainsKey(i)))
-                                        selection.sGkofT7mgO().Add(i, System.Convert.ToString(System.String.Empty));
+                                    if ((!selection.GetSelectedRows().ContainsKey(i)))
+                                        selection.GetSelectedRows().Add(i, System.Convert.ToString(System.String.Empty));
                                 }
 
                             }
@@ -689,14 +688,14 @@ namespace CalsaDex.UserControls
                             {
 
                             }
-                            if ((selection.sA7XGV3jxt() < grid.Rows.Count))
+                            if ((selection.GetSelectedCount() < grid.Rows.Count))
                             {
                                 // Increments are capped at the row count, keeping the counter
                                 // within 0..Rows.Count.
-                                selection.Q1RXTitkQZ(selection.sA7XGV3jxt() + 1);
+                                selection.SetSelectedCount(selection.GetSelectedCount() + 1);
                             }
                             else
-                                selection.Q1RXTitkQZ(grid.Rows.Count);
+                                selection.SetSelectedCount(grid.Rows.Count);
                         }
                     }
                     else
@@ -708,20 +707,20 @@ namespace CalsaDex.UserControls
                             {
                                 if ((tabIndex >= 0))
                                 {
-                                    if ((!selection.sGkofT7mgO().ContainsKey(i)))
-                                        selection.sGkofT7mgO().Add(i, System.Convert.ToString(System.String.Empty));
+                                    if ((!selection.GetSelectedRows().ContainsKey(i)))
+                                        selection.GetSelectedRows().Add(i, System.Convert.ToString(System.String.Empty));
                                 }
 
                             }
                             catch
                             {
                             }
-                            if ((selection.sA7XGV3jxt() < grid.Rows.Count))
+                            if ((selection.GetSelectedCount() < grid.Rows.Count))
                             {
-                                selection.Q1RXTitkQZ(selection.sA7XGV3jxt() + 1);
+                                selection.SetSelectedCount(selection.GetSelectedCount() + 1);
                             }
                             else
-                                selection.Q1RXTitkQZ(System.Convert.ToInt32(grid.Rows.Count));
+                                selection.SetSelectedCount(System.Convert.ToInt32(grid.Rows.Count));
                         }
                         else
                         {
@@ -729,12 +728,12 @@ namespace CalsaDex.UserControls
                             try
                             {
 
-                                if ((selection.sA7XGV3jxt() > 0))
+                                if ((selection.GetSelectedCount() > 0))
                                 {
-                                    selection.Q1RXTitkQZ(selection.sA7XGV3jxt() - 1);
+                                    selection.SetSelectedCount(selection.GetSelectedCount() - 1);
                                 }
                                 else
-                                    selection.Q1RXTitkQZ(0);
+                                    selection.SetSelectedCount(0);
                             }
                             catch
                             {
@@ -821,8 +820,8 @@ namespace CalsaDex.UserControls
 
 
                 allChecked = false;
-                after = selection.sA7XGV3jxt();
-                if ((selection.sA7XGV3jxt().Equals(System.Convert.ToInt32(grid.Rows.Count))))
+                after = selection.GetSelectedCount();
+                if ((selection.GetSelectedCount().Equals(System.Convert.ToInt32(grid.Rows.Count))))
                 {
                     allChecked = true;
                 }
@@ -835,7 +834,7 @@ namespace CalsaDex.UserControls
                 this.SelectedCountLbl.UIThread(new Action(update.Y1BTwmem7Uv));
                 // The selection's all-checked flag is set only when the counter equals the row
                 // count after the inversion.
-                selection.yjLozWvOWG(allChecked);
+                selection.SetAllSelected(allChecked);
                 grid.Refresh();
 
             }

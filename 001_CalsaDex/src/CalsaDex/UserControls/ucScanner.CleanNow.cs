@@ -34,7 +34,7 @@ namespace CalsaDex.UserControls
                 cleanClicked = false;
                 // While tihG0R55uNs reports status 0, a prompting call is refused with a message
                 // and nothing is cleaned.
-                if (i != 21 && showmsg && gridHeader1.sA7XGV3jxt() == 0)
+                if (i != 21 && showmsg && gridHeader1.GetSelectedCount() == 0)
                 {
                     cMessageBox.Show(lang.cResourceManager.LoadString("allowRCMRtofinish"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }

@@ -31,7 +31,7 @@ namespace CalsaDex.UserControls
                 if (MalwareScan != 21)
                 {
                     // With nothing selected the run ends before any shredder is created.
-                    if (gridHeader6.sA7XGV3jxt() == 0)
+                    if (gridHeader6.GetSelectedCount() == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("msgSelectOneItem"), cGlobal.GetProductName(),
                             cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);

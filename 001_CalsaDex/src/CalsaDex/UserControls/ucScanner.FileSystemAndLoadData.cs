@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ElreTia;
 using CalsaDex.lang;
-using u9ZJQ2oQTfAA1eAo9w6;
 
 
 
@@ -33,8 +32,8 @@ namespace CalsaDex.UserControls
                     // set to unchecked before it is attached to the first column.
                     if ((gridHeader6 == null))
                     {
-                        gridHeader6 = new hN68QnorjdpIK73RBlp();
-                        gridHeader6.yjLozWvOWG(false);
+                        gridHeader6 = new cDataGridViewCheckBoxHeaderCell();
+                        gridHeader6.SetAllSelected(false);
                     }
 
                     bool foundHdrChecBox = false;

@@ -106,8 +106,8 @@ namespace CalsaDex.UserControls
                 // marks the grid as already set up.
                 if (this.gridHeader2 == null)
                 {
-                    this.gridHeader2 = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-                    this.gridHeader2.yjLozWvOWG(false);
+                    this.gridHeader2 = new cDataGridViewCheckBoxHeaderCell();
+                    this.gridHeader2.SetAllSelected(false);
                 }
 
                 if (this.dataGridView2.ColumnCount > 0)

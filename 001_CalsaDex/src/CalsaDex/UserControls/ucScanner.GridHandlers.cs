@@ -46,9 +46,9 @@ namespace CalsaDex.UserControls
             {
                 if (this.gridHeader10 != null)
                 {
-                    this.gridHeader10.yjLozWvOWG(false);
+                    this.gridHeader10.SetAllSelected(false);
                     this.HandleCheckBoxCellClick(this.dataGridView9, this.gridHeader10, 0, -1);
-                    this.gridHeader10.yjLozWvOWG(true);
+                    this.gridHeader10.SetAllSelected(true);
                     this.dataGridView9.Refresh();
                 }
             }
@@ -116,7 +116,7 @@ namespace CalsaDex.UserControls
                 if (e.RowIndex == -1)
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = global::CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, this.gridHeader11.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, this.gridHeader11.IsSelectAll(), false);
                 }
                 if (e.RowIndex == -1)
                 {
@@ -207,9 +207,9 @@ namespace CalsaDex.UserControls
             {
                 if (this.gridHeader11 != null)
                 {
-                    this.gridHeader11.yjLozWvOWG(false);
+                    this.gridHeader11.SetAllSelected(false);
                     this.HandleCheckBoxCellClick(this.dataGridView10, this.gridHeader11, 0, -1);
-                    this.gridHeader11.yjLozWvOWG(true);
+                    this.gridHeader11.SetAllSelected(true);
                     this.dataGridView10.Refresh();
                 }
             }
@@ -306,47 +306,47 @@ namespace CalsaDex.UserControls
             }
             if (selectedIndex == 0)
             {
-                allChecked = this.gridHeader1.p4MojoRXdO();
+                allChecked = this.gridHeader1.IsSelectAll();
             }
             if (selectedIndex == 1)
             {
-                allChecked = this.gridHeader2.p4MojoRXdO();
+                allChecked = this.gridHeader2.IsSelectAll();
             }
             if (selectedIndex == 2)
             {
-                allChecked = this.gridHeader3.p4MojoRXdO();
+                allChecked = this.gridHeader3.IsSelectAll();
             }
             if (selectedIndex == 3)
             {
-                allChecked = this.gridHeader5.p4MojoRXdO();
+                allChecked = this.gridHeader5.IsSelectAll();
             }
             if (selectedIndex == 4)
             {
-                allChecked = this.gridHeader6.p4MojoRXdO();
+                allChecked = this.gridHeader6.IsSelectAll();
             }
             if (selectedIndex == 5)
             {
-                allChecked = this.gridHeader7.p4MojoRXdO();
+                allChecked = this.gridHeader7.IsSelectAll();
             }
             if (selectedIndex == 6)
             {
-                allChecked = this.gridHeader9.p4MojoRXdO();
+                allChecked = this.gridHeader9.IsSelectAll();
             }
             // Tab 7 holds two grids, and the option control picks which source's state applies.
             if (selectedIndex == 7)
             {
                 if (!this.resultTabButton1.Checked)
                 {
-                    allChecked = this.gridHeader10.p4MojoRXdO();
+                    allChecked = this.gridHeader10.IsSelectAll();
                 }
                 else
                 {
-                    allChecked = this.gridHeader11.p4MojoRXdO();
+                    allChecked = this.gridHeader11.IsSelectAll();
                 }
             }
             if (selectedIndex == 8)
             {
-                allChecked = this.gridHeader4.p4MojoRXdO();
+                allChecked = this.gridHeader4.IsSelectAll();
             }
             this.Ob3GBzo8Sic(allChecked, selectedIndex);
         }
@@ -463,7 +463,7 @@ namespace CalsaDex.UserControls
                     {
                         if ((this.dataGridView1.RowCount > 0) && (this.gridHeader1 != null))
                         {
-                            list.Add((this.gridHeader1.sA7XGV3jxt() > 0) ? this.gridHeader1.sA7XGV3jxt() : 0);
+                            list.Add((this.gridHeader1.GetSelectedCount() > 0) ? this.gridHeader1.GetSelectedCount() : 0);
                         }
                         else
                         {
@@ -472,7 +472,7 @@ namespace CalsaDex.UserControls
                     }
                     else if ((this.dataGridView1.RowCount > 0) && (this.gridHeader1 != null))
                     {
-                        list.Add((this.gridHeader1.sA7XGV3jxt() > 0) ? this.gridHeader1.sA7XGV3jxt() : 0);
+                        list.Add((this.gridHeader1.GetSelectedCount() > 0) ? this.gridHeader1.GetSelectedCount() : 0);
                     }
                     else
                     {
@@ -481,7 +481,7 @@ namespace CalsaDex.UserControls
                 }
                 else if ((this.dataGridView1.RowCount > 0) && (this.gridHeader1 != null))
                 {
-                    list.Add((this.gridHeader1.sA7XGV3jxt() > 0) ? this.gridHeader1.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader1.GetSelectedCount() > 0) ? this.gridHeader1.GetSelectedCount() : 0);
                 }
                 else
                 {
@@ -489,7 +489,7 @@ namespace CalsaDex.UserControls
                 }
                 if ((this.dataGridView2.RowCount > 0) && (this.gridHeader2 != null))
                 {
-                    list.Add((this.gridHeader2.sA7XGV3jxt() > 0) ? this.gridHeader2.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader2.GetSelectedCount() > 0) ? this.gridHeader2.GetSelectedCount() : 0);
                 }
                 else
                 {
@@ -497,7 +497,7 @@ namespace CalsaDex.UserControls
                 }
                 if ((this.dataGridView9.RowCount > 0) && (this.gridHeader10 != null))
                 {
-                    list.Add((this.gridHeader10.sA7XGV3jxt() > 0) ? this.gridHeader10.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader10.GetSelectedCount() > 0) ? this.gridHeader10.GetSelectedCount() : 0);
                 }
                 else
                 {
@@ -507,15 +507,15 @@ namespace CalsaDex.UserControls
                 // sum of both sources, e.g. 3 from the first plus 2 from the second gives 5. This
                 // must run after slot 2 is added and before slot 3 is added, or the index would
                 // point at the wrong area.
-                if ((this.dataGridView10.RowCount > 0) && (this.gridHeader11 != null) && (this.gridHeader11.sA7XGV3jxt() > 0))
+                if ((this.dataGridView10.RowCount > 0) && (this.gridHeader11 != null) && (this.gridHeader11.GetSelectedCount() > 0))
                 {
                     // This line reads the first source without a null check. It depends on the
                     // first source being set whenever the second one has hits.
-                    list[2] = this.gridHeader10.sA7XGV3jxt() + this.gridHeader11.sA7XGV3jxt();
+                    list[2] = this.gridHeader10.GetSelectedCount() + this.gridHeader11.GetSelectedCount();
                 }
                 if ((this.dataGridView7.RowCount > 0) && (this.gridHeader12 != null))
                 {
-                    list.Add((this.gridHeader12.sA7XGV3jxt() > 0) ? this.gridHeader12.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader12.GetSelectedCount() > 0) ? this.gridHeader12.GetSelectedCount() : 0);
                 }
                 else
                 {
@@ -523,13 +523,13 @@ namespace CalsaDex.UserControls
                 }
                 // This is the same merge for slot 3. It must come after slot 3 is added and before
                 // slot 4.
-                if ((this.dataGridView8.RowCount > 0) && (this.gridHeader13 != null) && (this.gridHeader13.sA7XGV3jxt() > 0))
+                if ((this.dataGridView8.RowCount > 0) && (this.gridHeader13 != null) && (this.gridHeader13.GetSelectedCount() > 0))
                 {
-                    list[3] = this.gridHeader12.sA7XGV3jxt() + this.gridHeader13.sA7XGV3jxt();
+                    list[3] = this.gridHeader12.GetSelectedCount() + this.gridHeader13.GetSelectedCount();
                 }
                 if ((this.dataGridView4.RowCount > 0) && (this.gridHeader5 != null))
                 {
-                    list.Add((this.gridHeader5.sA7XGV3jxt() > 0) ? this.gridHeader5.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader5.GetSelectedCount() > 0) ? this.gridHeader5.GetSelectedCount() : 0);
                 }
                 else
                 {
@@ -537,7 +537,7 @@ namespace CalsaDex.UserControls
                 }
                 if ((this.dataGridView5.RowCount > 0) && (this.gridHeader6 != null))
                 {
-                    list.Add((this.gridHeader6.sA7XGV3jxt() > 0) ? this.gridHeader6.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader6.GetSelectedCount() > 0) ? this.gridHeader6.GetSelectedCount() : 0);
                 }
                 else
                 {
@@ -545,7 +545,7 @@ namespace CalsaDex.UserControls
                 }
                 if ((this.dataGridView6.RowCount > 0) && (this.gridHeader7 != null))
                 {
-                    list.Add((this.gridHeader7.sA7XGV3jxt() > 0) ? this.gridHeader7.sA7XGV3jxt() : 0);
+                    list.Add((this.gridHeader7.GetSelectedCount() > 0) ? this.gridHeader7.GetSelectedCount() : 0);
                 }
                 else
                 {
@@ -570,7 +570,7 @@ namespace CalsaDex.UserControls
             try
             {
                 nPdfCount = 0;
-                if ((this.dataGridView5.RowCount > 0) && (this.gridHeader6 != null) && (this.gridHeader6.sA7XGV3jxt() > 0))
+                if ((this.dataGridView5.RowCount > 0) && (this.gridHeader6 != null) && (this.gridHeader6.GetSelectedCount() > 0))
                 {
                     for (int num = 0; num < this.dataGridView5.Rows.Count; num++)
                     {
@@ -599,7 +599,7 @@ namespace CalsaDex.UserControls
                         }
                     }
                 }
-                if ((this.dataGridView4.RowCount > 0) && (this.gridHeader5 != null) && (this.gridHeader5.sA7XGV3jxt() > 0))
+                if ((this.dataGridView4.RowCount > 0) && (this.gridHeader5 != null) && (this.gridHeader5.GetSelectedCount() > 0))
                 {
                     for (int num = 0; num < this.dataGridView4.Rows.Count; num++)
                     {

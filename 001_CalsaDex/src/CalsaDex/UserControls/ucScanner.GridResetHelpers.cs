@@ -14,99 +14,99 @@ namespace CalsaDex.UserControls
 		{
 			// This only turns the list inactive. It does not clear its items or reset its count;
 			// those are separate calls.
-			gridHeader13.yjLozWvOWG(false);
+			gridHeader13.SetAllSelected(false);
 		}
 
 		private void ClearGridC()
 		{
 			// This empties the list's items but leaves its stored count as it was.
 			// ResetGridCCount1 sets that count to 0 separately.
-			gridHeader3.sGkofT7mgO().Clear();
+			gridHeader3.GetSelectedRows().Clear();
 		}
 
 		private void ResetGridCCount1()
 		{
-			gridHeader3.Q1RXTitkQZ(0);
+			gridHeader3.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridC1()
 		{
-			gridHeader3.yjLozWvOWG(false);
+			gridHeader3.SetAllSelected(false);
 		}
 
 		private void ClearGridE()
 		{
-			gridHeader5.sGkofT7mgO().Clear();
+			gridHeader5.GetSelectedRows().Clear();
 		}
 
 		private void ResetGridECount1()
 		{
-			gridHeader5.Q1RXTitkQZ(0);
+			gridHeader5.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridE1()
 		{
-			gridHeader5.yjLozWvOWG(false);
+			gridHeader5.SetAllSelected(false);
 		}
 
 		private void ClearGridF()
 		{
-			gridHeader6.sGkofT7mgO().Clear();
+			gridHeader6.GetSelectedRows().Clear();
 		}
 
 		private void ResetGridFCount1()
 		{
-			gridHeader6.Q1RXTitkQZ(0);
+			gridHeader6.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridF1()
 		{
-			gridHeader6.yjLozWvOWG(false);
+			gridHeader6.SetAllSelected(false);
 		}
 
 		private void ClearGridG()
 		{
-			gridHeader7.sGkofT7mgO().Clear();
+			gridHeader7.GetSelectedRows().Clear();
 		}
 
 		private void ResetGridGCount1()
 		{
-			gridHeader7.Q1RXTitkQZ(0);
+			gridHeader7.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridG1()
 		{
-			gridHeader7.yjLozWvOWG(false);
+			gridHeader7.SetAllSelected(false);
 		}
 
 		private void ClearGridH()
 		{
-			gridHeader9.sGkofT7mgO().Clear();
+			gridHeader9.GetSelectedRows().Clear();
 		}
 
 		private void ResetGridHCount1()
 		{
-			gridHeader9.Q1RXTitkQZ(0);
+			gridHeader9.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridH1()
 		{
-			gridHeader9.yjLozWvOWG(false);
+			gridHeader9.SetAllSelected(false);
 		}
 
 		private void ClearGridD()
 		{
-			gridHeader4.sGkofT7mgO().Clear();
+			gridHeader4.GetSelectedRows().Clear();
 		}
 
 		private void ResetGridDCount1()
 		{
-			gridHeader4.Q1RXTitkQZ(0);
+			gridHeader4.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridD1()
 		{
-			gridHeader4.yjLozWvOWG(false);
+			gridHeader4.SetAllSelected(false);
 		}
 
 		private void HideSelfProtectMask()
@@ -202,202 +202,202 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridB1()
 		{
-			gridHeader2.yjLozWvOWG(false);
+			gridHeader2.SetAllSelected(false);
 		}
 
 		private void ResetGridBCount1()
 		{
-			gridHeader2.Q1RXTitkQZ(0);
+			gridHeader2.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridI1()
 		{
-			gridHeader10.yjLozWvOWG(false);
+			gridHeader10.SetAllSelected(false);
 		}
 
 		private void ResetGridICount1()
 		{
-			gridHeader10.Q1RXTitkQZ(0);
+			gridHeader10.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridJ1()
 		{
-			gridHeader11.yjLozWvOWG(false);
+			gridHeader11.SetAllSelected(false);
 		}
 
 		private void ResetGridJCount1()
 		{
-			gridHeader11.Q1RXTitkQZ(0);
+			gridHeader11.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridK1()
 		{
-			gridHeader12.yjLozWvOWG(false);
+			gridHeader12.SetAllSelected(false);
 		}
 
 		private void ResetGridKCount1()
 		{
-			gridHeader12.Q1RXTitkQZ(0);
+			gridHeader12.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridL2()
 		{
-			gridHeader13.yjLozWvOWG(false);
+			gridHeader13.SetAllSelected(false);
 		}
 
 		private void ResetGridLCount1()
 		{
-			gridHeader13.Q1RXTitkQZ(0);
+			gridHeader13.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridF2()
 		{
-			gridHeader6.yjLozWvOWG(false);
+			gridHeader6.SetAllSelected(false);
 		}
 
 		private void ResetGridFCount2()
 		{
-			gridHeader6.Q1RXTitkQZ(0);
+			gridHeader6.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridA1()
 		{
-			gridHeader1.yjLozWvOWG(false);
+			gridHeader1.SetAllSelected(false);
 		}
 
 		private void ResetGridACount1()
 		{
-			gridHeader1.Q1RXTitkQZ(0);
+			gridHeader1.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridE2()
 		{
-			gridHeader5.yjLozWvOWG(false);
+			gridHeader5.SetAllSelected(false);
 		}
 
 		private void ResetGridECount2()
 		{
-			gridHeader5.Q1RXTitkQZ(0);
+			gridHeader5.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridC2()
 		{
-			gridHeader3.yjLozWvOWG(false);
+			gridHeader3.SetAllSelected(false);
 		}
 
 		private void ResetGridCCount2()
 		{
-			gridHeader3.Q1RXTitkQZ(0);
+			gridHeader3.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridG2()
 		{
-			gridHeader7.yjLozWvOWG(false);
+			gridHeader7.SetAllSelected(false);
 		}
 
 		private void ResetGridGCount2()
 		{
-			gridHeader7.Q1RXTitkQZ(0);
+			gridHeader7.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridH2()
 		{
-			gridHeader9.yjLozWvOWG(false);
+			gridHeader9.SetAllSelected(false);
 		}
 
 		private void ResetGridHCount2()
 		{
-			gridHeader9.Q1RXTitkQZ(0);
+			gridHeader9.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridD2()
 		{
-			gridHeader4.yjLozWvOWG(false);
+			gridHeader4.SetAllSelected(false);
 		}
 
 		private void ResetGridDCount2()
 		{
-			gridHeader4.Q1RXTitkQZ(0);
+			gridHeader4.SetSelectedCount(0);
 		}
 
 		private void ResetGridJCount2()
 		{
-			gridHeader11.Q1RXTitkQZ(0);
+			gridHeader11.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridJ2()
 		{
-			gridHeader11.yjLozWvOWG(false);
+			gridHeader11.SetAllSelected(false);
 		}
 
 		private void DeactivateGridI2()
 		{
-			gridHeader10.yjLozWvOWG(false);
+			gridHeader10.SetAllSelected(false);
 		}
 
 		private void ResetGridICount2()
 		{
-			gridHeader10.Q1RXTitkQZ(0);
+			gridHeader10.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridI3()
 		{
-			gridHeader10.yjLozWvOWG(false);
+			gridHeader10.SetAllSelected(false);
 		}
 
 		private void ResetGridICount3()
 		{
-			gridHeader10.Q1RXTitkQZ(0);
+			gridHeader10.SetSelectedCount(0);
 		}
 
 		private void ResetGridLCount2()
 		{
-			gridHeader13.Q1RXTitkQZ(0);
+			gridHeader13.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridL3()
 		{
-			gridHeader13.yjLozWvOWG(false);
+			gridHeader13.SetAllSelected(false);
 		}
 
 		private void DeactivateGridK2()
 		{
-			gridHeader12.yjLozWvOWG(false);
+			gridHeader12.SetAllSelected(false);
 		}
 
 		private void ResetGridKCount2()
 		{
-			gridHeader12.Q1RXTitkQZ(0);
+			gridHeader12.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridK3()
 		{
-			gridHeader12.yjLozWvOWG(false);
+			gridHeader12.SetAllSelected(false);
 		}
 
 		private void ResetGridKCount3()
 		{
-			gridHeader12.Q1RXTitkQZ(0);
+			gridHeader12.SetSelectedCount(0);
 		}
 
 		private void ResetGridBCount2()
 		{
-			gridHeader2.Q1RXTitkQZ(0);
+			gridHeader2.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridB2()
 		{
-			gridHeader2.yjLozWvOWG(false);
+			gridHeader2.SetAllSelected(false);
 		}
 
 		private void ResetGridCCount3()
 		{
-			gridHeader3.Q1RXTitkQZ(0);
+			gridHeader3.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridC3()
 		{
-			gridHeader3.yjLozWvOWG(false);
+			gridHeader3.SetAllSelected(false);
 		}
 
 		private void DisableCancel()
@@ -557,52 +557,52 @@ namespace CalsaDex.UserControls
 
 		private void ResetGridACount2()
 		{
-			gridHeader1.Q1RXTitkQZ(0);
+			gridHeader1.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridA2()
 		{
-			gridHeader1.yjLozWvOWG(false);
+			gridHeader1.SetAllSelected(false);
 		}
 
 		private void ResetGridACount3()
 		{
-			gridHeader1.Q1RXTitkQZ(0);
+			gridHeader1.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridA3()
 		{
-			gridHeader1.yjLozWvOWG(false);
+			gridHeader1.SetAllSelected(false);
 		}
 
 		private void ResetGridACount4()
 		{
-			gridHeader1.Q1RXTitkQZ(0);
+			gridHeader1.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridA4()
 		{
-			gridHeader1.yjLozWvOWG(false);
+			gridHeader1.SetAllSelected(false);
 		}
 
 		private void ResetGridACount5()
 		{
-			gridHeader1.Q1RXTitkQZ(0);
+			gridHeader1.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridA5()
 		{
-			gridHeader1.yjLozWvOWG(false);
+			gridHeader1.SetAllSelected(false);
 		}
 
 		private void ResetGridACount6()
 		{
-			gridHeader1.Q1RXTitkQZ(0);
+			gridHeader1.SetSelectedCount(0);
 		}
 
 		private void DeactivateGridA6()
 		{
-			gridHeader1.yjLozWvOWG(false);
+			gridHeader1.SetAllSelected(false);
 		}
 
 		private void ResetTaskProgress3()
@@ -647,7 +647,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridA7()
 		{
-			gridHeader1.yjLozWvOWG(false);
+			gridHeader1.SetAllSelected(false);
 		}
 
 		private void ResetTaskProgress5()
@@ -691,7 +691,7 @@ namespace CalsaDex.UserControls
 		{
 			// This reads the current count and writes back one less. No floor is applied here, so
 			// a count of 0 is passed on as -1. Callers decrement once per removed entry.
-			gridHeader2.Q1RXTitkQZ(gridHeader2.sA7XGV3jxt() - 1);
+			gridHeader2.SetSelectedCount(gridHeader2.GetSelectedCount() - 1);
 		}
 
 		private void HideSelfProtectPanel7()
@@ -716,7 +716,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridB3()
 		{
-			gridHeader2.yjLozWvOWG(false);
+			gridHeader2.SetAllSelected(false);
 		}
 
 		private void ResetTaskProgress7()
@@ -778,7 +778,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridI4()
 		{
-			gridHeader10.yjLozWvOWG(false);
+			gridHeader10.SetAllSelected(false);
 		}
 
 		private void ResetTaskProgress9()
@@ -822,7 +822,7 @@ namespace CalsaDex.UserControls
 		{
 			// This works like the other decrement: one less than the current count, with no lower
 			// bound applied here.
-			gridHeader11.Q1RXTitkQZ(gridHeader11.sA7XGV3jxt() - 1);
+			gridHeader11.SetSelectedCount(gridHeader11.GetSelectedCount() - 1);
 		}
 
 		private void HideSelfProtectPanel11()
@@ -847,7 +847,7 @@ namespace CalsaDex.UserControls
 
 		private void DeactivateGridJ3()
 		{
-			gridHeader11.yjLozWvOWG(false);
+			gridHeader11.SetAllSelected(false);
 		}
 
 		private void ResetTaskProgress11()

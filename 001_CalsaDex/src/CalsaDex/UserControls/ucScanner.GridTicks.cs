@@ -15,7 +15,7 @@ namespace CalsaDex.UserControls
         /// Afterwards the shared count label and the button state follow the change. Any exception
         /// is logged and never leaves this method.
         /// </summary>
-        private void HandleCheckBoxCellClick(DataGridView dataGridView1, u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp ActiveDGV, int SelectColumnIndex, int SelectRowIndex)
+        private void HandleCheckBoxCellClick(DataGridView dataGridView1, cDataGridViewCheckBoxHeaderCell ActiveDGV, int SelectColumnIndex, int SelectRowIndex)
         {
             // The values are copied into this object so the delegates later queued through
             // ControlExtensions.UIThread can read them.
@@ -55,10 +55,10 @@ namespace CalsaDex.UserControls
                                 // Row indexes are used as keys with an empty string as the value.
                                 // Checking first avoids the ArgumentException that Add throws on a
                                 // duplicate key, so repeated select-all clicks add nothing twice.
-                                alreadyAdded = context.fQQT0RAgOBI.sGkofT7mgO().ContainsKey(loopState.yyOT0qyBNZU);
+                                alreadyAdded = context.fQQT0RAgOBI.GetSelectedRows().ContainsKey(loopState.yyOT0qyBNZU);
                                 if (!alreadyAdded)
                                 {
-                                    context.fQQT0RAgOBI.sGkofT7mgO().Add(loopState.yyOT0qyBNZU, string.Empty);
+                                    context.fQQT0RAgOBI.GetSelectedRows().Add(loopState.yyOT0qyBNZU, string.Empty);
                                 }
                             }
                             catch
@@ -68,7 +68,7 @@ namespace CalsaDex.UserControls
                         // The running count is kept only as the label's text. Text that is not
                         // numeric makes Convert.ToInt32 throw, and the outer catch only logs it.
                         headerState.yhFT0CSmkNm = Convert.ToInt32(SelectedCountLbl.Text);
-                        if (context.fQQT0RAgOBI.p4MojoRXdO())
+                        if (context.fQQT0RAgOBI.IsSelectAll())
                         {
                             ControlExtensions.UIThread(this, new Action(headerState.DdnT0W6emV3));
                             ControlExtensions.UIThread(this, new Action(context.yT4T0MqXY0x));
@@ -78,9 +78,9 @@ namespace CalsaDex.UserControls
                         else
                         {
                             int addedCount;
-                            // Example: with 10 rows and sA7XGV3jxt() returning 4, the label count
+                            // Example: with 10 rows and GetSelectedCount() returning 4, the label count
                             // rises by 6.
-                            addedCount = context.BboT0VC9DsP.Rows.Count - context.fQQT0RAgOBI.sA7XGV3jxt();
+                            addedCount = context.BboT0VC9DsP.Rows.Count - context.fQQT0RAgOBI.GetSelectedCount();
                             ControlExtensions.UIThread(this, new Action(context.fhjT0aYfTOV));
                             headerState.yhFT0CSmkNm = headerState.yhFT0CSmkNm + addedCount;
                         }
@@ -174,27 +174,27 @@ namespace CalsaDex.UserControls
                         // does not pass this test.
                         if (Convert.ToBoolean(context.BboT0VC9DsP.Rows[context.Tq2T0SWNSUE].Cells[0].Value) && boUGMyl2FeP) 
                         {
-                            if (context.fQQT0RAgOBI.sA7XGV3jxt() < context.BboT0VC9DsP.Rows.Count) 
+                            if (context.fQQT0RAgOBI.GetSelectedCount() < context.BboT0VC9DsP.Rows.Count) 
                             {
                                 ControlExtensions.UIThread(this, new Action(context.QdZT0gdVANi));
                             }
                         }
                         // An untick takes its row off the count again (a click leaves its row selected).
-                        else if (context.fQQT0RAgOBI.sA7XGV3jxt() > 0)
+                        else if (context.fQQT0RAgOBI.GetSelectedCount() > 0)
                         {
                             ControlExtensions.UIThread(this, new Action(context.CljT0m7cCoq));
                         }
                         // The same duplicate-key guard as in the select-all loop.
-                        if (!context.fQQT0RAgOBI.sGkofT7mgO().ContainsKey(context.Tq2T0SWNSUE))
+                        if (!context.fQQT0RAgOBI.GetSelectedRows().ContainsKey(context.Tq2T0SWNSUE))
                         {
-                            context.fQQT0RAgOBI.sGkofT7mgO().Add(context.Tq2T0SWNSUE, string.Empty);
+                            context.fQQT0RAgOBI.GetSelectedRows().Add(context.Tq2T0SWNSUE, string.Empty);
                         }
                     }
                     else
                     {
-                        // sA7XGV3jxt() decides which of the two UI updates runs when the row is
+                        // GetSelectedCount() decides which of the two UI updates runs when the row is
                         // not selected.
-                        if (context.fQQT0RAgOBI.sA7XGV3jxt() > 0)
+                        if (context.fQQT0RAgOBI.GetSelectedCount() > 0)
                         {
                             ControlExtensions.UIThread(this, new Action(context.CljT0m7cCoq));
                             ControlExtensions.UIThread(this, new Action(context.DTtT0eIEX4x));

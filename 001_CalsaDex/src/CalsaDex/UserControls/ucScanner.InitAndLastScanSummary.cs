@@ -339,79 +339,79 @@ namespace CalsaDex.UserControls
 
                 if (gridHeader2 != null)
                 {
-                    gridHeader2.Q1RXTitkQZ(0);
-                    gridHeader2.sGkofT7mgO().Clear();
+                    gridHeader2.SetSelectedCount(0);
+                    gridHeader2.GetSelectedRows().Clear();
                 }
 
                 if (gridHeader10 != null)
                 {
-                    gridHeader10.Q1RXTitkQZ(0);
-                    gridHeader10.sGkofT7mgO().Clear();
+                    gridHeader10.SetSelectedCount(0);
+                    gridHeader10.GetSelectedRows().Clear();
                 }
 
                 if (gridHeader11 != null)
                 {
-                    gridHeader11.Q1RXTitkQZ(0);
-                    gridHeader11.sGkofT7mgO().Clear();
+                    gridHeader11.SetSelectedCount(0);
+                    gridHeader11.GetSelectedRows().Clear();
                 }
 
                 if (gridHeader12 != null)
                 {
-                    gridHeader12.Q1RXTitkQZ(0);
-                    gridHeader12.sGkofT7mgO().Clear();
+                    gridHeader12.SetSelectedCount(0);
+                    gridHeader12.GetSelectedRows().Clear();
                 }
 
                 if (gridHeader13 != null)
                 {
-                    gridHeader13.Q1RXTitkQZ(0);
-                    gridHeader13.sGkofT7mgO().Clear();
+                    gridHeader13.SetSelectedCount(0);
+                    gridHeader13.GetSelectedRows().Clear();
                 }
 
                 if (gridHeader1 != null)
                 {
-                    gridHeader1.Q1RXTitkQZ(0);
-                    gridHeader1.sGkofT7mgO().Clear();
+                    gridHeader1.SetSelectedCount(0);
+                    gridHeader1.GetSelectedRows().Clear();
                 }
 
                 if (gridHeader4 != null)
                 {
-                    gridHeader4.Q1RXTitkQZ(0);
-                    gridHeader4.sGkofT7mgO().Clear();
+                    gridHeader4.SetSelectedCount(0);
+                    gridHeader4.GetSelectedRows().Clear();
                 }
 
                 if (gridHeader6 != null)
                 {
-                    gridHeader6.Q1RXTitkQZ(0);
-                    gridHeader6.sGkofT7mgO().Clear();
+                    gridHeader6.SetSelectedCount(0);
+                    gridHeader6.GetSelectedRows().Clear();
                 }
 
                 if (gridHeader8 != null)
                 {
-                    gridHeader8.Q1RXTitkQZ(0);
+                    gridHeader8.SetSelectedCount(0);
                 }
 
                 if (gridHeader5 != null)
                 {
-                    gridHeader5.Q1RXTitkQZ(0);
-                    gridHeader5.sGkofT7mgO().Clear();
+                    gridHeader5.SetSelectedCount(0);
+                    gridHeader5.GetSelectedRows().Clear();
                 }
 
                 if (gridHeader3 != null)
                 {
-                    gridHeader3.Q1RXTitkQZ(0);
-                    gridHeader3.sGkofT7mgO().Clear();
+                    gridHeader3.SetSelectedCount(0);
+                    gridHeader3.GetSelectedRows().Clear();
                 }
 
                 if (gridHeader7 != null)
                 {
-                    gridHeader7.Q1RXTitkQZ(0);
-                    gridHeader7.sGkofT7mgO().Clear();
+                    gridHeader7.SetSelectedCount(0);
+                    gridHeader7.GetSelectedRows().Clear();
                 }
 
                 if (gridHeader9 != null)
                 {
-                    gridHeader9.Q1RXTitkQZ(0);
-                    gridHeader9.sGkofT7mgO().Clear();
+                    gridHeader9.SetSelectedCount(0);
+                    gridHeader9.GetSelectedRows().Clear();
                 }
             }
             catch (Exception ex)

@@ -130,8 +130,8 @@ namespace CalsaDex.UserControls
 
                 if (this.gridHeader1 == null)
                 {
-                    this.gridHeader1 = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-                    this.gridHeader1.yjLozWvOWG(false);
+                    this.gridHeader1 = new cDataGridViewCheckBoxHeaderCell();
+                    this.gridHeader1.SetAllSelected(false);
                 }
 
                 bool isGridHeaderSet = false;

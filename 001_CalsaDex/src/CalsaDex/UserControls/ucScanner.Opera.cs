@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using VNraKUGj81yW3FBhml0D;
-using u9ZJQ2oQTfAA1eAo9w6;
 using cMGCcLTn6CnneXGbCHKn;
 
 namespace CalsaDex.UserControls
@@ -26,8 +25,8 @@ namespace CalsaDex.UserControls
 					{
 						// The shared header cell is created once and reused on every call. The
 						// identity check below relies on it being the same instance.
-						this.gridHeader13 = new hN68QnorjdpIK73RBlp();
-						this.gridHeader13.yjLozWvOWG(false);
+						this.gridHeader13 = new cDataGridViewCheckBoxHeaderCell();
+						this.gridHeader13.SetAllSelected(false);
 					}
 					bool flag = false;
 					// The header cell object marks the grid as already set up, so a second call

@@ -89,8 +89,8 @@ namespace CalsaDex.UserControls
 					// on this same instance.
 					if(gridHeader5 == null)
 					{
-						gridHeader5 = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-						gridHeader5.yjLozWvOWG(false);
+						gridHeader5 = new cDataGridViewCheckBoxHeaderCell();
+						gridHeader5.SetAllSelected(false);
 					}
 
 					if(this.dataGridView4.ColumnCount > 0) 

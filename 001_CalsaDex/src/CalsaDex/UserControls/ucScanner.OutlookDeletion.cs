@@ -43,7 +43,7 @@ namespace CalsaDex.UserControls
                 // UI state has to be restored.
                 if (CallerID != 21)
                 {
-                    if (gridHeader5.sA7XGV3jxt() == 0)
+                    if (gridHeader5.GetSelectedCount() == 0)
                     {
                         cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1475153100)),
                             cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);

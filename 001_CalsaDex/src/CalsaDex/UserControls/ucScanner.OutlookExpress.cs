@@ -26,8 +26,8 @@ namespace CalsaDex.UserControls
                     // check below depends on it being the same object on every call.
                     if (gridHeader3 == null)
                     {
-                        gridHeader3 = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-                        gridHeader3.yjLozWvOWG(false);
+                        gridHeader3 = new cDataGridViewCheckBoxHeaderCell();
+                        gridHeader3.SetAllSelected(false);
                     }
 
                     bool columnIsNew = false;

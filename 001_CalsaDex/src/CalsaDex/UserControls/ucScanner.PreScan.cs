@@ -69,7 +69,7 @@ namespace CalsaDex.UserControls
                 DataGrid_.DataSource = dg_.DataSource = _dgds.DataSource = dataGrid_.DataSource = dataGridView_.DataSource = DataGridViewname_.DataSource
                 = d4ata.DataSource = datagridview.DataSource = AS4.DataSource = a4S.DataSource = null;
 
-                u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp btnIEScan_ = gridHeader1, btnFFScan_ = gridHeader2, btnMSOutlook = gridHeader6,
+                cDataGridViewCheckBoxHeaderCell btnIEScan_ = gridHeader1, btnFFScan_ = gridHeader2, btnMSOutlook = gridHeader6,
                                 btnOutlookExpress = gridHeader5, btnGoogleChrome = gridHeader3, btnRegistryScan = gridHeader7,
                                 btnSkype = gridHeader9, btnThunderbird = gridHeader10, btnFS_ = gridHeader11, btnoperaEnableDisable = gridHeader4,
                                 btnDropBox_ = gridHeader12, btnBox_ = gridHeader13;
@@ -78,63 +78,63 @@ namespace CalsaDex.UserControls
                 // not stop the rest from being switched off.
                 if (btnFFScan_ != null)
                 {
-                    btnFFScan_.yjLozWvOWG(false);
+                    btnFFScan_.SetAllSelected(false);
                 }
 
                 if (btnMSOutlook != null)
                 {
-                    btnMSOutlook.yjLozWvOWG(false);
+                    btnMSOutlook.SetAllSelected(false);
                 }
 
                 if (btnIEScan_ != null)
                 {
-                    btnIEScan_.yjLozWvOWG(false);
+                    btnIEScan_.SetAllSelected(false);
                 }
 
 
                 if (btnOutlookExpress != null)
                 {
-                    btnOutlookExpress.yjLozWvOWG(false);
+                    btnOutlookExpress.SetAllSelected(false);
                 }
 
                 if (btnGoogleChrome != null)
                 {
-                    btnGoogleChrome.yjLozWvOWG(false);
+                    btnGoogleChrome.SetAllSelected(false);
                 }
 
                 if (btnRegistryScan != null)
                 {
-                    btnRegistryScan.yjLozWvOWG(false);
+                    btnRegistryScan.SetAllSelected(false);
                 }
 
                 if (btnSkype != null)
                 {
-                    btnSkype.yjLozWvOWG(false);
+                    btnSkype.SetAllSelected(false);
                 }
 
                 if (btnThunderbird != null)
                 {
-                    btnThunderbird.yjLozWvOWG(false);
+                    btnThunderbird.SetAllSelected(false);
                 }
 
                 if (btnFS_ != null)
                 {
-                    btnFS_.yjLozWvOWG(false);
+                    btnFS_.SetAllSelected(false);
                 }
 
                 if (btnoperaEnableDisable != null)
                 {
-                    btnoperaEnableDisable.yjLozWvOWG(false);
+                    btnoperaEnableDisable.SetAllSelected(false);
                 }
 
                 if (btnDropBox_ != null)
                 {
-                    btnDropBox_.yjLozWvOWG(false);
+                    btnDropBox_.SetAllSelected(false);
                 }
 
                 if (btnBox_ != null)
                 {
-                    btnBox_.yjLozWvOWG(false);
+                    btnBox_.SetAllSelected(false);
                 }
                 System.Data.DataTable dataTBT = null;
 

@@ -34,7 +34,7 @@ namespace CalsaDex.UserControls
 				{
 					// With nothing selected the method returns before the mail client object is
 					// created or any progress handler is attached.
-					if (gridHeader5.sA7XGV3jxt() == 0)
+					if (gridHeader5.GetSelectedCount() == 0)
 					{
 						cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(717686496 ^ -978654582 ^ -277897188)), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 						return;
@@ -146,7 +146,7 @@ namespace CalsaDex.UserControls
 						// Only the selected rows are scanned for partners. Rows whose column 14
 						// value differs from the current row's are skipped, so a group never mixes
 						// the two kinds.
-						foreach (DictionaryEntry entry in gridHeader5.sGkofT7mgO())
+						foreach (DictionaryEntry entry in gridHeader5.GetSelectedRows())
 						{
 							int otherIndex = Convert.ToInt32(entry.Key);
 							DataGridViewRow otherRow = dataGridView4.Rows[otherIndex];
@@ -254,7 +254,7 @@ namespace CalsaDex.UserControls
 							identityCount += matches.Length;
 						}
 						matchList = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672594914) + Convert.ToString(row.Cells[2].Value) + cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1569664117 >> 6 ^ 24512083);
-						foreach (DictionaryEntry entry in gridHeader5.sGkofT7mgO())
+						foreach (DictionaryEntry entry in gridHeader5.GetSelectedRows())
 						{
 							int otherIndex = Convert.ToInt32(entry.Key);
 							DataGridViewRow otherRow = dataGridView4.Rows[otherIndex];
@@ -377,7 +377,7 @@ namespace CalsaDex.UserControls
 				SetGridColumnFlags(gridHeader5);
 				if (gridHeader5 != null)
 				{
-					gridHeader5.yjLozWvOWG(false);
+					gridHeader5.SetAllSelected(false);
 				}
 				Application.DoEvents();
 			}

@@ -34,7 +34,7 @@ namespace CalsaDex.UserControls
                 // no-selection case is only shown when a window other than 21 is passed.
                 if (Window != 21)
                 {
-                    if (gridHeader7.sA7XGV3jxt() == 0)
+                    if (gridHeader7.GetSelectedCount() == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("RedactionSelectionMsg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                         return;
@@ -143,7 +143,7 @@ namespace CalsaDex.UserControls
                             RedactMatchString = " AND (ifnull(Source, '') = '" + (sItemValue).Replace("'", "''") + "' OR ";
                               
                             //Find all rows which contains same item value and remove them
-                            foreach (DictionaryEntry Item in gridHeader7.sGkofT7mgO())
+                            foreach (DictionaryEntry Item in gridHeader7.GetSelectedRows())
                             {
                                 // The key is used as a grid row index, so it is assumed to be an
                                 // integer index into the current rows.
@@ -251,7 +251,7 @@ namespace CalsaDex.UserControls
                 //Update Complance
                 SetGridColumnFlags(gridHeader7);
                 if (gridHeader7 != null)
-                    gridHeader7.yjLozWvOWG(false);
+                    gridHeader7.SetAllSelected(false);
                 Application.DoEvents();
             }
             catch (Exception ex)

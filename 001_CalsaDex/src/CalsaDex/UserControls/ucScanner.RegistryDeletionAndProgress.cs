@@ -33,7 +33,7 @@ namespace CalsaDex.UserControls
                 // deletion starts.
                 if (status != 21)
                 {
-                    if (gridHeader7.sA7XGV3jxt() == 0)
+                    if (gridHeader7.GetSelectedCount() == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-735545536 ^ -735429834)),
                             cGlobal.GetProductName(), cMessageBox.CMButtons.OK,
@@ -457,13 +457,13 @@ namespace CalsaDex.UserControls
                         // before the mail step.
                         if (dataGridView3.RowCount > 0 && gridHeader3 != null)
                         {
-                            gridHeader3.sA7XGV3jxt();
+                            gridHeader3.GetSelectedCount();
                         }
 
                         // Each group is processed only if its grid has rows and its count is above
                         // zero. The tab index is switched to the group's page before its handler
                         // runs with status 21, so the handler's own prompts stay silent.
-                        if (dataGridView4.RowCount > 0 && gridHeader5 != null && (gridHeader5.sA7XGV3jxt() > 0))
+                        if (dataGridView4.RowCount > 0 && gridHeader5 != null && (gridHeader5.GetSelectedCount() > 0))
                         {
                             btnMSOutlookResult.Checked = true;
 
@@ -472,14 +472,14 @@ namespace CalsaDex.UserControls
                         }
 
                         if (dataGridView5.RowCount > 0 &&
-                            gridHeader6 != null && (gridHeader6.sA7XGV3jxt() > 0))
+                            gridHeader6 != null && (gridHeader6.GetSelectedCount() > 0))
                         {
                             btnFileSystemResult.Checked = true;
                             tabResults.SelectedIndex = 4;
                             SupStartScanner(status);
                         }
 
-                        if (dataGridView6.RowCount > 0 && gridHeader7 != null && (gridHeader7.sA7XGV3jxt() > 0))
+                        if (dataGridView6.RowCount > 0 && gridHeader7 != null && (gridHeader7.GetSelectedCount() > 0))
                         {
                             btnRegistryResult.Checked = true;
                             tabResults.SelectedIndex = 5;

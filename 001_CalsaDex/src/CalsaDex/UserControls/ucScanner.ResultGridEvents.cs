@@ -40,7 +40,7 @@ namespace CalsaDex.UserControls {
 
                 if (e.RowIndex == -1) {
                     DataGridViewCustomHeaderPainter.HeaderImage = global::CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader13.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader13.IsSelectAll(), false);
                 }
                 if (e.RowIndex != -1) {
                     e.Graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
@@ -143,9 +143,9 @@ namespace CalsaDex.UserControls {
                 // line with the rows through nylGZ6xQyLR with row -1, switched back on, and the
                 // grid repainted to show it.
                 if (gridHeader13 != null) {
-                    gridHeader13.yjLozWvOWG(false);
+                    gridHeader13.SetAllSelected(false);
                     HandleCheckBoxCellClick(dataGridView8, gridHeader13, 0, -1);
-                    gridHeader13.yjLozWvOWG(true);
+                    gridHeader13.SetAllSelected(true);
                     dataGridView8.Refresh();
                 }
             } catch (Exception ex) {
@@ -175,7 +175,7 @@ namespace CalsaDex.UserControls {
                 Font cellFont = null;
                 if (e.RowIndex == -1) {
                     DataGridViewCustomHeaderPainter.HeaderImage = global::CalsaDex.Properties.Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader12.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, gridHeader12.IsSelectAll(), false);
                 }
                 if (e.RowIndex != -1) {
                     e.Graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
@@ -229,9 +229,9 @@ namespace CalsaDex.UserControls {
                 // Same header resync after a sort as the result grid, for the detail grid and its
                 // header.
                 if (gridHeader12 != null) {
-                    gridHeader12.yjLozWvOWG(false);
+                    gridHeader12.SetAllSelected(false);
                     HandleCheckBoxCellClick(dataGridView7, gridHeader12, 0, -1);
-                    gridHeader12.yjLozWvOWG(true);
+                    gridHeader12.SetAllSelected(true);
                     dataGridView7.Refresh();
                 }
             } catch (Exception ex) {
@@ -515,16 +515,16 @@ namespace CalsaDex.UserControls {
         }
 
         private void Grid1HeaderOff() {
-            gridHeader1.yjLozWvOWG(false);
+            gridHeader1.SetAllSelected(false);
         }
 
         private void Grid1HeaderOn() {
-            gridHeader1.yjLozWvOWG(true);
+            gridHeader1.SetAllSelected(true);
         }
 
         private void Grid1HeaderReset() {
             // The Reset methods set the header state to false, the same as Off.
-            gridHeader1.yjLozWvOWG(false);
+            gridHeader1.SetAllSelected(false);
         }
 
         private void RefreshGrid1() {
@@ -532,15 +532,15 @@ namespace CalsaDex.UserControls {
         }
 
         private void Grid2HeaderOff() {
-            gridHeader2.yjLozWvOWG(false);
+            gridHeader2.SetAllSelected(false);
         }
 
         private void Grid2HeaderOn() {
-            gridHeader2.yjLozWvOWG(true);
+            gridHeader2.SetAllSelected(true);
         }
 
         private void Grid2HeaderReset() {
-            gridHeader2.yjLozWvOWG(false);
+            gridHeader2.SetAllSelected(false);
         }
 
         private void RefreshGrid2() {
@@ -548,15 +548,15 @@ namespace CalsaDex.UserControls {
         }
 
         private void Grid8HeaderOff() {
-            gridHeader10.yjLozWvOWG(false);
+            gridHeader10.SetAllSelected(false);
         }
 
         private void Grid8HeaderOn() {
-            gridHeader10.yjLozWvOWG(true);
+            gridHeader10.SetAllSelected(true);
         }
 
         private void Grid8HeaderReset() {
-            gridHeader10.yjLozWvOWG(false);
+            gridHeader10.SetAllSelected(false);
         }
 
         private void RefreshGrid8() {
@@ -564,15 +564,15 @@ namespace CalsaDex.UserControls {
         }
 
         private void Grid7HeaderOff() {
-            gridHeader11.yjLozWvOWG(false);
+            gridHeader11.SetAllSelected(false);
         }
 
         private void Grid7HeaderOn() {
-            gridHeader11.yjLozWvOWG(true);
+            gridHeader11.SetAllSelected(true);
         }
 
         private void Grid7HeaderReset() {
-            gridHeader11.yjLozWvOWG(false);
+            gridHeader11.SetAllSelected(false);
         }
 
         private void RefreshGrid7() {
@@ -580,15 +580,15 @@ namespace CalsaDex.UserControls {
         }
 
         private void DetailGridHeaderOff() {
-            gridHeader12.yjLozWvOWG(false);
+            gridHeader12.SetAllSelected(false);
         }
 
         private void DetailGridHeaderOn() {
-            gridHeader12.yjLozWvOWG(true);
+            gridHeader12.SetAllSelected(true);
         }
 
         private void DetailGridHeaderReset() {
-            gridHeader12.yjLozWvOWG(false);
+            gridHeader12.SetAllSelected(false);
         }
 
         private void RefreshGrid8AfterDetail() {
@@ -596,15 +596,15 @@ namespace CalsaDex.UserControls {
         }
 
         private void ResultGridHeaderOff() {
-            gridHeader13.yjLozWvOWG(false);
+            gridHeader13.SetAllSelected(false);
         }
 
         private void ResultGridHeaderOn() {
-            gridHeader13.yjLozWvOWG(true);
+            gridHeader13.SetAllSelected(true);
         }
 
         private void ResultGridHeaderReset() {
-            gridHeader13.yjLozWvOWG(false);
+            gridHeader13.SetAllSelected(false);
         }
 
         private void RefreshResultGrid() {
@@ -612,27 +612,27 @@ namespace CalsaDex.UserControls {
         }
 
         private void Grid4HeaderOff() {
-            gridHeader3.yjLozWvOWG(false);
+            gridHeader3.SetAllSelected(false);
         }
 
         private void Grid4HeaderOn() {
-            gridHeader3.yjLozWvOWG(true);
+            gridHeader3.SetAllSelected(true);
         }
 
         private void Grid4HeaderReset() {
-            gridHeader3.yjLozWvOWG(false);
+            gridHeader3.SetAllSelected(false);
         }
 
         private void Grid4HeaderOffAgain() {
-            gridHeader3.yjLozWvOWG(false);
+            gridHeader3.SetAllSelected(false);
         }
 
         private void Grid4HeaderOnAgain() {
-            gridHeader3.yjLozWvOWG(true);
+            gridHeader3.SetAllSelected(true);
         }
 
         private void Grid4HeaderResetAgain() {
-            gridHeader3.yjLozWvOWG(false);
+            gridHeader3.SetAllSelected(false);
         }
 
         private void RefreshGrid4() {
@@ -640,15 +640,15 @@ namespace CalsaDex.UserControls {
         }
 
         private void Grid3HeaderOff() {
-            gridHeader5.yjLozWvOWG(false);
+            gridHeader5.SetAllSelected(false);
         }
 
         private void Grid3HeaderOn() {
-            gridHeader5.yjLozWvOWG(true);
+            gridHeader5.SetAllSelected(true);
         }
 
         private void Grid3HeaderReset() {
-            gridHeader5.yjLozWvOWG(false);
+            gridHeader5.SetAllSelected(false);
         }
 
         private void RefreshGrid3() {
@@ -656,15 +656,15 @@ namespace CalsaDex.UserControls {
         }
 
         private void Grid5HeaderOff() {
-            gridHeader6.yjLozWvOWG(false);
+            gridHeader6.SetAllSelected(false);
         }
 
         private void Grid5HeaderOn() {
-            gridHeader6.yjLozWvOWG(true);
+            gridHeader6.SetAllSelected(true);
         }
 
         private void Grid5HeaderReset() {
-            gridHeader6.yjLozWvOWG(false);
+            gridHeader6.SetAllSelected(false);
         }
 
         private void RefreshGrid5() {
@@ -672,15 +672,15 @@ namespace CalsaDex.UserControls {
         }
 
         private void Grid6HeaderOff() {
-            gridHeader7.yjLozWvOWG(false);
+            gridHeader7.SetAllSelected(false);
         }
 
         private void Grid6HeaderOn() {
-            gridHeader7.yjLozWvOWG(true);
+            gridHeader7.SetAllSelected(true);
         }
 
         private void Grid6HeaderReset() {
-            gridHeader7.yjLozWvOWG(false);
+            gridHeader7.SetAllSelected(false);
         }
 
         private void RefreshGrid6() {

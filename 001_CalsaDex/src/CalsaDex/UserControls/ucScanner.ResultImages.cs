@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Resources;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using u9ZJQ2oQTfAA1eAo9w6;
 
 namespace CalsaDex.UserControls
 {
@@ -254,7 +253,7 @@ namespace CalsaDex.UserControls
 		private void ResultGrid_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			int selectedIndex = tabResults.SelectedIndex;
-			hN68QnorjdpIK73RBlp resultSet = null;
+			cDataGridViewCheckBoxHeaderCell resultSet = null;
 			try
 			{
 				bool flag;
@@ -373,39 +372,39 @@ namespace CalsaDex.UserControls
 					{
 						if (selectedIndex == 0)
 						{
-							flag = gridHeader1.p4MojoRXdO();
+							flag = gridHeader1.IsSelectAll();
 						}
 						if (selectedIndex == 1)
 						{
-							flag = gridHeader2.p4MojoRXdO();
+							flag = gridHeader2.IsSelectAll();
 						}
 						if (selectedIndex == 2)
 						{
-							flag = gridHeader3.p4MojoRXdO();
+							flag = gridHeader3.IsSelectAll();
 						}
 						if (selectedIndex == 3)
 						{
-							flag = gridHeader5.p4MojoRXdO();
+							flag = gridHeader5.IsSelectAll();
 						}
 						if (selectedIndex == 4)
 						{
-							flag = gridHeader6.p4MojoRXdO();
+							flag = gridHeader6.IsSelectAll();
 						}
 						if (selectedIndex == 5)
 						{
-							flag = gridHeader7.p4MojoRXdO();
+							flag = gridHeader7.IsSelectAll();
 						}
 						if (selectedIndex == 6)
 						{
-							flag = ((!resultTabButton2.Checked) ? gridHeader12.p4MojoRXdO() : gridHeader13.p4MojoRXdO());
+							flag = ((!resultTabButton2.Checked) ? gridHeader12.IsSelectAll() : gridHeader13.IsSelectAll());
 						}
 						if (selectedIndex == 7)
 						{
-							flag = ((!resultTabButton1.Checked) ? gridHeader10.p4MojoRXdO() : gridHeader11.p4MojoRXdO());
+							flag = ((!resultTabButton1.Checked) ? gridHeader10.IsSelectAll() : gridHeader11.IsSelectAll());
 						}
 						if (selectedIndex == 8)
 						{
-							flag = gridHeader4.p4MojoRXdO();
+							flag = gridHeader4.IsSelectAll();
 						}
 						Ob3GBzo8Sic(flag, selectedIndex);
 					}
@@ -466,7 +465,7 @@ namespace CalsaDex.UserControls
 						// they stay visible.
 						if (tabIndex == 4)
 						{
-							bool hasItems = gridHeader6.sA7XGV3jxt() > 0;
+							bool hasItems = gridHeader6.GetSelectedCount() > 0;
 							contextMenu1.MenuItems[4].Enabled = hasItems;
 							contextMenu1.MenuItems[5].Enabled = hasItems;
 							contextMenu1.MenuItems[4].Visible = hasItems;
@@ -553,17 +552,17 @@ namespace CalsaDex.UserControls
 						if (tabIndex == 0)
 						{
 							UpdateGrid1Actions();
-							count = gridHeader1.sA7XGV3jxt();
+							count = gridHeader1.GetSelectedCount();
 							allSelected = count.Equals(data.Rows.Count);
-							gridHeader1.yjLozWvOWG(allSelected);
+							gridHeader1.SetAllSelected(allSelected);
 							data.Refresh();
 						}
 						if (tabIndex == 1)
 						{
 							UpdateGrid2Actions();
-							count = gridHeader2.sA7XGV3jxt();
+							count = gridHeader2.GetSelectedCount();
 							allSelected = count.Equals(data.Rows.Count);
-							gridHeader2.yjLozWvOWG(allSelected);
+							gridHeader2.SetAllSelected(allSelected);
 							data.Refresh();
 						}
 						if (tabIndex == 2)
@@ -579,44 +578,44 @@ namespace CalsaDex.UserControls
 							{
 								UpdateGrid4ActionsLegacy();
 							}
-							count = gridHeader3.sA7XGV3jxt();
+							count = gridHeader3.GetSelectedCount();
 							allSelected = count.Equals(data.Rows.Count);
 							if (allSelected)
 							{
-								gridHeader3.yjLozWvOWG(allSelected);
+								gridHeader3.SetAllSelected(allSelected);
 								data.Refresh();
 							}
 						}
 						if (tabIndex == 3)
 						{
 							UpdateGrid3Actions();
-							count = gridHeader5.sA7XGV3jxt();
+							count = gridHeader5.GetSelectedCount();
 							allSelected = count.Equals(data.Rows.Count);
 							if (allSelected)
 							{
-								gridHeader5.yjLozWvOWG(allSelected);
+								gridHeader5.SetAllSelected(allSelected);
 								data.Refresh();
 							}
 						}
 						if (tabIndex == 4)
 						{
 							UpdateGrid5Actions();
-							count = gridHeader6.sA7XGV3jxt();
+							count = gridHeader6.GetSelectedCount();
 							allSelected = count.Equals(data.Rows.Count);
 							if (allSelected)
 							{
-								gridHeader6.yjLozWvOWG(allSelected);
+								gridHeader6.SetAllSelected(allSelected);
 								data.Refresh();
 							}
 						}
 						if (tabIndex == 5)
 						{
 							UpdateGrid6Actions();
-							count = gridHeader7.sA7XGV3jxt();
+							count = gridHeader7.GetSelectedCount();
 							allSelected = count.Equals(data.Rows.Count);
 							if (allSelected)
 							{
-								gridHeader7.yjLozWvOWG(allSelected);
+								gridHeader7.SetAllSelected(allSelected);
 								data.Refresh();
 							}
 						}
@@ -628,17 +627,17 @@ namespace CalsaDex.UserControls
 							if (resultTabButton2.Checked)
 							{
 								SLqGpSEXrNt();
-								count = gridHeader13.sA7XGV3jxt();
+								count = gridHeader13.GetSelectedCount();
 								allSelected = count.Equals(data.Rows.Count);
-								gridHeader13.yjLozWvOWG(allSelected);
+								gridHeader13.SetAllSelected(allSelected);
 								data.Refresh();
 							}
 							else
 							{
 								UpdateGrid7Actions();
-								count = gridHeader12.sA7XGV3jxt();
+								count = gridHeader12.GetSelectedCount();
 								allSelected = count.Equals(data.Rows.Count);
-								gridHeader12.yjLozWvOWG(allSelected);
+								gridHeader12.SetAllSelected(allSelected);
 								data.Refresh();
 							}
 						}
@@ -647,17 +646,17 @@ namespace CalsaDex.UserControls
 							if (resultTabButton1.Checked)
 							{
 								HaXGpVUYK2a();
-								count = gridHeader11.sA7XGV3jxt();
+								count = gridHeader11.GetSelectedCount();
 								allSelected = count.Equals(data.Rows.Count);
-								gridHeader11.yjLozWvOWG(allSelected);
+								gridHeader11.SetAllSelected(allSelected);
 								data.Refresh();
 							}
 							else
 							{
 								T37GpDriXpe();
-								count = gridHeader10.sA7XGV3jxt();
+								count = gridHeader10.GetSelectedCount();
 								allSelected = count.Equals(data.Rows.Count);
-								gridHeader10.yjLozWvOWG(allSelected);
+								gridHeader10.SetAllSelected(allSelected);
 								data.Refresh();
 							}
 						}

@@ -229,7 +229,7 @@ namespace CalsaDex.UserControls
             // The same call with false also appears in DeactivateIEHelper2. Both paths leave this
             // helper in the same state, so a change to one usually needs the same change to the
             // other.
-            gridHeader1.yjLozWvOWG(false);
+            gridHeader1.SetAllSelected(false);
         }
 
         private void InvalidateIEGrid()
@@ -246,7 +246,7 @@ namespace CalsaDex.UserControls
 
         private void DeactivateFirefoxHelper1()
         {
-            gridHeader2.yjLozWvOWG(false);
+            gridHeader2.SetAllSelected(false);
         }
 
         private void InvalidateFirefoxGrid()
@@ -261,7 +261,7 @@ namespace CalsaDex.UserControls
 
         private void DeactivateOutlookHelper()
         {
-            gridHeader5.yjLozWvOWG(false);
+            gridHeader5.SetAllSelected(false);
         }
 
         private void InvalidateOutlookGrid()
@@ -276,7 +276,7 @@ namespace CalsaDex.UserControls
 
         private void DeactivateFileSystemHelper()
         {
-            gridHeader6.yjLozWvOWG(false);
+            gridHeader6.SetAllSelected(false);
         }
 
         private void InvalidateFileSystemGrid()
@@ -291,7 +291,7 @@ namespace CalsaDex.UserControls
 
         private void DeactivateRegistryHelper()
         {
-            gridHeader7.yjLozWvOWG(false);
+            gridHeader7.SetAllSelected(false);
         }
 
         private void InvalidateRegistryGrid()
@@ -322,7 +322,7 @@ namespace CalsaDex.UserControls
 
         private void DeactivateOperaFirstHelper1()
         {
-            gridHeader12.yjLozWvOWG(false);
+            gridHeader12.SetAllSelected(false);
         }
 
         private void InvalidateOperaFirstGrid()
@@ -332,7 +332,7 @@ namespace CalsaDex.UserControls
 
         private void DeactivateOperaSecondHelper1()
         {
-            gridHeader13.yjLozWvOWG(false);
+            gridHeader13.SetAllSelected(false);
         }
 
         private void InvalidateOperaSecondGrid()
@@ -359,7 +359,7 @@ namespace CalsaDex.UserControls
 
         private void DeactivateChromeFirstHelper1()
         {
-            gridHeader10.yjLozWvOWG(false);
+            gridHeader10.SetAllSelected(false);
         }
 
         private void InvalidateChromeFirstGrid()
@@ -369,7 +369,7 @@ namespace CalsaDex.UserControls
 
         private void DeactivateChromeSecondHelper1()
         {
-            gridHeader11.yjLozWvOWG(false);
+            gridHeader11.SetAllSelected(false);
         }
 
         private void InvalidateChromeSecondGrid()
@@ -802,78 +802,78 @@ namespace CalsaDex.UserControls
             // The item collection is cleared first and the value is reset to 0 after, so the
             // helper never holds a non-zero value with an emptied collection. The same order is
             // used for each browser below.
-            gridHeader1.sGkofT7mgO().Clear();
+            gridHeader1.GetSelectedRows().Clear();
         }
 
         private void ResetIEHelperValue()
         {
             // The helper's value is reset to 0 here.
-            gridHeader1.Q1RXTitkQZ(0);
+            gridHeader1.SetSelectedCount(0);
         }
 
         private void DeactivateIEHelper2()
         {
-            gridHeader1.yjLozWvOWG(false);
+            gridHeader1.SetAllSelected(false);
         }
 
         private void ClearFirefoxHelperItems()
         {
-            gridHeader2.sGkofT7mgO().Clear();
+            gridHeader2.GetSelectedRows().Clear();
         }
 
         private void ResetFirefoxHelperValue()
         {
-            gridHeader2.Q1RXTitkQZ(0);
+            gridHeader2.SetSelectedCount(0);
         }
 
         private void DeactivateFirefoxHelper2()
         {
-            gridHeader2.yjLozWvOWG(false);
+            gridHeader2.SetAllSelected(false);
         }
 
         private void ClearChromeFirstHelperItems()
         {
-            gridHeader10.sGkofT7mgO().Clear();
+            gridHeader10.GetSelectedRows().Clear();
         }
 
         private void ResetChromeFirstHelperValue()
         {
-            gridHeader10.Q1RXTitkQZ(0);
+            gridHeader10.SetSelectedCount(0);
         }
 
         private void DeactivateChromeFirstHelper2()
         {
-            gridHeader10.yjLozWvOWG(false);
+            gridHeader10.SetAllSelected(false);
         }
 
         private void ClearChromeSecondHelperItems()
         {
-            gridHeader11.sGkofT7mgO().Clear();
+            gridHeader11.GetSelectedRows().Clear();
         }
 
         private void ResetChromeSecondHelperValue()
         {
-            gridHeader11.Q1RXTitkQZ(0);
+            gridHeader11.SetSelectedCount(0);
         }
 
         private void DeactivateChromeSecondHelper2()
         {
-            gridHeader11.yjLozWvOWG(false);
+            gridHeader11.SetAllSelected(false);
         }
 
         private void ClearOperaFirstHelperItems()
         {
-            gridHeader12.sGkofT7mgO().Clear();
+            gridHeader12.GetSelectedRows().Clear();
         }
 
         private void ResetOperaFirstHelperValue()
         {
-            gridHeader12.Q1RXTitkQZ(0);
+            gridHeader12.SetSelectedCount(0);
         }
 
         private void DeactivateOperaFirstHelper2()
         {
-            gridHeader12.yjLozWvOWG(false);
+            gridHeader12.SetAllSelected(false);
         }
 
         private void ClearOperaSecondHelperItems()
@@ -881,12 +881,12 @@ namespace CalsaDex.UserControls
             // Unlike the other helpers, the second Opera helper has no matching deactivate method
             // in this group. Resetting it covers only clearing its items and setting its value to
             // 0.
-            gridHeader13.sGkofT7mgO().Clear();
+            gridHeader13.GetSelectedRows().Clear();
         }
 
         private void ResetOperaSecondHelperValue()
         {
-            gridHeader13.Q1RXTitkQZ(0);
+            gridHeader13.SetSelectedCount(0);
         }
     }
 }

@@ -25,13 +25,13 @@ namespace CalsaDex.UserControls
                     {
                         // The flag holds !b during the nylGZ6xQyLR call and becomes b only after
                         // it. Keep the order of set, call, set, or nylGZ6xQyLR sees b instead.
-                        this.gridHeader1.yjLozWvOWG(!b);
+                        this.gridHeader1.SetAllSelected(!b);
                         this.HandleCheckBoxCellClick(this.dataGridView1, this.gridHeader1, 0, -1);
                         // Category 0 runs its follow-up before the flag is restored, so
                         // FSbGZM8Sgem runs while the flag is !b. The other categories run their
                         // follow-up after the flag is set to b.
                         this.UpdateGrid1Actions();
-                        this.gridHeader1.yjLozWvOWG(b);
+                        this.gridHeader1.SetAllSelected(b);
                         this.dataGridView1.Refresh();
                     }
                     return;
@@ -39,9 +39,9 @@ namespace CalsaDex.UserControls
                 case 1:
                     if ((this.dataGridView2 != null) && (this.dataGridView2.Rows.Count > 0))
                     {
-                        this.gridHeader2.yjLozWvOWG(!b);
+                        this.gridHeader2.SetAllSelected(!b);
                         this.HandleCheckBoxCellClick(this.dataGridView2, this.gridHeader2, 0, -1);
-                        this.gridHeader2.yjLozWvOWG(b);
+                        this.gridHeader2.SetAllSelected(b);
                         this.UpdateGrid2Actions();
                         this.dataGridView2.Refresh();
                     }
@@ -50,9 +50,9 @@ namespace CalsaDex.UserControls
                 case 2:
                     if ((this.dataGridView3 != null) && (this.dataGridView3.Rows.Count > 0))
                     {
-                        this.gridHeader3.yjLozWvOWG(!b);
+                        this.gridHeader3.SetAllSelected(!b);
                         this.HandleCheckBoxCellClick(this.dataGridView3, this.gridHeader3, 0, -1);
-                        this.gridHeader3.yjLozWvOWG(b);
+                        this.gridHeader3.SetAllSelected(b);
                         this.UpdateGrid4Actions();
                         this.dataGridView3.Refresh();
                     }
@@ -64,9 +64,9 @@ namespace CalsaDex.UserControls
                     // lining up after category 2.
                     if ((this.dataGridView4 != null) && (this.dataGridView4.Rows.Count > 0))
                     {
-                        this.gridHeader5.yjLozWvOWG(!b);
+                        this.gridHeader5.SetAllSelected(!b);
                         this.HandleCheckBoxCellClick(this.dataGridView4, this.gridHeader5, 0, -1);
-                        this.gridHeader5.yjLozWvOWG(b);
+                        this.gridHeader5.SetAllSelected(b);
                         this.UpdateGrid3Actions();
                         this.dataGridView4.Refresh();
                     }
@@ -75,9 +75,9 @@ namespace CalsaDex.UserControls
                 case 4:
                     if ((this.dataGridView5 != null) && (this.dataGridView5.Rows.Count > 0))
                     {
-                        this.gridHeader6.yjLozWvOWG(!b);
+                        this.gridHeader6.SetAllSelected(!b);
                         this.HandleCheckBoxCellClick(this.dataGridView5, this.gridHeader6, 0, -1);
-                        this.gridHeader6.yjLozWvOWG(b);
+                        this.gridHeader6.SetAllSelected(b);
                         this.UpdateGrid5Actions();
                         this.dataGridView5.Refresh();
                     }
@@ -86,9 +86,9 @@ namespace CalsaDex.UserControls
                 case 5:
                     if ((this.dataGridView6 != null) && (this.dataGridView6.Rows.Count > 0))
                     {
-                        this.gridHeader7.yjLozWvOWG(!b);
+                        this.gridHeader7.SetAllSelected(!b);
                         this.HandleCheckBoxCellClick(this.dataGridView6, this.gridHeader7, 0, -1);
-                        this.gridHeader7.yjLozWvOWG(b);
+                        this.gridHeader7.SetAllSelected(b);
                         this.UpdateGrid6Actions();
                         this.dataGridView6.Refresh();
                     }
@@ -102,18 +102,18 @@ namespace CalsaDex.UserControls
                     {
                         if ((this.dataGridView7 != null) && (this.dataGridView7.Rows.Count > 0))
                         {
-                            this.gridHeader12.yjLozWvOWG(!b);
+                            this.gridHeader12.SetAllSelected(!b);
                             this.HandleCheckBoxCellClick(this.dataGridView7, this.gridHeader12, 0, -1);
-                            this.gridHeader12.yjLozWvOWG(b);
+                            this.gridHeader12.SetAllSelected(b);
                             this.UpdateGrid7Actions();
                             this.dataGridView7.Refresh();
                         }
                     }
                     else if ((this.dataGridView8 != null) && (this.dataGridView8.Rows.Count > 0))
                     {
-                        this.gridHeader13.yjLozWvOWG(!b);
+                        this.gridHeader13.SetAllSelected(!b);
                         this.HandleCheckBoxCellClick(this.dataGridView8, this.gridHeader13, 0, -1);
-                        this.gridHeader13.yjLozWvOWG(b);
+                        this.gridHeader13.SetAllSelected(b);
                         this.SLqGpSEXrNt();
                         this.dataGridView8.Refresh();
                     }
@@ -126,18 +126,18 @@ namespace CalsaDex.UserControls
                     {
                         if ((this.dataGridView9 != null) && (this.dataGridView9.Rows.Count > 0))
                         {
-                            this.gridHeader10.yjLozWvOWG(!b);
+                            this.gridHeader10.SetAllSelected(!b);
                             this.HandleCheckBoxCellClick(this.dataGridView9, this.gridHeader10, 0, -1);
-                            this.gridHeader10.yjLozWvOWG(b);
+                            this.gridHeader10.SetAllSelected(b);
                             this.T37GpDriXpe();
                             this.dataGridView9.Refresh();
                         }
                     }
                     else if ((this.dataGridView10 != null) && (this.dataGridView10.Rows.Count > 0))
                     {
-                        this.gridHeader11.yjLozWvOWG(!b);
+                        this.gridHeader11.SetAllSelected(!b);
                         this.HandleCheckBoxCellClick(this.dataGridView10, this.gridHeader11, 0, -1);
-                        this.gridHeader11.yjLozWvOWG(b);
+                        this.gridHeader11.SetAllSelected(b);
                         this.HaXGpVUYK2a();
                         this.dataGridView10.Refresh();
                     }
@@ -169,13 +169,13 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (this.gridHeader8.sA7XGV3jxt() >= b.Rows.Count)
+                                if (this.gridHeader8.GetSelectedCount() >= b.Rows.Count)
                                 {
-                                    this.gridHeader8.Q1RXTitkQZ(b.Rows.Count);
+                                    this.gridHeader8.SetSelectedCount(b.Rows.Count);
                                 }
                                 else if (this.flag4)
                                 {
-                                    this.gridHeader8.Q1RXTitkQZ(this.gridHeader8.sA7XGV3jxt() + 1);
+                                    this.gridHeader8.SetSelectedCount(this.gridHeader8.GetSelectedCount() + 1);
                                 }
                             }
                             catch (Exception exception)
@@ -186,7 +186,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(3)", "Exception : " + exception.Message);
                             }
                         }
-                        else if ((this.gridHeader8.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader8.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                         {
                             // This branch is reached only with at least one selected row, because
                             // SelectedRows.Count > 0 was checked on entry. So the second operand
@@ -205,22 +205,22 @@ namespace CalsaDex.UserControls
                             {
                                 // This guard keeps a row index from being added twice when the
                                 // same row is registered again.
-                                if (!this.gridHeader1.sGkofT7mgO().ContainsKey(key))
+                                if (!this.gridHeader1.GetSelectedRows().ContainsKey(key))
                                 {
-                                    this.gridHeader1.sGkofT7mgO().Add(key, string.Empty);
+                                    this.gridHeader1.GetSelectedRows().Add(key, string.Empty);
                                 }
                                 // The counter is capped at the grid's row count, and it is not
                                 // incremented once it reaches the cap. With 10 rows, 12 becomes 10
                                 // and 10 stays 10. A value of 9 becomes 10 only while
                                 // isCountSuspended is set. On this path the counter never passes
                                 // the row count.
-                                if (this.gridHeader1.sA7XGV3jxt() >= b.Rows.Count)
+                                if (this.gridHeader1.GetSelectedCount() >= b.Rows.Count)
                                 {
-                                    this.gridHeader1.Q1RXTitkQZ(b.Rows.Count);
+                                    this.gridHeader1.SetSelectedCount(b.Rows.Count);
                                 }
                                 else if (this.flag4)
                                 {
-                                    this.gridHeader1.Q1RXTitkQZ(this.gridHeader1.sA7XGV3jxt() + 1);
+                                    this.gridHeader1.SetSelectedCount(this.gridHeader1.GetSelectedCount() + 1);
                                 }
                             }
                             catch (Exception exception2)
@@ -228,7 +228,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(0)", "Exception : " + exception2.Message);
                             }
                         }
-                        else if ((this.gridHeader1.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader1.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -239,17 +239,17 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.gridHeader2.sGkofT7mgO().ContainsKey(key))
+                                if (!this.gridHeader2.GetSelectedRows().ContainsKey(key))
                                 {
-                                    this.gridHeader2.sGkofT7mgO().Add(key, string.Empty);
+                                    this.gridHeader2.GetSelectedRows().Add(key, string.Empty);
                                 }
-                                if (this.gridHeader2.sA7XGV3jxt() >= b.Rows.Count)
+                                if (this.gridHeader2.GetSelectedCount() >= b.Rows.Count)
                                 {
-                                    this.gridHeader2.Q1RXTitkQZ(b.Rows.Count);
+                                    this.gridHeader2.SetSelectedCount(b.Rows.Count);
                                 }
                                 else if (this.flag4)
                                 {
-                                    this.gridHeader2.Q1RXTitkQZ(this.gridHeader2.sA7XGV3jxt() + 1);
+                                    this.gridHeader2.SetSelectedCount(this.gridHeader2.GetSelectedCount() + 1);
                                 }
                             }
                             catch (Exception exception3)
@@ -257,7 +257,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(1)", "Exception : " + exception3.Message);
                             }
                         }
-                        else if ((this.gridHeader2.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader2.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -268,17 +268,17 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.gridHeader3.sGkofT7mgO().ContainsKey(key))
+                                if (!this.gridHeader3.GetSelectedRows().ContainsKey(key))
                                 {
-                                    this.gridHeader3.sGkofT7mgO().Add(key, string.Empty);
+                                    this.gridHeader3.GetSelectedRows().Add(key, string.Empty);
                                 }
-                                if (this.gridHeader3.sA7XGV3jxt() >= b.Rows.Count)
+                                if (this.gridHeader3.GetSelectedCount() >= b.Rows.Count)
                                 {
-                                    this.gridHeader3.Q1RXTitkQZ(b.Rows.Count);
+                                    this.gridHeader3.SetSelectedCount(b.Rows.Count);
                                 }
                                 else if (this.flag4)
                                 {
-                                    this.gridHeader3.Q1RXTitkQZ(this.gridHeader3.sA7XGV3jxt() + 1);
+                                    this.gridHeader3.SetSelectedCount(this.gridHeader3.GetSelectedCount() + 1);
                                 }
                             }
                             catch (Exception exception4)
@@ -286,7 +286,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(2)", "Exception : " + exception4.Message);
                             }
                         }
-                        else if ((this.gridHeader3.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader3.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -297,17 +297,17 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.gridHeader5.sGkofT7mgO().ContainsKey(key))
+                                if (!this.gridHeader5.GetSelectedRows().ContainsKey(key))
                                 {
-                                    this.gridHeader5.sGkofT7mgO().Add(key, string.Empty);
+                                    this.gridHeader5.GetSelectedRows().Add(key, string.Empty);
                                 }
-                                if (this.gridHeader5.sA7XGV3jxt() >= b.Rows.Count)
+                                if (this.gridHeader5.GetSelectedCount() >= b.Rows.Count)
                                 {
-                                    this.gridHeader5.Q1RXTitkQZ(b.Rows.Count);
+                                    this.gridHeader5.SetSelectedCount(b.Rows.Count);
                                 }
                                 else if (this.flag4)
                                 {
-                                    this.gridHeader5.Q1RXTitkQZ(this.gridHeader5.sA7XGV3jxt() + 1);
+                                    this.gridHeader5.SetSelectedCount(this.gridHeader5.GetSelectedCount() + 1);
                                 }
                             }
                             catch (Exception exception5)
@@ -315,7 +315,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(3)", "Exception : " + exception5.Message);
                             }
                         }
-                        else if ((this.gridHeader5.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader5.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -326,13 +326,13 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.gridHeader6.sGkofT7mgO().ContainsKey(key))
+                                if (!this.gridHeader6.GetSelectedRows().ContainsKey(key))
                                 {
-                                    this.gridHeader6.sGkofT7mgO().Add(key, string.Empty);
+                                    this.gridHeader6.GetSelectedRows().Add(key, string.Empty);
                                 }
-                                if (this.gridHeader6.sA7XGV3jxt() >= b.Rows.Count)
+                                if (this.gridHeader6.GetSelectedCount() >= b.Rows.Count)
                                 {
-                                    this.gridHeader6.Q1RXTitkQZ(b.Rows.Count);
+                                    this.gridHeader6.SetSelectedCount(b.Rows.Count);
                                 }
                                 else
                                 {
@@ -346,7 +346,7 @@ namespace CalsaDex.UserControls
                                     bool isChecked = Convert.ToBoolean(b.SelectedRows[d].Cells[0].Value);
                                     if (!isChecked || this.flag4)
                                     {
-                                        this.gridHeader6.Q1RXTitkQZ(this.gridHeader6.sA7XGV3jxt() + 1);
+                                        this.gridHeader6.SetSelectedCount(this.gridHeader6.GetSelectedCount() + 1);
                                     }
                                 }
                             }
@@ -355,7 +355,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(5)", "Exception : " + exception6.Message);
                             }
                         }
-                        else if ((this.gridHeader6.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader6.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -366,17 +366,17 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.gridHeader7.sGkofT7mgO().ContainsKey(key))
+                                if (!this.gridHeader7.GetSelectedRows().ContainsKey(key))
                                 {
-                                    this.gridHeader7.sGkofT7mgO().Add(key, string.Empty);
+                                    this.gridHeader7.GetSelectedRows().Add(key, string.Empty);
                                 }
-                                if (this.gridHeader7.sA7XGV3jxt() >= b.Rows.Count)
+                                if (this.gridHeader7.GetSelectedCount() >= b.Rows.Count)
                                 {
-                                    this.gridHeader7.Q1RXTitkQZ(b.Rows.Count);
+                                    this.gridHeader7.SetSelectedCount(b.Rows.Count);
                                 }
                                 else if (this.flag4)
                                 {
-                                    this.gridHeader7.Q1RXTitkQZ(this.gridHeader7.sA7XGV3jxt() + 1);
+                                    this.gridHeader7.SetSelectedCount(this.gridHeader7.GetSelectedCount() + 1);
                                 }
                             }
                             catch (Exception exception7)
@@ -384,7 +384,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(7)", "Exception : " + exception7.Message);
                             }
                         }
-                        else if ((this.gridHeader7.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader7.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -401,32 +401,32 @@ namespace CalsaDex.UserControls
                                 // ResultsGrid8.
                                 if (!this.resultTabButton2.Checked)
                                 {
-                                    if (!this.gridHeader12.sGkofT7mgO().ContainsKey(key))
+                                    if (!this.gridHeader12.GetSelectedRows().ContainsKey(key))
                                     {
-                                        this.gridHeader12.sGkofT7mgO().Add(key, string.Empty);
+                                        this.gridHeader12.GetSelectedRows().Add(key, string.Empty);
                                     }
-                                    if (this.gridHeader12.sA7XGV3jxt() >= b.Rows.Count)
+                                    if (this.gridHeader12.GetSelectedCount() >= b.Rows.Count)
                                     {
-                                        this.gridHeader12.Q1RXTitkQZ(b.Rows.Count);
+                                        this.gridHeader12.SetSelectedCount(b.Rows.Count);
                                     }
                                     else if (this.flag4)
                                     {
-                                        this.gridHeader12.Q1RXTitkQZ(this.gridHeader12.sA7XGV3jxt() + 1);
+                                        this.gridHeader12.SetSelectedCount(this.gridHeader12.GetSelectedCount() + 1);
                                     }
                                 }
                                 else
                                 {
-                                    if (!this.gridHeader13.sGkofT7mgO().ContainsKey(key))
+                                    if (!this.gridHeader13.GetSelectedRows().ContainsKey(key))
                                     {
-                                        this.gridHeader13.sGkofT7mgO().Add(key, string.Empty);
+                                        this.gridHeader13.GetSelectedRows().Add(key, string.Empty);
                                     }
-                                    if (this.gridHeader13.sA7XGV3jxt() >= b.Rows.Count)
+                                    if (this.gridHeader13.GetSelectedCount() >= b.Rows.Count)
                                     {
-                                        this.gridHeader13.Q1RXTitkQZ(b.Rows.Count);
+                                        this.gridHeader13.SetSelectedCount(b.Rows.Count);
                                     }
                                     else if (this.flag4)
                                     {
-                                        this.gridHeader13.Q1RXTitkQZ(this.gridHeader13.sA7XGV3jxt() + 1);
+                                        this.gridHeader13.SetSelectedCount(this.gridHeader13.GetSelectedCount() + 1);
                                     }
                                 }
                             }
@@ -439,12 +439,12 @@ namespace CalsaDex.UserControls
                         {
                             // In checking mode, the tracker is chosen by the same TabButtonTwo
                             // state as in registering mode.
-                            if ((this.gridHeader12.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                            if ((this.gridHeader12.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                             {
                                 flag = true;
                             }
                         }
-                        else if ((this.gridHeader13.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader13.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -460,32 +460,32 @@ namespace CalsaDex.UserControls
                                 // matching ResultsGrid9 and ResultsGrid10 in RefreshResultGrids.
                                 if (!this.resultTabButton1.Checked)
                                 {
-                                    if (!this.gridHeader10.sGkofT7mgO().ContainsKey(key))
+                                    if (!this.gridHeader10.GetSelectedRows().ContainsKey(key))
                                     {
-                                        this.gridHeader10.sGkofT7mgO().Add(key, string.Empty);
+                                        this.gridHeader10.GetSelectedRows().Add(key, string.Empty);
                                     }
-                                    if (this.gridHeader10.sA7XGV3jxt() >= b.Rows.Count)
+                                    if (this.gridHeader10.GetSelectedCount() >= b.Rows.Count)
                                     {
-                                        this.gridHeader10.Q1RXTitkQZ(b.Rows.Count);
+                                        this.gridHeader10.SetSelectedCount(b.Rows.Count);
                                     }
                                     else if (this.flag4)
                                     {
-                                        this.gridHeader10.Q1RXTitkQZ(this.gridHeader10.sA7XGV3jxt() + 1);
+                                        this.gridHeader10.SetSelectedCount(this.gridHeader10.GetSelectedCount() + 1);
                                     }
                                 }
                                 else
                                 {
-                                    if (!this.gridHeader11.sGkofT7mgO().ContainsKey(key))
+                                    if (!this.gridHeader11.GetSelectedRows().ContainsKey(key))
                                     {
-                                        this.gridHeader11.sGkofT7mgO().Add(key, string.Empty);
+                                        this.gridHeader11.GetSelectedRows().Add(key, string.Empty);
                                     }
-                                    if (this.gridHeader11.sA7XGV3jxt() >= b.Rows.Count)
+                                    if (this.gridHeader11.GetSelectedCount() >= b.Rows.Count)
                                     {
-                                        this.gridHeader11.Q1RXTitkQZ(b.Rows.Count);
+                                        this.gridHeader11.SetSelectedCount(b.Rows.Count);
                                     }
                                     else if (this.flag4)
                                     {
-                                        this.gridHeader11.Q1RXTitkQZ(this.gridHeader11.sA7XGV3jxt() + 1);
+                                        this.gridHeader11.SetSelectedCount(this.gridHeader11.GetSelectedCount() + 1);
                                     }
                                 }
                             }
@@ -496,12 +496,12 @@ namespace CalsaDex.UserControls
                         }
                         else if (!this.resultTabButton1.Checked)
                         {
-                            if ((this.gridHeader10.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                            if ((this.gridHeader10.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                             {
                                 flag = true;
                             }
                         }
-                        else if ((this.gridHeader11.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader11.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -513,17 +513,17 @@ namespace CalsaDex.UserControls
                         {
                             try
                             {
-                                if (!this.gridHeader4.sGkofT7mgO().ContainsKey(key))
+                                if (!this.gridHeader4.GetSelectedRows().ContainsKey(key))
                                 {
-                                    this.gridHeader4.sGkofT7mgO().Add(key, string.Empty);
+                                    this.gridHeader4.GetSelectedRows().Add(key, string.Empty);
                                 }
-                                if (this.gridHeader4.sA7XGV3jxt() >= b.Rows.Count)
+                                if (this.gridHeader4.GetSelectedCount() >= b.Rows.Count)
                                 {
-                                    this.gridHeader4.Q1RXTitkQZ(b.Rows.Count);
+                                    this.gridHeader4.SetSelectedCount(b.Rows.Count);
                                 }
                                 else if (this.flag4)
                                 {
-                                    this.gridHeader4.Q1RXTitkQZ(this.gridHeader4.sA7XGV3jxt() + 1);
+                                    this.gridHeader4.SetSelectedCount(this.gridHeader4.GetSelectedCount() + 1);
                                 }
                             }
                             catch (Exception exception10)
@@ -531,7 +531,7 @@ namespace CalsaDex.UserControls
                                 this.logger.WriteLog("MarkAsReadClick(10)", "Exception : " + exception10.Message);
                             }
                         }
-                        else if ((this.gridHeader4.sA7XGV3jxt() > 0) || (b.SelectedRows.Count > 0))
+                        else if ((this.gridHeader4.GetSelectedCount() > 0) || (b.SelectedRows.Count > 0))
                         {
                             flag = true;
                         }
@@ -558,7 +558,7 @@ namespace CalsaDex.UserControls
                 switch (this.tabResults.SelectedIndex)
                 {
                     case 0:
-                        if (this.gridHeader1.sA7XGV3jxt() > 0)
+                        if (this.gridHeader1.GetSelectedCount() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -566,7 +566,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 1:
-                        if (this.gridHeader2.sA7XGV3jxt() > 0)
+                        if (this.gridHeader2.GetSelectedCount() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -574,7 +574,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 2:
-                        if (this.gridHeader3.sA7XGV3jxt() > 0)
+                        if (this.gridHeader3.GetSelectedCount() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -582,7 +582,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 3:
-                        if (this.gridHeader5.sA7XGV3jxt() > 0)
+                        if (this.gridHeader5.GetSelectedCount() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -590,7 +590,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 4:
-                        if (this.gridHeader6.sA7XGV3jxt() > 0)
+                        if (this.gridHeader6.GetSelectedCount() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -598,7 +598,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 5:
-                        if (this.gridHeader7.sA7XGV3jxt() > 0)
+                        if (this.gridHeader7.GetSelectedCount() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -606,7 +606,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 6:
-                        if (this.gridHeader9.sA7XGV3jxt() > 0)
+                        if (this.gridHeader9.GetSelectedCount() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -616,13 +616,13 @@ namespace CalsaDex.UserControls
                     case 7:
                         if (!this.resultTabButton1.Checked)
                         {
-                            if (this.gridHeader10.sA7XGV3jxt() > 0)
+                            if (this.gridHeader10.GetSelectedCount() > 0)
                             {
                                 this.Scan_Result_btnGo.Enabled = true;
                                 this.ActionButton.Enabled = true;
                             }
                         }
-                        else if (this.gridHeader11.sA7XGV3jxt() > 0)
+                        else if (this.gridHeader11.GetSelectedCount() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;
@@ -630,7 +630,7 @@ namespace CalsaDex.UserControls
                         break;
 
                     case 8:
-                        if (this.gridHeader4.sA7XGV3jxt() > 0)
+                        if (this.gridHeader4.GetSelectedCount() > 0)
                         {
                             this.Scan_Result_btnGo.Enabled = true;
                             this.ActionButton.Enabled = true;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ElreTia;
 using CalsaDex.lang;
-using u9ZJQ2oQTfAA1eAo9w6;
 
 namespace CalsaDex.UserControls
 {
@@ -21,7 +20,7 @@ namespace CalsaDex.UserControls
 		private Hashtable F0sG0vq74Of = new Hashtable();
 		private VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw m_Opera;
 		private cPersonalInformationVault f0OG07jwjFP;
-		private hN68QnorjdpIK73RBlp activeRowTracker;
+		private cDataGridViewCheckBoxHeaderCell activeRowTracker;
 		public bool blnIsAnalyticsSend;
 		public string strScannerName, strProductName;
 		// Ticked rows of each result grid (dataGridView1..10) and the grids' tables, taken when a
@@ -134,12 +133,12 @@ namespace CalsaDex.UserControls
 		/// Check-box column plus one column per engine column; the value column shows masked for
 		/// users who are not registered, the type id stays hidden.
 		/// </summary>
-		private void SetupResultGrid(DataGridView grid, ref hN68QnorjdpIK73RBlp header, params string[] columns)
+		private void SetupResultGrid(DataGridView grid, ref cDataGridViewCheckBoxHeaderCell header, params string[] columns)
 		{
 			if (header == null)
 			{
-				header = new hN68QnorjdpIK73RBlp();
-				header.yjLozWvOWG(false);
+				header = new cDataGridViewCheckBoxHeaderCell();
+				header.SetAllSelected(false);
 			}
 			if (grid.ColumnCount > 0 && grid.Columns[0].HeaderCell == header)
 				return;
@@ -376,7 +375,7 @@ namespace CalsaDex.UserControls
 			}
 		}
 
-		private void ShowSectionResForFile(hN68QnorjdpIK73RBlp header, string sText)
+		private void ShowSectionResForFile(cDataGridViewCheckBoxHeaderCell header, string sText)
 		{
 			header.Value = sText;
 		}
@@ -638,7 +637,7 @@ namespace CalsaDex.UserControls
 		private sealed class aq
 		{
 			public DataGridView BboT0VC9DsP;
-			public hN68QnorjdpIK73RBlp fQQT0RAgOBI;
+			public cDataGridViewCheckBoxHeaderCell fQQT0RAgOBI;
 			public int Tq2T0SWNSUE;
 			public ucScanner LK7T0DZc3nR;
 
@@ -648,19 +647,19 @@ namespace CalsaDex.UserControls
 					r.Cells[0].Value = b;
 			}
 
-			public void yT4T0MqXY0x() { Tick(false); fQQT0RAgOBI.sGkofT7mgO().Clear(); fQQT0RAgOBI.Q1RXTitkQZ(0); }
-			public void hQIT0sDAu1o() { fQQT0RAgOBI.yjLozWvOWG(false); }
-			public void fhjT0aYfTOV() { fQQT0RAgOBI.Q1RXTitkQZ(BboT0VC9DsP.Rows.Count); fQQT0RAgOBI.yjLozWvOWG(true); }
+			public void yT4T0MqXY0x() { Tick(false); fQQT0RAgOBI.GetSelectedRows().Clear(); fQQT0RAgOBI.SetSelectedCount(0); }
+			public void hQIT0sDAu1o() { fQQT0RAgOBI.SetAllSelected(false); }
+			public void fhjT0aYfTOV() { fQQT0RAgOBI.SetSelectedCount(BboT0VC9DsP.Rows.Count); fQQT0RAgOBI.SetAllSelected(true); }
 			public void imXT0wOK6qt() { BboT0VC9DsP.EndEdit(); BboT0VC9DsP.InvalidateColumn(0); }
-			public void QdZT0gdVANi() { fQQT0RAgOBI.Q1RXTitkQZ(fQQT0RAgOBI.sA7XGV3jxt() + 1); }
-			public void CljT0m7cCoq() { fQQT0RAgOBI.Q1RXTitkQZ(fQQT0RAgOBI.sA7XGV3jxt() - 1); }
-			public void DTtT0eIEX4x() { fQQT0RAgOBI.yjLozWvOWG(false); }
-			public void T98T0n8wH6w() { fQQT0RAgOBI.yjLozWvOWG(false); }
-			public void j0HT0dSnBWg() { fQQT0RAgOBI.Q1RXTitkQZ(BboT0VC9DsP.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToBoolean(r.Cells[0].Value))); }
-			public void sFqT0utrKYg() { fQQT0RAgOBI.yjLozWvOWG(BboT0VC9DsP.Rows.Count > 0 && fQQT0RAgOBI.sA7XGV3jxt() == BboT0VC9DsP.Rows.Count); }
+			public void QdZT0gdVANi() { fQQT0RAgOBI.SetSelectedCount(fQQT0RAgOBI.GetSelectedCount() + 1); }
+			public void CljT0m7cCoq() { fQQT0RAgOBI.SetSelectedCount(fQQT0RAgOBI.GetSelectedCount() - 1); }
+			public void DTtT0eIEX4x() { fQQT0RAgOBI.SetAllSelected(false); }
+			public void T98T0n8wH6w() { fQQT0RAgOBI.SetAllSelected(false); }
+			public void j0HT0dSnBWg() { fQQT0RAgOBI.SetSelectedCount(BboT0VC9DsP.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToBoolean(r.Cells[0].Value))); }
+			public void sFqT0utrKYg() { fQQT0RAgOBI.SetAllSelected(BboT0VC9DsP.Rows.Count > 0 && fQQT0RAgOBI.GetSelectedCount() == BboT0VC9DsP.Rows.Count); }
 			public void YxJT0F4TS6U() { BboT0VC9DsP.InvalidateColumn(0); }
 			public void z3MT059JvsI() { BboT0VC9DsP.ClearSelection(); }
-			public void JIgT09Wh8pA() { if (fQQT0RAgOBI != null) fQQT0RAgOBI.yjLozWvOWG(false); }
+			public void JIgT09Wh8pA() { if (fQQT0RAgOBI != null) fQQT0RAgOBI.SetAllSelected(false); }
 			public void wbQT0LurIa7() { BboT0VC9DsP.Refresh(); }
 		}
 
@@ -671,7 +670,7 @@ namespace CalsaDex.UserControls
 
 			public void oKNT01iWHFw() { bOhT0ly0ALs.BboT0VC9DsP.EndEdit(); }
 			public void O6aT0NnbPIG() { bOhT0ly0ALs.BboT0VC9DsP.Rows[bOhT0ly0ALs.Tq2T0SWNSUE].Cells[0].Value = !Xj6T0UdIc1d; }
-			public void MvoT0IW3mo1() { bOhT0ly0ALs.fQQT0RAgOBI.yjLozWvOWG(lhTT0ErM71K); bOhT0ly0ALs.BboT0VC9DsP.InvalidateColumn(0); }
+			public void MvoT0IW3mo1() { bOhT0ly0ALs.fQQT0RAgOBI.SetAllSelected(lhTT0ErM71K); bOhT0ly0ALs.BboT0VC9DsP.InvalidateColumn(0); }
 		}
 
 		private sealed class at

@@ -328,8 +328,8 @@ namespace CalsaDex.UserControls
                     // The header cell is created once and reused. It is the marker that shows
                     // whether the columns were already added.
                     if (gridHeader1 == null) {
-                        gridHeader1 = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-                        gridHeader1.yjLozWvOWG(false);
+                        gridHeader1 = new cDataGridViewCheckBoxHeaderCell();
+                        gridHeader1.SetAllSelected(false);
                     }
 
                     columnsExist = false;

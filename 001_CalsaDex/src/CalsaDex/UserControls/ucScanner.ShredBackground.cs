@@ -66,7 +66,7 @@ namespace CalsaDex.UserControls
                 // With p_IsCalledFromBOX at 21, the run goes ahead even when this check returns 0.
                 if (p_IsCalledFromBOX != 21)
                 {
-                    if (gridHeader3.sA7XGV3jxt() == 0)
+                    if (gridHeader3.GetSelectedCount() == 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString("strPIIValidationFailed"),
                             cGlobal.GetProductName(),

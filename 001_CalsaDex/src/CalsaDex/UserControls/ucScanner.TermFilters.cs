@@ -322,7 +322,7 @@ namespace CalsaDex.UserControls
         /// Set read-only and visibility flags for the columns of the first tab DatagridView
         /// </summary>
         /// <param name="item">Item the flags are applied for; nothing is changed when it is null</param>
-        private void SetGridColumnFlags(u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp item)
+        private void SetGridColumnFlags(cDataGridViewCheckBoxHeaderCell item)
         {
             try
             {

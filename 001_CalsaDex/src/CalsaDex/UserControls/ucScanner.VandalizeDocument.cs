@@ -33,7 +33,7 @@ namespace CalsaDex.UserControls
 				// confirmation prompt, and later shows no completion message.
 				if (pTaskID != 21)
 				{
-					if (gridHeader1.sA7XGV3jxt() == 0)
+					if (gridHeader1.GetSelectedCount() == 0)
 					{
 						cMessageBox.Show(
 							CalsaDex.lang.cResourceManager.LoadString("SC__SCAN_SELECT_ROW"),
@@ -180,7 +180,7 @@ namespace CalsaDex.UserControls
 											// the same file, so the file is opened and rewritten
 											// once with all of its identities instead of once per
 											// row.
-											foreach (DictionaryEntry foundItem in gridHeader1.sGkofT7mgO())
+											foreach (DictionaryEntry foundItem in gridHeader1.GetSelectedRows())
 											{
 												int rowIndex2 = Convert.ToInt32(foundItem.Key);
 
@@ -375,18 +375,18 @@ namespace CalsaDex.UserControls
 
 						// The selected count is decremented once per checked row and never goes
 						// below zero.
-						if (gridHeader1.sA7XGV3jxt() <= 0)
+						if (gridHeader1.GetSelectedCount() <= 0)
 						{
-							gridHeader1.Q1RXTitkQZ(0);
+							gridHeader1.SetSelectedCount(0);
 						}
 						else
 						{
-							var count = gridHeader1.sA7XGV3jxt();
+							var count = gridHeader1.GetSelectedCount();
 							--count;
-							gridHeader1.Q1RXTitkQZ(count);
+							gridHeader1.SetSelectedCount(count);
 							// Removing row i keeps it from being picked up again by a later
 							// grouping pass.
-							gridHeader1.sGkofT7mgO().Remove(i);
+							gridHeader1.GetSelectedRows().Remove(i);
 						}
 
 						dataGridView1.Refresh();
@@ -460,7 +460,7 @@ namespace CalsaDex.UserControls
 				if (gridHeader1 != null)
 				{
 					// The scan is marked as not completed after a redaction.
-					gridHeader1.yjLozWvOWG(false);
+					gridHeader1.SetAllSelected(false);
 				}
 
 				Application.DoEvents();

@@ -547,13 +547,13 @@ namespace CalsaDex.UserControls
                                 // The Outlook results are shown before the file system results.
                                 // When both have items, the file system view is the one left
                                 // selected, at index 4.
-                                if (dataGridView4.RowCount > 0 && gridHeader5 != null && gridHeader5.sA7XGV3jxt() > 0)
+                                if (dataGridView4.RowCount > 0 && gridHeader5 != null && gridHeader5.GetSelectedCount() > 0)
                                 {
                                     btnMSOutlookResult.Checked = true;
                                     tabResults.SelectedIndex = 3;
                                     StartDeletion(scanType);
                                 }
-                                if (dataGridView5.RowCount > 0 && gridHeader6 != null && gridHeader6.sA7XGV3jxt() > 0)
+                                if (dataGridView5.RowCount > 0 && gridHeader6 != null && gridHeader6.GetSelectedCount() > 0)
                                 {
                                     btnFileSystemResult.Checked = true;
                                     tabResults.SelectedIndex = 4;

@@ -28,8 +28,8 @@ public partial class ucScanner : UserControl
 			// compares by reference against this exact instance.
 			if (gridHeader3 == null)
 			{
-				gridHeader3 = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-				gridHeader3.yjLozWvOWG(false);
+				gridHeader3 = new cDataGridViewCheckBoxHeaderCell();
+				gridHeader3.SetAllSelected(false);
 			}
 			bool flag = false;
 			// The custom header cell instance marks a grid that was already set up, so a second
@@ -262,8 +262,8 @@ public partial class ucScanner : UserControl
 			}
 			if (gridHeader7 == null)
 			{
-				gridHeader7 = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-				gridHeader7.yjLozWvOWG(false);
+				gridHeader7 = new cDataGridViewCheckBoxHeaderCell();
+				gridHeader7.SetAllSelected(false);
 			}
 			bool flag = false;
 			if (dataGridView6.ColumnCount > 0 && (object)dataGridView6.Columns[0].HeaderCell == gridHeader7)

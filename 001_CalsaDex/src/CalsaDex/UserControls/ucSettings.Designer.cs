@@ -127,7 +127,7 @@ namespace CalsaDex.UserControls
         private bool acakxnT3OA;
         private frmMains TThkCnxXVZ;
         private cUtility b3ckvDUcfB;
-        private u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp OOyk7JNlwS;
+        private cDataGridViewCheckBoxHeaderCell OOyk7JNlwS;
         private bool WxVki4WILX;
         private bool W87kHffyc2;
         private DialogResult wfSkqDKtWX;

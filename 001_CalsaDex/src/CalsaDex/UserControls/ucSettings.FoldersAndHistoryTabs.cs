@@ -499,8 +499,8 @@ namespace CalsaDex.UserControls
 
                 }
 
-                OOyk7JNlwS = new u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp();
-                OOyk7JNlwS.yjLozWvOWG(false);
+                OOyk7JNlwS = new cDataGridViewCheckBoxHeaderCell();
+                OOyk7JNlwS.SetAllSelected(false);
 
                 bool bHeaderSkip = false;
                 if (this.qv0TEPUeDy.Columns.Count > 0)

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.ServiceModel;
 using System.Windows.Forms;
-using u9ZJQ2oQTfAA1eAo9w6;
 
 namespace CalsaDex.UserControls
 {
@@ -257,11 +256,11 @@ namespace CalsaDex.UserControls
         }
 
         /// <summary>
-        /// Keeps the check-column values, the selection dictionary and the count from sA7XGV3jxt in
+        /// Keeps the check-column values, the selection dictionary and the count from GetSelectedCount in
         /// step: the count only rises while a row is newly selected and is held between 0 and
         /// grid.Rows.Count.
         /// </summary>
-        private void ToggleRowCheck(System.Windows.Forms.DataGridView grid, hN68QnorjdpIK73RBlp selection, int columnIndex, int rowIndex)
+        private void ToggleRowCheck(System.Windows.Forms.DataGridView grid, cDataGridViewCheckBoxHeaderCell selection, int columnIndex, int rowIndex)
         {
             try
             {
@@ -279,14 +278,14 @@ namespace CalsaDex.UserControls
                     {
                         for (int i = 0; i < grid.Rows.Count; i++)
                         {
-                            grid.Rows[i].Cells[0].Value = !selection.p4MojoRXdO();
+                            grid.Rows[i].Cells[0].Value = !selection.IsSelectAll();
                             // Adding an index that is already present is skipped, and any failure
                             // is ignored so one bad row does not stop the loop.
                             try
                             {
-                                if (!selection.sGkofT7mgO().ContainsKey(i))
+                                if (!selection.GetSelectedRows().ContainsKey(i))
                                 {
-                                    selection.sGkofT7mgO().Add(i, string.Empty);
+                                    selection.GetSelectedRows().Add(i, string.Empty);
                                 }
                             }
                             catch
@@ -296,14 +295,14 @@ namespace CalsaDex.UserControls
                         // The flag still holds the state from before this click, so true means the
                         // rows were just unchecked and the count drops to 0. Otherwise every row
                         // is now checked, and with 5 rows the count becomes 5.
-                        if (selection.p4MojoRXdO())
+                        if (selection.IsSelectAll())
                         {
-                            selection.sGkofT7mgO().Clear();
-                            selection.Q1RXTitkQZ(0);
+                            selection.GetSelectedRows().Clear();
+                            selection.SetSelectedCount(0);
                         }
                         else
                         {
-                            selection.Q1RXTitkQZ(grid.Rows.Count);
+                            selection.SetSelectedCount(grid.Rows.Count);
                         }
                     }
                     else
@@ -345,7 +344,7 @@ namespace CalsaDex.UserControls
                                 }
                             }
                         }
-                        selection.yjLozWvOWG(value);
+                        selection.SetAllSelected(value);
                     }
                 }
                 grid.Refresh();
@@ -360,28 +359,28 @@ namespace CalsaDex.UserControls
                         {
                             // The count is capped at the row count, so a repeated increment cannot
                             // go past the number of rows.
-                            if (selection.sA7XGV3jxt() < grid.Rows.Count)
+                            if (selection.GetSelectedCount() < grid.Rows.Count)
                             {
-                                selection.Q1RXTitkQZ(selection.sA7XGV3jxt() + 1);
+                                selection.SetSelectedCount(selection.GetSelectedCount() + 1);
                             }
                         }
-                        if (!selection.sGkofT7mgO().ContainsKey(rowIndex))
+                        if (!selection.GetSelectedRows().ContainsKey(rowIndex))
                         {
-                            selection.sGkofT7mgO().Add(rowIndex, string.Empty);
+                            selection.GetSelectedRows().Add(rowIndex, string.Empty);
                         }
                     }
                     else
                     {
                         // The count is floored at 0. The row index is removed from the dictionary
                         // only when the count was above 0.
-                        if (selection.sA7XGV3jxt() <= 0)
+                        if (selection.GetSelectedCount() <= 0)
                         {
-                            selection.Q1RXTitkQZ(0);
+                            selection.SetSelectedCount(0);
                         }
                         else
                         {
-                            selection.Q1RXTitkQZ(selection.sA7XGV3jxt() - 1);
-                            selection.sGkofT7mgO().Remove(rowIndex);
+                            selection.SetSelectedCount(selection.GetSelectedCount() - 1);
+                            selection.GetSelectedRows().Remove(rowIndex);
                         }
                     }
                 }
@@ -389,15 +388,15 @@ namespace CalsaDex.UserControls
                 {
                     if (selection != null)
                     {
-                        selection.Q1RXTitkQZ(0);
-                        selection.sGkofT7mgO().Clear();
-                        selection.yjLozWvOWG(false);
+                        selection.SetSelectedCount(0);
+                        selection.GetSelectedRows().Clear();
+                        selection.SetAllSelected(false);
                     }
                     grid.Refresh();
                 }
                 // The dependent controls are enabled only while at least one row is counted as
                 // selected.
-                if (selection.sA7XGV3jxt() > 0)
+                if (selection.GetSelectedCount() > 0)
                 {
                     this.EnableHistoryButtons(true);
                 }
@@ -423,7 +422,7 @@ namespace CalsaDex.UserControls
                     DataGridViewCustomHeaderPainter.HeaderImage = Properties.Resources.header_Grid_BG;
                     // The header checkbox is drawn from the all-checked flag, so the flag must be
                     // updated before the grid repaints.
-                    DataGridViewCustomHeaderPainter.Paint(e, this.OOyk7JNlwS.p4MojoRXdO(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, this.OOyk7JNlwS.IsSelectAll(), false);
                 }
             }
             catch (System.Exception ex)
@@ -437,7 +436,7 @@ namespace CalsaDex.UserControls
             try
             {
                 bool flag = false;
-                flag = this.OOyk7JNlwS.p4MojoRXdO();
+                flag = this.OOyk7JNlwS.IsSelectAll();
             }
             catch (System.Exception ex)
             {
@@ -458,9 +457,9 @@ namespace CalsaDex.UserControls
             {
                 if (this.qv0TEPUeDy != null && this.qv0TEPUeDy.Rows.Count > 0)
                 {
-                    this.OOyk7JNlwS.yjLozWvOWG(!isChecked);
+                    this.OOyk7JNlwS.SetAllSelected(!isChecked);
                     this.ToggleRowCheck(this.qv0TEPUeDy, this.OOyk7JNlwS, 0, -1);
-                    this.OOyk7JNlwS.yjLozWvOWG(isChecked);
+                    this.OOyk7JNlwS.SetAllSelected(isChecked);
                     this.qv0TEPUeDy.Refresh();
                 }
             }
@@ -495,7 +494,7 @@ namespace CalsaDex.UserControls
                             this.h58kOZrGuE.MenuItems[2].Enabled = true;
                             // UpdateSelectionCount reads SelectedRows[0], so it is only called
                             // when the grid has selected rows.
-                            hasSelection = dataGridView.SelectedRows.Count > 0 ? this.UpdateSelectionCount(ref dataGridView, false, 0, -1) : this.OOyk7JNlwS.sA7XGV3jxt() > 0;
+                            hasSelection = dataGridView.SelectedRows.Count > 0 ? this.UpdateSelectionCount(ref dataGridView, false, 0, -1) : this.OOyk7JNlwS.GetSelectedCount() > 0;
                         }
                         // The item at index 2 follows whether anything is selected or counted.
                         this.h58kOZrGuE.MenuItems[2].Enabled = hasSelection;
@@ -539,23 +538,23 @@ namespace CalsaDex.UserControls
                                         dataGridView.SelectedRows[i].Cells[0].Value = true;
                                         // The count is clamped to the row count while newly
                                         // selected rows are being checked.
-                                        if (this.OOyk7JNlwS.sA7XGV3jxt() >= dataGridView.Rows.Count)
+                                        if (this.OOyk7JNlwS.GetSelectedCount() >= dataGridView.Rows.Count)
                                         {
-                                            this.OOyk7JNlwS.Q1RXTitkQZ(dataGridView.Rows.Count);
+                                            this.OOyk7JNlwS.SetSelectedCount(dataGridView.Rows.Count);
                                         }
                                         else
                                         {
-                                            this.OOyk7JNlwS.Q1RXTitkQZ(this.OOyk7JNlwS.sA7XGV3jxt() + 1);
+                                            this.OOyk7JNlwS.SetSelectedCount(this.OOyk7JNlwS.GetSelectedCount() + 1);
                                         }
                                     }
                                 }
                                 // The header flag is set when every row is selected or the count
                                 // has reached the row count.
-                                if (dataGridView.SelectedRows.Count.Equals(dataGridView.Rows.Count) || this.OOyk7JNlwS.sA7XGV3jxt().Equals(dataGridView.Rows.Count))
+                                if (dataGridView.SelectedRows.Count.Equals(dataGridView.Rows.Count) || this.OOyk7JNlwS.GetSelectedCount().Equals(dataGridView.Rows.Count))
                                 {
                                     flag = true;
                                 }
-                                this.OOyk7JNlwS.yjLozWvOWG(flag);
+                                this.OOyk7JNlwS.SetAllSelected(flag);
                                 dataGridView.Refresh();
                             }
                         }
@@ -582,19 +581,19 @@ namespace CalsaDex.UserControls
                 {
                     try
                     {
-                        if (this.OOyk7JNlwS.sA7XGV3jxt() < grid.Rows.Count)
+                        if (this.OOyk7JNlwS.GetSelectedCount() < grid.Rows.Count)
                         {
                            
                             // It increments only while the current click has just selected a row,
                             // which stops double counting.
                             if (this.R1FkW4LfTf)
                             {
-                                this.OOyk7JNlwS.Q1RXTitkQZ(this.OOyk7JNlwS.sA7XGV3jxt() + 1);
+                                this.OOyk7JNlwS.SetSelectedCount(this.OOyk7JNlwS.GetSelectedCount() + 1);
                             }
                         }
                         else
                         {
-                            this.OOyk7JNlwS.Q1RXTitkQZ(grid.Rows.Count);
+                            this.OOyk7JNlwS.SetSelectedCount(grid.Rows.Count);
                         }
                     }
                     catch (System.Exception ex)
@@ -602,7 +601,7 @@ namespace CalsaDex.UserControls
                         this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413492689), rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549027508) + ex.Message);
                     }
                 }
-                else if (this.OOyk7JNlwS.sA7XGV3jxt() > 0 || grid.SelectedRows.Count > 0)
+                else if (this.OOyk7JNlwS.GetSelectedCount() > 0 || grid.SelectedRows.Count > 0)
                 {
                     result = true;
                 }
@@ -620,11 +619,11 @@ namespace CalsaDex.UserControls
             int result = 0;
             if (rowIndex == -1)
             {
-                if (this.OOyk7JNlwS.sA7XGV3jxt().Equals(grid.Rows.Count))
+                if (this.OOyk7JNlwS.GetSelectedCount().Equals(grid.Rows.Count))
                 {
                     result = 1;
                 }
-                else if (this.OOyk7JNlwS.sA7XGV3jxt().Equals(0))
+                else if (this.OOyk7JNlwS.GetSelectedCount().Equals(0))
                 {
                     result = 2;
                 }

@@ -195,7 +195,7 @@ namespace CalsaDex.UserControls
         private void ckckedAllDGV(bool selectAllpReloadRow, int selectRow)
         {
             DataGridView _gvUpdate = null;
-            u9ZJQ2oQTfAA1eAo9w6.hN68QnorjdpIK73RBlp _oldSelect = null;
+            cDataGridViewCheckBoxHeaderCell _oldSelect = null;
 
             // All four menu handlers pass -1, so this is the only path that reaches the loop.
             if (selectRow == -1)
@@ -226,10 +226,10 @@ namespace CalsaDex.UserControls
                             {
                                 // The count is never lowered below zero, even if it has already
                                 // drifted from the real number of checked rows.
-                                if (_oldSelect.sA7XGV3jxt() > 0) 
-                                    _oldSelect.Q1RXTitkQZ(_oldSelect.sA7XGV3jxt() - 1);
+                                if (_oldSelect.GetSelectedCount() > 0) 
+                                    _oldSelect.SetSelectedCount(_oldSelect.GetSelectedCount() - 1);
                                 else 
-                                    _oldSelect.Q1RXTitkQZ(0);
+                                    _oldSelect.SetSelectedCount(0);
                             }
                             catch { }
                         }
@@ -242,18 +242,18 @@ namespace CalsaDex.UserControls
                                 // never added to the selected-rows map here.
                                 if (selectRow >= 0)
                                 {
-                                    if (!_oldSelect.sGkofT7mgO().ContainsKey(i))
-                                        _oldSelect.sGkofT7mgO().Add(i, string.Empty);
+                                    if (!_oldSelect.GetSelectedRows().ContainsKey(i))
+                                        _oldSelect.GetSelectedRows().Add(i, string.Empty);
                                 }
                             }
                             catch { }
                             
                             // The count is capped at the row count. For example, with 5 rows and a
                             // count of 5, checking another row leaves the count at 5.
-                            if (_oldSelect.sA7XGV3jxt() < _gvUpdate.Rows.Count)
-                                _oldSelect.Q1RXTitkQZ(_oldSelect.sA7XGV3jxt() + 1);
+                            if (_oldSelect.GetSelectedCount() < _gvUpdate.Rows.Count)
+                                _oldSelect.SetSelectedCount(_oldSelect.GetSelectedCount() + 1);
                             else 
-                                _oldSelect.Q1RXTitkQZ(_gvUpdate.Rows.Count);
+                                _oldSelect.SetSelectedCount(_gvUpdate.Rows.Count);
                         }
                     }
                     else
@@ -265,25 +265,25 @@ namespace CalsaDex.UserControls
                             {
                                 if (selectRow >= 0)
                                 {
-                                    if (!_oldSelect.sGkofT7mgO().ContainsKey(i))
-                                        _oldSelect.sGkofT7mgO().Add(i, string.Empty);
+                                    if (!_oldSelect.GetSelectedRows().ContainsKey(i))
+                                        _oldSelect.GetSelectedRows().Add(i, string.Empty);
                                 }
                             }
                             catch { }
-                            if (_oldSelect.sA7XGV3jxt() < _gvUpdate.Rows.Count)
-                                _oldSelect.Q1RXTitkQZ(_oldSelect.sA7XGV3jxt() + 1);
+                            if (_oldSelect.GetSelectedCount() < _gvUpdate.Rows.Count)
+                                _oldSelect.SetSelectedCount(_oldSelect.GetSelectedCount() + 1);
                             else 
-                                _oldSelect.Q1RXTitkQZ(_gvUpdate.Rows.Count);
+                                _oldSelect.SetSelectedCount(_gvUpdate.Rows.Count);
                         }
                         else
                         {
                             _gvUpdate.Rows[i].Cells[0].Value = false;
                             try
                             {
-                                if (_oldSelect.sA7XGV3jxt() > 0)
-                                    _oldSelect.Q1RXTitkQZ(_oldSelect.sA7XGV3jxt() - 1);
+                                if (_oldSelect.GetSelectedCount() > 0)
+                                    _oldSelect.SetSelectedCount(_oldSelect.GetSelectedCount() - 1);
                                 else 
-                                    _oldSelect.Q1RXTitkQZ(0);
+                                    _oldSelect.SetSelectedCount(0);
                             }
                             catch { }
                         }
@@ -293,10 +293,10 @@ namespace CalsaDex.UserControls
                 // For example, 5 of 5 gives true and 4 of 5 gives false. It reflects the count,
                 // not a recount of the cells.
                 bool _allSelect = false;
-                int selectedCount = _oldSelect.sA7XGV3jxt();
+                int selectedCount = _oldSelect.GetSelectedCount();
                 if (selectedCount.Equals(_gvUpdate.Rows.Count)) 
                     _allSelect = true;
-                _oldSelect.yjLozWvOWG(_allSelect);
+                _oldSelect.SetAllSelected(_allSelect);
                 // Refresh repaints the grid so the changed check boxes show at once.
                 _gvUpdate.Refresh();
             }

@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Drawing;
-using u9ZJQ2oQTfAA1eAo9w6;
+using CalsaDex;
 
 namespace System.Windows.Forms
 {
@@ -24,26 +24,26 @@ namespace System.Windows.Forms
     /// </summary>
     public class cResultDataGridView : DataGridView
     {
-        private readonly hN68QnorjdpIK73RBlp selection = new hN68QnorjdpIK73RBlp();
+        private readonly cDataGridViewCheckBoxHeaderCell selection = new cDataGridViewCheckBoxHeaderCell();
 
         public bool IsSelectAll()
         {
-            return selection.p4MojoRXdO();
+            return selection.IsSelectAll();
         }
 
         public Hashtable GetSelectedRows()
         {
-            return selection.sGkofT7mgO();
+            return selection.GetSelectedRows();
         }
 
         public int GetSelectedCount()
         {
-            return selection.sA7XGV3jxt();
+            return selection.GetSelectedCount();
         }
 
         public void SetSelectedCount(int count)
         {
-            selection.Q1RXTitkQZ(count);
+            selection.SetSelectedCount(count);
         }
     }
 }

@@ -1,40 +1,40 @@
 using System.Collections;
 using System.Windows.Forms;
 
-namespace u9ZJQ2oQTfAA1eAo9w6
+namespace CalsaDex
 {
     /// <summary>
     /// Check-box header cell of a result grid's first column. It holds that grid's row selection:
     /// the all-selected flag, the selected count and the map of selected row indices. The grid's
     /// handlers tick the rows and paint the box from the flag.
     /// </summary>
-    public class hN68QnorjdpIK73RBlp : DataGridViewColumnHeaderCell
+    public class cDataGridViewCheckBoxHeaderCell : DataGridViewColumnHeaderCell
     {
         private bool allSelected;
         private int selectedCount;
         private readonly Hashtable selectedRows = new Hashtable();
 
-        public bool p4MojoRXdO()
+        public bool IsSelectAll()
         {
             return allSelected;
         }
 
-        public void yjLozWvOWG(bool value)
+        public void SetAllSelected(bool value)
         {
             allSelected = value;
         }
 
-        public int sA7XGV3jxt()
+        public int GetSelectedCount()
         {
             return selectedCount;
         }
 
-        public void Q1RXTitkQZ(int count)
+        public void SetSelectedCount(int count)
         {
             selectedCount = count;
         }
 
-        public Hashtable sGkofT7mgO()
+        public Hashtable GetSelectedRows()
         {
             return selectedRows;
         }
