@@ -4,7 +4,6 @@ using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using ElreTia;
-using VNraKUGj81yW3FBhml0D;
 using Xunit;
 
 namespace CalsaDex.Tests
@@ -92,10 +91,10 @@ namespace CalsaDex.Tests
         {
             string sProfile = Path.Combine(sHome, "config", "Opera Software", "Opera Stable");
             PlantChromium(sProfile);
-            var oOpera = new Nx18suGj3iAv8FmyGwIw();
+            var oOpera = new cOpera();
             int nCards = 0;
-            oOpera.t6tGznd7ByU((n, a) => nCards = n);
-            Assert.True(oOpera.csXGzoQVwPj());
+            oOpera.SetCardFoundHandler((n, a) => nCards = n);
+            Assert.True(oOpera.IsInstalled());
             oOpera.What2Search = What2Search();
             Assert.True(oOpera.Scan());
             Assert.Equal(1, nCards);

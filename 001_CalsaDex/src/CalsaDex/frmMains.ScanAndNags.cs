@@ -125,12 +125,12 @@ namespace CalsaDex
                 googleChrome.Dispose();
                 googleChrome = null;
 
-                opera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
+                opera = new ElreTia.cOpera();
                 opera.What2Search = cGlobal.oWhat2Search;
 
                 if (!(isScanCancelled == true || cGlobal.oWhat2Search.ScanOptions.Opera == false && cGlobal.oWhat2Search.ScanOptions.Everything == false))
                 {
-                    if (opera.csXGzoQVwPj())
+                    if (opera.IsInstalled())
                     {
                         opera.Scan();
                     }

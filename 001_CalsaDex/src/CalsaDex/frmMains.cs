@@ -42,7 +42,7 @@ namespace CalsaDex
         private cFileSystem fileSystem;
         private cRegistry registry;
         private cGoogleChrome googleChrome;
-        private VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw opera;
+        private ElreTia.cOpera opera;
         private bool isScanRunning = false;
         internal bool isScanCancelled = false;
         public bool bCreateLog = false;

@@ -449,9 +449,9 @@ namespace CalsaDex.UserControls
                 oChrome.Dispose();
                 oChrome = null;
 
-                VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw oOpera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
+                ElreTia.cOpera oOpera = new ElreTia.cOpera();
                 what2search_chkOpera.Enabled = true;
-                if (!oOpera.csXGzoQVwPj())
+                if (!oOpera.IsInstalled())
                 {
                     what2search_chkOpera.Enabled = false;
                     what2search_chkOpera.Checked = false;

@@ -295,7 +295,7 @@ namespace CalsaDex.UserControls
                     #region Create obj(oChrome, log)
 
                     if (m_Opera == null)
-                        m_Opera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
+                        m_Opera = new ElreTia.cOpera();
 
                     this.UIThread(() => { this.Cursor = Cursors.WaitCursor; });
 

@@ -467,7 +467,7 @@ namespace CalsaDex.UserControls
                 //'Opera
                 if ((m_Opera == null) && (dataGridView7.RowCount > 0 | dataGridView8.RowCount > 0))
                 {
-                    m_Opera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
+                    m_Opera = new ElreTia.cOpera();
                     m_Opera.What2Search = cGlobal.oWhat2Search;
                 }
 

@@ -2,7 +2,6 @@ using ElreTia;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using VNraKUGj81yW3FBhml0D;
 using cMGCcLTn6CnneXGbCHKn;
 
 namespace CalsaDex.UserControls
@@ -127,16 +126,16 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				this.m_Opera = new Nx18suGj3iAv8FmyGwIw();
+				this.m_Opera = new cOpera();
 				// Handlers are attached before Scan, so progress and results arriving during the
 				// scan reach this control.
-				this.m_Opera.xtqGz07jq3U(new Nx18suGj3iAv8FmyGwIw.htTwuPGzN3kwSW6phCgM(this.OnOperaScanProgress));
-				this.m_Opera.fGPGzaQLjKp(new Nx18suGj3iAv8FmyGwIw.WrZvIDGzIGwtGjrsVCTn(this.OnOperaOtherResultAdded));
-				this.m_Opera.t6tGznd7ByU(new Nx18suGj3iAv8FmyGwIw.Vcu1tBGzl9sQU9CQiScu(this.OnOperaResultAdded));
+				this.m_Opera.AddProgressHandler(new cOpera.delProgress(this.OnOperaScanProgress));
+				this.m_Opera.AddItemFoundHandler(new cOpera.delItemFound(this.OnOperaOtherResultAdded));
+				this.m_Opera.SetCardFoundHandler(new cOpera.delCardFound(this.OnOperaResultAdded));
 				this.m_Opera.What2Search = cGlobal.oWhat2Search;
 				// Runs the scan only when the flag is off, Opera or Everything is selected, and
 				// the scanner's own check passes. Dispose runs in every one of these cases.
-				if (!this.m_StopScan && (cGlobal.oWhat2Search.ScanOptions.Opera || cGlobal.oWhat2Search.ScanOptions.Everything) && this.m_Opera.csXGzoQVwPj())
+				if (!this.m_StopScan && (cGlobal.oWhat2Search.ScanOptions.Opera || cGlobal.oWhat2Search.ScanOptions.Everything) && this.m_Opera.IsInstalled())
 				{
 					this.m_Opera.Scan();
 				}

@@ -163,10 +163,10 @@ namespace CalsaDex.UserControls
                     }
                 }
 
-                var oOPera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
+                var oOPera = new ElreTia.cOpera();
                 // Opera uses a method call for its install check where Firefox and Chrome use the
                 // Installed property.
-                if (!oOPera.csXGzoQVwPj())
+                if (!oOPera.IsInstalled())
                 {
                     btnOperaResult.DownIcon = btnOperaResult.HoverIcon = btnOperaResult.NormalIcon =
                         Resources.dis_opera;

@@ -123,8 +123,8 @@ namespace CalsaDex.UserControls
                     DisableResultTabBtn(btnChromeResult);
                 }
 
-                var oOpera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
-                if (oOpera.csXGzoQVwPj() == false)
+                var oOpera = new ElreTia.cOpera();
+                if (oOpera.IsInstalled() == false)
                 {
                     btnOperaResult.NormalIcon = (Image)Properties.Resources.dis_opera;
                     btnOperaResult.DownIcon = (Image)Properties.Resources.dis_opera;

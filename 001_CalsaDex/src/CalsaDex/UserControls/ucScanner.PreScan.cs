@@ -179,7 +179,7 @@ namespace CalsaDex.UserControls
                 ChromeCustScan.Dispose();
                 ChromeCustScan = null;
 
-                VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw OperaCustScan = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
+                ElreTia.cOpera OperaCustScan = new ElreTia.cOpera();
                 dataTBT = OperaCustScan.ScanResult.Copy();
                 utility.SetControlPropertyValue(dataGridView7, "DataSource", dataTBT);
                 // The second Opera grid is filled from the result of UCustScan(), not from a

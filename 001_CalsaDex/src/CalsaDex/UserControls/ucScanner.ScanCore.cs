@@ -18,7 +18,7 @@ namespace CalsaDex.UserControls
 		private int ksAGMePS1kI, m_RefreshCounter, m_FileCounter, VBoGMdOwrvY = 108, m_PathDisplayInterval = 50, HrwGMnRwPLF = 255;
 		private string m_ReportPath, b2gGMR2da2h;
 		private Hashtable F0sG0vq74Of = new Hashtable();
-		private VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw m_Opera;
+		private ElreTia.cOpera m_Opera;
 		private cPersonalInformationVault f0OG07jwjFP;
 		private cDataGridViewCheckBoxHeaderCell activeRowTracker;
 		public bool blnIsAnalyticsSend;
@@ -479,9 +479,9 @@ namespace CalsaDex.UserControls
 				case 5:
 					return (registry = registry ?? new cRegistry()).DeleteValue(Col(row, "Key", 3), Col(row, "ValueName", 4));
 				case 6:
-					return (m_Opera = m_Opera ?? new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw()).RemovePassword(Col(row, "Location", 0), Col(row, "UserName", 1));
+					return (m_Opera = m_Opera ?? new ElreTia.cOpera()).RemovePassword(Col(row, "Location", 0), Col(row, "UserName", 1));
 				case 7:
-					return (m_Opera = m_Opera ?? new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw()).RemoveCreditCard(Col(row, "Guid", 6));
+					return (m_Opera = m_Opera ?? new ElreTia.cOpera()).RemoveCreditCard(Col(row, "Guid", 6));
 				case 8:
 					return (googleChrome = googleChrome ?? new cGoogleChrome()).RemovePassword(Col(row, "Location", 0), Col(row, "UserName", 1));
 				case 9:

@@ -72,7 +72,7 @@ namespace CalsaDex.UserControls
             ElreTia.cFireFox oFireFox = null;
             string strLangCode;
             cGoogleChrome oChrome = null;
-            VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw oOpera = null;
+            ElreTia.cOpera oOpera = null;
 
             try {
                 stopwatch.Start();
@@ -165,8 +165,8 @@ namespace CalsaDex.UserControls
                 utility.SetControlPropertyValue(QthG0mDJkGc, "Enabled", true);
 
                 if (!m_StopScan) {
-                    oOpera = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
-                    if (oOpera.csXGzoQVwPj()) {
+                    oOpera = new ElreTia.cOpera();
+                    if (oOpera.IsInstalled()) {
                         if (cGlobal.oWhat2Search.ScanOptions.Everything || cGlobal.oWhat2Search.ScanOptions.Opera) {
                             ShowHideImage(TYtG0ujY25s, true);
                             utility.SetControlPropertyValue(tabResults, "SelectedIndex", 6);

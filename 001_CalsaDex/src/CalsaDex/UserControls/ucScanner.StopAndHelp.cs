@@ -12,7 +12,6 @@ using CalsaDex.lang;
 using CalsaDex.Properties;
 using Resources = CalsaDex.Properties.Resources;
 using CalsaDex.UserControls;
-using VNraKUGj81yW3FBhml0D;
 
 namespace CalsaDex.UserControls
 {

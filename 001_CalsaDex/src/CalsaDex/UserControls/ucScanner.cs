@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using Microsoft.Win32.TaskScheduler;
 using System.Collections;
 using System;
-using VNraKUGj81yW3FBhml0D;
 using CalsaDex.Properties;
 using System.Security.Cryptography;
 using System.Diagnostics.Contracts;
@@ -365,8 +364,8 @@ namespace CalsaDex.UserControls
                     }
                 }
 
-                var cOperaDetectionO = new VNraKUGj81yW3FBhml0D.Nx18suGj3iAv8FmyGwIw();
-                if (!cOperaDetectionO.csXGzoQVwPj())
+                var cOperaDetectionO = new ElreTia.cOpera();
+                if (!cOperaDetectionO.IsInstalled())
                 {
                     this.btnOperaResult.NormalIcon = this.btnOperaResult.HoverIcon = this.btnOperaResult.DownIcon = CalsaDex.Properties.Resources.dis_opera;
                     DisableResultTabBtn(btnOperaResult);
