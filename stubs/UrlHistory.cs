@@ -7,7 +7,7 @@ using System.Linq;
 using System.Runtime.InteropServices.ComTypes;
 using ElreTia;
 
-namespace bDSLk3fzWM3hsdFn8pD
+namespace UrlHistory
 {
     internal interface IUrlHistoryStg2
     {

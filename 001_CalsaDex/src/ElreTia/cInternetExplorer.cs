@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using bDSLk3fzWM3hsdFn8pD;
-using JOFCLt36tNFO0Jb9pkT;
+using UrlHistory;
 
 namespace ElreTia
 {

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using FILETIME = System.Runtime.InteropServices.ComTypes.FILETIME;
 using System.Text;
-using bDSLk3fzWM3hsdFn8pD;
+using UrlHistory;
 
 namespace NativeInterop
 {

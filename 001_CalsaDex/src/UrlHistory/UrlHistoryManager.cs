@@ -1,10 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using bDSLk3fzWM3hsdFn8pD;
 using ElreTia;
 
-namespace JOFCLt36tNFO0Jb9pkT
+namespace UrlHistory
 {
     internal class UrlHistoryManager
     {

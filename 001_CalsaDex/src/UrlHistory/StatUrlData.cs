@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using NativeInterop;
 
 
-namespace bDSLk3fzWM3hsdFn8pD
+namespace UrlHistory
 {
     /// <summary>
     /// This struct is passed by ref to native history calls, so field order and types must keep
