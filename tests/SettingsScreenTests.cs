@@ -111,7 +111,7 @@ namespace CalsaDex.Tests
         static string[] Folders(ucSettings uc)
         {
             Call(uc, "ExcludedFoldersTab_Click", null, EventArgs.Empty);
-            return Field<DataGridView>(uc, "I2eTgavCa0").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
+            return Field<DataGridView>(uc, "gvExcludedFolders").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
         }
 
         static string NewDir()
@@ -128,7 +128,7 @@ namespace CalsaDex.Tests
             Folders(uc);
             foreach (string s in new[] { sDir, sOther })
             {
-                Field<FolderBrowserDialog>(uc, "DTxkFT8Al2").SelectedPath = s;
+                Field<FolderBrowserDialog>(uc, "folderBrowserDialog").SelectedPath = s;
                 Assert.Equal(new[] { lang.cResourceManager.LoadString("FMSG_CM_EXC_REMOVED") }, Answer(DialogResult.OK, () => Call(uc, "AddExcludeFolder_LinkClicked", null, null)));
             }
             m = Restart(m);
@@ -158,7 +158,7 @@ namespace CalsaDex.Tests
             }
             // The integration option is saved too: its change is applied and confirmed.
             Field<CheckBox>(uc, "kUVk0WYgnF").Checked = true;
-            Assert.Equal(new[] { lang.cResourceManager.LoadString("SAyeCXdB5Po") }, Answer(DialogResult.OK, () => Field<Control>(uc, "RyrkdaE1f0").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Field<Control>(uc, "RyrkdaE1f0"), new object[] { EventArgs.Empty })));
+            Assert.Equal(new[] { lang.cResourceManager.LoadString("SAyeCXdB5Po") }, Answer(DialogResult.OK, () => Field<Control>(uc, "btnSaveSettings").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Field<Control>(uc, "btnSaveSettings"), new object[] { EventArgs.Empty })));
             m = Restart(m);
             uc = Settings(m);
             Assert.Equal(bWanted, sBoxes.Select(s => Field<CheckBox>(uc, s).Checked));
@@ -202,7 +202,7 @@ namespace CalsaDex.Tests
             ucSettings uc = Settings(m);
             Field<RadioButton>(uc, "cYHkTNKpP2").Checked = true;
             Assert.Equal(new[] { lang.cResourceManager.LoadString("cms_pro_version") }, SaveSchedule(uc, DialogResult.No));
-            Assert.False(Field<Control>(uc, "zALkcrqHML").Enabled);
+            Assert.False(Field<Control>(uc, "btnSaveSchedule").Enabled);
             Assert.Empty(Directory.GetFiles(sDir));
             using (Licence(true, false, 30))
             {
@@ -210,7 +210,7 @@ namespace CalsaDex.Tests
                 m = Restart(m);
                 uc = Settings(m);
                 Field<RadioButton>(uc, "cYHkTNKpP2").Checked = true;
-                Field<DateTimePicker>(uc, "Dc7kybnHOF").Value = Field<DateTimePicker>(uc, "pClk4LKXak").Value = dt;
+                Field<DateTimePicker>(uc, "dtpScheduleDate").Value = Field<DateTimePicker>(uc, "dtpScheduleTime").Value = dt;
                 SaveSchedule(uc, DialogResult.Yes);
                 TaskDefinition td = Task(sDir);
                 Assert.Equal(dt, Assert.IsType<DailyTrigger>(td.Triggers.Single()).StartBoundary);
@@ -219,7 +219,7 @@ namespace CalsaDex.Tests
 
                 Field<RadioButton>(uc, "Cu9kA1UX2W").Checked = true;
                 Field<CheckBox>(uc, "DgITrQZJ3V").Checked = Field<CheckBox>(uc, "YBOT2P7Kh1").Checked = true;
-                Field<DateTimePicker>(uc, "Dc7kybnHOF").Value = Field<DateTimePicker>(uc, "pClk4LKXak").Value = dt;
+                Field<DateTimePicker>(uc, "dtpScheduleDate").Value = Field<DateTimePicker>(uc, "dtpScheduleTime").Value = dt;
                 // The task that exists is replaced once the user agrees.
                 Assert.Equal(new[] { "cms_schedule_create", "cms_schedule_success" }.Select(lang.cResourceManager.LoadString), SaveSchedule(uc, DialogResult.Yes));
                 Assert.Equal(DaysOfTheWeek.Monday | DaysOfTheWeek.Wednesday, Assert.IsType<WeeklyTrigger>(Task(sDir).Triggers.Single()).DaysOfWeek);
@@ -227,7 +227,7 @@ namespace CalsaDex.Tests
                 uc = Settings(m);
                 Assert.True(Field<RadioButton>(uc, "Cu9kA1UX2W").Checked);
                 Assert.Equal(new[] { true, false, true }, new[] { "DgITrQZJ3V", "V9hT3dkqWy", "YBOT2P7Kh1" }.Select(s => Field<CheckBox>(uc, s).Checked));
-                Assert.Equal(dt, Field<DateTimePicker>(uc, "pClk4LKXak").Value);
+                Assert.Equal(dt, Field<DateTimePicker>(uc, "dtpScheduleTime").Value);
 
                 Field<RadioButton>(uc, "pAkTjvNsAn").Checked = true;
                 SaveSchedule(uc, DialogResult.OK);

@@ -100,14 +100,14 @@ namespace CalsaDex.UserControls
                         {
                             // The parent is cast to frmMains only when no reference is held yet;
                             // an earlier reference is reused as it is.
-                            if (TThkCnxXVZ == null)
+                            if (oMainForm == null)
                             {
-                                TThkCnxXVZ = (frmMains)this.Parent;
+                                oMainForm = (frmMains)this.Parent;
                             }
 
                             // The licence page is opened through its own handler, with both
                             // arguments null, in the same way as the main menu item.
-                            TThkCnxXVZ.NavigationItemChanged(null, null);
+                            oMainForm.NavigationItemChanged(null, null);
                         }
 
                         // A trial install never reaches the export, whatever the user chose in the
@@ -138,7 +138,7 @@ namespace CalsaDex.UserControls
                         // The form is shown modally (second argument true), so its DialogResult
                         // below is final when read.
                         frmResetMasterPwd rfrmResetMasterPwd = new frmResetMasterPwd();
-                        TThkCnxXVZ.ShowExternalForm(rfrmResetMasterPwd, true);
+                        oMainForm.ShowExternalForm(rfrmResetMasterPwd, true);
 
                         // Only OK from this form lets the export go on; any other result ends the
                         // method quietly.
@@ -157,7 +157,7 @@ namespace CalsaDex.UserControls
                             // parent, and is shown modally like the reset form.
                             frmPersonalInformationWizard rfrmWizard = new frmPersonalInformationWizard(false, false);
                             rfrmWizard.StartPosition = FormStartPosition.CenterParent;
-                            TThkCnxXVZ.ShowExternalForm(rfrmWizard, true);
+                            oMainForm.ShowExternalForm(rfrmWizard, true);
 
                             // The export goes on only when the wizard closes with OK.
                             lResult = rfrmWizard.DialogResult;
@@ -207,13 +207,13 @@ namespace CalsaDex.UserControls
                             lFullFilePath = lSaveFileDialog.FileName;
 
                             //-----------------------------------------------
-                            frmPassword rfrmPassword = new frmPassword(TThkCnxXVZ.Location, this.Size);
+                            frmPassword rfrmPassword = new frmPassword(oMainForm.Location, this.Size);
                             // This export has a single archive, so the option to apply the
                             // password to all files is hidden.
                             rfrmPassword.ShowApplyForAll = false;
 
                             // Shown modally; its result and Password are read after it closes.
-                            TThkCnxXVZ.ShowExternalForm(rfrmPassword, true);
+                            oMainForm.ShowExternalForm(rfrmPassword, true);
 
                             // Only Abort cancels at this point; any other result goes on with
                             // whatever password was entered, which may be empty.
@@ -1127,7 +1127,7 @@ namespace CalsaDex.UserControls
                 //-----------------------------------------------
                 // Write Errog Log
                 //-----------------------------------------------
-                eiJkIRXMfl.WriteLog("DataExportImportDialog", ex.Message);
+                oLogger.WriteLog("DataExportImportDialog", ex.Message);
                 //-----------------------------------------------
             }
         }

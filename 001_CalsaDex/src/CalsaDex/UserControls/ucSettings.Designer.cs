@@ -25,7 +25,7 @@ namespace CalsaDex.UserControls
         private PictureBox picGeneral;
         private cLinkLabel lnkGeneral;
         private cCheckBox qNPTbdswMy;
-        private cDataGridView mMsT4dMRhJ;
+        private cDataGridView gvExclusionlist;
         private CustomPanel pnlGeneral;
         private cTab K4VTYSA99m;
         private TabPage tabPageGeneralOptions;
@@ -37,9 +37,9 @@ namespace CalsaDex.UserControls
         private cLabel lblLocations;
         private CustomPanel pnlLocationButtons;
         private cMultiResButton btnAddLocation;
-        private cMultiResButton MmHTsUBRWZ;
+        private cMultiResButton btnRestoreDefaults;
         private cLinkLabel lnkLocations;
-        private cDataGridView I2eTgavCa0;
+        private cDataGridView gvExcludedFolders;
         private TabPage tabPageSearch;
         private PictureBox picSearch;
         private CustomPanel pnlSearchButtons;
@@ -82,13 +82,13 @@ namespace CalsaDex.UserControls
         private RadioButton CfaTzYMy0J;
         private Label lblFrequency;
         private CustomPanel pnlScheduleButtons;
-        private cMultiResButton zALkcrqHML;
+        private cMultiResButton btnSaveSchedule;
         private RadioButton aCckBxqCDG;
         private RadioButton c3XkZFwe9c;
         private cLabel lblStartDate;
         private cLabel lblStartTime;
-        private DateTimePicker Dc7kybnHOF;
-        private DateTimePicker pClk4LKXak;
+        private DateTimePicker dtpScheduleDate;
+        private DateTimePicker dtpScheduleTime;
         private Label lblScheduleNote;
         private cLabel c1AkpcntD5;
         private TabPage tabPageAdvanced;
@@ -107,17 +107,17 @@ namespace CalsaDex.UserControls
         private CustomPanel pnlAdvancedButtons;
         private cMultiResButton btnBrowseFolder;
         private cLabel lblReportFolder;
-        private FolderBrowserDialog DTxkFT8Al2;
+        private FolderBrowserDialog folderBrowserDialog;
         private Timer p5lk5niJbx;
         private cLabel lblReportFolderPath;
         private cLabel lblStatus;
-        private cMultiResButton RyrkdaE1f0;
+        private cMultiResButton btnSaveSettings;
         private cLinkLabel lnkHelp;
         private cMultiResButton btnReset;
         private cCheckBox uF2kNonfYp;
         private cLabel lblOption1;
         private cCheckBox kUVk0WYgnF;
-        private ElreTia.cLogger eiJkIRXMfl;
+        private ElreTia.cLogger oLogger;
         private int xpikl0Vbs9;
         private int jgIkUJJhEf;
         private bool A80kEB3Te2;
@@ -125,9 +125,9 @@ namespace CalsaDex.UserControls
         private bool DmqkJjYeo9;
         private ContextMenu h58kOZrGuE;
         private bool acakxnT3OA;
-        private frmMains TThkCnxXVZ;
+        private frmMains oMainForm;
         private cUtility b3ckvDUcfB;
-        private cDataGridViewCheckBoxHeaderCell OOyk7JNlwS;
+        private cDataGridViewCheckBoxHeaderCell gvHistoryHeader;
         private bool WxVki4WILX;
         private bool W87kHffyc2;
         private DialogResult wfSkqDKtWX;
@@ -141,7 +141,7 @@ namespace CalsaDex.UserControls
         private ComboBox cmbLanguages, cmbProductLanguages;
         private TextBox txtLogDays, txtLogFileSize;
         private DateTimePicker dateTimePickerChanges;
-        private DataGridView qv0TEPUeDy, dtgDataFormat;
+        private DataGridView gvHistory, dtgDataFormat;
         private CheckBox chkRegularExpression;
         private System.ComponentModel.CancelEventArgs _frmGridTooltip;
         private bool _bCancelExclusionListForCellBegin;
@@ -190,16 +190,16 @@ namespace CalsaDex.UserControls
             EbaTcEHCh3.TabPages.AddRange(new[] { tabPageGeneral, tabPageLocations, tabPageSearch, tabPageSchedule, tabPageAdvanced });
             // Exclusion values
             lnkGeneral = Put(new cLinkLabel(), tabPageGeneral, 10, 8, 250, 20); qNPTbdswMy = Put(new cCheckBox(), tabPageGeneral, 270, 6, 250, 22);
-            mMsT4dMRhJ = Put(new cDataGridView(), tabPageGeneral, 10, 32, 770, 320);
+            gvExclusionlist = Put(new cDataGridView(), tabPageGeneral, 10, 32, 770, 320);
             lA2kDCTWuU = Put(new Button(), tabPageGeneral, 10, 360, 120, 28); qqAkVCQFIP = Put(new Button(), tabPageGeneral, 140, 360, 120, 28);
             chkRegularExpression = Put(new CheckBox(), tabPageGeneral, 270, 362, 250, 22);
             // Excluded folders
-            lnkLocations = Put(new cLinkLabel(), tabPageLocations, 10, 8, 250, 20); I2eTgavCa0 = Put(new cDataGridView(), tabPageLocations, 10, 32, 770, 320);
-            MmHTsUBRWZ = Put(new cMultiResButton(), tabPageLocations, 10, 360, 120, 28); iuNTaavi6O = Put(new Button(), tabPageLocations, 140, 360, 120, 28);
+            lnkLocations = Put(new cLinkLabel(), tabPageLocations, 10, 8, 250, 20); gvExcludedFolders = Put(new cDataGridView(), tabPageLocations, 10, 32, 770, 320);
+            btnRestoreDefaults = Put(new cMultiResButton(), tabPageLocations, 10, 360, 120, 28); iuNTaavi6O = Put(new Button(), tabPageLocations, 140, 360, 120, 28);
             // History and data export
-            qv0TEPUeDy = Put(new DataGridView(), tabPageSearch, 10, 8, 770, 220); dtgDataFormat = Put(new DataGridView(), tabPageSearch, 10, 235, 770, 115);
+            gvHistory = Put(new DataGridView(), tabPageSearch, 10, 8, 770, 220); dtgDataFormat = Put(new DataGridView(), tabPageSearch, 10, 235, 770, 115);
             s9oTdqiR3l = Put(new Button(), tabPageSearch, 10, 360, 120, 28); nNFTuVUZqg = Put(new Button(), tabPageSearch, 140, 360, 120, 28);
-            foreach (DataGridView oGrid in new DataGridView[] { mMsT4dMRhJ, I2eTgavCa0, qv0TEPUeDy, dtgDataFormat })
+            foreach (DataGridView oGrid in new DataGridView[] { gvExclusionlist, gvExcludedFolders, gvHistory, dtgDataFormat })
             {
                 oGrid.AllowUserToAddRows = false;
             }
@@ -212,23 +212,23 @@ namespace CalsaDex.UserControls
             YBOT2P7Kh1 = Put(new CheckBox(), LsLTiRxS8D, 10, 70, 150, 22); kW9THnRTkk = Put(new CheckBox(), LsLTiRxS8D, 10, 95, 150, 22);
             erYTfseanJ = Put(new CheckBox(), LsLTiRxS8D, 170, 20, 150, 22); iQGTqc315T = Put(new CheckBox(), LsLTiRxS8D, 170, 45, 150, 22);
             q45TQfJxfW = Put(new CheckBox(), LsLTiRxS8D, 170, 70, 150, 22);
-            Dc7kybnHOF = Put(new DateTimePicker(), tabPageSchedule, 10, 145, 200, 22); pClk4LKXak = Put(new DateTimePicker(), tabPageSchedule, 220, 145, 120, 22);
-            pClk4LKXak.Format = DateTimePickerFormat.Time;
-            pClk4LKXak.ShowUpDown = true;
+            dtpScheduleDate = Put(new DateTimePicker(), tabPageSchedule, 10, 145, 200, 22); dtpScheduleTime = Put(new DateTimePicker(), tabPageSchedule, 220, 145, 120, 22);
+            dtpScheduleTime.Format = DateTimePickerFormat.Time;
+            dtpScheduleTime.ShowUpDown = true;
             pnlScheduleButtons = Put(new CustomPanel(), tabPageSchedule, 10, 175, 520, 30);
             aCckBxqCDG = Put(new RadioButton(), pnlScheduleButtons, 0, 4, 250, 22); c3XkZFwe9c = Put(new RadioButton(), pnlScheduleButtons, 260, 4, 250, 22);
             c1AkpcntD5 = Put(new cLabel(), tabPageSchedule, 10, 215, 770, 40);
-            zALkcrqHML = Put(new cMultiResButton(), tabPageSchedule, 10, 360, 120, 28);
+            btnSaveSchedule = Put(new cMultiResButton(), tabPageSchedule, 10, 360, 120, 28);
             // General options
             grpAdvanced = Put(new Grouper(), tabPageAdvanced, 10, 5, 770, 110);
             bO2ksGQ8fN = Put(new cCheckBox(), grpAdvanced, 10, 20, 250, 22); QVOkhOHDnN = Put(new cCheckBox(), grpAdvanced, 10, 45, 250, 22);
             nHgkwjpDJi = Put(new cCheckBox(), grpAdvanced, 10, 70, 250, 22); sdckSVGNbj = Put(new cCheckBox(), grpAdvanced, 270, 20, 250, 22);
             uF2kNonfYp = Put(new cCheckBox(), grpAdvanced, 270, 45, 250, 22); kUVk0WYgnF = Put(new cCheckBox(), grpAdvanced, 270, 70, 250, 22);
-            RyrkdaE1f0 = Put(new cMultiResButton(), grpAdvanced, 640, 70, 120, 28);
+            btnSaveSettings = Put(new cMultiResButton(), grpAdvanced, 640, 70, 120, 28);
             K4VTYSA99m = Put(new cTab(), tabPageAdvanced, 10, 120, 770, 300);
             tabPageGeneralOptions = new TabPage();
             K4VTYSA99m.TabPages.Add(tabPageGeneralOptions);
-            DTxkFT8Al2 = new FolderBrowserDialog();
+            folderBrowserDialog = new FolderBrowserDialog();
             p5lk5niJbx = new Timer(components);
             wTVTXksYrt = new Label(); G6qkLSfa7F = new Label(); fSpTpuYKNG = new Label(); qWiT0vKYRd = new Label();
             EF8k92fcNX = new Label(); jAjTwUrZyV = new Label(); qfSTWeHpFY = new Label(); irjTF62iA6 = new Label();
@@ -285,36 +285,36 @@ namespace CalsaDex.UserControls
             rbAdvanced.Click += (s, e) => EbaTcEHCh3.SelectedIndex = 4;
             lnkGeneral.LinkClicked += lnkAddKeyword_LinkClicked;
             qNPTbdswMy.Click += (s, e) => LoadExclusionTable();
-            mMsT4dMRhJ.CellClick += UserGrid_CellClick;
-            mMsT4dMRhJ.CellClick += excludeFolders_gvExclusion_ItemClick;
-            mMsT4dMRhJ.CellMouseDown += myGridView_CellMouseDown;
-            mMsT4dMRhJ.CellMouseEnter += myGridView_CellMouseEnter;
-            mMsT4dMRhJ.CellMouseLeave += myGridView_CellMouseLeave;
-            mMsT4dMRhJ.CellMouseUp += myGridView_CellMouseUp;
-            mMsT4dMRhJ.CellPainting += myGridView_CellPainting;
-            mMsT4dMRhJ.CellValueChanged += myGridView_CellValueChanged;
-            mMsT4dMRhJ.CurrentCellDirtyStateChanged += myGridView_CurrentCellDirtyStateChanged;
-            mMsT4dMRhJ.DataError += myGridView_DataError;
-            mMsT4dMRhJ.UserDeletingRow += myGridView_UserDeletingRow;
-            mMsT4dMRhJ.RowsAdded += gridView_RowsAdded;
-            mMsT4dMRhJ.CellBeginEdit += gvExclusionlist_CellBeginEdit;
+            gvExclusionlist.CellClick += UserGrid_CellClick;
+            gvExclusionlist.CellClick += excludeFolders_gvExclusion_ItemClick;
+            gvExclusionlist.CellMouseDown += myGridView_CellMouseDown;
+            gvExclusionlist.CellMouseEnter += myGridView_CellMouseEnter;
+            gvExclusionlist.CellMouseLeave += myGridView_CellMouseLeave;
+            gvExclusionlist.CellMouseUp += myGridView_CellMouseUp;
+            gvExclusionlist.CellPainting += myGridView_CellPainting;
+            gvExclusionlist.CellValueChanged += myGridView_CellValueChanged;
+            gvExclusionlist.CurrentCellDirtyStateChanged += myGridView_CurrentCellDirtyStateChanged;
+            gvExclusionlist.DataError += myGridView_DataError;
+            gvExclusionlist.UserDeletingRow += myGridView_UserDeletingRow;
+            gvExclusionlist.RowsAdded += gridView_RowsAdded;
+            gvExclusionlist.CellBeginEdit += gvExclusionlist_CellBeginEdit;
             lA2kDCTWuU.Click += SaveKeywords_Click;
             qqAkVCQFIP.Click += BtnClearValues_Click;
             lnkLocations.LinkClicked += AddExcludeFolder_LinkClicked;
-            I2eTgavCa0.CellClick += ExcludedFoldersGrid_CellClick;
-            I2eTgavCa0.CellMouseDown += ExcludedFoldersGrid_CellMouseDown;
-            I2eTgavCa0.CellMouseEnter += ExcludedFoldersGrid_CellMouseEnter;
-            I2eTgavCa0.CellMouseLeave += ExcludedFoldersGrid_CellMouseLeave;
-            I2eTgavCa0.CellMouseUp += ExcludedFoldersGrid_CellMouseUp;
-            I2eTgavCa0.CellPainting += ExcludedFoldersGrid_CellPainting;
-            I2eTgavCa0.RowsAdded += ExcludedFoldersGrid_RowsAdded;
-            MmHTsUBRWZ.Click += RestoreDefaults_Click;
+            gvExcludedFolders.CellClick += ExcludedFoldersGrid_CellClick;
+            gvExcludedFolders.CellMouseDown += ExcludedFoldersGrid_CellMouseDown;
+            gvExcludedFolders.CellMouseEnter += ExcludedFoldersGrid_CellMouseEnter;
+            gvExcludedFolders.CellMouseLeave += ExcludedFoldersGrid_CellMouseLeave;
+            gvExcludedFolders.CellMouseUp += ExcludedFoldersGrid_CellMouseUp;
+            gvExcludedFolders.CellPainting += ExcludedFoldersGrid_CellPainting;
+            gvExcludedFolders.RowsAdded += ExcludedFoldersGrid_RowsAdded;
+            btnRestoreDefaults.Click += RestoreDefaults_Click;
             iuNTaavi6O.Click += btnMatchCase_Click;
-            qv0TEPUeDy.CellClick += CheckGrid_CellClick;
-            qv0TEPUeDy.CellPainting += CheckGrid_CellPainting;
-            qv0TEPUeDy.ColumnHeaderMouseClick += CheckGrid_ColumnHeaderMouseClick;
-            qv0TEPUeDy.MouseUp += CheckGrid_MouseUp;
-            qv0TEPUeDy.DataSourceChanged += CheckGrid_Changed;
+            gvHistory.CellClick += CheckGrid_CellClick;
+            gvHistory.CellPainting += CheckGrid_CellPainting;
+            gvHistory.ColumnHeaderMouseClick += CheckGrid_ColumnHeaderMouseClick;
+            gvHistory.MouseUp += CheckGrid_MouseUp;
+            gvHistory.DataSourceChanged += CheckGrid_Changed;
             dtgDataFormat.CellClick += CheckGrid_CellClick;
             s9oTdqiR3l.Click += DeleteSelectedInformation_Click;
             nNFTuVUZqg.Click += btnDataExport_Click;
@@ -327,15 +327,15 @@ namespace CalsaDex.UserControls
             {
                 oDay.CheckedChanged += autoScanDayCB;
             }
-            Dc7kybnHOF.ValueChanged += autoskedTime;
-            pClk4LKXak.ValueChanged += autoskedTime;
+            dtpScheduleDate.ValueChanged += autoskedTime;
+            dtpScheduleTime.ValueChanged += autoskedTime;
             aCckBxqCDG.CheckedChanged += autoskedTime;
-            zALkcrqHML.Click += ucSettings_Save;
+            btnSaveSchedule.Click += ucSettings_Save;
             foreach (CheckBox oOption in new[] { bO2ksGQ8fN, QVOkhOHDnN, nHgkwjpDJi, sdckSVGNbj, uF2kNonfYp, kUVk0WYgnF })
             {
                 oOption.Click += chkAutoStart_CheckChanged;
             }
-            RyrkdaE1f0.Click += btnSaveSettings_Click;
+            btnSaveSettings.Click += btnSaveSettings_Click;
             p5lk5niJbx.Tick += tmrApplyOutlook_Tick;
             Load += ucSettings_Load;
             Name = "ucSettings";

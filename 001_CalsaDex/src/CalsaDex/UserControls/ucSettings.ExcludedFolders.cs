@@ -64,7 +64,7 @@ namespace CalsaDex.UserControls
                 }
                 //sets the exclude folder list of cGlobalOptions.oWhat2Search
                 cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList = new List<cIncludeExcludeFolder>();
-                foreach (DataGridViewRow row in I2eTgavCa0.Rows)
+                foreach (DataGridViewRow row in gvExcludedFolders.Rows)
                 {
                     cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.ExcludeFolderList.Add(new cIncludeExcludeFolder(Convert.ToString(row.Cells[1].Value), true));
                 }
@@ -76,7 +76,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(Resources.ExcepionsStr, ex.Message);
+                oLogger.WriteLog(Resources.ExcepionsStr, ex.Message);
             }
             return bSuccess;
         }
@@ -90,20 +90,20 @@ namespace CalsaDex.UserControls
                     // The grid is cleared before saving, so the defaults are saved with no
                     // excluded folders.
                     ResetExcludedFolderButtons();
-                    I2eTgavCa0.Rows.Clear();
+                    gvExcludedFolders.Rows.Clear();
                     SaveExcludeFolders();
                     cMessageBox.Show(cResourceManager.LoadString("IDMSG_REMOVED_EXC"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                 }
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(Resources.ExcepionsStr, ex.Message);
+                oLogger.WriteLog(Resources.ExcepionsStr, ex.Message);
             }
         }
 
         private void AddExcludeFolder_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (DTxkFT8Al2.ShowDialog() == DialogResult.OK)
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 // The dialog is modal, so the control may have been disposed while it was open.
                 // Touching the grid after that would throw.
@@ -113,8 +113,8 @@ namespace CalsaDex.UserControls
                 }
 
                 //check specified path is already exist
-                string folder = DTxkFT8Al2.SelectedPath;
-                foreach (DataGridViewRow row in I2eTgavCa0.Rows)
+                string folder = folderBrowserDialog.SelectedPath;
+                foreach (DataGridViewRow row in gvExcludedFolders.Rows)
                 {
                     if (row.Cells[1].Value != null) //check cell value
                     {
@@ -320,10 +320,10 @@ namespace CalsaDex.UserControls
                 // The row is appended only after every duplicate and overlap check has returned
                 // without a match. The path goes in cell 1, which is the column SaveExcludeFolders
                 // reads back.
-                I2eTgavCa0.RowCount++;
-                this.I2eTgavCa0.Rows[I2eTgavCa0.RowCount - 1].Cells[1].Value = DTxkFT8Al2.SelectedPath;
-                ((DataGridViewImageButtonAddCell)this.I2eTgavCa0.Rows[I2eTgavCa0.RowCount - 1].Cells[0]).Enabled = (true);
-                this.I2eTgavCa0.Rows[I2eTgavCa0.RowCount - 1].Cells[1].ToolTipText = DTxkFT8Al2.SelectedPath;
+                gvExcludedFolders.RowCount++;
+                this.gvExcludedFolders.Rows[gvExcludedFolders.RowCount - 1].Cells[1].Value = folderBrowserDialog.SelectedPath;
+                ((DataGridViewImageButtonAddCell)this.gvExcludedFolders.Rows[gvExcludedFolders.RowCount - 1].Cells[0]).Enabled = (true);
+                this.gvExcludedFolders.Rows[gvExcludedFolders.RowCount - 1].Cells[1].ToolTipText = folderBrowserDialog.SelectedPath;
                 bool bSetting = false;
                 // Saving rewrites the whole exclude list from the grid. The confirmation and
                 // follow-up UI updates only happen when that save succeeds.
@@ -331,7 +331,7 @@ namespace CalsaDex.UserControls
                 if (bSetting == true)
                 {
                     cMessageBox.Show(cResourceManager.LoadString("FMSG_CM_EXC_REMOVED"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
-                    this.MmHTsUBRWZ.Enabled = (true);
+                    this.btnRestoreDefaults.Enabled = (true);
                     LoadExcludedFolders();
                 }
             }
@@ -344,10 +344,10 @@ namespace CalsaDex.UserControls
                 bool bRowFound = false;
                 // The first pass only checks whether any row is ticked, so the confirmation prompt
                 // never shows for an empty selection.
-                for (int i = 0; i < qv0TEPUeDy.RowCount; i++)
+                for (int i = 0; i < gvHistory.RowCount; i++)
                 {
                     //if any row cell having true
-                    if (Convert.ToBoolean(qv0TEPUeDy.Rows[i].Cells[0].Value) == true)
+                    if (Convert.ToBoolean(gvHistory.Rows[i].Cells[0].Value) == true)
                     {
                         bRowFound = true;
                         break;
@@ -373,14 +373,14 @@ namespace CalsaDex.UserControls
                 }
                 if (localCData.OpenDatabase())
                 {
-                    for (int i = 0; i < qv0TEPUeDy.RowCount; i++)
+                    for (int i = 0; i < gvHistory.RowCount; i++)
                     {
                         //if any row cell having true
-                        if (Convert.ToBoolean(qv0TEPUeDy.Rows[i].Cells[0].Value))
+                        if (Convert.ToBoolean(gvHistory.Rows[i].Cells[0].Value))
                         {
                             //selecting row id and table name
-                            int m_id = Convert.ToInt32(qv0TEPUeDy.Rows[i].Cells[1].Value);
-                            string m_tableName = Convert.ToString(qv0TEPUeDy.Rows[i].Cells[2].Value);
+                            int m_id = Convert.ToInt32(gvHistory.Rows[i].Cells[1].Value);
+                            string m_tableName = Convert.ToString(gvHistory.Rows[i].Cells[2].Value);
                             StringBuilder sbQuery = new StringBuilder();
                             // For each table that exists, one delete statement for this id is
                             // added, so the same id is removed from every one of them in a single
@@ -437,7 +437,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(Resources.ExcepionsStr, ex.Message);
+                oLogger.WriteLog(Resources.ExcepionsStr, ex.Message);
             }
         }
 

@@ -60,15 +60,15 @@ namespace CalsaDex.UserControls
             try
             {
                 // Read-only rows are not validated, and the edit is not cancelled here.
-                if (mMsT4dMRhJ.Rows[e.RowIndex].ReadOnly)
+                if (gvExclusionlist.Rows[e.RowIndex].ReadOnly)
                 {
                     return;
                 }
                 // An empty e-mail cell always blocks the edit. The message has only an OK button,
                 // so both outcomes below cancel.
-                if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
+                if (gvExclusionlist.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
                 {
-                    if (String.IsNullOrEmpty(Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
+                    if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
                         wfSkqDKtWX = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                         if (wfSkqDKtWX == DialogResult.OK)
@@ -84,10 +84,10 @@ namespace CalsaDex.UserControls
                     }
                 }
                 // Same rule for the domain/URL column, with its own message.
-                if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name ==
+                if (gvExclusionlist.Columns[e.ColumnIndex].Name ==
                     "colDomainName")
                 {
-                    if (String.IsNullOrEmpty(Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
+                    if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
                         wfSkqDKtWX = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_URL"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                         if (wfSkqDKtWX == DialogResult.OK)
@@ -103,9 +103,9 @@ namespace CalsaDex.UserControls
                     }
                 } 
                 // Same rule for the folder path column, with its own message.
-                if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "grdColExclFolderPath")
+                if (gvExclusionlist.Columns[e.ColumnIndex].Name == "grdColExclFolderPath")
                 {
-                    if (String.IsNullOrEmpty(Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
+                    if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
                         wfSkqDKtWX = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_FilePath"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                         if (wfSkqDKtWX == DialogResult.OK)
@@ -122,11 +122,11 @@ namespace CalsaDex.UserControls
                 }
                 // Only these three columns go through the type-specific validation below. Edits in
                 // any other column pass through untouched.
-                if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "colDomainName" || mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "grdColExclFolderPath" || mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
+                if (gvExclusionlist.Columns[e.ColumnIndex].Name == "colDomainName" || gvExclusionlist.Columns[e.ColumnIndex].Name == "grdColExclFolderPath" || gvExclusionlist.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
                 {
                     // Column 1 holds the information type name. It picks the category and, for
                     // uncategorised types, the per-name rules further down.
-                    string strInformationTyepName = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[1].Value);
+                    string strInformationTyepName = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[1].Value);
                     string strActualInformation = string.Empty;
                     // Stays enumOther when the type table is missing or has no matching id. The
                     // input then falls through to the per-name checks in the default branch.
@@ -153,46 +153,46 @@ namespace CalsaDex.UserControls
                     // Columns 2 and 3 hold the same value in two forms, and whichever one is
                     // editable is the source. The value is copied into the other cell so that
                     // validation and the duplicate scan see one value.
-                    if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
+                    if (gvExclusionlist.Columns[e.ColumnIndex].Name == "grdColExclEmailAddress")
                     {
-                        if (!mMsT4dMRhJ.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
+                        if (!gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
                         {
                             // The editable cell 3 is copied into cell 2 before validation.
-                            strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Value);
-                            mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
+                            strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[3].Value);
+                            gvExclusionlist.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
                         }
                         else
                         {
-                            strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value);
+                            strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[2].Value);
                         }
                     }
-                    else if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == "colDomainName")
+                    else if (gvExclusionlist.Columns[e.ColumnIndex].Name == "colDomainName")
                     {
-                        strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value);
-                        if (!mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].ReadOnly)
+                        strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[2].Value);
+                        if (!gvExclusionlist.Rows[e.RowIndex].Cells[3].ReadOnly)
                         {
-                            mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
+                            gvExclusionlist.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
                         }
                     }
-                    else if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name ==
+                    else if (gvExclusionlist.Columns[e.ColumnIndex].Name ==
                     "grdColExclFolderPath")
                     {
                         // For folder paths, the regular-expression checkbox decides which cell is
                         // the source. When it is unchecked, cell 3 is the source. When it is
                         // checked, cell 2 is the source and is mirrored into cell 3.
-                        if (!mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].ReadOnly)
+                        if (!gvExclusionlist.Rows[e.RowIndex].Cells[3].ReadOnly)
                         {
                             if (chkRegularExpression.Checked == false)
                             {
-                                strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Value);
-                                mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
+                                strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[3].Value);
+                                gvExclusionlist.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
                             }
                             else
                             {
-                                strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value);
-                                if (!mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].ReadOnly)
+                                strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[2].Value);
+                                if (!gvExclusionlist.Rows[e.RowIndex].Cells[3].ReadOnly)
                                 {
-                                    mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
+                                    gvExclusionlist.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
                                 }
                             }
                         }
@@ -200,7 +200,7 @@ namespace CalsaDex.UserControls
                         {
                             // If cell 3 is read-only, cell 2 is the only source and nothing is
                             // copied.
-                            strActualInformation = Convert.ToString(mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value);
+                            strActualInformation = Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[2].Value);
                         }
                     }
 
@@ -429,10 +429,10 @@ namespace CalsaDex.UserControls
                             // checked.
                             if (enumPersonalInformationCategory == ePersonalInformationCategory.enumDate)
                             {
-                                mMsT4dMRhJ.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
-                                if (!mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].ReadOnly)
+                                gvExclusionlist.Rows[e.RowIndex].Cells[2].Value = strActualInformation;
+                                if (!gvExclusionlist.Rows[e.RowIndex].Cells[3].ReadOnly)
                                 {
-                                    mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
+                                    gvExclusionlist.Rows[e.RowIndex].Cells[3].Value = strActualInformation;
                                 }
                             }
 
@@ -441,7 +441,7 @@ namespace CalsaDex.UserControls
                             // an entry does not count as a duplicate of itself.
                             bool isDuplicate = false;
 
-                            foreach (DataGridViewRow row in mMsT4dMRhJ.Rows)
+                            foreach (DataGridViewRow row in gvExclusionlist.Rows)
                             {
                                 // Rows whose type cell is null are skipped. This includes the
                                 // blank new-entry row.
@@ -495,14 +495,14 @@ namespace CalsaDex.UserControls
                                 // throw on Rows[-1] or Cells[-1].
                                 if (e.RowIndex > -1 && e.ColumnIndex > -1)
                                 {
-                                    DataGridViewImageButtonCell imgCell = (DataGridViewImageButtonCell)(mMsT4dMRhJ.Rows[e.RowIndex].Cells[0]);
-                                    if (!((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(mMsT4dMRhJ.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).DeleteState)
+                                    DataGridViewImageButtonCell imgCell = (DataGridViewImageButtonCell)(gvExclusionlist.Rows[e.RowIndex].Cells[0]);
+                                    if (!((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(gvExclusionlist.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).DeleteState)
                                     {
                                         if (imgCell.Enabled)
                                         {
-                                            ((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(mMsT4dMRhJ.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).LoadOtherImages(Resources.icon_delete, Resources.icon_delete, Resources.icon_delete);
+                                            ((DataGridViewImageButtonAddCell)((DataGridViewImageButtonAddCell)(gvExclusionlist.Rows[e.RowIndex].Cells[Constants.FOLDER_LEVELPOLICY_POSITION]))).LoadOtherImages(Resources.icon_delete, Resources.icon_delete, Resources.icon_delete);
                                             // The grid is redrawn so the new icon shows at once.
-                                            mMsT4dMRhJ.Invalidate();
+                                            gvExclusionlist.Invalidate();
                                         }
                                     }
 
@@ -524,13 +524,13 @@ namespace CalsaDex.UserControls
                             // event finishes, because this event is cancelling the current edit.
                             if (chkRegularExpression.Checked)
                             {
-                                b3ckvDUcfB.SetControlPropertyValue(mMsT4dMRhJ, "CurrentCell", mMsT4dMRhJ.Rows[e.RowIndex].Cells[2]);
-                                mMsT4dMRhJ.BeginInvoke((MethodInvoker)delegate { mMsT4dMRhJ.BeginEdit(true); });
+                                b3ckvDUcfB.SetControlPropertyValue(gvExclusionlist, "CurrentCell", gvExclusionlist.Rows[e.RowIndex].Cells[2]);
+                                gvExclusionlist.BeginInvoke((MethodInvoker)delegate { gvExclusionlist.BeginEdit(true); });
                             }
                             else
                             {
-                                b3ckvDUcfB.SetControlPropertyValue(mMsT4dMRhJ, "CurrentCell", mMsT4dMRhJ.Rows[e.RowIndex].Cells[3]);
-                                mMsT4dMRhJ.BeginInvoke((MethodInvoker)delegate { mMsT4dMRhJ.BeginEdit(true); });
+                                b3ckvDUcfB.SetControlPropertyValue(gvExclusionlist, "CurrentCell", gvExclusionlist.Rows[e.RowIndex].Cells[3]);
+                                gvExclusionlist.BeginInvoke((MethodInvoker)delegate { gvExclusionlist.BeginEdit(true); });
                             }
                             e.Cancel = true;
                         }
@@ -549,7 +549,7 @@ namespace CalsaDex.UserControls
                             if (wfSkqDKtWX == DialogResult.Cancel)
                             {
                                 objvalue = e.RowIndex;
-                                mMsT4dMRhJ.BeginInvoke(new delExclusionlist_gvExclusionRemoveRow(gvExclusionlist_gvExclusionRemoveRow));
+                                gvExclusionlist.BeginInvoke(new delExclusionlist_gvExclusionRemoveRow(gvExclusionlist_gvExclusionRemoveRow));
                             }
                             else
                                 e.Cancel = true;
@@ -561,7 +561,7 @@ namespace CalsaDex.UserControls
             {
                 // Any exception is only logged. e.Cancel keeps whatever it held when the exception
                 // was thrown, so the edit may still go ahead.
-                eiJkIRXMfl.WriteLog("rs_eng_gvExclusionList_CellBeginEdit", ex.Message);
+                oLogger.WriteLog("rs_eng_gvExclusionList_CellBeginEdit", ex.Message);
             }
         }
     }

@@ -57,7 +57,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception ex)
                 {
-                    eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213658285), ex.Message);
+                    oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213658285), ex.Message);
                 }
                 return isdeleted;
             }
@@ -98,7 +98,7 @@ namespace CalsaDex.UserControls
             {
                 // Errors are logged and swallowed, so a false return covers both "not found" and
                 // "failed".
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12493585), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12493585), ex.Message);
             }
             return isdeleted;
         }
@@ -107,7 +107,7 @@ namespace CalsaDex.UserControls
         #region hot,highlight effect on delete button of each row of grid
 
         /// <summary>
-        /// The dgvView argument is not used; the state is always applied to mMsT4dMRhJ.
+        /// The dgvView argument is not used; the state is always applied to gvExclusionlist.
         /// </summary>
         private void SetButtonState(DataGridView dgvView, int row, int col, System.Windows.Forms.VisualStyles.PushButtonState state)
         {
@@ -118,9 +118,9 @@ namespace CalsaDex.UserControls
                 {
                     // The exact type is compared, so a subclass of this column type is not
                     // matched.
-                    if (mMsT4dMRhJ.Columns[col].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
+                    if (gvExclusionlist.Columns[col].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
                     {
-                        DataGridViewImageButtonCell button = (DataGridViewImageButtonCell)(object)mMsT4dMRhJ.Rows[row].Cells[col];
+                        DataGridViewImageButtonCell button = (DataGridViewImageButtonCell)(object)gvExclusionlist.Rows[row].Cells[col];
                         // Disabled buttons keep their Disabled look instead of taking hover or
                         // pressed states.
                         if (button.Enabled)
@@ -132,30 +132,30 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830244184), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830244184), ex.Message);
             }
         }
 
         private void myGridView_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            SetButtonState(mMsT4dMRhJ, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Pressed);
+            SetButtonState(gvExclusionlist, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Pressed);
         }
 
         private void myGridView_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
-            SetButtonState(mMsT4dMRhJ, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Hot);
+            SetButtonState(gvExclusionlist, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Hot);
         }
 
         private void myGridView_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
             // Mouse leave and mouse up both return the button to Normal, so a press released
             // outside the cell does not stay drawn as pressed.
-            SetButtonState(mMsT4dMRhJ, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+            SetButtonState(gvExclusionlist, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
         }
 
         private void myGridView_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
-            SetButtonState(mMsT4dMRhJ, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+            SetButtonState(gvExclusionlist, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
         }
 
         private void myGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -172,7 +172,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955215907), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955215907), ex.Message);
             }
         }
 
@@ -188,25 +188,25 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (mMsT4dMRhJ.Columns[e.ColumnIndex].Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12496009))
+                if (gvExclusionlist.Columns[e.ColumnIndex].Name == cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(399719476 >> 5 ^ 12496009))
                 {
-                    if (mMsT4dMRhJ.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
+                    if (gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                     {
-                        ((DataGridViewImageButtonAddCell)(object)mMsT4dMRhJ.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002473727)]).Enabled = false;
-                        ((DataGridViewImageButtonAddCell)(object)mMsT4dMRhJ.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688402455)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Disabled;
+                        ((DataGridViewImageButtonAddCell)(object)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002473727)]).Enabled = false;
+                        ((DataGridViewImageButtonAddCell)(object)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688402455)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Disabled;
                     }
                     else
                     {
-                        ((DataGridViewImageButtonAddCell)(object)mMsT4dMRhJ.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941873332)]).Enabled = true;
-                        ((DataGridViewImageButtonAddCell)(object)mMsT4dMRhJ.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918847242)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Normal;
+                        ((DataGridViewImageButtonAddCell)(object)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941873332)]).Enabled = true;
+                        ((DataGridViewImageButtonAddCell)(object)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918847242)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Normal;
                     }
                     // Invalidate forces a repaint so the changed button state shows right away.
-                    mMsT4dMRhJ.Invalidate();
+                    gvExclusionlist.Invalidate();
                 }
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917819370), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(917828700 ^ 917819370), ex.Message);
             }
         }
 
@@ -216,14 +216,14 @@ namespace CalsaDex.UserControls
             {
                 // Committing the edit at once makes CellValueChanged fire while the user types or
                 // clicks, not only when focus leaves the cell.
-                if (mMsT4dMRhJ.IsCurrentCellDirty)
+                if (gvExclusionlist.IsCurrentCellDirty)
                 {
-                    mMsT4dMRhJ.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                    gvExclusionlist.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1986883077), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1986875927)) ^ -1986883077), ex.Message);
             }
 
         }
@@ -236,7 +236,7 @@ namespace CalsaDex.UserControls
         /// </summary>
         private void myGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187340166), e.Exception.Message);
+            oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1498761216 >> 3 ^ 187340166), e.Exception.Message);
         }
         #endregion
 
@@ -247,20 +247,20 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (mMsT4dMRhJ != null)
+                if (gvExclusionlist != null)
                 {
-                    if (mMsT4dMRhJ.CurrentCell != null)
+                    if (gvExclusionlist.CurrentCell != null)
                     {
                         //Get Cancel value of event handlers
-                        zgmkrpTMMl = new DataGridViewCellCancelEventArgs(mMsT4dMRhJ.CurrentCell.ColumnIndex, mMsT4dMRhJ.CurrentCell.RowIndex);
+                        zgmkrpTMMl = new DataGridViewCellCancelEventArgs(gvExclusionlist.CurrentCell.ColumnIndex, gvExclusionlist.CurrentCell.RowIndex);
 
                         if (!zgmkrpTMMl.Cancel)
                         {
                             //remove row
-                            mMsT4dMRhJ.Rows.RemoveAt(mMsT4dMRhJ.CurrentCell.RowIndex);
+                            gvExclusionlist.Rows.RemoveAt(gvExclusionlist.CurrentCell.RowIndex);
                             // Focus is given back to the grid after the row is removed, so
                             // keyboard navigation keeps working.
-                            mMsT4dMRhJ.Focus();
+                            gvExclusionlist.Focus();
                         }
                         else
                         {
@@ -276,7 +276,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546410082), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(546419382)) ^ -546410082), ex.Message);
             }
         }
         #endregion
@@ -288,11 +288,11 @@ namespace CalsaDex.UserControls
             {
                 // An index outside the range throws, and that error is logged instead of being
                 // passed on.
-                mMsT4dMRhJ.Rows.RemoveAt(_RowIndex);
+                gvExclusionlist.Rows.RemoveAt(_RowIndex);
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616447871), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616447871), ex.Message);
             }
         }
         #endregion
@@ -313,7 +313,7 @@ namespace CalsaDex.UserControls
                             // The flag is set before RemoveAt so that a handler entering this
                             // method again during the removal does not remove the row twice.
                             acakxnT3OA = true;
-                            mMsT4dMRhJ.Rows.RemoveAt(Ljuk2foY5n);
+                            gvExclusionlist.Rows.RemoveAt(Ljuk2foY5n);
                         }
                         // The index and flag are reset even when the removal was skipped, so the
                         // next cycle starts clean.
@@ -327,7 +327,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002476727), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002476727), ex.Message);
             }
         }
         #endregion
@@ -339,24 +339,24 @@ namespace CalsaDex.UserControls
             {
                 // Only rows with exactly five cells are set up; rows with any other layout are
                 // left as they are.
-                if (mMsT4dMRhJ.Rows[e.RowIndex].Cells.Count == 5)
+                if (gvExclusionlist.Rows[e.RowIndex].Cells.Count == 5)
                 {
                     // Existing rows get the delete icon for all three button looks.
-                    if (!mMsT4dMRhJ.Rows[e.RowIndex].IsNewRow)
+                    if (!gvExclusionlist.Rows[e.RowIndex].IsNewRow)
                     {
-                        ((DataGridViewImageButtonAddCell)(object)mMsT4dMRhJ.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118886204)]).LoadOtherImages(CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete);
+                        ((DataGridViewImageButtonAddCell)(object)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118886204)]).LoadOtherImages(CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete);
                     }
                     else
                     {
                         // The new-row placeholder gets a default text in column 1 instead of a
                         // delete button.
-                        mMsT4dMRhJ[1, e.RowIndex].Value = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986136882);
+                        gvExclusionlist[1, e.RowIndex].Value = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-986148490 ^ -986136882);
                     }
                 }
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993262680), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993262680), ex.Message);
             }
         }
         #endregion

@@ -18,7 +18,7 @@ namespace CalsaDex.UserControls
 			bool flag = false;
 			try
 			{
-				foreach (DataGridViewRow value in this.mMsT4dMRhJ.Rows)
+				foreach (DataGridViewRow value in this.gvExclusionlist.Rows)
 				{
 					// Convert.ToString turns a null cell into an empty string, so a fresh row with
 					// no category or value does not throw here.
@@ -235,7 +235,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.eiJkIRXMfl.WriteLog("ComboBoxMiddleMaiden_SelectedIndexChanged", ex.Message);
+				this.oLogger.WriteLog("ComboBoxMiddleMaiden_SelectedIndexChanged", ex.Message);
 				// On an exception the last row's outcome is returned, which may be true if the
 				// failure came after a passing row.
 				result = flag;
@@ -255,7 +255,7 @@ namespace CalsaDex.UserControls
 				cPersonalInformationType cPersonalInformationType = new cPersonalInformationType();
 				cPersonalInformationType.Load(true);
 				cExclusionList cExclusionList = new cExclusionList();
-				foreach (DataGridViewRow value in this.mMsT4dMRhJ.Rows)
+				foreach (DataGridViewRow value in this.gvExclusionlist.Rows)
 				{
 					int num = -1;
 					string text = Convert.ToString(value.Cells[2].Value);
@@ -291,7 +291,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.eiJkIRXMfl.WriteLog("UpdateExclusionListEx", ex.Message);
+				this.oLogger.WriteLog("UpdateExclusionListEx", ex.Message);
 			}
 			return result;
 		}
@@ -309,13 +309,13 @@ namespace CalsaDex.UserControls
 					cExclusionList.ClearAll();
 					cExclusionList = null;
 					this.ResetUserListControls();
-					this.mMsT4dMRhJ.Rows.Clear();
+					this.gvExclusionlist.Rows.Clear();
 					cMessageBox.Show(lang.cResourceManager.LoadString("ExcludedIDSelectedList"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 				}
 			}
 			catch (Exception ex)
 			{
-				this.eiJkIRXMfl.WriteLog("BtnClearValues_Click", ex.Message);
+				this.oLogger.WriteLog("BtnClearValues_Click", ex.Message);
 			}
 		}
 		/// <summary>
@@ -327,7 +327,7 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				if (this.I2eTgavCa0.RowCount <= 0)
+				if (this.gvExcludedFolders.RowCount <= 0)
 				{
 					cMessageBox.Show(lang.cResourceManager.LoadString("NogResultsFound"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 				}
@@ -349,7 +349,7 @@ namespace CalsaDex.UserControls
 							this.iuNTaavi6O.Text = lang.cResourceManager.LoadString("BtnTxt_Save");
 							// The control enabled here stays disabled until the first successful
 							// match.
-							this.MmHTsUBRWZ.Enabled = true;
+							this.btnRestoreDefaults.Enabled = true;
 						}
 						this.LoadExcludedFolders();
 						this.enableDisableExcludedFoldeBtn(false);
@@ -358,7 +358,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				this.eiJkIRXMfl.WriteLog("btnMatchCase_Click", ex.Message);
+				this.oLogger.WriteLog("btnMatchCase_Click", ex.Message);
 			}
 		}
 	}

@@ -73,7 +73,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("˿̃ʥ̥ͣ͞¬ΆªͺͿͺΰƿƈɶ"), ex.Message);
+                oLogger.WriteLog(X("˿̃ʥ̥ͣ͞¬ΆªͺͿͺΰƿƈɶ"), ex.Message);
             }
             return bFlag;
         }
@@ -100,7 +100,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("õϋΤΉÓÉΠΜϏǄ§Ø"), ex.Message);
+                oLogger.WriteLog(X("õϋΤΉÓÉΠΜϏǄ§Ø"), ex.Message);
             }
             return bRetValue;
         }
@@ -149,7 +149,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(string.Format(X("=/6.=.ƯÊÐÜÒÀÊÜ"),
+                oLogger.WriteLog(string.Format(X("=/6.=.ƯÊÐÜÒÀÊÜ"),
                                                         this, ex.Message));
             }
             return strDays;
@@ -198,7 +198,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("˟ǢǢǢ̾ͷΟϜ"), ex.Message);
+                oLogger.WriteLog(X("˟ǢǢǢ̾ͷΟϜ"), ex.Message);
             }
             return constText;
         }
@@ -224,11 +224,11 @@ namespace CalsaDex.UserControls
                 colocmbUserName.DisplayMember = X("ĴıļĴļĿĻĺĽķĵ");
                 colocmbUserName.ValueMember = X("żźŏŘůŏşżŨ");
                 colocmbUserName.ReadOnly = true;
-                this.mMsT4dMRhJ.Columns.Add(colocmbUserName);
+                this.gvExclusionlist.Columns.Add(colocmbUserName);
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("ƮƢƬƬƲƦƦÃǶÈ"), ex.Message);
+                oLogger.WriteLog(X("ƮƢƬƬƲƦƦÃǶÈ"), ex.Message);
             }
         }
         public void enableDisableExcludedFoldeBtn(bool bEnable)
@@ -249,7 +249,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("ǽǻǻǾǼǹǶËȺÈ"), ex.Message);
+                oLogger.WriteLog(X("ǽǻǻǾǼǹǶËȺÈ"), ex.Message);
             }
 
         }
@@ -272,7 +272,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("ĘĘěĜĞĕĖĖĚĜĠ"), ex.Message);
+                oLogger.WriteLog(X("ĘĘěĜĞĕĖĖĚĜĠ"), ex.Message);
             }
 
         }
@@ -299,7 +299,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception ex)
                 {
-                    eiJkIRXMfl.WriteLog(X("Ï͸Ͷ̻̪̻²̫ͻͰͲͺ"), ex.Message);
+                    oLogger.WriteLog(X("Ï͸Ͷ̻̪̻²̫ͻͰͲͺ"), ex.Message);
                 }
 
                 // The buttons are reset first and then turned back on below only when the saved
@@ -321,14 +321,14 @@ namespace CalsaDex.UserControls
                 obj = null;
                 if (iCount > 0)
                 {
-                    MmHTsUBRWZ.Enabled = true;
+                    btnRestoreDefaults.Enabled = true;
                     iuNTaavi6O.Text = lang.cResourceManager.LoadString(X("f]Z_Zd[^[[ÅÉÃ"));
                 }
                 EbaTcEHCh3.SelectedIndex = 1;
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("VcX^^\\^ZZÅɿɿķ"), ex.Message);
+                oLogger.WriteLog(X("VcX^^\\^ZZÅɿɿķ"), ex.Message);
             }
         }
         /// <summary>
@@ -340,14 +340,14 @@ namespace CalsaDex.UserControls
             try
             {
 
-                this.MmHTsUBRWZ.Enabled = false;
+                this.btnRestoreDefaults.Enabled = false;
                 this.iuNTaavi6O.Text = lang.cResourceManager.LoadString(X("ģĥĩĤıļĢĢΌϑͿ͕Ή"));
 
                 bRetValue = true;
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("ǿǿǽǾǿǸǿǿôûÿ"), ex.Message);
+                oLogger.WriteLog(X("ǿǿǽǾǿǸǿǿôûÿ"), ex.Message);
             }
             return bRetValue;
         }
@@ -357,20 +357,20 @@ namespace CalsaDex.UserControls
             {
                 // The columns are cleared and then rebuilt in a fixed order. Code elsewhere relies
                 // on index 0 being the button cell and index 1 being the path.
-                this.I2eTgavCa0.Columns.Clear();
+                this.gvExcludedFolders.Columns.Clear();
                 AddExcludedFolderButtonColumn();
 
-                this.I2eTgavCa0.Columns.Add(X("ͪͲͪͲͶΪ"), lang.cResourceManager.LoadString(X("l{o|o³{ª}{¬¬³½")));
+                this.gvExcludedFolders.Columns.Add(X("ͪͲͪͲͶΪ"), lang.cResourceManager.LoadString(X("l{o|o³{ª}{¬¬³½")));
 
-                this.I2eTgavCa0.Columns[0].Width = 20;
+                this.gvExcludedFolders.Columns[0].Width = 20;
                 // Column 1 fills the grid width left after the 20-pixel button column, minus 3
                 // pixels. For example, a 400-pixel grid gives 377.
-                this.I2eTgavCa0.Columns[1].Width = this.I2eTgavCa0.Width - this.I2eTgavCa0.Columns[0].Width - 3;
-                this.I2eTgavCa0.Columns[1].ReadOnly = true;
+                this.gvExcludedFolders.Columns[1].Width = this.gvExcludedFolders.Width - this.gvExcludedFolders.Columns[0].Width - 3;
+                this.gvExcludedFolders.Columns[1].ReadOnly = true;
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("xtytyttwwËǻǲ"), ex.Message);
+                oLogger.WriteLog(X("xtytyttwwËǻǲ"), ex.Message);
             }
         }
         private void AddExcludedFolderButtonColumn()
@@ -381,12 +381,12 @@ namespace CalsaDex.UserControls
                 obtncol.Name = X("Ὕ᷏ὅὅᷚὌᷩὓᷠᷕ᷍Ὕᷗὓ");
                 obtncol.HeaderText = X("ƱÀƹ");
 
-                this.I2eTgavCa0.Columns.Add(obtncol);
+                this.gvExcludedFolders.Columns.Add(obtncol);
 
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("ʡʝʕʌʛʒʙʚʗʛʙ"), ex.Message);
+                oLogger.WriteLog(X("ʡʝʕʌʛʒʙʚʗʛʙ"), ex.Message);
             }
         }
         private bool LoadExcludedFolders()
@@ -394,7 +394,7 @@ namespace CalsaDex.UserControls
             bool bRetValue = false;
             // The row count is reset before the try block, so a failed load leaves the grid empty
             // rather than half filled.
-            this.I2eTgavCa0.RowCount = 0;
+            this.gvExcludedFolders.RowCount = 0;
             try
             {
 
@@ -409,9 +409,9 @@ namespace CalsaDex.UserControls
                             {
                                 // Rows are added one at a time, so the newest row is always at
                                 // RowCount - 1.
-                                this.I2eTgavCa0.RowCount += 1;
-                                this.I2eTgavCa0.Rows[this.I2eTgavCa0.RowCount - 1].Cells[1].Value = oExcludeFolder.Path;
-                                ((DataGridViewImageButtonAddCell)this.I2eTgavCa0.Rows[this.I2eTgavCa0.RowCount - 1].Cells[0]).Enabled =
+                                this.gvExcludedFolders.RowCount += 1;
+                                this.gvExcludedFolders.Rows[this.gvExcludedFolders.RowCount - 1].Cells[1].Value = oExcludeFolder.Path;
+                                ((DataGridViewImageButtonAddCell)this.gvExcludedFolders.Rows[this.gvExcludedFolders.RowCount - 1].Cells[0]).Enabled =
                                     true;
                             }
                         }
@@ -421,7 +421,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(string.Format(X("ºÆ˂ÀȿĶƼĵ"), this, ex.Message));
+                oLogger.WriteLog(string.Format(X("ºÆ˂ÀȿĶƼĵ"), this, ex.Message));
             }
             return bRetValue;
         }
@@ -439,7 +439,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("ɳɱɱɴɵɵɶɳɺɸɶ"), ex.Message);
+                oLogger.WriteLog(X("ɳɱɱɴɵɵɶɳɺɸɶ"), ex.Message);
             }
         }
 
@@ -454,15 +454,15 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("«­®­¬¯¯ª®¯³"), ex.Message);
+                oLogger.WriteLog(X("«­®­¬¯¯ª®¯³"), ex.Message);
             }
         }
         private void LoadHistoryGrid()
         {
             try
             {
-                this.qv0TEPUeDy.AutoGenerateColumns = false;
-                this.qv0TEPUeDy.Columns.Clear();
+                this.gvHistory.AutoGenerateColumns = false;
+                this.gvHistory.Columns.Clear();
                 string tableName = X("ĩ");
 
                 var oSQLite = new cData();
@@ -481,34 +481,34 @@ namespace CalsaDex.UserControls
                     var adpAllAccessData = new System.Data.SQLite.SQLiteDataAdapter(oSQLite.oSQLitecommand);
                     adpAllAccessData.Fill(dsAllAccessData);
 
-                    this.qv0TEPUeDy.DataSource = dsAllAccessData.Tables[0];
+                    this.gvHistory.DataSource = dsAllAccessData.Tables[0];
 
                 }
                 oSQLite.CloseDatabase();
 
                 // With no table, an empty typed table is bound instead, so the fixed column setup
                 // below still has a data source.
-                if (this.qv0TEPUeDy.DataSource == null)
+                if (this.gvHistory.DataSource == null)
                 {
                     var allAccessData = new DataTable();
                     allAccessData.Columns.Add(X("%22)39,2#/89,3"), typeof(int));
                     allAccessData.Columns.Add(X("%22+)4$(8"), typeof(DateTime));
                     allAccessData.Columns.Add(X("=<64=%>?5;"), typeof(int));
                     allAccessData.Columns.Add(X("\"(29,$9)\"4"), typeof(int));
-                    this.qv0TEPUeDy.DataSource = allAccessData;
+                    this.gvHistory.DataSource = allAccessData;
 
                 }
 
-                OOyk7JNlwS = new cDataGridViewCheckBoxHeaderCell();
-                OOyk7JNlwS.SetAllSelected(false);
+                gvHistoryHeader = new cDataGridViewCheckBoxHeaderCell();
+                gvHistoryHeader.SetAllSelected(false);
 
                 bool bHeaderSkip = false;
-                if (this.qv0TEPUeDy.Columns.Count > 0)
+                if (this.gvHistory.Columns.Count > 0)
                 {
                     // The custom header cell is compared by reference with the instance created
                     // just above. A fresh instance never matches, so columns are inserted on every
                     // load.
-                    if (this.qv0TEPUeDy.Columns[0].HeaderCell == OOyk7JNlwS)
+                    if (this.gvHistory.Columns[0].HeaderCell == gvHistoryHeader)
                     {
                         bHeaderSkip = true;
                     }
@@ -516,63 +516,63 @@ namespace CalsaDex.UserControls
 
                 if (!bHeaderSkip)
                 {
-                    this.qv0TEPUeDy.Columns.Insert(0,
+                    this.gvHistory.Columns.Insert(0,
                                                    new System.Windows.Forms.DataGridViewCheckBoxColumn());
-                    this.qv0TEPUeDy.Columns[0].HeaderCell = OOyk7JNlwS;
-                    this.qv0TEPUeDy.Columns[0].Width = 25;
-                    this.qv0TEPUeDy.Columns[0].Resizable =
+                    this.gvHistory.Columns[0].HeaderCell = gvHistoryHeader;
+                    this.gvHistory.Columns[0].Width = 25;
+                    this.gvHistory.Columns[0].Resizable =
                         System.Windows.Forms.DataGridViewTriState.True;
 
-                    this.qv0TEPUeDy.Columns.Insert(1,
+                    this.gvHistory.Columns.Insert(1,
                                                    new System.Windows.Forms.DataGridViewTextBoxColumn());
-                    this.qv0TEPUeDy.Columns[1].Name = X("¢¤¥©§¥");
-                    this.qv0TEPUeDy.Columns[1].HeaderText = lang.cResourceManager.LoadString(X("@90$;9FA99RRAUQQ"));
-                    this.qv0TEPUeDy.Columns[1].DataPropertyName = X("¢¤¥©§¥");
+                    this.gvHistory.Columns[1].Name = X("¢¤¥©§¥");
+                    this.gvHistory.Columns[1].HeaderText = lang.cResourceManager.LoadString(X("@90$;9FA99RRAUQQ"));
+                    this.gvHistory.Columns[1].DataPropertyName = X("¢¤¥©§¥");
 
-                    this.qv0TEPUeDy.Columns.Insert(2,
+                    this.gvHistory.Columns.Insert(2,
                                                    new System.Windows.Forms.DataGridViewTextBoxColumn());
-                    this.qv0TEPUeDy.Columns[2].Name = X("±¬ªº¼");
-                    this.qv0TEPUeDy.Columns[2].HeaderText = lang.cResourceManager.LoadString(X("GVKWPQOZJZV["));
-                    this.qv0TEPUeDy.Columns[2].DataPropertyName = X("±¬ªº¼");
+                    this.gvHistory.Columns[2].Name = X("±¬ªº¼");
+                    this.gvHistory.Columns[2].HeaderText = lang.cResourceManager.LoadString(X("GVKWPQOZJZV["));
+                    this.gvHistory.Columns[2].DataPropertyName = X("±¬ªº¼");
 
-                    this.qv0TEPUeDy.Columns.Insert(3,
+                    this.gvHistory.Columns.Insert(3,
                                                    new System.Windows.Forms.DataGridViewTextBoxColumn());
-                    this.qv0TEPUeDy.Columns[3].Name = X("¨ª§­¤¡¬££");
-                    this.qv0TEPUeDy.Columns[3].HeaderText = lang.cResourceManager.LoadString(X("UJHMWPGNTMNV"));
-                    this.qv0TEPUeDy.Columns[3].DataPropertyName = X("¨ª§­¤¡¬££");
+                    this.gvHistory.Columns[3].Name = X("¨ª§­¤¡¬££");
+                    this.gvHistory.Columns[3].HeaderText = lang.cResourceManager.LoadString(X("UJHMWPGNTMNV"));
+                    this.gvHistory.Columns[3].DataPropertyName = X("¨ª§­¤¡¬££");
 
-                    this.qv0TEPUeDy.Columns.Insert(4,
+                    this.gvHistory.Columns.Insert(4,
                                                    new System.Windows.Forms.DataGridViewTextBoxColumn());
-                    this.qv0TEPUeDy.Columns[4].Name = X("¨­­­¬ª§¤£§");
-                    this.qv0TEPUeDy.Columns[4].HeaderText = lang.cResourceManager.LoadString(X("IDA@9CA>988"));
-                    this.qv0TEPUeDy.Columns[4].DataPropertyName = X("¨­­­¬ª§¤£§");
+                    this.gvHistory.Columns[4].Name = X("¨­­­¬ª§¤£§");
+                    this.gvHistory.Columns[4].HeaderText = lang.cResourceManager.LoadString(X("IDA@9CA>988"));
+                    this.gvHistory.Columns[4].DataPropertyName = X("¨­­­¬ª§¤£§");
                 }
 
                 // The index-based widths below assume the four inserted columns exist. With fewer
                 // columns an index error is caught and logged.
-                if (this.qv0TEPUeDy.Columns.Count > 0)
+                if (this.gvHistory.Columns.Count > 0)
                 {
-                    this.qv0TEPUeDy.Columns[1].Width = 50;
-                    this.qv0TEPUeDy.Columns[1].Visible = false;
-                    this.qv0TEPUeDy.Columns[4].Visible = false;
-                    this.qv0TEPUeDy.Columns[3].Width = 100;
+                    this.gvHistory.Columns[1].Width = 50;
+                    this.gvHistory.Columns[1].Visible = false;
+                    this.gvHistory.Columns[4].Visible = false;
+                    this.gvHistory.Columns[3].Width = 100;
 
                     int scrollBarWidth = 0;
                     // More than 9 rows is taken to mean a vertical scrollbar is visible, so 16
                     // pixels are reserved for it.
-                    if (this.qv0TEPUeDy.RowCount > 9)
+                    if (this.gvHistory.RowCount > 9)
                         scrollBarWidth = 16;
                     // Column 2 takes the width that is left over. The ColumnCount term subtracts 1
                     // pixel per column for borders. For example, a 500-pixel grid with 5 columns
                     // and a scrollbar gives 500 - 25 - 100 - 5 - 16 = 354.
-                    this.qv0TEPUeDy.Columns[2].Width = this.qv0TEPUeDy.Width -
-                                                        this.qv0TEPUeDy.Columns[0].Width -
-                                                        this.qv0TEPUeDy.Columns[3].Width - this.qv0TEPUeDy.ColumnCount -
+                    this.gvHistory.Columns[2].Width = this.gvHistory.Width -
+                                                        this.gvHistory.Columns[0].Width -
+                                                        this.gvHistory.Columns[3].Width - this.gvHistory.ColumnCount -
                                                         scrollBarWidth;
 
                 }
 
-                foreach (System.Windows.Forms.DataGridViewColumn column in this.qv0TEPUeDy.Columns)
+                foreach (System.Windows.Forms.DataGridViewColumn column in this.gvHistory.Columns)
                 {
                     column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
                 }
@@ -582,7 +582,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("ŹŤűŹţŵ"), ex.Message);
+                oLogger.WriteLog(X("ŹŤűŹţŵ"), ex.Message);
             }
         }
         private void UserGrid_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -592,9 +592,9 @@ namespace CalsaDex.UserControls
                 // Clicks on header rows and header columns report index -1 and are ignored.
                 if (e.RowIndex > -1 && e.ColumnIndex > -1)
                 {
-                    if (this.mMsT4dMRhJ.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
+                    if (this.gvExclusionlist.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
                     {
-                        if (((DataGridViewImageButtonAddCell)this.mMsT4dMRhJ.Rows[e.RowIndex].Cells[X("ŹŤŸŨś")]).DeleteState)
+                        if (((DataGridViewImageButtonAddCell)this.gvExclusionlist.Rows[e.RowIndex].Cells[X("ŹŤŸŨś")]).DeleteState)
                         {
                             if (cMessageBox.Show(lang.cResourceManager.LoadString(X("ОѨÓП;Ξα;ΖЗѼѦÌύѸÑά;?;ΖȯфΜѶΖΑ;)ΑѦδύŮϛϨΆΔ§Ы")), cGlobal.GetProductName(),
                                               cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
@@ -602,18 +602,18 @@ namespace CalsaDex.UserControls
                                 // Linked email entries are removed only for editable rows that
                                 // carry a container id in the cell Tag. Read-only rows are just
                                 // dropped from the grid.
-                                if (!this.mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].ReadOnly)
+                                if (!this.gvExclusionlist.Rows[e.RowIndex].Cells[3].ReadOnly)
                                 {
-                                    if (this.mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Tag != null)
+                                    if (this.gvExclusionlist.Rows[e.RowIndex].Cells[3].Tag != null)
                                     {
-                                        int iContainerId = Convert.ToInt32(this.mMsT4dMRhJ.Rows[e.RowIndex].Cells[3].Tag);
+                                        int iContainerId = Convert.ToInt32(this.gvExclusionlist.Rows[e.RowIndex].Cells[3].Tag);
                                         RemoveExclusionById(iContainerId);
                                     }
                                 }
 
                                 // The row is removed only after the user confirms with Yes.
-                                this.mMsT4dMRhJ.Rows.RemoveAt(e.RowIndex);
-                                if (this.mMsT4dMRhJ.RowCount > 0)
+                                this.gvExclusionlist.Rows.RemoveAt(e.RowIndex);
+                                if (this.gvExclusionlist.RowCount > 0)
                                 {
                                     qqAkVCQFIP.Enabled = true;
 
@@ -631,7 +631,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(X("!! ),8.>?;8."), ex.Message);
+                oLogger.WriteLog(X("!! ),8.>?;8."), ex.Message);
             }
         }
     }

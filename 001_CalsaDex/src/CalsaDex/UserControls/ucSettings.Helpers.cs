@@ -46,10 +46,10 @@ namespace CalsaDex.UserControls
 
         private void CheckUnCheckedRow(bool bCheck, int nRowIndex)
         {
-            DataGridViewRow oRow = qv0TEPUeDy.CurrentRow;
+            DataGridViewRow oRow = gvHistory.CurrentRow;
             if (oRow != null && Convert.ToBoolean(oRow.Cells[0].Value) != bCheck)
             {
-                ToggleRowCheck(qv0TEPUeDy, OOyk7JNlwS, 0, oRow.Index);
+                ToggleRowCheck(gvHistory, gvHistoryHeader, 0, oRow.Index);
             }
         }
 

@@ -17,19 +17,19 @@ namespace CalsaDex.UserControls
             {
                 frmNewKeyword frmNewKeyword = new frmNewKeyword();
                 frmNewKeyword.bIsVault = false;
-                frmNewKeyword.PvDetails = this.mMsT4dMRhJ;
+                frmNewKeyword.PvDetails = this.gvExclusionlist;
                 frmNewKeyword.DialogTitle = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-471369783 ^ -471387283));
                 frmNewKeyword.SaveButtonTitle = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1575030811 ^ -1575048399));
                 frmNewKeyword.StartPosition = FormStartPosition.CenterParent;
                 // The dialog is disposed right after it is shown, so the grid is reloaded and the
                 // controls are reset afterwards.
-                this.TThkCnxXVZ.ShowExternalForm(frmNewKeyword, true);
+                this.oMainForm.ShowExternalForm(frmNewKeyword, true);
                 frmNewKeyword.Dispose();
                 frmNewKeyword = null;                
                 this.LoadExclusionTable();
                 // Controls are enabled from the reloaded row count, so a cancelled dialog on an
                 // empty grid leaves them disabled.
-                if (this.mMsT4dMRhJ.Rows.Count > 0)
+                if (this.gvExclusionlist.Rows.Count > 0)
                 {
                     this.qqAkVCQFIP.Enabled = true;
                     this.lA2kDCTWuU.Text = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 976789400));
@@ -44,7 +44,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970907620), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970907620), ex.Message);
             }
         }
 
@@ -53,25 +53,25 @@ namespace CalsaDex.UserControls
             try
             {
                 // The new row is always the last one, and only its column 1 is made editable.
-                this.mMsT4dMRhJ.RowCount++;
-                this.mMsT4dMRhJ.Rows[this.mMsT4dMRhJ.RowCount - 1].Cells[1].Value = rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294719911);
-                int num = this.mMsT4dMRhJ.RowCount - 1;
-                this.mMsT4dMRhJ.Rows[num].Cells[1].ReadOnly = false;
+                this.gvExclusionlist.RowCount++;
+                this.gvExclusionlist.Rows[this.gvExclusionlist.RowCount - 1].Cells[1].Value = rp2ypFTnXnVci03d146l.i1RTn12l1QK(294737121 ^ 294719911);
+                int num = this.gvExclusionlist.RowCount - 1;
+                this.gvExclusionlist.Rows[num].Cells[1].ReadOnly = false;
                 // The checkbox picks which cell becomes current, column 2 or column 3.
                 if (this.qNPTbdswMy.Checked)
                 {
-                    this.b3ckvDUcfB.SetControlPropertyValue(this.mMsT4dMRhJ, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1638456244 ^ 1638440884), this.mMsT4dMRhJ.Rows[num].Cells[2]);
+                    this.b3ckvDUcfB.SetControlPropertyValue(this.gvExclusionlist, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1638456244 ^ 1638440884), this.gvExclusionlist.Rows[num].Cells[2]);
                     // BeginInvoke defers editing until this event finishes, so the current-cell
                     // change lands first. Passing true selects all of the cell text.
-                    this.mMsT4dMRhJ.BeginInvoke(new delBoolCallback(this.mMsT4dMRhJ.BeginEdit), new object[]
+                    this.gvExclusionlist.BeginInvoke(new delBoolCallback(this.gvExclusionlist.BeginEdit), new object[]
                     {
                         true
                     });
                 }
                 else
                 {
-                    this.b3ckvDUcfB.SetControlPropertyValue(this.mMsT4dMRhJ, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052047011), this.mMsT4dMRhJ.Rows[num].Cells[3]);
-                    this.mMsT4dMRhJ.BeginInvoke(new delBoolCallback(this.mMsT4dMRhJ.BeginEdit), new object[]
+                    this.b3ckvDUcfB.SetControlPropertyValue(this.gvExclusionlist, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052047011), this.gvExclusionlist.Rows[num].Cells[3]);
+                    this.gvExclusionlist.BeginInvoke(new delBoolCallback(this.gvExclusionlist.BeginEdit), new object[]
                     {
                         true
                     });
@@ -79,7 +79,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623789907), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623789907), ex.Message);
             }
         }
 
@@ -92,25 +92,25 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (e.RowIndex > -1 && e.ColumnIndex > -1 && this.I2eTgavCa0.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
+                if (e.RowIndex > -1 && e.ColumnIndex > -1 && this.gvExcludedFolders.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
                 {
-                    DataGridViewImageButtonCell dataGridViewImageButtonCell = (DataGridViewImageButtonCell)this.I2eTgavCa0.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    DataGridViewImageButtonCell dataGridViewImageButtonCell = (DataGridViewImageButtonCell)this.gvExcludedFolders.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     // DeleteState is checked first, so the confirmation only appears for cells in
                     // the delete state. The row is removed only after a Yes answer and a
                     // successful save.
-                    if (((DataGridViewImageButtonAddCell)this.I2eTgavCa0.Rows[e.RowIndex].Cells[rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434750840)]).DeleteState && cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488896811)), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
+                    if (((DataGridViewImageButtonAddCell)this.gvExcludedFolders.Rows[e.RowIndex].Cells[rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(1434762828)) ^ -1434750840)]).DeleteState && cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(488881377 ^ 488896811)), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question) == DialogResult.Yes)
                     {
                         // Column 1 holds the folder path that is matched against the saved
                         // exclusion list.
-                        string folderPath = System.Convert.ToString(this.I2eTgavCa0.Rows[e.RowIndex].Cells[1].Value);
+                        string folderPath = System.Convert.ToString(this.gvExcludedFolders.Rows[e.RowIndex].Cells[1].Value);
                         if (this.RemoveExcludedFolder(folderPath))
                         {
-                            this.I2eTgavCa0.Rows.RemoveAt(e.RowIndex);
+                            this.gvExcludedFolders.Rows.RemoveAt(e.RowIndex);
                             // An empty list takes the separate reset path in ResetExcludedFolderButtons instead of
                             // the re-enable path.
-                            if (this.I2eTgavCa0.RowCount > 0)
+                            if (this.gvExcludedFolders.RowCount > 0)
                             {
-                                this.MmHTsUBRWZ.Enabled = true;
+                                this.btnRestoreDefaults.Enabled = true;
                                 this.iuNTaavi6O.Text = lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-1200797821)) ^ 1200787185));
                             }
                             else
@@ -123,7 +123,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970907364), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970907364), ex.Message);
             }
         }
 
@@ -157,7 +157,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381996592), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381996592), ex.Message);
             }
             return result;
         }
@@ -180,28 +180,28 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213669621), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-213651550 ^ 213669621), ex.Message);
             }
         }
 
         private void ExcludedFoldersGrid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            this.SetImageButtonState(this.I2eTgavCa0, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Pressed);
+            this.SetImageButtonState(this.gvExcludedFolders, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Pressed);
         }
 
         private void ExcludedFoldersGrid_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
-            this.SetImageButtonState(this.I2eTgavCa0, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Hot);
+            this.SetImageButtonState(this.gvExcludedFolders, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Hot);
         }
 
         private void ExcludedFoldersGrid_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
-            this.SetImageButtonState(this.I2eTgavCa0, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+            this.SetImageButtonState(this.gvExcludedFolders, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
         }
 
         private void ExcludedFoldersGrid_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
-            this.SetImageButtonState(this.I2eTgavCa0, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+            this.SetImageButtonState(this.gvExcludedFolders, e.RowIndex, e.ColumnIndex, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
         }
 
         private void ExcludedFoldersGrid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -218,7 +218,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521814152), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521814152), ex.Message);
             }
         }
 
@@ -227,14 +227,14 @@ namespace CalsaDex.UserControls
             try
             {
                 // The placeholder new row is skipped so it gets no delete images.
-                if (this.I2eTgavCa0.Rows[e.RowIndex].Cells.Count > 0 && !this.I2eTgavCa0.Rows[e.RowIndex].IsNewRow)
+                if (this.gvExcludedFolders.Rows[e.RowIndex].Cells.Count > 0 && !this.gvExcludedFolders.Rows[e.RowIndex].IsNewRow)
                 {
-                    ((DataGridViewImageButtonAddCell)this.I2eTgavCa0.Rows[e.RowIndex].Cells[rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955218557)]).LoadOtherImages(Properties.Resources.icon_delete, Properties.Resources.icon_delete, Properties.Resources.icon_delete);
+                    ((DataGridViewImageButtonAddCell)this.gvExcludedFolders.Rows[e.RowIndex].Cells[rp2ypFTnXnVci03d146l.i1RTn12l1QK(955206465 ^ 955218557)]).LoadOtherImages(Properties.Resources.icon_delete, Properties.Resources.icon_delete, Properties.Resources.icon_delete);
                 }
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119792712), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(543797298 << 2 ^ -2119792712), ex.Message);
             }
         }
 
@@ -246,12 +246,12 @@ namespace CalsaDex.UserControls
                 // not change the check state.
                 if (e.ColumnIndex <= 0)
                 {
-                    this.ToggleRowCheck((DataGridView)sender, this.OOyk7JNlwS, e.ColumnIndex, e.RowIndex);
+                    this.ToggleRowCheck((DataGridView)sender, this.gvHistoryHeader, e.ColumnIndex, e.RowIndex);
                 }
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90175973), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-90160644 ^ 90175973), ex.Message);
             }
         }
 
@@ -409,7 +409,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24178037), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1546213016 >> 6 ^ -24178037), ex.Message);
             }
         }
 
@@ -422,12 +422,12 @@ namespace CalsaDex.UserControls
                     DataGridViewCustomHeaderPainter.HeaderImage = Properties.Resources.header_Grid_BG;
                     // The header checkbox is drawn from the all-checked flag, so the flag must be
                     // updated before the grid repaints.
-                    DataGridViewCustomHeaderPainter.Paint(e, this.OOyk7JNlwS.IsSelectAll(), false);
+                    DataGridViewCustomHeaderPainter.Paint(e, this.gvHistoryHeader.IsSelectAll(), false);
                 }
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-565063451 ^ -565077847), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-565063451 ^ -565077847), ex.Message);
             }
         }
 
@@ -436,11 +436,11 @@ namespace CalsaDex.UserControls
             try
             {
                 bool flag = false;
-                flag = this.OOyk7JNlwS.IsSelectAll();
+                flag = this.gvHistoryHeader.IsSelectAll();
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271894838), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271894838), ex.Message);
             }
         }
 
@@ -455,12 +455,12 @@ namespace CalsaDex.UserControls
             int num = rowIndex;
             if (num == -1)
             {
-                if (this.qv0TEPUeDy != null && this.qv0TEPUeDy.Rows.Count > 0)
+                if (this.gvHistory != null && this.gvHistory.Rows.Count > 0)
                 {
-                    this.OOyk7JNlwS.SetAllSelected(!isChecked);
-                    this.ToggleRowCheck(this.qv0TEPUeDy, this.OOyk7JNlwS, 0, -1);
-                    this.OOyk7JNlwS.SetAllSelected(isChecked);
-                    this.qv0TEPUeDy.Refresh();
+                    this.gvHistoryHeader.SetAllSelected(!isChecked);
+                    this.ToggleRowCheck(this.gvHistory, this.gvHistoryHeader, 0, -1);
+                    this.gvHistoryHeader.SetAllSelected(isChecked);
+                    this.gvHistory.Refresh();
                 }
             }
         }
@@ -494,7 +494,7 @@ namespace CalsaDex.UserControls
                             this.h58kOZrGuE.MenuItems[2].Enabled = true;
                             // UpdateSelectionCount reads SelectedRows[0], so it is only called
                             // when the grid has selected rows.
-                            hasSelection = dataGridView.SelectedRows.Count > 0 ? this.UpdateSelectionCount(ref dataGridView, false, 0, -1) : this.OOyk7JNlwS.GetSelectedCount() > 0;
+                            hasSelection = dataGridView.SelectedRows.Count > 0 ? this.UpdateSelectionCount(ref dataGridView, false, 0, -1) : this.gvHistoryHeader.GetSelectedCount() > 0;
                         }
                         // The item at index 2 follows whether anything is selected or counted.
                         this.h58kOZrGuE.MenuItems[2].Enabled = hasSelection;
@@ -538,23 +538,23 @@ namespace CalsaDex.UserControls
                                         dataGridView.SelectedRows[i].Cells[0].Value = true;
                                         // The count is clamped to the row count while newly
                                         // selected rows are being checked.
-                                        if (this.OOyk7JNlwS.GetSelectedCount() >= dataGridView.Rows.Count)
+                                        if (this.gvHistoryHeader.GetSelectedCount() >= dataGridView.Rows.Count)
                                         {
-                                            this.OOyk7JNlwS.SetSelectedCount(dataGridView.Rows.Count);
+                                            this.gvHistoryHeader.SetSelectedCount(dataGridView.Rows.Count);
                                         }
                                         else
                                         {
-                                            this.OOyk7JNlwS.SetSelectedCount(this.OOyk7JNlwS.GetSelectedCount() + 1);
+                                            this.gvHistoryHeader.SetSelectedCount(this.gvHistoryHeader.GetSelectedCount() + 1);
                                         }
                                     }
                                 }
                                 // The header flag is set when every row is selected or the count
                                 // has reached the row count.
-                                if (dataGridView.SelectedRows.Count.Equals(dataGridView.Rows.Count) || this.OOyk7JNlwS.GetSelectedCount().Equals(dataGridView.Rows.Count))
+                                if (dataGridView.SelectedRows.Count.Equals(dataGridView.Rows.Count) || this.gvHistoryHeader.GetSelectedCount().Equals(dataGridView.Rows.Count))
                                 {
                                     flag = true;
                                 }
-                                this.OOyk7JNlwS.SetAllSelected(flag);
+                                this.gvHistoryHeader.SetAllSelected(flag);
                                 dataGridView.Refresh();
                             }
                         }
@@ -562,7 +562,7 @@ namespace CalsaDex.UserControls
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271894868), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271894868), ex.Message);
             }
         }
 
@@ -581,27 +581,27 @@ namespace CalsaDex.UserControls
                 {
                     try
                     {
-                        if (this.OOyk7JNlwS.GetSelectedCount() < grid.Rows.Count)
+                        if (this.gvHistoryHeader.GetSelectedCount() < grid.Rows.Count)
                         {
                            
                             // It increments only while the current click has just selected a row,
                             // which stops double counting.
                             if (this.R1FkW4LfTf)
                             {
-                                this.OOyk7JNlwS.SetSelectedCount(this.OOyk7JNlwS.GetSelectedCount() + 1);
+                                this.gvHistoryHeader.SetSelectedCount(this.gvHistoryHeader.GetSelectedCount() + 1);
                             }
                         }
                         else
                         {
-                            this.OOyk7JNlwS.SetSelectedCount(grid.Rows.Count);
+                            this.gvHistoryHeader.SetSelectedCount(grid.Rows.Count);
                         }
                     }
                     catch (System.Exception ex)
                     {
-                        this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413492689), rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549027508) + ex.Message);
+                        this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413492689), rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-549009375 ^ 549027508) + ex.Message);
                     }
                 }
-                else if (this.OOyk7JNlwS.GetSelectedCount() > 0 || grid.SelectedRows.Count > 0)
+                else if (this.gvHistoryHeader.GetSelectedCount() > 0 || grid.SelectedRows.Count > 0)
                 {
                     result = true;
                 }
@@ -619,11 +619,11 @@ namespace CalsaDex.UserControls
             int result = 0;
             if (rowIndex == -1)
             {
-                if (this.OOyk7JNlwS.GetSelectedCount().Equals(grid.Rows.Count))
+                if (this.gvHistoryHeader.GetSelectedCount().Equals(grid.Rows.Count))
                 {
                     result = 1;
                 }
-                else if (this.OOyk7JNlwS.GetSelectedCount().Equals(0))
+                else if (this.gvHistoryHeader.GetSelectedCount().Equals(0))
                 {
                     result = 2;
                 }
@@ -639,13 +639,13 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (this.qv0TEPUeDy.ColumnCount > 0)
+                if (this.gvHistory.ColumnCount > 0)
                 {
                 }
             }
             catch (System.Exception ex)
             {
-                this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009290294), ex.Message);
+                this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1612843881 - -396432345) ^ 2009290294), ex.Message);
             }
         }
 
@@ -658,7 +658,7 @@ namespace CalsaDex.UserControls
                 {
                     string text = rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623793043);
                     // An empty grid shows a message instead of saving.
-                    if (this.mMsT4dMRhJ.RowCount <= 0)
+                    if (this.gvExclusionlist.RowCount <= 0)
                     {
                         cMessageBox.Show(lang.cResourceManager.LoadString(rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(78445278)) ^ -78426908)) + text + rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1539950830), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                     }
@@ -679,7 +679,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (System.Exception ex)
                 {
-                    this.eiJkIRXMfl.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236462569), ex.Message);
+                    this.oLogger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(-159559624 ^ 127583255 ^ -236462569), ex.Message);
                 }
             }
         }

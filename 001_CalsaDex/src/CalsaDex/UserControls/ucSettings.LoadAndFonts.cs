@@ -187,7 +187,7 @@ namespace CalsaDex.UserControls
         }
                      
         /// <summary>
-        /// Toggles the check box in column 0 of every row of qv0TEPUeDy and keeps OOyk7JNlwS's
+        /// Toggles the check box in column 0 of every row of gvHistory and keeps gvHistoryHeader's
         /// selected count in step with it. Only selectRow == -1 picks a grid; for any other value
         /// _gvUpdate stays null and nothing happens. True checks every row and false clears every
         /// row, with the count moved once per row and kept between zero and the row count.
@@ -200,13 +200,13 @@ namespace CalsaDex.UserControls
             // All four menu handlers pass -1, so this is the only path that reaches the loop.
             if (selectRow == -1)
             {
-                if (qv0TEPUeDy != null && qv0TEPUeDy.Rows.Count > 0)
+                if (gvHistory != null && gvHistory.Rows.Count > 0)
                 {
-                    _gvUpdate = qv0TEPUeDy;
-                    // Reads the OOyk7JNlwS field, which may be null. If it is null, the count
+                    _gvUpdate = gvHistory;
+                    // Reads the gvHistoryHeader field, which may be null. If it is null, the count
                     // updates at 219 and 239 are outside a try, so they throw out of this method
                     // and the caller's catch logs it.
-                    _oldSelect = OOyk7JNlwS;
+                    _oldSelect = gvHistoryHeader;
                 }
             }
             if (_gvUpdate != null && _gvUpdate.Rows.Count > 0)
@@ -314,7 +314,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511993056), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-63998390 << 3 ^ -511993056), ex.Message);
             }
         }
 
@@ -330,7 +330,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052042081), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052042081), ex.Message);
             }
         }
 
@@ -342,7 +342,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579269704), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-780992779 ^ -202104031 ^ 579269704), ex.Message);
             }
         }
 
@@ -354,7 +354,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495421897), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495421897), ex.Message);
             }
         }
 
@@ -391,7 +391,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128394496), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1444905710 - -316521794) ^ -1128394496), ex.Message);
             }
         }
 
@@ -451,7 +451,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970914924), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970914924), ex.Message);
             }
         }
 
@@ -487,7 +487,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672590534), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~-672579841 ^ 672590534), ex.Message);
             }
         }
 
@@ -563,7 +563,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625869937), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1625875047 ^ -1625869937), ex.Message);
             }
         }
                 
@@ -583,7 +583,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143360568), ex.Message);
+                oLogger.WriteLog(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1301403935 - -1158032033) ^ -143360568), ex.Message);
             }
             finally
             {

@@ -24,7 +24,7 @@ namespace CalsaDex.UserControls
         private void LoadGeneralSettings()
         {
       // Disabled at load. Each CheckChanged handler below enables it again.
-      RyrkdaE1f0.Enabled = false;
+      btnSaveSettings.Enabled = false;
       // These defaults stay in place when the database, table or field is missing, or when a query
       // fails.
       bO2ksGQ8fN.Checked = true;
@@ -104,7 +104,7 @@ namespace CalsaDex.UserControls
       }
       catch (Exception ex)
       {
-        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        oLogger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
       finally
       {
@@ -125,37 +125,37 @@ namespace CalsaDex.UserControls
     /// </summary>
     protected void chkAutoStart_CheckChanged(object sender, System.EventArgs e)
     {
-      RyrkdaE1f0.Enabled = true;
-      RyrkdaE1f0.Invalidate();
-      RyrkdaE1f0.Focus();
+      btnSaveSettings.Enabled = true;
+      btnSaveSettings.Invalidate();
+      btnSaveSettings.Focus();
     }
 
     protected void chkAutoUpdater_CheckChanged(object sender, System.EventArgs e)
     {
-      RyrkdaE1f0.Enabled = true;
-      RyrkdaE1f0.Invalidate();
-      RyrkdaE1f0.Focus();
+      btnSaveSettings.Enabled = true;
+      btnSaveSettings.Invalidate();
+      btnSaveSettings.Focus();
     }
 
     protected void Log_CreateLog_CheckChanged(object sender, System.EventArgs e)
     {
-      RyrkdaE1f0.Enabled = true;
-      RyrkdaE1f0.Invalidate();
-      RyrkdaE1f0.Focus();
+      btnSaveSettings.Enabled = true;
+      btnSaveSettings.Invalidate();
+      btnSaveSettings.Focus();
     }
 
 		protected void chkMinimizeToTray_CheckChanged(object sender, System.EventArgs e)
 		{
-      RyrkdaE1f0.Enabled = true;
-      RyrkdaE1f0.Invalidate();
-      RyrkdaE1f0.Focus();
+      btnSaveSettings.Enabled = true;
+      btnSaveSettings.Invalidate();
+      btnSaveSettings.Focus();
 		}
 
 		protected void chkProductNotifications_CheckChanged(object sender, System.EventArgs e)
 		{
-      RyrkdaE1f0.Enabled = true;
-      RyrkdaE1f0.Invalidate();
-      RyrkdaE1f0.Focus();
+      btnSaveSettings.Enabled = true;
+      btnSaveSettings.Invalidate();
+      btnSaveSettings.Focus();
 		}
 
     private void ScheduleLoad()
@@ -255,13 +255,13 @@ namespace CalsaDex.UserControls
                   if (reader[11] != null)
                   {
                     dtScheduleTime = Convert.ToDateTime(reader[11]);
-                    Dc7kybnHOF.Value = dtScheduleTime;
-                    pClk4LKXak.Value = dtScheduleTime;
+                    dtpScheduleDate.Value = dtScheduleTime;
+                    dtpScheduleTime.Value = dtScheduleTime;
                   }
                 }
                 catch (Exception ex)
                 {
-                  eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_ERROR, ex.Message);
+                  oLogger.WriteLog(ElreTia.cGlobal.LOG_ERROR, ex.Message);
                   // If the stored time cannot be read for a one-time schedule, the pickers default
                   // to five minutes from now. For example, 10:00 becomes 10:05. Other types keep
                   // the current time.
@@ -269,8 +269,8 @@ namespace CalsaDex.UserControls
                   {
                     DateTime dtInit = System.DateTime.Now;
                     dtScheduleTime = dtInit.AddMinutes(5);
-                    Dc7kybnHOF.Value = dtScheduleTime;
-                    pClk4LKXak.Value = dtScheduleTime;
+                    dtpScheduleDate.Value = dtScheduleTime;
+                    dtpScheduleTime.Value = dtScheduleTime;
                   }
                 }
                 c1AkpcntD5.Text = GetScheduleDescription(ScheduleType, Days, dtScheduleTime) + " " + ElreTia.cGlobal.iTPALanzador + " " + ElreTia.cGlobal.iTDP;
@@ -313,7 +313,7 @@ namespace CalsaDex.UserControls
 			}
 			catch (Exception ex)
 			{
-				eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+				oLogger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
 			}
 			finally
 			{
@@ -354,13 +354,13 @@ namespace CalsaDex.UserControls
           }
           catch (Exception ex)
           {
-            eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+            oLogger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
           }
 
           ScheduleLoad();
 
           // The masking controls are enabled only when the exclusion grid has rows.
-          if (mMsT4dMRhJ.Rows.Count > 0)
+          if (gvExclusionlist.Rows.Count > 0)
           {
             qqAkVCQFIP.Enabled = true;
             lA2kDCTWuU.Text = CalsaDex.lang.cResourceManager.LoadString("btnMasking");
@@ -380,7 +380,7 @@ namespace CalsaDex.UserControls
 			}
       catch (Exception ex)
       {
-        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        oLogger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
     }
 		
@@ -395,13 +395,13 @@ namespace CalsaDex.UserControls
       }
       catch (Exception ex)
       {
-        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        oLogger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
     }
 
       private bool LoadDataGridView()
       {
-        mMsT4dMRhJ.RowCount = 0;
+        gvExclusionlist.RowCount = 0;
         bool status = false;
 
         try
@@ -420,11 +420,11 @@ namespace CalsaDex.UserControls
                 {
                   // Growing RowCount by one appends a row, so RowCount - 1 is always the index of
                   // the row being filled.
-                  mMsT4dMRhJ.RowCount = mMsT4dMRhJ.RowCount + 1;
+                  gvExclusionlist.RowCount = gvExclusionlist.RowCount + 1;
                   string chvData = Convert.ToString(dr[1]);
                   // Column 2 holds the raw value and column 3 holds its masked form. Only one of
                   // the two is visible at a time.
-                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[2].Value = chvData;
+                  gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[2].Value = chvData;
 
                   // Column 4 is read as the information category and must hold an integer. A
                   // non-numeric value throws, and the exception is logged by the catch below.
@@ -433,13 +433,13 @@ namespace CalsaDex.UserControls
                   string chvMaskedValue;
 
                   chvMaskedValue = ElreTia.cGlobal.returnMaskedValue(chvData);
-                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].Value = chvMaskedValue;
+                  gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[3].Value = chvMaskedValue;
 
                   chvData = null;
                   chvMaskedValue = null;
-                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].ReadOnly = true;
+                  gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[3].ReadOnly = true;
                   // The row id from column 0 of the table is kept in the masked cell's Tag.
-                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[3].Tag = Convert.ToInt32(dr[0]);
+                  gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[3].Tag = Convert.ToInt32(dr[0]);
 
                   if (CalsaDex.lang.cGlobalSettings.oScanSettings.CurrentLangSettings != null)
                   {
@@ -453,42 +453,42 @@ namespace CalsaDex.UserControls
                       switch (InformationCategory)
                       {
                           case ElreTia.ePersonalInformationCategory.Aba:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[5]);
+                          gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[1].Value = Convert.ToString(dr[5]);
                           break;
 
                           case ElreTia.ePersonalInformationCategory.enumCreditCard:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[6]);
+                          gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[1].Value = Convert.ToString(dr[6]);
                           break;
                           case ElreTia.ePersonalInformationCategory.enumDate:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[7]);
+                          gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[1].Value = Convert.ToString(dr[7]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Email:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[8]);
+                          gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[1].Value = Convert.ToString(dr[8]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Iban:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[9]);
+                          gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[1].Value = Convert.ToString(dr[9]);
                           break;
                           case ElreTia.ePersonalInformationCategory.enumSocialSecurityNo:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[10]);
+                          gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[1].Value = Convert.ToString(dr[10]);
                           break;
                           case ElreTia.ePersonalInformationCategory.enumTelephoneNo:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[11]);
+                          gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[1].Value = Convert.ToString(dr[11]);
                           break;
                           case ElreTia.ePersonalInformationCategory.Swift:
-                          mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = Convert.ToString(dr[12]);
+                          gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[1].Value = Convert.ToString(dr[12]);
                           break;
                       }
                     }
                     else
                     {
-                      mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = dr[3].ToString();
+                      gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[1].Value = dr[3].ToString();
                     }
                   }
                   else
                   {
-                    mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].Value = dr[3].ToString();
+                    gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[1].Value = dr[3].ToString();
                   }
-                  mMsT4dMRhJ.Rows[mMsT4dMRhJ.RowCount - 1].Cells[1].ReadOnly = true;
+                  gvExclusionlist.Rows[gvExclusionlist.RowCount - 1].Cells[1].ReadOnly = true;
                 }
               }
             }
@@ -497,7 +497,7 @@ namespace CalsaDex.UserControls
         }
         catch (Exception ex)
         {
-          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+          oLogger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
         }
         
         return status;
@@ -511,15 +511,15 @@ namespace CalsaDex.UserControls
         {
           AlertOnShowPass oAlert = new AlertOnShowPass();
           DialogResult DlgRes = DialogResult.No;
-          TThkCnxXVZ.ShowExternalForm(oAlert, true);
+          oMainForm.ShowExternalForm(oAlert, true);
           DlgRes = oAlert.DialogResult;
 
           if (DlgRes == DialogResult.Yes)
           {
             // Clear values are shown only after the user answers Yes. The masked column 3 is
             // hidden and the raw column 2 is shown in its place.
-            mMsT4dMRhJ.Columns[3].Visible = false;
-            mMsT4dMRhJ.Columns[2].Visible = true;
+            gvExclusionlist.Columns[3].Visible = false;
+            gvExclusionlist.Columns[2].Visible = true;
           }
           else
           {
@@ -531,13 +531,13 @@ namespace CalsaDex.UserControls
         else
         {
           // This is the default view: masked values are visible and raw values are hidden.
-          mMsT4dMRhJ.Columns[3].Visible = true;
-          mMsT4dMRhJ.Columns[2].Visible = false;
+          gvExclusionlist.Columns[3].Visible = true;
+          gvExclusionlist.Columns[2].Visible = false;
         }
       }
       catch (Exception ex)
       {
-        eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+        oLogger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
       }
     }
 		#endregion
@@ -549,34 +549,34 @@ namespace CalsaDex.UserControls
         {
           // The image column is added first so that it is column 0. The text columns then take
           // indexes 1 to 4.
-          mMsT4dMRhJ.Columns.Clear();
+          gvExclusionlist.Columns.Clear();
           AddImageButtonColumn();
 
-          mMsT4dMRhJ.Columns.Add("colLine", CalsaDex.lang.cResourceManager.LoadString("colLine"));
-          mMsT4dMRhJ.Columns.Add("colSysAppFormat", CalsaDex.lang.cResourceManager.LoadString("colSysAppFormat"));
-          mMsT4dMRhJ.Columns.Add("colMask", CalsaDex.lang.cResourceManager.LoadString("colMask"));
-          mMsT4dMRhJ.Columns.Add("colCountry", CalsaDex.lang.cResourceManager.LoadString("colCountry"));
+          gvExclusionlist.Columns.Add("colLine", CalsaDex.lang.cResourceManager.LoadString("colLine"));
+          gvExclusionlist.Columns.Add("colSysAppFormat", CalsaDex.lang.cResourceManager.LoadString("colSysAppFormat"));
+          gvExclusionlist.Columns.Add("colMask", CalsaDex.lang.cResourceManager.LoadString("colMask"));
+          gvExclusionlist.Columns.Add("colCountry", CalsaDex.lang.cResourceManager.LoadString("colCountry"));
 
-          mMsT4dMRhJ.Columns[0].Width = 20;
-          mMsT4dMRhJ.Columns[1].Width = 153;
-          mMsT4dMRhJ.Columns[1].DefaultCellStyle.BackColor = Color.White;
-          mMsT4dMRhJ.Columns[1].ReadOnly = true;
+          gvExclusionlist.Columns[0].Width = 20;
+          gvExclusionlist.Columns[1].Width = 153;
+          gvExclusionlist.Columns[1].DefaultCellStyle.BackColor = Color.White;
+          gvExclusionlist.Columns[1].ReadOnly = true;
           // Column 4 is kept hidden.
-          mMsT4dMRhJ.Columns[4].Width = 10;
-          mMsT4dMRhJ.Columns[4].Visible = false;
+          gvExclusionlist.Columns[4].Width = 10;
+          gvExclusionlist.Columns[4].Visible = false;
 
           // Raw values start hidden until masking is applied.
-          mMsT4dMRhJ.Columns[2].Visible = false;
+          gvExclusionlist.Columns[2].Visible = false;
           // Column 2 takes the width left after columns 0 and 1, minus one pixel per column for
           // borders. For example, a 600-pixel grid with 5 columns gives 600 - 20 - 153 - 5 = 422,
           // and column 3 then gets 424.
-          mMsT4dMRhJ.Columns[2].Width = mMsT4dMRhJ.Width - mMsT4dMRhJ.Columns[0].Width - mMsT4dMRhJ.Columns[1].Width - mMsT4dMRhJ.ColumnCount;
+          gvExclusionlist.Columns[2].Width = gvExclusionlist.Width - gvExclusionlist.Columns[0].Width - gvExclusionlist.Columns[1].Width - gvExclusionlist.ColumnCount;
 
-          mMsT4dMRhJ.Columns[3].Width = mMsT4dMRhJ.Columns[2].Width + 2;
+          gvExclusionlist.Columns[3].Width = gvExclusionlist.Columns[2].Width + 2;
         }
         catch (Exception ex)
         {
-          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+          oLogger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
         }
       }
 
@@ -588,11 +588,11 @@ namespace CalsaDex.UserControls
           oColumn.Name = "RemoveLine";
           oColumn.HeaderText = "";
 
-          mMsT4dMRhJ.Columns.Add(oColumn);
+          gvExclusionlist.Columns.Add(oColumn);
         }
         catch (Exception ex)
         {
-          eiJkIRXMfl.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
+          oLogger.WriteLog(ElreTia.cGlobal.LOG_EXCEPTION, ex.Message);
         }
       }
     #endregion

@@ -29,7 +29,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("getConfigData()", ex.Message);
+                oLogger.WriteLog("getConfigData()", ex.Message);
             }
         }
         private void decryptTable(DataTable dt, cDecrypt de)
@@ -60,7 +60,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("decryptTable()", ex.Message);
+                oLogger.WriteLog("decryptTable()", ex.Message);
             }
         }
 
@@ -89,7 +89,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("decryptTable_NetworkPrinters()", ex.Message);
+                oLogger.WriteLog("decryptTable_NetworkPrinters()", ex.Message);
             }
         }
         /// <summary>
@@ -161,7 +161,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("ApplyXslAndEncrypt()", ex.Message);
+                oLogger.WriteLog("ApplyXslAndEncrypt()", ex.Message);
             }
             return transformOk;
         }
@@ -232,7 +232,7 @@ namespace CalsaDex.UserControls
                     }
                     else
                     {
-                        zALkcrqHML.Enabled = false;
+                        btnSaveSchedule.Enabled = false;
                         return;
                     }
                 }
@@ -274,7 +274,7 @@ namespace CalsaDex.UserControls
                     TaskDesc = cGlobal.GetSchedulerName();
 
                     // combine date/time...
-                    timePicker = new DateTime(Dc7kybnHOF.Value.Year, Dc7kybnHOF.Value.Month, Dc7kybnHOF.Value.Day, pClk4LKXak.Value.Hour, pClk4LKXak.Value.Minute, pClk4LKXak.Value.Second);
+                    timePicker = new DateTime(dtpScheduleDate.Value.Year, dtpScheduleDate.Value.Month, dtpScheduleDate.Value.Day, dtpScheduleTime.Value.Hour, dtpScheduleTime.Value.Minute, dtpScheduleTime.Value.Second);
 
                     // new task...
                     td = ts.NewTask();
@@ -463,7 +463,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception exc)
                 {
-                    eiJkIRXMfl.WriteLog("ucSettings_Save() -> new TaskDefinition", exc.Message);
+                    oLogger.WriteLog("ucSettings_Save() -> new TaskDefinition", exc.Message);
                 }
                 finally
                 {
@@ -475,7 +475,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("ucSettgins_Save()", ex.Message);
+                oLogger.WriteLog("ucSettgins_Save()", ex.Message);
             }
         }
         
@@ -590,7 +590,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("ucSettings_Save() - Trigger", ex.Message);
+                oLogger.WriteLog("ucSettings_Save() - Trigger", ex.Message);
             }
             finally
             {

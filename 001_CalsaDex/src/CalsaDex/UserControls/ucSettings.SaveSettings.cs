@@ -93,8 +93,8 @@ namespace CalsaDex.UserControls
                         {
               cMessageBox.Show(lang.cResourceManager.LoadString("SAyeCXdB5Po"),
               cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
-                            RyrkdaE1f0.Enabled = false;
-                            RyrkdaE1f0.Invalidate();
+                            btnSaveSettings.Enabled = false;
+                            btnSaveSettings.Invalidate();
                         }
 
 
@@ -102,7 +102,7 @@ namespace CalsaDex.UserControls
         }
         catch (Exception err)
         {
-          eiJkIRXMfl.WriteLog("RsrzDRxUqYg0k6OBsZUyg", err.Message);
+          oLogger.WriteLog("RsrzDRxUqYg0k6OBsZUyg", err.Message);
         }
         finally
         {
@@ -181,7 +181,7 @@ namespace CalsaDex.UserControls
         }
         catch (Exception err)
         {
-          eiJkIRXMfl.WriteLog("tKsDuyTgdpIfPmUgE2Jf7", err.Message);
+          oLogger.WriteLog("tKsDuyTgdpIfPmUgE2Jf7", err.Message);
         }
       }
 
@@ -265,7 +265,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception err)
             {
-                eiJkIRXMfl.WriteLog("InstallOutlookIntegration", err.Message);
+                oLogger.WriteLog("InstallOutlookIntegration", err.Message);
             }
             finally
             {
@@ -331,7 +331,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception err)
             {
-                eiJkIRXMfl.WriteLog("fgqTjuSg8qIexvatM8DYw", err.Message);
+                oLogger.WriteLog("fgqTjuSg8qIexvatM8DYw", err.Message);
 
                 if (softwareKey != null)
                 {
@@ -463,7 +463,7 @@ namespace CalsaDex.UserControls
                 }
                 catch (Exception err)
                 {
-          eiJkIRXMfl.WriteLog("ajm6r0Q9XASP2PsZL", err.Message);
+          oLogger.WriteLog("ajm6r0Q9XASP2PsZL", err.Message);
                     if (inTransaction)
                     {
                         data.oSQLiteTransaction.Rollback();
@@ -495,18 +495,18 @@ namespace CalsaDex.UserControls
             {
         if (b)
         {
-                    zALkcrqHML.Enabled = true;
+                    btnSaveSchedule.Enabled = true;
                 }
                 else
                 {
-                    zALkcrqHML.Enabled = false;
+                    btnSaveSchedule.Enabled = false;
                 }
 
-                zALkcrqHML.Invalidate();
+                btnSaveSchedule.Invalidate();
             }
             catch (Exception err)
             {
-        eiJkIRXMfl.WriteLog("Th9jugmr7GcRcjcTq0WTP", err.Message);
+        oLogger.WriteLog("Th9jugmr7GcRcjcTq0WTP", err.Message);
             }
         }
 
@@ -520,12 +520,12 @@ namespace CalsaDex.UserControls
             {
                 if (CfaTzYMy0J.Checked)
                 {
-          LsLTiRxS8D.Enabled = pClk4LKXak.Enabled = Dc7kybnHOF.Enabled = false;
+          LsLTiRxS8D.Enabled = dtpScheduleTime.Enabled = dtpScheduleDate.Enabled = false;
                     kW9THnRTkk.Checked = erYTfseanJ.Checked = iQGTqc315T.Checked = q45TQfJxfW.Checked = YBOT2P7Kh1.Checked = V9hT3dkqWy.Checked = DgITrQZJ3V.Checked = false;
           iQGTqc315T.Checked = true;
                     // Rebuilt from its parts so the time keeps whole seconds and drops
                     // milliseconds, for example 14:03:27.512 becomes 14:03:27.
-                    pClk4LKXak.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+                    dtpScheduleTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
                 }
 
         aCckBxqCDG.Enabled = true;
@@ -534,11 +534,11 @@ namespace CalsaDex.UserControls
       }
       catch (Exception err)
       {
-        eiJkIRXMfl.WriteLog("udJOmmD5E2RavKVJAxchib", err.Message);
+        oLogger.WriteLog("udJOmmD5E2RavKVJAxchib", err.Message);
       }
     }
     /// <summary>
-    /// Custom scheduling enables the time and Dc7kybnHOF controls and clears every day checkbox,
+    /// Custom scheduling enables the time and dtpScheduleDate controls and clears every day checkbox,
     /// leaving the choice of days to the user.
     /// </summary>
     private void rbOtherScheduling_Click(object b, EventArgs c)
@@ -549,11 +549,11 @@ namespace CalsaDex.UserControls
         if (DkhkGhCFse.Checked)
         {
                     LsLTiRxS8D.Enabled = false;
-                    Dc7kybnHOF.Enabled = pClk4LKXak.Enabled = true;
+                    dtpScheduleDate.Enabled = dtpScheduleTime.Enabled = true;
                     q45TQfJxfW.Checked = iQGTqc315T.Checked = erYTfseanJ.Checked = kW9THnRTkk.Checked = YBOT2P7Kh1.Checked = V9hT3dkqWy.Checked = DgITrQZJ3V.Checked = false;
                     // Starts the proposed time five minutes ahead, for example 14:03 becomes
                     // 14:08, so it does not fall in the past before the user saves.
-                    pClk4LKXak.Value = DateTime.Now.AddMinutes(5);
+                    dtpScheduleTime.Value = DateTime.Now.AddMinutes(5);
                 }
 
         aCckBxqCDG.Enabled = true;
@@ -562,7 +562,7 @@ namespace CalsaDex.UserControls
       }
       catch (Exception err)
       {
-        eiJkIRXMfl.WriteLog("tlIQ7pIeGsGSo6cwvkQjvO", err.Message);
+        oLogger.WriteLog("tlIQ7pIeGsGSo6cwvkQjvO", err.Message);
       }
     }
   }

@@ -38,8 +38,8 @@ namespace CalsaDex.UserControls
                 if (cYHkTNKpP2.Checked == true)
                 {
                     LsLTiRxS8D.Enabled = false;
-                    Dc7kybnHOF.Enabled = false;
-                    pClk4LKXak.Enabled = true;
+                    dtpScheduleDate.Enabled = false;
+                    dtpScheduleTime.Enabled = true;
 
                     q45TQfJxfW.Checked = false;
                     iQGTqc315T.Checked = false;
@@ -49,7 +49,7 @@ namespace CalsaDex.UserControls
                     V9hT3dkqWy.Checked = false;
                     DgITrQZJ3V.Checked = false;
 
-                    pClk4LKXak.Value = DateTime.Now;
+                    dtpScheduleTime.Value = DateTime.Now;
                 }
 
                 // These two controls are enabled whatever the checked state, so they stay on after
@@ -64,12 +64,12 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
+                oLogger.WriteLog("Schedule Option", ex.Message);
             }
         }
 
         /// <summary>
-        /// Daily option: the picker and LsLTiRxS8D are enabled and Dc7kybnHOF is disabled, so only
+        /// Daily option: the picker and LsLTiRxS8D are enabled and dtpScheduleDate is disabled, so only
         /// the time matters and the seven day boxes are cleared.
         /// </summary>
         private void scheduleOptionDaily(object sender, EventArgs e)
@@ -78,11 +78,11 @@ namespace CalsaDex.UserControls
             {
                 if (Cu9kA1UX2W.Checked == true)
                 {
-                    pClk4LKXak.Enabled = true;
+                    dtpScheduleTime.Enabled = true;
                     LsLTiRxS8D.Enabled = true;
-                    Dc7kybnHOF.Enabled = false;
+                    dtpScheduleDate.Enabled = false;
 
-                    pClk4LKXak.Value = DateTime.Now;
+                    dtpScheduleTime.Value = DateTime.Now;
 
                     q45TQfJxfW.Checked = false;
                     iQGTqc315T.Checked = false;
@@ -92,7 +92,7 @@ namespace CalsaDex.UserControls
                     V9hT3dkqWy.Checked = false;
                     DgITrQZJ3V.Checked = false;
 
-                    pClk4LKXak.Value = DateTime.Now;
+                    dtpScheduleTime.Value = DateTime.Now;
                 }
 
                 aCckBxqCDG.Enabled = true;
@@ -102,7 +102,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
+                oLogger.WriteLog("Schedule Option", ex.Message);
             }
         }
 
@@ -116,8 +116,8 @@ namespace CalsaDex.UserControls
             {
                 if (pAkTjvNsAn.Checked == true)
                 {
-                    pClk4LKXak.Enabled = false;
-                    Dc7kybnHOF.Enabled = false;
+                    dtpScheduleTime.Enabled = false;
+                    dtpScheduleDate.Enabled = false;
                     LsLTiRxS8D.Enabled = false;
 
                     q45TQfJxfW.Checked = false;
@@ -128,7 +128,7 @@ namespace CalsaDex.UserControls
                     V9hT3dkqWy.Checked = false;
                     DgITrQZJ3V.Checked = false;
 
-                    pClk4LKXak.Value = DateTime.Now;
+                    dtpScheduleTime.Value = DateTime.Now;
                 }
 
                 // Runs on both check and uncheck. If weekly is unchecked, these stay off until
@@ -140,7 +140,7 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("Schedule Option", ex.Message);
+                oLogger.WriteLog("Schedule Option", ex.Message);
             }
         }
 
@@ -164,14 +164,14 @@ namespace CalsaDex.UserControls
             {
                 // Only a click in column index 2 turns the exclusion buttons on. Clicks in other
                 // columns leave them in their current state.
-                if (mMsT4dMRhJ.CurrentCell.ColumnIndex == 2)
+                if (gvExclusionlist.CurrentCell.ColumnIndex == 2)
                 {
                     enableDisableExcludedListBtn(true);
                 }
             }
             catch (Exception ex)
             {
-                eiJkIRXMfl.WriteLog("Exclusion List Grid", ex.Message);
+                oLogger.WriteLog("Exclusion List Grid", ex.Message);
             }
         }
 

@@ -46,9 +46,9 @@ namespace CalsaDex.UserControls
         /// </summary>
         private void InitLogger()
         {
-            eiJkIRXMfl.Logging = cGlobal.Logging;
-            eiJkIRXMfl.Area = cGlobal.Area;
-            eiJkIRXMfl.ClassName = X("::\u0009\u000b\u0019\u0001\u0016\u001b\u000e\u0005\u0003\n\u0019\u001b");
+            oLogger.Logging = cGlobal.Logging;
+            oLogger.Area = cGlobal.Area;
+            oLogger.ClassName = X("::\u0009\u000b\u0019\u0001\u0016\u001b\u000e\u0005\u0003\n\u0019\u001b");
         }
 
         /// <summary>
@@ -60,11 +60,11 @@ namespace CalsaDex.UserControls
         {
             // An owner that was already assigned is kept, so calling this again does not rebind to
             // a new Parent.
-            if (TThkCnxXVZ==null)
+            if (oMainForm==null)
             {
-                TThkCnxXVZ = (frmMains)Parent;
+                oMainForm = (frmMains)Parent;
             }
-            b3ckvDUcfB = new cUtility(TThkCnxXVZ);
+            b3ckvDUcfB = new cUtility(oMainForm);
             // This invokes the handler directly with a null EventArgs, so that handler must not
             // read its second argument.
             this.hvtnTvXBu(this, null);
@@ -77,7 +77,7 @@ namespace CalsaDex.UserControls
         public ucSettings()
         {
             this.vkvG3FFheJ = null;
-            this.eiJkIRXMfl = new ElreTia.cLogger();
+            this.oLogger = new ElreTia.cLogger();
             // Fields -2, -2 and -1 start at these negative values rather than 0. Keep them if
             // other code compares against them.
             this.xpikl0Vbs9 = -2;
@@ -87,9 +87,9 @@ namespace CalsaDex.UserControls
             this.DmqkJjYeo9 = false;
             this.h58kOZrGuE = new ContextMenu();
             this.acakxnT3OA = false;
-            this.TThkCnxXVZ = null;
+            this.oMainForm = null;
             this.b3ckvDUcfB = null;
-            this.OOyk7JNlwS = null;
+            this.gvHistoryHeader = null;
             this.WxVki4WILX = false;
             this.W87kHffyc2 = false;
             this.wfSkqDKtWX = System.Windows.Forms.DialogResult.None;
@@ -165,13 +165,13 @@ namespace CalsaDex.UserControls
                 aCckBxqCDG.Text = CalsaDex.lang.cResourceManager.LoadString("Random_Text");
                 c3XkZFwe9c.Text = CalsaDex.lang.cResourceManager.LoadString("NoOption_Text");
                 c1AkpcntD5.Text = CalsaDex.lang.cResourceManager.LoadString("OLSessionSetting_Text");
-                zALkcrqHML.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
+                btnSaveSchedule.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
                 s9oTdqiR3l.Text = CalsaDex.lang.cResourceManager.LoadString("Delete_Text");
                 nNFTuVUZqg.Text = CalsaDex.lang.cResourceManager.LoadString("Export_Text");
                 iuNTaavi6O.Text = CalsaDex.lang.cResourceManager.LoadString("Refresh_Text");
-                MmHTsUBRWZ.Text = CalsaDex.lang.cResourceManager.LoadString("Change_Text");
+                btnRestoreDefaults.Text = CalsaDex.lang.cResourceManager.LoadString("Change_Text");
                 lA2kDCTWuU.Text = CalsaDex.lang.cResourceManager.LoadString("Refresh_Text");
-                RyrkdaE1f0.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
+                btnSaveSettings.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
                 mJSkujgcl5.Text = CalsaDex.lang.cResourceManager.LoadString("AdbFull_Text");
                 MrBknOfZBs.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915173192));
                 QVOkhOHDnN.Text = CalsaDex.lang.cResourceManager.LoadString("CheckDebugger_Text");
