@@ -97,13 +97,11 @@ namespace CalsaDex
                         }
                         oHomeUI.Visible = true;
                         oHomeUI.InitControl(nSelectedIndex, ucScanner.AIPAction.None);
-                        // 08/01/2019 #162: Read more favicon visibility issue
                         oHomeUI.linkReadMore.Visible = true;
-                        oHomeUI.lblScanIdentities.Visible = true; // #281
-                        oHomeUI.lblScanIdentitiesText.Visible = true; // #281
-                        oHomeUI.cbtnBack.Visible = true;// #162
+                        oHomeUI.lblScanIdentities.Visible = true;
+                        oHomeUI.lblScanIdentitiesText.Visible = true;
+                        oHomeUI.cbtnBack.Visible = true;
                         oHomeUI.BringToFront();
-                        //#213
                         oCurrentScreen = eScreenName.idTabButtonHome;
                         // Clearing bProcessRunning on the home screen lets FormClosing allow the
                         // window to close again.
@@ -158,8 +156,7 @@ namespace CalsaDex
                         oHomeUI.cTabControl.SelectedIndex = 0;
                         oHomeUI.ScanChildTab.SelectedIndex = 3;
                         oHomeUI.ScanChildTab.BringToFront();
-                        oHomeUI.cbtnBack.Visible = false;// #162
-                        //#213
+                        oHomeUI.cbtnBack.Visible = false;
                         oCurrentScreen = eScreenName.idTabButtonSummary;
                         // As on the home screen, bProcessRunning is cleared so closing is no
                         // longer blocked.
@@ -262,7 +259,6 @@ namespace CalsaDex
                     else if (sTableIdToShow.Equals(6))
                     {
                         #region #Screen - LoadLastScan
-                        //#213
                         oCurrentScreen = eScreenName.idTabButtonLoadLastScan;
 
                         this.cRegister.UIThread(delegate () {
@@ -301,7 +297,7 @@ namespace CalsaDex
                         IsLog_CreateLogChecked = bCreateLog;
                         // Selected indices 1 and 3 keep the scanner's own counts. Any other index
                         // copies the form's stored counts and scan time onto the scanner.
-                        if (nSelectedIndex == 1 || nSelectedIndex == 3)//TP_2950 NoLog
+                        if (nSelectedIndex == 1 || nSelectedIndex == 3)
                         {
                         }
                         else
@@ -327,13 +323,12 @@ namespace CalsaDex
 
                         oScannerUI.BringToFront();
                         oScannerUI.Visible = true;
-                        oScannerUI.cpScanResItemCount.Visible = true; // 03/09/2019 #316 - Scan Result For Non Admin Uset
+                        oScannerUI.cpScanResItemCount.Visible = true;
                         // The loading state is switched on before the data calls so the wait
                         // cursor and bLoading cover the whole load.
                         SetScanResultLoading(true);
-                        oScannerUI.showHideGridView_GetData(false); // #278 - function replace for multi thread process
+                        oScannerUI.showHideGridView_GetData(false);
 
-                        /*Bug#1427: Advanced Identity Protector - Incorrect total item count in Load Last Scan (#246) - Start*/
 
                         oScannerUI.f_LoadLastScanCount();
                         oScannerUI.f_fillDataCount();
@@ -345,7 +340,6 @@ namespace CalsaDex
                             oBgWorker2.RunWorkerAsync();
                         }
 
-                        /*Bug#1427: Advanced Identity Protector - Incorrect total item count in Load Last Scan (#246) - End*/
                         this.cRegister.UIThread(delegate () {
                             cRegister.BackColor = System.Drawing.Color.Transparent;
                             cRegister.BackgroundImage = global::CalsaDex.Properties.Resources.G_ic_AIP_SelectedBg;
@@ -383,7 +377,6 @@ namespace CalsaDex
                         {
                             oOneDayAfterCleanUI.Visible = false;
                         }
-                        //#213
                         oSettingsUI.Location = new Point(oHomeUI.Location.X, oHomeUI.Location.Y);
                         oSettingsUI.Size = oHomeUI.Size;
                         oSettingsUI.InitControl();
@@ -433,7 +426,6 @@ namespace CalsaDex
                         oVaultUI.InitControl();
                         oVaultUI.Visible = true;
                         oVaultUI.BringToFront();
-                        //#213
                         oCurrentScreen = eScreenName.idTabButtonSecureVault;
 
                         this.cRegister.UIThread(delegate () {
@@ -449,7 +441,6 @@ namespace CalsaDex
                     else if (sTableIdToShow.Equals(8))
                     {
                         #region #Screen - OneDatyAfterClean
-                        //#213
                         oCurrentScreen = eScreenName.idTabButtonLoadLastScan;
 
                         this.cRegister.UIThread(delegate () {
@@ -607,11 +598,9 @@ namespace CalsaDex
                     return;
                 }
 
-                // 08/16/2018: TP-1089 Advanced Identity Protector - [Secure Sets] Empty Secure Sets UI is displayed against the number of identities on Advanced Identity Protector interface
                 this.HideLiveSupportNag();
 
 
-                //27/06/2018: TP-1016 Advanced Identity Protector - [Standard User] [Non-Admin] Session is logged out while closing the application (#35)
                 bool bSkipCloseChecks = !cGlobal.bCloseConfirmed && (cGlobal.bExitRequested || c.CloseReason == CloseReason.TaskManagerClosing || c.CloseReason == CloseReason.ApplicationExitCall);
 
                 if (!bSkipCloseChecks)
@@ -717,7 +706,6 @@ namespace CalsaDex
                     }
                     else
                     {
-                        // 28/08/2018: TP_750 No Log: Nag Screen on closing AIP Late
                         int p50per = cGlobal.oSQLiteDB.Get_NL_50PerNagCount();
 
                         // A positive 50 percent nag count shows the before-closing form, but only
@@ -844,7 +832,6 @@ namespace CalsaDex
             try
             {
 
-                //11/29/2018 #191 Dialouge for OnboardingDiag and connectivity error satuts
                 string strRequiredOption = cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1166794170 ^ -1166768796), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1539932433 ^ -1539834722)).ToString();
                 if (strRequiredOption.Equals(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-(-853225846)) ^ 853220842)))
                 {
@@ -871,7 +858,6 @@ namespace CalsaDex
         /// </summary>
         private void notifyIcon_Open(Object b, EventArgs c)
         {
-            //11/29/2018 #191 Dialouge for OnboardingDiag and connectivity error satuts
             string strRequiredOption = cGlobal.GetRegistryValue(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1422086642), cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-521799284 ^ -521896964)).ToString();
             if (strRequiredOption.Equals(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266012211)))
             {

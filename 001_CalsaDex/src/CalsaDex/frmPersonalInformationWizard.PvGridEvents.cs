@@ -63,7 +63,7 @@ namespace CalsaDex
           }
           // This holds the cell's value as it is before the edit is committed, which is why the
           // empty checks below test it rather than the edited text.
-          string strOldJIRAVal = Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+          string strOldCellValue = Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
           if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdDataSource09")
           {
             if (String.IsNullOrEmpty(Convert.ToString(this.dgPersonalInformationKeywords.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) == true)
@@ -89,7 +89,7 @@ namespace CalsaDex
           }
           if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM01")
           {
-            if (String.IsNullOrEmpty(Convert.ToString(strOldJIRAVal)) == true)
+            if (String.IsNullOrEmpty(Convert.ToString(strOldCellValue)) == true)
             {
               this.mButtonClicked = cMessageBox.Show(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg02"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
               if (DialogResult.OK == this.mButtonClicked)
@@ -107,7 +107,7 @@ namespace CalsaDex
           }
           if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM02")
           {
-            if (String.IsNullOrEmpty(Convert.ToString(strOldJIRAVal)) == true)
+            if (String.IsNullOrEmpty(Convert.ToString(strOldCellValue)) == true)
             {
               this.mButtonClicked = cMessageBox.Show(lang.cResourceManager.LoadString("frmPersonalInformationWizard_WizardBtnRemoveMsg03"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question, this);
               if (DialogResult.OK == this.mButtonClicked)
@@ -130,7 +130,7 @@ namespace CalsaDex
             String strPersonalInformationTypeTemp = String.Empty; //name of the category
             if (this.dgPersonalInformationKeywords.Columns[e.ColumnIndex].Name == "frmPersonalInformationWizard_WizardGrdNM02")
             {
-              strPersonalInformationTypeTemp = Convert.ToString(strOldJIRAVal);
+              strPersonalInformationTypeTemp = Convert.ToString(strOldCellValue);
             }
             else
             {

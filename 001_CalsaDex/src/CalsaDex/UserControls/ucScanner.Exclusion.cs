@@ -357,7 +357,6 @@ namespace CalsaDex.UserControls
                                                 // shifting up does not affect which row is removed.
                                                 dgv.Rows.Remove(_row);
 
-                                                //#19939 
                                                 if (tab.GetSelectedCount() > 0)
                                                     tab.SetSelectedCount(tab.GetSelectedCount() - 1);
                                                 else
