@@ -78,9 +78,9 @@ namespace CalsaDex
             // licence text. The later assignments to the button text and the footer therefore win.
             this.setFonts();
             this.setLanguage();
-            this.aboutLabelCopyright.Text = string.Format(cResourceManager.LoadString("ProtectorName"), (object)cGlobal.GetProductName());
+            this.aboutLabelCopyright.Text = string.Format(cResourceManager.LoadString("ProtectorName"), cGlobal.GetProductName());
             this.aboutMainTitleLblCopyright.Text = cGlobal.GetProductName();
-            this.Text = string.Format(cResourceManager.LoadString("Email_Report_Page_Title_About"), (object)cGlobal.GetProductName());
+            this.Text = string.Format(cResourceManager.LoadString("Email_Report_Page_Title_About"), cGlobal.GetProductName());
             this.aboutFooter.Text = cGlobal.GetCopyrightInformation();
             this.txtLblBuildNumber.Text = Application.ProductVersion;
             // The form is centred over the main window by hand. For example, a main window at

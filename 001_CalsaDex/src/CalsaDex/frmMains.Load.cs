@@ -645,7 +645,7 @@ namespace CalsaDex
                 // ShowBalloonTip.
                 if (!this.Visible && !cGlobal.bIsLaunchedFromContextMenu)
                 {
-                    notifyIconForSystray.BalloonTipText = string.Format(lang.cResourceManager.LoadString("MINIMIZED_TO_TRAY"), (object)cGlobal.GetProductName());
+                    notifyIconForSystray.BalloonTipText = string.Format(lang.cResourceManager.LoadString("MINIMIZED_TO_TRAY"), cGlobal.GetProductName());
                     notifyIconForSystray.BalloonTipTitle = cGlobal.GetProductName();
                     notifyIconForSystray.ShowBalloonTip(1);
                 }

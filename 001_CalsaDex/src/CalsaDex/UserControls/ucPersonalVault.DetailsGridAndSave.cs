@@ -228,7 +228,7 @@ namespace CalsaDex.UserControls
 					{
 						DataGridViewRow dataGridViewRow = (DataGridViewRow)((IEnumerator)enumerator).Current;
 						// Only rows whose button cell has DeleteState set are added to the vault.
-						bool flag2 = ((DataGridViewImageButtonAddCell)(object)dataGridViewRow.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955212795)]).DeleteState;
+						bool flag2 = ((DataGridViewImageButtonAddCell)dataGridViewRow.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(955208391 ^ 955212795)]).DeleteState;
 						if (flag2)
 						{
 							flag2 = (dataGridViewRow.Cells[2].Value != null && dataGridViewRow.Cells[3].Value != null);
@@ -248,7 +248,7 @@ namespace CalsaDex.UserControls
 								// A row with an empty value whose button is still enabled sets
 								// flag to false. The save still goes ahead, and a message is shown
 								// afterwards.
-								flag2 = ((DataGridViewImageButtonAddCell)(object)dataGridViewRow.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052044191)]).Enabled;
+								flag2 = ((DataGridViewImageButtonAddCell)dataGridViewRow.Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052044191)]).Enabled;
 								if (flag2)
 								{
 									flag = false;

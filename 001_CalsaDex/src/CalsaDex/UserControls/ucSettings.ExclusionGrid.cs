@@ -120,7 +120,7 @@ namespace CalsaDex.UserControls
                     // matched.
                     if (gvExclusionlist.Columns[col].GetType().Equals(typeof(DataGridViewImageButtonAddColumn)))
                     {
-                        DataGridViewImageButtonCell button = (DataGridViewImageButtonCell)(object)gvExclusionlist.Rows[row].Cells[col];
+                        DataGridViewImageButtonCell button = (DataGridViewImageButtonCell)gvExclusionlist.Rows[row].Cells[col];
                         // Disabled buttons keep their Disabled look instead of taking hover or
                         // pressed states.
                         if (button.Enabled)
@@ -192,13 +192,13 @@ namespace CalsaDex.UserControls
                 {
                     if (gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                     {
-                        ((DataGridViewImageButtonAddCell)(object)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002473727)]).Enabled = false;
-                        ((DataGridViewImageButtonAddCell)(object)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688402455)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Disabled;
+                        ((DataGridViewImageButtonAddCell)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2002478019 ^ -2002473727)]).Enabled = false;
+                        ((DataGridViewImageButtonAddCell)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688390443 ^ -1688402455)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Disabled;
                     }
                     else
                     {
-                        ((DataGridViewImageButtonAddCell)(object)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941873332)]).Enabled = true;
-                        ((DataGridViewImageButtonAddCell)(object)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918847242)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Normal;
+                        ((DataGridViewImageButtonAddCell)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-941877648 ^ -941873332)]).Enabled = true;
+                        ((DataGridViewImageButtonAddCell)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1688066277 << 1 ^ 918847242)]).ButtonState = System.Windows.Forms.VisualStyles.PushButtonState.Normal;
                     }
                     // Invalidate forces a repaint so the changed button state shows right away.
                     gvExclusionlist.Invalidate();
@@ -344,7 +344,7 @@ namespace CalsaDex.UserControls
                     // Existing rows get the delete icon for all three button looks.
                     if (!gvExclusionlist.Rows[e.RowIndex].IsNewRow)
                     {
-                        ((DataGridViewImageButtonAddCell)(object)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118886204)]).LoadOtherImages(CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete);
+                        ((DataGridViewImageButtonAddCell)gvExclusionlist.Rows[e.RowIndex].Cells[cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-854932576 << 6 ^ 1118886204)]).LoadOtherImages(CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete, CalsaDex.Properties.Resources.icon_delete);
                     }
                     else
                     {

@@ -328,7 +328,7 @@ namespace CalsaDex.UserControls
 
                         // The hour is round-tripped through a string into a ushort. Its value is
                         // always 0 to 23.
-                        s.Daily.Interval = (ushort)ushort.Parse(timePicker.Hour.ToString());
+                        s.Daily.Interval = ushort.Parse(timePicker.Hour.ToString());
                     }
                     else
                     {
@@ -347,7 +347,7 @@ namespace CalsaDex.UserControls
                             if (iQGTqc315T.Checked == true) iDayCount = iDayCount + 64;
                             s.iWeekCount = iDayCount;
 
-                            s.Daily.Interval = (ushort)ushort.Parse(timePicker.Hour.ToString());
+                            s.Daily.Interval = ushort.Parse(timePicker.Hour.ToString());
                         }
                     }
 
