@@ -584,7 +584,7 @@ namespace CalsaDex
                 if (e.Button == MouseButtons.Left && e.Y <= 80)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                     HideLiveSupportNag();
                 }
             }

@@ -87,7 +87,7 @@ namespace CalsaDex
                 if (e.Button == MouseButtons.Left && e.Y <= 63)
                 {
                     ReleaseCapture();
-                    SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
                 // Runs on every mouse-down, not only on drags, so any click on the form can bring
                 // up the live support nag.
@@ -109,7 +109,7 @@ namespace CalsaDex
                 if (e.Button == MouseButtons.Left && e.Y <= 63)
                 {
                     ReleaseCapture();
-                    SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
                 ShowLiveSupportNag();
 
