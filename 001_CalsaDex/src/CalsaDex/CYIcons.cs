@@ -16,14 +16,12 @@ namespace CalsaDex
 			byte[] array = Convert.FromBase64String(value);
 			MemoryStream stream = new MemoryStream(array);
 			iconBitmap = new Bitmap(stream);
-			Image bitmap = iconBitmap;
-			return bitmap;
+			return iconBitmap;
 		}
 
 		public static int IconCount()
 		{
-			int result = iconData.Length;
-			return result;
+			return iconData.Length;
 		}
 
 		private static string GetIconData(int b)
@@ -228,8 +226,7 @@ namespace CalsaDex
 			iconData[197] = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(976796356 ^ 975367702);
 			iconData[198] = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1521633968 ^ 1520969870);
 			iconData[199] = cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(2136986629 ^ 2135270855);
-			string result = iconData[b];
-			return result;
+			return iconData[b];
 		}
 
 		static CYIcons()

@@ -752,8 +752,7 @@ namespace CalsaDex
     {
       // Version 5.1 and anything 5.x above it counts as true. Major versions 6 and up return
       // false.
-      bool bIsWindowsXP = (Environment.OSVersion.Version.Major == 5) && (Environment.OSVersion.Version.Minor >= 1);
-      return bIsWindowsXP;
+      return (Environment.OSVersion.Version.Major == 5) && (Environment.OSVersion.Version.Minor >= 1);
     }
 
     /// <summary>

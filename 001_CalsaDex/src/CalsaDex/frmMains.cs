@@ -201,8 +201,7 @@ namespace CalsaDex
         {
             get
             {
-                int count = this.totalItemCount;
-                return count;
+                return this.totalItemCount;
             }
             set
             {
@@ -218,8 +217,7 @@ namespace CalsaDex
         {
             get
             {
-                bool mIsLog_CreateLogChecked = this.m_IsLog_CreateLogChecked;
-                return mIsLog_CreateLogChecked;
+                return this.m_IsLog_CreateLogChecked;
             }
             set
             {

@@ -133,8 +133,7 @@ namespace CalsaDex
 		{
 			get
 			{
-				int result = identityCount;
-				return result;
+				return identityCount;
 			}
 			set
 			{
@@ -146,8 +145,7 @@ namespace CalsaDex
 		{
 			get
 			{
-				bool result = neverShowDialog;
-				return result;
+				return neverShowDialog;
 			}
 			set
 			{

@@ -19,8 +19,7 @@ namespace ElreTia
         {
             get
             {
-                string PasswordRet = this.mvarPassword;
-                return PasswordRet;
+                return this.mvarPassword;
             }
 
             set

@@ -33,8 +33,7 @@ namespace ElreTia
 		{
 			get
 			{
-				string text = this.charSet;
-				return text;
+				return this.charSet;
 			}
 			set
 			{
@@ -46,8 +45,7 @@ namespace ElreTia
 		{
 			get
 			{
-				string text = this.contentType;
-				return text;
+				return this.contentType;
 			}
 			set
 			{
@@ -59,8 +57,7 @@ namespace ElreTia
 		{
 			get
 			{
-				string text = this.contentTransferEncoding;
-				return text;
+				return this.contentTransferEncoding;
 			}
 			set
 			{
@@ -72,8 +69,7 @@ namespace ElreTia
 		{
 			get
 			{
-				long num = this.startIndex;
-				return num;
+				return this.startIndex;
 			}
 			set
 			{
@@ -85,8 +81,7 @@ namespace ElreTia
 		{
 			get
 			{
-				long num = this.endIndex;
-				return num;
+				return this.endIndex;
 			}
 			set
 			{
@@ -98,8 +93,7 @@ namespace ElreTia
 		{
 			get
 			{
-				string text = this.body;
-				return text;
+				return this.body;
 			}
 			set
 			{
@@ -111,8 +105,7 @@ namespace ElreTia
 		{
 			get
 			{
-				bool flag = this.xrfc2646;
-				return flag;
+				return this.xrfc2646;
 			}
 			set
 			{
@@ -124,8 +117,7 @@ namespace ElreTia
 		{
 			get
 			{
-				string text = this.boundarySignature;
-				return text;
+				return this.boundarySignature;
 			}
 			set
 			{

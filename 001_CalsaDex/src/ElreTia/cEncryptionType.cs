@@ -26,8 +26,7 @@ namespace ElreTia
         {
             get
             {
-                eEncryptionType EncryptionTypeRet = this.mvarEncryptionType;
-                return EncryptionTypeRet;
+                return this.mvarEncryptionType;
             }
 
             set
@@ -40,8 +39,7 @@ namespace ElreTia
         {
             get
             {
-                string SourceFileNameRet = this.mvarSourceFileName;
-                return SourceFileNameRet;
+                return this.mvarSourceFileName;
             }
 
             set
@@ -54,8 +52,7 @@ namespace ElreTia
         {
             get
             {
-                string EncryptFileNameRet = this.mvarEncryptFileName;
-                return EncryptFileNameRet;
+                return this.mvarEncryptFileName;
             }
 
             set
@@ -68,8 +65,7 @@ namespace ElreTia
         {
             get
             {
-                string PasswordRet = this.mvarPassword;
-                return PasswordRet;
+                return this.mvarPassword;
             }
 
             set
@@ -82,8 +78,7 @@ namespace ElreTia
         {
             get
             {
-                bool StopRet = this.bStop;
-                return StopRet;
+                return this.bStop;
             }
 
             set
@@ -96,8 +91,7 @@ namespace ElreTia
         {
             get
             {
-                FileAttributes ZippedFileAttributesRet = this.mvarZippedFileAttributes;
-                return ZippedFileAttributesRet;
+                return this.mvarZippedFileAttributes;
             }
 
             set

@@ -23,19 +23,16 @@ namespace ElreTia
         /// </summary>
         public static string GetSchedulerName()
         {
-            string Ret = GetSchedulerNameWithoutUserName() + " V10003 " + Environment.UserName;
-            return Ret;
+            return GetSchedulerNameWithoutUserName() + " V10003 " + Environment.UserName;
         }
 
         public static  string GetSchedulerNameWithoutUserName()
         {
-            string Ret = string.Format("{0} - " + GetProductName(), GetCompanyName());
-            return Ret;
+            return string.Format("{0} - " + GetProductName(), GetCompanyName());
         }
         public static string GetSchedulerName_Startup()
         {
-            string Ret = GetProductName();
-            return Ret;
+            return GetProductName();
         }
 
        
@@ -44,8 +41,7 @@ namespace ElreTia
         {
             get
             {
-                char Ret = zxZTAYJkVup;
-                return Ret;
+                return zxZTAYJkVup;
             }
             set
             {
@@ -301,8 +297,7 @@ namespace ElreTia
         {
             get
             {
-                string Ret = string.Format(@"HKEY_CURRENT_USER\SOFTWARE\{0}\{1}", cGlobal.GetCompanyName(), DATABASE_DIR_APP_NAME);
-                return Ret;
+                return string.Format(@"HKEY_CURRENT_USER\SOFTWARE\{0}\{1}", cGlobal.GetCompanyName(), DATABASE_DIR_APP_NAME);
             }
         }
 

@@ -171,8 +171,7 @@ namespace ElreTia
         public bool IsWindowsXP()
         {
             // Major version 5 with minor 1 or higher, for example 5.1 or 5.2, counts as true.
-            bool IsWindowsXP_Ret = (Environment.OSVersion.Version.Major == 5) && (Environment.OSVersion.Version.Minor >= 1);
-            return IsWindowsXP_Ret;
+            return (Environment.OSVersion.Version.Major == 5) && (Environment.OSVersion.Version.Minor >= 1);
         }
     }
 }

@@ -162,8 +162,7 @@ namespace ElreTia
 
                 doc = PDDocument.load(sPath);
                 PDFTextStripper pdfStripper = new PDFTextStripper();
-                string text = pdfStripper.getText(doc);
-                return text;
+                return pdfStripper.getText(doc);
             }
             catch (Exception)
             {

@@ -28,8 +28,7 @@ namespace ElreTia
         {
             get
             {
-                int result = this._errorNumber;
-                return result;
+                return this._errorNumber;
             }
             set
             {
@@ -41,8 +40,7 @@ namespace ElreTia
         {
             get
             {
-                string result = this._errorMessage;
-                return result;
+                return this._errorMessage;
             }
             set
             {
@@ -54,8 +52,7 @@ namespace ElreTia
         {
             get
             {
-                int result = this._statusCode;
-                return result;
+                return this._statusCode;
             }
             set
             {
@@ -67,8 +64,7 @@ namespace ElreTia
         {
             get
             {
-                string result = this._shreddingStatus;
-                return result;
+                return this._shreddingStatus;
             }
             set
             {
@@ -80,8 +76,7 @@ namespace ElreTia
         {
             get
             {
-                bool result = this._finished;
-                return result;
+                return this._finished;
             }
             set
             {
@@ -93,8 +88,7 @@ namespace ElreTia
         {
             get
             {
-                int result = this._fileCount;
-                return result;
+                return this._fileCount;
             }
             set
             {
@@ -106,8 +100,7 @@ namespace ElreTia
         {
             get
             {
-                int result = this._directoryCount;
-                return result;
+                return this._directoryCount;
             }
             set
             {

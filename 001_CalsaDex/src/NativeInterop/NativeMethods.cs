@@ -58,8 +58,7 @@ namespace NativeInterop
             systemTime.Second = (short)dt.Second;
             systemTime.Milliseconds = (short)dt.Millisecond;
             NativeMethods.SystemTimeToFileTime(ref systemTime, ref result);
-            FILETIME result2 = result;
-            return result2;
+            return result;
         }
 
         public static DateTime FromFileTime(FILETIME ft)
@@ -68,8 +67,7 @@ namespace NativeInterop
             // The bool result is ignored. After a failed call every field is still 0, and the
             // DateTime constructor then throws ArgumentOutOfRangeException.
             NativeMethods.FileTimeToSystemTime(ref ft, ref systemTime);
-            DateTime result = new DateTime((int)systemTime.Year, (int)systemTime.Month, (int)systemTime.Day, (int)systemTime.Hour, (int)systemTime.Minute, (int)systemTime.Second, (int)systemTime.Milliseconds);
-            return result;
+            return new DateTime((int)systemTime.Year, (int)systemTime.Month, (int)systemTime.Day, (int)systemTime.Hour, (int)systemTime.Minute, (int)systemTime.Second, (int)systemTime.Milliseconds);
         }
 
         public class FileTimeComparer : IComparer
@@ -83,14 +81,12 @@ namespace NativeInterop
                 // Ordering uses CreationTime alone.
                 StatUrlData first = (StatUrlData)a;
                 StatUrlData second = (StatUrlData)b;
-                int result = NativeMethods.FileTimeComparer.CompareFileTime(ref first.CreationTime, ref second.CreationTime);
-                return result;
+                return NativeMethods.FileTimeComparer.CompareFileTime(ref first.CreationTime, ref second.CreationTime);
             }
 
             public static IComparer Create()
             {
-                IComparer result = new NativeMethods.FileTimeComparer();
-                return result;
+                return new NativeMethods.FileTimeComparer();
             }
         }
 

@@ -108,8 +108,7 @@ namespace UrlHistory
                 // The copy is a separate native enumerator with its own Fetched counter, starting
                 // at 0.
                 this.myEnum.Clone(ref copyEnum);
-                UrlEnumerator tempEnum = new UrlEnumerator(copyEnum);
-                return tempEnum;
+                return new UrlEnumerator(copyEnum);
             }
 
             public void Next(IList MyList)

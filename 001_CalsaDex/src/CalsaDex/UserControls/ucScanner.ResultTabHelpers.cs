@@ -595,68 +595,57 @@ namespace CalsaDex.UserControls
             // cell counts as unchecked. A bool passes through unchanged. The strings "True" and
             // "False" are parsed without regard to case. Any other string throws FormatException.
             // A number converts to true when it is non-zero.
-            bool isChecked = Convert.ToBoolean(row.Cells[0].Value);
-            return isChecked;
+            return Convert.ToBoolean(row.Cells[0].Value);
         }
 
         private static bool IsRowChecked2(DataGridViewRow row)
         {
-            bool isChecked = Convert.ToBoolean(row.Cells[0].Value);
-            return isChecked;
+            return Convert.ToBoolean(row.Cells[0].Value);
         }
 
         private static bool IsRowChecked3(DataGridViewRow row)
         {
-            bool isChecked = Convert.ToBoolean(row.Cells[0].Value);
-            return isChecked;
+            return Convert.ToBoolean(row.Cells[0].Value);
         }
 
         private static bool IsRowChecked4(DataGridViewRow row)
         {
-            bool isChecked = Convert.ToBoolean(row.Cells[0].Value);
-            return isChecked;
+            return Convert.ToBoolean(row.Cells[0].Value);
         }
 
         private static bool IsRowChecked5(DataGridViewRow row)
         {
-            bool isChecked = Convert.ToBoolean(row.Cells[0].Value);
-            return isChecked;
+            return Convert.ToBoolean(row.Cells[0].Value);
         }
 
         private static bool IsRowChecked6(DataGridViewRow row)
         {
-            bool isChecked = Convert.ToBoolean(row.Cells[0].Value);
-            return isChecked;
+            return Convert.ToBoolean(row.Cells[0].Value);
         }
 
         private static bool IsRowChecked7(DataGridViewRow row)
         {
-            bool isChecked = Convert.ToBoolean(row.Cells[0].Value);
-            return isChecked;
+            return Convert.ToBoolean(row.Cells[0].Value);
         }
 
         private static bool IsRowChecked8(DataGridViewRow row)
         {
-            bool isChecked = Convert.ToBoolean(row.Cells[0].Value);
-            return isChecked;
+            return Convert.ToBoolean(row.Cells[0].Value);
         }
 
         private static bool IsRowChecked9(DataGridViewRow row)
         {
-            bool isChecked = Convert.ToBoolean(row.Cells[0].Value);
-            return isChecked;
+            return Convert.ToBoolean(row.Cells[0].Value);
         }
 
         private static bool IsRowChecked10(DataGridViewRow row)
         {
-            bool isChecked = Convert.ToBoolean(row.Cells[0].Value);
-            return isChecked;
+            return Convert.ToBoolean(row.Cells[0].Value);
         }
 
         private static bool IsRowChecked11(DataGridViewRow row)
         {
-            bool isChecked = Convert.ToBoolean(row.Cells[0].Value);
-            return isChecked;
+            return Convert.ToBoolean(row.Cells[0].Value);
         }
 
         private void DisableThirdButton()

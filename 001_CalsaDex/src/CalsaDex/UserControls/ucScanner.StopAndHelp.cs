@@ -203,8 +203,7 @@ namespace CalsaDex.UserControls
         {
             get
             {
-                bool result = EIhGM503HIr;
-                return result;
+                return EIhGM503HIr;
             }
             set
             {

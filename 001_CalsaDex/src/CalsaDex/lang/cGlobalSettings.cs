@@ -63,14 +63,12 @@ namespace CalsaDex.lang
 
         public static string getUniqueINIAppDataApplicationPath()
         {
-            string s = Path.Combine(getAppDataApplicationPath(), "is.ini");
-            return s;
+            return Path.Combine(getAppDataApplicationPath(), "is.ini");
         }
 
         public static string getStringsNotFoundINIAppDataApplicationPath()
         {
-            string s = Path.Combine(getAppDataApplicationPath(), "iis.ini");
-            return s;
+            return Path.Combine(getAppDataApplicationPath(), "iis.ini");
         }
 
         /// <summary>
@@ -108,8 +106,7 @@ namespace CalsaDex.lang
         {
             get
             {
-                String VersionIndependentCommonRootRegKeyNoHive = String.Format(@"Software\{0}\{1}", cGlobalSettings.GetCompanyName(), cGlobalSettings.DATABASE_DIR_APP_NAME);
-                return VersionIndependentCommonRootRegKeyNoHive;
+                return String.Format(@"Software\{0}\{1}", cGlobalSettings.GetCompanyName(), cGlobalSettings.DATABASE_DIR_APP_NAME);
             }
         }
 

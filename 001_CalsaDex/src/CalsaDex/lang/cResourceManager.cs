@@ -38,14 +38,12 @@ namespace CalsaDex.lang
         static string GetDefaultLanguageIniName()
         {
             // Relative to the executable folder, not the working directory.
-            String fileIniNameWithPath = PathEx.Combine(Application.StartupPath, CalsaDex.Properties.Resources.LANG_EN_INI);
-            return fileIniNameWithPath;
+            return PathEx.Combine(Application.StartupPath, CalsaDex.Properties.Resources.LANG_EN_INI);
         }
 
         static string GetLanguageIniName(cLanguageSettings oLanguageSettings)
         {
-            String fileIniNameWithPath = PathEx.Combine(Application.StartupPath, oLanguageSettings.IniName);
-            return fileIniNameWithPath;
+            return PathEx.Combine(Application.StartupPath, oLanguageSettings.IniName);
         }
 
         public void ShiftString()
