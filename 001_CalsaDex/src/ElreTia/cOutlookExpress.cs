@@ -112,11 +112,11 @@ namespace ElreTia
                                 Microsoft.Win32.RegistryKey regAboutUniqueID = mykey.OpenSubKey(item);
                                 if (regAboutUniqueID != null)
                                 {
-                                    object obborutName = regAboutUniqueID.GetValue("Account Name");
-                                    string strBouncyCastleWindowName = string.Empty;
-                                    if (obborutName != null)
+                                    object oAccountName = regAboutUniqueID.GetValue("Account Name");
+                                    string strAccountName = string.Empty;
+                                    if (oAccountName != null)
                                     {
-                                        strBouncyCastleWindowName = obborutName.ToString();
+                                        strAccountName = oAccountName.ToString();
                                     }
                                     Microsoft.Win32.RegistryKey unknownSubKey = regAboutUniqueID.OpenSubKey(updatePath);
                                     if (unknownSubKey != null)
@@ -143,7 +143,7 @@ namespace ElreTia
                                                         // in progress and results. For example, a store root
                                                         // of C:\Mail and an account name of Main become
                                                         // "C:\Mail|Main".
-                                                        strFolderPath = strFolderPath + "|" + strBouncyCastleWindowName;
+                                                        strFolderPath = strFolderPath + "|" + strAccountName;
                                                         // The same store root under the same account name is
                                                         // listed once, so identities that share a store are
                                                         // not counted or scanned twice.
