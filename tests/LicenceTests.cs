@@ -72,7 +72,7 @@ namespace CalsaDex.Tests
             using var _ = SettingsScreenTests.Licence(false, true, 0);
             frmMains m = SettingsScreenTests.Main();
             Call(m, "Settings_Click", null, EventArgs.Empty);
-            SettingsTests.Field<RadioButton>(m.oSettingsUI, "cYHkTNKpP2").Checked = true;
+            SettingsTests.Field<RadioButton>(m.oSettingsUI, "rbDaily").Checked = true;
             var aSeen = new List<string>();
             Assert.Equal(new[] { cResourceManager.LoadString("cms_pro_version") }, SettingsScreenTests.Answer(DialogResult.Yes, () => Call(m.oSettingsUI, "ucSettings_Save", null, EventArgs.Empty), f =>
             {

@@ -200,7 +200,7 @@ namespace CalsaDex.Tests
             using var _ = Licence(false, true, 0);
             frmMains m = Main();
             ucSettings uc = Settings(m);
-            Field<RadioButton>(uc, "cYHkTNKpP2").Checked = true;
+            Field<RadioButton>(uc, "rbDaily").Checked = true;
             Assert.Equal(new[] { lang.cResourceManager.LoadString("cms_pro_version") }, SaveSchedule(uc, DialogResult.No));
             Assert.False(Field<Control>(uc, "btnSaveSchedule").Enabled);
             Assert.Empty(Directory.GetFiles(sDir));
@@ -209,7 +209,7 @@ namespace CalsaDex.Tests
                 // Daily, then weekly on Monday and Wednesday.
                 m = Restart(m);
                 uc = Settings(m);
-                Field<RadioButton>(uc, "cYHkTNKpP2").Checked = true;
+                Field<RadioButton>(uc, "rbDaily").Checked = true;
                 Field<DateTimePicker>(uc, "dtpScheduleDate").Value = Field<DateTimePicker>(uc, "dtpScheduleTime").Value = dt;
                 SaveSchedule(uc, DialogResult.Yes);
                 TaskDefinition td = Task(sDir);
@@ -217,25 +217,25 @@ namespace CalsaDex.Tests
                 Assert.Equal(Application.ExecutablePath, td.Actions.Single().Path);
                 Assert.Equal(cGlobal.GetSchedulerCL_IdleTest(), td.Actions.Single().Arguments);
 
-                Field<RadioButton>(uc, "Cu9kA1UX2W").Checked = true;
-                Field<CheckBox>(uc, "DgITrQZJ3V").Checked = Field<CheckBox>(uc, "YBOT2P7Kh1").Checked = true;
+                Field<RadioButton>(uc, "rbWeekly").Checked = true;
+                Field<CheckBox>(uc, "chkMonday").Checked = Field<CheckBox>(uc, "chkWednesday").Checked = true;
                 Field<DateTimePicker>(uc, "dtpScheduleDate").Value = Field<DateTimePicker>(uc, "dtpScheduleTime").Value = dt;
                 // The task that exists is replaced once the user agrees.
                 Assert.Equal(new[] { "cms_schedule_create", "cms_schedule_success" }.Select(lang.cResourceManager.LoadString), SaveSchedule(uc, DialogResult.Yes));
                 Assert.Equal(DaysOfTheWeek.Monday | DaysOfTheWeek.Wednesday, Assert.IsType<WeeklyTrigger>(Task(sDir).Triggers.Single()).DaysOfWeek);
                 m = Restart(m);
                 uc = Settings(m);
-                Assert.True(Field<RadioButton>(uc, "Cu9kA1UX2W").Checked);
-                Assert.Equal(new[] { true, false, true }, new[] { "DgITrQZJ3V", "V9hT3dkqWy", "YBOT2P7Kh1" }.Select(s => Field<CheckBox>(uc, s).Checked));
+                Assert.True(Field<RadioButton>(uc, "rbWeekly").Checked);
+                Assert.Equal(new[] { true, false, true }, new[] { "chkMonday", "chkTuesday", "chkWednesday" }.Select(s => Field<CheckBox>(uc, s).Checked));
                 Assert.Equal(dt, Field<DateTimePicker>(uc, "dtpScheduleTime").Value);
 
-                Field<RadioButton>(uc, "pAkTjvNsAn").Checked = true;
+                Field<RadioButton>(uc, "rbNoSchedule").Checked = true;
                 SaveSchedule(uc, DialogResult.OK);
                 Assert.Null(Task(sDir));
                 m = Restart(m);
                 uc = Settings(m);
-                Assert.True(Field<RadioButton>(uc, "pAkTjvNsAn").Checked);
-                Assert.False(Field<RadioButton>(uc, "Cu9kA1UX2W").Checked);
+                Assert.True(Field<RadioButton>(uc, "rbNoSchedule").Checked);
+                Assert.False(Field<RadioButton>(uc, "rbWeekly").Checked);
                 Drop(m);
             }
         }

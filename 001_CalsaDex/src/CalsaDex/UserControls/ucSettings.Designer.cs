@@ -67,18 +67,18 @@ namespace CalsaDex.UserControls
         private cLabel lblSchedule;
         private Label lblScheduleInfo;
         private Grouper LsLTiRxS8D;
-        private CheckBox q45TQfJxfW;
-        private CheckBox DgITrQZJ3V;
-        private CheckBox V9hT3dkqWy;
-        private CheckBox YBOT2P7Kh1;
-        private CheckBox kW9THnRTkk;
-        private CheckBox erYTfseanJ;
-        private CheckBox iQGTqc315T;
+        private CheckBox chkSunday;
+        private CheckBox chkMonday;
+        private CheckBox chkTuesday;
+        private CheckBox chkWednesday;
+        private CheckBox chkThursday;
+        private CheckBox chkFriday;
+        private CheckBox chkSaturday;
         private Grouper grpScheduleFrequency;
-        private RadioButton pAkTjvNsAn;
+        private RadioButton rbNoSchedule;
         private RadioButton DkhkGhCFse;
-        private RadioButton cYHkTNKpP2;
-        private RadioButton Cu9kA1UX2W;
+        private RadioButton rbDaily;
+        private RadioButton rbWeekly;
         private RadioButton CfaTzYMy0J;
         private Label lblFrequency;
         private CustomPanel pnlScheduleButtons;
@@ -204,14 +204,14 @@ namespace CalsaDex.UserControls
                 oGrid.AllowUserToAddRows = false;
             }
             // Scheduled scan
-            pAkTjvNsAn = Put(new RadioButton(), tabPageSchedule, 10, 10, 180, 22); DkhkGhCFse = Put(new RadioButton(), tabPageSchedule, 10, 35, 180, 22);
-            cYHkTNKpP2 = Put(new RadioButton(), tabPageSchedule, 10, 60, 180, 22); Cu9kA1UX2W = Put(new RadioButton(), tabPageSchedule, 10, 85, 180, 22);
+            rbNoSchedule = Put(new RadioButton(), tabPageSchedule, 10, 10, 180, 22); DkhkGhCFse = Put(new RadioButton(), tabPageSchedule, 10, 35, 180, 22);
+            rbDaily = Put(new RadioButton(), tabPageSchedule, 10, 60, 180, 22); rbWeekly = Put(new RadioButton(), tabPageSchedule, 10, 85, 180, 22);
             CfaTzYMy0J = Put(new RadioButton(), tabPageSchedule, 10, 110, 180, 22);
             LsLTiRxS8D = Put(new Grouper(), tabPageSchedule, 200, 5, 330, 130);
-            DgITrQZJ3V = Put(new CheckBox(), LsLTiRxS8D, 10, 20, 150, 22); V9hT3dkqWy = Put(new CheckBox(), LsLTiRxS8D, 10, 45, 150, 22);
-            YBOT2P7Kh1 = Put(new CheckBox(), LsLTiRxS8D, 10, 70, 150, 22); kW9THnRTkk = Put(new CheckBox(), LsLTiRxS8D, 10, 95, 150, 22);
-            erYTfseanJ = Put(new CheckBox(), LsLTiRxS8D, 170, 20, 150, 22); iQGTqc315T = Put(new CheckBox(), LsLTiRxS8D, 170, 45, 150, 22);
-            q45TQfJxfW = Put(new CheckBox(), LsLTiRxS8D, 170, 70, 150, 22);
+            chkMonday = Put(new CheckBox(), LsLTiRxS8D, 10, 20, 150, 22); chkTuesday = Put(new CheckBox(), LsLTiRxS8D, 10, 45, 150, 22);
+            chkWednesday = Put(new CheckBox(), LsLTiRxS8D, 10, 70, 150, 22); chkThursday = Put(new CheckBox(), LsLTiRxS8D, 10, 95, 150, 22);
+            chkFriday = Put(new CheckBox(), LsLTiRxS8D, 170, 20, 150, 22); chkSaturday = Put(new CheckBox(), LsLTiRxS8D, 170, 45, 150, 22);
+            chkSunday = Put(new CheckBox(), LsLTiRxS8D, 170, 70, 150, 22);
             dtpScheduleDate = Put(new DateTimePicker(), tabPageSchedule, 10, 145, 200, 22); dtpScheduleTime = Put(new DateTimePicker(), tabPageSchedule, 220, 145, 120, 22);
             dtpScheduleTime.Format = DateTimePickerFormat.Time;
             dtpScheduleTime.ShowUpDown = true;
@@ -318,12 +318,12 @@ namespace CalsaDex.UserControls
             dtgDataFormat.CellClick += CheckGrid_CellClick;
             s9oTdqiR3l.Click += DeleteSelectedInformation_Click;
             nNFTuVUZqg.Click += btnDataExport_Click;
-            pAkTjvNsAn.CheckedChanged += scheduleOptionWeekly;
+            rbNoSchedule.CheckedChanged += scheduleOptionWeekly;
             DkhkGhCFse.Click += rbOtherScheduling_Click;
-            cYHkTNKpP2.CheckedChanged += radioSelectionForSchedule;
-            Cu9kA1UX2W.CheckedChanged += scheduleOptionDaily;
+            rbDaily.CheckedChanged += radioSelectionForSchedule;
+            rbWeekly.CheckedChanged += scheduleOptionDaily;
             CfaTzYMy0J.Click += rbDefaultScheduling_Click;
-            foreach (CheckBox oDay in new[] { DgITrQZJ3V, V9hT3dkqWy, YBOT2P7Kh1, kW9THnRTkk, erYTfseanJ, iQGTqc315T, q45TQfJxfW })
+            foreach (CheckBox oDay in new[] { chkMonday, chkTuesday, chkWednesday, chkThursday, chkFriday, chkSaturday, chkSunday })
             {
                 oDay.CheckedChanged += autoScanDayCB;
             }

@@ -161,7 +161,7 @@ namespace CalsaDex.UserControls
     private void ScheduleLoad()
 		{ 
 		  int ScheduleType = 0;
-			pAkTjvNsAn.Checked = true;
+			rbNoSchedule.Checked = true;
       aCckBxqCDG.Checked = true;
 
       ElreTia.cData oSystem = new ElreTia.cData();
@@ -201,10 +201,10 @@ namespace CalsaDex.UserControls
                       DkhkGhCFse.Checked = true;
                       break;
                     case 2:
-                      cYHkTNKpP2.Checked = true;
+                      rbDaily.Checked = true;
                       break;
                     case 3:
-                      Cu9kA1UX2W.Checked = true;
+                      rbWeekly.Checked = true;
                       break;
                     default:
                       CfaTzYMy0J.Checked = true;
@@ -212,35 +212,35 @@ namespace CalsaDex.UserControls
                   }
                 }
                 int Days = 0;
-                if (Cu9kA1UX2W.Checked == true)
+                if (rbWeekly.Checked == true)
                 {
                   if (reader[2] != null)
                   {
-                    DgITrQZJ3V.Checked = (Convert.ToInt32(reader[2]) == 1);
+                    chkMonday.Checked = (Convert.ToInt32(reader[2]) == 1);
                   }
                   if (reader[3] != null)
                   {
-                    V9hT3dkqWy.Checked = (Convert.ToInt32(reader[3]) == 1);
+                    chkTuesday.Checked = (Convert.ToInt32(reader[3]) == 1);
                   }
                   if (reader[4] != null)
                   {
-                    YBOT2P7Kh1.Checked = (Convert.ToInt32(reader[4]) == 1);
+                    chkWednesday.Checked = (Convert.ToInt32(reader[4]) == 1);
                   }
                   if (reader[5] != null)
                   {
-                    kW9THnRTkk.Checked = (Convert.ToInt32(reader[5]) == 1);
+                    chkThursday.Checked = (Convert.ToInt32(reader[5]) == 1);
                   }
                   if (reader[6] != null)
                   {
-                    erYTfseanJ.Checked = (Convert.ToInt32(reader[6]) == 1);
+                    chkFriday.Checked = (Convert.ToInt32(reader[6]) == 1);
                   }
                   if (reader[7] != null)
                   {
-                    iQGTqc315T.Checked = (Convert.ToInt32(reader[7]) == 1);
+                    chkSaturday.Checked = (Convert.ToInt32(reader[7]) == 1);
                   }
                   if (reader[8] != null)
                   {
-                    q45TQfJxfW.Checked = (Convert.ToInt32(reader[8]) == 1);
+                    chkSunday.Checked = (Convert.ToInt32(reader[8]) == 1);
                   }
                   Days = Convert.ToInt32(reader[9]);
                 }
@@ -286,7 +286,7 @@ namespace CalsaDex.UserControls
                     oScheduler.DeleteSchedule(SchedulerName);
 
                     DmqkJjYeo9 = false;
-                    pAkTjvNsAn.Checked = true;
+                    rbNoSchedule.Checked = true;
                     // Setting the type back to 0 makes the check after the loop show the
                     // not-available message and disable the schedule controls.
                     ScheduleType = 0;

@@ -301,28 +301,28 @@ namespace CalsaDex.UserControls
                     s = new cTaskScheduler.TriggerSettings();
                     
                     
-                    if (Cu9kA1UX2W.Checked == true)
+                    if (rbWeekly.Checked == true)
                     {
-                        s.Weekly.DaysOfWeek[0] = DgITrQZJ3V.Checked;
-                        s.Weekly.DaysOfWeek[1] = V9hT3dkqWy.Checked;
-                        s.Weekly.DaysOfWeek[2] = YBOT2P7Kh1.Checked;
-                        s.Weekly.DaysOfWeek[3] = kW9THnRTkk.Checked;
-                        s.Weekly.DaysOfWeek[4] = erYTfseanJ.Checked;
-                        s.Weekly.DaysOfWeek[5] = iQGTqc315T.Checked;
-                        s.Weekly.DaysOfWeek[6] = q45TQfJxfW.Checked;
+                        s.Weekly.DaysOfWeek[0] = chkMonday.Checked;
+                        s.Weekly.DaysOfWeek[1] = chkTuesday.Checked;
+                        s.Weekly.DaysOfWeek[2] = chkWednesday.Checked;
+                        s.Weekly.DaysOfWeek[3] = chkThursday.Checked;
+                        s.Weekly.DaysOfWeek[4] = chkFriday.Checked;
+                        s.Weekly.DaysOfWeek[5] = chkSaturday.Checked;
+                        s.Weekly.DaysOfWeek[6] = chkSunday.Checked;
 
                         
                         // iDayCount is a bit mask over the seven day check boxes. The control at
                         // index 6 holds bit 1 and indexes 0 to 5 hold bits 2 to 64. For example,
                         // indexes 0 and 2 checked give 2 + 8 = 10. A result of 0 means no day was
                         // chosen, and the weekly check further down rejects that.
-                        if (DgITrQZJ3V.Checked == true) iDayCount = iDayCount + 2;
-                        if (V9hT3dkqWy.Checked == true) iDayCount = iDayCount + 4;
-                        if (YBOT2P7Kh1.Checked == true) iDayCount = iDayCount + 8;
-                        if (kW9THnRTkk.Checked == true) iDayCount = iDayCount + 16;
-                        if (erYTfseanJ.Checked == true) iDayCount = iDayCount + 32;
-                        if (iQGTqc315T.Checked == true) iDayCount = iDayCount + 64;
-                        if (q45TQfJxfW.Checked == true) iDayCount = iDayCount + 1;
+                        if (chkMonday.Checked == true) iDayCount = iDayCount + 2;
+                        if (chkTuesday.Checked == true) iDayCount = iDayCount + 4;
+                        if (chkWednesday.Checked == true) iDayCount = iDayCount + 8;
+                        if (chkThursday.Checked == true) iDayCount = iDayCount + 16;
+                        if (chkFriday.Checked == true) iDayCount = iDayCount + 32;
+                        if (chkSaturday.Checked == true) iDayCount = iDayCount + 64;
+                        if (chkSunday.Checked == true) iDayCount = iDayCount + 1;
                         s.iWeekCount = iDayCount;
 
 
@@ -341,10 +341,10 @@ namespace CalsaDex.UserControls
                             s.Weekly.DaysOfWeek[2] = false;
                             s.Weekly.DaysOfWeek[3] = false;
                             s.Weekly.DaysOfWeek[4] = false;
-                            s.Weekly.DaysOfWeek[5] = iQGTqc315T.Checked;
+                            s.Weekly.DaysOfWeek[5] = chkSaturday.Checked;
                             s.Weekly.DaysOfWeek[6] = false;
 
-                            if (iQGTqc315T.Checked == true) iDayCount = iDayCount + 64;
+                            if (chkSaturday.Checked == true) iDayCount = iDayCount + 64;
                             s.iWeekCount = iDayCount;
 
                             s.Daily.Interval = ushort.Parse(timePicker.Hour.ToString());
@@ -357,10 +357,10 @@ namespace CalsaDex.UserControls
                         s.OneTimeOnly.Date = timePicker;
                     }
 
-                    s.b_Daily = cYHkTNKpP2.Checked == true;
-                    s.b_Weekly = Cu9kA1UX2W.Checked == true;
+                    s.b_Daily = rbDaily.Checked == true;
+                    s.b_Weekly = rbWeekly.Checked == true;
                     s.b_Once = DkhkGhCFse.Checked == true;
-                    s.b_NoTask = pAkTjvNsAn.Checked == true;
+                    s.b_NoTask = rbNoSchedule.Checked == true;
 
                     // This must run after the four flags above are set, because it overrides them
                     // and forces a weekly schedule.
@@ -378,7 +378,7 @@ namespace CalsaDex.UserControls
 
                     // With no task chosen, the existing task is deleted and the settings are still
                     // saved, so the stored schedule reads 0.
-                    if (pAkTjvNsAn.Checked == true)
+                    if (rbNoSchedule.Checked == true)
                     {
                         // try delete any existing task...
                         bProceed = cts.DeleteSchedule(TaskDesc);
@@ -490,32 +490,32 @@ namespace CalsaDex.UserControls
                     // none, 1 once, 2 daily, 3 weekly. It stays 4 when none of these boxes is
                     // checked.
                     int iSchedule = 4;
-                    if (pAkTjvNsAn.Checked == true) iSchedule = 0;
+                    if (rbNoSchedule.Checked == true) iSchedule = 0;
                     else if (DkhkGhCFse.Checked == true) iSchedule = 1;
-                    else if (cYHkTNKpP2.Checked == true) iSchedule = 2;
-                    else if (Cu9kA1UX2W.Checked == true) iSchedule = 3;
+                    else if (rbDaily.Checked == true) iSchedule = 2;
+                    else if (rbWeekly.Checked == true) iSchedule = 3;
 
 
                     int cm = 0;
-                    if (DgITrQZJ3V.Checked == true) cm = 1;
+                    if (chkMonday.Checked == true) cm = 1;
 
                     int ct = 0;
-                    if (V9hT3dkqWy.Checked == true) ct = 1;
+                    if (chkTuesday.Checked == true) ct = 1;
 
                     int cw = 0;
-                    if (YBOT2P7Kh1.Checked == true) cw = 1;
+                    if (chkWednesday.Checked == true) cw = 1;
 
                     int cth = 0;
-                    if (kW9THnRTkk.Checked == true) cth = 1;
+                    if (chkThursday.Checked == true) cth = 1;
 
                     int cf = 0;
-                    if (erYTfseanJ.Checked == true) cf = 1;
+                    if (chkFriday.Checked == true) cf = 1;
 
                     int cs = 0;
-                    if (iQGTqc315T.Checked == true) cs = 1;
+                    if (chkSaturday.Checked == true) cs = 1;
 
                     int cu = 0;
-                    if (q45TQfJxfW.Checked == true) cu = 1;
+                    if (chkSunday.Checked == true) cu = 1;
 
                     int bb = 0;
                     if (aCckBxqCDG.Checked == true) bb = 1;

@@ -511,7 +511,7 @@ namespace CalsaDex.UserControls
         }
 
         /// <summary>
-        /// Default scheduling clears every day checkbox and checks only iQGTqc315T, then disables
+        /// Default scheduling clears every day checkbox and checks only chkSaturday, then disables
         /// the three scheduling controls.
         /// </summary>
         private void rbDefaultScheduling_Click(object b, EventArgs c)
@@ -521,8 +521,8 @@ namespace CalsaDex.UserControls
                 if (CfaTzYMy0J.Checked)
                 {
           LsLTiRxS8D.Enabled = dtpScheduleTime.Enabled = dtpScheduleDate.Enabled = false;
-                    kW9THnRTkk.Checked = erYTfseanJ.Checked = iQGTqc315T.Checked = q45TQfJxfW.Checked = YBOT2P7Kh1.Checked = V9hT3dkqWy.Checked = DgITrQZJ3V.Checked = false;
-          iQGTqc315T.Checked = true;
+                    chkThursday.Checked = chkFriday.Checked = chkSaturday.Checked = chkSunday.Checked = chkWednesday.Checked = chkTuesday.Checked = chkMonday.Checked = false;
+          chkSaturday.Checked = true;
                     // Rebuilt from its parts so the time keeps whole seconds and drops
                     // milliseconds, for example 14:03:27.512 becomes 14:03:27.
                     dtpScheduleTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
@@ -550,7 +550,7 @@ namespace CalsaDex.UserControls
         {
                     LsLTiRxS8D.Enabled = false;
                     dtpScheduleDate.Enabled = dtpScheduleTime.Enabled = true;
-                    q45TQfJxfW.Checked = iQGTqc315T.Checked = erYTfseanJ.Checked = kW9THnRTkk.Checked = YBOT2P7Kh1.Checked = V9hT3dkqWy.Checked = DgITrQZJ3V.Checked = false;
+                    chkSunday.Checked = chkSaturday.Checked = chkFriday.Checked = chkThursday.Checked = chkWednesday.Checked = chkTuesday.Checked = chkMonday.Checked = false;
                     // Starts the proposed time five minutes ahead, for example 14:03 becomes
                     // 14:08, so it does not fall in the past before the user saves.
                     dtpScheduleTime.Value = DateTime.Now.AddMinutes(5);

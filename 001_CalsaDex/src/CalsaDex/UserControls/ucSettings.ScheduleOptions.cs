@@ -35,19 +35,19 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (cYHkTNKpP2.Checked == true)
+                if (rbDaily.Checked == true)
                 {
                     LsLTiRxS8D.Enabled = false;
                     dtpScheduleDate.Enabled = false;
                     dtpScheduleTime.Enabled = true;
 
-                    q45TQfJxfW.Checked = false;
-                    iQGTqc315T.Checked = false;
-                    erYTfseanJ.Checked = false;
-                    kW9THnRTkk.Checked = false;
-                    YBOT2P7Kh1.Checked = false;
-                    V9hT3dkqWy.Checked = false;
-                    DgITrQZJ3V.Checked = false;
+                    chkSunday.Checked = false;
+                    chkSaturday.Checked = false;
+                    chkFriday.Checked = false;
+                    chkThursday.Checked = false;
+                    chkWednesday.Checked = false;
+                    chkTuesday.Checked = false;
+                    chkMonday.Checked = false;
 
                     dtpScheduleTime.Value = DateTime.Now;
                 }
@@ -76,7 +76,7 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (Cu9kA1UX2W.Checked == true)
+                if (rbWeekly.Checked == true)
                 {
                     dtpScheduleTime.Enabled = true;
                     LsLTiRxS8D.Enabled = true;
@@ -84,13 +84,13 @@ namespace CalsaDex.UserControls
 
                     dtpScheduleTime.Value = DateTime.Now;
 
-                    q45TQfJxfW.Checked = false;
-                    iQGTqc315T.Checked = false;
-                    erYTfseanJ.Checked = false;
-                    kW9THnRTkk.Checked = false;
-                    YBOT2P7Kh1.Checked = false;
-                    V9hT3dkqWy.Checked = false;
-                    DgITrQZJ3V.Checked = false;
+                    chkSunday.Checked = false;
+                    chkSaturday.Checked = false;
+                    chkFriday.Checked = false;
+                    chkThursday.Checked = false;
+                    chkWednesday.Checked = false;
+                    chkTuesday.Checked = false;
+                    chkMonday.Checked = false;
 
                     dtpScheduleTime.Value = DateTime.Now;
                 }
@@ -114,19 +114,19 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (pAkTjvNsAn.Checked == true)
+                if (rbNoSchedule.Checked == true)
                 {
                     dtpScheduleTime.Enabled = false;
                     dtpScheduleDate.Enabled = false;
                     LsLTiRxS8D.Enabled = false;
 
-                    q45TQfJxfW.Checked = false;
-                    iQGTqc315T.Checked = false;
-                    erYTfseanJ.Checked = false;
-                    kW9THnRTkk.Checked = false;
-                    YBOT2P7Kh1.Checked = false;
-                    V9hT3dkqWy.Checked = false;
-                    DgITrQZJ3V.Checked = false;
+                    chkSunday.Checked = false;
+                    chkSaturday.Checked = false;
+                    chkFriday.Checked = false;
+                    chkThursday.Checked = false;
+                    chkWednesday.Checked = false;
+                    chkTuesday.Checked = false;
+                    chkMonday.Checked = false;
 
                     dtpScheduleTime.Value = DateTime.Now;
                 }
