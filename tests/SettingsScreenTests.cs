@@ -151,13 +151,13 @@ namespace CalsaDex.Tests
             frmMains m = Main();
             ucSettings uc = Settings(m);
             bool[] bWanted = { false, true, false, true, true };
-            string[] sBoxes = { "bO2ksGQ8fN", "QVOkhOHDnN", "nHgkwjpDJi", "sdckSVGNbj", "uF2kNonfYp" };
+            string[] sBoxes = { "chkSms", "chkWriteLog", "chkXml", "chkPdf", "chkStartup" };
             for (int i = 0; i < sBoxes.Length; i++)
             {
                 Field<CheckBox>(uc, sBoxes[i]).Checked = bWanted[i];
             }
             // The integration option is saved too: its change is applied and confirmed.
-            Field<CheckBox>(uc, "kUVk0WYgnF").Checked = true;
+            Field<CheckBox>(uc, "chkOutlookIntegration").Checked = true;
             Assert.Equal(new[] { lang.cResourceManager.LoadString("SAyeCXdB5Po") }, Answer(DialogResult.OK, () => Field<Control>(uc, "btnSaveSettings").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Field<Control>(uc, "btnSaveSettings"), new object[] { EventArgs.Empty })));
             m = Restart(m);
             uc = Settings(m);
@@ -260,7 +260,7 @@ namespace CalsaDex.Tests
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[3].Value > 0);
             Assert.Equal(new object[] { "Credit Card", 1, "Ex" }, new[] { row.Cells[2].Value, row.Cells[3].Value, row.Cells[4].Value });
             Call(uc, "CheckGrid_CellClick", grid, new DataGridViewCellEventArgs(0, row.Index));
-            Assert.True(Field<Control>(uc, "nNFTuVUZqg").Enabled);
+            Assert.True(Field<Control>(uc, "btnDataExport").Enabled);
             cGlobal.cRegDetails.IsRegistered = true;
             Environment.CurrentDirectory = sDir;
             try

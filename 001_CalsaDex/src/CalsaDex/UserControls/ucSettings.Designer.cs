@@ -66,7 +66,7 @@ namespace CalsaDex.UserControls
         private PictureBox picSchedule;
         private cLabel lblSchedule;
         private Label lblScheduleInfo;
-        private Grouper LsLTiRxS8D;
+        private Grouper grpDays;
         private CheckBox chkSunday;
         private CheckBox chkMonday;
         private CheckBox chkTuesday;
@@ -76,31 +76,31 @@ namespace CalsaDex.UserControls
         private CheckBox chkSaturday;
         private Grouper grpScheduleFrequency;
         private RadioButton rbNoSchedule;
-        private RadioButton DkhkGhCFse;
+        private RadioButton rbOnce;
         private RadioButton rbDaily;
         private RadioButton rbWeekly;
-        private RadioButton CfaTzYMy0J;
+        private RadioButton rbDefaultSchedule;
         private Label lblFrequency;
         private CustomPanel pnlScheduleButtons;
         private cMultiResButton btnSaveSchedule;
-        private RadioButton aCckBxqCDG;
-        private RadioButton c3XkZFwe9c;
+        private RadioButton rbRandom;
+        private RadioButton rbNoOption;
         private cLabel lblStartDate;
         private cLabel lblStartTime;
         private DateTimePicker dtpScheduleDate;
         private DateTimePicker dtpScheduleTime;
         private Label lblScheduleNote;
-        private cLabel c1AkpcntD5;
+        private cLabel lblScheduleDescription;
         private TabPage tabPageAdvanced;
         private PictureBox picAdvanced;
         private Grouper grpAdvanced;
         private cLabel lblAdvancedOption1;
-        private cCheckBox bO2ksGQ8fN;
-        private cCheckBox QVOkhOHDnN;
+        private cCheckBox chkSms;
+        private cCheckBox chkWriteLog;
         private cLabel lblAdvancedOption2;
-        private cCheckBox nHgkwjpDJi;
+        private cCheckBox chkXml;
         private cLabel lblAdvancedOption3;
-        private cCheckBox sdckSVGNbj;
+        private cCheckBox chkPdf;
         private cLabel lblAdvancedOption4;
         private cLabel lblAdvanced;
         private GroupBox grpReportFolder;
@@ -108,35 +108,35 @@ namespace CalsaDex.UserControls
         private cMultiResButton btnBrowseFolder;
         private cLabel lblReportFolder;
         private FolderBrowserDialog folderBrowserDialog;
-        private Timer p5lk5niJbx;
+        private Timer tmrApplyOutlook;
         private cLabel lblReportFolderPath;
         private cLabel lblStatus;
         private cMultiResButton btnSaveSettings;
         private cLinkLabel lnkHelp;
         private cMultiResButton btnReset;
-        private cCheckBox uF2kNonfYp;
+        private cCheckBox chkStartup;
         private cLabel lblOption1;
-        private cCheckBox kUVk0WYgnF;
+        private cCheckBox chkOutlookIntegration;
         private ElreTia.cLogger oLogger;
         private int xpikl0Vbs9;
         private int jgIkUJJhEf;
         private bool A80kEB3Te2;
         private bool R1FkW4LfTf;
-        private bool DmqkJjYeo9;
+        private bool bScheduleExists;
         private ContextMenu h58kOZrGuE;
         private bool acakxnT3OA;
         private frmMains oMainForm;
-        private cUtility b3ckvDUcfB;
+        private cUtility oUtility;
         private cDataGridViewCheckBoxHeaderCell gvHistoryHeader;
         private bool WxVki4WILX;
         private bool W87kHffyc2;
-        private DialogResult wfSkqDKtWX;
+        private DialogResult validationResult;
         private int Ljuk2foY5n;
         private DataGridViewCellCancelEventArgs zgmkrpTMMl;
         private Label wTVTXksYrt, G6qkLSfa7F, fSpTpuYKNG, qWiT0vKYRd, EF8k92fcNX, jAjTwUrZyV, qfSTWeHpFY, irjTF62iA6, iIwT9kW045, wkwTvP0ZJ1, jfUkKIqYef, oWdkkK0hEG, PdFkYrYamW, lahT7nVat0, mJSkujgcl5, MrBknOfZBs, i13kaeICBQ, O2lkgf2ler, KokGzCEQrS, lilTknTRUl, pM3TT9U83l, CkATGPjEvR, XvYTARiUcs, LZ9kb7il7R, iG9kRpIuHm, mCwk1b32TL, lbResultUpdate, lblBrowserPhishDesc, lbResultScan, lblSchedulerStatus, lblScanner, lblWebGuard, lblUpdaterSchedulerTime, lblUpdate, lblScanSchedulerTime, lblMode, lblLanguageNote, lblGeneral, lbLogSettings, lbLogResult, ucSettingsUpdater;
         private cMultiResButton lblDays, lblLogs, lblLanguages;
         private CheckBox QNyTRqLCth, yv4TDEQcht, GXSTIbfLRN, fuyT1ddUiZ, Lx0Tl7bmFW, Lf1TNb2B4U, gKWTVvjOjY, ffMTSA7UsJ, chkScanInfoIconCheckUpdate, chkWebGuardStatus, chkUpdateProgramm, chkUpdateFileInfoIcon, chkThunderbirdAntiPhishScan, chkOutlookMailRules, chkMozFirefoxAntiPhishScan, chkGoogleChromeAntiPhishScan, chkUpdateFilesOfProducts, chkDeleteLogs, chkAutoUpdater, chkAutoStart, chkWindowsMailAntiPhishScan, chkUseProxy, chkTLS1_1, chkSilentMode, chkShowScanSummary, chkSendScanResult, chkScanInfoIcon, chkScanAtStartup, chkProductNotifications, chkOutlookExpressAntiPhishScan, chkNotifyUser, chkMinimizeToTray, chkExcludeSystemFolders, chkCreateLogs, chkCheckUpdateOnStart, chkBackupBeforeClean, chkAllUsersUserControllerAccount, chkAllUsersUntrustedSite;
-        private Button btnViewLogs, btnFirewallLanguage, btnUpdaterNow, btnUpdateOtherSettingsManage, btnUpdateAndScanSettingsChange, btnSchedulerTimeUpdater, btnSchedulerTimeScan, btnSchedulerTimeSCDefenceInfo, btnScanSchedulerChange, lA2kDCTWuU, qqAkVCQFIP, iuNTaavi6O, s9oTdqiR3l, nNFTuVUZqg;
+        private Button btnViewLogs, btnFirewallLanguage, btnUpdaterNow, btnUpdateOtherSettingsManage, btnUpdateAndScanSettingsChange, btnSchedulerTimeUpdater, btnSchedulerTimeScan, btnSchedulerTimeSCDefenceInfo, btnScanSchedulerChange, lA2kDCTWuU, qqAkVCQFIP, iuNTaavi6O, btnDelete, btnDataExport;
         private LinkLabel lnkSCDefenceStatus, lnkProxyLanguage, lnkUpdateOtherSettings, lnkUpdateLanguage, lnkTestCode, lnkScanLanguageInform, lnkScanLanguage, lnkSCRLanguage, lnkFirefoxLanguage;
         private ComboBox cmbLanguages, cmbProductLanguages;
         private TextBox txtLogDays, txtLogFileSize;
@@ -198,38 +198,38 @@ namespace CalsaDex.UserControls
             btnRestoreDefaults = Put(new cMultiResButton(), tabPageLocations, 10, 360, 120, 28); iuNTaavi6O = Put(new Button(), tabPageLocations, 140, 360, 120, 28);
             // History and data export
             gvHistory = Put(new DataGridView(), tabPageSearch, 10, 8, 770, 220); dtgDataFormat = Put(new DataGridView(), tabPageSearch, 10, 235, 770, 115);
-            s9oTdqiR3l = Put(new Button(), tabPageSearch, 10, 360, 120, 28); nNFTuVUZqg = Put(new Button(), tabPageSearch, 140, 360, 120, 28);
+            btnDelete = Put(new Button(), tabPageSearch, 10, 360, 120, 28); btnDataExport = Put(new Button(), tabPageSearch, 140, 360, 120, 28);
             foreach (DataGridView oGrid in new DataGridView[] { gvExclusionlist, gvExcludedFolders, gvHistory, dtgDataFormat })
             {
                 oGrid.AllowUserToAddRows = false;
             }
             // Scheduled scan
-            rbNoSchedule = Put(new RadioButton(), tabPageSchedule, 10, 10, 180, 22); DkhkGhCFse = Put(new RadioButton(), tabPageSchedule, 10, 35, 180, 22);
+            rbNoSchedule = Put(new RadioButton(), tabPageSchedule, 10, 10, 180, 22); rbOnce = Put(new RadioButton(), tabPageSchedule, 10, 35, 180, 22);
             rbDaily = Put(new RadioButton(), tabPageSchedule, 10, 60, 180, 22); rbWeekly = Put(new RadioButton(), tabPageSchedule, 10, 85, 180, 22);
-            CfaTzYMy0J = Put(new RadioButton(), tabPageSchedule, 10, 110, 180, 22);
-            LsLTiRxS8D = Put(new Grouper(), tabPageSchedule, 200, 5, 330, 130);
-            chkMonday = Put(new CheckBox(), LsLTiRxS8D, 10, 20, 150, 22); chkTuesday = Put(new CheckBox(), LsLTiRxS8D, 10, 45, 150, 22);
-            chkWednesday = Put(new CheckBox(), LsLTiRxS8D, 10, 70, 150, 22); chkThursday = Put(new CheckBox(), LsLTiRxS8D, 10, 95, 150, 22);
-            chkFriday = Put(new CheckBox(), LsLTiRxS8D, 170, 20, 150, 22); chkSaturday = Put(new CheckBox(), LsLTiRxS8D, 170, 45, 150, 22);
-            chkSunday = Put(new CheckBox(), LsLTiRxS8D, 170, 70, 150, 22);
+            rbDefaultSchedule = Put(new RadioButton(), tabPageSchedule, 10, 110, 180, 22);
+            grpDays = Put(new Grouper(), tabPageSchedule, 200, 5, 330, 130);
+            chkMonday = Put(new CheckBox(), grpDays, 10, 20, 150, 22); chkTuesday = Put(new CheckBox(), grpDays, 10, 45, 150, 22);
+            chkWednesday = Put(new CheckBox(), grpDays, 10, 70, 150, 22); chkThursday = Put(new CheckBox(), grpDays, 10, 95, 150, 22);
+            chkFriday = Put(new CheckBox(), grpDays, 170, 20, 150, 22); chkSaturday = Put(new CheckBox(), grpDays, 170, 45, 150, 22);
+            chkSunday = Put(new CheckBox(), grpDays, 170, 70, 150, 22);
             dtpScheduleDate = Put(new DateTimePicker(), tabPageSchedule, 10, 145, 200, 22); dtpScheduleTime = Put(new DateTimePicker(), tabPageSchedule, 220, 145, 120, 22);
             dtpScheduleTime.Format = DateTimePickerFormat.Time;
             dtpScheduleTime.ShowUpDown = true;
             pnlScheduleButtons = Put(new CustomPanel(), tabPageSchedule, 10, 175, 520, 30);
-            aCckBxqCDG = Put(new RadioButton(), pnlScheduleButtons, 0, 4, 250, 22); c3XkZFwe9c = Put(new RadioButton(), pnlScheduleButtons, 260, 4, 250, 22);
-            c1AkpcntD5 = Put(new cLabel(), tabPageSchedule, 10, 215, 770, 40);
+            rbRandom = Put(new RadioButton(), pnlScheduleButtons, 0, 4, 250, 22); rbNoOption = Put(new RadioButton(), pnlScheduleButtons, 260, 4, 250, 22);
+            lblScheduleDescription = Put(new cLabel(), tabPageSchedule, 10, 215, 770, 40);
             btnSaveSchedule = Put(new cMultiResButton(), tabPageSchedule, 10, 360, 120, 28);
             // General options
             grpAdvanced = Put(new Grouper(), tabPageAdvanced, 10, 5, 770, 110);
-            bO2ksGQ8fN = Put(new cCheckBox(), grpAdvanced, 10, 20, 250, 22); QVOkhOHDnN = Put(new cCheckBox(), grpAdvanced, 10, 45, 250, 22);
-            nHgkwjpDJi = Put(new cCheckBox(), grpAdvanced, 10, 70, 250, 22); sdckSVGNbj = Put(new cCheckBox(), grpAdvanced, 270, 20, 250, 22);
-            uF2kNonfYp = Put(new cCheckBox(), grpAdvanced, 270, 45, 250, 22); kUVk0WYgnF = Put(new cCheckBox(), grpAdvanced, 270, 70, 250, 22);
+            chkSms = Put(new cCheckBox(), grpAdvanced, 10, 20, 250, 22); chkWriteLog = Put(new cCheckBox(), grpAdvanced, 10, 45, 250, 22);
+            chkXml = Put(new cCheckBox(), grpAdvanced, 10, 70, 250, 22); chkPdf = Put(new cCheckBox(), grpAdvanced, 270, 20, 250, 22);
+            chkStartup = Put(new cCheckBox(), grpAdvanced, 270, 45, 250, 22); chkOutlookIntegration = Put(new cCheckBox(), grpAdvanced, 270, 70, 250, 22);
             btnSaveSettings = Put(new cMultiResButton(), grpAdvanced, 640, 70, 120, 28);
             K4VTYSA99m = Put(new cTab(), tabPageAdvanced, 10, 120, 770, 300);
             tabPageGeneralOptions = new TabPage();
             K4VTYSA99m.TabPages.Add(tabPageGeneralOptions);
             folderBrowserDialog = new FolderBrowserDialog();
-            p5lk5niJbx = new Timer(components);
+            tmrApplyOutlook = new Timer(components);
             wTVTXksYrt = new Label(); G6qkLSfa7F = new Label(); fSpTpuYKNG = new Label(); qWiT0vKYRd = new Label();
             EF8k92fcNX = new Label(); jAjTwUrZyV = new Label(); qfSTWeHpFY = new Label(); irjTF62iA6 = new Label();
             iIwT9kW045 = new Label(); wkwTvP0ZJ1 = new Label(); jfUkKIqYef = new Label(); oWdkkK0hEG = new Label();
@@ -276,8 +276,8 @@ namespace CalsaDex.UserControls
             lnkGeneral.Text = lang.cResourceManager.LoadString("Settings_AddKeyword");
             lnkLocations.Text = lang.cResourceManager.LoadString("Settings_AddFolder");
             chkRegularExpression.Text = lang.cResourceManager.LoadString("Settings_RegularExpressions");
-            kUVk0WYgnF.Text = lang.cResourceManager.LoadString("Settings_OutlookIntegration");
-            LsLTiRxS8D.Text = lang.cResourceManager.LoadString("Settings_Days");
+            chkOutlookIntegration.Text = lang.cResourceManager.LoadString("Settings_OutlookIntegration");
+            grpDays.Text = lang.cResourceManager.LoadString("Settings_Days");
             rbGeneral.Click += LoadInitialSettings;
             rbLocations.Click += ExcludedFoldersTab_Click;
             rbSearch.Click += HistoryTab_Click;
@@ -316,27 +316,27 @@ namespace CalsaDex.UserControls
             gvHistory.MouseUp += CheckGrid_MouseUp;
             gvHistory.DataSourceChanged += CheckGrid_Changed;
             dtgDataFormat.CellClick += CheckGrid_CellClick;
-            s9oTdqiR3l.Click += DeleteSelectedInformation_Click;
-            nNFTuVUZqg.Click += btnDataExport_Click;
+            btnDelete.Click += DeleteSelectedInformation_Click;
+            btnDataExport.Click += btnDataExport_Click;
             rbNoSchedule.CheckedChanged += scheduleOptionWeekly;
-            DkhkGhCFse.Click += rbOtherScheduling_Click;
+            rbOnce.Click += rbOtherScheduling_Click;
             rbDaily.CheckedChanged += radioSelectionForSchedule;
             rbWeekly.CheckedChanged += scheduleOptionDaily;
-            CfaTzYMy0J.Click += rbDefaultScheduling_Click;
+            rbDefaultSchedule.Click += rbDefaultScheduling_Click;
             foreach (CheckBox oDay in new[] { chkMonday, chkTuesday, chkWednesday, chkThursday, chkFriday, chkSaturday, chkSunday })
             {
                 oDay.CheckedChanged += autoScanDayCB;
             }
             dtpScheduleDate.ValueChanged += autoskedTime;
             dtpScheduleTime.ValueChanged += autoskedTime;
-            aCckBxqCDG.CheckedChanged += autoskedTime;
+            rbRandom.CheckedChanged += autoskedTime;
             btnSaveSchedule.Click += ucSettings_Save;
-            foreach (CheckBox oOption in new[] { bO2ksGQ8fN, QVOkhOHDnN, nHgkwjpDJi, sdckSVGNbj, uF2kNonfYp, kUVk0WYgnF })
+            foreach (CheckBox oOption in new[] { chkSms, chkWriteLog, chkXml, chkPdf, chkStartup, chkOutlookIntegration })
             {
                 oOption.Click += chkAutoStart_CheckChanged;
             }
             btnSaveSettings.Click += btnSaveSettings_Click;
-            p5lk5niJbx.Tick += tmrApplyOutlook_Tick;
+            tmrApplyOutlook.Tick += tmrApplyOutlook_Tick;
             Load += ucSettings_Load;
             Name = "ucSettings";
             Size = new Size(803, 488);

@@ -70,8 +70,8 @@ namespace CalsaDex.UserControls
                 {
                     if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        wfSkqDKtWX = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
-                        if (wfSkqDKtWX == DialogResult.OK)
+                        validationResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        if (validationResult == DialogResult.OK)
                         {
                             e.Cancel = true;
                             return;
@@ -89,8 +89,8 @@ namespace CalsaDex.UserControls
                 {
                     if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        wfSkqDKtWX = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_URL"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
-                        if (wfSkqDKtWX == DialogResult.OK)
+                        validationResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_URL"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        if (validationResult == DialogResult.OK)
                         {
                             e.Cancel = true;
                             return;
@@ -107,8 +107,8 @@ namespace CalsaDex.UserControls
                 {
                     if (String.IsNullOrEmpty(Convert.ToString(gvExclusionlist.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
                     {
-                        wfSkqDKtWX = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_FilePath"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
-                        if (wfSkqDKtWX == DialogResult.OK)
+                        validationResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_FilePath"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                        if (validationResult == DialogResult.OK)
                         {
                             e.Cancel = true;
                             return;
@@ -209,25 +209,25 @@ namespace CalsaDex.UserControls
                     if (!string.IsNullOrEmpty(strActualInformation.Trim()))
                     {
                         bool isValidInput = false;
-                        // The four known categories use format checkers, which may set wfSkqDKtWX.
+                        // The four known categories use format checkers, which may set validationResult.
                         // Every other category is checked by type name against a length limit and
                         // character rules.
                         switch (enumPersonalInformationCategory)
                         {
                             case ePersonalInformationCategory.enumSocialSecurityNo:
-                                isValidInput = b3ckvDUcfB.IsValidSSN(strActualInformation, ref wfSkqDKtWX);
+                                isValidInput = oUtility.IsValidSSN(strActualInformation, ref validationResult);
                                 break;
                             case ePersonalInformationCategory.enumCreditCard:
-                                isValidInput = b3ckvDUcfB.IsValidCreditCard(strActualInformation, ref wfSkqDKtWX);
+                                isValidInput = oUtility.IsValidCreditCard(strActualInformation, ref validationResult);
                                 break;
                             case ePersonalInformationCategory.enumTelephoneNo:
-                                isValidInput = b3ckvDUcfB.IsValidTelephoneNo(strActualInformation, ref wfSkqDKtWX);
+                                isValidInput = oUtility.IsValidTelephoneNo(strActualInformation, ref validationResult);
                                 break;
                             case ePersonalInformationCategory.enumDate:
                                 // The date checker takes the value by ref and may rewrite it. The
                                 // rewritten form is stored back into the cells once the value is
                                 // accepted.
-                                isValidInput = b3ckvDUcfB.IsValidDate(ref strActualInformation, ref wfSkqDKtWX);
+                                isValidInput = oUtility.IsValidDate(ref strActualInformation, ref validationResult);
                                 break;
                             default:
                                 // The rules are checked in order: length limit first, then spaces
@@ -242,12 +242,12 @@ namespace CalsaDex.UserControls
                                         // a message text.
                                         if (strActualInformation.Length > 50)
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (!IsValidEncoding(strActualInformation))
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -260,12 +260,12 @@ namespace CalsaDex.UserControls
                                         // check. Spaces are allowed here.
                                         if (strActualInformation.Length > 20)
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenVlidationTwenty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenVlidationTwenty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (!IsValidEncoding(strActualInformation))
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -279,17 +279,17 @@ namespace CalsaDex.UserControls
                                         // strictest per-name rule.
                                         if (strActualInformation.Length > 100)
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsSpecialChar(strActualInformation))
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_CharValidation"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -304,12 +304,12 @@ namespace CalsaDex.UserControls
                                         // whitespace. Other characters are not checked.
                                         if (strActualInformation.Length > 50)
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationFourty"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -320,12 +320,12 @@ namespace CalsaDex.UserControls
                                     case lang.csLanguageHandler.strPID14:
                                         if (strActualInformation.Length > 100)
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -338,12 +338,12 @@ namespace CalsaDex.UserControls
                                         // allowed.
                                         if (strActualInformation.Length > 12)
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwelve"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwelve"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -357,7 +357,7 @@ namespace CalsaDex.UserControls
                                     lang.csLanguageHandler.strCustomInfo:
                                         if (strActualInformation.Length > 75)
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationSeventyFive"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationSeventyFive"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -368,12 +368,12 @@ namespace CalsaDex.UserControls
                                     case lang.csLanguageHandler.strPID302:
                                         if (strActualInformation.Length > 100)
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -386,12 +386,12 @@ namespace CalsaDex.UserControls
                                         // rule below.
                                         if (strActualInformation.Length > 200)
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_MaxLenValidationTwoHundred"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -410,7 +410,7 @@ namespace CalsaDex.UserControls
 
                                         else if (IsWhiteSpaceChar(strActualInformation))
                                         {
-                                            wfSkqDKtWX = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
+                                            validationResult = cMessageBox.Show(strInformationTyepName + UIMessageFormat + lang.cResourceManager.LoadString("rs_eng_space_char_msg"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Question);
                                             isValidInput = false;
                                         }
                                         else
@@ -524,12 +524,12 @@ namespace CalsaDex.UserControls
                             // event finishes, because this event is cancelling the current edit.
                             if (chkRegularExpression.Checked)
                             {
-                                b3ckvDUcfB.SetControlPropertyValue(gvExclusionlist, "CurrentCell", gvExclusionlist.Rows[e.RowIndex].Cells[2]);
+                                oUtility.SetControlPropertyValue(gvExclusionlist, "CurrentCell", gvExclusionlist.Rows[e.RowIndex].Cells[2]);
                                 gvExclusionlist.BeginInvoke((MethodInvoker)delegate { gvExclusionlist.BeginEdit(true); });
                             }
                             else
                             {
-                                b3ckvDUcfB.SetControlPropertyValue(gvExclusionlist, "CurrentCell", gvExclusionlist.Rows[e.RowIndex].Cells[3]);
+                                oUtility.SetControlPropertyValue(gvExclusionlist, "CurrentCell", gvExclusionlist.Rows[e.RowIndex].Cells[3]);
                                 gvExclusionlist.BeginInvoke((MethodInvoker)delegate { gvExclusionlist.BeginEdit(true); });
                             }
                             e.Cancel = true;
@@ -541,12 +541,12 @@ namespace CalsaDex.UserControls
                         // row with no type is left alone, and the edit goes ahead.
                         if (!String.IsNullOrEmpty(strInformationTyepName))
                         {
-                            wfSkqDKtWX = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_Info"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+                            validationResult = cMessageBox.Show(lang.cResourceManager.LoadString("rs_Exclusion_cell_validation_Info"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                             // Cancel removes the row. The index is stored in objvalue, and the
                             // removal is queued with BeginInvoke, so the row is not deleted while
                             // the grid is still inside this event. OK keeps the row and blocks the
                             // edit.
-                            if (wfSkqDKtWX == DialogResult.Cancel)
+                            if (validationResult == DialogResult.Cancel)
                             {
                                 objvalue = e.RowIndex;
                                 gvExclusionlist.BeginInvoke(new delExclusionlist_gvExclusionRemoveRow(gvExclusionlist_gvExclusionRemoveRow));

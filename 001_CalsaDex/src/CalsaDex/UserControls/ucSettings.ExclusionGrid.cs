@@ -264,7 +264,7 @@ namespace CalsaDex.UserControls
                         }
                         else
                         {
-                            if (wfSkqDKtWX != DialogResult.None)
+                            if (validationResult != DialogResult.None)
                             {
                                 //mark delete flag
                                 W87kHffyc2 = true;
@@ -303,7 +303,7 @@ namespace CalsaDex.UserControls
             try
             {
                 // A pending row is removed only after the dialog result was Cancel.
-                if (wfSkqDKtWX == DialogResult.Cancel)
+                if (validationResult == DialogResult.Cancel)
                 {
                     // A value of -1 means no pending row.
                     if (Ljuk2foY5n >= 0)
@@ -322,7 +322,7 @@ namespace CalsaDex.UserControls
                     }
                     // The dialog result is reset so the next call does nothing until a new result
                     // is set.
-                    wfSkqDKtWX = DialogResult.None;
+                    validationResult = DialogResult.None;
                 }
             }
             catch (Exception ex)

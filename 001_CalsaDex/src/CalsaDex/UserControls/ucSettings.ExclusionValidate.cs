@@ -50,29 +50,29 @@ namespace CalsaDex.UserControls
 						switch (text)
 						{
 						case "Credit Card Numbers":
-							flag = this.b3ckvDUcfB.IsValidCreditCard(text3, ref wfSkqDKtWX);
+							flag = this.oUtility.IsValidCreditCard(text3, ref validationResult);
 							break;
 						case "Dates of Birth (DOB)":
-							flag = this.b3ckvDUcfB.IsValidDate(ref text3, ref wfSkqDKtWX);
+							flag = this.oUtility.IsValidDate(ref text3, ref validationResult);
 							break;
 						case "Social Security Numbers (SSNs)":
-							flag = this.b3ckvDUcfB.IsValidSSN(text3, ref wfSkqDKtWX);
+							flag = this.oUtility.IsValidSSN(text3, ref validationResult);
 							break;
 						case "Telephone Numbers":
-							flag = this.b3ckvDUcfB.IsValidTelephoneNo(text3, ref wfSkqDKtWX);
+							flag = this.oUtility.IsValidTelephoneNo(text3, ref validationResult);
 							break;
 						case "First Names":
 						case "Last Names":
-							// Each failing branch stores the user's OK/Cancel answer in wfSkqDKtWX
+							// Each failing branch stores the user's OK/Cancel answer in validationResult
 							// for the caller; the check itself still fails either way.
 							if (text3.Length > 50)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (!IsValidName(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValuePersonalInfo"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValuePersonalInfo"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -85,12 +85,12 @@ namespace CalsaDex.UserControls
 							// messages, unlike the 50-character limit for first and last names.
 							if (text3.Length > 20)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValueLength"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValueLength"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (!IsValidName(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -101,17 +101,17 @@ namespace CalsaDex.UserControls
 						case "Middle Names":
 							if (text3.Length > 100)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleName"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleName"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasInvalidMiddleInitialChar(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialChar"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidMiddleInitialChar"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -124,12 +124,12 @@ namespace CalsaDex.UserControls
 						case "Email Addresses":
 							if (text3.Length > 50)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue50CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidUserDefinedValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidUserDefinedValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -140,12 +140,12 @@ namespace CalsaDex.UserControls
 						case "URL/URI":
 							if (text3.Length > 100)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InValidURLValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InValidURLValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -156,7 +156,7 @@ namespace CalsaDex.UserControls
 						case "VIN Numbers":
 							if (text3.Length > 75)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidVINValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidVINValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -167,12 +167,12 @@ namespace CalsaDex.UserControls
 						case "Bank Account Numbers":
 							if (text3.Length > 100)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue100CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidBankAccValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidBankAccValue"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -183,12 +183,12 @@ namespace CalsaDex.UserControls
 						case "Postal Codes":
 							if (text3.Length > 200)
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue200CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidValue200CharLimit"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidPostalCodeValue200"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidPostalCodeValue200"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else
@@ -198,7 +198,7 @@ namespace CalsaDex.UserControls
 							break;
 						default:
 							// Unlisted categories allow up to 200 characters. The over-length
-							// message here is OK-only and its answer is not stored, so wfSkqDKtWX
+							// message here is OK-only and its answer is not stored, so validationResult
 							// keeps whatever an earlier row left in it.
 							if (text3.Length > 200)
 							{
@@ -207,7 +207,7 @@ namespace CalsaDex.UserControls
 							}
 							else if (HasAnInvalidSpecialCharacter(text3))
 							{
-								this.wfSkqDKtWX = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidRegEx"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
+								this.validationResult = cMessageBox.Show(text + "\n\n" + lang.cResourceManager.LoadString("InvalidRegEx"), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
 								flag = false;
 							}
 							else

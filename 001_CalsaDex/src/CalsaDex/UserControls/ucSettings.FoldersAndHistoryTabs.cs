@@ -447,10 +447,10 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                this.s9oTdqiR3l.Enabled = bEnable;
-                this.nNFTuVUZqg.Enabled = bEnable;
-                this.s9oTdqiR3l.Invalidate();
-                this.nNFTuVUZqg.Invalidate();
+                this.btnDelete.Enabled = bEnable;
+                this.btnDataExport.Enabled = bEnable;
+                this.btnDelete.Invalidate();
+                this.btnDataExport.Invalidate();
             }
             catch (Exception ex)
             {

@@ -60,7 +60,7 @@ namespace CalsaDex.UserControls
                 // The checkbox picks which cell becomes current, column 2 or column 3.
                 if (this.qNPTbdswMy.Checked)
                 {
-                    this.b3ckvDUcfB.SetControlPropertyValue(this.gvExclusionlist, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1638456244 ^ 1638440884), this.gvExclusionlist.Rows[num].Cells[2]);
+                    this.oUtility.SetControlPropertyValue(this.gvExclusionlist, rp2ypFTnXnVci03d146l.i1RTn12l1QK(1638456244 ^ 1638440884), this.gvExclusionlist.Rows[num].Cells[2]);
                     // BeginInvoke defers editing until this event finishes, so the current-cell
                     // change lands first. Passing true selects all of the cell text.
                     this.gvExclusionlist.BeginInvoke(new delBoolCallback(this.gvExclusionlist.BeginEdit), new object[]
@@ -70,7 +70,7 @@ namespace CalsaDex.UserControls
                 }
                 else
                 {
-                    this.b3ckvDUcfB.SetControlPropertyValue(this.gvExclusionlist, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052047011), this.gvExclusionlist.Rows[num].Cells[3]);
+                    this.oUtility.SetControlPropertyValue(this.gvExclusionlist, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052047011), this.gvExclusionlist.Rows[num].Cells[3]);
                     this.gvExclusionlist.BeginInvoke(new delBoolCallback(this.gvExclusionlist.BeginEdit), new object[]
                     {
                         true

@@ -27,24 +27,24 @@ namespace CalsaDex.UserControls
       btnSaveSettings.Enabled = false;
       // These defaults stay in place when the database, table or field is missing, or when a query
       // fails.
-      bO2ksGQ8fN.Checked = true;
-      QVOkhOHDnN.Checked = true;
-      nHgkwjpDJi.Checked = true;
-      sdckSVGNbj.Checked = true;
+      chkSms.Checked = true;
+      chkWriteLog.Checked = true;
+      chkXml.Checked = true;
+      chkPdf.Checked = true;
 
       // Only a stored 1, as btnSaveSettings_Click writes it, checks this box.
       if (Convert.ToString(cGlobal.GetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", 0)) == "1")
       {
-        uF2kNonfYp.Checked = true;
+        chkStartup.Checked = true;
       }
       else
       {
-        uF2kNonfYp.Checked = false;
+        chkStartup.Checked = false;
       }
 
       bool IsScheduleShouldEnabled = IsContextMenuHandlerRegistered();
 
-      kUVk0WYgnF.Checked = IsScheduleShouldEnabled;
+      chkOutlookIntegration.Checked = IsScheduleShouldEnabled;
 
       ElreTia.cData oData = new ElreTia.cData();
       string SQL = string.Empty;
@@ -68,7 +68,7 @@ namespace CalsaDex.UserControls
 
               if (oValue != null)
               {
-                bO2ksGQ8fN.Checked = Convert.ToBoolean(oValue);
+                chkSms.Checked = Convert.ToBoolean(oValue);
               }
             }
             if (oData.IsTableExists("Settings"))
@@ -90,9 +90,9 @@ namespace CalsaDex.UserControls
                   {
                     // The first row's values are compared with 1, so any other value unchecks the
                     // box. A DBNull value throws, and the exception is logged by the outer catch.
-                    QVOkhOHDnN.Checked =  (Convert.ToInt32(dt.Rows[0].ItemArray[0]) == 1);
-                    nHgkwjpDJi.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[1]) == 1);
-                    sdckSVGNbj.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[2]) == 1);
+                    chkWriteLog.Checked =  (Convert.ToInt32(dt.Rows[0].ItemArray[0]) == 1);
+                    chkXml.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[1]) == 1);
+                    chkPdf.Checked = (Convert.ToInt32(dt.Rows[0].ItemArray[2]) == 1);
                   }
                   dt.Dispose();
                   dt = null;
@@ -162,13 +162,13 @@ namespace CalsaDex.UserControls
 		{ 
 		  int ScheduleType = 0;
 			rbNoSchedule.Checked = true;
-      aCckBxqCDG.Checked = true;
+      rbRandom.Checked = true;
 
       ElreTia.cData oSystem = new ElreTia.cData();
 			try
 			{
-				aCckBxqCDG.Enabled = true;
-				c3XkZFwe9c.Enabled = true;
+				rbRandom.Enabled = true;
+				rbNoOption.Enabled = true;
 				
 				if (oSystem.IsDatabaseExists())
 				{
@@ -193,12 +193,12 @@ namespace CalsaDex.UserControls
                   // the switch.
                   if (ScheduleType > 0)
                   {
-                    DmqkJjYeo9 = true;
+                    bScheduleExists = true;
                   }
                   switch (ScheduleType)
                   {
                     case 1:
-                      DkhkGhCFse.Checked = true;
+                      rbOnce.Checked = true;
                       break;
                     case 2:
                       rbDaily.Checked = true;
@@ -207,7 +207,7 @@ namespace CalsaDex.UserControls
                       rbWeekly.Checked = true;
                       break;
                     default:
-                      CfaTzYMy0J.Checked = true;
+                      rbDefaultSchedule.Checked = true;
                       break;
                   }
                 }
@@ -247,7 +247,7 @@ namespace CalsaDex.UserControls
                 if (reader[10] != null)
                 {
                   // A stored 1 leaves this box unchecked, and any other value checks it.
-                  c3XkZFwe9c.Checked = (Convert.ToInt32(reader[10]) != 1);
+                  rbNoOption.Checked = (Convert.ToInt32(reader[10]) != 1);
                 }
                 DateTime dtScheduleTime = DateTime.Now;
                 try
@@ -273,7 +273,7 @@ namespace CalsaDex.UserControls
                     dtpScheduleTime.Value = dtScheduleTime;
                   }
                 }
-                c1AkpcntD5.Text = GetScheduleDescription(ScheduleType, Days, dtScheduleTime) + " " + ElreTia.cGlobal.iTPALanzador + " " + ElreTia.cGlobal.iTDP;
+                lblScheduleDescription.Text = GetScheduleDescription(ScheduleType, Days, dtScheduleTime) + " " + ElreTia.cGlobal.iTPALanzador + " " + ElreTia.cGlobal.iTDP;
 
                 if (ScheduleType == 1)
                 {
@@ -285,12 +285,12 @@ namespace CalsaDex.UserControls
                     string SchedulerName = ElreTia.cGlobal.GetSchedulerName();
                     oScheduler.DeleteSchedule(SchedulerName);
 
-                    DmqkJjYeo9 = false;
+                    bScheduleExists = false;
                     rbNoSchedule.Checked = true;
                     // Setting the type back to 0 makes the check after the loop show the
                     // not-available message and disable the schedule controls.
                     ScheduleType = 0;
-                    aCckBxqCDG.Checked = true;
+                    rbRandom.Checked = true;
 
                     oScheduler = null;
                     SchedulerName = null;
@@ -304,9 +304,9 @@ namespace CalsaDex.UserControls
 				// an expired one-time task was removed.
 				if (ScheduleType == 0)
 				{
-          c1AkpcntD5.Text = CalsaDex.lang.cResourceManager.LoadString("SCHEDULE_NOT_AVAILABLE");
-          aCckBxqCDG.Enabled = false;
-          c3XkZFwe9c.Enabled = false;
+          lblScheduleDescription.Text = CalsaDex.lang.cResourceManager.LoadString("SCHEDULE_NOT_AVAILABLE");
+          rbRandom.Enabled = false;
+          rbNoOption.Enabled = false;
 				}
 				// Schedule components start hidden, whatever was loaded.
 				SetScheduleButtonEnabled(false);

@@ -184,7 +184,7 @@ namespace CalsaDex.UserControls
                     {
                         // Enable: 3
                         // Disable: 4
-                        b3ckvDUcfB.ExecuteProcess(System.Environment.CommandLine, "sc config \"" + serviceName + "\" start= demand", false, true, true);
+                        oUtility.ExecuteProcess(System.Environment.CommandLine, "sc config \"" + serviceName + "\" start= demand", false, true, true);
                     }
                     regKey.Close();
                 }
@@ -334,7 +334,7 @@ namespace CalsaDex.UserControls
                     {
                         // This option keeps only the index 5 day box and clears all the others. It
                         // is then saved with the weekly flags set further down.
-                        if (CfaTzYMy0J.Checked == true)
+                        if (rbDefaultSchedule.Checked == true)
                         {
                             s.Weekly.DaysOfWeek[0] = false;
                             s.Weekly.DaysOfWeek[1] = false;
@@ -351,20 +351,20 @@ namespace CalsaDex.UserControls
                         }
                     }
 
-                    if (DkhkGhCFse.Checked == true)
+                    if (rbOnce.Checked == true)
                     {
-                        s.OneTimeOnly.Active = DkhkGhCFse.Checked;
+                        s.OneTimeOnly.Active = rbOnce.Checked;
                         s.OneTimeOnly.Date = timePicker;
                     }
 
                     s.b_Daily = rbDaily.Checked == true;
                     s.b_Weekly = rbWeekly.Checked == true;
-                    s.b_Once = DkhkGhCFse.Checked == true;
+                    s.b_Once = rbOnce.Checked == true;
                     s.b_NoTask = rbNoSchedule.Checked == true;
 
                     // This must run after the four flags above are set, because it overrides them
                     // and forces a weekly schedule.
-                    if (CfaTzYMy0J.Checked == true)
+                    if (rbDefaultSchedule.Checked == true)
                     {
                         s.b_Daily = false;
                         s.b_Once = false;
@@ -384,8 +384,8 @@ namespace CalsaDex.UserControls
                         bProceed = cts.DeleteSchedule(TaskDesc);
 
                         // no need for scheduler to run app...
-                        DmqkJjYeo9 = false;
-                        bProceed1 = DmqkJjYeo9;
+                        bScheduleExists = false;
+                        bProceed1 = bScheduleExists;
 
                         // save trigger settings...
                         saveTriggerSettings(iDayCount, timePicker);
@@ -407,10 +407,10 @@ namespace CalsaDex.UserControls
                             }
                             else
                             {
-                                // When DmqkJjYeo9 is already true, the user is asked to confirm
+                                // When bScheduleExists is already true, the user is asked to confirm
                                 // before the schedule is created again. Answering No leaves
                                 // bProceed1 false and creates nothing.
-                                if (DmqkJjYeo9 == true)
+                                if (bScheduleExists == true)
                                 {
                                     dialogResult = cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_create"), cGlobal.GetProductName(), cMessageBox.CMButtons.YesNo, cMessageBox.CMIcon.Question);
                                     bProceed1 = dialogResult.Equals(DialogResult.Yes);
@@ -424,7 +424,7 @@ namespace CalsaDex.UserControls
 
                                         string sPath = Application.ExecutablePath;
                                         string sArg = cGlobal.GetSchedulerCL_IdleTest();
-                                        if (c3XkZFwe9c.Checked == true) sArg = cGlobal.GetSchedulerCL_SecureFields();
+                                        if (rbNoOption.Checked == true) sArg = cGlobal.GetSchedulerCL_SecureFields();
 
                                         // The action must be added after CreateSchedule has filled
                                         // in the triggers and before registration.
@@ -436,7 +436,7 @@ namespace CalsaDex.UserControls
                                         // task that already has that name.
                                         ts.RootFolder.RegisterTaskDefinition(TaskDesc, td);
 
-                                        DmqkJjYeo9 = true;
+                                        bScheduleExists = true;
 
                                         // save trigger settings...
                                         saveTriggerSettings(iDayCount, timePicker);
@@ -450,7 +450,7 @@ namespace CalsaDex.UserControls
                         }
                         else
                         {
-                            if (DkhkGhCFse.Checked == true)
+                            if (rbOnce.Checked == true)
                             {
                                 cMessageBox.Show(lang.cResourceManager.LoadString("cms_schedule_backintime"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
                                 return;
@@ -491,7 +491,7 @@ namespace CalsaDex.UserControls
                     // checked.
                     int iSchedule = 4;
                     if (rbNoSchedule.Checked == true) iSchedule = 0;
-                    else if (DkhkGhCFse.Checked == true) iSchedule = 1;
+                    else if (rbOnce.Checked == true) iSchedule = 1;
                     else if (rbDaily.Checked == true) iSchedule = 2;
                     else if (rbWeekly.Checked == true) iSchedule = 3;
 
@@ -518,7 +518,7 @@ namespace CalsaDex.UserControls
                     if (chkSunday.Checked == true) cu = 1;
 
                     int bb = 0;
-                    if (aCckBxqCDG.Checked == true) bb = 1;
+                    if (rbRandom.Checked == true) bb = 1;
 
 
                     if (c.IsTableExists("SCHEDULE") == false)
@@ -628,7 +628,7 @@ namespace CalsaDex.UserControls
             // Only a time strictly later than now is valid. An equal time counts as in the past.
             isValid = (result > 0) ? true : false;
 
-            if (DkhkGhCFse.Checked.Equals(false))
+            if (rbOnce.Checked.Equals(false))
                 isValid = true;
 
             return isValid;

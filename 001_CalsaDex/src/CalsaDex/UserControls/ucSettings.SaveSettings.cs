@@ -27,7 +27,7 @@ namespace CalsaDex.UserControls
           // logged inside SaveSettings.
           if (SaveSettings())
           {
-              if (QVOkhOHDnN.Checked)
+              if (chkWriteLog.Checked)
                         {
               cGlobal.nONGrLZM5Qk();
                         }
@@ -36,14 +36,14 @@ namespace CalsaDex.UserControls
 
               // Both branches write the same DWord, 1 when checked and 0 when not. Only the
               // unchecked branch also deletes the two startup tasks.
-              if (uF2kNonfYp.Checked)
+              if (chkStartup.Checked)
                         {
-              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (uF2kNonfYp.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
+              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (chkStartup.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
                         }
                         else
                         {
 
-              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (uF2kNonfYp.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
+              cGlobal.SetRegistryValue("9kJD2XcvfQ9A8jJtqHCZ", (chkStartup.Checked) ? 1 : 0, Microsoft.Win32.RegistryValueKind.DWord);
 
               cGlobal.MainForm.DeleteScheduleSTARTUPTask("aD8QLtjPuiEQWJ5jcl");
               cGlobal.MainForm.DeleteScheduleSTARTUPTask("UyEyI3F9LdL29wBSwZUrh");
@@ -54,7 +54,7 @@ namespace CalsaDex.UserControls
                         // The integration is touched only when the checkbox differs from the state
                         // IsContextMenuHandlerRegistered reports. Saving again without changing it neither asks for
                         // elevation nor reinstalls anything.
-                        if (kUVk0WYgnF.Checked != IsContextMenuHandlerRegistered())
+                        if (chkOutlookIntegration.Checked != IsContextMenuHandlerRegistered())
                         {
                             // If elevation succeeds, CheckElevation ends this process and restarts
                             // it elevated, so execution continues here only when already elevated
@@ -64,7 +64,7 @@ namespace CalsaDex.UserControls
                             {
                                 frmShowTransDialog transDialog = new frmShowTransDialog();
                 transDialog.Show((IWin32Window)this, lang.cResourceManager.LoadString("gLAiXeZAiY"));
-                                if (kUVk0WYgnF.Checked)
+                                if (chkOutlookIntegration.Checked)
                                 {
                                     InstallOutlookIntegration();
                                 }
@@ -78,7 +78,7 @@ namespace CalsaDex.UserControls
                             {
                                 // Puts the checkbox back to the actual state so the panel does not
                                 // show an integration change that never happened.
-                                kUVk0WYgnF.Checked = IsContextMenuHandlerRegistered();
+                                chkOutlookIntegration.Checked = IsContextMenuHandlerRegistered();
                             }
                         }
 
@@ -162,12 +162,12 @@ namespace CalsaDex.UserControls
       {
         // The timer is stopped first so this tick runs only once, even if the work below is slow
         // or throws.
-        p5lk5niJbx.Enabled = false;
+        tmrApplyOutlook.Enabled = false;
         try
         {
           frmShowTransDialog transDialog = new frmShowTransDialog();
           transDialog.Show((IWin32Window)this, "6fnEQtYg");
-          if (kUVk0WYgnF.Checked)
+          if (chkOutlookIntegration.Checked)
           {
             InstallOutlookIntegration();
           }
@@ -409,9 +409,9 @@ namespace CalsaDex.UserControls
                 sql = "SELECT COUNT(*) FROM Settings WHERE Name = 'XmlFlag';";
                             data.oSQLitecommand.CommandText = sql;
                             object count = data.oSQLitecommand.ExecuteScalar();
-                            int reportFlag = (QVOkhOHDnN.Checked ? 1 : 0);
-              int xmlFlag = (nHgkwjpDJi.Checked? 1 : 0);
-              int pdfFlag = (sdckSVGNbj.Checked? 1 : 0);
+                            int reportFlag = (chkWriteLog.Checked ? 1 : 0);
+              int xmlFlag = (chkXml.Checked? 1 : 0);
+              int pdfFlag = (chkPdf.Checked? 1 : 0);
                             if (count != null)
                             {
                                 // An existing row is updated; otherwise the first row is inserted.
@@ -438,7 +438,7 @@ namespace CalsaDex.UserControls
                 sql = "SELECT COUNT(*) FROM smsSettings WHERE id = 1;";
                             data.oSQLitecommand.CommandText = sql;
                             object count = data.oSQLitecommand.ExecuteScalar();
-                int smsFlag = (bO2ksGQ8fN.Checked ? 1 : 0);
+                int smsFlag = (chkSms.Checked ? 1 : 0);
                             if (count != null)
                             {
                                 if (Convert.ToInt32(count) > 0)
@@ -518,9 +518,9 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (CfaTzYMy0J.Checked)
+                if (rbDefaultSchedule.Checked)
                 {
-          LsLTiRxS8D.Enabled = dtpScheduleTime.Enabled = dtpScheduleDate.Enabled = false;
+          grpDays.Enabled = dtpScheduleTime.Enabled = dtpScheduleDate.Enabled = false;
                     chkThursday.Checked = chkFriday.Checked = chkSaturday.Checked = chkSunday.Checked = chkWednesday.Checked = chkTuesday.Checked = chkMonday.Checked = false;
           chkSaturday.Checked = true;
                     // Rebuilt from its parts so the time keeps whole seconds and drops
@@ -528,8 +528,8 @@ namespace CalsaDex.UserControls
                     dtpScheduleTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
                 }
 
-        aCckBxqCDG.Enabled = true;
-        c3XkZFwe9c.Enabled = true;
+        rbRandom.Enabled = true;
+        rbNoOption.Enabled = true;
         SetScheduleButtonEnabled(true);
       }
       catch (Exception err)
@@ -546,9 +546,9 @@ namespace CalsaDex.UserControls
       try
       {
         SetScheduleButtonEnabled(true);
-        if (DkhkGhCFse.Checked)
+        if (rbOnce.Checked)
         {
-                    LsLTiRxS8D.Enabled = false;
+                    grpDays.Enabled = false;
                     dtpScheduleDate.Enabled = dtpScheduleTime.Enabled = true;
                     chkSunday.Checked = chkSaturday.Checked = chkFriday.Checked = chkThursday.Checked = chkWednesday.Checked = chkTuesday.Checked = chkMonday.Checked = false;
                     // Starts the proposed time five minutes ahead, for example 14:03 becomes
@@ -556,8 +556,8 @@ namespace CalsaDex.UserControls
                     dtpScheduleTime.Value = DateTime.Now.AddMinutes(5);
                 }
 
-        aCckBxqCDG.Enabled = true;
-        c3XkZFwe9c.Enabled = true;
+        rbRandom.Enabled = true;
+        rbNoOption.Enabled = true;
         SetScheduleButtonEnabled(true);
       }
       catch (Exception err)

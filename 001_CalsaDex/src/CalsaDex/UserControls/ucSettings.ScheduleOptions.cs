@@ -37,7 +37,7 @@ namespace CalsaDex.UserControls
             {
                 if (rbDaily.Checked == true)
                 {
-                    LsLTiRxS8D.Enabled = false;
+                    grpDays.Enabled = false;
                     dtpScheduleDate.Enabled = false;
                     dtpScheduleTime.Enabled = true;
 
@@ -55,8 +55,8 @@ namespace CalsaDex.UserControls
                 // These two controls are enabled whatever the checked state, so they stay on after
                 // this option is unchecked. The weekly handler is the only one that turns them
                 // off.
-                aCckBxqCDG.Enabled = true;
-                c3XkZFwe9c.Enabled = true;
+                rbRandom.Enabled = true;
+                rbNoOption.Enabled = true;
 
                 // Called even when the option was just unchecked, because unchecking one radio
                 // raises this event as well as checking another.
@@ -69,7 +69,7 @@ namespace CalsaDex.UserControls
         }
 
         /// <summary>
-        /// Daily option: the picker and LsLTiRxS8D are enabled and dtpScheduleDate is disabled, so only
+        /// Daily option: the picker and grpDays are enabled and dtpScheduleDate is disabled, so only
         /// the time matters and the seven day boxes are cleared.
         /// </summary>
         private void scheduleOptionDaily(object sender, EventArgs e)
@@ -79,7 +79,7 @@ namespace CalsaDex.UserControls
                 if (rbWeekly.Checked == true)
                 {
                     dtpScheduleTime.Enabled = true;
-                    LsLTiRxS8D.Enabled = true;
+                    grpDays.Enabled = true;
                     dtpScheduleDate.Enabled = false;
 
                     dtpScheduleTime.Value = DateTime.Now;
@@ -95,8 +95,8 @@ namespace CalsaDex.UserControls
                     dtpScheduleTime.Value = DateTime.Now;
                 }
 
-                aCckBxqCDG.Enabled = true;
-                c3XkZFwe9c.Enabled = true;
+                rbRandom.Enabled = true;
+                rbNoOption.Enabled = true;
 
                 SetScheduleButtonEnabled(true);
             }
@@ -118,7 +118,7 @@ namespace CalsaDex.UserControls
                 {
                     dtpScheduleTime.Enabled = false;
                     dtpScheduleDate.Enabled = false;
-                    LsLTiRxS8D.Enabled = false;
+                    grpDays.Enabled = false;
 
                     chkSunday.Checked = false;
                     chkSaturday.Checked = false;
@@ -133,8 +133,8 @@ namespace CalsaDex.UserControls
 
                 // Runs on both check and uncheck. If weekly is unchecked, these stay off until
                 // another option's handler enables them again.
-                aCckBxqCDG.Enabled = false;
-                c3XkZFwe9c.Enabled = false;
+                rbRandom.Enabled = false;
+                rbNoOption.Enabled = false;
 
                 SetScheduleButtonEnabled(true);
             }

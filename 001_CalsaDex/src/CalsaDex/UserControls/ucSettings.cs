@@ -64,7 +64,7 @@ namespace CalsaDex.UserControls
             {
                 oMainForm = (frmMains)Parent;
             }
-            b3ckvDUcfB = new cUtility(oMainForm);
+            oUtility = new cUtility(oMainForm);
             // This invokes the handler directly with a null EventArgs, so that handler must not
             // read its second argument.
             this.hvtnTvXBu(this, null);
@@ -84,15 +84,15 @@ namespace CalsaDex.UserControls
             this.jgIkUJJhEf = -2;
             this.A80kEB3Te2 = false;
             this.R1FkW4LfTf = false;
-            this.DmqkJjYeo9 = false;
+            this.bScheduleExists = false;
             this.h58kOZrGuE = new ContextMenu();
             this.acakxnT3OA = false;
             this.oMainForm = null;
-            this.b3ckvDUcfB = null;
+            this.oUtility = null;
             this.gvHistoryHeader = null;
             this.WxVki4WILX = false;
             this.W87kHffyc2 = false;
-            this.wfSkqDKtWX = System.Windows.Forms.DialogResult.None;
+            this.validationResult = System.Windows.Forms.DialogResult.None;
             this.Ljuk2foY5n = -1;
             this.zgmkrpTMMl = null;
             // This has to run before anything below, because the following lines set properties on
@@ -148,8 +148,8 @@ namespace CalsaDex.UserControls
                 // FormatException, which ends the loop of assignments here.
                 jfUkKIqYef.Text = string.Format(CalsaDex.lang.cResourceManager.LoadString("Default_Text"), cGlobal.GetProductName());
                 oWdkkK0hEG.Text = CalsaDex.lang.cResourceManager.LoadString("Security_Text");
-                CfaTzYMy0J.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityBasic_Text");
-                DkhkGhCFse.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityAdvanced_Text");
+                rbDefaultSchedule.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityBasic_Text");
+                rbOnce.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityAdvanced_Text");
                 rbDaily.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityUltra_Text");
                 rbWeekly.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityNormal_Text");
                 rbNoSchedule.Text = CalsaDex.lang.cResourceManager.LoadString("SecurityDeveloper_Text");
@@ -162,23 +162,23 @@ namespace CalsaDex.UserControls
                 chkFriday.Text = CalsaDex.lang.cResourceManager.LoadString("BlockPHPFiles_Text");
                 chkSaturday.Text = CalsaDex.lang.cResourceManager.LoadString("CreateLogAlways_Text");
                 chkSunday.Text = CalsaDex.lang.cResourceManager.LoadString("BlockILLUSTRATORFiles_Text");
-                aCckBxqCDG.Text = CalsaDex.lang.cResourceManager.LoadString("Random_Text");
-                c3XkZFwe9c.Text = CalsaDex.lang.cResourceManager.LoadString("NoOption_Text");
-                c1AkpcntD5.Text = CalsaDex.lang.cResourceManager.LoadString("OLSessionSetting_Text");
+                rbRandom.Text = CalsaDex.lang.cResourceManager.LoadString("Random_Text");
+                rbNoOption.Text = CalsaDex.lang.cResourceManager.LoadString("NoOption_Text");
+                lblScheduleDescription.Text = CalsaDex.lang.cResourceManager.LoadString("OLSessionSetting_Text");
                 btnSaveSchedule.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
-                s9oTdqiR3l.Text = CalsaDex.lang.cResourceManager.LoadString("Delete_Text");
-                nNFTuVUZqg.Text = CalsaDex.lang.cResourceManager.LoadString("Export_Text");
+                btnDelete.Text = CalsaDex.lang.cResourceManager.LoadString("Delete_Text");
+                btnDataExport.Text = CalsaDex.lang.cResourceManager.LoadString("Export_Text");
                 iuNTaavi6O.Text = CalsaDex.lang.cResourceManager.LoadString("Refresh_Text");
                 btnRestoreDefaults.Text = CalsaDex.lang.cResourceManager.LoadString("Change_Text");
                 lA2kDCTWuU.Text = CalsaDex.lang.cResourceManager.LoadString("Refresh_Text");
                 btnSaveSettings.Text = CalsaDex.lang.cResourceManager.LoadString("Save_Text");
                 mJSkujgcl5.Text = CalsaDex.lang.cResourceManager.LoadString("AdbFull_Text");
                 MrBknOfZBs.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915173192));
-                QVOkhOHDnN.Text = CalsaDex.lang.cResourceManager.LoadString("CheckDebugger_Text");
+                chkWriteLog.Text = CalsaDex.lang.cResourceManager.LoadString("CheckDebugger_Text");
                 i13kaeICBQ.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1915166476 ^ 1915173356));
-                nHgkwjpDJi.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271886006));
+                chkXml.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271886006));
                 O2lkgf2ler.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1798506936 + 1416528240) ^ -381988650));
-                bO2ksGQ8fN.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190779212));
+                chkSms.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1190788766 ^ 1190779212));
                 KokGzCEQrS.Text = CalsaDex.lang.cResourceManager.LoadString("Explorer_Text");
                 lilTknTRUl.Text = CalsaDex.lang.cResourceManager.LoadString("AdbFull_Text");
                 pM3TT9U83l.Text = CalsaDex.lang.cResourceManager.LoadString("OL_Text");
@@ -186,9 +186,9 @@ namespace CalsaDex.UserControls
                 XvYTARiUcs.Text = CalsaDex.lang.cResourceManager.LoadString("ChromeF_Text");
                 LZ9kb7il7R.Text = CalsaDex.lang.cResourceManager.LoadString("OLSessionSettingInfo_Text");
                 iG9kRpIuHm.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1554577347 ^ -141230355 ^ 1422122662));
-                sdckSVGNbj.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970914742));
+                chkPdf.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(859449496 + 1464592982) ^ -1970914742));
                 mCwk1b32TL.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1414015566 ^ -1414005388));
-                uF2kNonfYp.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897710147));
+                chkStartup.Text = CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(1485880184 + 911366613) ^ -1897710147));
             }
             catch (Exception)
             {
