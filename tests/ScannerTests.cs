@@ -91,7 +91,7 @@ namespace CalsaDex.Tests
             Assert.True(Grid(5).Rows.Count >= 2);
             Assert.Equal(0, Grid(1).Rows.Count + Grid(6).Rows.Count);
             Assert.Equal(Grid(5).Rows.Count, scanner.m_TotalItemCount);
-            Assert.NotEqual(string.Empty, Get<Label>(scanner, "DosGhr47bkA").Text);
+            Assert.NotEqual(string.Empty, Get<Label>(scanner, "lblFoundCount").Text);
             Assert.Equal(4, Get<TabControl>(scanner, "tabResults").SelectedIndex);
         }
 

@@ -13,7 +13,7 @@ namespace CalsaDex.UserControls
     {
         /// <summary>
         /// Returns a path in folderPath that does not exist yet. It first tries fileName, then
-        /// fileName with a counter. If a candidate is longer than HrwGMnRwPLF, it switches to a
+        /// fileName with a counter. If a candidate is longer than m_MaxPathLength, it switches to a
         /// shorter resource-based name with a zero-padded counter.
         /// </summary>
         private string GenerateFileNameWithIncrement(string folderPath, string fileName, string fileExtension, bool maxlimit)
@@ -29,7 +29,7 @@ namespace CalsaDex.UserControls
                 string number = Convert.ToString(index);
                 // Even the plain name is too long, so the original fileName is dropped and only
                 // the resource name, the padded counter and the extension are used.
-                if (file.Length > HrwGMnRwPLF)
+                if (file.Length > m_MaxPathLength)
                 {
                     maxlimit = true;
                     number = Convert.ToString(index);
@@ -53,7 +53,7 @@ namespace CalsaDex.UserControls
                             file = Path.Combine(folderPath, fileName + CalsaDex.lang.cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~1135518555 ^ 1135502173)) + Convert.ToString(index) + fileExtension);
                             // The counter can push a name over the limit after many retries. The
                             // search then starts again with the short form.
-                            if (file.Length > HrwGMnRwPLF)
+                            if (file.Length > m_MaxPathLength)
                             {
                                 maxlimit = true;
                                 // Resetting index gives "01" first. Because index is increased at

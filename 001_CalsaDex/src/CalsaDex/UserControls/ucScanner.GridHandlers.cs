@@ -640,7 +640,7 @@ namespace CalsaDex.UserControls
         /// The rescan button is disabled at the start and enabled again on both paths. An exception
         /// in the click call leaves it disabled, because nothing here catches it.
         /// </summary>
-        private void r9QGbGRX0lo(object sender, EventArgs e)
+        private void btnReScan_Click(object sender, EventArgs e)
         {
             this.btnReScan.Enabled = false;
             if (cGlobal.MainForm == null)

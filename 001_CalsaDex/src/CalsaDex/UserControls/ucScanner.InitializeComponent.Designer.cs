@@ -8,7 +8,7 @@ namespace CalsaDex.UserControls
 {
 	public partial class ucScanner : UserControl
 	{
-		private Label lblCurrentFile, DosGhr47bkA, FRiG0eT789N, RxwGhOvFHTr, AmTGhIxnQ0t, cEJGhNyKl6r, lblScanningThreat, lblProductName, lblVendorDetected,
+		private Label lblCurrentFile, lblFoundCount, FRiG0eT789N, RxwGhOvFHTr, AmTGhIxnQ0t, cEJGhNyKl6r, lblScanningThreat, lblProductName, lblVendorDetected,
 			lblChromeCount, lblChromeCCCount, lblOperaCount, lblOperaCCCount, lblScanStatus, lblLogoName, lblHeading1, lblHeading2, lblHeading3, lblHeading4,
 			lblHeading5, lblMaxTitle, lblDescription1, lblDescription2, lblDescription3, lblDescription4, lblDescription5, lblSubTitle, lblStatusValue,
 			lblStatusCaption, lblScanSummary, lblScanResultsTitle, lblScanNowMaxTitle, lblDetails, lblItemsFound, lblProgressLog, lblScaning, lblScannedServer,
@@ -45,7 +45,7 @@ namespace CalsaDex.UserControls
 			this.components = new Container();
 			this.SuspendLayout();
 			Label[] labels = {
-				lblCurrentFile = new Label(), DosGhr47bkA = new Label(), FRiG0eT789N = new Label(), RxwGhOvFHTr = new Label(), AmTGhIxnQ0t = new Label(),
+				lblCurrentFile = new Label(), lblFoundCount = new Label(), FRiG0eT789N = new Label(), RxwGhOvFHTr = new Label(), AmTGhIxnQ0t = new Label(),
 				cEJGhNyKl6r = new Label(), lblScanningThreat = new Label(), lblProductName = new Label(), lblVendorDetected = new Label(), lblChromeCount = new Label(),
 				lblChromeCCCount = new Label(), lblOperaCount = new Label(), lblOperaCCCount = new Label(), lblScanStatus = new Label(), lblLogoName = new Label(),
 				lblHeading1 = new Label(), lblHeading2 = new Label(), lblHeading3 = new Label(), lblHeading4 = new Label(), lblHeading5 = new Label(),
@@ -246,7 +246,7 @@ namespace CalsaDex.UserControls
 			cplScanningBottom.Height = 72;
 			pbScanProgress.SetBounds(4, 4, 400, 16);
 			lblCurrentFile.SetBounds(4, 24, 400, 16);
-			DosGhr47bkA.SetBounds(4, 44, 200, 16);
+			lblFoundCount.SetBounds(4, 44, 200, 16);
 			x = 410;
 			foreach (PictureBox p in new[] { ieIcon, firefoxIcon, LJtGhzYfr7E, TYtG0ujY25s, picGrabing, wtoGhjts5nk, VipGh8jGqcu, fileSystemResultIndicator, LJ8GhfLRYIA, RVrG0cgsN3y })
 			{
@@ -264,12 +264,12 @@ namespace CalsaDex.UserControls
 			tV6G0XRmtSO.Text = lang.cResourceManager.LoadString("Scanner_Cancel");
 			tV6G0XRmtSO.Click += btnShredExcludeFiles_Click;
 			btnReScan.SetBounds(724, 4, 80, 28);
-			btnReScan.Click += r9QGbGRX0lo;
+			btnReScan.Click += btnReScan_Click;
 			SelectedCountLbl.SetBounds(210, 42, 60, 24);
 			SelectedCountLbl.Text = "0";
 			chkShowInformation.SetBounds(280, 44, 120, 20);
 			chkShowInformation.CheckedChanged += chkShowInformation_CheckedChanged;
-			cplScanningBottom.Controls.AddRange(new Control[] { pbScanProgress, lblCurrentFile, DosGhr47bkA, QthG0mDJkGc, Scan_Result_btnGo, tV6G0XRmtSO,
+			cplScanningBottom.Controls.AddRange(new Control[] { pbScanProgress, lblCurrentFile, lblFoundCount, QthG0mDJkGc, Scan_Result_btnGo, tV6G0XRmtSO,
 				btnReScan, SelectedCountLbl, chkShowInformation });
 			cplScanningBottom.Controls.AddRange(icons.Take(10).ToArray());
 

@@ -16,11 +16,11 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				ksAGMePS1kI++;
+				m_ProgressCounter++;
 				// The status text is only refreshed on every 108th progress event, so a fast scan
 				// does not redraw the label for every item. The counter is shared with the Outlook
 				// progress handler, so both scans move the same cadence forward.
-				if((ksAGMePS1kI % 108) == 0) utility.SetControlPropertyValue(lblCurrentFile, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052000161), e.CustomStatus);
+				if((m_ProgressCounter % 108) == 0) utility.SetControlPropertyValue(lblCurrentFile, rp2ypFTnXnVci03d146l.i1RTn12l1QK(-2052031651 ^ -2052000161), e.CustomStatus);
 				// The maximum is set before the value on purpose. A ProgressBar throws if Value is
 				// set outside Minimum..Maximum, so reversing these two lines can fail once
 				// progress passes the old maximum. Any such exception is logged and the rest of
@@ -326,11 +326,11 @@ namespace CalsaDex.UserControls
 		{
 			try
 			{
-				ksAGMePS1kI++;
+				m_ProgressCounter++;
 				// The refresh interval comes from a field. A value of 0 throws a
 				// DivideByZeroException, which is caught and logged, so no progress is shown for
 				// that event.
-				if((ksAGMePS1kI % VBoGMdOwrvY) == 0) utility.SetControlPropertyValue(lblCurrentFile, rp2ypFTnXnVci03d146l.i1RTn12l1QK(53108543 ^ 53137981), e.Path);
+				if((m_ProgressCounter % m_ProgressDisplayInterval) == 0) utility.SetControlPropertyValue(lblCurrentFile, rp2ypFTnXnVci03d146l.i1RTn12l1QK(53108543 ^ 53137981), e.Path);
 				// A maximum of 0 is replaced with 1, so the bar keeps a non-empty range, for
 				// example while the total is still unknown.
 				if( e.MaxLimit == 0)

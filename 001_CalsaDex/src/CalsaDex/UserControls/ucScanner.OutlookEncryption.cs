@@ -156,7 +156,7 @@ namespace CalsaDex.UserControls
 									// apply-to-all. After that the stored password is reused for
 									// the remaining rows and for later calls, since both fields
 									// outlive this method.
-									RtnbVal = !(FKrGMSG68Tw);
+									RtnbVal = !(m_PasswordApplyForAll);
 									if (RtnbVal)
 									{
 										var fPassword = new frmPassword(Location, Size);
@@ -172,8 +172,8 @@ namespace CalsaDex.UserControls
 											break;
 										}
 
-										FKrGMSG68Tw = fPassword.ApplyForAll;
-										b2gGMR2da2h = fPassword.Password;
+										m_PasswordApplyForAll = fPassword.ApplyForAll;
+										m_EncryptionPassword = fPassword.Password;
 
 										fPassword.Dispose();
 										fPassword = null;
@@ -194,11 +194,11 @@ namespace CalsaDex.UserControls
 									RtnbVal = !(Conversions.ToBoolean(dataGridView4.Rows[i].Cells[14].Value));
 									if (RtnbVal)
 									{
-										bSuccess = outlook.EncryptEmail(strFolderPath, strStoreID, sEntryID, b2gGMR2da2h);
+										bSuccess = outlook.EncryptEmail(strFolderPath, strStoreID, sEntryID, m_EncryptionPassword);
 									}
 									else
 									{
-										bSuccess = outlook.EncryptAttachment(strFolderPath, strStoreID, sEntryID, strAttachmentFilePath, nAttachmentIndex, b2gGMR2da2h);
+										bSuccess = outlook.EncryptAttachment(strFolderPath, strStoreID, sEntryID, strAttachmentFilePath, nAttachmentIndex, m_EncryptionPassword);
 									}
 
 									// Only on success is the row removed, the counters updated and
@@ -464,7 +464,7 @@ namespace CalsaDex.UserControls
                                         cEJGhNyKl6r.Text = lang.cResourceManager.LoadString("sFOUND") + Microsoft.VisualBasic.Constants.vbTab + lang.cResourceManager.LoadString("sITEMS") + @" - " + m_DecryptedCount;
                                         AmTGhIxnQ0t.Text = dataGridView5.Rows[i].Cells[5].Value.ToString() + ": ";
 
-                                        RtnbVal = !(FKrGMSG68Tw);
+                                        RtnbVal = !(m_PasswordApplyForAll);
                                         if (RtnbVal)
                                         {
                                             var fPassword = new frmPassword(Location, Size);
@@ -478,15 +478,15 @@ namespace CalsaDex.UserControls
                                                 break;
                                             }
 
-                                            FKrGMSG68Tw = fPassword.ApplyForAll;
-                                            b2gGMR2da2h = fPassword.Password;
+                                            m_PasswordApplyForAll = fPassword.ApplyForAll;
+                                            m_EncryptionPassword = fPassword.Password;
                                             fPassword.Dispose();
                                             fPassword = null;
                                         }
 
                                         // Same shared password field as the protect path, so an
                                         // apply-to-all choice made there carries over here.
-                                        eType.Password = b2gGMR2da2h;
+                                        eType.Password = m_EncryptionPassword;
 
                                         var fFileInfo = new FileInfo(sFileName);
                                         eType.ZippedFileAttributes = fFileInfo.Attributes;

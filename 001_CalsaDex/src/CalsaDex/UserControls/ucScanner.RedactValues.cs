@@ -458,23 +458,23 @@ namespace CalsaDex.UserControls
                     return bRet;
                 }
 
-                f0OG07jwjFP = new cPersonalInformationVault();
-                f0OG07jwjFP.Load();
+                m_PersonalInformationVault = new cPersonalInformationVault();
+                m_PersonalInformationVault.Load();
 
                 //Get the default vault name from the first vault.
                 sDefaultVault = string.Empty;
-                if (f0OG07jwjFP.VaultMasterTable != null)
+                if (m_PersonalInformationVault.VaultMasterTable != null)
                 {
-                    if (f0OG07jwjFP.VaultMasterTable.Rows.Count > 0)
+                    if (m_PersonalInformationVault.VaultMasterTable.Rows.Count > 0)
                     {
                         // The first vault row is treated as the default vault. With no rows the
                         // name is empty and the id lookup below is expected to return -1.
-                        sDefaultVault = Convert.ToString(f0OG07jwjFP.VaultMasterTable.Rows[0]["Name"]);
+                        sDefaultVault = Convert.ToString(m_PersonalInformationVault.VaultMasterTable.Rows[0]["Name"]);
                     }
                 }
 
-                f0OG07jwjFP.Name = sDefaultVault;
-                vaultId = f0OG07jwjFP.GetMasterIdFromName(f0OG07jwjFP.Name);
+                m_PersonalInformationVault.Name = sDefaultVault;
+                vaultId = m_PersonalInformationVault.GetMasterIdFromName(m_PersonalInformationVault.Name);
 
                 //If Vault Id is -1 then Vault does not exists so we doesnt need to add it into an Identity.
                 if (vaultId == -1)
@@ -512,13 +512,13 @@ namespace CalsaDex.UserControls
                 if (!bCheckScanType)
                 {
                     //INSERT THIS SINGLE RECORD AND INSERT INTO THE PERSONAL INFORMATION.
-                    if (f0OG07jwjFP.CanAddSelectedValues(IdentityValues, sIdentityName))
+                    if (m_PersonalInformationVault.CanAddSelectedValues(IdentityValues, sIdentityName))
                     {
-                        f0OG07jwjFP.AddValues(iVaultPersonalInformationItemId, IdentityValues, sIdentityName);
+                        m_PersonalInformationVault.AddValues(iVaultPersonalInformationItemId, IdentityValues, sIdentityName);
                         // The id is set after AddValues and right before InsertSelectedRecords, so
                         // the insert targets the default vault found above.
-                        f0OG07jwjFP.Id = vaultId;
-                        bRet = f0OG07jwjFP.InsertSelectedRecords();
+                        m_PersonalInformationVault.Id = vaultId;
+                        bRet = m_PersonalInformationVault.InsertSelectedRecords();
                     }
                 }                
             }

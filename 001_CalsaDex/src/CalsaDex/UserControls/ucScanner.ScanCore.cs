@@ -14,12 +14,12 @@ namespace CalsaDex.UserControls
 	{
 		public enum GridType { IETBL = 0, FFTBL = 1, OETBL = 2, MSTBL = 3, FSTBL = 4, RGTBL = 5, EDGETBL = 6, CHROMETBL = 7, CHROMECCTBL = 8, OPERATBL = 9, OPERACCTBL = 10 }
 
-		private bool m_isCanceled, m_StopScan, YrEGMpYhS8j, a3JGMXOGNNV, boUGMyl2FeP, IsAllFroceScan, CH7GM0Q6ldx, EIhGM503HIr, JKQGMmRENCv, FKrGMSG68Tw;
-		private int ksAGMePS1kI, m_RefreshCounter, m_FileCounter, VBoGMdOwrvY = 108, m_PathDisplayInterval = 50, HrwGMnRwPLF = 255;
-		private string m_ReportPath, b2gGMR2da2h;
-		private Hashtable F0sG0vq74Of = new Hashtable();
+		private bool m_isCanceled, m_StopScan, YrEGMpYhS8j, a3JGMXOGNNV, boUGMyl2FeP, IsAllFroceScan, CH7GM0Q6ldx, m_StopRequested, JKQGMmRENCv, m_PasswordApplyForAll;
+		private int m_ProgressCounter, m_RefreshCounter, m_FileCounter, m_ProgressDisplayInterval = 108, m_PathDisplayInterval = 50, m_MaxPathLength = 255;
+		private string m_ReportPath, m_EncryptionPassword;
+		private Hashtable m_FilterTerms = new Hashtable();
 		private ElreTia.cOpera m_Opera;
-		private cPersonalInformationVault f0OG07jwjFP;
+		private cPersonalInformationVault m_PersonalInformationVault;
 		private cDataGridViewCheckBoxHeaderCell activeRowTracker;
 		public bool blnIsAnalyticsSend;
 		public string strScannerName, strProductName;

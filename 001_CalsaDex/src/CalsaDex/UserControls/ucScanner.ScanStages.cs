@@ -28,9 +28,9 @@ namespace CalsaDex.UserControls
                 // be worded differently. Every other count, including the later ones, uses
                 // res_1465.
                 if ((m_TotalItemCount == 1)) {
-                    utility.SetControlPropertyValue(DosGhr47bkA, "Text", string.Format(lang.cResourceManager.LoadString("res_1469"), m_TotalItemCount));
+                    utility.SetControlPropertyValue(lblFoundCount, "Text", string.Format(lang.cResourceManager.LoadString("res_1469"), m_TotalItemCount));
                 } else {
-                    utility.SetControlPropertyValue(DosGhr47bkA, "Text", string.Format(lang.cResourceManager.LoadString("res_1465"), m_TotalItemCount));
+                    utility.SetControlPropertyValue(lblFoundCount, "Text", string.Format(lang.cResourceManager.LoadString("res_1465"), m_TotalItemCount));
                 }
                 // The results' own count follows every finding too, whichever stage found it.
                 E2pGZkjr0B4();

@@ -23,7 +23,7 @@ namespace CalsaDex.UserControls
                 // The flag is cleared here and again below. Both writes happen before any module
                 // runs, so a cancel left over from an earlier scan cannot stop this one.
                 m_isCanceled = false;
-                F0sG0vq74Of.Clear();
+                m_FilterTerms.Clear();
                 bool flag = false;
                 m_isCanceled = false;
                 // flag2 is the all-scan flag passed to every module call. It is true only for

@@ -197,17 +197,17 @@ namespace CalsaDex.UserControls
         }
 
         /// <summary>
-        /// StopRequested only wraps EIhGM503HIr and adds no locking or checks.
+        /// StopRequested only wraps m_StopRequested and adds no locking or checks.
         /// </summary>
         private bool StopRequested
         {
             get
             {
-                return EIhGM503HIr;
+                return m_StopRequested;
             }
             set
             {
-                EIhGM503HIr = value;
+                m_StopRequested = value;
             }
         }
 

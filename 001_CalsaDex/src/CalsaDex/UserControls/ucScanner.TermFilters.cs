@@ -70,9 +70,9 @@ namespace CalsaDex.UserControls
 
                 // Tabs 6 and 7 pass this check as well, so their table is filtered once here and
                 // again in their own block below with the already filtered result.
-                if (F0sG0vq74Of != null && F0sG0vq74Of.Count > 0 && table != null && table.Rows.Count > 0)
+                if (m_FilterTerms != null && m_FilterTerms.Count > 0 && table != null && table.Rows.Count > 0)
                 {
-                    FilterTable(F0sG0vq74Of, ref table, tabIndex);
+                    FilterTable(m_FilterTerms, ref table, tabIndex);
 
                     this.UIThread(delegate { table.DefaultView.Sort = "SIC_OCCURRENCES desc"; grid.DataSource = table; });
                 }
@@ -82,9 +82,9 @@ namespace CalsaDex.UserControls
                     this.UIThread(delegate { grid.Visible = true; });
                     this.UIThread(delegate { grid.ReadOnly = true; });
 
-                    if (F0sG0vq74Of != null && F0sG0vq74Of.Count > 0 && table != null && table.Rows.Count > 0)
+                    if (m_FilterTerms != null && m_FilterTerms.Count > 0 && table != null && table.Rows.Count > 0)
                     {
-                        FilterTable(F0sG0vq74Of, ref table, tabIndex);
+                        FilterTable(m_FilterTerms, ref table, tabIndex);
 
                         // Associated rows are listed first, each group ordered by occurrences,
                         // replacing the sort set above.
@@ -97,9 +97,9 @@ namespace CalsaDex.UserControls
                     this.UIThread(delegate { grid.Visible = true; });
                     this.UIThread(delegate { grid.ReadOnly = true; });
 
-                    if (F0sG0vq74Of != null && F0sG0vq74Of.Count > 0 && table != null && table.Rows.Count > 0)
+                    if (m_FilterTerms != null && m_FilterTerms.Count > 0 && table != null && table.Rows.Count > 0)
                     {
-                        FilterTable(F0sG0vq74Of, ref table, tabIndex);
+                        FilterTable(m_FilterTerms, ref table, tabIndex);
 
                         // Replaces the occurrence sort set above so that passed rows are listed
                         // first.

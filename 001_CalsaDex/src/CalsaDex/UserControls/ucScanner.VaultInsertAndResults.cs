@@ -41,9 +41,9 @@ namespace CalsaDex.UserControls
             {
                 // A fresh vault is created and loaded on every call, so values added by an earlier
                 // call that never got inserted are not carried over.
-                f0OG07jwjFP = new cPersonalInformationVault();
-                f0OG07jwjFP.Load();
-                var withBlock = f0OG07jwjFP;
+                m_PersonalInformationVault = new cPersonalInformationVault();
+                m_PersonalInformationVault.Load();
+                var withBlock = m_PersonalInformationVault;
                 cName = string.Empty;
                 if (withBlock.VaultMasterTable != null)
                 {
@@ -195,9 +195,9 @@ namespace CalsaDex.UserControls
             }
             try
             {
-                f0OG07jwjFP = new cPersonalInformationVault();
-                f0OG07jwjFP.Load();
-                var withBlock = f0OG07jwjFP;
+                m_PersonalInformationVault = new cPersonalInformationVault();
+                m_PersonalInformationVault.Load();
+                var withBlock = m_PersonalInformationVault;
                 cName = string.Empty;
                 if (withBlock.VaultMasterTable != null)
                 {
@@ -542,8 +542,8 @@ namespace CalsaDex.UserControls
                                     // they were.
                                     return;
                                 }
-                                FKrGMSG68Tw = false;
-                                b2gGMR2da2h = string.Empty;
+                                m_PasswordApplyForAll = false;
+                                m_EncryptionPassword = string.Empty;
                                 // The Outlook results are shown before the file system results.
                                 // When both have items, the file system view is the one left
                                 // selected, at index 4.
