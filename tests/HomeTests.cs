@@ -43,7 +43,7 @@ namespace CalsaDex.Tests
             home.what2Search_chkRegsitry.Checked = true;
             Click(Get<Control>(home, "cbtnStartScan"));
             Assert.Equal(frmMains.enumSetps.enumSScanType, frmMains.oCurrentStep);
-            Get<CheckBox>(home, "U1Wz4ux5tE").Checked = true;
+            Get<CheckBox>(home, "chkCreditCard").Checked = true;
             Assert.True(home.SaveCustomScanSettings());
             cScanOptions saved = new cScanOptions();
             Assert.True(saved.Load());
@@ -56,7 +56,7 @@ namespace CalsaDex.Tests
         public void ScanHandsOverToTheScanner()
         {
             frmMains main = Home();
-            Get<RadioButton>(main.oHomeUI, "e9tzmqwfJG").Checked = true;
+            Get<RadioButton>(main.oHomeUI, "rbFullScan").Checked = true;
             Click(Get<Control>(main.oHomeUI, "cBtnPrivacyIdScan"));
             Assert.NotNull(cGlobal.oWhat2Search.ScanOptions);
             Assert.True(main.oScannerUI.Visible);
@@ -84,7 +84,7 @@ namespace CalsaDex.Tests
 
                 frmMains main = Home();
                 ucHome home = main.oHomeUI;
-                home.what2search_chkFileSystem.Checked = Get<CheckBox>(home, "QmmzpUdQ5c").Checked = true;
+                home.what2search_chkFileSystem.Checked = Get<CheckBox>(home, "chkSocialSecNo").Checked = true;
                 Click(Get<Control>(home, "cbtnStartScan"));
                 DataGridView dgv = Get<DataGridView>(home, "dgvResults");
                 dgv.Rows[0].Cells[4].Value = false;
@@ -96,7 +96,7 @@ namespace CalsaDex.Tests
                 home = main.oHomeUI;
                 dgv = Get<DataGridView>(home, "dgvResults");
                 Assert.Equal(new[] { false, true }, new[] { 0, 1 }.Select(i => Convert.ToBoolean(dgv.Rows[i].Cells[4].Value)));
-                Assert.True(Get<CheckBox>(home, "wG9z0EslBT").Enabled);
+                Assert.True(Get<CheckBox>(home, "chkAddToVault").Enabled);
                 Click(Get<Control>(home, "cbtnStartScan"));
                 Assert.True(home.SaveCustomScanSettings());
                 cFileSystemScanOptions fs = cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions;

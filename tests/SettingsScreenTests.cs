@@ -314,7 +314,7 @@ namespace CalsaDex.Tests
                 Field<RadioButton>(uc, "optSecificFileTypes").Checked = true;
                 Call(uc, "btnPreviousStep_Click", null, EventArgs.Empty);
             });
-            m.oHomeUI.what2search_chkFileSystem.Checked = Field<CheckBox>(m.oHomeUI, "QmmzpUdQ5c").Checked = true;
+            m.oHomeUI.what2search_chkFileSystem.Checked = Field<CheckBox>(m.oHomeUI, "chkSocialSecNo").Checked = true;
             bool bSaved = false;
             Assert.Empty(Answer(DialogResult.OK, () => bSaved = m.oHomeUI.SaveCustomScanSettings()));
             Assert.True(bSaved);

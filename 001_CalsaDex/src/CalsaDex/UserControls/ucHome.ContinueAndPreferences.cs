@@ -107,7 +107,7 @@ namespace CalsaDex.UserControls
                         cBtnCompleteScan.Visible = false;
                         cbtnBack.Refresh();
                         cbtnStartScan.Text = lang.cResourceManager.LoadString("txtContinue");
-                        is5z6MvIZd.Checked = true;
+                        rbCustomScan.Checked = true;
                         cTabControl.SelectedIndex = 1;
                         cplFooterMain.Visible = true;
                         cplFooterMain.BringToFront();
@@ -146,7 +146,7 @@ namespace CalsaDex.UserControls
 
                             ScanChildTab.SelectedIndex = 3;
                             nNYztVyM1w.Visible = true;
-                            U1Wz4ux5tE.Visible = false;
+                            chkCreditCard.Visible = false;
                             // Saves the vault grid using the same sender and arguments as this
                             // click.
                             ucPersonalVault1.PvCbtnSave_Click(sender, e);
@@ -318,21 +318,21 @@ namespace CalsaDex.UserControls
 
                     //options -read
 
-                    EREzwWVITP.Checked = oScanOptions.OutlookSearchOptions.ScanAttachments;
+                    chkScanAttachments.Checked = oScanOptions.OutlookSearchOptions.ScanAttachments;
 
                     // The file-system option panel is enabled from the saved flag, whether or not
                     // its checkbox is enabled.
                     iYIzsCl2uB.Enabled = oScanOptions.FileSystem;
 
-                    qHNzB2ScDO.Checked = oScanOptions.FileSystemScanOptions.SearchOptions.SearchInfoFromVault;
-                    U1Wz4ux5tE.Checked = oScanOptions.FileSystemScanOptions.SearchOptions.GeneralSearchOptions.CreditCard;
-                    QmmzpUdQ5c.Checked = oScanOptions.FileSystemScanOptions.SearchOptions.GeneralSearchOptions.SocialSecNo;
-                    r0uzyvdnpc.Checked = oScanOptions.FileSystemScanOptions.SearchOptions.GeneralSearchOptions.Telephone;
+                    chkSearchVault.Checked = oScanOptions.FileSystemScanOptions.SearchOptions.SearchInfoFromVault;
+                    chkCreditCard.Checked = oScanOptions.FileSystemScanOptions.SearchOptions.GeneralSearchOptions.CreditCard;
+                    chkSocialSecNo.Checked = oScanOptions.FileSystemScanOptions.SearchOptions.GeneralSearchOptions.SocialSecNo;
+                    chkTelephone.Checked = oScanOptions.FileSystemScanOptions.SearchOptions.GeneralSearchOptions.Telephone;
 
-                    qHNzB2ScDO.Checked = oScanOptions.FileSystemScanOptions.SearchOptions.SearchInfoFromVault;
+                    chkSearchVault.Checked = oScanOptions.FileSystemScanOptions.SearchOptions.SearchInfoFromVault;
 
                     // Vault-related controls follow the vault-search checkbox loaded above.
-                    if (qHNzB2ScDO.Checked)
+                    if (chkSearchVault.Checked)
                     {
                         this.do_EnableDisabled(true);
                         setExcludeAll(true);

@@ -11,10 +11,10 @@ namespace CalsaDex.UserControls
         private cMultiResButton cbtnStartScan = new cMultiResButton(), cBtnPrivacyIdScan = new cMultiResButton(), cBtnCompleteScan = new cMultiResButton(),
             cBtnRestartScan = new cMultiResButton(), cBtnCancelScan = new cMultiResButton(), cBtnPauseScan = new cMultiResButton();
         private cTab clujrnoCO5 = new cTab();
-        private CheckBox EREzwWVITP = new CheckBox(), wG9z0EslBT = new CheckBox(), QmmzpUdQ5c = new CheckBox(), U1Wz4ux5tE = new CheckBox(), r0uzyvdnpc = new CheckBox(),
-            qHNzB2ScDO = new CheckBox(), what2search_chkDiscord = new CheckBox(), what2search_chkWhatsApp = new CheckBox(), what2search_chkOtherLocations = new CheckBox(),
+        private CheckBox chkScanAttachments = new CheckBox(), chkAddToVault = new CheckBox(), chkSocialSecNo = new CheckBox(), chkCreditCard = new CheckBox(), chkTelephone = new CheckBox(),
+            chkSearchVault = new CheckBox(), what2search_chkDiscord = new CheckBox(), what2search_chkWhatsApp = new CheckBox(), what2search_chkOtherLocations = new CheckBox(),
             what2Search_chkEmails = new CheckBox();
-        private RadioButton e9tzmqwfJG = new RadioButton(), is5z6MvIZd = new RadioButton(), rdDesktopOnlyHome = new RadioButton(), rdFileSystemOnlyHome = new RadioButton();
+        private RadioButton rbFullScan = new RadioButton(), rbCustomScan = new RadioButton(), rdDesktopOnlyHome = new RadioButton(), rdFileSystemOnlyHome = new RadioButton();
         private Panel BGlzL6tQPa = new Panel(), EFFzvE3Ynj = new Panel(), hngzEBrSLj = new Panel(), sjsGAp5iilF = new Panel(), P4sGAayARkw = new Panel(), U6PjEbJkyu = new Panel(),
             jLvjlA6e8k = new Panel(), wSKjUkXa7q = new Panel(), iYIzsCl2uB = new Panel(), YkwzeTNvWq = new Panel(), qOSzhGQEQd = new Panel(), YKazavsZk4 = new Panel(),
             yYvzgiOuwP = new Panel(), ouqzMSQ4sV = new Panel(), MULjnHVFyv = new Panel(), TxjzY43j8h = new Panel(), QC5jg6JgSg = new Panel(), TVwj2dRBfG = new Panel(),
@@ -154,25 +154,25 @@ namespace CalsaDex.UserControls
             Flow(this.tabScanning, cNBWhatToSearch, cNBResult, cNBScanning, cNBSummary).Dock = DockStyle.Top;
             this.dgvResults.Size = new Size(560, 150);
             this.dgvResults.AllowUserToAddRows = false;
-            Flow(tabScanType, U1Wz4ux5tE, QmmzpUdQ5c, r0uzyvdnpc, qHNzB2ScDO, wG9z0EslBT, dgvResults, ucPersonalVault1);
+            Flow(tabScanType, chkCreditCard, chkSocialSecNo, chkTelephone, chkSearchVault, chkAddToVault, dgvResults, ucPersonalVault1);
             Flow(this.iYIzsCl2uB, rdDesktopOnlyHome, rdFileSystemOnlyHome, lblWhat2SearchLocation);
-            Flow(tabScanArea, is5z6MvIZd, e9tzmqwfJG, what2search_chkInternetExplorer, what2search_chkFirefox, what2search_chkChrome, what2search_chkOpera,
-                what2search_chkMicrosoftOutlook, what2search_chkThunderbird, what2search_chkOutlookExpress, what2search_chkFileSystem, what2Search_chkRegsitry, EREzwWVITP, iYIzsCl2uB);
-            this.is5z6MvIZd.Text = cResourceManager.LoadString("cue_CustomScan_Area");
-            this.e9tzmqwfJG.Text = cResourceManager.LoadString("strFullScan");
+            Flow(tabScanArea, rbCustomScan, rbFullScan, what2search_chkInternetExplorer, what2search_chkFirefox, what2search_chkChrome, what2search_chkOpera,
+                what2search_chkMicrosoftOutlook, what2search_chkThunderbird, what2search_chkOutlookExpress, what2search_chkFileSystem, what2Search_chkRegsitry, chkScanAttachments, iYIzsCl2uB);
+            this.rbCustomScan.Text = cResourceManager.LoadString("cue_CustomScan_Area");
+            this.rbFullScan.Text = cResourceManager.LoadString("strFullScan");
             this.what2search_chkOpera.Text = cResourceManager.LoadString("strWhatToSearch_Opera");
-            this.EREzwWVITP.Text = cResourceManager.LoadString("strWhatToSearch_Attachments");
-            this.U1Wz4ux5tE.Text = cResourceManager.LoadString("strLookFor_CreditCards");
-            this.QmmzpUdQ5c.Text = cResourceManager.LoadString("strLookFor_SSN");
-            this.r0uzyvdnpc.Text = cResourceManager.LoadString("strLookFor_Telephone");
-            this.qHNzB2ScDO.Text = cResourceManager.LoadString("strLookFor_Vault");
-            this.wG9z0EslBT.Text = cResourceManager.LoadString("strAddFoundToVault");
+            this.chkScanAttachments.Text = cResourceManager.LoadString("strWhatToSearch_Attachments");
+            this.chkCreditCard.Text = cResourceManager.LoadString("strLookFor_CreditCards");
+            this.chkSocialSecNo.Text = cResourceManager.LoadString("strLookFor_SSN");
+            this.chkTelephone.Text = cResourceManager.LoadString("strLookFor_Telephone");
+            this.chkSearchVault.Text = cResourceManager.LoadString("strLookFor_Vault");
+            this.chkAddToVault.Text = cResourceManager.LoadString("strAddFoundToVault");
             this.rdDesktopOnlyHome.Text = cResourceManager.LoadString("strLocation_Desktop");
             this.rdFileSystemOnlyHome.Text = cResourceManager.LoadString("strLocation_FileSystem");
             // Scan options size to their captions, so each reads in full.
-            foreach (ButtonBase c in new ButtonBase[] { is5z6MvIZd, e9tzmqwfJG, what2search_chkInternetExplorer, what2search_chkFirefox, what2search_chkChrome, what2search_chkOpera,
-                what2search_chkMicrosoftOutlook, what2search_chkThunderbird, what2search_chkOutlookExpress, what2search_chkFileSystem, what2Search_chkRegsitry, EREzwWVITP,
-                rdDesktopOnlyHome, rdFileSystemOnlyHome, U1Wz4ux5tE, QmmzpUdQ5c, r0uzyvdnpc, qHNzB2ScDO, wG9z0EslBT })
+            foreach (ButtonBase c in new ButtonBase[] { rbCustomScan, rbFullScan, what2search_chkInternetExplorer, what2search_chkFirefox, what2search_chkChrome, what2search_chkOpera,
+                what2search_chkMicrosoftOutlook, what2search_chkThunderbird, what2search_chkOutlookExpress, what2search_chkFileSystem, what2Search_chkRegsitry, chkScanAttachments,
+                rdDesktopOnlyHome, rdFileSystemOnlyHome, chkCreditCard, chkSocialSecNo, chkTelephone, chkSearchVault, chkAddToVault })
                 c.AutoSize = true;
             this.lblWhat2SearchLocation.Text = cResourceManager.LoadString("cue_CustomScan_Where_information");
             this.lblWhat2SearchLocation.AutoSize = true;
@@ -203,8 +203,8 @@ namespace CalsaDex.UserControls
             this.rdFileSystemOnlyHome.CheckedChanged += this.rdFileSystemOnlyHome_CheckedChanged;
             this.what2search_chkFileSystem.CheckedChanged += this.what2search_chkFileSystem_CheckedChanged;
             this.what2search_chkMicrosoftOutlook.CheckedChanged += (s, e) => setMailOptionState();
-            this.e9tzmqwfJG.CheckedChanged += (s, e) => SelectionChange();
-            this.is5z6MvIZd.CheckedChanged += (s, e) => isSelectStanderd_CheckedChanged();
+            this.rbFullScan.CheckedChanged += (s, e) => SelectionChange();
+            this.rbCustomScan.CheckedChanged += (s, e) => isSelectStanderd_CheckedChanged();
             this.timer1.Tick += this.final_timer_Tick;
             this.Controls.Add(this.cTabControl);
             this.Controls.Add(this.cplFooterMain);

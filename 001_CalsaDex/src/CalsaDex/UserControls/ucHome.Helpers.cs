@@ -31,7 +31,7 @@ namespace CalsaDex.UserControls
 
         private void SetFinishButtonText() => cbtnStartScan.Text = cResourceManager.LoadString("txtFinish");
 
-        private void SetVaultGridState() => do_EnableDisabled(qHNzB2ScDO.Checked);
+        private void SetVaultGridState() => do_EnableDisabled(chkSearchVault.Checked);
 
         // Panels and copy-file steps whose work is lost; nothing reads a result from them.
         public void Initialize_ManualComplaint() { }

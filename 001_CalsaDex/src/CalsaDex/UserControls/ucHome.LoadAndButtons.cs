@@ -125,7 +125,7 @@ namespace CalsaDex.UserControls
                         lblScanIdentities.Visible = false;
                         lblScanIdentitiesText.Visible = false;
                         linkReadMore.Visible = false;
-                        e9tzmqwfJG.Checked = true;
+                        rbFullScan.Checked = true;
                         SelectionChange();
 
                     }
@@ -357,12 +357,12 @@ namespace CalsaDex.UserControls
                 toolTip1.SetToolTip(this.what2search_chkMicrosoftOutlook, cResourceManager.LoadString("ucHome_what2search_chkOutLook_tooltip"));
                 toolTip1.SetToolTip(this.what2search_chkFileSystem, cResourceManager.LoadString("ucHome_what2search_chkFileSystem_tooltip"));
                 toolTip1.SetToolTip(this.what2Search_chkRegsitry, cResourceManager.LoadString("ucHome_what2Search_chkRegsitry_tooltip"));
-                toolTip1.SetToolTip(this.EREzwWVITP, cResourceManager.LoadString("chk_CrtSidedMesg_tooltip"));
-                toolTip1.SetToolTip(this.U1Wz4ux5tE, cResourceManager.LoadString("ucHome_EnableSummaryAfterCompleting_tooltip"));
-                toolTip1.SetToolTip(this.QmmzpUdQ5c, cResourceManager.LoadString("chkExcludeCritical_tooltip"));
-                toolTip1.SetToolTip(this.r0uzyvdnpc, cResourceManager.LoadString("CheckScheduleIfFound_tooltip"));
-                toolTip1.SetToolTip(this.qHNzB2ScDO, cResourceManager.LoadString("ucHome_cCheck_tooltip"));
-                toolTip1.SetToolTip(this.wG9z0EslBT, cResourceManager.LoadString("chk_ShredWipe_tooltip"));
+                toolTip1.SetToolTip(this.chkScanAttachments, cResourceManager.LoadString("chk_CrtSidedMesg_tooltip"));
+                toolTip1.SetToolTip(this.chkCreditCard, cResourceManager.LoadString("ucHome_EnableSummaryAfterCompleting_tooltip"));
+                toolTip1.SetToolTip(this.chkSocialSecNo, cResourceManager.LoadString("chkExcludeCritical_tooltip"));
+                toolTip1.SetToolTip(this.chkTelephone, cResourceManager.LoadString("CheckScheduleIfFound_tooltip"));
+                toolTip1.SetToolTip(this.chkSearchVault, cResourceManager.LoadString("ucHome_cCheck_tooltip"));
+                toolTip1.SetToolTip(this.chkAddToVault, cResourceManager.LoadString("chk_ShredWipe_tooltip"));
             }
             catch (Exception ex)
             {
@@ -667,15 +667,15 @@ namespace CalsaDex.UserControls
                 // The shred/wipe option starts unchecked and disabled. It is turned on only when
                 // the vault has at least one row and the scan options load, and then it takes the
                 // saved AddToVault value.
-                wG9z0EslBT.Checked = false;
-                wG9z0EslBT.Enabled = false;
+                chkAddToVault.Checked = false;
+                chkAddToVault.Enabled = false;
                 if (objPersonalVault.VaultMasterTable != null && objPersonalVault.VaultMasterTable.Rows.Count > 0)
                 {
                     ElreTia.cScanOptions objScanOptions = new ElreTia.cScanOptions();
                     if (objScanOptions.Load() == true)
                     {
-                        wG9z0EslBT.Enabled = true;
-                        wG9z0EslBT.Checked = objScanOptions.AddToVault;
+                        chkAddToVault.Enabled = true;
+                        chkAddToVault.Checked = objScanOptions.AddToVault;
                     }
                     objScanOptions.Dispose();
                     objScanOptions = null;
@@ -701,12 +701,12 @@ namespace CalsaDex.UserControls
                 bool flag = !(what2search_chkMicrosoftOutlook.Checked | what2search_chkThunderbird.Checked);
                 if (!flag)
                 {
-                    EREzwWVITP.Enabled = true;
+                    chkScanAttachments.Enabled = true;
                 }
                 else
                 {
-                    EREzwWVITP.Enabled = false;
-                    EREzwWVITP.Checked = false;
+                    chkScanAttachments.Enabled = false;
+                    chkScanAttachments.Checked = false;
                 }
             }
             catch (Exception err)

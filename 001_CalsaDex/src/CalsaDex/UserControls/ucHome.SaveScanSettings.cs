@@ -132,15 +132,15 @@ namespace CalsaDex.UserControls
 
                     // The add-to-vault choice is copied only while its checkbox is enabled; when
                     // disabled, the value from the loaded or default options is kept.
-                    if (wG9z0EslBT.Enabled == true)
+                    if (chkAddToVault.Enabled == true)
                     {
-                        cGlobal.oWhat2Search.ScanOptions.AddToVault = wG9z0EslBT.Checked;
+                        cGlobal.oWhat2Search.ScanOptions.AddToVault = chkAddToVault.Checked;
                     }
 
                     oCSO.SearchInfoFromVault = ucPersonalVault1.chkOption.Checked;
-                    oCSO.GeneralSearchOptions.SocialSecNo = QmmzpUdQ5c.Checked;
-                    oCSO.GeneralSearchOptions.CreditCard = U1Wz4ux5tE.Checked;
-                    oCSO.GeneralSearchOptions.Telephone = r0uzyvdnpc.Checked;
+                    oCSO.GeneralSearchOptions.SocialSecNo = chkSocialSecNo.Checked;
+                    oCSO.GeneralSearchOptions.CreditCard = chkCreditCard.Checked;
+                    oCSO.GeneralSearchOptions.Telephone = chkTelephone.Checked;
 
                     int intChk = 0;
                     // Each grid row yields one personal-information type: column 4 is the checked
@@ -191,7 +191,7 @@ namespace CalsaDex.UserControls
                     // to both option sets below carries the current checkbox state.
                     oCSO.SearchInfoFromVault = ucPersonalVault1.chkOption.Checked;
 
-                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments = EREzwWVITP.Checked;
+                    cGlobal.oWhat2Search.ScanOptions.OutlookSearchOptions.ScanAttachments = chkScanAttachments.Checked;
                     // Both targets receive the same options instance, so a later change made
                     // through one is seen through the other.
                     cGlobal.oWhat2Search.ScanOptions.FileSystemScanOptions.SearchOptions = oCSO;
@@ -265,7 +265,7 @@ namespace CalsaDex.UserControls
                     }
                 }
 
-                bool bl_chk2 = (U1Wz4ux5tE.Checked || r0uzyvdnpc.Checked || QmmzpUdQ5c.Checked || bl__chkVault);
+                bool bl_chk2 = (chkCreditCard.Checked || chkTelephone.Checked || chkSocialSecNo.Checked || bl__chkVault);
 
                  blOK = bl_chk2;
 
@@ -409,7 +409,7 @@ namespace CalsaDex.UserControls
                 // This checkbox disables every location checkbox and the related controls, and the
                 // other state enables them again and then rechecks which mail clients and browsers
                 // exist and refreshes the file-system options.
-                if (e9tzmqwfJG.Checked) 
+                if (rbFullScan.Checked) 
                 {
                     cBtnPrivacyIdScan.Visible = true;
                     cbtnStartScan.Visible = false;
@@ -420,10 +420,10 @@ namespace CalsaDex.UserControls
                     what2search_chkMicrosoftOutlook.Enabled = false;
                     what2search_chkOutlookExpress.Enabled = false;
                     what2search_chkThunderbird.Enabled = false;
-                    EREzwWVITP.Enabled = false;
+                    chkScanAttachments.Enabled = false;
                     what2search_chkFileSystem.Enabled = false;
                     what2Search_chkRegsitry.Enabled = false;
-                    wG9z0EslBT.Enabled = false;
+                    chkAddToVault.Enabled = false;
                     qOSzhGQEQd.Enabled = false;
                     YKazavsZk4.Enabled = false;
                     yYvzgiOuwP.Enabled = false;
@@ -443,7 +443,7 @@ namespace CalsaDex.UserControls
                     what2search_chkInternetExplorer.Enabled = true;
                     what2search_chkFileSystem.Enabled = true;
                     what2Search_chkRegsitry.Enabled = true;
-                    EREzwWVITP.Enabled = true;
+                    chkScanAttachments.Enabled = true;
                     checkInstalledApplications();
                     checkInstalledApplications();
                     // The handler is called directly so that controls depending on the file-system
@@ -465,7 +465,7 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                if (is5z6MvIZd.Checked)
+                if (rbCustomScan.Checked)
                 {
                     IsCopyFilesPresent();
                     cBtnPrivacyIdScan.Visible = false;
@@ -478,7 +478,7 @@ namespace CalsaDex.UserControls
                     what2search_chkInternetExplorer.Enabled = true;
                     what2search_chkFileSystem.Enabled = true;
                     what2Search_chkRegsitry.Enabled = true;
-                    EREzwWVITP.Enabled = true;
+                    chkScanAttachments.Enabled = true;
                     checkInstalledApplications();
                     checkInstalledApplications();
                     what2search_chkFileSystem_CheckedChanged(what2search_chkFileSystem, new EventArgs());
@@ -526,7 +526,7 @@ namespace CalsaDex.UserControls
 
                     // The state is stored as text, 1 when the checkbox is checked and 0 otherwise,
                     // in the row whose parameter is cchk_asState_Home.
-                    Selection = is5z6MvIZd.Checked == false ? 0 : 1;
+                    Selection = rbCustomScan.Checked == false ? 0 : 1;
 
                     // The count query picks an update for an existing row or an insert for a new
                     // one, which keeps a single row for this parameter.
