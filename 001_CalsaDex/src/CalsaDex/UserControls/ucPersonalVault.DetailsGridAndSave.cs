@@ -45,10 +45,10 @@ namespace CalsaDex.UserControls
 				((DataGridViewColumn)this.PvGvDetails.Columns[0]).Width = 20;
 				// This custom header cell adds a checkbox to the header of column 1. It is kept in
 				// a field so other code can reach it after the grid is built.
-				this.AQni4exCYu = new cDataGridViewCheckBoxHeaderCell();
-				this.AQni4exCYu.SetAllSelected(false);
+				this.PvGvDetailsHeader = new cDataGridViewCheckBoxHeaderCell();
+				this.PvGvDetailsHeader.SetAllSelected(false);
 				this.PvGvDetails.Columns.Insert(1, new DataGridViewCheckBoxColumn());
-				((DataGridViewColumn)this.PvGvDetails.Columns[1]).HeaderCell = this.AQni4exCYu;
+				((DataGridViewColumn)this.PvGvDetails.Columns[1]).HeaderCell = this.PvGvDetailsHeader;
 				((DataGridViewColumn)this.PvGvDetails.Columns[1]).Width = 25;
 				((DataGridViewColumn)this.PvGvDetails.Columns[1]).Resizable = DataGridViewTriState.False;
 				((DataGridViewColumn)this.PvGvDetails.Columns[1]).DefaultCellStyle.BackColor = Color.White;

@@ -4,8 +4,8 @@ namespace CalsaDex.UserControls
 {
     public partial class ucPersonalVault : UserControl
     {
-        private cDataGridViewCheckBoxHeaderCell AQni4exCYu;
-        private bool sQxipZ2ufQ, LdPiKLYd9B, D2yiycekRZ, FSXiYOgZoI, RR8incovEM;
+        private cDataGridViewCheckBoxHeaderCell PvGvDetailsHeader;
+        private bool sQxipZ2ufQ, LdPiKLYd9B, D2yiycekRZ, FSXiYOgZoI, m_bRemovingEditRow;
 
         private delegate bool delPvBeginEdit(bool selectAll);
 

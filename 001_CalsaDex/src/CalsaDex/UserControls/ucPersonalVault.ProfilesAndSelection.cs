@@ -66,7 +66,7 @@ namespace CalsaDex.UserControls
                                     btnSecondary.Invalidate();
                                     btnPrimary.Invalidate();
                                 }
-                                AQni4exCYu.SetAllSelected(false);
+                                PvGvDetailsHeader.SetAllSelected(false);
                             }
                         }
                     }
@@ -97,7 +97,7 @@ namespace CalsaDex.UserControls
                 // second.
                 if (e.ColumnIndex <= 1)
                 {
-                    PvGvDetails_CellContentClick((DataGridView)sender, AQni4exCYu, e.ColumnIndex, e.RowIndex);
+                    PvGvDetails_CellContentClick((DataGridView)sender, PvGvDetailsHeader, e.ColumnIndex, e.RowIndex);
                 }
             }
             catch (Exception ex)
@@ -144,13 +144,13 @@ namespace CalsaDex.UserControls
                         // The flag guards against removing the same row twice if this runs again
                         // while the removal is under way; the index is reset to -1 so the row is
                         // not removed again.
-                        if (!RR8incovEM)
+                        if (!m_bRemovingEditRow)
                         {
-                            RR8incovEM = true;
+                            m_bRemovingEditRow = true;
                             PvGvDetails.Rows.RemoveAt(m_nEditRowIndex);
                         }
                         m_nEditRowIndex = -1;
-                        RR8incovEM = false;
+                        m_bRemovingEditRow = false;
                        
                     }
                     m_oDialogResult = DialogResult.None;
@@ -419,10 +419,10 @@ namespace CalsaDex.UserControls
             {
                 // Only header cells are custom painted, and only while the header select-all
                 // control exists and is visible.
-                if (e.RowIndex == -1 && AQni4exCYu != null && AQni4exCYu.Visible)
+                if (e.RowIndex == -1 && PvGvDetailsHeader != null && PvGvDetailsHeader.Visible)
                 {
                     DataGridViewCustomHeaderPainter.HeaderImage = Resources.header_Grid_BG;
-                    DataGridViewCustomHeaderPainter.Paint(e, AQni4exCYu.IsSelectAll(), true);
+                    DataGridViewCustomHeaderPainter.Paint(e, PvGvDetailsHeader.IsSelectAll(), true);
                 }    
                 
             }
@@ -471,7 +471,7 @@ namespace CalsaDex.UserControls
                     PvChkShowPwd.Enabled = false;
                 }
 
-                AQni4exCYu.SetAllSelected(false);
+                PvGvDetailsHeader.SetAllSelected(false);
             }
             catch (Exception ex)
             {
@@ -704,7 +704,7 @@ namespace CalsaDex.UserControls
                         btnPrimary.Invalidate();
                     }
 
-                    AQni4exCYu.SetAllSelected(false);
+                    PvGvDetailsHeader.SetAllSelected(false);
                     cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("MSG_ProfileDeleted"), cGlobal.GetProductName(),
                         cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information);
 
