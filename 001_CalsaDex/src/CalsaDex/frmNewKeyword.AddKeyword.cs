@@ -267,7 +267,7 @@ namespace CalsaDex
                                             {
                                                 // A true result from FilterFromAlphnumeric means the
                                                 // value is rejected.
-                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
+                                                if (cGlobal.HasSpecialChar(sKeywordValue))
                                                 {
                                                     cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
@@ -288,7 +288,7 @@ namespace CalsaDex
                                             }
                                             else
                                             {
-                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
+                                                if (cGlobal.HasSpecialChar(sKeywordValue))
                                                 {
                                                     cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
@@ -310,14 +310,14 @@ namespace CalsaDex
                                             }
                                             else
                                             {
-                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
+                                                if (cGlobal.HasSpecialChar(sKeywordValue))
                                                 {
                                                     cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
                                                 }
                                                 else
                                                 {
-                                                    if (cGlobal.nmUGrJ89ZY8(sKeywordValue))
+                                                    if (cGlobal.HasNoDigit(sKeywordValue))
                                                     {
                                                         cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_NO_SPEICAL_CHAR"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                         bValidated = false;
@@ -341,7 +341,7 @@ namespace CalsaDex
                                             }
                                             else
                                             {
-                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
+                                                if (cGlobal.HasSpecialChar(sKeywordValue))
                                                 {
                                                     cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
@@ -375,7 +375,7 @@ namespace CalsaDex
                                             }
                                             else
                                             {
-                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
+                                                if (cGlobal.HasSpecialChar(sKeywordValue))
                                                 {
                                                     cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
@@ -396,7 +396,7 @@ namespace CalsaDex
                                             }
                                             else
                                             {
-                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
+                                                if (cGlobal.HasSpecialChar(sKeywordValue))
                                                 {
                                                     cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;
@@ -420,7 +420,7 @@ namespace CalsaDex
                                             }
                                             else
                                             {
-                                                if (cGlobal.mbyGrWt469E(sKeywordValue))
+                                                if (cGlobal.HasSpecialChar(sKeywordValue))
                                                 {
                                                     cMessageBox.Show(cboCategories.Text + " " + CalsaDex.lang.cResourceManager.LoadString("SID_PLEASE_ENTER_ALPHANUMERIC"), "Advanced Identity Protector", cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                                                     bValidated = false;

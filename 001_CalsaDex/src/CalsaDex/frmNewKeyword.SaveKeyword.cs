@@ -268,7 +268,7 @@ namespace CalsaDex
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
+                        else if (cGlobal.HasSpecialChar(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
@@ -286,7 +286,7 @@ namespace CalsaDex
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
+                        else if (cGlobal.HasSpecialChar(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
@@ -304,13 +304,13 @@ namespace CalsaDex
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
+                        else if (cGlobal.HasSpecialChar(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (cGlobal.nmUGrJ89ZY8(txtsearchvalue))
+                        else if (cGlobal.HasNoDigit(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a10m#)"),
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
@@ -330,7 +330,7 @@ namespace CalsaDex
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
+                        else if (cGlobal.HasSpecialChar(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
@@ -361,7 +361,7 @@ namespace CalsaDex
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
+                        else if (cGlobal.HasSpecialChar(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
@@ -382,7 +382,7 @@ namespace CalsaDex
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                             blnIsValid = false;
                         }
-                        else if (cGlobal.mbyGrWt469E(txtsearchvalue))
+                        else if (cGlobal.HasSpecialChar(txtsearchvalue))
                         {
                             cMessageBox.Show(cmb + " " + cResourceManager.LoadString("(#m1_4_6414a_a5m#)"),
                                 cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);

@@ -130,7 +130,7 @@ namespace CalsaDex
             case "JCB":
             case "MasterCard":
             case "StanCard":
-              if (ElreTia.cGlobal.mbyGrWt469E(rawInput))
+              if (ElreTia.cGlobal.HasSpecialChar(rawInput))
               {
                 cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 blnValidated = false;
@@ -139,14 +139,14 @@ namespace CalsaDex
               blnValidated = true;
               break;
             case "UATP":
-              if (ElreTia.cGlobal.mbyGrWt469E(rawInput))
+              if (ElreTia.cGlobal.HasSpecialChar(rawInput))
               {
                 cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 blnValidated = false;
                 break;
               }
               // UATP must pass both calls before it is accepted.
-              if (ElreTia.cGlobal.nmUGrJ89ZY8(rawInput))
+              if (ElreTia.cGlobal.HasNoDigit(rawInput))
               {
                 cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 blnValidated = false;
@@ -157,7 +157,7 @@ namespace CalsaDex
             case "Visa":
             case "VISA-Electron":
             default:
-              if (ElreTia.cGlobal.mbyGrWt469E(rawInput))
+              if (ElreTia.cGlobal.HasSpecialChar(rawInput))
               {
                 cMessageBox.Show(strTypeName + " " + CalsaDex.lang.cResourceManager.LoadString("mcNotValid"), ElreTia.cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
                 blnValidated = false;

@@ -283,7 +283,7 @@ namespace CalsaDex
 
 		private void txtValue_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			bool flag = cGlobal.qpFGrUYtKlN(e.KeyChar);
+			bool flag = cGlobal.IsSpecialCharKey(e.KeyChar);
 			if (flag)
 			{
 				e.Handled = true;
@@ -314,7 +314,7 @@ namespace CalsaDex
 							break;
 						case "strUStreet":
 							this.vA6GezCXZUe.MaxLength = 50;
-							flag = cGlobal.qpFGrUYtKlN(e.KeyChar);
+							flag = cGlobal.IsSpecialCharKey(e.KeyChar);
 							if (flag)
 							{
 								e.Handled = true;
@@ -322,7 +322,7 @@ namespace CalsaDex
 							break;
 						case "strForeignStreet":
 							this.vA6GezCXZUe.MaxLength = 100;
-							flag = cGlobal.qpFGrUYtKlN(e.KeyChar);
+							flag = cGlobal.IsSpecialCharKey(e.KeyChar);
 							if (flag)
 							{
 								e.Handled = true;
@@ -331,7 +331,7 @@ namespace CalsaDex
 						case "strForeignCity":
 						case "strRegion":
 							this.vA6GezCXZUe.MaxLength = 50;
-							flag = cGlobal.RsIGrEcJ1b1(e.KeyChar);
+							flag = cGlobal.IsNumberKey(e.KeyChar);
 							if (!flag)
 							{
 								e.Handled = true;
@@ -339,7 +339,7 @@ namespace CalsaDex
 							break;
 						case "strZip":
 							this.vA6GezCXZUe.MaxLength = 20;
-							flag = cGlobal.RsIGrEcJ1b1(e.KeyChar);
+							flag = cGlobal.IsNumberKey(e.KeyChar);
 							if (!flag)
 							{
 								e.Handled = true;
@@ -413,7 +413,7 @@ namespace CalsaDex
 
 		private void txtFirstName_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = cGlobal.mbyGrWt469E(this.txtPersonalInfoName.Text);
+			bool flag = cGlobal.HasSpecialChar(this.txtPersonalInfoName.Text);
 			if (flag)
 			{
 				cMessageBox.Show(CalsaDex.lang.cResourceManager.LoadString("strCheckfirstname"), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);

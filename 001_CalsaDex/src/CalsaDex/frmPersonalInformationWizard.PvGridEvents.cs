@@ -500,14 +500,14 @@ namespace CalsaDex
                 dgEdit.MaxLength = 50;
                 // The result of this helper is read the other way round from the dash variant
                 // below: here a true result blocks the key.
-                if (cGlobal.qpFGrUYtKlN(e.KeyChar) == true)
+                if (cGlobal.IsSpecialCharKey(e.KeyChar) == true)
                 {
                   e.Handled = true;
                 }
                 break;
               case "frmPersonalInformationWizard_WizardGrdDataSource21":
                 dgEdit.MaxLength = 100;
-                if (cGlobal.qpFGrUYtKlN(e.KeyChar) == true)
+                if (cGlobal.IsSpecialCharKey(e.KeyChar) == true)
                 {
                   e.Handled = true;
                 }
@@ -515,14 +515,14 @@ namespace CalsaDex
               case "frmPersonalInformationWizard_WizardGrdDataSource22":
               case "frmPersonalInformationWizard_WizardGrdDataSource23":
                 dgEdit.MaxLength = 50;
-                if (cGlobal.RsIGrEcJ1b1(e.KeyChar) == false)
+                if (cGlobal.IsNumberKey(e.KeyChar) == false)
                 {
                   e.Handled = true;
                 }
                 break;
               case "frmPersonalInformationWizard_WizardGrdDataSource24":
                 dgEdit.MaxLength = 20;
-                if (cGlobal.RsIGrEcJ1b1(e.KeyChar) == false)
+                if (cGlobal.IsNumberKey(e.KeyChar) == false)
                 {
                   e.Handled = true;
                 }

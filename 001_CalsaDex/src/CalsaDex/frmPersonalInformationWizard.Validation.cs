@@ -239,7 +239,7 @@ namespace CalsaDex {
 								fValid = false;
 							}
 							else {
-								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+								if (cGlobal.HasSpecialChar(nPersonalInformationValue)) {
 									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
@@ -259,7 +259,7 @@ namespace CalsaDex {
 								fValid = false;
 							}
 							else {
-								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+								if (cGlobal.HasSpecialChar(nPersonalInformationValue)) {
 									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
@@ -279,14 +279,14 @@ namespace CalsaDex {
 								fValid = false;
 							}
 							else {
-								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+								if (cGlobal.HasSpecialChar(nPersonalInformationValue)) {
 									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
 									fValid = false;
 								}
 								else {
-									if (cGlobal.nmUGrJ89ZY8(nPersonalInformationValue)) {
+									if (cGlobal.HasNoDigit(nPersonalInformationValue)) {
 										cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
@@ -307,7 +307,7 @@ namespace CalsaDex {
 								fValid = false;
 							}
 							else {
-								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+								if (cGlobal.HasSpecialChar(nPersonalInformationValue)) {
 									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
@@ -339,7 +339,7 @@ namespace CalsaDex {
 								fValid = false;
 							}
 							else {
-								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+								if (cGlobal.HasSpecialChar(nPersonalInformationValue)) {
 									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 
@@ -360,7 +360,7 @@ namespace CalsaDex {
 								fValid = false;
 							}
 							else {
-								if (cGlobal.mbyGrWt469E(nPersonalInformationValue)) {
+								if (cGlobal.HasSpecialChar(nPersonalInformationValue)) {
 									cMessageBox.Show(this.cmbPersonalInfoSensitive.Text + " " + cResourceManager.LoadString("lblIsNotValid"),
 								cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this);
 

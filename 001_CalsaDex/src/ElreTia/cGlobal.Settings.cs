@@ -8,12 +8,12 @@ namespace ElreTia
         public static bool ShowTestCodes;
 
         /// <summary>Debug logging on, as the general settings' debugger option asks.</summary>
-        public static void nONGrLZM5Qk()
+        public static void EnableLogging()
         {
             Logging = true;
         }
 
-        public static void sKmGrDK26bW()
+        public static void DisableLogging()
         {
             Logging = false;
         }

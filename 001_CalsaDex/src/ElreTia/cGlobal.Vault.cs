@@ -17,15 +17,15 @@ namespace ElreTia
         public static bool IsInvalidNameChar(char c) => "\\/:*?\"<>|".IndexOf(c) >= 0;
 
         // True when the text holds a character other than a letter, digit, space or '-'.
-        public static bool mbyGrWt469E(string s) => s.Any(c => !char.IsLetterOrDigit(c) && c != ' ' && c != '-');
+        public static bool HasSpecialChar(string s) => s.Any(c => !char.IsLetterOrDigit(c) && c != ' ' && c != '-');
 
         // True when the text holds no digit.
-        public static bool nmUGrJ89ZY8(string s) => !s.Any(char.IsDigit);
+        public static bool HasNoDigit(string s) => !s.Any(char.IsDigit);
 
         // True for a special character, a key refused in a vault value: values hold letters and digits, and card numbers,
         // SSNs and phone numbers their separators (space, '-', '(', ')', '+'), as the value checks and the scan's patterns take them.
-        public static bool qpFGrUYtKlN(char c) => !char.IsControl(c) && !char.IsLetterOrDigit(c) && " -()+".IndexOf(c) < 0;
+        public static bool IsSpecialCharKey(char c) => !char.IsControl(c) && !char.IsLetterOrDigit(c) && " -()+".IndexOf(c) < 0;
 
-        public static bool RsIGrEcJ1b1(char c) => char.IsControl(c) || char.IsDigit(c) || c == ' ' || c == '-';
+        public static bool IsNumberKey(char c) => char.IsControl(c) || char.IsDigit(c) || c == ' ' || c == '-';
     }
 }

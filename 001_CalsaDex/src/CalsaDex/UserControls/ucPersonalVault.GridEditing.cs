@@ -150,14 +150,14 @@ namespace CalsaDex.UserControls {
                                             case 3:
                                             case 4:
                                                 // Indexes 2 to 4 allow at most 50 characters. Here
-                                                // the value fails when mbyGrWt469E returns true,
+                                                // the value fails when HasSpecialChar returns true,
                                                 // which is the reverse polarity of the 0/1 test.
                                                 if ((inputValue.Length > 50)) {
                                                     cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(-1337640119 - -1833067740) ^ 495423093) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-616432229 ^ -616448631))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((cGlobal.mbyGrWt469E(inputValue) == true)) {
+                                                    if ((cGlobal.HasSpecialChar(inputValue) == true)) {
                                                         cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(unchecked(188250615 + -337073321) ^ -148829410) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1827286080 ^ 1827302886))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                         isValid = false;
                                                     }
@@ -185,8 +185,8 @@ namespace CalsaDex.UserControls {
                                                 break;
                                             case 6:
                                                 // Index 6 allows at most 100 characters and runs
-                                                // three tests in order: length, then mbyGrWt469E
-                                                // must be false, then nmUGrJ89ZY8 must be true. Only
+                                                // three tests in order: length, then HasSpecialChar
+                                                // must be false, then HasNoDigit must be true. Only
                                                 // this branch shows an OK/Cancel question with no
                                                 // owner form, and it stores the result in
                                                 // m_oDialogResult. The row is still marked invalid
@@ -196,12 +196,12 @@ namespace CalsaDex.UserControls {
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((cGlobal.mbyGrWt469E(inputValue) == true)) {
+                                                    if ((cGlobal.HasSpecialChar(inputValue) == true)) {
                                                         this.m_oDialogResult = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1813913119 ^ -1813917775) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1623807013 ^ -1623790979))), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                                                         isValid = false;
                                                     }
                                                     else {
-                                                        if ((cGlobal.nmUGrJ89ZY8(inputValue) == false)) {
+                                                        if ((cGlobal.HasNoDigit(inputValue) == false)) {
                                                             this.m_oDialogResult = cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(~710865720 ^ -710860137) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(418996495 ^ 418980083))), cGlobal.GetProductName(), cMessageBox.CMButtons.OKCancel, cMessageBox.CMIcon.Question);
                                                             isValid = false;
                                                         }
@@ -213,14 +213,14 @@ namespace CalsaDex.UserControls {
                                                 break;
                                             case 7:
                                                 // Indexes 7 and 8 share the index 6 limit of 100
-                                                // characters but use only the mbyGrWt469E test, with
+                                                // characters but use only the HasSpecialChar test, with
                                                 // an informational OK box.
                                                 if ((inputValue.Length > 100)) {
                                                     cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1301403935 - -1158032033 ^ -143360046) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1200797821 ^ 1200814397))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((cGlobal.mbyGrWt469E(inputValue) == true)) {
+                                                    if ((cGlobal.HasSpecialChar(inputValue) == true)) {
                                                         cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1830253642 ^ -1830246938) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(788179915 + 964235362 ^ 1752432011))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                         isValid = false;
                                                     }
@@ -235,7 +235,7 @@ namespace CalsaDex.UserControls {
                                                     isValid = false;
                                                 }
                                                 else {
-                                                    if ((cGlobal.mbyGrWt469E(inputValue) == true)) {
+                                                    if ((cGlobal.HasSpecialChar(inputValue) == true)) {
                                                         cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-135938264 << 1 ^ -271888384) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1253318777 ^ -1253335519))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                                         isValid = false;
                                                     }
@@ -253,14 +253,14 @@ namespace CalsaDex.UserControls {
                                     }
                                 }
                                 // This is the generic rule for anything not decided above: at most
-                                // 200 characters, and mbyGrWt469E must be false.
+                                // 200 characters, and HasSpecialChar must be false.
                                 if ((isChecked == false)) {
                                     if ((inputValue.Length > 200)) {
                                         cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(75597977 ^ 75605705) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1413506705 ^ 1413490063))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                         isValid = false;
                                     }
                                     else {
-                                        if ((cGlobal.mbyGrWt469E(inputValue) == true)) {
+                                        if ((cGlobal.HasSpecialChar(inputValue) == true)) {
                                             cMessageBox.Show(typeIdText + (cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(1993276312 ^ 1993266632) + cResourceManager.LoadString(cMGCcLTn6CnneXGbCHKn.rp2ypFTnXnVci03d146l.i1RTn12l1QK(-1266023599 ^ -1266007305))), cGlobal.GetProductName(), cMessageBox.CMButtons.OK, cMessageBox.CMIcon.Information, this.ParentForm);
                                             isValid = false;
                                         }
@@ -386,14 +386,14 @@ namespace CalsaDex.UserControls {
                                         case 3:
                                             tb.MaxLength = 50;
                                             // For indexes 3 and 4, a key is rejected when
-                                            // qpFGrUYtKlN returns true.
-                                            if ((cGlobal.qpFGrUYtKlN(e.KeyChar) == true)) {
+                                            // IsSpecialCharKey returns true.
+                                            if ((cGlobal.IsSpecialCharKey(e.KeyChar) == true)) {
                                                 e.Handled = true;
                                             }
                                             break;
                                         case 4:
                                             tb.MaxLength = 100;
-                                            if ((cGlobal.qpFGrUYtKlN(e.KeyChar) == true)) {
+                                            if ((cGlobal.IsSpecialCharKey(e.KeyChar) == true)) {
                                                 e.Handled = true;
                                             }
                                             break;
@@ -401,15 +401,15 @@ namespace CalsaDex.UserControls {
                                         case 6:
                                             tb.MaxLength = 50;
                                             // For indexes 5 to 7, a key is rejected unless
-                                            // RsIGrEcJ1b1 returns true, so this test lists the
+                                            // IsNumberKey returns true, so this test lists the
                                             // allowed keys rather than the forbidden ones.
-                                            if ((cGlobal.RsIGrEcJ1b1(e.KeyChar) == false)) {
+                                            if ((cGlobal.IsNumberKey(e.KeyChar) == false)) {
                                                 e.Handled = true;
                                             }
                                             break;
                                         case 7:
                                             tb.MaxLength = 20;
-                                            if ((cGlobal.RsIGrEcJ1b1(e.KeyChar) == false)) {
+                                            if ((cGlobal.IsNumberKey(e.KeyChar) == false)) {
                                                 e.Handled = true;
                                             }
                                             break;

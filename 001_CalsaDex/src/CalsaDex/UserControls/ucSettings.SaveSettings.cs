@@ -29,10 +29,10 @@ namespace CalsaDex.UserControls
           {
               if (chkWriteLog.Checked)
                         {
-              cGlobal.nONGrLZM5Qk();
+              cGlobal.EnableLogging();
                         }
                         else
-              cGlobal.sKmGrDK26bW();
+              cGlobal.DisableLogging();
 
               // Both branches write the same DWord, 1 when checked and 0 when not. Only the
               // unchecked branch also deletes the two startup tasks.
