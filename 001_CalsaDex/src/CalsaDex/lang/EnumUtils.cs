@@ -31,14 +31,9 @@ namespace CalsaDex.lang
         public static String TValueOf<T>(Enum value)
         {
             var field = value.GetType().GetField(value.ToString());
-            // T has no common attribute base here, so its Value member is read by reflection.
+            // T has no common attribute base here, so its Value property is read by reflection.
             var attribs = field.GetCustomAttributes(typeof(T), false);
-            if (attribs.Length > 0)
-            {
-                var valueProperty = attribs[0].GetType().GetProperty("Value");
-                if (valueProperty != null) return (String)valueProperty.GetValue(attribs[0], null);
-                return (String)attribs[0].GetType().GetField("Value").GetValue(attribs[0]);
-            }
+            if (attribs.Length > 0) return (String)attribs[0].GetType().GetProperty("Value").GetValue(attribs[0], null);
             return value.ToString();
         }
 
