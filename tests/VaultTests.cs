@@ -240,6 +240,26 @@ namespace CalsaDex.Tests
             Assert.Equal(new[] { "4111 1111 1111 1111" }, Values());
         }
 
+        // Two clicks on the vault grid's header tick tick every row, then untick them all.
+        [Fact]
+        public void TheVaultHeaderTickTicksAllRowsThenUnticksThem()
+        {
+            using (ucPersonalVault oVault = new ucPersonalVault())
+            {
+                DataGridView oGrid = new DataGridView { AllowUserToAddRows = false };
+                oGrid.Columns.Add("Key", "");
+                oGrid.Columns.Add(new DataGridViewCheckBoxColumn());
+                oGrid.Rows.Add(3);
+                cDataGridViewCheckBoxHeaderCell oHeader = new cDataGridViewCheckBoxHeaderCell();
+                MethodInfo oClick = typeof(ucPersonalVault).GetMethod("PvGvDetails_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(DataGridView), typeof(cDataGridViewCheckBoxHeaderCell), typeof(int), typeof(int) }, null);
+                foreach (bool bTicked in new[] { true, false })
+                {
+                    oClick.Invoke(oVault, new object[] { oGrid, oHeader, 1, -1 });
+                    Assert.All(oGrid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(bTicked, r.Cells[1].Value));
+                }
+            }
+        }
+
         static void Wait(Func<bool> bDone)
         {
             for (DateTime dtEnd = DateTime.Now.AddSeconds(20); !bDone() && DateTime.Now < dtEnd; System.Threading.Thread.Sleep(20)) Application.DoEvents();

@@ -69,18 +69,18 @@ namespace CalsaDex.UserControls
 
                             }
                         }
-                        // The all-checked flag is not changed here, so after an untick-all it
-                        // still reads true until a later single-row click sets it.
+                        // The all-checked flag is flipped with the rows, so the next header
+                        // click does the opposite.
                         if (e.IsSelectAll() == true)
                         {
                             e.GetSelectedRows().Clear();
                             e.SetSelectedCount(0);
-                           
+                            e.SetAllSelected(false);
                         }
                         else
                         {
                             e.SetSelectedCount(d.Rows.Count);
-
+                            e.SetAllSelected(true);
                         }
                     }
                     else
