@@ -260,6 +260,19 @@ namespace CalsaDex.Tests
             }
         }
 
+        // An ordinary SSN, with or without dashes, passes the check the exclusion list uses.
+        [Fact]
+        public void AnOrdinarySsnPassesTheExclusionCheck()
+        {
+            DialogResult eAnswer = DialogResult.None;
+            bool bValid = false;
+            foreach (string sSsn in new[] { "123-45-6789", "123456789" })
+            {
+                Answering(DialogResult.OK, () => bValid = new cUtility((Form)null).IsValidSSN(sSsn, ref eAnswer));
+                Assert.True(bValid, sSsn);
+            }
+        }
+
         static void Wait(Func<bool> bDone)
         {
             for (DateTime dtEnd = DateTime.Now.AddSeconds(20); !bDone() && DateTime.Now < dtEnd; System.Threading.Thread.Sleep(20)) Application.DoEvents();

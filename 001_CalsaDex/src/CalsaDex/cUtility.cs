@@ -247,7 +247,7 @@ namespace CalsaDex
 
       try
       {
-        string sSSNRegexPattern = @"[0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9](- \.)*[0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9](- \.)*[0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9](- \.)*[0-9][0-9][0-9](-)*[0-9]";
+        string sSSNRegexPattern = @"[0-9][0-9][0-9][- \.]?[0-9][0-9][- \.]?[0-9][0-9][0-9][0-9]";
         Match oMatchSSN = Regex.Match(sText, sSSNRegexPattern, RegexOptions.IgnoreCase);
         if (!string.IsNullOrEmpty(oMatchSSN.Value))
         {
