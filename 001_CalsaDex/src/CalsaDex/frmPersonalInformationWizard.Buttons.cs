@@ -257,7 +257,7 @@ namespace CalsaDex
                     {
                         continue;
                     }
-                    if ((drNew.Cells[1].Value != null) && (drNew.Cells[3].Value != null))
+                    if ((drNew.Cells[1].Value != null) && (drNew.Cells[2].Value != null) && (drNew.Cells[3].Value != null))
                     {
                         string CellVal = string.Empty;
 
