@@ -273,6 +273,17 @@ namespace CalsaDex.Tests
             }
         }
 
+        // The wizard's type list gives the chosen type's id as its value.
+        [Fact]
+        public void TheWizardsTypeListGivesTheTypeId()
+        {
+            using (frmPersonalInformationWizard oWizard = new frmPersonalInformationWizard(false, false))
+            {
+                ComboBox oTypes = (ComboBox)Get(oWizard, "cmbPersonalInfoSensitive");
+                Assert.Equal(((DataRowView)oTypes.SelectedItem)["Id"], oTypes.SelectedValue);
+            }
+        }
+
         static void Wait(Func<bool> bDone)
         {
             for (DateTime dtEnd = DateTime.Now.AddSeconds(20); !bDone() && DateTime.Now < dtEnd; System.Threading.Thread.Sleep(20)) Application.DoEvents();

@@ -138,7 +138,7 @@ namespace CalsaDex
                     // Set DataSource before DisplayMember so the display column is resolved
                     // against this table.
                     cmbPersonalInfoSensitive.DataSource = oPersonalInformationTypeTable;
-                    cmbPersonalInfoSensitive.Name = "pi_type";
+                    cmbPersonalInfoSensitive.ValueMember = "Id";
                     cmbPersonalInfoSensitive.DisplayMember = "Name";
                     // Selecting index 0 throws when the table has no rows, for example if the
                     // English load returned an empty table. The throw happens after binding, so
