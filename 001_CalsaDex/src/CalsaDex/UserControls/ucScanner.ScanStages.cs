@@ -89,11 +89,11 @@ namespace CalsaDex.UserControls
                     utility.SetControlPropertyValue(tabResults, "SelectedIndex", 0);
                     utility.SetControlPropertyValue(btnIEResult, "Permanent", true);
                     utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
-                    ieIcon.BackColor = Color.FromArgb(216, 242, 253);
+                    utility.SetControlPropertyValue(ieIcon, "BackColor", Color.FromArgb(216, 242, 253));
                     ScanInternetExplorer();
                     CreateAndSetGridColumns();
                     utility.SetControlPropertyValue(btnIEResult, "Enabled", true);
-                    ieIcon.BackColor = Color.Transparent;
+                    utility.SetControlPropertyValue(ieIcon, "BackColor", Color.Transparent);
                 }
 
                 Application.DoEvents();
@@ -119,11 +119,11 @@ namespace CalsaDex.UserControls
                             utility.SetControlPropertyValue(tabResults, "SelectedIndex", 1);
                             utility.SetControlPropertyValue(btnFirefoxResult, "Permanent", true);
                             utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
-                            firefoxIcon.BackColor = Color.FromArgb(216, 242, 253);
+                            utility.SetControlPropertyValue(firefoxIcon, "BackColor", Color.FromArgb(216, 242, 253));
                             LoadFirefoxInfo();
                             LoadFireFoxData();
                             utility.SetControlPropertyValue(btnFirefoxResult, "Enabled", true);
-                            firefoxIcon.BackColor = Color.Transparent;
+                            utility.SetControlPropertyValue(firefoxIcon, "BackColor", Color.Transparent);
                         }
                     }
                     // Clearing the reference allows the browser object to be collected before the
@@ -147,12 +147,12 @@ namespace CalsaDex.UserControls
                             utility.SetControlPropertyValue(btnChromeResult, "Permanent", true);
                             utility.SetControlPropertyValue(resultTabButton3, "Permanent", true);
                             utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
-                            LJtGhzYfr7E.BackColor = Color.FromArgb(216, 242, 253);
+                            utility.SetControlPropertyValue(LJtGhzYfr7E, "BackColor", Color.FromArgb(216, 242, 253));
                             XbeGcdw7ycn();
                             TpjGc8kt3lK();
                             MY8Gcj3uf1X();
                             utility.SetControlPropertyValue(btnChromeResult, "Enabled", true);
-                            LJtGhzYfr7E.BackColor = Color.Transparent;
+                            utility.SetControlPropertyValue(LJtGhzYfr7E, "BackColor", Color.Transparent);
                         }
                     }
 
@@ -173,12 +173,12 @@ namespace CalsaDex.UserControls
                             utility.SetControlPropertyValue(btnOperaResult, "Permanent", true);
                             utility.SetControlPropertyValue(resultTabButton4, "Permanent", true);
                             utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
-                            TYtG0ujY25s.BackColor = Color.FromArgb(216, 242, 253);
+                            utility.SetControlPropertyValue(TYtG0ujY25s, "BackColor", Color.FromArgb(216, 242, 253));
                             ScanOpera();
                             OLhGcz6UjX6();
                             InitOperaGridColumns();
                             utility.SetControlPropertyValue(btnOperaResult, "Enabled", true);
-                            TYtG0ujY25s.BackColor = Color.Transparent;
+                            utility.SetControlPropertyValue(TYtG0ujY25s, "BackColor", Color.Transparent);
                         }
                     }
                     oOpera = null;
@@ -210,10 +210,10 @@ namespace CalsaDex.UserControls
                             utility.SetControlPropertyValue(tabResults, "SelectedIndex", 3);
                             utility.SetControlPropertyValue(btnMSOutlookResult, "Permanent", true);
                             utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
-                            wtoGhjts5nk.BackColor = Color.FromArgb(216, 242, 253);
+                            utility.SetControlPropertyValue(wtoGhjts5nk, "BackColor", Color.FromArgb(216, 242, 253));
                             ScanOutlook();
                             utility.SetControlPropertyValue(btnMSOutlookResult, "Enabled", true);
-                            wtoGhjts5nk.BackColor = Color.Transparent;
+                            utility.SetControlPropertyValue(wtoGhjts5nk, "BackColor", Color.Transparent);
                         }
                     }
 
@@ -236,10 +236,10 @@ namespace CalsaDex.UserControls
                         utility.SetControlPropertyValue(tabResults, "SelectedIndex", 4);
                         utility.SetControlPropertyValue(btnFileSystemResult, "Permanent", true);
                         utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
-                        fileSystemResultIndicator.BackColor = Color.FromArgb(216, 242, 253);
+                        utility.SetControlPropertyValue(fileSystemResultIndicator, "BackColor", Color.FromArgb(216, 242, 253));
                         ScanFileSystem();
                         utility.SetControlPropertyValue(btnFileSystemResult, "Enabled", true);
-                        fileSystemResultIndicator.BackColor = Color.Transparent;
+                        utility.SetControlPropertyValue(fileSystemResultIndicator, "BackColor", Color.Transparent);
                     }
                 }
                 Application.DoEvents();
@@ -253,11 +253,11 @@ namespace CalsaDex.UserControls
                         utility.SetControlPropertyValue(tabResults, "SelectedIndex", 5);
                         utility.SetControlPropertyValue(btnRegistryResult, "Permanent", true);
                         utility.SetControlPropertyValue(lblCurrentFile, "Text", string.Empty);
-                        LJ8GhfLRYIA.BackColor = Color.FromArgb(216, 242, 253);
+                        utility.SetControlPropertyValue(LJ8GhfLRYIA, "BackColor", Color.FromArgb(216, 242, 253));
                         ScanRegistry();
                         SetupProblemsListGrid();
                         utility.SetControlPropertyValue(btnRegistryResult, "Enabled", true);
-                        LJ8GhfLRYIA.BackColor = Color.Transparent;
+                        utility.SetControlPropertyValue(LJ8GhfLRYIA, "BackColor", Color.Transparent);
                     }
                 }
                 Application.DoEvents();
