@@ -96,6 +96,10 @@ namespace CalsaDex.UserControls
                         });
                         flag = CheckUserDirectoryThreat(ref dataGridView2, 1, ref gridHeader2, flag2, GetSearchText(1));
                     }
+                    if (dataGridView3.RowCount > 0)
+                    {
+                        flag = CheckUserDirectoryThreat(ref dataGridView3, 2, ref gridHeader3, flag2, GetSearchText(2));
+                    }
                     if (dataGridView9.RowCount > 0)
                     {
                         this.UIThread(delegate
