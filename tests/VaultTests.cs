@@ -240,6 +240,15 @@ namespace CalsaDex.Tests
             Assert.Equal(new[] { "4111 1111 1111 1111" }, Values());
         }
 
+        // With no vault entry, the scanner's vault check does not report a vault.
+        [Fact]
+        public void TheScannersVaultCheckFindsNoVaultWhenItIsEmpty()
+        {
+            frmMains m = SettingsScreenTests.Main();
+            try { Assert.False((bool)typeof(ucScanner).GetMethod("IsPIVaultExists", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m.oScannerUI, null)); }
+            finally { SettingsScreenTests.Drop(m); }
+        }
+
         static void Wait(Func<bool> bDone)
         {
             for (DateTime dtEnd = DateTime.Now.AddSeconds(20); !bDone() && DateTime.Now < dtEnd; System.Threading.Thread.Sleep(20)) Application.DoEvents();

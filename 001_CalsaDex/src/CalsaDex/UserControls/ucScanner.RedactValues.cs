@@ -418,11 +418,9 @@ namespace CalsaDex.UserControls
                 }
             }
 
-            // Both branches set the same value, so this method returns true whatever the query
-            // found.
             if (!bIsTableExists)
             {
-                bRet = true;
+                bRet = false;
             }
             else
             {
