@@ -71,6 +71,16 @@ namespace CalsaDex.Tests
             }
         }
 
+        // The picker's root shows the loaded name for the computer, not the key it is loaded under.
+        [Fact]
+        public void ThePickersRootShowsTheComputersName()
+        {
+            if (lang.cGlobalSettings.oScanSettings.CurrentLangSettings == null)
+                Program.SetLanguage();
+            using (var uc = new ucWhat2SearchLocation())
+                Assert.Equal("My Computer", Field<TreeView>(uc, "tvSearch").Nodes[0].Text);
+        }
+
         // The non-English picker lists the saved default folders ticked, so its Save has a location to keep.
         [Theory]
         [InlineData(FileSearchLocationOptions.SearchInUserProfile)]

@@ -225,7 +225,7 @@ namespace CalsaDex.UserControls
                 DriveInfo[] drives = DriveInfo.GetDrives();
                 int icon_index = 0;
                 icon_index = folderIcon.AddIcon(CalsaDex.Properties.Resources.Icon_myComputer, "myComputer");
-                TreeNode treeNode = new TreeNode("str_id_COMPUTER", icon_index, icon_index);
+                TreeNode treeNode = new TreeNode(CalsaDex.lang.cResourceManager.LoadString("str_id_COMPUTER"), icon_index, icon_index);
                 DriveInfo[] array = drives;
                 foreach (DriveInfo driveInfo in array)
                 {
