@@ -81,6 +81,27 @@ namespace CalsaDex.Tests
                 Assert.Equal("My Computer", Field<TreeView>(uc, "tvSearch").Nodes[0].Text);
         }
 
+        // The grid removes the row the user deletes after its UserDeletingRow handler has run, so that row alone goes.
+        [Fact]
+        public void DeletingAnExclusionRowRemovesThatRowAlone()
+        {
+            using (var f = new Form())
+            {
+                var uc = new ucSettings();
+                f.Controls.Add(uc);
+                var g = Field<DataGridView>(uc, "gvExclusionlist");
+                Call(uc, "SetTheDataGridView");
+                foreach (string s in new[] { "a", "b", "c" })
+                    g.Rows[g.Rows.Add()].Cells[2].Value = s;
+                g.CurrentCell = g.Rows[1].Cells[1];
+                var e = new DataGridViewRowCancelEventArgs(g.Rows[1]);
+                Call(uc, "myGridView_UserDeletingRow", g, e);
+                if (!e.Cancel)
+                    g.Rows.RemoveAt(1);
+                Assert.Equal(new[] { "a", "c" }, g.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value));
+            }
+        }
+
         // The non-English picker lists the saved default folders ticked, so its Save has a location to keep.
         [Theory]
         [InlineData(FileSearchLocationOptions.SearchInUserProfile)]

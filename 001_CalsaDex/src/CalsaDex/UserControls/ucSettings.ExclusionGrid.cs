@@ -251,8 +251,9 @@ namespace CalsaDex.UserControls
                 {
                     if (gvExclusionlist.CurrentCell != null)
                     {
-                        //Get Cancel value of event handlers
-                        zgmkrpTMMl = new DataGridViewCellCancelEventArgs(gvExclusionlist.CurrentCell.ColumnIndex, gvExclusionlist.CurrentCell.RowIndex);
+                        //Get Cancel value of event handlers: the grid's own deletion passes its args and removes the
+                        //row itself afterwards, so only a call without them (the remove button) removes it here
+                        zgmkrpTMMl = new DataGridViewCellCancelEventArgs(gvExclusionlist.CurrentCell.ColumnIndex, gvExclusionlist.CurrentCell.RowIndex) { Cancel = e is DataGridViewRowCancelEventArgs };
 
                         if (!zgmkrpTMMl.Cancel)
                         {
