@@ -106,6 +106,18 @@ namespace CalsaDex.Tests
         }
 
         [Fact]
+        public void RedactingMasksExactlyTheMatchInUtf16AndUtf8Files()
+        {
+            string s16 = Path.Combine(sDir, "a16.txt"), s8 = Path.Combine(sDir, "a8.txt");
+            File.WriteAllText(s16, "SSN " + SSN + " kept", System.Text.Encoding.Unicode);
+            File.WriteAllText(s8, "Name José kept", System.Text.Encoding.UTF8);
+            Assert.True(new cContentUpdater { FilePathName = s16 }.Update(new System.Collections.Generic.List<string> { SSN }));
+            Assert.True(new cContentUpdater { FilePathName = s8 }.Update(new System.Collections.Generic.List<string> { "josé" }));
+            Assert.Equal("SSN XXXXXXXXXXX kept", File.ReadAllText(s16));
+            Assert.Equal("Name XXXXX kept", File.ReadAllText(s8));
+        }
+
+        [Fact]
         public void EncryptingLeavesAnArchiveThatOpensWithItsPassword()
         {
             string sFile = Path.Combine(sDir, "a.txt"), sZip = Path.Combine(sDir, "a.zip"), sOut = Path.Combine(sDir, "out");

@@ -261,10 +261,12 @@ namespace ElreTia
                                 byte[] bytes = encoding.GetBytes(text2);
                                 int byteCount = bytes.Length;
                                 bytes = null;
-                                // The width of the mask is chosen per encoding. For UTF-16
-                                // encodings it is padded to the byte count of the match, and for
-                                // all others to its character count.
-                                if (encoding != Encoding.Unicode && encoding != Encoding.BigEndianUnicode)
+                                // The mask must take as many bytes as the match. In UTF-8 a
+                                // character may take several bytes, so the mask is padded to the
+                                // byte count of the match; in the other encodings every character
+                                // of the match and of the mask takes the same width, so it is
+                                // padded to the character count.
+                                if (encoding != Encoding.UTF8)
                                 {
                                     sSubst = sSubst.PadLeft(text2.Length, m_redactChar);
                                 }
