@@ -17,6 +17,27 @@ namespace CalsaDex.Tests
         }
 
         [Fact]
+        public void TheDataCopyOpensWithTheDatabasesRows()
+        {
+            using (cData db = new cData())
+            {
+                if (!db.IsDatabaseExists()) db.CreateDatabase();
+                db.OpenDatabase();
+                db.oSQLitecommand.CommandText = "Create Table If Not Exists copy_test (n INTEGER); Delete From copy_test; Insert Into copy_test Values (7)";
+                db.oSQLitecommand.ExecuteNonQuery();
+                db.CloseDatabase();
+            }
+            using (cData db = new cData())
+            {
+                Assert.True(db.OpenDatabaseToSeeTheData());
+                db.oSQLitecommand.CommandText = "Select n From copy_test";
+                Assert.Equal(7L, db.oSQLitecommand.ExecuteScalar());
+                db.CloseDatabase();
+                db.deleteTempFile();
+            }
+        }
+
+        [Fact]
         public void DecryptInvertsEncrypt()
         {
             string sCipher = new cEncrypt().Encrypt("4111 1111 1111 1111", "vault-key");

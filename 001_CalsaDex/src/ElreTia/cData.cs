@@ -530,13 +530,14 @@ namespace ElreTia
 
             try
             {
-                strFilePathName = System.IO.Path.Combine(m_DatabasePath, m_DatabaseName);
-                // GetTempFileName already creates an empty file, so the copy below must overwrite
-                // it.
+                // The database file carries the suffix, as in OpenDatabase().
+                strFilePathName = System.IO.Path.Combine(m_DatabasePath, m_DatabaseName) + m_ConnectionString;
+                // GetTempFileName creates an empty file that holds the name; the copy goes beside
+                // it under the suffix that OpenDatabase adds to the data source.
                 this.TempFileDatabase = System.IO.Path.GetTempFileName();
                 //copy file and open 
 
-                System.IO.File.Copy(strFilePathName, this.TempFileDatabase, true);
+                System.IO.File.Copy(strFilePathName, this.TempFileDatabase + m_ConnectionString, true);
 
                 // The copy is opened, not the real file, so any changes made through this
                 // connection never reach the original database.
@@ -552,8 +553,8 @@ namespace ElreTia
         }
 
         /// <summary>
-        /// Deletes only the most recent temp copy. Any failure, such as the file still being locked
-        /// by an open connection, is silently ignored.
+        /// Deletes only the most recent temp copy and its empty name file. Any failure, such as the
+        /// file still being locked by an open connection, is silently ignored.
         /// </summary>
         public void deleteTempFile()
         {
@@ -561,6 +562,7 @@ namespace ElreTia
             {
                 if (System.IO.File.Exists(this.TempFileDatabase))
                 {
+                    System.IO.File.Delete(this.TempFileDatabase + m_ConnectionString);
                     System.IO.File.Delete(this.TempFileDatabase);
                 }
             }
