@@ -129,6 +129,21 @@ namespace CalsaDex.Tests
         }
 
         [Fact]
+        public void StoppingAnEncryptionEndsItAndTheNextRunStillWorks()
+        {
+            string sZip = Path.Combine(sDir, "a.zip");
+            File.WriteAllText(Path.Combine(sDir, "a.txt"), Planted);
+            bool bStopNow = true;
+            cEncryptionType oJob = new cEncryptionType { SourceFileName = Path.Combine(sDir, "a.txt"), EncryptFileName = sZip, Password = "pw1" };
+            oJob.EncryptionProgress += (s, e) => { if (bStopNow) oJob.Stop = true; };
+            Assert.False(oJob.Encrypt());
+            Assert.False(File.Exists(sZip));
+            bStopNow = false;
+            Assert.True(oJob.Encrypt());
+            Assert.True(File.Exists(sZip));
+        }
+
+        [Fact]
         public void RegistryScanFindsAPlantedValueThenRedactsAndDeletesIt()
         {
             using (RegistryKey oKey = Registry.CurrentUser.CreateSubKey(@"Software\FilesTest"))

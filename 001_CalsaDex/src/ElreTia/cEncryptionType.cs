@@ -113,6 +113,8 @@ namespace ElreTia
         public bool Encrypt()
         {
             bool ret = false;
+            // a stop asked for in an earlier run does not carry over to this one
+            bStop = false;
 
             try
             {
@@ -171,6 +173,8 @@ namespace ElreTia
         public bool Decrypt()
         {
             bool ret = false;
+            // a stop asked for in an earlier run does not carry over to this one
+            bStop = false;
 
             try
             {
@@ -233,7 +237,9 @@ namespace ElreTia
                 {
                     if(sender != null)
                     {
+                        // stop the archive job
                         cXceedZip cls = (cXceedZip)sender;
+                        cls.Stop = true;
                         cls = null;
                     }
                 }

@@ -24,6 +24,11 @@ namespace ElreTia
         public string Password { get; set; }
         public Xceed.Compression.CompressionLevel Compressionlevel { get; set; } = Xceed.Compression.CompressionLevel.Normal;
         public FileAttributes ZippedFileAttributes { get; set; }
+        /// <summary>
+        /// Set while a job runs (from ZipProgress) to end it after the entry in hand; the job then
+        /// returns false, and a stopped archive is not written.
+        /// </summary>
+        public bool Stop { get; set; }
 
         public bool CreateArchive()
         {
@@ -40,10 +45,10 @@ namespace ElreTia
                     if (ZippedFileAttributes != 0 && !oEntry.IsDirectory)
                         oEntry.Attributes = ZippedFileAttributes;
                 cProgressEventArg oProgress = NewProgress(oZip.Count);
-                oZip.SaveProgress += (s, e) => { if (e.EventType == ZipProgressEventType.Saving_AfterWriteEntry) Report(oProgress, e.EntriesSaved, e.CurrentEntry.FileName); };
+                oZip.SaveProgress += (s, e) => { if (e.EventType == ZipProgressEventType.Saving_AfterWriteEntry) Report(oProgress, e.EntriesSaved, e.CurrentEntry.FileName); e.Cancel = Stop; };
                 oZip.Save(Local(ArchiveFileName));
             }
-            return true;
+            return !Stop;
         }
 
         public bool ExtractArchive()
@@ -64,12 +69,14 @@ namespace ElreTia
                 int nDone = 0;
                 foreach (ZipEntry oEntry in oZip)
                 {
+                    if (Stop)
+                        break;
                     if (oMask.IsMatch(oEntry.FileName))
                         oEntry.Extract(Local(sExtractionPath), ExtractExistingFileAction.OverwriteSilently);
                     Report(oProgress, ++nDone, oEntry.FileName);
                 }
             }
-            return true;
+            return !Stop;
         }
 
         public bool FileExists(string sArchive, string sFileName)
