@@ -254,6 +254,15 @@ namespace CalsaDex.Tests
             Assert.Equal(g.RowCount.ToString(), scanner.SelectedCountLbl.Text);
         }
 
+        // Re-filtering the results leaves the registry grid bound to its table.
+        [Fact]
+        public void FilteringTheResultsLeavesTheRegistryGridBound()
+        {
+            ScanPlanted();
+            Call(scanner, "ApplyResultFilters");
+            Assert.False(Grid(6).BindingContext[Grid(6).DataSource].IsBindingSuspended);
+        }
+
         // A mouse tick on a row not yet selected counts for Clean (Mono raises the click before it selects the row).
         [Fact]
         public void AMouseTickOnAnUnselectedRowLetsCleanGoOn()

@@ -213,19 +213,19 @@ namespace CalsaDex.UserControls
                     this.UIThread(() => this.dataGridView6.ResumeBinding());
                 }
             }
-            // These three calls suspend grids that were already handled above. They run before the
+            // These three calls resume grids that were already handled above. They run before the
             // counts and refresh below.
             this.UIThread(delegate
             {
-                this.dataGridView6.SuspendBinding();
+                this.dataGridView6.ResumeBinding();
             });
             this.UIThread(delegate
             {
-                this.dataGridView3.SuspendBinding();
+                this.dataGridView3.ResumeBinding();
             });
             this.UIThread(delegate
             {
-                this.dataGridView6.SuspendBinding();
+                this.dataGridView6.ResumeBinding();
             });
             // The tab refresh runs only if at least one of the ten grids has rows. The total count
             // and action state below are updated either way.
