@@ -402,8 +402,9 @@ namespace CalsaDex.UserControls
                         }
                     }
 
-                    // The grid is rebuilt from its data source only when at least one row was
-                    // handled.
+                    // The grid is rebound to the updated copy and rebuilt only when at least one
+                    // row was handled.
+                    this.UIThread(() => { dataGridView5.DataSource = dtFinalData; });
                     GetScanSummary(4, (DataTable)this.dataGridView5.DataSource);
                 }
                 else
