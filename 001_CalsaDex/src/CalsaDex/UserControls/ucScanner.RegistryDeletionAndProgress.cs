@@ -158,9 +158,8 @@ namespace CalsaDex.UserControls
                 this.UIThread(ClearTaskLabels6);
                 this.UIThread(HideStatusLabel);
 
-                // The refresh with the grid's original DataSource runs only when something was
-                // selected. Because the table passed is the original, the loop's copy does not
-                // replace it.
+                // The grid is rebound to the loop's copy, with its deleted records removed, and
+                // refreshed only when something was selected.
                 if (true == hasDeleted)
                 {
                     if (status != 21)
@@ -179,6 +178,7 @@ namespace CalsaDex.UserControls
                         }
                     }
 
+                    this.UIThread(() => { dataGridView6.DataSource = registryHits; });
                     GetScanSummary(5, (System.Data.DataTable)dataGridView6.DataSource);
                 }
                 else
