@@ -106,6 +106,32 @@ namespace CalsaDex.Tests
         }
 
         [Fact]
+        public void RedactingAWorkbookMasksItsTextAndLeavesUnmatchedNumbersAsNumbers()
+        {
+            string sXlsx = Path.Combine(sDir, "a.xlsx"), sXls = Path.Combine(sDir, "a.xls");
+            XSSFWorkbook oBook = new XSSFWorkbook();
+            oBook.CreateSheet("S").CreateRow(0).CreateCell(0).SetCellValue("SSN " + SSN + " kept");
+            using (FileStream oStream = File.Create(sXlsx)) oBook.Write(oStream);
+            cExcel oExcel = new cExcel { FilePathName = sXlsx };
+            oExcel.olstContentFound.Add(SSN);
+            Assert.True(oExcel.Update());
+            Assert.Contains("SSN XXXXXXXXXXX kept", new cExcel { FilePathName = sXlsx }.GetText());
+
+            NPOI.HSSF.UserModel.HSSFWorkbook oOld = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.IRow oRow = oOld.CreateSheet("S").CreateRow(0);
+            oRow.CreateCell(0).SetCellValue("SSN " + SSN + " kept");
+            oRow.CreateCell(1).SetCellValue(9123456789);
+            using (FileStream oStream = File.Create(sXls)) oOld.Write(oStream);
+            oExcel = new cExcel { FilePathName = sXls };
+            oExcel.olstContentFound.Add(SSN);
+            oExcel.olstContentFound.Add("123456789");
+            Assert.True(oExcel.Update());
+            using (FileStream oStream = File.OpenRead(sXls)) oRow = new NPOI.HSSF.UserModel.HSSFWorkbook(oStream).GetSheetAt(0).GetRow(0);
+            Assert.Equal("SSN XXXXXXXXXXX kept", oRow.GetCell(0).StringCellValue);
+            Assert.Equal(NPOI.SS.UserModel.CellType.Numeric, oRow.GetCell(1).CellType);
+        }
+
+        [Fact]
         public void RedactingMasksExactlyTheMatchInUtf16AndUtf8Files()
         {
             string s16 = Path.Combine(sDir, "a16.txt"), s8 = Path.Combine(sDir, "a8.txt");

@@ -823,6 +823,7 @@ namespace ElreTia
                                                         if (oMatches.Count > 0)
                                                         {
                                                             // Execute replace method for all the Matching elements found in the Cell Value
+                                                            long lProgressBeforeCell = oProgressArgs.Progress;
                                                             foreach (Match oSingleMatch in oMatches)
                                                             {
                                                                 // A match that sits inside a longer word or number
@@ -863,10 +864,15 @@ namespace ElreTia
                                                                     #endregion
                                                                 }
                                                             }
-                                                            //Set the Cell Value
-                                                            theCell.SetCellValue(sCellValue);
-                                                            //Mark the File has been updated
-                                                            IsFileUpdated = true;
+                                                            // Only a cell where a match was masked is set, so a cell whose
+                                                            // matches all sit inside longer words keeps its type.
+                                                            if (oProgressArgs.Progress > lProgressBeforeCell)
+                                                            {
+                                                                //Set the Cell Value
+                                                                theCell.SetCellValue(sCellValue);
+                                                                //Mark the File has been updated
+                                                                IsFileUpdated = true;
+                                                            }
                                                             // MaxLimit is raised so that Progress never exceeds
                                                             // it. This can happen when the unlimited count from
                                                             // the found-content list is smaller than the number
