@@ -18,10 +18,11 @@ namespace ElreTia
         private List<string> _olstContentFound;
         private int _iMaxCountIdentities;
         /// <summary>
-        /// Shared by every instance; Dispose on any instance disposes it and sets it to null for
-        /// all of them.
+        /// Shared by every instance; disposed and set to null when the last instance holding it
+        /// (counted in _iMainHolders) is disposed.
         /// </summary>
         private static RichTextBox _oMainRichTextBox;
+        private static int _iMainHolders;
         private RichTextBox _oRichTextBox;
 
         #endregion Member Variables
@@ -113,8 +114,7 @@ namespace ElreTia
         #region Methods
         /// <summary>
         /// Returns this instance's box if it has one, otherwise the shared box, creating it when
-        /// missing. The first call that creates the shared box does not store it in _oRichTextBox,
-        /// so the second call stores it there.
+        /// missing, and keeps it in _oRichTextBox as one more holder of the shared box.
         /// </summary>
         private RichTextBox GetRichTextBox()
         {
@@ -127,11 +127,14 @@ namespace ElreTia
                 else if (_oMainRichTextBox == null)
                 {
                     _oMainRichTextBox = new RichTextBox();
+                    _oRichTextBox = _oMainRichTextBox;
+                    _iMainHolders++;
                     return _oMainRichTextBox;
                 }
                 else
                 {
                     _oRichTextBox = _oMainRichTextBox;
+                    _iMainHolders++;
                     return _oRichTextBox;
                 }
             }
@@ -343,18 +346,16 @@ namespace ElreTia
                 ologgerThis = null;
             }
             
-            // Disposes the shared box as well, which also affects other instances still holding it
-            // in _oRichTextBox.
-            if (_oMainRichTextBox != null)
-            {
-                _oMainRichTextBox.Dispose();
-                _oMainRichTextBox = null;
-            }
-
+            // The box is the shared one: it is disposed only when no other instance still holds
+            // it.
             if (_oRichTextBox != null)
             {
-                _oRichTextBox.Dispose();
                 _oRichTextBox = null;
+                if (--_iMainHolders == 0 && _oMainRichTextBox != null)
+                {
+                    _oMainRichTextBox.Dispose();
+                    _oMainRichTextBox = null;
+                }
             }
 
         }
