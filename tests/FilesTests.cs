@@ -176,5 +176,11 @@ namespace CalsaDex.Tests
             }
             finally { Registry.CurrentUser.DeleteSubKeyTree(@"Software\FilesTestExpand", false); }
         }
+
+        // Placeholder SSNs are skipped however they are spaced.
+        [Fact]
+        public void PlaceholderSsnsWrittenWithSpacesAreNotReported() =>
+            Assert.Equal(new[] { "Social Security No=078 05 1120" }, Found("SSN 078 05 1120, sample 123 45 6789 or 111 11 1111"));
+
     }
 }

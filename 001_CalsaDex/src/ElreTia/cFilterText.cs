@@ -193,14 +193,14 @@ namespace ElreTia
 
                             string _value = m.Value;
 
-                            string _TempExcProcessed = _value.Replace("D\\.|,|;|:|\"|'|<|>|\t|\r|\n|&nbsp|\\s|[ ]|[\\t]|[\\r]|[\\n]| ", "");
+                            string _TempExcProcessed = Regex.Replace(_value, "D\\.|,|;|:|\"|'|<|>|\t|\r|\n|&nbsp|\\s|[ ]|[\\t]|[\\r]|[\\n]| ", "");
 
                             //Check for Exceptional data
                             if (this.bCheckWholeWord(sText, m))
                             {
                                 // ArrayList.IndexOf compares with Equals, so only an exact string
-                                // match against the list entries counts. Differences in case or
-                                // spacing are not forgiven.
+                                // match against the list entries counts. Spaces were removed from
+                                // the match above; differences in dashes are not forgiven.
                                 int iPosition = _ExcludeSSN.IndexOf(_TempExcProcessed);
 
                                 if (iPosition != -1)
