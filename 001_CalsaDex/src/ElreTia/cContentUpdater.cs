@@ -481,7 +481,8 @@ namespace ElreTia
         private bool RedactDocumentData()
         {
             bool success = false;
-            bool flag = false;
+            // A limit already reached in an earlier paragraph holds from the first match on.
+            bool flag = m_maxLimit > 0 && m_oProgress.Progress >= m_maxLimit;
             // An empty paragraph has nothing to search, so it returns false without touching
             // progress.
             if (!string.IsNullOrEmpty(this.documentXmlData))
@@ -496,8 +497,8 @@ namespace ElreTia
                         {
                             foreach (Match oMatch in aMatches)
                             {
-                                // Here a stop or the limit only ends the matching for this
-                                // paragraph. Masks already applied are still split back.
+                                // Here a stop or the limit ends the matching and closes nothing.
+                                // Masks already applied to this paragraph are still split back.
                                 if (m_stop || flag)
                                 {
                                     break;
