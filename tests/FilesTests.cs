@@ -176,5 +176,13 @@ namespace CalsaDex.Tests
             }
             finally { Registry.CurrentUser.DeleteSubKeyTree(@"Software\FilesTestExpand", false); }
         }
+
+        // The area number (first three digits) of an SSN names its issuing state.
+        [Fact]
+        public void IssuedAreaNumbersAbove649GiveTheirState()
+        {
+            Assert.Equal(new[] { "Colorado", "Georgia", "Enumeration at Entry (Mexico)", "Hawaii", "Ohio" }, new[] { "650", "655", "730", "750", "772" }.Select(cGlobal.GetSSNState));
+            Assert.Equal(new[] { "Not Issued", "Not Issued", "Not Issued" }, new[] { "666", "740", "773" }.Select(cGlobal.GetSSNState));
+        }
     }
 }

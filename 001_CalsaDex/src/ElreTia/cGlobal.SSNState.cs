@@ -43,13 +43,11 @@ namespace ElreTia
                     // Values of 1000 and above match no branch and also end up empty.
                     sState = string.Empty;
                 }
-                else if ((iStateCode >= 650 && iStateCode <= 699) || (iStateCode >= 729 && iStateCode <= 799))
+                else if (iStateCode == 666 || (iStateCode >= 734 && iStateCode <= 749) || (iStateCode >= 773 && iStateCode <= 799))
                 {
-                    // This test runs before every state branch, so any code in 650-699 or 729-799
-                    // returns "Not Issued" even where a later branch also lists it. For example,
-                    // 655 gives "Not Issued" rather than Georgia, and 730 gives "Not Issued"
-                    // rather than Enumeration at Entry. Reordering these branches changes the
-                    // output for those codes.
+                    // This test runs before every state branch, so it lists only the codes in
+                    // 650-699 and 729-799 that no later branch gives a state: 655 still gives
+                    // Georgia and 730 Enumeration at Entry.
                     sState = "Not Issued";
                 }
                 else if (iStateCode >= 1 && iStateCode <= 3)
@@ -100,8 +98,6 @@ namespace ElreTia
                 }
                 else if ((iStateCode >= 223 && iStateCode <= 231) || (iStateCode >= 691 && iStateCode <= 699))
                 {
-                    // Only the 223-231 part of this test can match, because 691-699 was already
-                    // taken by the "Not Issued" branch.
                     sState = "Virginia";
                 }
                 else if (iStateCode >= 232 && iStateCode <= 236)
@@ -265,8 +261,6 @@ namespace ElreTia
                 }
                 else if (iStateCode >= 700 && iStateCode <= 728)
                 {
-                    // Covers 700-728, which sit just below the 729 start of the second "Not
-                    // Issued" block.
                     sState = "Railroad Board";
                 }
                 else if (iStateCode >= 729 && iStateCode <= 733)
