@@ -184,5 +184,8 @@ namespace CalsaDex.Tests
             Assert.Equal(new[] { "Colorado", "Georgia", "Enumeration at Entry (Mexico)", "Hawaii", "Ohio" }, new[] { "650", "655", "730", "750", "772" }.Select(cGlobal.GetSSNState));
             Assert.Equal(new[] { "Not Issued", "Not Issued", "Not Issued" }, new[] { "666", "740", "773" }.Select(cGlobal.GetSSNState));
         }
+
+        [Fact]
+        public void AreaNumbers501To504GiveTheDakotas() => Assert.Equal(new[] { "North Dakota", "North Dakota", "South Dakota", "South Dakota" }, new[] { "501", "502", "503", "504" }.Select(cGlobal.GetSSNState));
     }
 }

@@ -190,11 +190,13 @@ namespace ElreTia
                 {
                     sState = "Texas";
                 }
-                else if ((iStateCode >= 501 && iStateCode <= 502) || (iStateCode >= 503 && iStateCode <= 504))
+                else if (iStateCode >= 501 && iStateCode <= 502)
                 {
-                    // Codes 501-504 return "South Carolina" from this branch, separate from the
-                    // 237-246 range above.
-                    sState = "South Carolina";
+                    sState = "North Dakota";
+                }
+                else if (iStateCode >= 503 && iStateCode <= 504)
+                {
+                    sState = "South Dakota";
                 }
                 else if ((iStateCode >= 505 && iStateCode <= 508) || (iStateCode >= 509 && iStateCode <= 515) || (iStateCode >= 516 && iStateCode <= 517) || (iStateCode >= 518 && iStateCode <= 519) || iStateCode == 520)
                 {
