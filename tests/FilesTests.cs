@@ -187,5 +187,8 @@ namespace CalsaDex.Tests
 
         [Fact]
         public void AreaNumbers501To504GiveTheDakotas() => Assert.Equal(new[] { "North Dakota", "North Dakota", "South Dakota", "South Dakota" }, new[] { "501", "502", "503", "504" }.Select(cGlobal.GetSSNState));
+
+        [Fact]
+        public void AreaNumbers505To520GiveTheirStates() => Assert.Equal(new[] { "Nebraska", "Kansas", "Kansas", "Montana", "Idaho", "Wyoming" }, new[] { "505", "509", "515", "516", "519", "520" }.Select(cGlobal.GetSSNState));
     }
 }

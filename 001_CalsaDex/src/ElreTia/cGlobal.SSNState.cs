@@ -198,10 +198,25 @@ namespace ElreTia
                 {
                     sState = "South Dakota";
                 }
-                else if ((iStateCode >= 505 && iStateCode <= 508) || (iStateCode >= 509 && iStateCode <= 515) || (iStateCode >= 516 && iStateCode <= 517) || (iStateCode >= 518 && iStateCode <= 519) || iStateCode == 520)
+                else if (iStateCode >= 505 && iStateCode <= 508)
                 {
-                    // These adjoining ranges together cover 505 through 520 without gaps.
-                    sState = "Texas";
+                    sState = "Nebraska";
+                }
+                else if (iStateCode >= 509 && iStateCode <= 515)
+                {
+                    sState = "Kansas";
+                }
+                else if (iStateCode >= 516 && iStateCode <= 517)
+                {
+                    sState = "Montana";
+                }
+                else if (iStateCode >= 518 && iStateCode <= 519)
+                {
+                    sState = "Idaho";
+                }
+                else if (iStateCode == 520)
+                {
+                    sState = "Wyoming";
                 }
                 else if ((iStateCode >= 521 && iStateCode <= 524) || (iStateCode >= 650 && iStateCode <= 653))
                 {
