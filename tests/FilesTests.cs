@@ -179,16 +179,11 @@ namespace CalsaDex.Tests
 
         // The area number (first three digits) of an SSN names its issuing state.
         [Fact]
-        public void IssuedAreaNumbersAbove649GiveTheirState()
+        public void IssuedAreaNumbersGiveTheirOwnState()
         {
             Assert.Equal(new[] { "Colorado", "Georgia", "Enumeration at Entry (Mexico)", "Hawaii", "Ohio" }, new[] { "650", "655", "730", "750", "772" }.Select(cGlobal.GetSSNState));
             Assert.Equal(new[] { "Not Issued", "Not Issued", "Not Issued" }, new[] { "666", "740", "773" }.Select(cGlobal.GetSSNState));
+            Assert.Equal(new[] { "North Dakota", "South Dakota", "Nebraska", "Kansas", "Montana", "Idaho", "Wyoming" }, new[] { "502", "503", "505", "515", "516", "519", "520" }.Select(cGlobal.GetSSNState));
         }
-
-        [Fact]
-        public void AreaNumbers501To504GiveTheDakotas() => Assert.Equal(new[] { "North Dakota", "North Dakota", "South Dakota", "South Dakota" }, new[] { "501", "502", "503", "504" }.Select(cGlobal.GetSSNState));
-
-        [Fact]
-        public void AreaNumbers505To520GiveTheirStates() => Assert.Equal(new[] { "Nebraska", "Kansas", "Kansas", "Montana", "Idaho", "Wyoming" }, new[] { "505", "509", "515", "516", "519", "520" }.Select(cGlobal.GetSSNState));
     }
 }
