@@ -208,5 +208,13 @@ namespace CalsaDex.Tests
         public void PlaceholderSsnsWrittenWithSpacesAreNotReported() =>
             Assert.Equal(new[] { "Social Security No=078 05 1120" }, Found("SSN 078 05 1120, sample 123 45 6789 or 111 11 1111"));
 
+        // The area number (first three digits) of an SSN names its issuing state.
+        [Fact]
+        public void IssuedAreaNumbersGiveTheirOwnState()
+        {
+            Assert.Equal(new[] { "Colorado", "Georgia", "Enumeration at Entry (Mexico)", "Hawaii", "Ohio" }, new[] { "650", "655", "730", "750", "772" }.Select(cGlobal.GetSSNState));
+            Assert.Equal(new[] { "Not Issued", "Not Issued", "Not Issued" }, new[] { "666", "740", "773" }.Select(cGlobal.GetSSNState));
+            Assert.Equal(new[] { "North Dakota", "South Dakota", "Nebraska", "Kansas", "Montana", "Idaho", "Wyoming" }, new[] { "502", "503", "505", "515", "516", "519", "520" }.Select(cGlobal.GetSSNState));
+        }
     }
 }
