@@ -119,5 +119,14 @@ namespace CalsaDex.Tests
                 Assert.Equal(lst.Items.Count, lst.CheckedItems.Count);
             }
         }
+
+        // A scan-options save that goes through reports true.
+        [Fact]
+        public void ScanOptionsSaveReportsSuccess()
+        {
+            var o = new cScanOptions();
+            o.Load();
+            Assert.True(o.Save());
+        }
     }
 }

@@ -1374,9 +1374,7 @@ namespace ElreTia
                 bool bResult = this.SaveSearchOptions(oData);
                 if (bResult == true)
                 {
-                    // bSaved is never set to true in this method, so Save returns false on every
-                    // path, including success. Callers cannot use the result to tell success from
-                    // failure.
+                    bSaved = true;
                     return bSaved;
                 }
 
@@ -1424,7 +1422,7 @@ namespace ElreTia
                 bool bResult = this.SaveSearchOptions_Only(oData);
                 if (bResult == true)
                 {
-                    // As in Save, bSaved stays false here too.
+                    bSaved = true;
                     return bSaved;
                 }
 
@@ -1452,7 +1450,7 @@ namespace ElreTia
         }
         /// <summary>
         /// This method forces the vault flag to 1 without reading isAddToVault. Exceptions are
-        /// swallowed and it always returns false. The connection is not closed here.
+        /// swallowed and it then returns false. The connection is not closed here.
         /// </summary>
         public bool insertiontblMiscOptions()
         {
@@ -1493,6 +1491,7 @@ namespace ElreTia
                     }
                     oData.oSQLitecommand.CommandText = strSql;
                     oData.oSQLitecommand.ExecuteNonQuery();
+                    bSaved = true;
                 }
 
             }
