@@ -128,5 +128,22 @@ namespace CalsaDex.Tests
             o.Load();
             Assert.True(o.Save());
         }
+
+        // Saving one type's filter for the mail module (0) and the file-system module (1) again keeps one row each, with its own flag.
+        [Fact]
+        public void SavingAFilterAgainKeepsEachModulesOwnRow()
+        {
+            foreach (int nMail in new[] { 1, 0 })
+            {
+                var o = new cScanOptions();
+                o.Load();
+                o.AddValues(9001, nMail, 0);
+                o.AddValues(9001, 1, 1);
+                o.Save();
+            }
+            var r = new cScanOptions();
+            Assert.Equal("0", r.LoadSearchOptions(0).Select("PersonalInfoType_Id = 9001").Single()["Active"].ToString());
+            Assert.Equal("1", r.LoadSearchOptions(1).Select("PersonalInfoType_Id = 9001").Single()["Active"].ToString());
+        }
     }
 }

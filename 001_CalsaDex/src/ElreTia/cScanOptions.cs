@@ -1558,10 +1558,9 @@ namespace ElreTia
                             object nCount = oData.oSQLitecommand.ExecuteScalar();
                             if (nCount != null && nCount.GetType() != typeof(DBNull))
                             {
-                                // The UPDATE is keyed on the calling-module ID only. It rewrites
-                                // ICallingModule and ISearch on every row that has that ID,
-                                // whatever their calling module.
-                                strSql = "UPDATE " + ElreTia.Resources.TABLE_NAME_SearchOptions + " SET " + ElreTia.Resources.FIELD_NAME_ICallingModule + "=@" + ElreTia.Resources.FIELD_NAME_ICallingModule + "," + ElreTia.Resources.FIELD_NAME_ISearch + "=@" + ElreTia.Resources.FIELD_NAME_ISearch + " WHERE " + ElreTia.Resources.FIELD_NAME_CallingModuleID + "=@" + ElreTia.Resources.FIELD_NAME_CallingModuleID;
+                                // The UPDATE is keyed on the same pair as the lookup, so the
+                                // row of the other calling module keeps its own flag.
+                                strSql = "UPDATE " + ElreTia.Resources.TABLE_NAME_SearchOptions + " SET " + ElreTia.Resources.FIELD_NAME_ICallingModule + "=@" + ElreTia.Resources.FIELD_NAME_ICallingModule + "," + ElreTia.Resources.FIELD_NAME_ISearch + "=@" + ElreTia.Resources.FIELD_NAME_ISearch + " WHERE " + ElreTia.Resources.FIELD_NAME_CallingModuleID + "=@" + ElreTia.Resources.FIELD_NAME_CallingModuleID + " AND " + ElreTia.Resources.FIELD_NAME_ICallingModule + "=@" + ElreTia.Resources.FIELD_NAME_ICallingModule;
                                 oData.oSQLitecommand.CommandText = strSql;
                                 oData.oSQLitecommand.Parameters.Clear();
                                 oData.oSQLitecommand.Parameters.AddWithValue(ElreTia.Resources.FIELD_NAME_CallingModuleID, dr[0]);
