@@ -513,5 +513,18 @@ namespace CalsaDex.Tests
             DataTable back = new cDeserialize { Password = "p" }.DeserializeTable(ms);
             Assert.Equal("example.org", back.Rows[0][0]);
         }
+
+        // Invert all (ticks kept or not) flips every tick on the tab shown.
+        [Theory]
+        [InlineData("InvertAllTracked_Click")]
+        [InlineData("InvertAllUntracked_Click")]
+        public void InvertAllFlipsEveryTickOfTheTabShown(string sHandler)
+        {
+            ScanPlanted();
+            ClickTick(Grid(5), 1);
+            Call(scanner, sHandler, null, EventArgs.Empty);
+            Assert.Equal(new[] { true, false, true, true, true }, Grid(5).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToBoolean(r.Cells[0].Value)));
+            Assert.Equal("4", scanner.SelectedCountLbl.Text);
+        }
     }
 }

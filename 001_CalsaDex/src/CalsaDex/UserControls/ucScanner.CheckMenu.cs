@@ -307,14 +307,14 @@ namespace CalsaDex.UserControls
         }
 
         /// <summary>
-        /// A tab index of -1 reaches InvertChecks' default case, which leaves the grid null, so
-        /// this call changes no rows.
+        /// Inverts every row of the grid on the result tab shown; InvertChecks has no case for
+        /// -1, so the tab index is passed as the tab menu items pass it.
         /// </summary>
         private void InvertAllTracked_Click(object sender, System.EventArgs e)
         {
             try
             {
-                this.InvertChecks(true, -1);
+                this.InvertChecks(true, this.tabResults.SelectedIndex);
             }
             catch (Exception ex)
             {
@@ -326,7 +326,7 @@ namespace CalsaDex.UserControls
         {
             try
             {
-                this.InvertChecks(false, -1);
+                this.InvertChecks(false, this.tabResults.SelectedIndex);
             }
             catch (Exception ex)
             {
