@@ -20,8 +20,8 @@ namespace CalsaDex.UserControls
         /// <summary>
         /// Finishes a scan on the UI thread: resets every result tab, then greys out the tabs whose
         /// target is not installed or was not chosen, and finally shows the grids and selects their
-        /// first rows. Any exception is logged and swallowed, so a failure part-way leaves the
-        /// panel half updated.
+        /// first rows. Any exception is logged and swallowed; a failure part-way ends the scan as
+        /// a cancelled one does (EnableTab) and shows the Go button again.
         /// </summary>
         public void PostScanTask()
         {
@@ -329,6 +329,8 @@ namespace CalsaDex.UserControls
             catch (Exception Ex)
             {
                 logger.WriteLog("Exception in PostScanTask()", Ex.Message);
+                EnableTab();
+                Scan_Result_btnGo.Visible = true;
             }
         }
 
