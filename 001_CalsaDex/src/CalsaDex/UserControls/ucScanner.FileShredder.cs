@@ -238,7 +238,7 @@ namespace CalsaDex.UserControls
                                             sCond = "PATTERN_FILE_NAME LIKE '%" +
                                                     sFilePath.Replace("'", "''") +
                                                     "%'" + " AND PATTERN_KEYWORD = '" +
-                                                    imgKey +
+                                                    imgKey.Replace("'", "''") +
                                                     "'";
                                         }
 
@@ -318,7 +318,7 @@ namespace CalsaDex.UserControls
 
                                             string sCond = "PATTERN_FILE_NAME LIKE '%"
                                                             + sFilePath.Replace("'", "''") + "%'" + " AND PATTERN_KEYWORD = '"
-                                                            + imgKey + "'";
+                                                            + imgKey.Replace("'", "''") + "'";
 
                                             var bSucc = JU0GBsfLew6(dtFinalData, sCond,
                                                 "FILE_NAME LIKE '%" + sFilePath, true);
