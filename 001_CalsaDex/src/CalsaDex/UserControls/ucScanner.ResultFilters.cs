@@ -41,8 +41,8 @@ namespace CalsaDex.UserControls
                     this.UIThread(() => this.dataGridView1.ResumeBinding());
                 }
             }
-            // From this grid on, binding is suspended before the null check. If the filter is
-            // null, the grid stays suspended.
+            // From this grid on, binding is suspended before the null check, and a null filter
+            // resumes it again.
             this.UIThread(delegate
             {
                 this.dataGridView2.SuspendBinding();
@@ -59,6 +59,10 @@ namespace CalsaDex.UserControls
                 {
                     this.UIThread(() => this.dataGridView2.ResumeBinding());
                 }
+            }
+            else
+            {
+                this.UIThread(() => this.dataGridView2.ResumeBinding());
             }
             this.UIThread(delegate
             {
@@ -77,6 +81,10 @@ namespace CalsaDex.UserControls
                     this.UIThread(() => this.dataGridView9.ResumeBinding());
                 }
             }
+            else
+            {
+                this.UIThread(() => this.dataGridView9.ResumeBinding());
+            }
             this.UIThread(delegate
             {
                 this.dataGridView10.SuspendBinding();
@@ -93,6 +101,10 @@ namespace CalsaDex.UserControls
                 {
                     this.UIThread(() => this.dataGridView10.ResumeBinding());
                 }
+            }
+            else
+            {
+                this.UIThread(() => this.dataGridView10.ResumeBinding());
             }
             this.UIThread(delegate
             {
@@ -111,6 +123,10 @@ namespace CalsaDex.UserControls
                     this.UIThread(() => this.dataGridView7.ResumeBinding());
                 }
             }
+            else
+            {
+                this.UIThread(() => this.dataGridView7.ResumeBinding());
+            }
             this.UIThread(delegate
             {
                 this.dataGridView8.SuspendBinding();
@@ -127,6 +143,10 @@ namespace CalsaDex.UserControls
                 {
                     this.UIThread(() => this.dataGridView8.ResumeBinding());
                 }
+            }
+            else
+            {
+                this.UIThread(() => this.dataGridView8.ResumeBinding());
             }
             this.UIThread(delegate
             {
@@ -179,6 +199,10 @@ namespace CalsaDex.UserControls
                     this.UIThread(() => this.dataGridView4.ResumeBinding());
                 }
             }
+            else
+            {
+                this.UIThread(() => this.dataGridView4.ResumeBinding());
+            }
             this.UIThread(delegate
             {
                 this.dataGridView5.SuspendBinding();
@@ -195,6 +219,10 @@ namespace CalsaDex.UserControls
                 {
                     this.UIThread(() => this.dataGridView5.ResumeBinding());
                 }
+            }
+            else
+            {
+                this.UIThread(() => this.dataGridView5.ResumeBinding());
             }
             this.UIThread(delegate
             {
