@@ -14,6 +14,7 @@ namespace CalsaDex.Tests
     public class MailTests : IDisposable
     {
         const string SSN = "123-45-6789", Card = "4111 1111 1111 1111";
+        const string Clsid = "{0006F03A-0000-0000-C000-000000000046}", Server = @"CLSID\" + Clsid + @"\LocalServer32";
         static readonly string Eml = "From: Ann <ann@example.com>\r\nTo: bob@example.com\r\nSubject: Planted\r\nDate: Mon, 1 Jan 2024 10:00:00 +0000\r\nMIME-Version: 1.0\r\n" +
             "Content-Type: multipart/mixed; boundary=\"XX\"\r\n\r\n--XX\r\nContent-Type: text/plain\r\n\r\nHello, my SSN is " + SSN + ", thanks.\r\n--XX\r\n" +
             "Content-Type: text/plain; name=\"card.txt\"\r\nContent-Disposition: attachment; filename=\"card.txt\"\r\nContent-Transfer-Encoding: base64\r\n\r\n" +
@@ -26,15 +27,17 @@ namespace CalsaDex.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(sMail));
             File.WriteAllText(sMail, Eml);
             Environment.SetEnvironmentVariable("RDO_STORE_ROOT", sRoot);
-            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey("Outlook.Application"))
-                oKey.SetValue("", "Outlook.Application.16");
-            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey(@"Outlook.Application\Outlook.Application.16\CLSID"))
+            // Outlook registered as an install does it: its class id, and the program serving that class.
+            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey(@"Outlook.Application\CLSID"))
+                oKey.SetValue("", Clsid);
+            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey(Server))
                 oKey.SetValue("", typeof(MailTests).Assembly.Location);
         }
 
         public void Dispose()
         {
             Registry.ClassesRoot.DeleteSubKeyTree("Outlook.Application", false);
+            Registry.ClassesRoot.DeleteSubKeyTree(@"CLSID\" + Clsid, false);
             Directory.Delete(sRoot, true);
         }
 
@@ -139,6 +142,15 @@ namespace CalsaDex.Tests
             cThunderbirdMail oMail = new cThunderbirdMailParser().Parse("From - Mon Jan 01 10:00:00 2024\r\n" + Eml);
             Assert.Equal("Planted", oMail.Subject);
             Assert.IsType<cThunderbirdMailAttachment>(Assert.Single(oMail.Attachments));
+        }
+
+        [Fact]
+        public void OutlookCountsAsInstalledWhileItsRegisteredServerExists()
+        {
+            Assert.True(cOutlook.IsOutlookInstalled());
+            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey(Server))
+                oKey.SetValue("", Path.Combine(sRoot, "gone.exe"));
+            Assert.False(cOutlook.IsOutlookInstalled());
         }
     }
 }

@@ -449,8 +449,8 @@ namespace CalsaDex.Tests
                 string sMail = Path.Combine(sDir, "mail", "Profile1", "Store1", "Inbox", "a.eml");
                 Directory.CreateDirectory(Path.GetDirectoryName(sMail));
                 File.WriteAllText(sMail, "From: a@example.com\r\nTo: b@example.com\r\nSubject: Planted\r\nContent-Type: text/plain\r\n\r\nMy SSN is " + SSN + " here\r\n");
-                using (RegistryKey k = Registry.ClassesRoot.CreateSubKey("Outlook.Application")) k.SetValue("", "Outlook.Application.16");
-                using (RegistryKey k = Registry.ClassesRoot.CreateSubKey(@"Outlook.Application\Outlook.Application.16\CLSID")) k.SetValue("", GetType().Assembly.Location);
+                using (RegistryKey k = Registry.ClassesRoot.CreateSubKey(@"Outlook.Application\CLSID")) k.SetValue("", "{0006F03A-0000-0000-C000-000000000046}");
+                using (RegistryKey k = Registry.ClassesRoot.CreateSubKey(@"CLSID\{0006F03A-0000-0000-C000-000000000046}\LocalServer32")) k.SetValue("", GetType().Assembly.Location);
                 using (RegistryKey k = Registry.CurrentUser.CreateSubKey(@"Software\ScannerTest")) k.SetValue("Note", "SSN " + SSN);
                 Directory.CreateDirectory(sFiles);
                 File.WriteAllText(Path.Combine(sFiles, "a.txt"), "SSN " + SSN);
@@ -468,6 +468,7 @@ namespace CalsaDex.Tests
             {
                 for (int i = 0; i < aVars.Length; i++) Environment.SetEnvironmentVariable(aVars[i], aSaved[i]);
                 Registry.ClassesRoot.DeleteSubKeyTree("Outlook.Application", false);
+                Registry.ClassesRoot.DeleteSubKeyTree(@"CLSID\{0006F03A-0000-0000-C000-000000000046}", false);
                 Registry.CurrentUser.DeleteSubKeyTree(@"Software\ScannerTest", false);
             }
             foreach (int n in new[] { 1, 2, 4, 5, 6, 7, 9 })

@@ -293,7 +293,7 @@ namespace ElreTia
                 String val = null;
 
                 vresion = GetOutlookVersionRegistry();
-                rk = Registry.ClassesRoot.OpenSubKey("Outlook.Application", false);
+                rk = Registry.ClassesRoot.OpenSubKey(@"Outlook.Application\CLSID", false);
 
                 if (rk != null)
                 {
@@ -305,7 +305,7 @@ namespace ElreTia
                         if (String.IsNullOrEmpty(val) == false)
                         {
 
-                            rkClsid = Registry.ClassesRoot.OpenSubKey(@"Outlook.Application\" + val + "\\CLSID");
+                            rkClsid = Registry.ClassesRoot.OpenSubKey(@"CLSID\" + val + @"\LocalServer32");
 
                             if (rkClsid != null)
                             {
