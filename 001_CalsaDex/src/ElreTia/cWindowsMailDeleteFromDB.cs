@@ -657,6 +657,7 @@ namespace ElreTia
                                         // ReadData and the update code look up as "JET_columnid".
                                         cpg = Marshal.ReadInt32(pData);
                                     }
+                                    col = null;
                                     switch (jettype)
                                     {
                                         case Col_TypeEnum.JET_coltypNil:
@@ -733,10 +734,14 @@ namespace ElreTia
                                         default:
                                             break;
                                     }
-                                    // Any exception in this row is swallowed and the JetMove below
-                                    // is skipped, so the loop then keeps the last result.
-                                    col.ExtendedProperties.Add("JET_columnid", cpg);
-                                    dt.Columns.Add(col);
+                                    // A column of a type with no mapping is left out. Any exception
+                                    // in this row is swallowed and the JetMove below is skipped, so
+                                    // the loop then keeps the last result.
+                                    if (col != null)
+                                    {
+                                        col.ExtendedProperties.Add("JET_columnid", cpg);
+                                        dt.Columns.Add(col);
+                                    }
                                     m_jetApiRes = JetMove(m_jetSession, col_list.tableid, 1, 0); // JET_MoveNext
                                 }
                                 catch (Exception)
@@ -967,6 +972,7 @@ namespace ElreTia
                                     {
                                         cpg = Marshal.ReadInt32(pData);
                                     }
+                                    col = null;
                                     switch (jettype)
                                     {
                                         case Col_TypeEnum.JET_coltypNil:
@@ -1040,8 +1046,11 @@ namespace ElreTia
                                         default:
                                             break;
                                     }
-                                    col.ExtendedProperties.Add("JET_columnid", cpg);
-                                    dt.Columns.Add(col);
+                                    if (col != null)
+                                    {
+                                        col.ExtendedProperties.Add("JET_columnid", cpg);
+                                        dt.Columns.Add(col);
+                                    }
                                     m_jetApiRes = JetMove(m_jetSession, col_list.tableid, 1, 0); // JET_MoveNext
                                 }
                                 catch (Exception)
@@ -1203,6 +1212,7 @@ namespace ElreTia
                                     {
                                         cpg = Marshal.ReadInt32(pData);
                                     }
+                                    col = null;
                                     switch (jettype)
                                     {
                                         case Col_TypeEnum.JET_coltypNil:
@@ -1276,8 +1286,11 @@ namespace ElreTia
                                         default:
                                             break;
                                     }
-                                    col.ExtendedProperties.Add("JET_columnid", cpg);
-                                    dt.Columns.Add(col);
+                                    if (col != null)
+                                    {
+                                        col.ExtendedProperties.Add("JET_columnid", cpg);
+                                        dt.Columns.Add(col);
+                                    }
                                     m_jetApiRes = JetMove(m_jetSession, col_list.tableid, 1, 0); // JET_MoveNext
                                 }
                                 catch (Exception)
