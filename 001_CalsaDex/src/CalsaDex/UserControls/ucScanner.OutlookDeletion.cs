@@ -286,9 +286,14 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                // Any failure is only logged. The buttons disabled above are then not re-enabled
-                // here and the Outlook connection is left open, so the next run reuses it.
+                // A failure is logged and counts as a stopped run for the caller's summary; the
+                // buttons disabled above are enabled again. The Outlook connection is left open,
+                // so the next run reuses it.
                 logger.WriteLog(rp2ypFTnXnVci03d146l.i1RTn12l1QK(944177564), ex.Message);
+                m_isCanceled = true;
+                this.UIThread(delegate { cmdDelete.Enabled = true; });
+                this.UIThread(delegate { cmdScan.Enabled = true; });
+                this.UIThread(delegate { toolStrip1.Enabled = true; });
             }
         }
     }
