@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using ElreTia;
 using Microsoft.Win32;
 using MimeKit;
@@ -152,5 +154,50 @@ namespace CalsaDex.Tests
                 oKey.SetValue("", Path.Combine(sRoot, "gone.exe"));
             Assert.False(cOutlook.IsOutlookInstalled());
         }
+
+        // Protecting a file whose archive name is taken asks first; No leaves the file as it is.
+        [Fact]
+        public void ProtectingAFileWhoseArchiveExistsAsksAndNoKeepsIt()
+        {
+            string sFile = Path.Combine(sRoot, "a.txt"), sArchive = Path.Combine(sRoot, "a.zip");
+            File.WriteAllText(sFile, "SSN " + SSN);
+            File.WriteAllText(sArchive, "older");
+            cWhat2Search oSaved = cGlobal.oWhat2Search;
+            cGlobal.oWhat2Search = new cWhat2Search { ScanOptions = new cScanOptions() };
+            var aTexts = new List<string>();
+            var oTimer = new Timer { Interval = 50 };
+            oTimer.Tick += (s, e) =>
+            {
+                foreach (cMessageBox f in Application.OpenForms.OfType<cMessageBox>().ToList())
+                {
+                    aTexts.Add(f.Controls.OfType<Label>().First().Text);
+                    f.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.No).PerformClick();
+                }
+            };
+            try
+            {
+                using (CalsaDex.UserControls.ucScanner oScanner = new CalsaDex.UserControls.ucScanner { BindingContext = new BindingContext() })
+                {
+                    // The file tab's grid: a tick column, then columns bound by name; cell 5 holds the file.
+                    var oGrid = (DataGridView)Field(oScanner, "dataGridView5");
+                    DataTable oTable = new DataTable();
+                    oTable.Columns.Add(oGrid.Columns[5].DataPropertyName).DefaultValue = sFile;
+                    oTable.Rows.Add(oTable.NewRow());
+                    oGrid.DataSource = oTable;
+                    oGrid.Rows[0].Cells[0].Value = true;
+                    SetField(oScanner, "m_PasswordApplyForAll", true);
+                    SetField(oScanner, "m_EncryptionPassword", "pw1");
+                    oTimer.Start();
+                    oScanner.GetType().GetMethod("DecryptOutlook", Instance).Invoke(oScanner, new object[] { 21 });
+                }
+            }
+            finally { oTimer.Stop(); cGlobal.oWhat2Search = oSaved; }
+            Assert.Contains(aTexts, t => t.Contains(sFile));
+            Assert.Equal(new[] { sFile, sArchive, sMail }.OrderBy(f => f), Directory.GetFiles(sRoot, "*", SearchOption.AllDirectories).OrderBy(f => f));
+        }
+
+        const BindingFlags Instance = BindingFlags.NonPublic | BindingFlags.Instance;
+        static object Field(object o, string sName) => o.GetType().GetField(sName, Instance).GetValue(o);
+        static void SetField(object o, string sName, object oValue) => o.GetType().GetField(sName, Instance).SetValue(o, oValue);
     }
 }

@@ -398,6 +398,8 @@ namespace CalsaDex.UserControls
                             // The target name uses the configured archive extension in the source
                             // file's folder.
                             sDecryptedFile = GenerateFileNameWithIncrement(Path.GetDirectoryName(sDecryptedFile), Path.GetFileNameWithoutExtension(sDecryptedFile), @"." + cGlobal.oWhat2Search.ScanOptions.ArchiveExtension, bSkipped);
+                            // The target was taken when a file of the plain name is already there.
+                            bSkipped = File.Exists(Path.ChangeExtension(eType.SourceFileName, cGlobal.oWhat2Search.ScanOptions.ArchiveExtension));
                             if (bSkipped)
                             {
                                 // When apply-to-all was ticked, the last answer is reused for
