@@ -196,6 +196,20 @@ namespace CalsaDex.Tests
             Assert.Equal(new[] { sFile, sArchive, sMail }.OrderBy(f => f), Directory.GetFiles(sRoot, "*", SearchOption.AllDirectories).OrderBy(f => f));
         }
 
+        // Protecting with WinRAR where WinRAR is not installed protects nothing, and says so.
+        [Fact]
+        public void AProtectionThatCannotArchiveReportsFailureAndKeepsTheMail()
+        {
+            cOutlook oOutlook = NewOutlook();
+            string[] aIds = ScanForSsn(oOutlook);
+            oOutlook.What2Search.ScanOptions.EncryptionType = eEncryptionType.enumWinrar;
+            Assert.False(oOutlook.EncryptEmail(aIds[0], aIds[1], aIds[2], "pw1"));
+            Assert.False(oOutlook.EncryptAttachment(aIds[0], aIds[1], aIds[2], "card.txt", 1, "pw1"));
+            MimeMessage oMessage = Stored(aIds);
+            Assert.Contains(SSN, oMessage.TextBody);
+            Assert.Equal("card " + Card + " here", AttachmentText(oMessage));
+        }
+
         const BindingFlags Instance = BindingFlags.NonPublic | BindingFlags.Instance;
         static object Field(object o, string sName) => o.GetType().GetField(sName, Instance).GetValue(o);
         static void SetField(object o, string sName, object oValue) => o.GetType().GetField(sName, Instance).SetValue(o, oValue);

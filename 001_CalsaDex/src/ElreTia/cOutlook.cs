@@ -2789,6 +2789,7 @@ namespace ElreTia
                                 try
                                 {
                                     mailItem.Save();
+                                    bRetStats = true;
                                 }
                                 catch (Exception mgError)
                                 {
@@ -2799,8 +2800,6 @@ namespace ElreTia
                                 {
                                     mailItem = null;
                                 }
-
-                                bRetStats = true;
                             }
                         }
                     }
@@ -2939,9 +2938,8 @@ namespace ElreTia
                                         }
                                     }
 
-                                    // When all retries fail, nothing is encrypted and the mail is
-                                    // left unchanged, yet the method still reports success further
-                                    // down.
+                                    // When all retries fail, nothing is encrypted, the mail is left
+                                    // unchanged and the method reports failure.
                                     if (File.Exists(filePath) == true)
                                     {
                                         // Save the embedded attachments and replace them in the saved email
@@ -3006,6 +3004,7 @@ namespace ElreTia
                                             mdShredder = null;
 
                                             attachment = null;
+                                            bRetStats = true;
                                         } // During encryption process
 
                                         mgEncType.Dispose();
@@ -3045,8 +3044,6 @@ namespace ElreTia
                             {
                                 EncryptProgress(this, progressEventArg);
                             }
-
-                            bRetStats = true;
 
                         }//End is open
                     }//End if profile name
@@ -3264,6 +3261,7 @@ namespace ElreTia
                                                 mdShreddingEng = null;
 
                                                 attch = null;
+                                                bRetStats = true;
                                             } // End encryption
 
                                             mgEncType.Dispose();
@@ -3308,8 +3306,6 @@ namespace ElreTia
                             {
                                 EncryptProgress(this, progressEventArg);
                             }
-
-                            bRetStats = true;
 
                         }// End is open
                     }// End if profile name
