@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using ElreTia;
 using Microsoft.Win32;
 using MimeKit;
@@ -14,6 +16,7 @@ namespace CalsaDex.Tests
     public class MailTests : IDisposable
     {
         const string SSN = "123-45-6789", Card = "4111 1111 1111 1111";
+        const string Clsid = "{0006F03A-0000-0000-C000-000000000046}", Server = @"CLSID\" + Clsid + @"\LocalServer32";
         static readonly string Eml = "From: Ann <ann@example.com>\r\nTo: bob@example.com\r\nSubject: Planted\r\nDate: Mon, 1 Jan 2024 10:00:00 +0000\r\nMIME-Version: 1.0\r\n" +
             "Content-Type: multipart/mixed; boundary=\"XX\"\r\n\r\n--XX\r\nContent-Type: text/plain\r\n\r\nHello, my SSN is " + SSN + ", thanks.\r\n--XX\r\n" +
             "Content-Type: text/plain; name=\"card.txt\"\r\nContent-Disposition: attachment; filename=\"card.txt\"\r\nContent-Transfer-Encoding: base64\r\n\r\n" +
@@ -26,15 +29,17 @@ namespace CalsaDex.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(sMail));
             File.WriteAllText(sMail, Eml);
             Environment.SetEnvironmentVariable("RDO_STORE_ROOT", sRoot);
-            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey("Outlook.Application"))
-                oKey.SetValue("", "Outlook.Application.16");
-            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey(@"Outlook.Application\Outlook.Application.16\CLSID"))
+            // Outlook registered as an install does it: its class id, and the program serving that class.
+            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey(@"Outlook.Application\CLSID"))
+                oKey.SetValue("", Clsid);
+            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey(Server))
                 oKey.SetValue("", typeof(MailTests).Assembly.Location);
         }
 
         public void Dispose()
         {
             Registry.ClassesRoot.DeleteSubKeyTree("Outlook.Application", false);
+            Registry.ClassesRoot.DeleteSubKeyTree(@"CLSID\" + Clsid, false);
             Directory.Delete(sRoot, true);
         }
 
@@ -140,5 +145,73 @@ namespace CalsaDex.Tests
             Assert.Equal("Planted", oMail.Subject);
             Assert.IsType<cThunderbirdMailAttachment>(Assert.Single(oMail.Attachments));
         }
+
+        [Fact]
+        public void OutlookCountsAsInstalledWhileItsRegisteredServerExists()
+        {
+            Assert.True(cOutlook.IsOutlookInstalled());
+            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey(Server))
+                oKey.SetValue("", Path.Combine(sRoot, "gone.exe"));
+            Assert.False(cOutlook.IsOutlookInstalled());
+        }
+
+        // Protecting a file whose archive name is taken asks first; No leaves the file as it is.
+        [Fact]
+        public void ProtectingAFileWhoseArchiveExistsAsksAndNoKeepsIt()
+        {
+            string sFile = Path.Combine(sRoot, "a.txt"), sArchive = Path.Combine(sRoot, "a.zip");
+            File.WriteAllText(sFile, "SSN " + SSN);
+            File.WriteAllText(sArchive, "older");
+            cWhat2Search oSaved = cGlobal.oWhat2Search;
+            cGlobal.oWhat2Search = new cWhat2Search { ScanOptions = new cScanOptions() };
+            var aTexts = new List<string>();
+            var oTimer = new Timer { Interval = 50 };
+            oTimer.Tick += (s, e) =>
+            {
+                foreach (cMessageBox f in Application.OpenForms.OfType<cMessageBox>().ToList())
+                {
+                    aTexts.Add(f.Controls.OfType<Label>().First().Text);
+                    f.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.No).PerformClick();
+                }
+            };
+            try
+            {
+                using (CalsaDex.UserControls.ucScanner oScanner = new CalsaDex.UserControls.ucScanner { BindingContext = new BindingContext() })
+                {
+                    // The file tab's grid: a tick column, then columns bound by name; cell 5 holds the file.
+                    var oGrid = (DataGridView)Field(oScanner, "dataGridView5");
+                    DataTable oTable = new DataTable();
+                    oTable.Columns.Add(oGrid.Columns[5].DataPropertyName).DefaultValue = sFile;
+                    oTable.Rows.Add(oTable.NewRow());
+                    oGrid.DataSource = oTable;
+                    oGrid.Rows[0].Cells[0].Value = true;
+                    SetField(oScanner, "m_PasswordApplyForAll", true);
+                    SetField(oScanner, "m_EncryptionPassword", "pw1");
+                    oTimer.Start();
+                    oScanner.GetType().GetMethod("DecryptOutlook", Instance).Invoke(oScanner, new object[] { 21 });
+                }
+            }
+            finally { oTimer.Stop(); cGlobal.oWhat2Search = oSaved; }
+            Assert.Contains(aTexts, t => t.Contains(sFile));
+            Assert.Equal(new[] { sFile, sArchive, sMail }.OrderBy(f => f), Directory.GetFiles(sRoot, "*", SearchOption.AllDirectories).OrderBy(f => f));
+        }
+
+        // Protecting with WinRAR where WinRAR is not installed protects nothing, and says so.
+        [Fact]
+        public void AProtectionThatCannotArchiveReportsFailureAndKeepsTheMail()
+        {
+            cOutlook oOutlook = NewOutlook();
+            string[] aIds = ScanForSsn(oOutlook);
+            oOutlook.What2Search.ScanOptions.EncryptionType = eEncryptionType.enumWinrar;
+            Assert.False(oOutlook.EncryptEmail(aIds[0], aIds[1], aIds[2], "pw1"));
+            Assert.False(oOutlook.EncryptAttachment(aIds[0], aIds[1], aIds[2], "card.txt", 1, "pw1"));
+            MimeMessage oMessage = Stored(aIds);
+            Assert.Contains(SSN, oMessage.TextBody);
+            Assert.Equal("card " + Card + " here", AttachmentText(oMessage));
+        }
+
+        const BindingFlags Instance = BindingFlags.NonPublic | BindingFlags.Instance;
+        static object Field(object o, string sName) => o.GetType().GetField(sName, Instance).GetValue(o);
+        static void SetField(object o, string sName, object oValue) => o.GetType().GetField(sName, Instance).SetValue(o, oValue);
     }
 }
