@@ -179,7 +179,7 @@ namespace CalsaDex.Tests
                 using (CalsaDex.UserControls.ucScanner oScanner = new CalsaDex.UserControls.ucScanner { BindingContext = new BindingContext() })
                 {
                     // The file tab's grid: a tick column, then columns bound by name; cell 5 holds the file.
-                    var oGrid = (DataGridView)Field(oScanner, "dataGridView5");
+                    var oGrid = SettingsTests.Field<DataGridView>(oScanner, "dataGridView5");
                     DataTable oTable = new DataTable();
                     oTable.Columns.Add(oGrid.Columns[5].DataPropertyName).DefaultValue = sFile;
                     oTable.Rows.Add(oTable.NewRow());
@@ -188,7 +188,7 @@ namespace CalsaDex.Tests
                     SetField(oScanner, "m_PasswordApplyForAll", true);
                     SetField(oScanner, "m_EncryptionPassword", "pw1");
                     oTimer.Start();
-                    oScanner.GetType().GetMethod("DecryptOutlook", Instance).Invoke(oScanner, new object[] { 21 });
+                    SettingsTests.Call(oScanner, "DecryptOutlook", 21);
                 }
             }
             finally { oTimer.Stop(); cGlobal.oWhat2Search = oSaved; }
@@ -210,8 +210,6 @@ namespace CalsaDex.Tests
             Assert.Equal("card " + Card + " here", AttachmentText(oMessage));
         }
 
-        const BindingFlags Instance = BindingFlags.NonPublic | BindingFlags.Instance;
-        static object Field(object o, string sName) => o.GetType().GetField(sName, Instance).GetValue(o);
-        static void SetField(object o, string sName, object oValue) => o.GetType().GetField(sName, Instance).SetValue(o, oValue);
+        static void SetField(object o, string sName, object oValue) => o.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, oValue);
     }
 }
