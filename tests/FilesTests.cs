@@ -212,9 +212,10 @@ namespace CalsaDex.Tests
         [Fact]
         public void IssuedAreaNumbersGiveTheirOwnState()
         {
-            Assert.Equal(new[] { "Colorado", "Georgia", "Enumeration at Entry (Mexico)", "Hawaii", "Ohio" }, new[] { "650", "655", "730", "750", "772" }.Select(cGlobal.GetSSNState));
+            Assert.Equal(new[] { "Colorado", "South Carolina", "Enumeration at Entry (Mexico)", "Hawaii", "Florida" }, new[] { "650", "655", "730", "750", "772" }.Select(cGlobal.GetSSNState));
             Assert.Equal(new[] { "Not Issued", "Not Issued", "Not Issued" }, new[] { "666", "740", "773" }.Select(cGlobal.GetSSNState));
             Assert.Equal(new[] { "North Dakota", "South Dakota", "Nebraska", "Kansas", "Montana", "Idaho", "Wyoming" }, new[] { "502", "503", "505", "515", "516", "519", "520" }.Select(cGlobal.GetSSNState));
+            Assert.Equal(new[] { "West Virginia", "North Carolina", "Ohio", "Oklahoma", "Texas", "Missouri" }, new[] { "232", "237", "268", "440", "449", "500" }.Select(cGlobal.GetSSNState));
         }
     }
 }

@@ -47,7 +47,7 @@ namespace ElreTia
                 {
                     // This test runs before every state branch, so it lists only the codes in
                     // 650-699 and 729-799 that no later branch gives a state: 655 still gives
-                    // Georgia and 730 Enumeration at Entry.
+                    // South Carolina and 730 Enumeration at Entry.
                     sState = "Not Issued";
                 }
                 else if (iStateCode >= 1 && iStateCode <= 3)
@@ -102,93 +102,91 @@ namespace ElreTia
                 }
                 else if (iStateCode >= 232 && iStateCode <= 236)
                 {
-                    // 232 appears in both this branch and the South Carolina branch below. The
-                    // North Carolina branch comes first, so 232 returns "North Carolina".
-                    sState = "North Carolina";
+                    // 232 appears in both this branch and the North Carolina branch below. The
+                    // West Virginia branch comes first, so 232 returns "West Virginia".
+                    sState = "West Virginia";
                 }
                 else if ((iStateCode >= 237 && iStateCode <= 246) || (iStateCode >= 681 && iStateCode <= 690) || iStateCode == 232)
                 {
-                    sState = "South Carolina";
+                    sState = "North Carolina";
                 }
                 else if ((iStateCode >= 247 && iStateCode <= 251) || (iStateCode >= 654 && iStateCode <= 658))
                 {
-                    sState = "Georgia";
+                    sState = "South Carolina";
                 }
                 else if ((iStateCode >= 252 && iStateCode <= 260) || (iStateCode >= 667 && iStateCode <= 675))
                 {
-                    sState = "Florida";
+                    sState = "Georgia";
                 }
                 else if ((iStateCode >= 261 && iStateCode <= 267) || (iStateCode >= 589 && iStateCode <= 595) || (iStateCode >= 766 && iStateCode <= 772))
                 {
-                    sState = "Ohio";
+                    sState = "Florida";
                 }
                 else if (iStateCode >= 268 && iStateCode <= 302)
                 {
-                    sState = "Indiana";
+                    sState = "Ohio";
                 }
                 else if (iStateCode >= 303 && iStateCode <= 317)
                 {
-                    sState = "Illinois";
+                    sState = "Indiana";
                 }
                 else if (iStateCode >= 318 && iStateCode <= 361)
                 {
-                    sState = "Michigan";
+                    sState = "Illinois";
                 }
                 else if (iStateCode >= 362 && iStateCode <= 386)
                 {
-                    sState = "Wisconsin";
+                    sState = "Michigan";
                 }
                 else if (iStateCode >= 387 && iStateCode <= 399)
                 {
-                    sState = "Minnesota";
+                    sState = "Wisconsin";
                 }
                 else if (iStateCode >= 400 && iStateCode <= 407)
                 {
-                    sState = "Iowa";
+                    sState = "Kentucky";
                 }
                 else if ((iStateCode >= 408 && iStateCode <= 415) || (iStateCode >= 756 && iStateCode <= 763))
                 {
-                    // Missouri is also returned by a later branch for 440-448. Both branches must
-                    // be kept if Missouri coverage is edited.
-                    sState = "Missouri";
+                    sState = "Tennessee";
                 }
                 else if (iStateCode >= 416 && iStateCode <= 424)
                 {
-                    sState = "South Dakota";
+                    sState = "Alabama";
                 }
                 else if ((iStateCode >= 425 && iStateCode <= 428) || (iStateCode >= 752 && iStateCode <= 755) || (iStateCode == 587 || iStateCode == 588))
                 {
-                    sState = "North Dakota";
+                    sState = "Mississippi";
                 }
                 else if ((iStateCode >= 429 && iStateCode <= 432) || (iStateCode >= 676 && iStateCode <= 679))
                 {
-                    sState = "Kansas";
+                    sState = "Arkansas";
                 }
                 else if ((iStateCode >= 659 && iStateCode <= 665) || (iStateCode >= 433 && iStateCode <= 439))
                 {
-                    sState = "Nebraska";
+                    sState = "Louisiana";
                 }
                 else if (iStateCode >= 449 && iStateCode <= 467 || (iStateCode >= 627 && iStateCode <= 645))
                 {
-                    // This branch sits before the 440-448 Missouri branch, but its ranges do not
+                    // This branch sits before the 440-448 Oklahoma branch, but its ranges do not
                     // overlap that branch, so the order between them has no effect.
-                    sState = "Kentucky";
+                    sState = "Texas";
                 }
                 else if (iStateCode >= 440 && iStateCode <= 448)
                 {
-                    sState = "Missouri";
+                    sState = "Oklahoma";
                 }
                 else if (iStateCode >= 468 && iStateCode <= 477)
                 {
-                    sState = "Louisiana";
+                    sState = "Minnesota";
                 }
                 else if (iStateCode >= 478 && iStateCode <= 485)
                 {
-                    sState = "Oklahoma";
+                    sState = "Iowa";
                 }
                 else if (iStateCode >= 486 && iStateCode <= 500)
                 {
-                    sState = "Texas";
+                    sState = "Missouri";
                 }
                 else if (iStateCode >= 501 && iStateCode <= 502)
                 {
