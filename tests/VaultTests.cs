@@ -273,6 +273,28 @@ namespace CalsaDex.Tests
             }
         }
 
+        // In a detailed vault search, a vault value the recent-scan exclusion list holds is left out, as in a complete one.
+        [Fact]
+        public void ADetailedVaultSearchLeavesOutAValueTheRecentScanExcluded()
+        {
+            cWhat2Search w = new cWhat2Search { ScanOptions = new cScanOptions(), PersonalInformationVault = new cPersonalInformationVault(), CustomInformationVault = new cCustomInformationVault() };
+            w.ScanOptions.FileSystemScanOptions = new cFileSystemScanOptions { SearchOptions = new cCommonSearchOptions { SearchInfoFromVault = true } };
+            DataTable dtOptions = w.ScanOptions.FileSystemScanOptions.SearchOptions.VaultSearchOptions, dtCustom = new DataTable(), dtRecent = new DataTable();
+            foreach (string sColumn in new[] { "PersonalInfoType_Id", "Active", "CallingModule", "Category" }) dtOptions.Columns.Add(sColumn, typeof(int));
+            dtOptions.Rows.Add(5, 1, (int)eCallingModule.FileSystem, (int)ePersonalInformationCategory.enumOther);
+            for (int i = 0; i < 6; i++) dtCustom.Columns.Add("c" + i);
+            dtCustom.Rows.Add(1, "Bo Ek", 0, 5, "Name", (int)ePersonalInformationCategory.enumOther);
+            w.CustomInformationVault.CustomVaultDetailTable = dtCustom;
+            dtRecent.Columns.Add("PRocessedInfo");
+            dtRecent.Columns.Add("FullStr");
+            dtRecent.Rows.Add("Name", "Bo Ek");
+            cFilterText oFilter = new cFilterText { What2search = w };
+            Assert.True(oFilter.ProcessText("Dear Bo Ek, hello", null));
+            Assert.Equal(1, oFilter.Result.Rows.Count);
+            Assert.True(oFilter.ProcessText("Dear Bo Ek, hello", dtRecent));
+            Assert.Equal(0, oFilter.Result.Rows.Count);
+        }
+
         // The wizard's type list gives the chosen type's id as its value.
         [Fact]
         public void TheWizardsTypeListGivesTheTypeId()

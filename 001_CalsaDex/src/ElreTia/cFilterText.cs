@@ -671,7 +671,8 @@ namespace ElreTia
                                                                     }
                                                                     else
                                                                     {
-                                                                        this.RegEx_Verify(_row[1].ToString(), sText, _RefType, _src, iPInfoTypeId.ToString());
+                                                                        // Found in a recent scan and left out of this one, as in
+                                                                        // the complete-vault branch below.
                                                                     }
                                                                 }
                                                             }
