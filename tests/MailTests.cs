@@ -210,6 +210,50 @@ namespace CalsaDex.Tests
             Assert.Equal("card " + Card + " here", AttachmentText(oMessage));
         }
 
+        // Shredding values reports its progress with the progress object of that shred.
+        [Fact]
+        public void ShreddingValuesReportsItsProgress()
+        {
+            cOutlook oOutlook = NewOutlook();
+            string[] aIds = ScanForSsn(oOutlook);
+            var aProgress = new List<cProgressEventArg>();
+            oOutlook.DeleteProgress += (s, e) => aProgress.Add(e);
+            Assert.True(oOutlook.DeleteEmail(aIds[0], aIds[1], aIds[2], new List<string> { SSN }, ""));
+            Assert.True(aProgress.Count > 1);
+            Assert.DoesNotContain(null, aProgress);
+        }
+
+        // Protecting an attachment of a mail that can't be saved, as it is open elsewhere, fails.
+        [Fact]
+        public void ProtectingAnAttachmentOfAMailThatCannotBeSavedFails()
+        {
+            cOutlook oOutlook = NewOutlook();
+            string[] aIds = ScanForSsn(oOutlook);
+            using (File.Open(sMail, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.False(oOutlook.EncryptAttachment(aIds[0], aIds[1], aIds[2], "card.txt", 1, "pw1"));
+        }
+
+        // A workbook's values are masked whatever the case of the value or of the cell.
+        [Fact]
+        public void RedactingAWorkbookMasksValuesInAnyCase()
+        {
+            string sXlsx = Path.Combine(sRoot, "a.xlsx");
+            foreach (bool bShred in new[] { false, true })
+            {
+                NPOI.XSSF.UserModel.XSSFWorkbook oBook = new NPOI.XSSF.UserModel.XSSFWorkbook();
+                NPOI.SS.UserModel.IRow oRow = oBook.CreateSheet("S").CreateRow(0);
+                oRow.CreateCell(0).SetCellValue("Name: Ann Lee");
+                oRow.CreateCell(1).SetCellValue("Mail: ANN@EXAMPLE.COM");
+                using (FileStream oStream = File.Create(sXlsx)) oBook.Write(oStream);
+                string sPattern = System.Text.RegularExpressions.Regex.Escape("Ann Lee") + "|" + System.Text.RegularExpressions.Regex.Escape("ann@example.com");
+                if (bShred) cOutlook.ReadDOCXXLSXAndReplace(sXlsx, sPattern, ".xlsx");
+                else NewOutlook().ReadDOCXXLSX(sXlsx, sPattern, ".xlsx");
+                using (FileStream oStream = File.OpenRead(sXlsx)) oRow = new NPOI.XSSF.UserModel.XSSFWorkbook(oStream).GetSheetAt(0).GetRow(0);
+                Assert.Equal("Name: XXXXXXXXXX", oRow.GetCell(0).StringCellValue);
+                Assert.Equal("Mail: XXXXXXXXXX", oRow.GetCell(1).StringCellValue);
+            }
+        }
+
         static void SetField(object o, string sName, object oValue) => o.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, oValue);
     }
 }

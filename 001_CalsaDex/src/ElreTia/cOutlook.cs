@@ -2177,7 +2177,7 @@ namespace ElreTia
         private string ShredText(string sSource, string sPattern)
         {
             // This local progress object hides the field of the same name, and the event below
-            // reports the field.
+            // reports it.
             cProgressEventArg idsProgressEventArgs = new cProgressEventArg();
             idsProgressEventArgs.MaxLimit = 1;
             idsProgressEventArgs.Progress = 0;
@@ -2211,7 +2211,7 @@ namespace ElreTia
 
                                     if (DeleteProgress != null)
                                     {
-                                        DeleteProgress(this, this.idsProgressEventArgs);
+                                        DeleteProgress(this, idsProgressEventArgs);
                                     }
 
                                     mRepSpace = null;
@@ -3297,7 +3297,8 @@ namespace ElreTia
                             }
                             catch (Exception)
                             {
-                                // Ignore here
+                                // The encrypted attachment did not reach the saved mail
+                                bRetStats = false;
                             }
 
                             progressEventArg.Progress = progressEventArg.Progress + 1L;
@@ -3440,9 +3441,9 @@ namespace ElreTia
                                                     // A cell holding several terms gets each one
                                                     // replaced in turn, because the loop does not stop
                                                     // after the first hit.
-                                                    if (Convert.ToString(data[nRow, nlCol]).ToLower().Contains(separator[i].Replace(@"\", "")))
+                                                    if (Convert.ToString(data[nRow, nlCol]).ToLower().Contains(separator[i].Replace(@"\", "").ToLower()))
                                                     {
-                                                        data[nRow, nlCol] = Convert.ToString(data[nRow, nlCol]).Replace(separator[i].Replace(@"\", ""), @"XXXXXXXXXX");
+                                                        data[nRow, nlCol] = Regex.Replace(Convert.ToString(data[nRow, nlCol]), Regex.Escape(separator[i].Replace(@"\", "")), @"XXXXXXXXXX", RegexOptions.IgnoreCase);
                                                     }
                                                 }
                                             }
@@ -3545,9 +3546,9 @@ namespace ElreTia
                                             {
                                                 for (int i = 0; i < separator.Length; i++)
                                                 {
-                                                    if (Convert.ToString(data[nRow, nlCol]).ToLower().Contains(separator[i].Replace(@"\", "")))
+                                                    if (Convert.ToString(data[nRow, nlCol]).ToLower().Contains(separator[i].Replace(@"\", "").ToLower()))
                                                     {
-                                                        data[nRow, nlCol] = Convert.ToString(data[nRow, nlCol]).Replace(separator[i].Replace(@"\", ""), @"XXXXXXXXXX");
+                                                        data[nRow, nlCol] = Regex.Replace(Convert.ToString(data[nRow, nlCol]), Regex.Escape(separator[i].Replace(@"\", "")), @"XXXXXXXXXX", RegexOptions.IgnoreCase);
                                                     }
                                                 }
                                             }
