@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using ElreTia;
 using Xunit;
 
@@ -35,6 +36,19 @@ namespace CalsaDex.Tests
                 db.CloseDatabase();
                 db.deleteTempFile();
             }
+        }
+
+        [Fact]
+        public void CreateDatabaseAfterCloseDatabaseMakesTheFile()
+        {
+            string sDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            using (cData db = new cData())
+            {
+                db.CloseDatabase();
+                Assert.True(db.CreateDatabase(Path.Combine(sDir, "db"), "", ""));
+                Assert.True(File.Exists(Path.Combine(sDir, "db") + db.ConnectionString));
+            }
+            Directory.Delete(sDir, true);
         }
 
         [Fact]

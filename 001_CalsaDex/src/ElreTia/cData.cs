@@ -420,6 +420,14 @@ namespace ElreTia
 
             try
             {
+                // The connection is null after a failed CreateDatabase or after CloseDatabase. It
+                // is rebuilt here together with a fresh command, as OpenDatabase does.
+                if (m_oSQLiteConnection == null)
+                {
+                    m_oSQLiteConnection = new SQLiteConnection();
+                    m_oSQLiteCommand = m_oSQLiteConnection.CreateCommand();
+                }
+
                 // The suffix from m_ConnectionString joins the data source value itself, so the
                 // file on disk carries it in its name.
                 sSql = "Data Source=" + sDataSource + m_ConnectionString;
