@@ -203,6 +203,71 @@ namespace CalsaDex.Tests
             finally { Registry.CurrentUser.DeleteSubKeyTree(@"Software\FilesTestExpand", false); }
         }
 
+        // A rewritten .xls that comes out shorter than the file it replaces leaves no stale bytes behind.
+        [Fact]
+        public void RedactingAnOldWorkbookThatShrinksLeavesNoStaleBytes()
+        {
+            string sXls = Path.Combine(sDir, "b.xls");
+            NPOI.HSSF.UserModel.HSSFWorkbook oOld = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet oSheet = oOld.CreateSheet("S");
+            cExcel oExcel = new cExcel { FilePathName = sXls };
+            for (int i = 0; i < 400; i++)
+            {
+                oSheet.CreateRow(i).CreateCell(0).SetCellValue(123456000 + i);
+                oExcel.olstContentFound.Add((123456000 + i).ToString());
+            }
+            using (FileStream oStream = File.Create(sXls)) oOld.Write(oStream);
+            Assert.True(oExcel.Update());
+            byte[] aFile = File.ReadAllBytes(sXls);
+            using (MemoryStream oStream = new MemoryStream())
+            {
+                new NPOI.HSSF.UserModel.HSSFWorkbook(new MemoryStream(aFile)).Write(oStream);
+                Assert.Equal(oStream.Length, aFile.Length);
+            }
+        }
+
+        // A colour tag such as [Red] in a number format does not make the number a date.
+        [Fact]
+        public void NumbersInAColouredNegativeFormatAreReadAndRedactedAsNumbers()
+        {
+            string sXls = Path.Combine(sDir, "c.xls");
+            NPOI.HSSF.UserModel.HSSFWorkbook oOld = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ICell oCell = oOld.CreateSheet("S").CreateRow(0).CreateCell(0);
+            oCell.SetCellValue(123456789);
+            oCell.CellStyle = oOld.CreateCellStyle();
+            oCell.CellStyle.DataFormat = NPOI.HSSF.UserModel.HSSFDataFormat.GetBuiltinFormat("#,##0_);[Red](#,##0)");
+            using (FileStream oStream = File.Create(sXls)) oOld.Write(oStream);
+            Assert.Equal("123,456,789\t", new cExcel { FilePathName = sXls }.GetText().Trim('\r', '\n'));
+            cExcel oExcel = new cExcel { FilePathName = sXls };
+            oExcel.olstContentFound.Add("123,456,789");
+            Assert.True(oExcel.Update());
+            Assert.Equal("XXXXXXXXXXX\t", new cExcel { FilePathName = sXls }.GetText().Trim('\r', '\n'));
+        }
+
+        // A .xlsx that is no zip archive, as a password-protected one is not, fails to redact and says so.
+        [Fact]
+        public void RedactingAWorkbookThatCannotBeUnpackedReportsFailure()
+        {
+            string sXlsx = Path.Combine(sDir, "d.xlsx");
+            File.WriteAllText(sXlsx, "SSN " + SSN);
+            cExcel oExcel = new cExcel { FilePathName = sXlsx };
+            oExcel.olstContentFound.Add(SSN);
+            Assert.False(oExcel.Update());
+        }
+
+        // A file that is gone, or holds no mail store, is not redacted and counts no messages.
+        [Fact]
+        public void MissingFilesAreNotRedactedAndCountNoMessages()
+        {
+            string sMissing = Path.Combine(sDir, "gone");
+            cRtf2Text oRtf = new cRtf2Text { FilePathName = sMissing + ".rtf" };
+            oRtf.olstContentFound.Add(SSN);
+            Assert.False(oRtf.Redact());
+            Assert.Equal(0, new cDBX { DBXFilePathName = sMissing + ".dbx" }.MessageCount);
+            File.WriteAllText(sMissing + ".dbx", "");
+            Assert.Equal(0, new cDBX { DBXFilePathName = sMissing + ".dbx" }.MessageCount);
+        }
+
         // Placeholder SSNs are skipped however they are spaced.
         [Fact]
         public void PlaceholderSsnsWrittenWithSpacesAreNotReported() =>

@@ -87,9 +87,10 @@ namespace ElreTia
       set { m_nMessageCount = value; }
       get
       {
-        if (m_oBinaryReader == null)
+        // A file that cannot be opened, or holds no DBX header, counts no messages.
+        if (m_oBinaryReader == null && !CheckDBXFile())
         {
-          CheckDBXFile();
+          return m_nMessageCount;
         }
         
         m_oBinaryReader.BaseStream.Seek(196, SeekOrigin.Begin);

@@ -478,6 +478,9 @@ namespace ElreTia
             outParam = outParam.Replace(@"\ ", "");
             outParam = outParam.Replace(@"am/pm", "");
             outParam = outParam.Replace(@"a/p", "");
+            // Bracketed tags other than elapsed time ([h], [mm], [ss]), such as the colour in
+            // "#,##0;[Red]-#,##0", are dropped, so their letters do not make a number a date.
+            outParam = System.Text.RegularExpressions.Regex.Replace(outParam, @"\[(?![hms]+\])[^\]]*\]", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             bool bIsMatched = false;
             bIsMatched = System.Text.RegularExpressions.Regex.IsMatch(outParam, sPattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             if (bIsMatched)
@@ -598,7 +601,8 @@ namespace ElreTia
                             else
                             {
                                 // Unrecognised letters are copied as they are. isValid still
-                                // depends only on whether h, m, s, y or d appeared outside quotes.
+                                // depends only on whether h, m, s, y or d appeared outside quotes
+                                // and the dropped tags.
                                 oFinalString.Append(oCurChar);
                             }
                         }
@@ -929,9 +933,9 @@ namespace ElreTia
                 #region Flush the File After Closing it
                 sMatchExpression = String.Empty;
 
-                // The modified workbook is written back over the source file. The stream was
-                // closed after loading, so the file is free to reopen for writing.
-                oFile = new FileStream(FilePathName_, System.IO.FileMode.Open, System.IO.FileAccess.Write);
+                // The modified workbook is written back over the source file, cut to its new
+                // length. The stream was closed after loading, so the file is free to reopen.
+                oFile = new FileStream(FilePathName_, System.IO.FileMode.Truncate, System.IO.FileAccess.Write);
                 xlWorkbook.Write(oFile);
                 oFile.Close();
                 xlWorkbook = null;
@@ -1108,11 +1112,11 @@ namespace ElreTia
                 #region UnZip Source File To A Temporary Folder
                 OutputContentList_ = new ArrayList();
                 OutputContent_ = GetProcessedDocXFile();
-                // If the file was not extracted, the original oResult of true is returned, even
-                // though nothing was masked.
+                // A file that was not extracted, such as a password-protected workbook, is
+                // reported as not updated, since nothing was masked.
                 if (String.IsNullOrEmpty(OutputContent_))
                 {
-                    return oResult;
+                    return false;
                 }
                 if (OutputContent_.ToLower() == "stopped")
                 {

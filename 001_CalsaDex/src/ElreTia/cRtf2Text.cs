@@ -217,7 +217,7 @@ namespace ElreTia
         /// <summary>
         /// Replaces each identity found in the file with 'X' characters.
         /// </summary>
-        /// <returns>True if the redaction completed without error.</returns>
+        /// <returns>True if the redaction completed without error; false for a missing file.</returns>
         public bool Redact()
         {
             bool isObfuscated = false;
@@ -324,8 +324,8 @@ namespace ElreTia
                     oGetRichTextBox.SaveFile(this._sFilePath);
                     oGetRichTextBox.Dispose();
                     oGetRichTextBox = null;
+                    isObfuscated = true;
                 }
-                isObfuscated = true;
             }
             catch (Exception oErr)
             {
