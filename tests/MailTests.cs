@@ -211,5 +211,20 @@ namespace CalsaDex.Tests
         }
 
         static void SetField(object o, string sName, object oValue) => o.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, oValue);
+
+        // An encoded-word subject (Q, B, or Q with "=20" for a space) is redacted in its decoded text and written back encoded, within its old length.
+        [Fact]
+        public void ThunderbirdRedactsEncodedSubjectsInPlace()
+        {
+            Func<string, string> B = t => "=?UTF-8?B?" + Convert.ToBase64String(Encoding.UTF8.GetBytes(t)) + "?=";
+            string[][] aSubjects = { new[] { "=?UTF-8?Q?SSN_" + SSN + "_caf=C3=A9?=", "=?UTF-8?Q?SSN_XXXXXXXXXXX_caf=C3=A9?=" }, new[] { B("SSN " + SSN + " caf\u00e9"), B("SSN XXXXXXXXXXX caf\u00e9") }, new[] { "=?UTF-8?Q?SSN=20" + SSN + "?=", "=?UTF-8?Q?SSN_XXXXXXXXXXX?=  " } };
+            string[] aMails = aSubjects.Select(a => "From - Mon Jan 01 10:00:00 2024\r\nSubject: " + a[0] + "\r\nContent-Transfer-Encoding: 7bit\r\n\r\nHello\r\n\r\n").ToArray();
+            string sPath = Path.Combine(sRoot, "Encoded");
+            File.WriteAllText(sPath, string.Concat(aMails));
+            cThunderbird oThunderbird = new cThunderbird();
+            for (int i = 0, n = 0; i < aMails.Length; n += aMails[i++].Length)
+                Assert.True(oThunderbird.RedactMail(sPath, n, aMails[i].Length, SSN));
+            Assert.Equal(string.Concat(aMails.Select((m, i) => m.Replace(aSubjects[i][0], aSubjects[i][1]))), File.ReadAllText(sPath));
+        }
     }
 }

@@ -2072,7 +2072,9 @@ namespace ElreTia
                                     if (item_old_position != -1)
                                     {
 
-                                        newData = sSubject;
+                                        // A re-encoded subject can come out shorter than the stored
+                                        // one; spaces after it cover the rest of the old text.
+                                        newData = sSubject.PadRight(myCThunderbirdMail.Subject.Trim().Length);
 
 
                                         int final_item_old_position = nMailIndex + item_old_position;
@@ -2128,7 +2130,7 @@ namespace ElreTia
             {
                 // This matches a subject of the form "=?charset?Q-or-B?text?=". Group 1 is the
                 // charset, group 2 is the Q/B flag, and group 3 is the encoded text.
-                string strRegex = "=\\?([utf-8]|[windows-1253]|[windows-1252]|iso-8859-1)+\\?([A-Z])+\\?(.*)+\\?=";
+                string strRegex = "=\\?(utf-8|windows-1253|windows-1252|iso-8859-1)+\\?([A-Z])+\\?([^?]*)\\?=";
                 // Create Regex
                 Match m = Regex.Match(sValueToProcess, strRegex, RegexOptions.IgnoreCase);
                 string sEncodedText = string.Empty;
@@ -2141,7 +2143,7 @@ namespace ElreTia
                     if (m.Value == sValueToProcess)
                     {
                         // Check for singeMatch
-                        if (m.Groups.Count >= 5)
+                        if (m.Groups.Count >= 4)
                         {
                             // These fields are kept on the instance because GetMatchValue,
                             // Base64Process and GetNonStandardConversion re-read them later.
@@ -2188,8 +2190,8 @@ namespace ElreTia
 
         #region FixNameZ
         /// <summary>
-        /// This is the regex callback for Q decoding. It turns a "=XX" hex pair into one byte in
-        /// the captured charset. On error it yields an empty string, so that sequence disappears
+        /// This is the regex callback for Q decoding. It turns a run of "=XX" hex pairs into its
+        /// bytes and decodes them in the captured charset. On error it yields an empty string, so that sequence disappears
         /// from the output.
         /// </summary>
         private string GetMatchValue(Match m)
@@ -2198,17 +2200,14 @@ namespace ElreTia
 
             try
             {
-                // Get the 3-Digit Groups
-                string digit3UDecimalGroup = m.Groups[2].Value;
+                // Array of Bytes, one for each "=XX" pair of the run
+                byte[] bytes = new byte[m.Groups[2].Captures.Count];
 
-                // Convert from Hex in order to hava Int32 value
-                int hexValue = Convert.ToInt32(digit3UDecimalGroup, 16);
-
-                // Array of Bytes
-                byte[] bytes = new byte[1];
-
-                // Dump into byte[0]
-                bytes[0] = Convert.ToByte(hexValue);
+                // Convert each pair from Hex into its byte
+                for (int i = 0; i < bytes.Length; i++)
+                {
+                    bytes[i] = Convert.ToByte(m.Groups[2].Captures[i].Value, 16);
+                }
 
 
 
@@ -2227,9 +2226,10 @@ namespace ElreTia
             return retValue;
         }
         /// <summary>
-        /// This re-encodes text as a Q encoded-word. '=' and every character outside 33..126 become
-        /// "=" plus its hex value with no zero padding. For example, space (32) becomes "=20", 'é'
-        /// (233) becomes "=E9", and tab (9) becomes "=9".
+        /// This re-encodes text as a Q encoded-word. The text is taken as bytes in the captured
+        /// charset; space becomes '_', and '=', '?', '_' and every byte outside 33..126 become "="
+        /// plus two uppercase hex digits. For example, in utf-8 'é' becomes "=C3=A9" and tab (9)
+        /// becomes "=09".
         /// </summary>
         private string GetNonStandardConversion(string input)
         {
@@ -2244,23 +2244,28 @@ namespace ElreTia
                 // then it is not part of the quoted-printable transfer encoding, 
                 // and the character encoded to "=" is part of a non-standard extension. 
                 // The final illegal "=" can be trivially resolved by writing "=3D":
-                foreach (char myChar in input)
+                foreach (byte myByte in System.Text.Encoding.GetEncoding(s_EncodingName).GetBytes(input))
                 {
-                    // Extract the Int32 value of the char
-                    int myIntValue = (int)myChar;
+                    // Extract the Int32 value of the byte
+                    int myIntValue = myByte;
 
-                    // Skip when the char is = sign and that it is between 33 and 126
-                    bool allowed = !(myIntValue == 0x3D) && (myIntValue >= 33 && myIntValue <= 126);
+                    // Skip when the byte is not an = ? or _ sign and that it is between 33 and 126
+                    bool allowed = !(myIntValue == 0x3D || myIntValue == 0x3F || myIntValue == 0x5F) && (myIntValue >= 33 && myIntValue <= 126);
                     // Do no convert allowed Values
                     if (allowed)
                     {
                         // Return
-                        retValue = retValue + myChar;
+                        retValue = retValue + (char)myByte;
+                    }
+                    else if (myIntValue == 32)
+                    {
+                        // A space is written as '_'
+                        retValue = retValue + "_";
                     }
                     else
                     {
-                        // In any other case we have a non-convertible char
-                        retValue = retValue + String.Format("={0}", myIntValue.ToString("X"));
+                        // In any other case we have a non-convertible byte
+                        retValue = retValue + String.Format("={0}", myIntValue.ToString("X2"));
                     }
                 }
                 retValue = "=?" + s_EncodingName + "?" + s_QOrBase64 + "?" + retValue + "?=";
