@@ -98,7 +98,7 @@ namespace NativeInterop
         {
             public IntPtr hIcon;
 
-            public IntPtr iIcon;
+            public int iIcon;
 
             public uint attributes;
 
