@@ -87,6 +87,22 @@ namespace CalsaDex.Tests
                 }
         }
 
+        // A view button checked before it is added, as a designer does, is down once added and unchecks the one checked before it.
+        [Fact]
+        public void ResultTabButtonCheckedBeforeItsParentTakesItsGroupOnceAdded()
+        {
+            using (Panel bar = new Panel())
+            {
+                cResultTabButton first = new cResultTabButton { Checked = true, IncreaseTop = 4, DownForeColor = System.Drawing.Color.Red }, second = new cResultTabButton { Checked = true };
+                int top = first.Top, height = first.Height;
+                bar.Controls.Add(first);
+                Assert.Equal(new object[] { top - 4, height + 4, System.Drawing.Color.Red }, new object[] { first.Top, first.Height, first.ForeColor });
+                bar.Controls.Add(second);
+                Assert.False(first.Checked);
+                Assert.Equal(new object[] { top, height }, new object[] { first.Top, first.Height });
+            }
+        }
+
         [Fact]
         public void MessageBoxAnswersAndReportsApplyToAll()
         {

@@ -1808,11 +1808,24 @@ namespace System.Windows.Forms
         }
 
         /// <summary>
+        /// A button checked before it had a Parent, as in designer initialization, takes its down
+        /// look and unchecks its checked siblings once it is added to one.
+        /// </summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (isChecked)
+            {
+                CheckThisButton();
+            }
+        }
+
+        /// <summary>
         /// Makes this button the checked one in its group. It first unchecks every other checked
         /// sibling with the same GroupName, then shows the down look and raises the button.
         /// isUpdatingGroup stays true during the loop so that setting Checked does not start
         /// another group pass. Nothing happens when the button has no Parent, not even setting
-        /// isChecked. Siblings are told apart by reference, so buttons that share a Name are
+        /// isChecked; OnParentChanged calls it again once the button is added to one. Siblings are told apart by reference, so buttons that share a Name are
         /// still unchecked by each other.
         /// </summary>
         private void CheckThisButton()
