@@ -527,5 +527,18 @@ namespace CalsaDex.Tests
             Assert.Equal(new[] { true, false, true, true, true }, Grid(5).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToBoolean(r.Cells[0].Value)));
             Assert.Equal("4", scanner.SelectedCountLbl.Text);
         }
+
+        // A shred run that fails part-way (here a ticked row's cells are empty) hides its progress and shows the grids again.
+        [Fact]
+        public void AShredRunThatFailsRestoresTheScreen()
+        {
+            ScanPlanted();
+            ClickTick(Grid(5), 0);
+            Call(scanner, "SupStartScanner", 21);
+            Assert.False(Get<bool>(Get<Control>(scanner, "pbScanning"), "is_visible"));
+            Assert.True(Get<bool>(Get<Control>(scanner, "dgvupdstatus"), "is_visible"));
+            Assert.False(Get<Control>(scanner, "btnStop").Enabled);
+            Assert.True(Get<bool>(scanner, "m_isCanceled"));
+        }
     }
 }

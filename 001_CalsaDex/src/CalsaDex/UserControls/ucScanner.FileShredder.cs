@@ -439,9 +439,18 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                // Any error ends the run silently. Only the message is logged, so the UI can be
-                // left in its in-run state.
+                // A failure is logged and counts as a stopped run for the caller's summary; the
+                // progress bar is hidden, the grids shown and the buttons restored as at the end
+                // of a run.
                 logger.  WriteLog("SupStartScanner", ex.Message);
+                m_isCanceled = true;
+                this.UIThread(() =>
+                {
+                    btnStart.Enabled = true;
+                    btnStop.Enabled = false;
+                    pbScanning.Visible = false;
+                    dgvStart.Visible = dgvupdstatus.Visible = true;
+                });
             }
         }
 
