@@ -540,5 +540,26 @@ namespace CalsaDex.Tests
             Assert.False(Get<Control>(scanner, "btnStop").Enabled);
             Assert.True(Get<bool>(scanner, "m_isCanceled"));
         }
+
+        // Shredding or redacting with a row filter on the grid's view keeps the rows the filter hides.
+        [Fact]
+        public void ShredAndRedactKeepTheRowsAFilterHides()
+        {
+            foreach (int n in new[] { 5, 6 })
+            {
+                DataTable t = new DataTable();
+                foreach (DataGridViewColumn c in Grid(n).Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName != ""))
+                    t.Columns.Add(c.DataPropertyName);
+                string sPath = Grid(n).Columns[5].DataPropertyName;
+                t.Rows.Add(t.Columns.Cast<DataColumn>().Select(c => c.ColumnName == sPath ? Path.Combine(sDir, "gone.txt") : "a").ToArray());
+                t.Rows.Add(t.Columns.Cast<DataColumn>().Select(c => "b").ToArray());
+                t.DefaultView.RowFilter = "[" + sPath + "] <> 'b'";
+                Grid(n).DataSource = t;
+                Grid(n).Rows[0].Cells[0].Value = n == 5;
+                SettingsScreenTests.Answer(DialogResult.OK, () => Call(scanner, n == 5 ? "SupStartScanner" : "ProcessSelectedValues", 21));
+                Assert.Equal(2, ((DataTable)Grid(n).DataSource).Rows.Count);
+                Assert.Equal(1, Grid(n).RowCount);
+            }
+        }
     }
 }

@@ -81,10 +81,15 @@ namespace CalsaDex.UserControls
 
                 Application.DoEvents();
                 DataTable dtFinalData = new DataTable();
-                // The copy takes the current view, with its filter and sort. With no data source
-                // an empty table is used and the condition updates match nothing.
+                // The copy takes every row, the ones the view's filter hides too, and the view's
+                // filter and sort. With no data source an empty table is used and the condition
+                // updates match nothing.
                 if (dataGridView5.DataSource != null)
-                    dtFinalData = ((DataTable)dataGridView5.DataSource).DefaultView.ToTable();
+                {
+                    dtFinalData = ((DataTable)dataGridView5.DataSource).Copy();
+                    dtFinalData.DefaultView.RowFilter = ((DataTable)dataGridView5.DataSource).DefaultView.RowFilter;
+                    dtFinalData.DefaultView.Sort = ((DataTable)dataGridView5.DataSource).DefaultView.Sort;
+                }
 
                 bool GetExcel = false;
                 List<string> listExcel = new List<string>();

@@ -68,10 +68,13 @@ namespace CalsaDex.UserControls
                 DataTable dTable = new DataTable();
                 if (dataGridView6.DataSource != null )
                 {                    
-                    // Works on a copy of the filtered view, not on the bound table. Rows matched
-                    // by the filters in this method are looked up in this copy, and the copy is
-                    // bound back to the grid at the end.
-                    dTable = ((DataTable)dataGridView6.DataSource).DefaultView.ToTable();
+                    // Works on a copy of the bound table, the rows the view's filter hides
+                    // included, with the view's filter and sort. Rows matched by the filters in
+                    // this method are looked up in this copy, and the copy is bound back to the
+                    // grid at the end.
+                    dTable = ((DataTable)dataGridView6.DataSource).Copy();
+                    dTable.DefaultView.RowFilter = ((DataTable)dataGridView6.DataSource).DefaultView.RowFilter;
+                    dTable.DefaultView.Sort = ((DataTable)dataGridView6.DataSource).DefaultView.Sort;
                 }
              
                 Isitemselected = false;
@@ -219,8 +222,7 @@ namespace CalsaDex.UserControls
                 //Clear selected Rows list 
                 iRowRedacted.Clear();
 
-                // Binding the working copy back to the grid drops the view's earlier filter and
-                // sort state.
+                // Binding the working copy back to the grid keeps the view's filter and sort.
                 dataGridView6.DataSource = dTable;
                 DeactivateGridG1();
                 q94GhltSqq7.Visible = false;
