@@ -561,5 +561,31 @@ namespace CalsaDex.Tests
                 Assert.Equal(1, Grid(n).RowCount);
             }
         }
+
+        // A redacted registry finding has its value redacted and leaves the grid, counted as redacted.
+        [Fact]
+        public void ARedactedRegistryFindingLeavesTheGrid()
+        {
+            ScanPlanted();
+            Press(Get<Control>(scanner, "btnRegistryResult"));
+            DataGridView g = Grid(6);
+            string sKey = @"HKEY_CURRENT_USER\Software\ScannerTest";
+            var values = new Dictionary<string, string> { { g.Columns[1].DataPropertyName, "Social Security No" }, { g.Columns[2].DataPropertyName, SSN }, { g.Columns[5].DataPropertyName, sKey },
+                { g.Columns[7].DataPropertyName, "Note" }, { "Original_Value", sKey }, { "Item_Location", "Note" }, { "SubNode", SSN }, { "Source", SSN } };
+            DataTable t = new DataTable();
+            foreach (string sColumn in g.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).Where(n => n != "").Union(values.Keys))
+                t.Columns.Add(sColumn);
+            t.Rows.Add(t.Columns.Cast<DataColumn>().Select(c => values.ContainsKey(c.ColumnName) ? values[c.ColumnName] : "x").ToArray());
+            g.DataSource = t;
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(@"Software\ScannerTest")) k.SetValue("Note", "SSN " + SSN);
+            ClickTick(g, 0);
+            int nRedacted = scanner.m_RedactedItemCount;
+            Call(scanner, "ProcessSelectedValues", 21);
+            string sValue = (string)Registry.CurrentUser.OpenSubKey(@"Software\ScannerTest").GetValue("Note");
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\ScannerTest", false);
+            Assert.DoesNotContain(SSN, sValue);
+            Assert.Equal(0, ((DataTable)g.DataSource).Rows.Count);
+            Assert.Equal(nRedacted + 1, scanner.m_RedactedItemCount);
+        }
     }
 }

@@ -140,10 +140,10 @@ namespace CalsaDex.UserControls
                                 iItemCounttoRedact += drItemSelcted.Length;
 
                             // This opens an OR group that is closed later by " 1 = 0)". For values
-                            // a and b the result is " AND (ifnull(Source, '') = 'a' OR  Source =
+                            // a and b the result is " AND (IsNull(Source, '') = 'a' OR  Source =
                             // 'b' OR  1 = 0)". The trailing false term lets every value end with "
                             // OR ".
-                            RedactMatchString = " AND (ifnull(Source, '') = '" + (sItemValue).Replace("'", "''") + "' OR ";
+                            RedactMatchString = " AND (IsNull(Source, '') = '" + (sItemValue).Replace("'", "''") + "' OR ";
                               
                             //Find all rows which contains same item value and remove them
                             foreach (DictionaryEntry Item in gridHeader7.GetSelectedRows())
