@@ -527,5 +527,65 @@ namespace CalsaDex.Tests
             Assert.Equal(new[] { true, false, true, true, true }, Grid(5).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToBoolean(r.Cells[0].Value)));
             Assert.Equal("4", scanner.SelectedCountLbl.Text);
         }
+
+        // A shred run that fails part-way (here a ticked row's cells are empty) hides its progress and shows the grids again.
+        [Fact]
+        public void AShredRunThatFailsRestoresTheScreen()
+        {
+            ScanPlanted();
+            ClickTick(Grid(5), 0);
+            Call(scanner, "SupStartScanner", 21);
+            Assert.False(Get<bool>(Get<Control>(scanner, "pbScanning"), "is_visible"));
+            Assert.True(Get<bool>(Get<Control>(scanner, "dgvupdstatus"), "is_visible"));
+            Assert.False(Get<Control>(scanner, "btnStop").Enabled);
+            Assert.True(Get<bool>(scanner, "m_isCanceled"));
+        }
+
+        // Shredding or redacting with a row filter on the grid's view keeps the rows the filter hides.
+        [Fact]
+        public void ShredAndRedactKeepTheRowsAFilterHides()
+        {
+            foreach (int n in new[] { 5, 6 })
+            {
+                DataTable t = new DataTable();
+                foreach (DataGridViewColumn c in Grid(n).Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName != ""))
+                    t.Columns.Add(c.DataPropertyName);
+                string sPath = Grid(n).Columns[5].DataPropertyName;
+                t.Rows.Add(t.Columns.Cast<DataColumn>().Select(c => c.ColumnName == sPath ? Path.Combine(sDir, "gone.txt") : "a").ToArray());
+                t.Rows.Add(t.Columns.Cast<DataColumn>().Select(c => "b").ToArray());
+                t.DefaultView.RowFilter = "[" + sPath + "] <> 'b'";
+                Grid(n).DataSource = t;
+                Grid(n).Rows[0].Cells[0].Value = n == 5;
+                SettingsScreenTests.Answer(DialogResult.OK, () => Call(scanner, n == 5 ? "SupStartScanner" : "ProcessSelectedValues", 21));
+                Assert.Equal(2, ((DataTable)Grid(n).DataSource).Rows.Count);
+                Assert.Equal(1, Grid(n).RowCount);
+            }
+        }
+
+        // A redacted registry finding has its value redacted and leaves the grid, counted as redacted.
+        [Fact]
+        public void ARedactedRegistryFindingLeavesTheGrid()
+        {
+            ScanPlanted();
+            Press(Get<Control>(scanner, "btnRegistryResult"));
+            DataGridView g = Grid(6);
+            string sKey = @"HKEY_CURRENT_USER\Software\ScannerTest";
+            var values = new Dictionary<string, string> { { g.Columns[1].DataPropertyName, "Social Security No" }, { g.Columns[2].DataPropertyName, SSN }, { g.Columns[5].DataPropertyName, sKey },
+                { g.Columns[7].DataPropertyName, "Note" }, { "Original_Value", sKey }, { "Item_Location", "Note" }, { "SubNode", SSN }, { "Source", SSN } };
+            DataTable t = new DataTable();
+            foreach (string sColumn in g.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).Where(n => n != "").Union(values.Keys))
+                t.Columns.Add(sColumn);
+            t.Rows.Add(t.Columns.Cast<DataColumn>().Select(c => values.ContainsKey(c.ColumnName) ? values[c.ColumnName] : "x").ToArray());
+            g.DataSource = t;
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(@"Software\ScannerTest")) k.SetValue("Note", "SSN " + SSN);
+            ClickTick(g, 0);
+            int nRedacted = scanner.m_RedactedItemCount;
+            Call(scanner, "ProcessSelectedValues", 21);
+            string sValue = (string)Registry.CurrentUser.OpenSubKey(@"Software\ScannerTest").GetValue("Note");
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\ScannerTest", false);
+            Assert.DoesNotContain(SSN, sValue);
+            Assert.Equal(0, ((DataTable)g.DataSource).Rows.Count);
+            Assert.Equal(nRedacted + 1, scanner.m_RedactedItemCount);
+        }
     }
 }

@@ -81,10 +81,15 @@ namespace CalsaDex.UserControls
 
                 Application.DoEvents();
                 DataTable dtFinalData = new DataTable();
-                // The copy takes the current view, with its filter and sort. With no data source
-                // an empty table is used and the condition updates match nothing.
+                // The copy takes every row, the ones the view's filter hides too, and the view's
+                // filter and sort. With no data source an empty table is used and the condition
+                // updates match nothing.
                 if (dataGridView5.DataSource != null)
-                    dtFinalData = ((DataTable)dataGridView5.DataSource).DefaultView.ToTable();
+                {
+                    dtFinalData = ((DataTable)dataGridView5.DataSource).Copy();
+                    dtFinalData.DefaultView.RowFilter = ((DataTable)dataGridView5.DataSource).DefaultView.RowFilter;
+                    dtFinalData.DefaultView.Sort = ((DataTable)dataGridView5.DataSource).DefaultView.Sort;
+                }
 
                 bool GetExcel = false;
                 List<string> listExcel = new List<string>();
@@ -439,9 +444,18 @@ namespace CalsaDex.UserControls
             }
             catch (Exception ex)
             {
-                // Any error ends the run silently. Only the message is logged, so the UI can be
-                // left in its in-run state.
+                // A failure is logged and counts as a stopped run for the caller's summary; the
+                // progress bar is hidden, the grids shown and the buttons restored as at the end
+                // of a run.
                 logger.  WriteLog("SupStartScanner", ex.Message);
+                m_isCanceled = true;
+                this.UIThread(() =>
+                {
+                    btnStart.Enabled = true;
+                    btnStop.Enabled = false;
+                    pbScanning.Visible = false;
+                    dgvStart.Visible = dgvupdstatus.Visible = true;
+                });
             }
         }
 
