@@ -541,12 +541,13 @@ namespace CalsaDex.Tests
             Assert.True(Get<bool>(scanner, "m_isCanceled"));
         }
 
-        // Shredding or redacting with a row filter on the grid's view keeps the rows the filter hides.
+        // Shredding, redacting or deleting registry values with a row filter on the grid's view keeps the rows the filter hides.
         [Fact]
         public void ShredAndRedactKeepTheRowsAFilterHides()
         {
-            foreach (int n in new[] { 5, 6 })
+            foreach (string sCall in new[] { "SupStartScanner", "ProcessSelectedValues", "DeleteSelectedRegistryValues" })
             {
+                int n = sCall == "SupStartScanner" ? 5 : 6;
                 DataTable t = new DataTable();
                 foreach (DataGridViewColumn c in Grid(n).Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName != ""))
                     t.Columns.Add(c.DataPropertyName);
@@ -555,8 +556,8 @@ namespace CalsaDex.Tests
                 t.Rows.Add(t.Columns.Cast<DataColumn>().Select(c => "b").ToArray());
                 t.DefaultView.RowFilter = "[" + sPath + "] <> 'b'";
                 Grid(n).DataSource = t;
-                Grid(n).Rows[0].Cells[0].Value = n == 5;
-                SettingsScreenTests.Answer(DialogResult.OK, () => Call(scanner, n == 5 ? "SupStartScanner" : "ProcessSelectedValues", 21));
+                Grid(n).Rows[0].Cells[0].Value = sCall != "ProcessSelectedValues";
+                SettingsScreenTests.Answer(DialogResult.OK, () => Call(scanner, sCall, 21));
                 Assert.Equal(2, ((DataTable)Grid(n).DataSource).Rows.Count);
                 Assert.Equal(1, Grid(n).RowCount);
             }

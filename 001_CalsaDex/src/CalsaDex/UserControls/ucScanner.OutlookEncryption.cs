@@ -81,10 +81,13 @@ namespace CalsaDex.UserControls
 				RtnbVal = dataGridView4.DataSource != null;
 				if (RtnbVal)
 				{
-					// DefaultView.ToTable copies the rows in the grid's current sort and filter
-					// order. Removals go to this copy, which is bound back only after the loop, so
-					// the grid rows indexed by i do not shift while the loop runs.
-					dTable = ((DataTable)dataGridView4.DataSource).DefaultView.ToTable();
+					// The copy takes every row of the grid's table, the ones the view's filter
+					// hides too, and the view's filter and sort. Removals go to this copy, which is
+					// bound back only after the loop, so the grid rows indexed by i do not shift
+					// while the loop runs.
+					dTable = ((DataTable)dataGridView4.DataSource).Copy();
+					dTable.DefaultView.RowFilter = ((DataTable)dataGridView4.DataSource).DefaultView.RowFilter;
+					dTable.DefaultView.Sort = ((DataTable)dataGridView4.DataSource).DefaultView.Sort;
 				}
 
 				bEncrypted = false;
@@ -362,7 +365,9 @@ namespace CalsaDex.UserControls
                 RtnbVal = dataGridView5.DataSource != null;
                 if (RtnbVal)
                 {
-                    dTable = ((DataTable)dataGridView5.DataSource).DefaultView.ToTable();
+                    dTable = ((DataTable)dataGridView5.DataSource).Copy();
+                    dTable.DefaultView.RowFilter = ((DataTable)dataGridView5.DataSource).DefaultView.RowFilter;
+                    dTable.DefaultView.Sort = ((DataTable)dataGridView5.DataSource).DefaultView.Sort;
                 }
 
                 bool bAbort = false;

@@ -69,9 +69,12 @@ namespace CalsaDex.UserControls
 				DataTable results = new DataTable();
 				if (dataGridView4.DataSource != null)
 				{
-					// Works on a copy of the current view, so rows hidden by a filter or sort are
-					// not in results; the grid is rebound to this copy after the loop.
-					results = ((DataTable)dataGridView4.DataSource).DefaultView.ToTable();
+					// Works on a copy of every row of the bound table, the ones the view's filter
+					// hides too, with the view's filter and sort; the grid is rebound to this copy
+					// after the loop.
+					results = ((DataTable)dataGridView4.DataSource).Copy();
+					results.DefaultView.RowFilter = ((DataTable)dataGridView4.DataSource).DefaultView.RowFilter;
+					results.DefaultView.Sort = ((DataTable)dataGridView4.DataSource).DefaultView.Sort;
 				}
 				int itemNumber = 0;
 				for (int rowIndex = 0; rowIndex < dataGridView4.Rows.Count && !m_isCanceled; rowIndex++)

@@ -97,11 +97,15 @@ namespace CalsaDex.UserControls
 
                     DataTable dt = new DataTable();
 
-                    // This is a copy of the current view, so its rows follow the grid's sort and
-                    // filter. Row lookups and the later rebind use this copy, not the original
-                    // table.
+                    // This is a copy of every row of the bound table, the ones the view's filter
+                    // hides too, with the view's filter and sort. Row lookups and the later rebind
+                    // use this copy, not the original table.
                     if (this.dgvRecord.DataSource != null)
-                        dt = ((DataTable)this.dgvRecord.DataSource).DefaultView.ToTable();
+                    {
+                        dt = ((DataTable)this.dgvRecord.DataSource).Copy();
+                        dt.DefaultView.RowFilter = ((DataTable)this.dgvRecord.DataSource).DefaultView.RowFilter;
+                        dt.DefaultView.Sort = ((DataTable)this.dgvRecord.DataSource).DefaultView.Sort;
+                    }
 
                     int l_ItemCount = 0;
 
@@ -395,7 +399,11 @@ namespace CalsaDex.UserControls
                     DataTable dt = new DataTable();
 
                     if (this.dgvRecord.DataSource != null)
-                        dt = ((DataTable)this.dgvRecord.DataSource).DefaultView.ToTable();
+                    {
+                        dt = ((DataTable)this.dgvRecord.DataSource).Copy();
+                        dt.DefaultView.RowFilter = ((DataTable)this.dgvRecord.DataSource).DefaultView.RowFilter;
+                        dt.DefaultView.Sort = ((DataTable)this.dgvRecord.DataSource).DefaultView.Sort;
+                    }
 
                     Application.DoEvents();
 

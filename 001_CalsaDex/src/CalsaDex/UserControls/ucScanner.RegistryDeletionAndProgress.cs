@@ -68,13 +68,16 @@ namespace CalsaDex.UserControls
 
                 registry.DeleteProgress += new ElreTia.cRegistry.delDeleteProgress(OnRegistryDeleteProgress);
 
-                // This works on a copy of the grid's filtered view, so removing records from
+                // This works on a copy of every row of the grid's table, the ones the view's
+                // filter hides too, with the view's filter and sort, so removing records from
                 // registryHits inside the loop cannot shift the grid rows being indexed. If the
                 // grid has no DataSource, an empty table is used instead.
                 System.Data.DataTable registryHits = new System.Data.DataTable();
                 if (null != dataGridView6.DataSource)
                 {
-                    registryHits = ((System.Data.DataTable)dataGridView6.DataSource).DefaultView.ToTable();
+                    registryHits = ((System.Data.DataTable)dataGridView6.DataSource).Copy();
+                    registryHits.DefaultView.RowFilter = ((System.Data.DataTable)dataGridView6.DataSource).DefaultView.RowFilter;
+                    registryHits.DefaultView.Sort = ((System.Data.DataTable)dataGridView6.DataSource).DefaultView.Sort;
                 }
 
                 this.UIThread(ShowStatusLabel3);

@@ -82,9 +82,12 @@ namespace CalsaDex.UserControls
 
 				if (dataGridView1.DataSource != null)
 				{
-					// A copy of the current view is taken so filtering and sorting are kept while
-					// rows are marked redacted; it is bound back to the grid after the loop.
-					dtDataGridView = ((DataTable)dataGridView1.DataSource).DefaultView.ToTable();
+					// A copy of every row of the bound table, the ones the view's filter hides too,
+					// is taken with the view's filter and sort; it is bound back to the grid after
+					// the loop.
+					dtDataGridView = ((DataTable)dataGridView1.DataSource).Copy();
+					dtDataGridView.DefaultView.RowFilter = ((DataTable)dataGridView1.DataSource).DefaultView.RowFilter;
+					dtDataGridView.DefaultView.Sort = ((DataTable)dataGridView1.DataSource).DefaultView.Sort;
 				}
 
 				var lstErrorReadOnly = new List<string>();
