@@ -85,11 +85,7 @@ namespace CalsaDex.UserControls
                 // filter and sort. With no data source an empty table is used and the condition
                 // updates match nothing.
                 if (dataGridView5.DataSource != null)
-                {
-                    dtFinalData = ((DataTable)dataGridView5.DataSource).Copy();
-                    dtFinalData.DefaultView.RowFilter = ((DataTable)dataGridView5.DataSource).DefaultView.RowFilter;
-                    dtFinalData.DefaultView.Sort = ((DataTable)dataGridView5.DataSource).DefaultView.Sort;
-                }
+                    dtFinalData = CopyWithView((DataTable)dataGridView5.DataSource);
 
                 bool GetExcel = false;
                 List<string> listExcel = new List<string>();

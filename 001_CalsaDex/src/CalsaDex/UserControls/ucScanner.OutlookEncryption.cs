@@ -85,9 +85,7 @@ namespace CalsaDex.UserControls
 					// hides too, and the view's filter and sort. Removals go to this copy, which is
 					// bound back only after the loop, so the grid rows indexed by i do not shift
 					// while the loop runs.
-					dTable = ((DataTable)dataGridView4.DataSource).Copy();
-					dTable.DefaultView.RowFilter = ((DataTable)dataGridView4.DataSource).DefaultView.RowFilter;
-					dTable.DefaultView.Sort = ((DataTable)dataGridView4.DataSource).DefaultView.Sort;
+					dTable = CopyWithView((DataTable)dataGridView4.DataSource);
 				}
 
 				bEncrypted = false;
@@ -365,9 +363,7 @@ namespace CalsaDex.UserControls
                 RtnbVal = dataGridView5.DataSource != null;
                 if (RtnbVal)
                 {
-                    dTable = ((DataTable)dataGridView5.DataSource).Copy();
-                    dTable.DefaultView.RowFilter = ((DataTable)dataGridView5.DataSource).DefaultView.RowFilter;
-                    dTable.DefaultView.Sort = ((DataTable)dataGridView5.DataSource).DefaultView.Sort;
+                    dTable = CopyWithView((DataTable)dataGridView5.DataSource);
                 }
 
                 bool bAbort = false;

@@ -72,9 +72,7 @@ namespace CalsaDex.UserControls
 					// Works on a copy of every row of the bound table, the ones the view's filter
 					// hides too, with the view's filter and sort; the grid is rebound to this copy
 					// after the loop.
-					results = ((DataTable)dataGridView4.DataSource).Copy();
-					results.DefaultView.RowFilter = ((DataTable)dataGridView4.DataSource).DefaultView.RowFilter;
-					results.DefaultView.Sort = ((DataTable)dataGridView4.DataSource).DefaultView.Sort;
+					results = CopyWithView((DataTable)dataGridView4.DataSource);
 				}
 				int itemNumber = 0;
 				for (int rowIndex = 0; rowIndex < dataGridView4.Rows.Count && !m_isCanceled; rowIndex++)

@@ -101,11 +101,7 @@ namespace CalsaDex.UserControls
                     // hides too, with the view's filter and sort. Row lookups and the later rebind
                     // use this copy, not the original table.
                     if (this.dgvRecord.DataSource != null)
-                    {
-                        dt = ((DataTable)this.dgvRecord.DataSource).Copy();
-                        dt.DefaultView.RowFilter = ((DataTable)this.dgvRecord.DataSource).DefaultView.RowFilter;
-                        dt.DefaultView.Sort = ((DataTable)this.dgvRecord.DataSource).DefaultView.Sort;
-                    }
+                        dt = CopyWithView((DataTable)this.dgvRecord.DataSource);
 
                     int l_ItemCount = 0;
 
@@ -399,11 +395,7 @@ namespace CalsaDex.UserControls
                     DataTable dt = new DataTable();
 
                     if (this.dgvRecord.DataSource != null)
-                    {
-                        dt = ((DataTable)this.dgvRecord.DataSource).Copy();
-                        dt.DefaultView.RowFilter = ((DataTable)this.dgvRecord.DataSource).DefaultView.RowFilter;
-                        dt.DefaultView.Sort = ((DataTable)this.dgvRecord.DataSource).DefaultView.Sort;
-                    }
+                        dt = CopyWithView((DataTable)this.dgvRecord.DataSource);
 
                     Application.DoEvents();
 

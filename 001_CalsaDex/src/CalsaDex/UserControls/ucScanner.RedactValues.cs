@@ -72,9 +72,7 @@ namespace CalsaDex.UserControls
                     // included, with the view's filter and sort. Rows matched by the filters in
                     // this method are looked up in this copy, and the copy is bound back to the
                     // grid at the end.
-                    dTable = ((DataTable)dataGridView6.DataSource).Copy();
-                    dTable.DefaultView.RowFilter = ((DataTable)dataGridView6.DataSource).DefaultView.RowFilter;
-                    dTable.DefaultView.Sort = ((DataTable)dataGridView6.DataSource).DefaultView.Sort;
+                    dTable = CopyWithView((DataTable)dataGridView6.DataSource);
                 }
              
                 Isitemselected = false;
@@ -532,6 +530,18 @@ namespace CalsaDex.UserControls
                 objIdentityType = null;
             }
             return bRet;
+        }
+
+        /// <summary>
+        /// Copies every row of a grid's table, the ones its view's filter hides too, and puts the
+        /// view's filter and sort on the copy, so binding the copy back keeps both.
+        /// </summary>
+        private static DataTable CopyWithView(DataTable dtSource)
+        {
+            DataTable dtCopy = dtSource.Copy();
+            dtCopy.DefaultView.RowFilter = dtSource.DefaultView.RowFilter;
+            dtCopy.DefaultView.Sort = dtSource.DefaultView.Sort;
+            return dtCopy;
         }
     }
 }

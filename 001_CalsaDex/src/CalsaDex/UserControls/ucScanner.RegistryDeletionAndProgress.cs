@@ -75,9 +75,7 @@ namespace CalsaDex.UserControls
                 System.Data.DataTable registryHits = new System.Data.DataTable();
                 if (null != dataGridView6.DataSource)
                 {
-                    registryHits = ((System.Data.DataTable)dataGridView6.DataSource).Copy();
-                    registryHits.DefaultView.RowFilter = ((System.Data.DataTable)dataGridView6.DataSource).DefaultView.RowFilter;
-                    registryHits.DefaultView.Sort = ((System.Data.DataTable)dataGridView6.DataSource).DefaultView.Sort;
+                    registryHits = CopyWithView((System.Data.DataTable)dataGridView6.DataSource);
                 }
 
                 this.UIThread(ShowStatusLabel3);

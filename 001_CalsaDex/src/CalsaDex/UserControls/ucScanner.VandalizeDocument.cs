@@ -85,9 +85,7 @@ namespace CalsaDex.UserControls
 					// A copy of every row of the bound table, the ones the view's filter hides too,
 					// is taken with the view's filter and sort; it is bound back to the grid after
 					// the loop.
-					dtDataGridView = ((DataTable)dataGridView1.DataSource).Copy();
-					dtDataGridView.DefaultView.RowFilter = ((DataTable)dataGridView1.DataSource).DefaultView.RowFilter;
-					dtDataGridView.DefaultView.Sort = ((DataTable)dataGridView1.DataSource).DefaultView.Sort;
+					dtDataGridView = CopyWithView((DataTable)dataGridView1.DataSource);
 				}
 
 				var lstErrorReadOnly = new List<string>();
