@@ -43,7 +43,7 @@ namespace Microsoft.Office.Interop.Excel
         public Range UsedRange => new Range(Sheet);
     }
 
-    // The used block of a sheet; its values come and go as a 1-based object[,], as Excel gives them.
+    // The used block of a sheet; its values come and go as a 1-based object[,], or one cell's value alone, as Excel gives them.
     public class Range
     {
         readonly ISheet s;
@@ -59,6 +59,7 @@ namespace Microsoft.Office.Interop.Excel
         public object get_Value(object type)
         {
             if (rows == 0) return null;
+            if (rows == 1 && cols == 1) return Value(s.GetRow(r0)?.GetCell(c0));
             object[,] a = (object[,])Array.CreateInstance(typeof(object), new[] { rows, cols }, new[] { 1, 1 });
             for (int i = 1; i <= rows; i++)
                 for (int j = 1; j <= cols; j++) a[i, j] = Value(s.GetRow(r0 + i - 1)?.GetCell(c0 + j - 1));

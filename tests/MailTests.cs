@@ -233,7 +233,7 @@ namespace CalsaDex.Tests
                 Assert.False(oOutlook.EncryptAttachment(aIds[0], aIds[1], aIds[2], "card.txt", 1, "pw1"));
         }
 
-        // A workbook's values are masked whatever the case of the value or of the cell.
+        // A workbook's values are masked whatever the case of the value or of the cell, on a sheet of one cell too.
         [Fact]
         public void RedactingAWorkbookMasksValuesInAnyCase()
         {
@@ -244,6 +244,7 @@ namespace CalsaDex.Tests
                 NPOI.SS.UserModel.IRow oRow = oBook.CreateSheet("S").CreateRow(0);
                 oRow.CreateCell(0).SetCellValue("Name: Ann Lee");
                 oRow.CreateCell(1).SetCellValue("Mail: ANN@EXAMPLE.COM");
+                oBook.CreateSheet("One").CreateRow(0).CreateCell(0).SetCellValue("Ann Lee");
                 using (FileStream oStream = File.Create(sXlsx)) oBook.Write(oStream);
                 string sPattern = System.Text.RegularExpressions.Regex.Escape("Ann Lee") + "|" + System.Text.RegularExpressions.Regex.Escape("ann@example.com");
                 if (bShred) cOutlook.ReadDOCXXLSXAndReplace(sXlsx, sPattern, ".xlsx");
@@ -251,6 +252,7 @@ namespace CalsaDex.Tests
                 using (FileStream oStream = File.OpenRead(sXlsx)) oRow = new NPOI.XSSF.UserModel.XSSFWorkbook(oStream).GetSheetAt(0).GetRow(0);
                 Assert.Equal("Name: XXXXXXXXXX", oRow.GetCell(0).StringCellValue);
                 Assert.Equal("Mail: XXXXXXXXXX", oRow.GetCell(1).StringCellValue);
+                using (FileStream oStream = File.OpenRead(sXlsx)) Assert.Equal("XXXXXXXXXX", new NPOI.XSSF.UserModel.XSSFWorkbook(oStream).GetSheetAt(1).GetRow(0).GetCell(0).StringCellValue);
             }
         }
 

@@ -127,6 +127,7 @@ namespace CalsaDex.Tests
             var o = new cScanOptions();
             o.Load();
             Assert.True(o.Save());
+            Assert.True(o.SaveSearchOptionsOnly());
         }
 
         // Saving one type's filter for the mail module (0) and the file-system module (1) again keeps one row each, with its own flag.

@@ -175,7 +175,7 @@ namespace ElreTia
                 #region Evaluate Sheets
                 // The workbook is fully loaded into memory here, so the stream can be closed
                 // straight after; everything below reads the in-memory copy.
-                oFile = new FileStream(FilePathName_, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                oFile = new FileStream(FilePathName_, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                 HSSFWorkbook xlWorkbook = new HSSFWorkbook(oFile, true);
                 oFile.Close();
                 oFile.Dispose();

@@ -3369,6 +3369,8 @@ namespace ElreTia
         public String ReadDOCXXLSX(String sPath, String sPattern, String sExtension)
         {
             String returnstring = string.Empty;
+            Microsoft.Office.Interop.Excel.Application mgExe = null;
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
             try
             {
                 if ((sExtension.ToLower() == ".docx"))
@@ -3406,8 +3408,8 @@ namespace ElreTia
                 else if ((sExtension.ToLower() == ".xlsx"))
                 {
 
-                    Microsoft.Office.Interop.Excel.Application mgExe = new Microsoft.Office.Interop.Excel.Application();
-                    Microsoft.Office.Interop.Excel.Workbook workbook =
+                    mgExe = new Microsoft.Office.Interop.Excel.Application();
+                    workbook =
                            mgExe.Workbooks.Open(sPath, Type.Missing, Type.Missing, Type.Missing,
                                     Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                     Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
@@ -3419,7 +3421,10 @@ namespace ElreTia
                     {
                         var worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[row];
                         var usedRange = worksheet.UsedRange;
-                        object[,] data = (object[,])usedRange.get_Value(Microsoft.Office.Interop.Excel.XlRangeValueDataType.xlRangeValueDefault);
+                        object oValue = usedRange.get_Value(Microsoft.Office.Interop.Excel.XlRangeValueDataType.xlRangeValueDefault);
+                        // A used range of one cell gives that cell's value alone, not an array.
+                        object[,] data = oValue as object[,] ?? (object[,])Array.CreateInstance(typeof(object), new[] { 1, 1 }, new[] { 1, 1 });
+                        if (!(oValue is object[,])) data[1, 1] = oValue;
 
                         if ((data != null))
                         {
@@ -3467,9 +3472,6 @@ namespace ElreTia
                     // The workbook is saved in place at sPath, and the caller then re-attaches
                     // that same file.
                     workbook.Save();
-
-                    workbook.Close(Type.Missing, Type.Missing, Type.Missing);
-                    mgExe.Quit();
                 }
             }
 
@@ -3477,12 +3479,23 @@ namespace ElreTia
             {
                 Log.WriteLog("ReadDOCXXLSX function in cFilterText.cs", excep.Message);
             }
+            finally
+            {
+                // The workbook is closed without saving again and the spreadsheet application
+                // quits after an error too, so no hidden process keeps the file open.
+                if (workbook != null)
+                    workbook.Close(false, Type.Missing, Type.Missing);
+                if (mgExe != null)
+                    mgExe.Quit();
+            }
             return returnstring;
         }
 
         public static String ReadDOCXXLSXAndReplace(String sPath, String sPattern, String sExtension)
         {
             String returnstring = string.Empty;
+            Microsoft.Office.Interop.Excel.Application mgExe = null;
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
 
             try
             {
@@ -3516,8 +3529,8 @@ namespace ElreTia
                 else if (sExtension.ToLower() == ".xlsx")
                 {
 
-                    Microsoft.Office.Interop.Excel.Application mgExe = new Microsoft.Office.Interop.Excel.Application();
-                    Microsoft.Office.Interop.Excel.Workbook workbook =
+                    mgExe = new Microsoft.Office.Interop.Excel.Application();
+                    workbook =
                            mgExe.Workbooks.Open(sPath, Type.Missing, Type.Missing, Type.Missing,
                                     Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                     Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
@@ -3529,7 +3542,10 @@ namespace ElreTia
                     {
                         var worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[row];
                         var usedRange = worksheet.UsedRange;
-                        object[,] data = (object[,])usedRange.get_Value(Microsoft.Office.Interop.Excel.XlRangeValueDataType.xlRangeValueDefault);
+                        object oValue = usedRange.get_Value(Microsoft.Office.Interop.Excel.XlRangeValueDataType.xlRangeValueDefault);
+                        // A used range of one cell gives that cell's value alone, not an array.
+                        object[,] data = oValue as object[,] ?? (object[,])Array.CreateInstance(typeof(object), new[] { 1, 1 }, new[] { 1, 1 });
+                        if (!(oValue is object[,])) data[1, 1] = oValue;
 
                         if ((data != null))
                         {
@@ -3568,15 +3584,21 @@ namespace ElreTia
                     }
 
                     workbook.Save();
-
-                    workbook.Close(Type.Missing, Type.Missing, Type.Missing);
-                    mgExe.Quit();
                 }
             }
 
             catch (Exception)
             {
                 // Ignore here
+            }
+            finally
+            {
+                // The workbook is closed without saving again and the spreadsheet application
+                // quits after an error too, so no hidden process keeps the file open.
+                if (workbook != null)
+                    workbook.Close(false, Type.Missing, Type.Missing);
+                if (mgExe != null)
+                    mgExe.Quit();
             }
             return returnstring;
         }

@@ -97,8 +97,8 @@ namespace ElreTia
 
             m_WindowsMailInstalled = false;
             //Registry key for windows mail exists only when windows mail has been initialized.
-            //Check for OS version - OS major version must be later than 6
-            if (Environment.OSVersion.Version.Major > 6)
+            //Check for OS version - OS major version must be 6 or later
+            if (Environment.OSVersion.Version.Major >= 6)
             {
                 this.GetStorePaths();
                 if (m_StorePaths.Count > 0)
