@@ -3366,6 +3366,19 @@ namespace ElreTia
             GC.SuppressFinalize(this);
         }
 
+        // A used range of one cell gives that cell's value alone, not an array; it is put into a
+        // 1-based 1x1 block, as a larger range gives it. An empty range gives null.
+        private static object[,] CellBlock(object oValue)
+        {
+            object[,] data = oValue as object[,];
+            if (data == null && oValue != null)
+            {
+                data = (object[,])Array.CreateInstance(typeof(object), new[] { 1, 1 }, new[] { 1, 1 });
+                data[1, 1] = oValue;
+            }
+            return data;
+        }
+
         public String ReadDOCXXLSX(String sPath, String sPattern, String sExtension)
         {
             String returnstring = string.Empty;
@@ -3421,10 +3434,7 @@ namespace ElreTia
                     {
                         var worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[row];
                         var usedRange = worksheet.UsedRange;
-                        object oValue = usedRange.get_Value(Microsoft.Office.Interop.Excel.XlRangeValueDataType.xlRangeValueDefault);
-                        // A used range of one cell gives that cell's value alone, not an array.
-                        object[,] data = oValue as object[,] ?? (object[,])Array.CreateInstance(typeof(object), new[] { 1, 1 }, new[] { 1, 1 });
-                        if (!(oValue is object[,])) data[1, 1] = oValue;
+                        object[,] data = CellBlock(usedRange.get_Value(Microsoft.Office.Interop.Excel.XlRangeValueDataType.xlRangeValueDefault));
 
                         if ((data != null))
                         {
@@ -3542,10 +3552,7 @@ namespace ElreTia
                     {
                         var worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[row];
                         var usedRange = worksheet.UsedRange;
-                        object oValue = usedRange.get_Value(Microsoft.Office.Interop.Excel.XlRangeValueDataType.xlRangeValueDefault);
-                        // A used range of one cell gives that cell's value alone, not an array.
-                        object[,] data = oValue as object[,] ?? (object[,])Array.CreateInstance(typeof(object), new[] { 1, 1 }, new[] { 1, 1 });
-                        if (!(oValue is object[,])) data[1, 1] = oValue;
+                        object[,] data = CellBlock(usedRange.get_Value(Microsoft.Office.Interop.Excel.XlRangeValueDataType.xlRangeValueDefault));
 
                         if ((data != null))
                         {
